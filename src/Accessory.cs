@@ -1,0 +1,551 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Rendering;
+
+/// <summary>
+/// Breakable vehicle add-on. It owns the list of break objects, the damage groups and the mesh part
+/// arrays; Release drops all of them, so it must not be followed by further calls.
+/// </summary>
+public class Accessory : MonoBehaviour
+{
+    public Accessory()
+    {
+        breakObjects = new List<白卺嘱灴欕鰬鏸譶>();
+        damageGroups = new 殷暻邑簢玷嚧遶擶();
+        currentBreakObject = null;
+        mainRenderer = null;
+        meshRenderers = null;
+        partInfos = null;
+        meshParts = null;
+    }
+    /// <summary>
+    /// Sub-part cleanup runs before the references are nulled; calling Release twice throws because
+    /// partInfos is then null.
+    /// </summary>
+    public virtual void Release()
+    {
+        foreach (簍缁杵徱諷皓矁餠 partInfo in partInfos)
+        {
+            partInfo.槴蔓鞑顉奏奏摬膍();
+        }
+        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        {
+            meshPart.槴蔓鞑顉奏奏摬膍();
+        }
+        damageGroups.摶諦鷪泍鹣厞嶃蓉();
+        breakObjects = null;
+        currentBreakObject = null;
+        mainRenderer = null;
+        damageGroups = null;
+        meshRenderers = null;
+        partInfos = null;
+        meshParts = null;
+        eventDispatcher = null;
+    }
+    /// <summary>
+    /// Must run after the child renderers exist; the name lookups use meshRenderers when meshParts
+    /// is null, and SetFlagsByRendererName and GetRendererByPartId always use it.
+    /// </summary>
+    public void Initialise()
+    {
+        damageGroups.穢舧嵍垔錽碆庣火(this);
+        handle = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.轜婢啁搏蒻錐韜璏, 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
+        meshRenderers = base.GetComponentsInChildren<MeshRenderer>();
+        foreach (MeshRenderer meshRenderer in meshRenderers)
+        {
+            meshRenderer.shadowCastingMode = ShadowCastingMode.Off;
+            meshRenderer.receiveShadows = false;
+            meshRenderer.reflectionProbeUsage = ReflectionProbeUsage.Off;
+            meshRenderer.lightProbeUsage = LightProbeUsage.Off;
+        }
+    }
+    public virtual bool IsBreakingSuspended()
+    {
+        return false;
+    }
+    private void TickBreakObjects(float deltaTime)
+    {
+        if (breakObjects.Count == 0)
+        {
+            return;
+        }
+        if (this.IsBreakingSuspended())
+        {
+            return;
+        }
+        int i = 0;
+        // Index i advances only when the entry stays in the list; after RemoveAt the next entry
+        // has moved into slot i, so incrementing there would skip it.
+        while (i < breakObjects.Count)
+        {
+            白卺嘱灴欕鰬鏸譶 breakObject = breakObjects[i];
+            currentBreakObject = breakObject;
+            float num = breakObject.苘詒麳硱檀橬冏薙 - breakObject.銩趾絥傯膩稉児蛇;
+            float num2 = breakObject.竗騻綋檭餹骦甀溹 - breakObject.銩趾絥傯膩稉児蛇;
+            // Progress as a percentage of the span above the base field; for example base 10,
+            // current 40 and end 110 gives 30 * 100 / 100 = 30. An end equal to the base divides
+            // by zero and gives infinity or NaN, which is used only in the log text.
+            float num3 = num * 100f / num2;
+            if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.潅韒聎襺跧棬禁坄.诐圥覙啔胹滦熛脤())
+            {
+                壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + num3.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.銩趾絥傯膩稉児蛇 + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.苘詒麳硱檀橬冏薙.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.竗騻綋檭餹骦甀溹 + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
+            }
+            // The tick runs before ApplyDamage so the damage amount read on the next line reflects
+            // this frame's deltaTime.
+            breakObject.摆鍭郝躵倰谂硠骋(deltaTime, false);
+            this.ApplyDamage(breakObject.呆硓迕帱獉艐崗矹(), breakObject.砲揞鳎觉怸毻酥氞, null, breakObject.馣妾攫镎敛橴胿堈);
+            eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.覇锯礬鰋鵸嵇洵怤, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.帟筧贻靫蔾欿槵糏, 0, breakObject);
+            // When this flag is set the piece has broken: a detached object is produced, and the
+            // entry leaves the list unless bit 1 of its flags is set, in which case it stays and
+            // is ticked again next frame.
+            if (breakObject.瀘迸靿篽锒孪摳樛)
+            {
+                白卺嘱灴欕鰬鏸譶 detachedObject = breakObject.誘杅塦矀詽粡繭虚();
+                if ((breakObject.璚螜厱畆荤嶢啍羰 & 1U) == 0U)
+                {
+                    breakObjects.RemoveAt(i);
+                }
+                else
+                {
+                    i++;
+                }
+                // This runs after the list is updated, so anything it triggers sees the list
+                // without the removed entry.
+                detachedObject.锆恟碇烵踓坖儀悞();
+                eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.醓徻擪襹劏膂檆輴, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.帟筧贻靫蔾欿槵糏, 0, breakObject);
+            }
+            else
+            {
+                i++;
+            }
+        }
+        currentBreakObject = null;
+        // The "none left" event fires only on a tick that started with at least one entry, because
+        // the method returns early on an empty list; it also fires on each later tick only if
+        // entries were re-added.
+        if (breakObjects.Count == 0)
+        {
+            eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.襉橙榠椲闡阭兺鎺, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, null);
+        }
+    }
+    public void SetHidden(GameObject target, bool hidden, bool recursive, uint flags)
+    {
+        target.GetComponent<朒詽妞埊绖阝帽翘>().殻涉梬襼朹凢蓱毩(!hidden, flags);
+        if (recursive)
+        {
+            foreach (object obj in target.transform)
+            {
+                Transform transform = (Transform)obj;
+                this.SetHidden(transform.gameObject, hidden, true, flags);
+            }
+        }
+    }
+    /// <summary>
+    /// Starts scanning at startIndex and records the hit in lastFoundIndex (or -1 on a miss) so
+    /// callers can resume after a match. The comparison ignores case. The warning is only logged
+    /// for a search from index 0, so repeated scans do not warn when they run past the last match.
+    /// </summary>
+    public MeshRenderer GetObjectWithName(string name, int startIndex = 0, bool warnIfMissing = false)
+    {
+        if (meshParts != null)
+        {
+            for (int i = startIndex; i < meshParts.Length; i++)
+            {
+                朒詽妞埊绖阝帽翘 meshPart = meshParts[i];
+                if (string.Compare(meshPart.驚陔操笮襓蒢邚腧, name, StringComparison.OrdinalIgnoreCase) == 0)
+                {
+                    lastFoundIndex = i;
+                    return meshPart.gameObject.GetComponent<MeshRenderer>();
+                }
+            }
+        }
+        else
+        {
+            for (int j = startIndex; j < meshRenderers.Length; j++)
+            {
+                if (string.Compare(meshRenderers[j].name, name, StringComparison.OrdinalIgnoreCase) == 0)
+                {
+                    lastFoundIndex = j;
+                    return meshRenderers[j];
+                }
+            }
+        }
+        if (warnIfMissing && startIndex == 0)
+        {
+            蝠砌兙际勺鳉崰癐.灞坵准偧擷歒叓悜("GameObjectUtility::GetObjectWithName - Could not find " + name);
+        }
+        lastFoundIndex = -1;
+        return null;
+    }
+    /// <summary>
+    /// Repeats GetObjectWithName from lastFoundIndex + 1 until it misses, so every part with the
+    /// name is visited once; it returns the count, which is 0 when nothing matches.
+    /// </summary>
+    public int SetPartsVisible(string name, bool visible)
+    {
+        int num = 0;
+        int num2 = 0;
+        朒詽妞埊绖阝帽翘.鉭进萹谻搅渁褎韦 = 0;
+        for (;;)
+        {
+            MeshRenderer meshRenderer = this.GetObjectWithName(name, num, false);
+            if (meshRenderer == null)
+            {
+                break;
+            }
+            num = this.lastFoundIndex + 1;
+            meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>().殻涉梬襼朹凢蓱毩(visible, 1U);
+            num2++;
+        }
+        return num2;
+    }
+    /// <summary>
+    /// Unlike the name lookups, this comparison is case-sensitive and uses the current culture.
+    /// Without matchAnywhere the name must be a prefix of the renderer name, and an empty name
+    /// matches every renderer.
+    /// </summary>
+    public int SetFlagsByRendererName(string name, uint flags, bool value, bool matchAnywhere = false)
+    {
+        int num = 0;
+        foreach (MeshRenderer meshRenderer in meshRenderers)
+        {
+            int num2 = meshRenderer.name.IndexOf(name);
+            bool matches = matchAnywhere ? num2 >= 0 : num2 == 0;
+            if (!matches)
+            {
+                continue;
+            }
+            meshRenderer.gameObject.GetComponent<朒詽妞埊绖阝帽翘>().偂猱叁殟祘姌异擽(flags, value, false, 0);
+            num++;
+        }
+        return num;
+    }
+    public int ShowParts(string name, bool force)
+    {
+        int num = 0;
+        int num2 = 0;
+        for (;;)
+        {
+            MeshRenderer meshRenderer = this.GetObjectWithName(name, num, false);
+            if (meshRenderer == null)
+            {
+                break;
+            }
+            num = this.lastFoundIndex + 1;
+            朒詽妞埊绖阝帽翘 component = meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>();
+            // The part is shown when forced, or otherwise only if its state query returns false.
+            component.殻涉梬襼朹凢蓱毩(force || !component.撬饽倘读釀騽縍曱(false), 1U);
+            num2++;
+        }
+        return num2;
+    }
+    public void SetVisibleByPrefix(string prefix, bool visible)
+    {
+        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        {
+            if (meshPart.name.IndexOf(prefix) == 0)
+            {
+                meshPart.殻涉梬襼朹凢蓱毩(visible, 1U);
+            }
+        }
+    }
+    public void ResetMeshParts()
+    {
+        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        {
+            meshPart.咍凎懺玠雃褆耨搁();
+        }
+    }
+    public void ResetDamageGroup(string groupName)
+    {
+        this.damageGroups.鴯欿湦唎韅洸趶誅(groupName).鈂鎗嵊摐鋳猠姽塭(-1);
+    }
+    public MeshRenderer GetRendererByPartId(int partId)
+    {
+        foreach (MeshRenderer meshRenderer in meshRenderers)
+        {
+            簍缁杵徱諷皓矁餠 partInfo = meshRenderer.GetComponent<簍缁杵徱諷皓矁餠>();
+            if (partInfo && partInfo.烺怃赞翡砗韵茉郧 == partId)
+            {
+                return meshRenderer;
+            }
+        }
+        return null;
+    }
+    public 白卺嘱灴欕鰬鏸譶 FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type)
+    {
+        foreach (白卺嘱灴欕鰬鏸譶 breakObject in breakObjects)
+        {
+            if (breakObject.菬旄挄酕壷繾鴤戊 == type)
+            {
+                return breakObject;
+            }
+        }
+        return null;
+    }
+    public void RemoveBreakObjectsFor(觃柮飴鲦愞濃崎擗 owner)
+    {
+        int i = 0;
+        while (i < breakObjects.Count)
+        {
+            if (!object.ReferenceEquals(breakObjects[i].帟筧贻靫蔾欿槵糏, owner))
+            {
+                i++;
+            }
+            else
+            {
+                breakObjects.RemoveAt(i);
+            }
+        }
+    }
+    public void RemoveBreakObject(白卺嘱灴欕鰬鏸譶 breakObject)
+    {
+        if (breakObject != null)
+        {
+            breakObjects.Remove(breakObject);
+        }
+    }
+    public void ClearBreakObjects()
+    {
+        breakObjects.Clear();
+    }
+    public 白卺嘱灴欕鰬鏸譶 FindActiveBreakObject(string name)
+    {
+        foreach (白卺嘱灴欕鰬鏸譶 breakObject in breakObjects)
+        {
+            if (breakObject.馣妾攫镎敛橴胿堈 == name && !breakObject.瀘迸靿篽锒孪摳樛)
+            {
+                return breakObject;
+            }
+        }
+        return null;
+    }
+    /// <summary>
+    /// Base class does nothing and returns 0; subclasses supply the per-step damage.
+    /// </summary>
+    public virtual int ApplyDamageStep(int step, string partName, bool immediate, float direction, bool notify = true)
+    {
+        return 0;
+    }
+    /// <summary>
+    /// Returns null and logs if an entry with this name is still unbroken; an entry that has
+    /// already broken under the same name does not block adding a new one.
+    /// </summary>
+    public 白卺嘱灴欕鰬鏸譶 AddBreakObject(string name, GameObject[] objects, int value1, int value2, int value3, int value4, float amount, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type, 觃柮飴鲦愞濃崎擗 owner, 播坫匟栚晷雷瘁夵 eventType = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
+    {
+        if (this.FindActiveBreakObject(name) != null)
+        {
+            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰("Cannot add AccessoryBreakObject for " + name);
+            return null;
+        }
+        白卺嘱灴欕鰬鏸譶 breakObject = new 白卺嘱灴欕鰬鏸譶(eventDispatcher);
+        breakObject.锪蹃撦赔癀沝搇晏();
+        breakObject.疧铹貗譯鳠您洴暔(name);
+        breakObject.砲揞鳎觉怸毻酥氞 = objects;
+        breakObject.迡銽粗鶹鸌驡榢纠(value1, value2, value3, value4, amount);
+        breakObject.梹聶椝坮阃駒嘏巛(type, owner, eventType);
+        this.breakObjects.Add(breakObject);
+        return breakObject;
+    }
+    /// <summary>
+    /// The path is a '|'-separated chain of child names, walked one level at a time from this
+    /// object; only direct children are compared at each level. Returns null at the first segment
+    /// with no match.
+    /// </summary>
+    public MeshRenderer GetSubMeshInfo(string path)
+    {
+        GameObject gameObject = base.gameObject;
+        string[] array = path.Split(new char[]
+        {
+            '|'
+        });
+        for (int i = 0; i < array.Length; i++)
+        {
+            GameObject gameObject2 = null;
+            foreach (Transform transform in gameObject.transform)
+            {
+                if (恬竫吭鮋誘籫聥宵.陊鼂蒵渍嚋蝺浨緼(transform.name) == array[i])
+                {
+                    gameObject2 = transform.gameObject;
+                    break;
+                }
+            }
+            if (gameObject2 == null)
+            {
+                蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰("Accessory.GetSubMeshInfo - Error finding part for " + path + " - Tried to find " + array[i]);
+                return null;
+            }
+            gameObject = gameObject2;
+        }
+        return gameObject.GetComponent<MeshRenderer>();
+    }
+    public void SetFlagsOnAllParts(uint flags, bool value, uint mask = 4294967295U)
+    {
+        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        {
+            // The all-ones mask means every part, including those whose own flags are 0.
+            if ((meshPart.炁芚蹯蒅遊猘厳禦() & mask) != 0U || mask == 4294967295U)
+            {
+                meshPart.偂猱叁殟祘姌异擽(flags, value, false, 0);
+            }
+        }
+    }
+    public int SetPartFlags(string name, uint flags, bool value, bool recursive = false)
+    {
+        int num = 0;
+        int num2 = 0;
+        for (;;)
+        {
+            MeshRenderer meshRenderer = this.GetObjectWithName(name, num, false);
+            if (meshRenderer == null)
+            {
+                break;
+            }
+            num = this.lastFoundIndex + 1;
+            num2 += meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>().偂猱叁殟祘姌异擽(flags, value, recursive, 0);
+        }
+        return num2;
+    }
+    /// <summary>
+    /// Whole steps strictly past from, up to and including to. For example from 2.5 to 5 applies
+    /// steps 3, 4 and 5; going down from 5 to 2 applies steps 4, 3 and 2 in reverse direction.
+    /// Equal values apply nothing.
+    /// </summary>
+    public void ApplyDamageSteps(float from, float to, string partName)
+    {
+        if (from <= to)
+        {
+            for (int i = (int)from + 1; i <= (int)to; i++)
+            {
+                this.ApplyDamageStep(i, partName, false, 1f, true);
+            }
+            return;
+        }
+        for (int j = (int)from - 1; j >= (int)to; j--)
+        {
+            this.ApplyDamageStep(j, partName, false, -1f, true);
+        }
+    }
+    public 白卺嘱灴欕鰬鏸譶 FindBreakObjectByPrefix(string prefix)
+    {
+        foreach (白卺嘱灴欕鰬鏸譶 breakObject in breakObjects)
+        {
+            if (breakObject.馣妾攫镎敛橴胿堈.IndexOf(prefix) == 0)
+            {
+                return breakObject;
+            }
+        }
+        return null;
+    }
+    public void UpdateBreakObjects()
+    {
+        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 == null)
+        {
+            return;
+        }
+        this.TickBreakObjects(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.宒背瑝塡儶翽猸崥());
+    }
+    public void ApplyDamage(float amount, GameObject[] objects, List<簍缁杵徱諷皓矁餠> parts, string groupName)
+    {
+        // The stored amount is only updated for calls with no explicit targets, which is the form
+        // used by the tick loop when a break object has no objects set.
+        if (objects == null && parts == null)
+        {
+            this.damageAmount = amount;
+        }
+        bool flag = amount > 0f;
+        頋忦狧鵱窆詠娆懋 group = this.damageGroups.鴯欿湦唎韅洸趶誅(groupName);
+        // 999 works as a marker that this group's hierarchy pass has already run, so later calls
+        // only push the amount; ResetDamageGroup sets -1 to allow the pass again.
+        if (group.锯秚齝梈瞔淙剙暵 != 999)
+        {
+            group.鈂鎗嵊摐鋳猠姽塭(999);
+            if (objects != null)
+            {
+                foreach (GameObject gameObject in objects)
+                {
+                    if (gameObject != null)
+                    {
+                        this.ApplyDamageToHierarchy(gameObject.transform, 0, flag, group);
+                    }
+                }
+            }
+            if (parts != null)
+            {
+                foreach (簍缁杵徱諷皓矁餠 part in parts)
+                {
+                    if (part != null)
+                    {
+                        this.ApplyDamageToHierarchy(part.transform, 0, flag, group);
+                    }
+                }
+            }
+            // Uses the non-short-circuit &, so the count is always evaluated; mainRenderer must be
+            // set whenever damage is positive and the group count is 0.
+            if (this.damageGroups.碬嫰婇幇滰昢僮君(groupName) == 0 & flag)
+            {
+                this.ApplyDamageToHierarchy(this.mainRenderer.transform, 0, true, group);
+            }
+        }
+        group.畳閩驽冷抌词廅厲(amount);
+    }
+    /// <summary>
+    /// Undamaged restores the whole subtree in a single group call. When damaged, bit 2048 stops
+    /// the descent at any node below the root, bit 67108864 skips this node but still visits its
+    /// children, and bit 4096 changes the last argument passed to the group.
+    /// </summary>
+    public void ApplyDamageToHierarchy(Transform root, int depth, bool damaged, 頋忦狧鵱窆詠娆懋 group)
+    {
+        if (!damaged)
+        {
+            group.菟獊狎覦旞痿蜤袚(root, true, true);
+            return;
+        }
+        uint num = 朒詽妞埊绖阝帽翘.炁芚蹯蒅遊猘厳禦(root.gameObject);
+        bool flag = (num & 2048U) > 0U;
+        bool flag2 = (num & 4096U) > 0U;
+        if (flag && depth > 0)
+        {
+            return;
+        }
+        bool flag3 = false;
+        if ((num & 67108864U) > 0U)
+        {
+            flag3 = true;
+        }
+        if (!flag3)
+        {
+            group.菟獊狎覦旞痿蜤袚(root, false, !flag2);
+        }
+        foreach (object obj in root.transform)
+        {
+            Transform transform = (Transform)obj;
+            this.ApplyDamageToHierarchy(transform, depth + 1, damaged, group);
+        }
+    }
+
+    public MeshRenderer[] meshRenderers;
+
+    public 簍缁杵徱諷皓矁餠[] partInfos;
+
+    protected float damageAmount;
+
+    public MeshRenderer mainRenderer;
+
+    public 朒詽妞埊绖阝帽翘[] meshParts;
+
+    public static 滬陟趁魨磄賳祐鴃 eventDispatcher;
+
+    public 白卺嘱灴欕鰬鏸譶 currentBreakObject;
+
+    public 殷暻邑簢玷嚧遶擶 damageGroups;
+
+    public List<白卺嘱灴欕鰬鏸譶> breakObjects;
+
+    public 藐鼁粟僡姒菚竤筀 handle;
+
+    public 藐鼁粟僡姒菚竤筀 secondaryHandle;
+
+    public int lastFoundIndex = -1;
+}

@@ -1,0 +1,10 @@
+public class ActionBase
+{
+	public virtual void Execute()
+	{
+	}
+
+	public virtual void Cancel()
+	{
+	}
+}

@@ -1,0 +1,724 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
+{
+	private enum DrawLineModeEnum
+	{
+		Disabled,
+		Requested,
+		Capturing,
+		Ready
+	}
+	public const int ConstantA = 316;
+	public const int ConstantB = 988;
+	public const int ConstantC = 14402;
+	public const int ConstantD = 10105;
+	public const char ConstantChar = 'H';
+	public 鹼莑稝猘倒錻藆紽 cameraControl;
+    private DrawLineModeEnum _drawLineMode;
+    private 藐鼁粟僡姒菚竤筀 firstSetting;
+    private 藐鼁粟僡姒菚竤筀 secondSetting;
+    private 藐鼁粟僡姒菚竤筀 QualityMode;
+    private 藐鼁粟僡姒菚竤筀 scalePower;
+    private 藐鼁粟僡姒菚竤筀 blurIterations;
+    private 藐鼁粟僡姒菚竤筀 blurExponent;
+    private float dragDistance;
+    private bool reservedFlag;
+    private 径捂睘賈琕鯱猫瑲 commandHandler;
+    public Light mainLight;
+    public Light secondaryLight;
+	public static Material MaterialPreview = null;
+	private static float lightPitch = 0f;
+	private static float lightYaw = 0f;
+	private static float lightDistance = 1f;
+
+    public static float GetLightDistance()
+    {
+        return 100f * lightDistance / 5f;
+    }
+
+    private void IndirectLight()
+    {
+		float num = tankBounds.觰潡舳鵁闌席蓙軫.y + ShadowHeightOffset;
+        if (base.transform.position.y < num)
+        {
+            return;
+        }
+        Material material = 皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧;
+        material.color = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.壤瓿山馥悳痱瘾淎;
+        material.mainTexture = shadowTexture;
+        material.SetPass(0);
+        float num2 = tankBounds.插灦肎鹐険責骉寶;
+        DrawQuadGL(tankBounds.鎯锼颌姸禺窑冿鳱.x - num2, tankBounds.鎯锼颌姸禺窑冿鳱.z - num2, tankBounds.鎯锼颌姸禺窑冿鳱.x + num2, tankBounds.鎯锼颌姸禺窑冿鳱.z + num2, num);
+    }
+
+    public static string XorText(string input)
+    {
+        string text = "";
+        char[] array = new char[input.Length];
+        for (int i = 0; i < input.Length; i++)
+        {
+            char c2 = (char)(input[i] ^ text[i % text.Length]);
+            array[i] = c2;
+        }
+        return new string(array);
+    }
+
+    public static float GetPitch()
+    {
+		return 100f * (lightYaw + 200f) / 400f;
+    }
+
+    public float GetShootInterval()
+    {
+        return dragDistance;
+    }
+	public static string GetText01()
+	{
+		return XorText("");
+	}
+	
+    public static void DrawQuadGL2(float point1XPos, float point1YPos, float point2XPos, float point2YPos, float cameraZPos, bool drawBeginEnd = true)
+    {
+        if (drawBeginEnd)
+        {
+            GL.Begin(GL.QUADS);
+        }
+        GL.TexCoord2(0f, 1f);
+        GL.Vertex3(point1XPos, point1YPos, cameraZPos);
+        GL.TexCoord2(0f, 0f);
+        GL.Vertex3(point1XPos, point2YPos, cameraZPos);
+        GL.TexCoord2(1f, 0f);
+        GL.Vertex3(point2XPos, point1YPos, cameraZPos);
+        GL.TexCoord2(1f, 1f);
+        GL.Vertex3(point2XPos, point2YPos, cameraZPos);
+        if (drawBeginEnd)
+        {
+            GL.End();
+        }
+    }
+	public static string GetText02()
+	{
+		return XorText("");
+	}
+	
+	
+	public static string GetText03()
+	{
+		return XorText("");
+	}
+	
+	
+	private void Update()
+	{
+		cameraControl.淑歟地憇痃颪瞮昨();
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0xF5);
+		if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null)
+		{
+			凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.琪簻煃缴漕枥兙栘();
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0xF8);
+			Vector2 vector = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(true);
+			if (lastMousePos != Vector2.zero)
+			{
+				mousePosDelta = vector - lastMousePos;
+			}
+			bool flag = mousePosDelta != Vector2.zero;
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0xFE);
+			float num = Vector2.Distance(lastMousePos, vector);
+			lastMousePos = vector;
+			if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(1) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(2))
+			{
+				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x101);
+				if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
+				{
+					if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.璿酾鍔澻扺瑄老扱())
+					{
+						if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(0))
+						{
+							shouldShootSlot = 0;
+						}
+						else if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(1))
+						{
+							shouldShootSlot = 1;
+						}
+						else if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(2))
+						{
+							shouldShootSlot = 2;
+						}
+						蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x105);
+						dragDistance = 0f;
+						num = 0f;
+						GetMouseInput();
+						cameraControl.睊鶪嬻漙礗斸詣菰(shouldShootSlot == 0 ? 1 : 2, lateColors);
+					}
+				}
+			}
+			else if (聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0) || 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) || 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(2))
+			{
+				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x10B);
+				dragDistance = 0f;
+				num = 0f;
+			}
+			else if (shouldShootSlot >= 0)
+			{
+				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x10E);
+				if (!聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(shouldShootSlot))
+				{
+					蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x10F);
+					GetMouseInput();
+					cameraControl.谍婣眭歮裎胒插嶝(0, lateColors);
+					shouldShootSlot = -1;
+				}
+			}
+			if (flag && shouldShootSlot >= 0)
+			{
+				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x115);
+				dragDistance += num;
+				GetMouseInput();
+				cameraControl.斄悷嬴龘洛螼挈鳾(shouldShootSlot == 0 ? 1 : 2, lateColors, false);
+			}
+			if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null && 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.璿酾鍔澻扺瑄老扱() && !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
+			{
+				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x11A);
+				if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(lastMousePos.x, 0f, 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡() - 1f) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(lastMousePos.y, 0f, 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂() - 1f))
+				{
+					蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x11C);
+					float num2;
+					if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
+					{
+						蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x11D);
+						float num3 = 聉鴴澫擓梒招瀵娯.羬讷貂苉荋绥欝懳();
+						if (num3 != 0f)
+						{
+							float num4 = (num3 < 0f) ? 1.05f : 0.95f;
+							cameraControl.詯斑瞛腋閐釭池攁(num4);
+						}
+					}
+					num2 = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+					蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x128);
+					float speedScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.圤拢邿槤綪雮輙痛();
+	                float num5 = 50f * speedScale;
+	                float num6 = 75f * speedScale;
+	                float num7 = 40f * speedScale;
+	                float num8 = 40f * speedScale;
+	                float num9 = 40f * speedScale;
+	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.UpArrow))
+	                {
+	                    cameraControl.騙阡雸熇鳵朾泽璿(0f, -num2 * num5);
+	                }
+	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.DownArrow))
+	                {
+	                    cameraControl.騙阡雸熇鳵朾泽璿(0f, num2 * num5);
+	                }
+	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftArrow))
+	                {
+	                    cameraControl.騙阡雸熇鳵朾泽璿(-num2 * num6, 0f);
+	                }
+	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightArrow))
+	                {
+	                    cameraControl.騙阡雸熇鳵朾泽璿(num2 * num6, 0f);
+	                }
+	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.A))
+	                {
+	                    cameraControl.獅缮毜遲赥镺擂獚(num2 * num7, 0f, 0f);
+	                }
+	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.D))
+	                {
+	                    cameraControl.獅缮毜遲赥镺擂獚(-num2 * num7, 0f, 0f);
+	                }
+	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.W))
+	                {
+	                    cameraControl.獅缮毜遲赥镺擂獚(0f, 0f, num2 * num9);
+	                }
+	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.S))
+	                {
+	                    cameraControl.獅缮毜遲赥镺擂獚(0f, 0f, -num2 * num9);
+	                }
+	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.E))
+	                {
+	                    cameraControl.骕廜濦醄傾躓鉬曼(num2 * num8);
+	                }
+	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.Q))
+	                {
+	                    cameraControl.骕廜濦醄傾躓鉬曼(-num2 * num8);
+	                }
+				}
+			}
+		}
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x13F);
+		cameraControl.忉嗞贓含扸绻薽謊(base.transform);
+		
+		if (mainLight != null)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x141);
+
+            mainLight.transform.position = cameraControl.狓增鬿隖芨皼睐溓(-lightYaw, lightPitch);
+			mainLight.transform.LookAt(cameraControl.憊龓升扖韯茨欚沍(lightDistance));
+		}
+	}
+
+    public static string GetText04()
+	{
+		return XorText("");
+	}
+	
+	private void DrawBullet()
+    {
+        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 == null)
+        {
+            return;
+        }
+        tankBounds = new 棥髿黖嬅畧簫蜿沿();
+		凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.氡镾鞤喉毅壗鮖蹼(前瑵枚芅舠蘋摼鳇.褔羮陣潣死兦鏕竘(), 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.gameObject, ref tankBounds, 0);
+
+		tankBounds.蘤瑑菋劧萩輟鞧圁();
+
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鰃靍唰釐蘓斵骦揫.藇钳皹婳娎橧蕙細() + tankBounds.插灦肎鹐険責骉寶, 0ul, 0u);
+
+        int num = (tankBounds.插灦肎鹐険責骉寶 < 10f) ? 0x80 : 0x100;
+
+        if (shadowCamera == null)
+        {
+            shadowCamera = new GameObject(惪蟂婇非騤綬尐夻.邸狉笣倒澰芵芩鯱(), new System.Type[]
+            {
+                typeof(Camera),
+                typeof(Skybox)
+            }).GetComponentInChildren<Camera>();
+			恬竫吭鮋誘籫聥宵.帏凋椸鯑輟禾逾襾(shadowCamera, CameraClearFlags.SolidColor);
+			shadowCamera.hideFlags = HideFlags.DontSave;
+            shadowCamera.backgroundColor = Color.clear;
+            shadowCamera.orthographic = true;
+            shadowCamera.transform.position = new Vector3(0f, 0f, 0f);
+            shadowCamera.transform.rotation = Quaternion.Euler(-90f, 0f, 0f);
+            captureMaterial = new Material(Shader.Find(末鵗鑟恌逾漜酷礡.眷拏箆挈蛱鄠猹簓()));
+            helperMaterial = new Material(Shader.Find(銪恿譱蝊舽壹頖烟.漳鬨涔硩鱞鰰徏缌()));
+        }
+
+        if (shadowRenderTexture == null || shadowRenderTexture.width != num)
+        {
+			shadowRenderTexture = new RenderTexture(num, num, 16, RenderTextureFormat.ARGB32);
+            shadowTexture = new Texture2D(shadowRenderTexture.width, shadowRenderTexture.height, TextureFormat.ARGB32, false);
+            shadowRenderTexture.isPowerOfTwo = true;
+            shadowRenderTexture.autoGenerateMips = false;
+            shadowRenderTexture.useMipMap = false;
+            shadowRenderTexture.hideFlags = HideFlags.DontSave;
+            shadowCamera.targetTexture = shadowRenderTexture;
+        }
+        shadowCamera.transform.position = new Vector3(tankBounds.鎯锼颌姸禺窑冿鳱.x, tankBounds.觰潡舳鵁闌席蓙軫.y - 5f, tankBounds.鎯锼颌姸禺窑冿鳱.z);
+        tankBounds.插灦肎鹐険責骉寶 *= 1.2f;
+        shadowCamera.orthographicSize = tankBounds.插灦肎鹐険責骉寶;
+        List<朒詽妞埊绖阝帽翘> list = new List<朒詽妞埊绖阝帽翘>();
+
+		foreach (朒詽妞埊绖阝帽翘 trailRenderer in 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.啕鯣征桖愚巏缿鴕)
+		{
+			if (trailRenderer.gameObject.activeSelf && trailRenderer.憳慤荍羏麩秣綰谺(1073741824u))
+			{
+				trailRenderer.gameObject.SetActive(false);
+				list.Add(trailRenderer);
+			}
+		}
+		shadowCamera.Render();
+
+		foreach (朒詽妞埊绖阝帽翘 trailRenderer2 in list)
+		{
+			trailRenderer2.gameObject.SetActive(true);
+		}
+		CopyRenderTexture(shadowRenderTexture);
+		BlurAlpha(shadowTexture, blurIterations.慇瀣殚摕褸浶嶑枟(), blurExponent.粑訫匯鈕椨挢湌鱿());
+		_drawLineMode = DrawLineModeEnum.Ready;
+	}
+
+    protected override void OnPostRender()
+    {
+        try
+        {
+            base.OnPostRender();
+			int frameCount = Time.frameCount;
+
+            if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null)
+            {
+                凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.奿橰纍酣悒螤啁斉();
+            }
+
+            if (Instance != null)
+			{
+				if (MaterialPreview != null)
+				{
+					MaterialPreview.SetPass(0);
+				}
+
+				if (_drawLineMode == DrawLineModeEnum.Requested)
+				{
+					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.槱巨嫈鲗恻矢邟鴡(劭夙椎贮轆橿禫鮨.蛋姩猒陗喤暪鞑隯(), false, "", true);
+					_drawLineMode = DrawLineModeEnum.Capturing;
+				}
+				else if (_drawLineMode == DrawLineModeEnum.Capturing)
+				{
+					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.迊粡鉴圗蔿晹蹇曒();
+					DrawBullet();
+				}
+
+				if (_drawLineMode == DrawLineModeEnum.Ready)
+				{
+					IndirectLight();
+				}
+				Instance.cameraControl.鯦怬栢霨鳎鴫聜空();
+			}
+        }
+        catch (System.Exception ex)
+        {
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+            {
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(390, ex.ToString());
+            }
+        }
+    }
+
+    public void OnCommand(壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 aid, string[] mobil)
+    {
+        蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想 authority = aid.豝湁喃罸蕃紾賘诞;
+        if (authority == 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.灘岼咻孿雨绹龕鴾)
+        {
+            if (mobil.Length > 1)
+            {
+                SetShadowEnabled(mobil[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
+            }
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(舴颃搂壱觻开垁醧.娚賞娒糴賫纄薷砥() + _drawLineMode.ToString(), 0ul, 0u);
+        }
+    }
+
+    private void GetMouseInput()
+    {
+        if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftAlt) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightAlt) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftControl) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightControl))
+        {
+            shouldShootSlot = 2;
+        }
+        lateColors[0].恞鱹蚨贃甸噃兇鞔.Set(lastMousePos.x, lastMousePos.y);
+
+        if (shouldShootSlot == 2)
+        {
+            lateColors[1].恞鱹蚨贃甸噃兇鞔.Set(lastMousePos.x, -lastMousePos.y);
+        }
+        if (shouldShootSlot == 1)
+        {
+            lateColors[1].恞鱹蚨贃甸噃兇鞔.Set(lastMousePos.x + 100f, lastMousePos.y + 100f);
+        }
+    }
+
+	private static void LoadMaterials()
+	{
+		if (MaterialPreview == null)
+		{
+			MaterialPreview = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(憎夲葪畮吓镠场跉.鸢鑄朰赽摺馠曇奒());
+		}
+		if (ShaderMaterial == null)
+		{
+			LoadShaderMaterial(徇顩汝搯地獖垻竡.墽枧繁賐姴麃屯艒());
+		}
+	}
+
+	public static string GetText05()
+	{
+		return XorText("");
+	}
+
+	public static void SetPitch2(float gitchValue)
+	{
+		lightPitch = 400f * gitchValue / 100f - 200f;
+	}
+
+	public static void LoadShaderMaterial(string ShaderName)
+	{
+		if (ShaderMaterial != null && ShaderMaterial.shader.name == ShaderName)
+		{
+			return;
+		}
+		ShaderMaterial = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(ShaderName);
+	}
+
+	public static string GetText06()
+	{
+		return XorText("");
+	}
+
+	public static string GetText07()
+	{
+		return XorText("");
+	}
+
+	private static void CopyRenderTexture(RenderTexture renderTexture)
+	{
+		RenderTexture.active = renderTexture;
+		shadowTexture.ReadPixels(new Rect(0f, 0f, renderTexture.width, renderTexture.height), 0, 0);
+		shadowTexture.Apply();
+		RenderTexture.active = null;
+	}
+
+	public static string GetText08()
+	{
+		return XorText("");
+	}
+
+	public static string GetText09()
+	{
+		return XorText("");
+	}
+
+    public static Vector3 ReflectionVector(Vector3 inDirection, Vector3 inNormal)
+    {
+        return inDirection - 2f * Vector3.Dot(inDirection, inNormal) * inNormal;
+    }
+
+	public static string GetText10()
+	{
+		return XorText("");
+	}
+
+	public static string GetText11()
+	{
+		return XorText("");
+	}
+
+    protected override void OnPreRender()
+    {
+        base.OnPreRender();
+		int frameCount = Time.frameCount;
+    }
+
+	public static string GetText12()
+	{
+		return XorText("");
+	}
+
+    protected override void Start()
+    {
+        base.Start();
+        Instance = this;
+        base.gameObject.AddComponent<AudioSource>();
+        base.GetComponent<AudioSource>().volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.籶匛攈撘裰硱儉茴();
+        cameraControl = new 鹼莑稝猘倒錻藆紽();
+        LoadMaterials();
+        commandHandler = new 径捂睘賈琕鯱猫瑲();
+        壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(奮确廷茏韾鉺蔟覡.室框硁馽翜粀刔桙(), commandHandler, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.灘岼咻孿雨绹龕鴾);
+        firstSetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(棥髿黖嬅畧簫蜿沿.諱幤霝廯澘運瑺愳(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 1f.ToString());
+        secondSetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(卂鏱症嗞嵳蓽澍軫.櫆版惑鄙餵逄术谾(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 50f.ToString());
+        QualityMode = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(壦呖椭挴呫鶸悒耉.憡淍袭渵楈爫铯宜(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 0.3f.ToString());
+        scalePower = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(圀肂嫗铌襔嫸牧渿.虊葦湗珆贔昱入洴(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵());
+        blurIterations = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(銞抂崝桔轞匉臹吥.藹瓕寊姕浡芮骜眓(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.轜婢啁搏蒻錐韜璏, 萟恒廥磲蓟耯弎祒.朩帯瓺霘對禵揈奡());
+        blurExponent = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(氯礐慨緙犝姴剾夔.糾飰炐赙譃釮躇攷(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 淪儳躑尙崹捡班笪.降溶帉狵岱湕哲麎());
+    }
+
+	public void SetShadowEnabled(bool enabled)
+	{
+        _drawLineMode = (enabled ? DrawLineModeEnum.Requested : DrawLineModeEnum.Disabled);
+	}
+
+	public static string GetText13()
+	{
+		return XorText("");
+	}
+
+	public static string GetText14()
+	{
+		return XorText("");
+	}
+
+    public static void BlurAlpha(Texture2D tabb2, int blurIterations, float blurExpo)
+    {
+        Color32[] array = tabb2.GetPixels32(0);
+        Color32[] array2 = new Color32[array.Length];
+        for (int i = 0; i < blurIterations; i++)
+        {
+            for (int j = 3; j < tabb2.width - 4; j++)
+            {
+                for (int k = 3; k < tabb2.height - 4; k++)
+                {
+                    float num = 0f;
+                    for (int l = 0; l < 7; l++)
+                    {
+                        for (int m = 0; m < 7; m++)
+                        {
+                            num += (float)(array[j - 3 + l + (k - 3 + m) * tabb2.width].a * blurKernel[l + m * 7]);
+                        }
+                    }
+                    num = 255f * Mathf.Pow(num / 255f, blurExpo);
+                    array2[k * tabb2.width + j] = new Color32(0, 0, 0, (byte)num);
+                }
+            }
+            Color32[] array3 = array;
+            array = array2;
+            array2 = array3;
+        }
+        tabb2.SetPixels32(array);
+        tabb2.Apply();
+    }
+
+    public void RefreshShadow()
+    {
+		if (_drawLineMode == DrawLineModeEnum.Ready)
+		{
+			_drawLineMode = DrawLineModeEnum.Requested;
+		}
+    }
+
+
+	public static string GetText15()
+	{
+		return XorText("");
+	}
+	
+	public static string GetText16()
+	{
+		return XorText("");
+	}
+	
+	public static string GetText17()
+	{
+		return XorText("");
+	}
+	
+	public static string GetText18()
+	{
+		return XorText("");
+	}
+	
+	public static string GetText19()
+	{
+		return XorText("");
+	}
+	
+	public static string GetText20()
+	{
+		return XorText("");
+	}
+
+	public static void SetLightDistance(float gitchValue2)
+	{
+		lightDistance = 5f * gitchValue2 / 100f;
+	}
+	
+    public static float GetPitch2()
+    {
+        return 100f * (lightPitch + 200f) / 400f;
+    }
+
+	public static string GetText21()
+	{
+		return XorText("");
+	}
+
+    public static void DrawQuadGL(float point1XPos, float point1YPos, float point2XPos, float point2YPos, float cameraZPos, bool drawBeginEnd = true)
+    {
+        if (drawBeginEnd)
+        {
+            GL.Begin(GL.QUADS);
+        }
+        GL.TexCoord2(0f, 1f);
+        GL.Vertex3(point1XPos, cameraZPos, point1YPos);
+        GL.TexCoord2(0f, 0f);
+        GL.Vertex3(point1XPos, cameraZPos, point2YPos);
+        GL.TexCoord2(1f, 0f);
+        GL.Vertex3(point2XPos, cameraZPos, point2YPos);
+        GL.TexCoord2(1f, 1f);
+        GL.Vertex3(point2XPos, cameraZPos, point1YPos);
+        if (drawBeginEnd)
+        {
+            GL.End();
+        }
+    }
+
+	public static void SetPitch(float barrelValue)
+	{
+		lightYaw = 400f * barrelValue / 100f - 200f;
+	}
+
+	public static string GetText22()
+	{
+		return XorText("");
+	}
+	
+	public static string GetText23()
+	{
+		return XorText("");
+	}
+	
+	private 卆鼝宨馬绱鉃廧粳[] lateColors = new 卆鼝宨馬绱鉃廧粳[2];
+
+    private int shouldShootSlot = -1;
+
+    private Vector2 lastMousePos = new Vector2(0f, 0f);
+
+    private Vector2 mousePosDelta = new Vector2(0f, 0f);
+    private static Material helperMaterial = null;
+
+    private static Material captureMaterial = null;
+
+
+    private static float[] blurKernel = new float[]
+    {
+        6.7E-07f,
+        2.292E-05f,
+        0.00019117f,
+        0.00038771f,
+        0.00019117f,
+        2.292E-05f,
+        6.7E-07f,
+        2.292E-05f,
+        0.00078634f,
+        0.00655965f,
+        0.01330373f,
+        0.00655965f,
+        0.00078633f,
+        2.292E-05f,
+        0.00019117f,
+        0.00655965f,
+        0.05472157f,
+        0.11098164f,
+        0.05472157f,
+        0.00655965f,
+        0.00019117f,
+        0.00038771f,
+        0.01330373f,
+        0.11098164f,
+        0.22508352f,
+        0.11098164f,
+        0.01330373f,
+        0.00038771f,
+        0.00019117f,
+        0.00655965f,
+        0.05472157f,
+        0.11098164f,
+        0.05472157f,
+        0.00655965f,
+        0.00019117f,
+        2.292E-05f,
+        0.00078633f,
+        0.00655965f,
+        0.01330373f,
+        0.00655965f,
+        0.00078633f,
+        2.292E-05f,
+        6.7E-07f,
+        2.292E-05f,
+        0.00019117f,
+        0.00038771f,
+        0.00019117f,
+        2.292E-05f,
+        6.7E-07f
+    };
+
+	public static Material ShaderMaterial = null;
+
+	public static Bullet2Particle Instance = null;
+
+	private static Texture2D shadowTexture = null;
+
+	public static float ShadowHeightOffset = 0f;
+
+	private static 棥髿黖嬅畧簫蜿沿 tankBounds = null;
+
+	private static Camera shadowCamera = null;
+
+	private static RenderTexture shadowRenderTexture = null;
+}

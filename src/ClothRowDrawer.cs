@@ -1,0 +1,119 @@
+using UnityEngine;
+
+public class ClothRowDrawer : 個鱜沈蠥鐤沊醳蕶
+{
+	public const int ReservedValue1 = 5327;
+
+	public const int ReservedValue2 = 1061;
+
+	public const int ReservedValue3 = 1200;
+
+	public const int ReservedValue4 = 7294;
+
+	public const int ReservedValue5 = 7440;
+
+	public const uint ReservedValue6 = 63233u;
+
+	public const int ReservedValue7 = 2629;
+
+	public static string GetText1()
+	{
+		return Decode("");
+	}
+
+	public static string GetText2()
+	{
+		return Decode("");
+	}
+
+	public static string GetText3()
+	{
+		return Decode("");
+	}
+
+	public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 row)
+	{
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(row.刱鏇槀幪陘鐤洒祀, 3998240848u);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.領臩卷堏指楲豖氿(row.刱鏇槀幪陘鐤洒祀, 13u);
+		Rect collider = row.刱鏇槀幪陘鐤洒祀;
+		collider.x += 4f;
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(collider, row.閮囻齫轢磊讙汁苂, (state == default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)) ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.玊嬠墺靔识堝錙豨 : 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4278231295u), row.沍醰偻忓蟻垳無枋);
+	}
+
+	public static string GetText4()
+	{
+		return Decode("");
+	}
+
+	public static string GetText5()
+	{
+		return Decode("");
+	}
+
+	public static string Decode(string input)
+	{
+		string text = "躉礀将眂楜嘝觙巵聭嵯雟轫虚睝鏈燸迚垥踋政娆馻夈葢";
+		char[] array = new char[input.Length];
+		for (int i = 0; i < input.Length; i++)
+		{
+			char c = (char)(input[i] ^ text[i % text.Length]);
+			array[i] = c;
+		}
+		return new string(array);
+	}
+
+	public static string GetText6()
+	{
+		return Decode("");
+	}
+
+	public static string GetText7()
+	{
+		return Decode("");
+	}
+
+	public static string GetText8()
+	{
+		return Decode("");
+	}
+
+	public static string GetText9()
+	{
+		return Decode("");
+	}
+
+	public static string GetText10()
+	{
+		return Decode("");
+	}
+
+	public static string GetText11()
+	{
+		return Decode("");
+	}
+
+	public static string GetText12()
+	{
+		return Decode("");
+	}
+
+	public static string GetText13()
+	{
+		return Decode("");
+	}
+
+	public static string GetText14()
+	{
+		return Decode("");
+	}
+
+	public static string GetText15()
+	{
+		return Decode("");
+	}
+
+	public static string GetText16()
+	{
+		return Decode("");
+	}
+}

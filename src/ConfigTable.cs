@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+public class ConfigTable : 霸目嚔轤焀騋彜门
+{
+    public Dictionary<string, string> Values;
+
+    public string StringValue1 = "";
+
+    public string StringValue2 = "";
+
+    public bool Flag;
+
+    public const int ConstantA = 597;
+
+    public const float ConstantB = 0.11098164f;
+
+    public const int ConstantC = 7906;
+
+    public const int ConstantD = 404;
+
+    public 婸鳏軂告耯弦醆唨 Extra;
+
+    public const int ConstantE = 7278;
+
+    public const uint ConstantF = 4278255360u;
+
+    public static string GetText1()
+    {
+        return Decode("");
+    }
+
+    public const float ConstantG = 0f;
+
+    public const int ConstantH = 1111;
+
+    public string GetString(string key, string defaultValue = "")
+    {
+        string result;
+        if (!Values.TryGetValue(key, out result))
+        {
+            return defaultValue;
+        }
+        return result;
+    }
+
+    public int[] GetIntArray(string key, char separator)
+    {
+        string[] array = GetString(key, "").Split(new char[]
+        {
+            separator
+        }, StringSplitOptions.RemoveEmptyEntries);
+        List<int> list = new System.Collections.Generic.List<int>();
+        foreach (string val in array)
+        {
+            list.Add(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(val));
+        }
+        return list.ToArray();
+    }
+
+    public static string GetText2()
+    {
+        return Decode("");
+    }
+
+    public ConfigTable()
+    {
+        Values = new System.Collections.Generic.Dictionary<string, string>();
+    }
+
+    public static string GetText3()
+    {
+        return Decode("");
+    }
+
+    public bool HasKey(string key)
+    {
+        return Values.ContainsKey(key);
+    }
+
+    public static string GetText4()
+    {
+        return Decode("");
+    }
+
+    public static string GetText5()
+    {
+        return Decode("");
+    }
+
+    public int GetInt(string key, int defaultValue = 0)
+    {
+        return (int)GetDouble(key, (double)defaultValue);
+    }
+
+    public void SetValue(string key, string value)
+    {
+        if (Values.ContainsKey(key))
+        {
+            Values.Remove(key);
+        }
+        Values.Add(key, value);
+    }
+
+    public uint GetUInt(string key, uint defaultValue = 0U)
+    {
+        return (uint)GetDouble(key, (double)defaultValue);
+    }
+
+    public ConfigTable(string[] keys, string[] values)
+    {
+        if (keys != null && values != null && keys.Length == values.Length)
+        {
+            Values = new System.Collections.Generic.Dictionary<string, string>();
+            for (int i = 0; i < keys.Length; i++)
+            {
+                Values.Add(keys[i], values[i]);
+            }
+        }
+    }
+
+    public void DumpToLog()
+    {
+        int num = 0;
+        int num2 = 0;
+        int num3 = 0;
+        int num4 = 壆廒葕彻馑漳搛劔.认疮恖藨跂戦漲拝.鐵寏餙折捎苹琵舯.慇瀣殚摕褸浶嶑枟();
+        uint textColor = 2164260863U;
+        foreach (KeyValuePair<string, string> keyValuePair in Values)
+        {
+            if (!(keyValuePair.Key == 趕近眩槢灋誫虽遜.荦檖釣鄏阘帛鱑嵺()) && !(keyValuePair.Key == 滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸()))
+            {
+                if (keyValuePair.Key.IndexOf(皻娂扌鎝胘誵頞逷.訍嗠飕欤茿字弍鮔()) == 0)
+                {
+                    num++;
+                    if (num > num4)
+                    {
+                        continue;
+                    }
+                }
+                if (keyValuePair.Key.IndexOf(蹓鮒訲堎溸卦訢廃.擙巁联預搓嬻壊坎()) == 0)
+                {
+                    num2++;
+                    if (num2 > num4)
+                    {
+                        continue;
+                    }
+                }
+                if (keyValuePair.Key.IndexOf(埢嫬豩肓簤汳涙恽.篂凙偋灭蜮未稹喡()) == 0)
+                {
+                    num3++;
+                    if (num3 > num4)
+                    {
+                        continue;
+                    }
+                }
+                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + keyValuePair.Key + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + keyValuePair.Value, 0UL, textColor);
+            }
+        }
+        if (num > 0)
+        {
+            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(櫼豝铰蟹糐讌肊灴.桴滈柘纖軑濚隤韺() + num, 0UL, textColor);
+        }
+        if (num2 > 0)
+        {
+            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(趕近眩槢灋誫虽遜.墢譇膔蛯塈挐噐逕() + num2, 0UL, textColor);
+        }
+        if (num3 > 0)
+        {
+            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鋀褴氉昫戱養逩岚.愧棇灈紻稭烄邢箔() + num3, 0UL, textColor);
+        }
+    }
+
+    public ulong GetULong(string key, ulong defaultValue = 0UL)
+    {
+        return (ulong)GetDouble(key, (double)defaultValue);
+    }
+
+    public byte[] GetBytes(string key)
+    {
+        string text = GetString(key, "");
+        if (text == "")
+        {
+            return null;
+        }
+        int num = (text.IndexOf(驥惁曅赜偘甈鴤收.壷樞牬痳抿庉趠熨()) == 0) ? 2 : 0;
+        byte[] array = new byte[(text.Length - num) / 2];
+        int num2 = 0;
+        while (num < text.Length)
+        {
+            string s = text.Substring(num, 2);
+            array[num2] = byte.Parse(s, NumberStyles.HexNumber);
+            num2++;
+            num += 2;
+        }
+        return array;
+    }
+
+    public static string GetText6()
+    {
+        return Decode("");
+    }
+
+    public static string GetText7()
+    {
+        return Decode("");
+    }
+
+    public double GetDouble(string key, double defaultValue = 0.0)
+    {
+        string text;
+        if (!Values.TryGetValue(key, out text))
+        {
+            return defaultValue;
+        }
+        return 恬竫吭鮋誘籫聥宵.覀軓觗蕍圣綰忓匮(text);
+    }
+
+    public static string GetText8()
+    {
+        return Decode("");
+    }
+
+    public static string GetText9()
+    {
+        return Decode("");
+    }
+
+    public static string GetText10()
+    {
+        return Decode("");
+    }
+
+    public float GetFloat(string key, float defaultValue = 0f)
+    {
+        return (float)GetDouble(key, (double)defaultValue);
+    }
+
+    public static string GetText11()
+    {
+        return Decode("");
+    }
+
+    public static string Decode(string input)
+    {
+        string text = "";
+        char[] array = new char[input.Length];
+        for (int i = 0; i < input.Length; i++)
+        {
+            char c = (char)(input[i] ^ text[i % text.Length]);
+            array[i] = c;
+        }
+        return new string(array);
+    }
+}

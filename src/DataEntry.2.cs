@@ -1,0 +1,167 @@
+using UnityEngine;
+
+public class DataEntry
+{
+	public const int CodeA = 288;
+
+	public const int CodeB = 13133;
+
+	public const int CodeC = 5021;
+
+	public const uint CodeD = 16u;
+
+	public const int CodeE = 13974;
+
+	public const int CodeF = 108;
+
+	public 滬陟趁魨磄賳祐鴃 Owner;
+
+	public uint Id;
+
+	public float Value;
+
+	public float SecondaryValue;
+
+	public 播坫匟栚晷雷瘁夵 State;
+
+	public 觃柮飴鲦愞濃崎擗 Target;
+
+	public uint Counter;
+
+	public uint Flags;
+
+	public int Level;
+
+	public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 Category;
+
+	public int ParamA;
+
+	public int ParamB;
+
+	public static string GetString1()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString2()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString3()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString4()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString5()
+	{
+		return DecodeString("");
+	}
+
+	public static string DecodeString(string input)
+	{
+		string text = "";
+		char[] value = new char[input.Length];
+		for (int i = 0; i < input.Length; i++)
+		{
+			char c = (char)(input[i] ^ text[i % text.Length]);
+			value[i] = c;
+		}
+		return new string(value);
+	}
+
+	public DataEntry(滬陟趁魨磄賳祐鴃 owner, uint id, float value, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, 播坫匟栚晷雷瘁夵 state)
+	{
+		Owner = owner;
+		Id = id;
+		State = state;
+		Value = value;
+		Category = category;
+		ParamA = paramA;
+		ParamB = paramB;
+		Flags = flags;
+		Target = target;
+		Level = level;
+		Counter = 0u;
+	}
+
+	public static string GetString6()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString7()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString8()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString9()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString10()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString11()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString12()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString13()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString14()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString15()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString16()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString17()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString18()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString19()
+	{
+		return DecodeString("");
+	}
+
+	public static string GetString20()
+	{
+		return DecodeString("");
+	}
+}

@@ -1,0 +1,444 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+{
+    public void InitShinyRainbowWorld()
+    {
+        // This runs once only. The flag is set before any work is done, so a repeat call does
+        // nothing.
+        if (忳淎黚講鰔噐碶刅)
+            return;
+        忳淎黚講鰔噐碶刅 = true;
+        System.Random savedRandom = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華;
+        // A fixed seed of 999 gives the same shiny colours on every run. The shared generator is
+        // saved first and put back further down, so other code keeps its own sequence.
+        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華 = new System.Random(999);
+        List<朒詽妞埊绖阝帽翘> shinyGroup = new List<朒詽妞埊绖阝帽翘>();
+        for (int i = 0; i < 啕鯣征桖愚巏缿鴕.Length; i++)
+        {
+            朒詽妞埊绖阝帽翘 ctrl = 啕鯣征桖愚巏缿鴕[i];
+            // Only entries that are still uncoloured (clear) and lack bit 26 start a group. Every
+            // member of that group gets the same single colour.
+            if (!(ctrl.娽勩漠葍塃罯籦驿 != Color.clear) && !ctrl.憳慤荍羏麩秣綰谺(1u << 26))
+            {
+                shinyGroup.Clear();
+                镝綛媖坞綼咋财湍(shinyGroup, ctrl, 0, false);
+                // The hue can be anything from 0 to 1. Saturation and value are drawn between
+                // their configured bounds.
+                Color newColor = Color.HSVToRGB(恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(0f, 1f), 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(燍吆呝隤赈闣鬠嵜, 茯炰戧獆叕濢綈颒), 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(妲澣銘匥雖淗谜崐, 岮鐃榭捉孥浇膁贾));
+                foreach (朒詽妞埊绖阝帽翘 m in shinyGroup)
+                {
+                    m.娽勩漠葍塃罯籦驿 = newColor;
+                }
+            }
+        }
+        壆廒葕彻馑漳搛劔.犒愰櫵繙琏搥旞邎(濧縌忿樹茀榵臑渴.姅曏芞頛鋕罬誌绵());
+        // Entries with bit 26 take their parent's colour. This happens after the groups are
+        // coloured, so they follow the final colour. An entry with no parent keeps its own colour.
+        foreach (朒詽妞埊绖阝帽翘 k in 啕鯣征桖愚巏缿鴕)
+        {
+            if (k.憳慤荍羏麩秣綰谺(1u << 26))
+            {
+                朒詽妞埊绖阝帽翘 parent = k.耨规斘备訮迌捇歐();
+                if (!(parent == null))
+                {
+                    k.娽勩漠葍塃罯籦驿 = parent.娽勩漠葍塃罯籦驿;
+                }
+            }
+        }
+        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華 = savedRandom;
+        壆廒葕彻馑漳搛劔.犒愰櫵繙琏搥旞邎(饐惢鏃欮毤邖紤劁.牫肙班秩台腊鎩镳());
+    }
+
+    private bool TryStrike()
+    {
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(宙蝹菷鑸瀼錌筰旵.無砤著劮嵨湜黱燩(), 16ul, 0u);
+        眲曜哰毩焭劝遑兗 = false;
+        switch (艦磕衍闞褝臨越愴)
+        {
+            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
+            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗:
+            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹:
+            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡:
+                // The strike is only accepted when the value is exactly 1. It is then replaced by
+                // a random value between 7 and 9.
+                if (嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿() == 1f)
+                {
+                    嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(7f, 9f));
+                    洛搗霪啕榀矴膛杲(false);
+                    眲曜哰毩焭劝遑兗 = true;
+                    return true;
+                }
+                return false;
+            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
+                if (姦埌摺閹増绵賱氖 == null)
+                    return false;
+                if (嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿() != 1f)
+                    return false;
+                break;
+            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊:
+                return false;
+            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧:
+                if (脑頻臧蕨洪锕鸹賯 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽)
+                    return false;
+                if (姦埌摺閹増绵賱氖 == null || 嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿() != 1f)
+                    return false;
+                break;
+            default:
+                return false;
+        }
+        簍缁杵徱諷皓矁餠 ctrl = 曼溦酥拶鈞帑昰脅();
+        if (ctrl == null)
+            return false;
+        float hitWidth = ctrl.斃翬鯂唷夃鈜踷阺();
+        float targetRatio = ctrl.牫蚉躢袦蘑謹糬逫();
+        // A negative direction mirrors the target, so a ratio of 0.3 becomes 0.7. OnGUI2 mirrors
+        // the same way, so the ring matches what is tested.
+        if (籰訜洢讻竌曇胶攘 < 0)
+            targetRatio = 1f - targetRatio;
+        float target = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(ctrl.餾抙搧鲌魝勒孓剓, ctrl.鹗染敭咥釉扔鵛湨, targetRatio);
+        float offset = ctrl.篼嘤庥惫搪襵払敗 - target;
+        // OnGUI2 reads this position to draw the strike marker.
+        趰帋禝抌瓅皇隟婜 = ctrl.篼嘤庥惫搪襵払敗;
+        // The bounds count as hits. With a target of 5 and a width of 1, a position of 5.8 hits
+        // and 6.2 misses.
+        if (Mathf.Abs(offset) <= hitWidth)
+        {
+            if (梥惈咯复実垵媫烗.诐圥覙啔胹滦熛脤())
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.饛墤袤羥箫湼饴砛(鰬种埰硦鍡鎌袩婰);
+            }
+            嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(3d);
+            湿磗謿懻眛鎍鶪刧.獅恂齣毘詤赲悗髀(1);
+            畝鑥襍薗倸弔蚼虞(string.Concat(竂継粧紌聐牠蟊謼.峯跡赖塅恹翧坿怇(), ctrl.烺怃赞翡砗韵茉郧), true);
+        }
+        else
+        {
+            if (梥惈咯复実垵媫烗.诐圥覙啔胹滦熛脤())
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.饛墤袤羥箫湼饴砛(鹢礁嚴彞踲遫闬璆);
+            }
+            嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(0.9f);
+            欼堒闙竆跲墖忆砆.螹耵鏚靘矵抂粂菒(0.25);
+            裭隮傟壧巓鮎埉袥.獅恂齣毘詤赲悗髀(1);
+            畝鑥襍薗倸弔蚼虞(string.Concat(哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕(), ctrl.烺怃赞翡砗韵茉郧), true);
+        }
+        玄闇墜歱恳辤蒆覊();
+        // A value of zero or above is reset to 0, which restarts the fade in OnGUI2. A negative
+        // value is left alone.
+        if (ctrl.灲絴濁蕔妀当鵸齠 >= 0f)
+        {
+            ctrl.灲絴濁蕔妀当鵸齠 = 0f;
+        }
+        眲曜哰毩焭劝遑兗 = true;
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(蔎謤姘半嘅蝯橈噉.宪昴恎褬渪膺汧敋(), 16ul, 0u);
+        return true;
+    }
+
+    private bool IsShinyEnabled()
+    {
+        // Both bits of mask 9 (bits 0 and 3) must be set, not just one.
+        return 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩 && (雤蛄鋝燇癣凴崛醇 & 9u) == 9u;
+    }
+
+    private bool ShouldRegisterFish()
+    {
+        return 芜涒鞧蹰鬉朋暔撏 != null && 芜涒鞧蹰鬉朋暔撏.菬旄挄酕壷繾鴤戊 == 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.欯狹薯朤霓友饤偯;
+    }
+
+    public bool E_SuccessFishRegister(bool forcesFinish, bool forcesRelease = false)
+    {
+        // While this list has entries, nothing is registered and the call reports false.
+        if (戚訰弼婌爖婿击煻.Count != 0)
+        {
+            return false;
+        }
+        if (狌赑偀挰飚齺槤呞 != null && 糮痵迤辕弁熉矙魈)
+        {
+            赚媿钵檛熯踿禗鑔(驣钣捋囝鵐堛偡譺(), 0.5f, 椘趯鍭蹯溍鹠院奛(狌赑偀挰飚齺槤呞));
+        }
+        else
+        {
+            GameObject fish = 搆稭商姁帶鉺暞簄(false);
+            if (fish == null)
+            {
+                return false;
+            }
+            // On a forced finish in these categories the catch is abandoned, and the method
+            // returns false even though a fish exists.
+            if ((艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊) && 輮详礽擒榧羘刷關.椱迊鼢頣域叚固挞(0) && forcesFinish)
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(false);
+                镰狹隥踄崗戟厮趉();
+                贳鸣烬檤澹栦铂灦(麜及朋薍韓莔言篸.聹猱魠虋韽恉鑥熘());
+                趇槁埂鰬埜蚫缢色(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.时罠纩巜玴陣刴晏, "");
+                return false;
+            }
+            bool flag = 蔷冰霎祏籞戻狍嵕();
+            bool flag2 = 髊稹湄叩硲弊顐峿();
+            輮详礽擒榧羘刷關.獅恂齣毘詤赲悗髀(1);
+            if (flag)
+            {
+                縆旮簢镹往湉飰陰();
+            }
+            if (flag2)
+            {
+                潀羿沉靽戦虣砯嫡();
+            }
+            if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
+            {
+                // The same amount of 30 is added and then shown in the message.
+                int num2 = 30;
+                if (鴺鱓鸉瞧揻鑀歒厦())
+                {
+                    豀郞煖絽綂洣嗨戢.聽瘚籆啲圄筂麪檴(num2);
+                }
+                else
+                {
+                    謱脛傕緄廧脸哕唈.聽瘚籆啲圄筂麪檴(num2);
+                }
+                贳鸣烬檤澹栦铂灦(牚蟹谦鐠欄彩煖齰.僸隢夤滔髌蘺鵩辢() + num2.ToString());
+            }
+            奬恥獔瞕掕窹絓畕(fish, false, 銞抂崝桔轞匉臹吥.艥裷硜梜朇萸薪綶(), true, forcesRelease);
+            簍缁杵徱諷皓矁餠 component = 籇麑邡蠷幉果嚦吀();
+            if (component != null)
+            {
+                component.镘歾铅鶃豴瑴多瓓 = component.蛔嶂棔兖郇鶡輍裢();
+            }
+        }
+        return true;
+    }
+
+    private float GetShinyProgressIncrement()
+    {
+        if (!紀峱疛樻婏忞呟桅())
+        {
+            return 0f;
+        }
+        return 0.5f;
+    }
+
+    public void ResetShinyState()
+    {
+        埙瀢摯拎楸鵌勦廚 = 癔剱蜽雁颎欋呖塜.紾飸尞鼑臥峜线男();
+        睽鮥僅廇欢矢噖膏.让錫铠鰂檰玿肵琟 = uint.MaxValue;
+        面寙鴞肻鉶入緉匓();
+        禵隺貭莧镤彈鶟筞(false);
+    }
+
+    private bool BuildShinyGroupsForClone(string rootCloneName)
+    {
+        int searchIndex = 0;
+        int built = 0;
+        while (true)
+        {
+            MeshRenderer mr = 壑鉷繰玠筜究棘趩(rootCloneName, searchIndex, false);
+            if (mr == null)
+                break;
+            // The next search starts past the index the lookup just stored. This lets the loop end
+            // when the lookup returns null.
+            searchIndex = 虲巓嬖谛狿绉湸雑 + 1;
+            bool usedCustomMeshFilter = false;
+            簍缁杵徱諷皓矁餠 sc = mr.gameObject.GetComponent<簍缁杵徱諷皓矁餠>();
+            if (sc != null)
+            {
+                usedCustomMeshFilter = sc.蔧癘祋瀁垬悮犼癆();
+            }
+            built++;
+            臣彰懵艭輻玛陆膥(mr.gameObject, false, 1u, usedCustomMeshFilter);
+        }
+        return built > 0;
+    }
+
+    public 棥髿黖嬅畧簫蜿沿 GetInitDataForVisualizeVectorNoShiny(float friction, float[] gravities = null, float strengthScale = 1f)
+    {
+        // A height of exactly 1000 is treated as parked, so the object is moved to the origin
+        // before the data is read.
+        if (base.gameObject.transform.position.y == 1000f)
+        {
+            base.gameObject.transform.position = Vector3.zero;
+        }
+        棥髿黖嬅畧簫蜿沿 result = new 棥髿黖嬅畧簫蜿沿();
+        氡镾鞤喉毅壗鮖蹼(瀷逹禥餇濥焾僊囁.垳柨薌既秘兌霴唄(), base.gameObject, ref result, 0);
+        result.蘤瑑菋劧萩輟鞧圁();
+        result.罷辚閲珩疀瀻叇漭 *= 2.5f;
+        恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref result.罷辚閲珩疀瀻叇漭, 癔剱蜽雁颎欋呖塜.磾銪魳朇挆榙錌蛬[0]);
+        // strengthScale is applied after the call with the first entry, so that call does not see
+        // it.
+        result.罷辚閲珩疀瀻叇漭 *= strengthScale;
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.菟訲譹祋哲渏烣嫴(result.鎯锼颌姸禺窑冿鳱, result.罷辚閲珩疀瀻叇漭, friction, gravities);
+        return result;
+    }
+
+    public void OnGUI2(Rect rect)
+    {
+        簍缁杵徱諷皓矁餠 ctrl = 曼溦酥拶鈞帑昰脅();
+        if (ctrl == null)
+            return;
+        Vector3 screenPos = ctrl.藋遅嫚郹鮝捋苨猚;
+        if (screenPos.z < 0f)
+            return;
+        int centerX = (int)screenPos.x;
+        int centerY = (int)screenPos.y;
+        float range = ctrl.鹗染敭咥釉扔鵛湨 - ctrl.餾抙搧鲌魝勒孓剓;
+        float hitWidth = ctrl.斃翬鯂唷夃鈜踷阺();
+        float targetRatio = ctrl.牫蚉躢袦蘑謹糬逫();
+        // The zone runs from num - hitWidth to num + hitWidth, clamped to 0..range. With range 10,
+        // ratio 0.5 and width 2, that gives 3..7, drawn from 108° to 252°.
+        float num = range * targetRatio;
+        float num2 = num - hitWidth;
+        if (num2 < 0f)
+            num2 = 0f;
+        float num3 = num + hitWidth;
+        if (num3 > range)
+            num3 = range;
+        float shinyProgressScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.斯馈帎盳倦騚蝻娢();
+        if (皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖())
+            shinyProgressScale *= 2f;
+        // The radii are 10 and 32, scaled, and doubled again when that check is true.
+        int barRadiusSmall = Mathf.RoundToInt(10f * shinyProgressScale);
+        int barRadiusLarge = Mathf.RoundToInt(32f * shinyProgressScale);
+        瞱竌頧袩淰羊蟫鯒 = 1f;
+        if (ctrl.灲絴濁蕔妀当鵸齠 < 0f)
+        {
+            float num4 = ctrl.篼嘤庥惫搪襵払敗;
+            if (籰訜洢讻竌曇胶攘 < 0)
+            {
+                num4 = ctrl.餾抙搧鲌魝勒孓剓 + (ctrl.鹗染敭咥釉扔鵛湨 - num4);
+            }
+            // Once the position passes the far edge of the zone, the fade starts.
+            if (num4 > ctrl.餾抙搧鲌魝勒孓剓 + num3)
+            {
+                ctrl.灲絴濁蕔妀当鵸齠 = 0f;
+            }
+        }
+        if (ctrl.灲絴濁蕔妀当鵸齠 >= 0f)
+        {
+            // Alpha is 1 - 2t, so it reaches 0 at t = 0.5. Nothing is drawn after that.
+            瞱竌頧袩淰羊蟫鯒 = 1f - 2f * ctrl.灲絴濁蕔妀当鵸齠;
+            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref 瞱竌頧袩淰羊蟫鯒, 0f);
+            if (瞱竌頧袩淰羊蟫鯒 == 0f)
+            {
+                return;
+            }
+            ctrl.灲絴濁蕔妀当鵸齠 += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+        }
+        瞱竌頧袩淰羊蟫鯒 *= 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.暺繅睹鯺褶竫钔蛩();
+        float gUIScale = 嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿();
+        Color color = 瑀絸炘鯺撈磿囨鱁.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        Color color2 = 繵芹顂霈鈳昤糎某.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        if (gUIScale < 1f)
+        {
+            color2 = 菪堅耥糷儿滉聀揼.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        }
+        else if (gUIScale > 1f)
+        {
+            color2 = 踸萵籖缆柺庥嚽袠.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        }
+        Color color3 = 喴播漞孋蝾韱竤剅.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        color3.a *= 0.5f;
+        Color color4 = gUIScale > 1f ? 鉖缠嚩榠荸峧扸迈.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒) : 陿爔点筅骵憈燷舑.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, color, null);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, num2 * 360f / range, num3 * 360f / range, 40, color3, null);
+        float num5 = (ctrl.篼嘤庥惫搪襵払敗 - ctrl.餾抙搧鲌魝勒孓剓) / range;
+        if (籰訜洢讻竌曇胶攘 < 0)
+        {
+            num5 = 1f - num5;
+        }
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * num5, 40, color2, null);
+        // The zone is drawn again over the fill so it stays visible.
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, num2 * 360f / range, num3 * 360f / range, 40, color3, null);
+        if (趰帋禝抌瓅皇隟婜 >= 0f)
+        {
+            num5 = (趰帋禝抌瓅皇隟婜 - ctrl.餾抙搧鲌魝勒孓剓) / range;
+            if (籰訜洢讻竌曇胶攘 < 0)
+            {
+                num5 = 1f - num5;
+            }
+            float num6 = 360f * num5;
+            // The strike marker is a 6° arc centred on the last strike.
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, num6 - 3f, num6 + 3f, 40, color4, null);
+        }
+    }
+
+    private bool IsPartOfGroup(uint groupMask)
+    {
+        // The 27 group slots are scanned. The group whose mask equals groupMask is skipped.
+        for (int i = 0; i < 27; i++)
+        {
+            瓘帝餱啹眇蝅搞鲥 group = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.桀撧吆怟睒踘碆蛼[i];
+            if (group.窯秎嶻螅餓靝杣穤 != groupMask && (呿杰兹嘠遁洨璠袪 & group.窯秎嶻螅餓靝杣穤) != 0u)
+            {
+                嵟汈顠傘鱲藿荗嘥 groupSetting = 癔剱蜽雁颎欋呖塜.閏閻欢迗致鷋鞁穱[i];
+                if ((groupSetting.森娅擼嵫皆棙較蒸 & 賵妩橾澷蒜竣赾颖) == 0u && (groupMask & groupSetting.暌賲激饑谽閿犥礑) != 0u)
+                {
+                    return true;
+                }
+            }
+        }
+        return false;
+    }
+
+    private void AddTimeSpent(float passedTime)
+    {
+        int index = 愤餶軷瞲錿筏讹綏();
+        癔剱蜽雁颎欋呖塜.召醓烔潁儂韎准馸[index] += passedTime;
+        拴黂蚥鰼洣迩斳逪();
+        if (!鴋陘骖郹譢花焻擵(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.勳泲冧驽竬闆腣斒))
+        {
+            跎夑紈豒簣鬤瀂鴧(1f, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.勳泲冧驽竬闆腣斒, null, 1, 0f, 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
+        }
+    }
+
+    private bool IsFixedTensionCategory()
+    {
+        return 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 && 脑頻臧蕨洪锕鸹賯 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽);
+    }
+
+    private 鞪倃弙瑏钩謆具瀓 FindEntryById(int id)
+    {
+        foreach (鞪倃弙瑏钩謆具瀓 entry in 癔剱蜽雁颎欋呖塜.鏏縸疨溍蹖愸蒩勩)
+        {
+            if (entry.槲砨慃酃軎邵遃暝 == id)
+            {
+                return entry;
+            }
+        }
+        return null;
+    }
+
+    private void ResetTransform()
+    {
+        base.gameObject.transform.rotation = Quaternion.identity;
+        base.gameObject.transform.position = Vector3.zero;
+    }
+
+    private void StepThroughRange(白卺嘱灴欕鰬鏸譶 segment, int from, int to)
+    {
+        if (to == from)
+            return;
+        // The walk goes in either direction. It excludes from and includes to.
+        int step = from <= to ? 1 : -1;
+        float savedProgress = 弖壨溭鳆鈬毤焒蘨;
+        for (int index = from + step; index != to + step && index != -999; index += step)
+        {
+            // Progress is interpolated by where index sits between the segment ends. The saved
+            // value is put back after the loop.
+            弖壨溭鳆鈬毤焒蘨 = 桠籭瀁殟熓肷呧絇 + 旖済鞝炱堌貃艋鮌 * (index - segment.銩趾絥傯膩稉児蛇) / (segment.竗騻綋檭餹骦甀溹 - segment.銩趾絥傯膩稉児蛇);
+            絠礸歙莂諞婏觞薳(index, segment.馣妾攫镎敛橴胿堈, false, step, true);
+        }
+        弖壨溭鳆鈬毤焒蘨 = savedProgress;
+        if (堜骎倯淛薢替弲蜮 != null && (int)segment.苘詒麳硱檀橬冏薙 > 堜骎倯淛薢替弲蜮.搡览雌霩衕抾櫶阓)
+        {
+            堜骎倯淛薢替弲蜮.榖捊菫雳摁罉费嗽.殻涉梬襼朹凢蓱毩(false, 1u);
+            堜骎倯淛薢替弲蜮 = null;
+        }
+    }
+
+    public void ResetScoreTime()
+    {
+        棩荷禕龐攴鵅态愲 = 0d;
+    }
+}

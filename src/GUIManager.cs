@@ -1,0 +1,445 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class GUIManager : MonoBehaviour
+{
+    private void LoadTextTable(TextAsset asset)
+    {
+        this.癴璢膉浕悶羊椾祈.Clear();
+        this.垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, GUITexture>();
+        string[] array = asset.text.Split(new char[]
+        {
+            '\n',
+            '\r'
+        }, StringSplitOptions.RemoveEmptyEntries);
+        char[] trimChars = new char[]
+        {
+            ' ',
+            '\t',
+            '"'
+        };
+        int i = 0;
+        while (i < array.Length)
+        {
+            string text = array[i].Trim();
+            // Lines shorter than three characters cannot hold a key, an equals sign and a value;
+            // lines starting with // are comments.
+            if (text.Length < 3 || (text[0] == '/' && text[1] == '/'))
+            {
+                i++;
+            }
+            else
+            {
+                // A kept line is assumed to contain '='; if it has none, IndexOf returns -1 and
+                // Substring throws.
+                int num = text.IndexOf('=');
+                string text2 = text.Substring(0, num).Trim(trimChars);
+                string text3 = text.Substring(num + 1).Trim(trimChars);
+                i++;
+                // Following lines without '=' continue the value and are appended with no
+                // separator, until the next key line or a // comment line.
+                while (i < array.Length)
+                {
+                    if (array[i].IndexOf('=') >= 0)
+                    {
+                        break;
+                    }
+                    string text4 = array[i].Trim(trimChars);
+                    if (text4.Length > 1 && text4[0] == '/' && text4[1] == '/')
+                    {
+                        break;
+                    }
+                    text3 += text4;
+                    i++;
+                }
+                // Keys are stored lower-case, so lookups must lower-case too; e.g. "Title" and
+                // "TITLE" both become "title".
+                text2 = text2.ToLower();
+                // On a duplicate key the first entry wins and later ones are ignored.
+                if (!this.癴璢膉浕悶羊椾祈.ContainsKey(text2))
+                {
+                    // Substitutions run only on values that are actually stored, after
+                    // continuation lines are joined.
+                    text3 = text3.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
+                    text3 = text3.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
+                    this.癴璢膉浕悶羊椾祈.Add(text2, text3);
+                }
+            }
+        }
+    }
+
+    public int DrawText(Rect rect, string text, Color color, ulong flags = 0UL)
+    {
+        GUIFont guifont = this.GetFont(flags);
+        if (guifont == null)
+        {
+            return 0;
+        }
+        return guifont.PrintCentered(rect, text, color, flags);
+    }
+
+    public UIElement AddLabel(UIUserInterface.UI_WINDOWS id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
+    {
+        string translated = this.TranslateText(txt, false);
+        Vector2 stringSize = this.GetTextSize(flags, translated);
+        // A requested height taller than the measured text raises the label height and sets flag
+        // bit 4.
+        if ((float)height > stringSize.y)
+        {
+            stringSize.y = (float)height;
+            flags |= 4UL;
+        }
+        int num = (int)stringSize.x;
+        // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
+        // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
+        switch (halign)
+        {
+            case 0:
+                x -= num / 2;
+                break;
+            case 1:
+                x -= num;
+                break;
+        }
+        UIElement uilabel = this.CreateLabel(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.m_cropColor = crop_col;
+        return uilabel;
+    }
+
+    public void DrawTexture(float x, float y, GUITexture texture, Color col, ulong flags = 0UL)
+    {
+        if (texture == null)
+        {
+            return;
+        }
+        // A non-zero colour id on the texture replaces the caller's colour.
+        if (texture.m_colorId != 0U)
+        {
+            col = ColorTable.GetColor(texture.m_colorId);
+        }
+        if (texture.m_quad != null)
+        {
+            // The mask clears the low four flag bits before drawing.
+            texture.m_quad.Draw(new Rect(x, y, (float)texture.m_width, (float)texture.m_height), texture, col, flags & 18446744073709551600UL);
+            return;
+        }
+        // A texture with no quad is drawn as its text instead.
+        this.DrawText(x, y, texture.m_text, col, flags);
+    }
+
+    public int DrawText(float x, float y, string text, Color color, ulong flags = 0UL)
+    {
+        // The 100x100 rect is a fixed area for the text; the low four flag bits are cleared.
+        return this.DrawText(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
+    }
+
+    public void RefreshGroup(uint group_id)
+    {
+        // Matches are collected first so that UpdateElement can change the element list without
+        // disturbing this scan.
+        List<UIElement> list = new List<UIElement>();
+        for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].m_groupId == group_id)
+            {
+                list.Add(this.挥棊徇贂墺詸錟艴[i]);
+            }
+        }
+        for (int i = 0; i < list.Count; i++)
+        {
+            this.UpdateElement(list[i]);
+        }
+    }
+
+    public void DrawIconButton(Rect position, GUITexture icon, float alpha)
+    {
+        // A missing icon falls back to a texture fetched on first use and cached.
+        if (icon == null)
+        {
+            if (this.聬棙絣稧河琐帠嬪 == null)
+            {
+                this.聬棙絣稧河琐帠嬪 = this.GetTexture(蒎暓箕惠逘怿瞻妬.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
+            }
+            icon = this.聬棙絣稧河琐帠嬪;
+        }
+        Color color = new Color(1f, 1f, 1f, alpha);
+        Color color2 = color;
+        // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
+        // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
+        if (!position.Contains(ScreenInput.GetMousePosition(false)))
+        {
+            color2 *= 0.9f;
+        }
+        else if (GUIManager.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == UIUserInterface.MouseState.Pressed)
+        {
+            color2 *= 1.2f;
+        }
+        this.DrawQuad(position, UIUserInterface.Colors.Shadow * color2);
+        this.DrawFrame(position, 1f, ColorTable.GetColor(GUIManager.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
+        this.DrawTexture(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
+    }
+
+    public UIElement AddBoxedText(UIUserInterface.UI_WINDOWS id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
+    {
+        // The box goes to the Background id; only the label carries the caller's id and is
+        // returned.
+        this.AddBox(UIUserInterface.UI_WINDOWS.Background, x, y, width, height, box_col, 0UL, depth);
+        return this.CreateLabel(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
+    }
+
+    public void ShowStatusText(string text)
+    {
+        // Does nothing until the status field is non-zero.
+        if (this.鴗礦鴓糠輐郀虹矅 == 0U)
+        {
+            return;
+        }
+        this.騡齦烗徎鰍攵鸭骺.SetText(text);
+    }
+
+    public UIElement AddTooltipLabel(UIUserInterface.UI_WINDOWS id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
+    {
+        UIElement uilabel = GUIManager.矌苁傍朝悩哬畵阭.CreateLabel(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.m_tooltip = tooltip;
+        uilabel.m_cropColor = crop_col;
+        return uilabel;
+    }
+
+    public UIElement CreateWindow(UIUserInterface.UI_WINDOWS id, Rect rect, GUIWindow window, ulong flags = 0UL, uint depth = 0U)
+    {
+        UIElement element = new UIElement(UIElementKind.Window, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
+        element.m_window = window;
+        // The window and element point at each other; AddElement then calls OnAttached.
+        window.m_element = element;
+        this.AddElement(element);
+        return element;
+    }
+
+    public void SetElementColor(UIUserInterface.UI_WINDOWS id, Color color)
+    {
+        UIElement element = this.FindElement(id);
+        if (element == null)
+        {
+            return;
+        }
+        element.SetColor(color);
+    }
+
+    public bool IsInitialized()
+    {
+        return this.摸蠚麲笋椶殇慣縣;
+    }
+
+    private int RemoveChildren(UIUserInterface.UI_WINDOWS parent_id)
+    {
+        int i = 0;
+        int removed = 0;
+        // The index advances only when nothing was removed, because removal shifts the next
+        // element into slot i.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].m_parentId == parent_id)
+            {
+                // Descendants are removed depth-first before their parent. Only direct children
+                // are counted in the return value.
+                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].m_id);
+                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
+                removed++;
+            }
+            else
+            {
+                i++;
+            }
+        }
+        return removed;
+    }
+
+    public static bool IsKeyPressed(KeyCode key)
+    {
+        // Key presses are ignored while a text field has focus or the manager's input flag is off.
+        if (InputFocus.IsTextFieldActive() || !GUIManager.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
+        {
+            return false;
+        }
+        return KeyInput.GetKey(key);
+    }
+
+    public UIUserInterface.ScreenLayout GetScreenLayout()
+    {
+        return this.緅齎懚粤鍑藷趆藼;
+    }
+
+    /// <summary>
+    /// Vertices go clockwise from (x0,y0) and must be issued inside an active GL quad begin/end
+    /// block.
+    /// </summary>
+    public void DrawTexturedQuad(float x0, float y0, float x1, float y1, Vector2 uv0, Vector2 uv1, Vector2 uv2, Vector2 uv3)
+    {
+        GL.TexCoord2(uv0.x, uv0.y);
+        GL.Vertex3(x0, y0, 0f);
+        GL.TexCoord2(uv1.x, uv1.y);
+        GL.Vertex3(x1, y0, 0f);
+        GL.TexCoord2(uv2.x, uv2.y);
+        GL.Vertex3(x1, y1, 0f);
+        GL.TexCoord2(uv3.x, uv3.y);
+        GL.Vertex3(x0, y1, 0f);
+    }
+
+    public void ReloadColors()
+    {
+        ColorTable.Load(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤());
+    }
+
+    public void ClearTrackedItems()
+    {
+        this.漮珪竴说竝奂邁恫.Clear();
+    }
+
+    public void EnableElement(UIUserInterface.UI_WINDOWS id, bool enable)
+    {
+        UIElement element = this.FindElement(id);
+        if (element == null)
+        {
+            return;
+        }
+        element.m_enabled = enable;
+    }
+
+    public UIElement AddElement(UIElement element)
+    {
+        // A duplicate id is logged and the existing element is returned, so the new element is
+        // never added or attached.
+        UIElement existing = this.FindElement(element.m_id);
+        if (existing != null)
+        {
+            Debugger.Log(string.Concat(憤贙篊嬝槁弰蛉脤.營醤種縓萦盡僝惿(), element.m_id, 簠葬脵夸瀑鳦胷鶩.饛簁凩孯轢蟃巸噮()));
+            return existing;
+        }
+        this.挥棊徇贂墺詸錟艴.Add(element);
+        if (element.m_window != null)
+        {
+            element.m_window.OnAttached();
+        }
+        // Layout is refreshed after every single add.
+        this.RefreshLayout();
+        return element;
+    }
+
+    public UIElement CreateWindow(UIUserInterface.UI_WINDOWS id, int x, int y, int width, int height, GUIWindow window, ulong flags = 0UL, uint depth = 0U)
+    {
+        UIElement element = new UIElement(UIElementKind.Window, id, x, y, width, height, "", flags, depth);
+        element.m_window = window;
+        window.m_element = element;
+        Debugger.Report(2185, "");
+        this.AddElement(element);
+        return element;
+    }
+
+    public void ResetElements()
+    {
+        // The reset is skipped entirely while window 1050 exists.
+        if (this.FindWindow(1050U) != null)
+        {
+            return;
+        }
+        this.挥棊徇贂墺詸錟艴.Clear();
+        this.笼袙羉甗鮏妄年惺.Clear();
+        this.肂屶醒膒骉膵蔍穤 = 0U;
+        this.鴗礦鴓糠輐郀虹矅 = 0U;
+        GUIManager.Tooltip.SetVisible(false);
+    }
+
+    public void RemoveGroup(uint group_id, UIElementKind kind)
+    {
+        int i = 0;
+        // As in RemoveChildren, i advances only when nothing is removed at that index.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].m_groupId == group_id && this.挥棊徇贂墺詸錟艴[i].m_kind == kind)
+            {
+                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
+            }
+            else
+            {
+                i++;
+            }
+        }
+        this.RefreshLayout();
+    }
+
+    private void DetachElement(UIElement element, string reason)
+    {
+        // A modal element that is being detached has its modal state cleared first.
+        if (this.踦墥媣子陝锎揣怪 != null && (object)this.踦墥媣子陝锎揣怪 == (object)element)
+        {
+            this.SetModal(null, false);
+        }
+        this.挥棊徇贂墺詸錟艴.Remove(element);
+    }
+
+    public void SetupGrid(int columns, int rows, int cell_width, int cell_height, int spacing, uint flags)
+    {
+        // Reconfiguring the grid clears its previous contents.
+        this.蓡坐爘隂擄搷撌啼.Clear();
+        this.曩竤厓玗鍇躐魽蔭 = columns;
+        this.砙鎿欇次雊菆荤费 = rows;
+        this.肂鍅鬴懩諄栗闛雷 = cell_width;
+        this.頹届鬒咥銽蠻礽闢 = cell_height;
+        this.瓰蓢謻焞啤怄癇毀 = spacing;
+        this.钏剬倇夿葥踝懘鹱 = flags;
+    }
+
+    public UIElement AddIcon(UIUserInterface.UI_WINDOWS id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
+    {
+        if (icon == null)
+        {
+            return null;
+        }
+        // The element starts out screen-sized; UpdateElement is then called right after it is
+        // added.
+        UIElement uipicture = new UIElement(UIElementKind.Picture, id, 0, 0, ScreenInput.ScreenWidth(), ScreenInput.ScreenHeight(), "", flags, depth);
+        uipicture.m_icon = icon;
+        uipicture.m_padding = padding;
+        uipicture.SetColor(color);
+        this.AddElement(uipicture);
+        this.UpdateElement(uipicture);
+        return uipicture;
+    }
+
+    public void DrawBevel(Rect rect, uint sides)
+    {
+        float x = rect.x;
+        float y = rect.y;
+        float width = rect.width - 1f;
+        float height = rect.height - 1f;
+        // Side bits: 1 top, 2 bottom, 4 left, 8 right. Each side draws a one-pixel outer and inner
+        // line. Width and height are reduced by one so the right and bottom lines fall inside the
+        // rect.
+        if ((sides & 4U) != 0U)
+        {
+            this.DrawQuad(x, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
+            this.DrawQuad(x + 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
+        }
+        if ((sides & 8U) != 0U)
+        {
+            this.DrawQuad(x + width, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
+            this.DrawQuad(x + width - 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
+        }
+        if ((sides & 1U) != 0U)
+        {
+            this.DrawQuad(x, y, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
+            this.DrawQuad(x + 1f, y + 1f, width - 1f, 1f, UIUserInterface.Colors.HorizontalInner, true);
+        }
+        if ((sides & 2U) != 0U)
+        {
+            this.DrawQuad(x + 1f, y + height, width - 2f, 1f, UIUserInterface.Colors.HorizontalInner, true);
+            this.DrawQuad(x, y + height - 1f, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
+        }
+    }
+
+    public UIElement GetRootElement()
+    {
+        return this.穫鸚耼泵閑璽晊薄;
+    }
+}

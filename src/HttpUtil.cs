@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Networking;
+
+public class HttpUtil
+{
+	public const int ReservedValue1 = 1414;
+
+	public const int ReservedValue2 = 13862;
+
+	public const int ReservedValue3 = 13813;
+
+	public const int ReservedValue4 = 145;
+
+	[NonSerialized]
+	public List<痎獀鑳螕昂縍哣新> requests = new System.Collections.Generic.List<痎獀鑳螕昂縍哣新>();
+
+	private int lastUpdateFrame;
+
+	public static HttpUtil Instance = new HttpUtil();
+
+	public static string GetText1()
+	{
+		return Decode("");
+	}
+
+	public static string GetText2()
+	{
+		return Decode("");
+	}
+
+	public static string GetText3()
+	{
+		return Decode("");
+	}
+
+	public int Send(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	{
+		return Send(new 痎獀鑳螕昂縍哣新(owner, url, handler, form, listener, timeout));
+	}
+
+	public static string GetText4()
+	{
+		return Decode("");
+	}
+
+	public static string GetText5()
+	{
+		return Decode("");
+	}
+
+	public static string GetText6()
+	{
+		return Decode("");
+	}
+
+	private int Send(痎獀鑳螕昂縍哣新 request)
+	{
+		if (痎獀鑳螕昂縍哣新.垡鱐疨屼禶熉蝢蛒())
+		{
+			if (request.変銻帉泼饘軗憋莬.downloadHandler == null)
+			{
+				request.変銻帉泼饘軗憋莬.downloadHandler = new UnityEngine.Networking.DownloadHandlerBuffer();
+			}
+			request.変銻帉泼饘軗憋莬.SendWebRequest();
+		}
+		requests.Add(request);
+		return request.楠穯隚喤薦顬嚴漂;
+	}
+
+	public static string GetText7()
+	{
+		return Decode("");
+	}
+
+	public static string GetText8()
+	{
+		return Decode("");
+	}
+
+	public int Send(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler)
+	{
+		return Send(new 痎獀鑳螕昂縍哣新(owner, url, handler));
+	}
+
+	public static string GetText9()
+	{
+		return Decode("");
+	}
+
+	public static string GetText10()
+	{
+		return Decode("");
+	}
+
+	public static string GetText11()
+	{
+		return Decode("");
+	}
+
+	public static string GetText12()
+	{
+		return Decode("");
+	}
+
+	public static string GetText13()
+	{
+		return Decode("");
+	}
+
+	public static string GetText14()
+	{
+		return Decode("");
+	}
+
+	public void Update()
+	{
+		if (lastUpdateFrame == Time.frameCount)
+		{
+			return;
+		}
+		lastUpdateFrame = Time.frameCount;
+		int num = 0;
+		while (num < requests.Count)
+		{
+			痎獀鑳螕昂縍哣新 request = requests[num];
+			if (request.籺緉敩綀曚潈幌琚())
+			{
+				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3028, 朁郿梨霢蹕碣鋒鮇.叏繌咮氭嘟枙茞驛() + request.楠穯隚喤薦顬嚴漂 + 磵熎柢鉜蘋冋耱鏨.螮骓黋奨泡杞姹隧() + request.瓍胁膉鮋歉蠣緯籞());
+				requests.RemoveAt(num);
+				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3030, "");
+				if (request.峷齡癛榃馒喊奔擌 != null)
+				{
+					蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3032, "");
+					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, request.怋咻蘸鮈猿瓆攍般, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.瘧捷蹌曇啻苬癩糎));
+					蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3034, "");
+				}
+			}
+			else if (request.鍥庬胋嚟机鶿晫琙 > 0f && Time.time - request.晰翆醴獻鶜箱蛷馑 > request.鍥庬胋嚟机鶿晫琙)
+			{
+				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(NameColorPicker.GetRequestTimeoutText() + request.瓍胁膉鮋歉蠣緯籞(), isAsyn: true, 0u, 0u);
+				if (request.峷齡癛榃馒喊奔擌 != null)
+				{
+					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, request.怋咻蘸鮈猿瓆攍般, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.瘧捷蹌曇啻苬癩糎));
+				}
+				requests.RemoveAt(num);
+			}
+			else
+			{
+				num++;
+			}
+		}
+	}
+
+	public static string Decode(string input)
+	{
+		string text = "";
+		char[] array = new char[input.Length];
+		for (int i = 0; i < input.Length; i++)
+		{
+			char c = (char)(input[i] ^ text[i % text.Length]);
+			array[i] = c;
+		}
+		return new string(array);
+	}
+
+	public static string GetText15()
+	{
+		return Decode("");
+	}
+
+	public static string GetText16()
+	{
+		return Decode("");
+	}
+
+	public static string GetText17()
+	{
+		return Decode("");
+	}
+
+	public static string GetText18()
+	{
+		return Decode("");
+	}
+
+	public static string GetText19()
+	{
+		return Decode("");
+	}
+
+	public static string GetText20()
+	{
+		return Decode("");
+	}
+
+	public static string GetText21()
+	{
+		return Decode("");
+	}
+
+	public int Send(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler, byte[] body, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	{
+		return Send(new 痎獀鑳螕昂縍哣新(owner, url, handler, body, listener, timeout));
+	}
+
+	public static string GetText22()
+	{
+		return Decode("");
+	}
+
+	public static string GetText23()
+	{
+		return Decode("");
+	}
+
+	public int SendTextureRequest(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler)
+	{
+		痎獀鑳螕昂縍哣新 request = new 痎獀鑳螕昂縍哣新(owner, url, handler);
+		if (痎獀鑳螕昂縍哣新.垡鱐疨屼禶熉蝢蛒())
+		{
+			request.変銻帉泼饘軗憋莬.downloadHandler = new UnityEngine.Networking.DownloadHandlerTexture();
+		}
+		return Send(request);
+	}
+
+	public static string GetText24()
+	{
+		return Decode("");
+	}
+
+	public static string GetText25()
+	{
+		return Decode("");
+	}
+}

@@ -1,0 +1,161 @@
+using System;
+using UnityEngine;
+
+public class NameColorPicker : 卦馺鷺遱矸椐獼薐
+{
+	public const int ReservedValue1 = 6627;
+
+	public const int ReservedValue2 = 7290;
+
+	public const float ReservedScale = 0.125f;
+
+	public const int ReservedValue3 = 11197;
+
+	public const int PaletteTextureSize = 512;
+
+	public 嘡趟辋钩紐臫蔓蓙 target;
+
+	[NonSerialized]
+	public int pickX = -100;
+
+	[NonSerialized]
+	public int pickY = -100;
+
+	public static string GetText1()
+	{
+		return Decode("");
+	}
+
+	public static string Decode(string input)
+	{
+		string text = "";
+		char[] array = new char[input.Length];
+		for (int i = 0; i < input.Length; i++)
+		{
+			char c = (char)(input[i] ^ text[i % text.Length]);
+			array[i] = c;
+		}
+		return new string(array);
+	}
+
+	public static string GetText2()
+	{
+		return Decode("");
+	}
+
+	public override void 嫬慝薯墇瑜瘥呹半()
+	{
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.入撫墓灾帆陃垦餻.凟棼眙镭噚宸垬昑(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, 0, 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒());
+		恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.入撫墓灾帆陃垦餻.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + pickX - 9f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + pickY * 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height / 320f - 9f, 圀肂嫗铌襔嫸牧渿.嫙狛鯻瞨哤沯琬快(), 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒());
+		恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
+	}
+
+	public static string GetRequestTimeoutText()
+	{
+		return Decode("");
+	}
+
+	public static string GetText3()
+	{
+		return Decode("");
+	}
+
+	public static string GetText4()
+	{
+		return Decode("");
+	}
+
+	public override void 哬贺颊駰肰濖猷蕤()
+	{
+	}
+
+	public override bool 遦筽旃滺梳鰵魂薌()
+	{
+		PickColor();
+		return true;
+	}
+
+	public static string GetText5()
+	{
+		return Decode("");
+	}
+
+	public override void 挳椒槠莟溷紲嗓蝇()
+	{
+	}
+
+	public override void 懑癓糅煺膥检喙溊(Vector2 position)
+	{
+		PickColor();
+	}
+
+	public static string GetText6()
+	{
+		return Decode("");
+	}
+
+	private void PickColor()
+	{
+		UnityEngine.Vector3 vector = (UnityEngine.Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(seeScreenCoordinate: false);
+		pickX = Mathf.RoundToInt(vector.x - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x);
+		pickY = Mathf.RoundToInt(vector.y - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y);
+		pickY = Mathf.RoundToInt((float)pickY * 320f / 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height);
+		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref pickX, 0, 337);
+		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref pickY, 0, 320);
+		Color 目标颜色 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.入撫墓灾帆陃垦餻.火蒡謉激猣騍肏茭[0].GetPixel(pickX, 511 - pickY);
+		if (!(目标颜色.a < 0.2f))
+		{
+			目标颜色.a = 1f;
+			target.咛搧蟆碶啅達聏旯(目标颜色);
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.r = 目标颜色.r;
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.g = 目标颜色.g;
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.b = 目标颜色.b;
+			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.腢魾虾錸攗醋浱譆.TryGetValue(恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞), out Vector2 值))
+			{
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.腢魾虾錸攗醋浱譆.Add(恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞), new UnityEngine.Vector2(pickX, pickY));
+			}
+		}
+	}
+
+	public static string GetText7()
+	{
+		return Decode("");
+	}
+
+	public static string GetText8()
+	{
+		return Decode("");
+	}
+
+	public override bool 臾塮惾欯瀚厗嵨潶()
+	{
+		PickColor();
+		return true;
+	}
+
+	public static string GetText9()
+	{
+		return Decode("");
+	}
+
+	public static string GetText10()
+	{
+		return Decode("");
+	}
+
+	public static string GetText11()
+	{
+		return Decode("");
+	}
+
+	public static string GetText12()
+	{
+		return Decode("");
+	}
+
+	public static string GetText13()
+	{
+		return Decode("");
+	}
+}

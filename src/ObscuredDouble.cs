@@ -1,0 +1,134 @@
+using System;
+using System.Runtime.CompilerServices;
+
+public class ObscuredDouble
+{
+	private long encryptedValue;
+
+	private long cryptoKey;
+
+	public const float FloatConstant1 = 1.745E-05f;
+
+	public const int Constant1 = 35;
+
+	public const int Constant2 = 7212;
+
+	public const int Constant3 = 2521;
+
+	public const int Constant4 = 5080;
+
+	public const int Constant5 = 989;
+
+	public const int Constant6 = 1031;
+
+	public const int Constant7 = 1043;
+
+	public const float FloatConstant2 = 1.5f;
+
+	public static string GetText1()
+	{
+		return Decode("");
+	}
+
+	public static string Decode(string encoded)
+	{
+		string key = "";
+		char[] chars = new char[encoded.Length];
+		for (int i = 0; i < encoded.Length; i++)
+		{
+			char c = (char)(encoded[i] ^ key[i % key.Length]);
+			chars[i] = c;
+		}
+		return new string(chars);
+	}
+
+	public double Decrement(double amount = 1.0)
+	{
+		return SetValue(GetValue() - amount);
+	}
+
+	public float DecrementFloat(float amount = 1f)
+	{
+		return (float)SetValue(GetValue() - (double)amount);
+	}
+
+	public double Increment(double amount = 1.0)
+	{
+		return SetValue(GetValue() + amount);
+	}
+
+	public float GetFloat()
+	{
+		return (float)GetValue();
+	}
+
+	public ObscuredDouble(double initialValue = 0.0)
+	{
+		SetValue(initialValue);
+	}
+
+	public static string GetText2()
+	{
+		return Decode("");
+	}
+
+	public static string GetText3()
+	{
+		return Decode("");
+	}
+
+	public static string GetText4()
+	{
+		return Decode("");
+	}
+
+	public static string GetText5()
+	{
+		return Decode("");
+	}
+
+	public float IncrementFloat(float amount = 1f)
+	{
+		return (float)SetValue(GetValue() + (double)amount);
+	}
+
+	public double SetValue(double value)
+	{
+		cryptoKey = (long)恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
+		long bits = BitConverter.DoubleToInt64Bits(value);
+		double roundTrip = BitConverter.Int64BitsToDouble(bits);
+		if (roundTrip != value)
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(屘徶潑嶤摌殉鍕帢.豤癆暼慪嶖翔邾灚() + value.ToString() + 欅蒟橢姤杦漏寺羼.材鷅娍笿揯輀蕲勀() + roundTrip.ToString(), justSend: true);
+		}
+		encryptedValue = (long)((ulong)bits ^ (ulong)cryptoKey);
+		return value;
+	}
+
+	public static string GetText6()
+	{
+		return Decode("");
+	}
+
+	public bool EqualsValue(double other)
+	{
+		return other == GetValue();
+	}
+
+	public static string GetText7()
+	{
+		return Decode("");
+	}
+
+	public static string GetText8()
+	{
+		return Decode("");
+	}
+
+	public double GetValue()
+	{
+		double value = BitConverter.Int64BitsToDouble(encryptedValue ^ cryptoKey);
+		SetValue(value);
+		return value;
+	}
+}

@@ -1,0 +1,213 @@
+internal class OptionListMenu : 鋐掴泥桪嶗原珻蒳
+{
+	public const float LowRatio = 0.3f;
+
+	public const float HighRatio = 0.98f;
+
+	public const int FirstId = 2414;
+
+	public const int SecondId = 13690;
+
+	public const int ThirdId = 13433;
+
+	public const char MarkerChar = 'o';
+
+	public static string Text01()
+	{
+		return DecodeString("");
+	}
+
+	public OptionListMenu(System.Collections.Generic.List<string> items, ulong state)
+	{
+		鬳薉澛膜喟韨頩崻(items, 2, state);
+	}
+
+	public static string Text02()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text03()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text04()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text05()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text06()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text07()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text08()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text09()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text10()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text11()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text12()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text13()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text14()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text15()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text16()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text17()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text18()
+	{
+		return DecodeString("");
+	}
+
+	public override void 糒抛黋棖爴瓙艹鑝(int index, UnityEngine.Rect rect)
+	{
+		bool isSelected = index == 邃箑刵巤諜醢肋膩;
+		UnityEngine.Color color = (isSelected ? 殟虖进迲螸朥聚棑.傶辋繵畟淘蚯巟鏟(殟虖进迲螸朥聚棑.趟鯖旐跑筙蓑澨紩()) : 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒());
+		if (isSelected)
+		{
+			color.a *= 2f;
+			UnityEngine.Rect highlightRect = rect;
+			if (萖芧涽怼懊袝蝜磪 > 0 && 湃荺羾燗洛踠滥劈)
+			{
+				highlightRect.width -= 萖芧涽怼懊袝蝜磪 + 2;
+			}
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(highlightRect, 殟虖进迲螸朥聚棑.傶辋繵畟淘蚯巟鏟(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.軰泝璷军頺凭粺咥));
+		}
+		UnityEngine.Rect labelRect = rect;
+		labelRect.x += 2f;
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(labelRect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, color, 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
+		if (歧刓裋柖猧炅慞啱[index].镧揀黠腹媙惮辘柅 != 0)
+		{
+			int markWidth;
+			int markHeight;
+			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.鮉潴豓偹迀际毥龔(鲟磕垂快蜖壗苿箠.艭弤牔饷稨髚熳戊(), out markWidth, out markHeight);
+			float x = rect.x + rect.width - (float)markWidth;
+			if (湃荺羾燗洛踠滥劈)
+			{
+				x -= (float)(萖芧涽怼懊袝蝜磪 + 2);
+			}
+			float y = 3f + rect.y + (rect.height - (float)markHeight) / 2f;
+			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(x, y, 鲟磕垂快蜖壗苿箠.艭弤牔饷稨髚熳戊(), color, 0.75f, (UnityEngine.Material)null);
+		}
+	}
+
+	public static string Text19()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text20()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text21()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text22()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text23()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text24()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text25()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text26()
+	{
+		return DecodeString("");
+	}
+
+	public static string DecodeString(string input)
+	{
+		string text = "闯锜鞋鸊搓硻蓳栋寺揍颭繬鎍葦挷鉫狓司暯睥翎撡鉋告";
+		char[] array = new char[input.Length];
+		for (int i = 0; i < input.Length; i++)
+		{
+			char c = (char)(input[i] ^ text[i % text.Length]);
+			array[i] = c;
+		}
+		return new string(array);
+	}
+
+	public static string Text27()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text28()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text29()
+	{
+		return DecodeString("");
+	}
+
+	public static string Text30()
+	{
+		return DecodeString("");
+	}
+}

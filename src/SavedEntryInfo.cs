@@ -1,0 +1,242 @@
+using System;
+using UnityEngine;
+
+/// <summary>從以「|」分隔的一行文字解析出的項目資料</summary>
+public class SavedEntryInfo
+{
+	/// <summary>讀到的第八欄符合標記字串時為真</summary>
+	public bool IsMarked;
+
+	/// <summary>解析開始時重設為否</summary>
+	public bool IsChecked;
+
+	/// <summary>版本號碼為 0 且名稱為預設名稱</summary>
+	public bool IsLegacyDefault;
+
+	/// <summary>第九欄的數字是否落在有效範圍內</summary>
+	public bool HasValidMode;
+
+	/// <summary>建立時間（距離 1970 年的總秒數）</summary>
+	public int Timestamp;
+
+	/// <summary>解析為數字的版本號碼</summary>
+	public int Version = 1;
+
+	/// <summary>第十二欄的數字，-1 表示沒有</summary>
+	public int LinkedId = -1;
+
+	/// <summary>依第十二欄查到的索引，-1 表示沒有</summary>
+	public int LinkedIndex = -1;
+
+	/// <summary>由序號與檔名組成的路徑</summary>
+	public string FilePath;
+
+	/// <summary>格式化後的大小文字</summary>
+	public string SizeText;
+
+	/// <summary>建立時間的顯示文字</summary>
+	public string DateText;
+
+	/// <summary>用於顯示的文字</summary>
+	public string DisplayText;
+
+	/// <summary>項目名稱</summary>
+	public string Name;
+
+	/// <summary>小寫的識別碼</summary>
+	public string Id;
+
+	/// <summary>額外的資訊</summary>
+	public string Extra;
+
+	public const int Code1529 = 1529;
+
+	public const int Code7298 = 7298;
+
+	public const int Code7044 = 7044;
+
+	public const int Code1779 = 1779;
+
+	public const int Code11405 = 11405;
+
+	public const int Code11359 = 11359;
+
+	public 簛鍏鰿阎挱绛奪嗛 FirstCache;
+
+	public 簛鍏鰿阎挱绛奪嗛 SecondCache;
+
+	public 簛鍏鰿阎挱绛奪嗛 ThirdCache;
+
+	public 簛鍏鰿阎挱绛奪嗛 FourthCache;
+
+	public const int Code7624 = 7624;
+
+	public const int Code2339 = 2339;
+
+	public static string Text01()
+	{
+		return Decode("");
+	}
+
+	public static string Text02()
+	{
+		return Decode("");
+	}
+
+	public static string Text03()
+	{
+		return Decode("");
+	}
+
+	public static string Decode(string encoded)
+	{
+		var key = "";
+		char[] chars = new char[encoded.Length];
+		for (int i = 0; i < encoded.Length; i++)
+		{
+			char item = (char)(encoded[i] ^ key[i % key.Length]);
+			chars[i] = item;
+		}
+		return new string(chars);
+	}
+
+	public static string Text04()
+	{
+		return Decode("");
+	}
+
+	public static string Text05()
+	{
+		return Decode("");
+	}
+
+	public int Parse(string line, int slotIndex, int totalCount)
+	{
+		IsChecked = false;
+
+		string[] components = line.Split('|');
+		if (components.Length < 7)
+			return 1;  // 不夠多的部分
+
+		FilePath = (slotIndex + 1) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + components[0];
+
+		int nHorizonalResolution;
+		if (!恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(components[2], out nHorizonalResolution))
+			return 2;
+
+		SizeText = nHorizonalResolution.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), System.Globalization.CultureInfo.InvariantCulture);
+
+		double nTimestamp;
+		if (!恬竫吭鮋誘籫聥宵.瓁讣綕制緗鹞躽僇(components[1], out nTimestamp))
+			return 3;
+
+		Timestamp = (int)nTimestamp;
+
+		System.DateTime dtForCreation = new System.DateTime(1970, 1, 1);
+		dtForCreation = dtForCreation.AddSeconds(nTimestamp);
+
+		if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.鵦圣隧茤炿鎡嘑皻 != 蓀蕂煜沪驆疱闬繨.稒馽雡癰谠瑠橋鮹.逼烏槞憿瞋鉦搆踣)
+		{
+			DateText = dtForCreation.ToString(跙飙诔櫋姣鯆釰徲.帝蟋鲌鬟縏羐葫裖());
+		}
+		else
+		{
+			int nYearsAgo, nMonthsAgo, nDaysAgo, nHoursAgo, nMinutesAgo;
+			恬竫吭鮋誘籫聥宵.凞创黁暤囏懿鹆档(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.鳔颗蛙鴮羸扳翤鏚 - (int)nTimestamp, out nYearsAgo, out nMonthsAgo, out nDaysAgo, out nHoursAgo, out nMinutesAgo);
+			if (nMonthsAgo > 0)
+				DateText = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(趴篕螯桎掤齭癦钽.锕绹鯧糵樁迱錾骸(), false), nMonthsAgo, nDaysAgo);
+			else
+				DateText = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(哺甝桅撓霦胴膈喷.庐溛壌唢鑟蠶脿鈿(), false), nDaysAgo);
+		}
+
+		Name = components[4];
+
+		恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(components[5], out Version);
+
+		float fexposure;
+		if (!恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(components[3], out fexposure))
+			return 6;
+
+		DisplayText = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(溽輯賖吖羐懶枆凳.柀谔畒崫翆虓翵靽(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(fexposure, true);
+		if (Name != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴())
+			DisplayText = DisplayText + 咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + Name + 卦馺鷺遱矸椐獼薐.襝煁暡齼愝慫澳彃();
+
+		Id = components[6].ToLower();
+		if (components.Length > 7 && components[7] == 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵())
+			IsMarked = true;
+
+		IsLegacyDefault = Version == 0 && Name == 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+
+		HasValidMode = false;
+		if (components.Length > 8)
+		{
+			int チンギス = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[8]);
+			HasValidMode = チンギス >= 0 && チンギス < 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.碧湿拤跎匇縙柒塅;
+		}
+
+		if (components.Length > 10 && totalCount > 0)
+		{
+			int チンギス = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[9]);
+			int もうひとり = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[10]);
+			if (もうひとり >= 0)
+				DisplayText = DisplayText + 穧瑾驿阵嶱慲誹漫.繤銢暈姛睛恘怆蓶() + (もうひとり+1).ToString();
+			int nPercentage = UnityEngine.Mathf.RoundToInt((float)チンギス * 100f / (2 * totalCount));
+			if (チンギス > 0)
+				DisplayText = DisplayText + 珍夑羥豉唧诖釸発.垸騶譂璜膪籥紭谞() + nPercentage + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡();
+		}
+
+		if (components.Length > 11)
+		{
+			LinkedId = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[11]);
+
+			if (LinkedId >= 0)
+				LinkedIndex = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟(毪靜鶟冋狖紟贕轈.涁雙正罟馥瑒醈堉() + LinkedId);
+		}
+
+		if (components.Length > 12)
+			Extra = components[12];
+
+		return 0;
+	}
+
+	public static string Text06()
+	{
+		return Decode("");
+	}
+
+	public static string Text07()
+	{
+		return Decode("");
+	}
+
+	public static string Text08()
+	{
+		return Decode("");
+	}
+
+	public static string Text09()
+	{
+		return Decode("");
+	}
+
+	public static string Text10()
+	{
+		return Decode("");
+	}
+
+	public static string Text11()
+	{
+		return Decode("");
+	}
+
+	public static string Text12()
+	{
+		return Decode("");
+	}
+
+	public static string Text13()
+	{
+		return Decode("");
+	}
+
+}

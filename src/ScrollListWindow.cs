@@ -1,0 +1,311 @@
+using System;
+using UnityEngine;
+using Object = System.Object;
+
+public class ScrollListWindow : 誌爷撮邵籂讟穙珙
+{
+	public const int CheckValue = 13839;
+	protected int ExtraValue;
+	public const int CheckSize = 88;
+	private float lastUpdateTime;
+	public int ItemCount; // item count
+	public int HoverIndex;
+	public const char CheckChar = 'M';
+	public bool MouseHold;
+	public const uint CheckHash = 3993306464u;
+
+	public ScrollListWindow()
+	{
+	}
+
+	public override Rect 臈篣庙杨兽釂捒襐() // frame_viewport
+	{
+		Rect result = 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀; // frame.position
+		result.x += FramePaddingH;
+		result.width -= 2 * FramePaddingH;
+		result.y += FramePaddingV;
+		result.height -= 2 * FramePaddingV;
+		return result;
+	}
+
+	public static string GetString1()
+	{
+		return "";
+	}
+
+	public static string GetString2()
+	{
+		return "";
+	}
+
+	public int TotalHeight(int count = 9999) // total_height
+	{
+		int num = 0;
+		恬竫吭鮋誘籫聥宵.螯蜖疕篷籒昰裎建(ref count, ItemCount);
+		for (int i = 0; i < count; i++)
+		{
+			num += CellHeight(i); // cell_h
+		}
+		return num;
+	}
+
+	public override int 輇悚閄银牺碓獇葯() // content_height;
+	{
+		return TotalHeight();
+	}
+
+	public virtual void OnSelectionChanged() // on_selection_changed();
+	{
+		殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, (int)殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, this);
+	}
+
+	public virtual void DrawItem(int index, Rect pos) // draw_item(int index, Rect pos)
+	{
+	}
+
+	public static string GetString3()
+	{
+		return "";
+	}
+
+	public void Reset() // reset
+	{
+		ItemCount = 0;
+		SelectedItem = -1;
+		HoverIndex = 0;
+		隙狁牷叹笵蹹厰宝 = 0;
+		誝诔獚墒澠惉膠吺 = 0;
+		慅跆朽諎姃镴鵖成.肽菢崫噇嵇右麟鯀(true);
+	}
+
+	public static string GetString4()
+	{
+		return "";
+	}
+
+	public virtual int GetCellHeight(int index) // get_cell_height(int index)
+	{
+		return 0;
+	}
+
+	public static string GetString5()
+	{
+		return "";
+	}
+
+	public static string DecodeString(string input)
+	{
+		string key = "";
+		char[] buffer = new char[input.Length];
+		for (var i = 0; i < input.Length; i++)
+		{
+			Char t = (char)(input[i] ^ key[i % key.Length]);
+			buffer[i] = t;
+		}
+		return new String(buffer);
+	}
+
+	public static string GetString6()
+	{
+		return "";
+	}
+
+	public static string GetString7()
+	{
+		return "";
+	}
+
+	public int SelectedItem = -1; // selected_item
+	public float Alpha = 1f; // alpha 
+	public bool ShowFrame = true; // show_frame
+	public int FramePaddingV = 3; // frame_padding_v
+	public int FramePaddingH = 3; // frame_padding_h
+	public override void 嫬慝薯墇瑜瘥呹半() // on_paint
+	{
+		桤腂読禟浛膿誨鑊();
+
+		// Draw background frame
+		if (ShowFrame)
+		{
+			Rect outframe = new Rect(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀); // frame
+			outframe.x -= 2;
+			outframe.y -= 2;
+			outframe.width += 4;
+			outframe.height += 4;
+			float frame_alpha = 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒().a;
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.痈叭耄荣锶岰籃鼺(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, frame_alpha * Alpha);
+			Color inframecolor = Color.white;
+			inframecolor.a *= 0.3f * frame_alpha;
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, 1f, inframecolor);
+		}
+
+		Rect scroll_view_pos = 臈篣庙杨兽釂捒襐();
+		// Draw list items
+		int renderIndex = 0;
+		int y = 0;
+		int cell_h = 0;
+		for (renderIndex = 0; renderIndex < ItemCount; renderIndex++)
+		{
+			cell_h = CellHeight(renderIndex);
+			if (y + cell_h > 隙狁牷叹笵蹹厰宝)
+			{
+				y = (int)(scroll_view_pos.y - (隙狁牷叹笵蹹厰宝 - y));
+				break;
+			}
+			y += cell_h;
+		}
+		Rect objectpos; // position
+		objectpos = new Rect(0, 0, 1, 1);
+		float posmax = scroll_view_pos.y + scroll_view_pos.height;
+		恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(scroll_view_pos);
+		for (int cellIndex = renderIndex; y < posmax && cellIndex < ItemCount; cellIndex++)
+		{
+			cell_h = CellHeight(cellIndex);
+			objectpos.Set(scroll_view_pos.x, y, scroll_view_pos.width, cell_h);
+			DrawItem(cellIndex, objectpos);
+			y += cell_h;
+		}
+		恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
+		槸檤麠胃梸颏曔硑(); // end_of_paint
+	}
+
+	public static string GetString8()
+	{
+		return "";
+	}
+
+	public static string GetString9()
+	{
+		return "";
+	}
+
+	public static string GetString10()
+	{
+		return "";
+	}
+
+	public void Select(int index) // 選択
+	{
+		// select(int index)
+		if (恬竫吭鮋誘籫聥宵.瀈杧昚辄撫晄咰毺(index, 0, ItemCount - 1))
+		{
+			return;
+		}
+		SelectedItem = index;
+		誝诔獚墒澠惉膠吺 = 0f;
+		int height2 = TotalHeight(9999);
+		Rect rect = 臈篣庙杨兽釂捒襐();
+		if (height2 < rect.height)
+		{
+			隙狁牷叹笵蹹厰宝 = 0f;
+			return;
+		}
+		float num = height2 - (int)rect.height;
+		隙狁牷叹笵蹹厰宝 = TotalHeight(index) - (rect.height - CellHeight(index)) / 2f;
+		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref 隙狁牷叹笵蹹厰宝, 0, num);
+	}
+
+	public static string GetString11()
+	{
+		return "";
+	}
+
+	public static string GetString12()
+	{
+		return "";
+	}
+
+	public void MoveSelection(int delta) // 次に移動する
+	{
+		int num = SelectedItem + delta;
+		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num, 0, ItemCount - 1);
+		if (num == SelectedItem)
+		{
+			return;
+		}
+		Select(num);
+	}
+
+	public override void 挳椒槠莟溷紲嗓蝇() // on_update
+	{
+		base.挳椒槠莟溷紲嗓蝇();
+		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鲗箦雤武紂勴劊秇() < 蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 && HoverIndex >= 0)
+		{
+			SelectedItem = HoverIndex;
+			OnSelectionChanged();
+		}
+		HoverIndex = -1;
+		float realtimeSinceStartup = Time.realtimeSinceStartup; // current time
+		float smouse_current_time = realtimeSinceStartup - lastUpdateTime;
+		lastUpdateTime = realtimeSinceStartup;
+		MouseHold = smouse_current_time < 0.3f; // smouse_hold
+		if (MouseHold)
+		{
+			OnHold(0);
+		}
+	}
+
+	public static string GetString13()
+	{
+		return "";
+	}
+
+	public static string GetString14()
+	{
+		return "";
+	}
+
+	public int CellHeight(int index) // cell_h
+	{
+		return GetCellHeight(index);
+	}
+
+	public virtual void OnHold(int value)
+	{
+	}
+
+	private int IndexAtPosition(float posY)
+	{
+		int num = -1;
+		float num2 = 臈篣庙杨兽釂捒襐().y - 隙狁牷叹笵蹹厰宝;
+		for (int i = 0; i < ItemCount && num < 0; i++)
+		{
+			int num3 = CellHeight(i);
+			float num4 = num2 + num3;
+			if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(posY, num2, num4))
+			{
+				num = i;
+			}
+			num2 = num4;
+		}
+		return num;
+	}
+
+	public static string GetString15()
+	{
+		return "";
+	}
+
+	public static string GetString16()
+	{
+		return "";
+	}
+
+	public override bool 臾塮惾欯瀚厗嵨潶() // on_left_mouse_down
+	{
+		base.臾塮惾欯瀚厗嵨潶();
+		int num = IndexAtPosition(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false).y);
+		HoverIndex = num; // hover_index
+		return true;
+	}
+
+	public static string GetString17()
+	{
+		return "";
+	}
+
+	public static string GetString18()
+	{
+		return "";
+	}
+}

@@ -1,0 +1,182 @@
+using UnityEngine;
+
+public class ScrollView : 卦馺鷺遱矸椐獼薐
+{
+	public override void 挳椒槠莟溷紲嗓蝇()
+	{
+		this.LastUpdateFrame = Time.frameCount;
+		Rect rect = this.GetViewRect();
+		Vector2 lhs = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鲗箦雤武紂勴劊秇() < 蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃)
+		{
+			this.ScrollVelocity = 0f;
+			this.OnClick((int)(lhs.x - rect.x), (int)(lhs.y - rect.y));
+		}
+		this.DragTracker.肽菢崫噇嵇右麟鯀(true);
+	}
+
+	public virtual Rect GetViewRect()
+	{
+		return 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀;
+	}
+
+	public override void 漖濹驛委杯邿児聬(float wheelDelta)
+	{
+		this.ScrollVelocity = new Vector2(0f, -wheelDelta * 50f).y;
+		this.ApplyScroll(this.ScrollVelocity, this.GetContentSize());
+	}
+
+	public override bool 臾塮惾欯瀚厗嵨潶()
+	{
+		this.ScrollVelocity = 0f;
+		return true;
+	}
+
+	public virtual int GetContentSize()
+	{
+		return 0;
+	}
+
+	public virtual void OnClick(int x, int y)
+	{
+	}
+
+	public void ApplyScroll(float delta, int contentSize)
+	{
+		Rect rect = this.GetViewRect();
+		float num = (!this.Horizontal) ? rect.height : rect.width;
+		float num2 = this.ScrollPosition + num;
+		int value = contentSize - (int)num;
+		恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref value, 0);
+		if (this.ScrollPosition < 0f && delta < 0f)
+		{
+			float num3 = -this.ScrollPosition / 60f;
+			恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num3, 0f, 1f);
+			delta *= 1f - num3;
+		}
+		else
+		{
+			float num4 = contentSize > num ? (num2 - contentSize) : this.ScrollPosition;
+			if (num4 > 0f && delta > 0f)
+			{
+				float num5 = num4 / 60f;
+				恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num5, 0f, 1f);
+				delta *= 1f - num5;
+			}
+		}
+		this.ScrollPosition += 0.5f * delta;
+	}
+
+	public override void 懑癓糅煺膥检喙溊(Vector2 dragDelta)
+	{
+		float num = (!this.Horizontal) ? dragDelta.y : dragDelta.x;
+		this.ScrollVelocity = this.DragTracker.鯟憞哎偓鶠艿臘瓬(new Vector2(0f, -num)).y;
+		this.ApplyScroll(this.ScrollVelocity, this.GetContentSize());
+	}
+
+	public void UpdateInertia()
+	{
+		Rect rect = this.GetViewRect();
+		float num = (!this.Horizontal) ? rect.height : rect.width;
+		int num2 = this.GetContentSize();
+		if (this.ScrollPosition < 0f)
+		{
+			this.ScrollVelocity = -this.ScrollPosition * 0.125f;
+		}
+		int num3 = (int)(this.ScrollPosition + num);
+		int num4 = (int)(num2 - num);
+		恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref num4, 0);
+		float num5 = (num2 > num) ? (num3 - num2) : this.ScrollPosition;
+		if (num5 > 0f)
+		{
+			this.ScrollVelocity = -num5 * 0.125f;
+		}
+		float previousPosition = this.ScrollPosition;
+		if (!恬竫吭鮋誘籫聥宵.痜蒅讘否患僙憝鍶(this.ScrollVelocity, 1E-06f))
+		{
+			this.ApplyScroll(this.ScrollVelocity, num2);
+			this.ScrollVelocity *= 0.95f;
+		}
+		if (previousPosition < 0f && this.ScrollPosition > 0f)
+		{
+			this.ScrollPosition = 0f;
+			this.ScrollVelocity = 0f;
+		}
+		if (previousPosition > (float)num4 && this.ScrollPosition < (float)num4)
+		{
+			this.ScrollPosition = (float)num4;
+			this.ScrollVelocity = 0f;
+		}
+	}
+
+	protected void DrawScrollbar()
+	{
+		if (this.ScrollbarWidth <= 0)
+		{
+			return;
+		}
+		Rect rect = this.GetViewRect();
+		int value = this.GetContentSize();
+		this.scrollbarVisible = ((float)value > rect.height);
+		if (!this.scrollbarVisible)
+		{
+			return;
+		}
+		float height = rect.height;
+		float num = height - (float)(2 * this.ScrollbarMargin);
+		float num2 = num * num / (float)value;
+		float num3 = num * this.ScrollPosition / (float)value;
+		if (num3 < 0f)
+		{
+			num2 += num3;
+			num3 = 0f;
+		}
+		float num4 = num3 + num2 - height;
+		if (num4 > 0f)
+		{
+			num2 -= num4;
+		}
+		if (num2 > 0f)
+		{
+			Color color = this.ScrollbarColor;
+			color.a *= 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒().a;
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(rect.x + rect.width - (float)this.ScrollbarWidth - 1f + (float)this.ScrollbarOffsetX, rect.y + num3 + (float)this.ScrollbarMargin, (float)this.ScrollbarWidth, (float)((int)num2), color, true);
+		}
+	}
+
+	public int LastUpdateFrame;
+
+	protected bool scrollbarVisible;
+
+	public int ScrollbarOffsetX;
+
+	public int ScrollbarMargin;
+
+	public float ScrollPosition;
+
+	public float ScrollVelocity;
+
+	public bool Horizontal;
+
+	public 毪靜鶟冋狖紟贕轈 DragTracker = new 毪靜鶟冋狖紟贕轈(3);
+
+	public int ScrollbarWidth = 4;
+
+	public Color ScrollbarColor = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭;
+
+	public const int ReservedValue1 = 3451;
+
+	public const float EdgeResistance = 60f;
+
+	public const uint ReservedValue2 = 2882338818u;
+
+	public const int ReservedValue3 = 1599;
+
+	public const int ReservedValue4 = 7813;
+
+	public const float ReservedValue5 = 0.0009116f;
+
+	public const double ReservedValue6 = 0.01;
+
+	public const int ReservedValue7 = 27;
+}

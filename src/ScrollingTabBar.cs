@@ -1,0 +1,256 @@
+public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
+{
+    private float scrollFrom;
+
+    private float scrollTo;
+
+    private float scrollProgress;
+
+    public const int ConstantA = 4889;
+
+    private bool isScrolling;
+
+    public const int ConstantB = 7893;
+
+    public int TotalWidth;
+
+    public const int ConstantC = 14176;
+
+    public const float ConstantD = 0.0003575f;
+
+    public 兎衽噾麸爝璔厶狾[] Tabs;
+
+    public static string GetText1()
+    {
+        return Decode("");
+    }
+
+    public override void 担摊螿鎏巘摋疵铮(int localX, int localY)
+    {
+        int num = localX + (int)隙狁牷叹笵蹹厰宝;
+        int num2 = -1;
+        for (int i = 0; i < Tabs.Length; i++)
+        {
+            int num3 = Tabs[i].憧硒収螥汕勡腘棙();
+            if (num < num3)
+            {
+                num2 = i;
+                break;
+            }
+            num -= num3;
+        }
+        if (num2 >= 0)
+        {
+            殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.勍綇韋浠頌錯袁圌, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 機傩羼糳觢踉掌蘮(殟虖进迲螸朥聚棑, num2));
+        }
+    }
+
+    public ScrollingTabBar()
+    {
+        this.isScrolling = false;
+    }
+
+    public static string GetText2()
+    {
+        return Decode("");
+    }
+
+    public static string GetText3()
+    {
+        return Decode("");
+    }
+
+    public static string GetText4()
+    {
+        return Decode("");
+    }
+
+    public static string GetText5()
+    {
+        return Decode("");
+    }
+
+    public static string GetText6()
+    {
+        return Decode("");
+    }
+
+    public override int 輇悚閄银牺碓獇葯()
+    {
+        return this.TotalWidth;
+    }
+
+    public static string GetText7()
+    {
+        return Decode("");
+    }
+
+    public static string GetText8()
+    {
+        return Decode("");
+    }
+
+    public static string GetText9()
+    {
+        return Decode("");
+    }
+
+    public static string GetText10()
+    {
+        return Decode("");
+    }
+
+    public static string GetText11()
+    {
+        return Decode("");
+    }
+
+    public static string GetText12()
+    {
+        return Decode("");
+    }
+
+    public static string GetText13()
+    {
+        return Decode("");
+    }
+
+    public static string GetText14()
+    {
+        return Decode("");
+    }
+
+    public void SetTabs(兎衽噾麸爝璔厶狾[] tabs)
+    {
+        this.騰谅熗涋陫桙蔂簍 = true;
+        this.Tabs = tabs;
+        this.TotalWidth = 0;
+        foreach (兎衽噾麸爝璔厶狾 t in this.Tabs)
+        {
+            this.TotalWidth += t.憧硒収螥汕勡腘棙();
+        }
+        if ((float)this.TotalWidth < 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width)
+        {
+            殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x += (殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width - (float)this.TotalWidth) * 0.5f;
+            殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width = (float)this.TotalWidth;
+        }
+    }
+
+    public static string GetText15()
+    {
+        return Decode("");
+    }
+
+    public static string Decode(string input)
+    {
+        string text = "陼罠壵簖掿蒨獹隸砃留髻艂皐油撡暱瓮誁関間騯擱謋噎";
+        char[] array = new char[input.Length];
+        for (int i = 0; i < input.Length; i++)
+        {
+            char c = (char)(input[i] ^ text[i % text.Length]);
+            array[i] = c;
+        }
+        return new string(array);
+    }
+
+    public static string GetText16()
+    {
+        return Decode("");
+    }
+
+    public void ScrollToTab(int tabIndex)
+    {
+        int num = 0;
+        for (int i = 0; i < tabIndex; i++)
+        {
+            num += this.Tabs[i].憧硒収螥汕勡腘棙();
+        }
+        num += this.Tabs[tabIndex].憧硒収螥汕勡腘棙() / 2;
+        float num2 = (float)num - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width / 2f;
+        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num2, 0f, (float)this.TotalWidth - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
+        this.scrollFrom = 隙狁牷叹笵蹹厰宝;
+        this.scrollTo = num2;
+        this.isScrolling = true;
+        this.scrollProgress = 0f;
+    }
+
+    public static string GetText17()
+    {
+        return Decode("");
+    }
+
+    public static string GetText18()
+    {
+        return Decode("");
+    }
+
+    public override void 嫬慝薯墇瑜瘥呹半()
+    {
+        if (this.isScrolling)
+        {
+            this.scrollProgress += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+            if (this.scrollProgress < 1f)
+            {
+                隙狁牷叹笵蹹厰宝 = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(this.scrollFrom, this.scrollTo, 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(this.scrollProgress));
+            }
+            else
+            {
+                隙狁牷叹笵蹹厰宝 = this.scrollTo;
+                this.isScrolling = false;
+            }
+        }
+        this.桤腂読禟浛膿誨鑊();
+        int num = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x - 隙狁牷叹笵蹹厰宝);
+        int num2 = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
+        bool flag = false;
+        bool flag2 = false;
+        foreach (兎衽噾麸爝璔厶狾 tab in this.Tabs)
+        {
+            if (num > num2)
+            {
+                flag2 = true;
+                break;
+            }
+            int blockWidth = (int)(tab.頕腽鈰鰙宂傛騔蟚.鲉驪術靳倪情癃占(0).須养錎扩圿麽噐罁 * tab.滞籲銃碖钜諝諏釣);
+            if (num + blockWidth > 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x)
+            {
+                tab.頕腽鈰鰙宂傛騔蟚.練瘥蟳蒏麨憓厬屿((float)num, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 0, tab.簲鼳偵兩鮵襆圚瀀, tab.滞籲銃碖钜諝諏釣, null);
+            }
+            else
+            {
+                flag = true;
+            }
+            num += blockWidth;
+        }
+        if (flag)
+        {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.屽劬涩媱馍媗匷捽, true);
+            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 0, UnityEngine.Color.white, 1f, null);
+        }
+        if (flag2)
+        {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width - 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.屽劬涩媱馍媗匷捽, true);
+            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width - 16f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 1, UnityEngine.Color.white, 1f, null);
+        }
+    }
+
+    public static string GetText19()
+    {
+        return Decode("");
+    }
+
+    public static string GetText20()
+    {
+        return Decode("");
+    }
+
+    public static string GetText21()
+    {
+        return Decode("");
+    }
+
+    public static string GetText22()
+    {
+        return Decode("");
+    }
+}

@@ -1,0 +1,159 @@
+using UnityEngine;
+
+public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
+{
+	public static string EncodedText01()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText02()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText03()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText04()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText05()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText06()
+	{
+			return DecodeText("");
+	}
+
+	public static string DecodeText(string encoded)
+	{
+			string key = "穧甖錣擾斣氭莵糒蕤毘盟夛錤栦瓇灁詮浣冥輨奜谘诐枉";
+			char[] decoded = new char[encoded.Length];
+			for (int index = 0; index < encoded.Length; index++)
+			{
+				char character = (char) (encoded[index] ^ key[index % key.Length]);
+				decoded[index] = character;
+			}
+			return new string(decoded);
+	}
+
+	public static string EncodedText07()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText08()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText09()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText10()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText11()
+	{
+			return DecodeText("");
+	}
+
+	public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 control)
+	{
+				int stateIndex = (int) state;
+
+				UnityEngine.Color alphaTint = new UnityEngine.Color(1.0f, 1.0f, 1.0f, control.黊縩矔画蟾徚跮锒().a);
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(control.刱鏇槀幪陘鐤洒祀.x + 3.0f, control.刱鏇槀幪陘鐤洒祀.y + 3.0f, control.刱鏇槀幪陘鐤洒祀.width, control.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.犠踩愱石蟀罰骛鑊 * alphaTint, true);
+
+				UnityEngine.Color baseColor = control.黊縩矔画蟾徚跮锒();
+				backgrounds[stateIndex].隬渶糑锎赪証阾豈(control.刱鏇槀幪陘鐤洒祀, baseColor * alphaTint);
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(control.刱鏇槀幪陘鐤洒祀, control.閮囻齫轢磊讙汁苂, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
+
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(control.刱鏇槀幪陘鐤洒祀, 1.0f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * alphaTint);
+	}
+
+	public static string EncodedText12()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText13()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText14()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText15()
+	{
+			return DecodeText("");
+	}
+
+	public static string EncodedText16()
+	{
+			return DecodeText("");
+	}
+
+	public ShadowButtonSkin()
+	{
+		backgrounds = new 镳譁扙凖樧槮魬麤[3];
+		backgrounds[0] = new 镳譁扙凖樧槮魬麤(1090519039u, 1082163328u);
+		backgrounds[1] = new 镳譁扙凖樧槮魬麤(1694498815u, 1686143104u);
+		backgrounds[2] = new 镳譁扙凖樧槮魬麤(2365587455u, 2357231744u);
+
+		labelColor = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折);
+	}
+
+	public static string EncodedText17()
+	{
+			return DecodeText("");
+	}
+
+	public const float Constant01 = 45.0f;
+
+	public const float Constant02 = 3.5f;
+
+	public const int Constant03 = 1896;
+
+	public const uint Constant04 = 268435456u;
+
+	public const int Constant05 = 969;
+
+	public const int Constant06 = 1005;
+
+	protected UnityEngine.Color labelColor;
+
+	public const int Constant07 = 5320;
+
+	public const float Constant08 = 0.0625f;
+
+	public const int Constant09 = 1002;
+
+	public const float Constant10 = 0.075f;
+
+	public const int Constant11 = 2659;
+
+	public const int Constant12 = 12111;
+
+	public const int Constant13 = 118;
+
+	public const int Constant14 = 6596;
+
+	private 镳譁扙凖樧槮魬麤[] backgrounds;
+
+	public const int Constant15 = 2384;
+}

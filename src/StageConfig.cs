@@ -1,0 +1,1442 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using UnityEngine;
+
+public class StageConfig
+{
+	public static string Text01()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public void LogStates()
+	{
+		GameLog.Error(Strings01.StatesHeader(), 0UL, 0U);
+		foreach (Segment segment in this.segments)
+		{
+			int[] states = segment.States;
+			if (states != null)
+			{
+				string text = "";
+				foreach (int num in states)
+				{
+					text += ((num != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
+				}
+				GameLog.Error(segment.Name + Strings04.Separator() + text, 0UL, 0U);
+			}
+		}
+	}
+
+	public static string Text02()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public void InitStates(Segment segment, ConfigFile config)
+	{
+		string name = segment.Name;
+		if ((segment.LoopFlags & 64U) != 0U)
+		{
+			string text = null;
+			if (config.TryGetString(name + Strings05.LabelsSuffix(), ref text))
+			{
+				segment.Labels = text.Split(new char[]
+				{
+					','
+				});
+			}
+		}
+		else if ((segment.Name == Strings06.SplitSegmentName() && this.HasEvent(GameData.EventType.SplitStart)) || (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered)))
+		{
+			int num = segment.GetPartCount();
+			Util.ClampMin(ref num, 2);
+			segment.States = new int[num];
+			segment.States[0] = 2;
+		}
+		segment.ChannelA = (segment.ChannelB = -1);
+		int[] array = config.GetInts(name + Strings08.ChannelSuffix());
+		if (array != null)
+		{
+			if (array.Length != 0)
+			{
+				segment.ChannelA = array[0];
+			}
+			if (array.Length > 1)
+			{
+				segment.ChannelB = array[1];
+			}
+		}
+		if (segment.States == null)
+		{
+			if ((segment.LoopFlags & 64U) != 0U)
+			{
+				int num2 = segment.GetPartCount();
+				if (num2 < 1)
+				{
+					return;
+				}
+				segment.States = new int[num2];
+				segment.States[0] = 2;
+				if ((segment.LoopFlags & 128U) == 0U)
+				{
+					segment.States[segment.States.Length - 1] = 2;
+					return;
+				}
+			}
+			else if (segment.Name.IndexOf(Strings09.SlotPrefix()) == 0 && segment.Name.IndexOf(Strings10.ExcludedMarkA()) < 0 && segment.Name.IndexOf(Strings11.ExcludedMarkB()) < 0 && (segment.Name != Strings12.OptionalSlotName() || (this.extraFlags & 8192U) == 0U))
+			{
+				segment.States = new int[1];
+				if ((this.extraFlags & 4096U) != 0U && segment.Name == Strings13.LockedSlotName())
+				{
+					segment.States[0] = 2;
+				}
+			}
+		}
+	}
+
+	public Segment GetFourthSegment()
+	{
+		if (this.fourthSegmentName != "")
+		{
+			Segment segment = this.FindSegment(this.fourthSegmentName);
+			if (segment != null)
+			{
+				return segment;
+			}
+		}
+		return this.groupA.Fourth;
+	}
+
+	public string BuildStatusText()
+	{
+		string text = "";
+		foreach (Segment segment in this.segments)
+		{
+			if (segment.States != null)
+			{
+				bool flag = false;
+				for (int i = 0; i < segment.States.Length; i++)
+				{
+					string text2 = (segment.Labels != null) ? segment.Labels[i] : segment.Label;
+					if (!(text2 == Strings14.HiddenLabel()))
+					{
+						if (text2 == null)
+						{
+							if (segment.Name == Strings15.MultiSegmentName()
+								&& this.GetPlayerCount() > 1)
+							{
+								if (i == 0)
+								{
+									continue;
+								}
+								text2 = Strings16.PlayerLabelPrefix() + this.players[i - 1].RoundCount;
+							}
+							if (text2 == null)
+							{
+								continue;
+							}
+						}
+						if (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered))
+						{
+							text2 = text2 + Strings04.Separator() + (i + 1).ToString();
+						}
+						if (segment.States.Length > 1 && segment.Labels != null && !flag)
+						{
+							text = text + Strings17.GroupLabelPrefix() + Localization.Current.Translate(segment.Label, false);
+							flag = true;
+						}
+						GameMain.AppendStatus(ref text, text2, segment.States[i] != 0, flag);
+					}
+				}
+			}
+		}
+		return text;
+	}
+
+	public void ResetStates()
+	{
+		foreach (Segment segment in this.slots)
+		{
+			if (segment != null)
+			{
+				segment.Counter = 0;
+				if (segment.States != null)
+				{
+					for (int l = 0; l < segment.States.Length; l++)
+					{
+						if (segment.States[l] < 2)
+						{
+							segment.States[l] = 0;
+						}
+					}
+				}
+			}
+		}
+	}
+
+	public Segment LoadSegment(ConfigFile config, string name, bool isPrimary = false, Segment fallback = null)
+	{
+		Segment segment = null;
+		string text = "";
+		if (!config.TryGetString(name, ref text))
+		{
+			if (fallback != null)
+			{
+				segment = new Segment();
+				segment.CopyFrom(fallback);
+				segment.IsInherited = true;
+				return segment;
+			}
+			return null;
+		}
+		else
+		{
+			segment = new Segment();
+			segment.Name = name;
+			segment.Kind = segment.GetKind(name);
+			segment.IsInherited = false;
+			string[] array = text.Split(new char[]
+			{
+				' ',
+				'\t'
+			}, StringSplitOptions.RemoveEmptyEntries);
+			segment.Start = Mathf.RoundToInt(0.1f + this.scale * Util.ParseInt(array[0]));
+			segment.End = Mathf.RoundToInt(0.1f + this.scale * Util.ParseInt(array[1]));
+			segment.Margin = 0;
+			if (config.TryGetInt(name + Strings18.MarginSuffix(), ref segment.Margin))
+			{
+				segment.Margin = Mathf.RoundToInt(0.1f + this.scale * (float)segment.Margin);
+			}
+			segment.Speed = ((array.Length > 2) ? Util.ParseFloat(array[2]) : 0f);
+			if (array.Length > 3)
+			{
+				string[] array2 = array[3].Split(new char[]
+				{
+					','
+				}, StringSplitOptions.RemoveEmptyEntries);
+				segment.Objects = new GameObject[array2.Length];
+				for (int i = 0; i < array2.Length; i++)
+				{
+					MeshRenderer meshRenderer = GameMain.Current.FindMeshRenderer(array2[i], 0, false);
+					if (meshRenderer == null)
+					{
+						Debug.LogWarning(Strings19.MissingObjectPrefix() + array2[i] + Strings20.MissingObjectInfix() + name);
+					}
+					else
+					{
+						segment.Objects[i] = meshRenderer.gameObject;
+					}
+				}
+			}
+			if (segment.Speed == 0f)
+			{
+				segment.Speed = 30f;
+			}
+			segment.Speed *= this.scale;
+			if (segment.Kind >= 0)
+			{
+				config.TryGetUInt(name + Strings21.LoopSuffix(), ref segment.LoopFlags);
+				config.TryGetUInt(name + Strings22.Loop2Suffix(), ref segment.LoopFlags2);
+				config.TryGetUInt(name + Strings23.Loop3Suffix(), ref segment.LoopFlags3);
+			}
+			segment.OffsetY = 0f;
+			config.TryGetFloat(name + Strings24.OffsetYSuffix(), ref segment.OffsetY);
+			config.TryGetString(name + Strings25.LabelSuffix(), ref segment.Label);
+			if ((segment.LoopFlags & 64U) != 0U)
+			{
+				string text2 = null;
+				if (config.TryGetString(name + Strings05.LabelsSuffix(), ref text2))
+				{
+					segment.Labels = text2.Split(new char[]
+					{
+						','
+					});
+				}
+			}
+			if (segment.Name == Strings15.MultiSegmentName())
+			{
+				segment.States = new int[this.GetPlayerCount() + 1];
+				segment.States[1] = 2;
+			}
+			if (segment.Kind != 14)
+			{
+				this.segments.Add(segment);
+			}
+			return segment;
+		}
+	}
+
+	public static string Text03()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public static string Text04()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public static string Decode(string input)
+	{
+		string text = "";
+		char[] array = new char[input.Length];
+		for (int i = 0; i < input.Length; i++)
+		{
+			char c = (char)(input[i] ^ text[i % text.Length]);
+			array[i] = c;
+		}
+		return new string(array);
+	}
+
+	public static string Text05()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public int CountOpenStates()
+	{
+		int num = 0;
+		foreach (Segment segment in this.segments)
+		{
+			if (segment.States != null && (segment.Name != Strings15.MultiSegmentName() || this.GetPlayerCount() >= 2))
+			{
+				foreach (int num2 in segment.States)
+				{
+					if (num2 == 0)
+					{
+						num++;
+					}
+				}
+			}
+		}
+		return num;
+	}
+
+	public static string Text06()
+	{
+		return StageConfig.Decode("");
+	}
+
+	private bool MergeMissing(ref Segment first, ref Segment second)
+	{
+		if (first == null || second == null)
+		{
+			return false;
+		}
+		if (first.IsValid() && second.IsValid())
+		{
+			return true;
+		}
+		if (!first.IsValid() && !second.IsValid())
+		{
+			return false;
+		}
+		if (first.IsValid())
+		{
+			second.CopyFrom(first);
+		}
+		else
+		{
+			first.CopyFrom(second);
+		}
+		return true;
+	}
+
+	public int GetPlayerCount()
+	{
+		if ((this.flags & 16U) == 0U)
+		{
+			return 1;
+		}
+		if ((this.flags & 256U) != 0U)
+		{
+			return 2;
+		}
+		if ((this.flags & 512U) != 0U)
+		{
+			return 3;
+		}
+		if ((this.flags & 1024U) != 0U)
+		{
+			return 4;
+		}
+		if ((this.flags & 2097152U) != 0U)
+		{
+			return 5;
+		}
+		return 1;
+	}
+
+	public void ResetSegments()
+	{
+		foreach (string name in this.segmentNames)
+		{
+			Segment segment = this.FindSegment(name);
+			if (segment != null)
+			{
+				segment.Reset();
+			}
+		}
+		for (int i = 0; i < this.slots.Length; i++)
+		{
+			if (this.slots[i] != null)
+			{
+				this.slots[i].Reset();
+			}
+		}
+		Segment[] array2 = this.extraSegments;
+		if (array2 != null)
+		{
+			for (int j = 0; j < array2.Length; j++)
+			{
+				array2[j].Reset();
+			}
+		}
+	}
+
+	public static string Text07()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public static string GetBase64Pattern()
+	{
+		return "^[a-zA-Z0-9\\+/]*={0,3}$";
+	}
+
+	public string GetEffectName(int index)
+	{
+		return this.players[index].EffectName;
+	}
+
+	private void UpdateTimedSpeed()
+	{
+		if ((this.flags & 536870912U) != 0U)
+		{
+			Segment segment = this.slots[15];
+			if (segment != null)
+			{
+				float num = this.tickRate * (float)this.durationTicks;
+				segment.Speed = (float)(segment.End - segment.Start) / num;
+				return;
+			}
+			Debug.LogWarning(Strings23.MissingTimedSlot());
+		}
+	}
+
+	public static string Text08()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public static string Text09()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public Segment GetFirstSegment()
+	{
+		Debug.Log(Strings26.FirstSegmentLog() + this.firstSegmentName);
+		if (this.firstSegmentName != "")
+		{
+			Segment segment = this.FindSegment(this.firstSegmentName);
+			if (segment != null)
+			{
+				return segment;
+			}
+			Debug.Log(Strings27.FirstSegmentMissing());
+		}
+		return this.groupA.First;
+	}
+
+	public static string Text10()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public static string Text11()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public void DumpSegment(StringBuilder output, string prefix, Segment segment)
+	{
+		if (segment == null)
+		{
+			return;
+		}
+		if (!segment.IsValid())
+		{
+			return;
+		}
+		if (segment.IsInherited)
+		{
+			return;
+		}
+		StringBuilder stringBuilder = new StringBuilder();
+		stringBuilder.Append(prefix + Strings28.DumpRangePrefix() + segment.Start + Strings04.Separator() + segment.End + Strings04.Separator() + segment.Speed + Strings04.Separator());
+		if (segment.Objects != null)
+		{
+			foreach (GameObject gameObject in segment.Objects)
+			{
+				if (!(gameObject == null))
+				{
+					stringBuilder.Append(gameObject.name + Strings29.ObjectSeparator());
+				}
+			}
+		}
+		output.AppendLine(stringBuilder.ToString());
+		if (segment.HasPositions)
+		{
+			output.AppendLine(prefix + Strings30.DumpPositionsPrefix() + segment.Positions[0] + Strings04.Separator() + segment.Positions[1] + Strings04.Separator() + segment.Positions[2] + Strings04.Separator() + segment.Positions[3] + Strings04.Separator() + segment.Positions[4] + Strings04.Separator() + segment.Positions[5] + Strings04.Separator() + segment.Positions[6] + Strings04.Separator() + segment.Positions[7]);
+		}
+		if (segment.HasEndPositions)
+		{
+			output.AppendLine(prefix + Strings31.DumpPairPrefix() + segment.EndPositions[0] + Strings04.Separator() + segment.EndPositions[1]);
+		}
+		if ((segment.LoopFlags & 64U) != 0U || Util.AnyNonZero(segment.CameraPositions) || Util.AnyNonZero(segment.CameraTargets))
+		{
+			output.AppendLine(prefix + Strings32.DumpCameraPrefix() + segment.CameraPositions[0] + Strings04.Separator() + segment.CameraPositions[1] + Strings04.Separator() + segment.CameraPositions[2] + Strings04.Separator() + segment.CameraPositions[3] + Strings04.Separator() + segment.CameraPositions[4] + Strings04.Separator() + segment.CameraPositions[5] + Strings04.Separator() + segment.CameraPositions[6] + Strings04.Separator() + segment.CameraPositions[7]);
+			output.AppendLine(prefix + Strings33.DumpCameraTargetPrefix() + segment.CameraTargets[0] + Strings04.Separator() + segment.CameraTargets[1] + Strings04.Separator() + segment.CameraTargets[2] + Strings04.Separator() + segment.CameraTargets[3] + Strings04.Separator() + segment.CameraTargets[4] + Strings04.Separator() + segment.CameraTargets[5] + Strings04.Separator() + segment.CameraTargets[6] + Strings04.Separator() + segment.CameraTargets[7]);
+		}
+		if (segment.Kind >= 0)
+		{
+			output.AppendLine(prefix + Strings34.DumpLoopPrefix() + segment.LoopFlags.ToString(Strings35.HexFormat()));
+			output.AppendLine(prefix + Strings36.DumpLoop2Prefix() + segment.LoopFlags2.ToString(Strings35.HexFormat()));
+			output.AppendLine(prefix + Strings37.DumpLoop3Prefix() + segment.LoopFlags3.ToString(Strings35.HexFormat()));
+		}
+		if (segment.OffsetY > 0f)
+		{
+			output.AppendLine(prefix + Strings38.DumpOffsetYPrefix() + segment.OffsetY);
+		}
+		if (segment.ChannelB >= 0 || segment.ChannelA >= 0)
+		{
+			output.AppendLine(prefix + Strings31.DumpPairPrefix() + segment.ChannelA + Strings04.Separator() + segment.ChannelB);
+		}
+	}
+
+	public static string Text12()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public static string Text13()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public string GetEffectExtraColor(int index)
+	{
+		return this.players[index].EffectExtraColor;
+	}
+
+	private void FillDefaultEffectNames(int index, ref string effectName, ref string effectColor, ref string effectExtraColor)
+	{
+		string text = (index == 0) ? "" : (Strings39.NamePrefix() + (index + 1));
+		if (effectName == "")
+		{
+			effectName = Strings26.DefaultEffectName() + text;
+		}
+		if (effectColor == "")
+		{
+			effectColor = Strings40.DefaultEffectColor() + text;
+		}
+		if (effectExtraColor == "")
+		{
+			effectExtraColor = Strings41.DefaultEffectExtraColor() + text;
+		}
+	}
+
+	public static string Text14()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public Segment FindSegment(string name)
+	{
+		if (name == null)
+		{
+			return null;
+		}
+		int num = Array.IndexOf<string>(GameData.Tables.SlotNames, name);
+		if (num >= 0)
+		{
+			return this.slots[num];
+		}
+		if (this.extraSegments != null)
+		{
+			num = 0;
+			while (num < this.extraSegments.Length)
+			{
+				if (this.extraSegments[num].Name == name)
+				{
+					return this.extraSegments[num];
+				}
+				num++;
+			}
+		}
+		string text = name;
+		if (text[0] == '_')
+		{
+			text = name.Substring(1);
+		}
+		if (text == Strings42.GroupAFirstName())
+		{
+			return this.groupA.First;
+		}
+		if (text == Strings43.GroupASecondName())
+		{
+			return this.groupA.Second;
+		}
+		if (text == Strings44.GroupAThirdName())
+		{
+			return this.groupA.Third;
+		}
+		if (text == Strings45.GroupAFourthName())
+		{
+			return this.groupA.Fourth;
+		}
+		if (text == Strings46.GroupDFirstName())
+		{
+			return this.groupD.First;
+		}
+		if (text == Strings47.GroupDSecondName())
+		{
+			return this.groupD.Second;
+		}
+		if (text == Strings48.GroupDThirdName())
+		{
+			return this.groupD.Third;
+		}
+		if (text == Strings49.GroupDFourthName())
+		{
+			return this.groupD.Fourth;
+		}
+		if (text == Strings50.SpecialSegmentAName())
+		{
+			return this.specialSegmentA;
+		}
+		if (text == Strings51.SpecialSegmentBName())
+		{
+			return this.specialSegmentB;
+		}
+		if (text == Strings52.SpecialSegmentCName())
+		{
+			return this.specialSegmentC;
+		}
+		if (text == SegmentGroup.MainSegmentName())
+		{
+			return this.mainSegment;
+		}
+		if (text == Strings15.MultiSegmentName())
+		{
+			return this.multiSegment;
+		}
+		if (text == Strings53.PairedSegmentName())
+		{
+			return this.pairedSegment;
+		}
+		if (text == Strings54.SegmentEName())
+		{
+			return this.segmentE;
+		}
+		if (text == Strings55.SegmentFName())
+		{
+			return this.segmentF;
+		}
+		if (text == Strings56.BaseSegmentName())
+		{
+			return this.baseSegment;
+		}
+		if (text == Strings57.BaseSegmentBName())
+		{
+			return this.baseSegmentB;
+		}
+		if (text == Strings58.BaseSegmentCName())
+		{
+			return this.baseSegmentC;
+		}
+		if (text == Strings59.GroupBExtraAName())
+		{
+			return this.groupB.ExtraA;
+		}
+		if (text == Strings60.GroupBExtraBName())
+		{
+			return this.groupB.ExtraB;
+		}
+		if (text == Strings27.GroupBExtraCName())
+		{
+			return this.groupB.ExtraC;
+		}
+		if (text == Strings61.GroupBFirstName())
+		{
+			return this.groupB.First;
+		}
+		if (text == Strings62.GroupBSecondName())
+		{
+			return this.groupB.Second;
+		}
+		if (text == Segment.GroupBThirdName())
+		{
+			return this.groupB.Third;
+		}
+		if (text == Strings58.GroupBFourthName())
+		{
+			return this.groupB.Fourth;
+		}
+		if (text == Strings63.GroupEFirstName())
+		{
+			return this.groupE.First;
+		}
+		if (text == Strings64.GroupESecondName())
+		{
+			return this.groupE.Second;
+		}
+		if (text == Strings19.GroupEThirdName())
+		{
+			return this.groupE.Third;
+		}
+		if (text == GameMain.GroupEFourthName())
+		{
+			return this.groupE.Fourth;
+		}
+		if (text == Strings65.GroupCFirstName())
+		{
+			return this.groupC.First;
+		}
+		if (text == Strings54.GroupCSecondName())
+		{
+			return this.groupC.Second;
+		}
+		if (text == Strings46.GroupCThirdName())
+		{
+			return this.groupC.Third;
+		}
+		if (text == Strings66.GroupCFourthName())
+		{
+			return this.groupC.Fourth;
+		}
+		if (text == Strings67.AltSegmentAName())
+		{
+			return this.altSegmentA;
+		}
+		if (text == Strings68.AltSegmentBName())
+		{
+			return this.altSegmentB;
+		}
+		if (text == Strings69.AltSegmentCName())
+		{
+			return this.altSegmentC;
+		}
+		if (text == Strings70.AltSegmentDName())
+		{
+			return this.altSegmentD;
+		}
+		if (text == Strings12.AltSegmentEName())
+		{
+			return this.altSegmentE;
+		}
+		if (text == Strings71.SegmentAName())
+		{
+			return this.segmentA;
+		}
+		if (text == Strings72.SegmentCName())
+		{
+			return this.segmentC;
+		}
+		if (text == Strings73.SegmentBName())
+		{
+			return this.segmentB;
+		}
+		if (text == Strings74.SegmentDName())
+		{
+			return this.segmentD;
+		}
+		return null;
+	}
+
+	public static string Text15()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public static string Text16()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public void Load(string path)
+	{
+		ConfigFile config = new ConfigFile(path, false);
+		this.scale = 1f;
+		config.TryGetInt(GameMain.SettingAKey(), ref this.settingA);
+		config.TryGetInt(Strings47.SettingBKey(), ref this.settingB);
+		config.TryGetFloat(Strings77.ScaleKey(), ref this.scale);
+		config.TryGetVector3(Strings78.CameraOffsetKey(), ref this.cameraOffset);
+		config.ReadFloats(Strings79.ValuesAKey(), this.valuesA);
+		config.TryGetInt(Strings68.SettingCKey(), ref this.settingC);
+		config.TryGetString(Strings80.LabelTextKey(), ref this.labelText);
+		config.TryGetUInt(Strings81.FlagsKey(), ref this.flags);
+		config.TryGetUInt(Strings34.ExtraFlagsKey(), ref this.extraFlags);
+		config.TryGetInt(Strings82.DurationKey(), ref this.durationTicks);
+		config.TryGetInt(Strings83.SettingEKey(), ref this.settingE);
+		config.TryGetInt(Strings84.SettingFKey(), ref this.settingF);
+		config.TryGetInt(Strings85.SettingGKey(), ref this.settingG);
+		config.TryGetInt(Strings86.SettingHKey(), ref this.settingH);
+		config.TryGetInt(Strings68.SettingIKey(), ref this.settingI);
+		config.TryGetInt(Strings87.SettingJKey(), ref this.settingJ);
+		config.TryGetInt(Strings33.SettingKKey(), ref this.settingK);
+		config.TryGetInt(Strings88.SettingLKey(), ref this.settingL);
+		this.mainSegment = this.LoadSegment(config, SegmentGroup.MainSegmentName(), true, null);
+		this.segmentA = this.LoadSegment(config, Strings71.SegmentAName(), false, null);
+		this.segmentB = this.LoadSegment(config, Strings73.SegmentBName(), false, null);
+		this.segmentC = this.LoadSegment(config, Strings72.SegmentCName(), false, null);
+		this.segmentD = this.LoadSegment(config, Strings74.SegmentDName(), false, null);
+		this.groupA.First = this.LoadSegment(config, Strings42.GroupAFirstName(), true, null);
+		this.groupA.Second = this.LoadSegment(config, Strings43.GroupASecondName(), false, null);
+		this.groupA.Third = this.LoadSegment(config, Strings44.GroupAThirdName(), false, null);
+		this.groupA.Fourth = this.LoadSegment(config, Strings45.GroupAFourthName(), true, this.groupA.First);
+		this.multiSegment = this.LoadSegment(config, Strings15.MultiSegmentName(), true, null);
+		this.pairedSegment = this.LoadSegment(config, Strings53.PairedSegmentName(), false, null);
+		this.segmentE = this.LoadSegment(config, Strings54.SegmentEName(), false, null);
+		this.segmentF = this.LoadSegment(config, Strings55.SegmentFName(), false, null);
+		this.groupD.First = this.LoadSegment(config, Strings46.GroupDFirstName(), true, null);
+		this.groupD.Second = this.LoadSegment(config, Strings47.GroupDSecondName(), false, null);
+		this.groupD.Third = this.LoadSegment(config, Strings48.GroupDThirdName(), false, null);
+		this.groupD.Fourth = this.LoadSegment(config, Strings49.GroupDFourthName(), true, this.groupA.First);
+		this.specialSegmentA = this.LoadSegment(config, Strings50.SpecialSegmentAName(), true, null);
+		this.specialSegmentB = this.LoadSegment(config, Strings51.SpecialSegmentBName(), false, this.baseSegment);
+		this.specialSegmentC = this.LoadSegment(config, Strings52.SpecialSegmentCName(), true, this.baseSegment);
+		if ((this.flags & 1048576U) == 0U)
+		{
+			this.baseSegment = this.LoadSegment(config, Strings56.BaseSegmentName(), true, null);
+			this.baseSegmentB = this.LoadSegment(config, Strings57.BaseSegmentBName(), false, this.baseSegment);
+			this.baseSegmentC = this.LoadSegment(config, Strings58.BaseSegmentCName(), true, this.baseSegment);
+			this.groupB.ExtraA = this.LoadSegment(config, Strings59.GroupBExtraAName(), false, null);
+			this.groupB.ExtraB = this.LoadSegment(config, Strings60.GroupBExtraBName(), false, null);
+			this.groupB.ExtraC = this.LoadSegment(config, Strings27.GroupBExtraCName(), false, null);
+			this.groupB.First = this.LoadSegment(config, Strings61.GroupBFirstName(), false, this.groupA.First);
+			this.groupB.Second = this.LoadSegment(config, Strings62.GroupBSecondName(), false, this.groupA.Second);
+			this.groupB.Third = this.LoadSegment(config, Segment.GroupBThirdName(), false, null);
+			this.groupB.Fourth = this.LoadSegment(config, Strings58.GroupBFourthName(), false, this.groupA.Fourth);
+			this.groupE.First = this.LoadSegment(config, Strings63.GroupEFirstName(), true, null);
+			this.groupE.Second = this.LoadSegment(config, Strings64.GroupESecondName(), false, null);
+			this.groupE.Third = this.LoadSegment(config, Strings19.GroupEThirdName(), false, null);
+			this.groupE.Fourth = this.LoadSegment(config, GameMain.GroupEFourthName(), false, null);
+			this.groupC.First = this.LoadSegment(config, Strings65.GroupCFirstName(), false, this.baseSegment);
+			this.groupC.Second = this.LoadSegment(config, Strings54.GroupCSecondName(), false, this.baseSegmentB);
+			this.groupC.Third = this.LoadSegment(config, Strings46.GroupCThirdName(), false, this.baseSegment);
+			this.groupC.Fourth = this.LoadSegment(config, Strings66.GroupCFourthName(), false, this.baseSegmentC);
+		}
+		else
+		{
+			this.altSegmentA = this.LoadSegment(config, Strings67.AltSegmentAName(), false, null);
+			this.altSegmentB = this.LoadSegment(config, Strings68.AltSegmentBName(), false, null);
+			this.altSegmentC = this.LoadSegment(config, Strings69.AltSegmentCName(), false, null);
+			this.altSegmentD = this.LoadSegment(config, Strings70.AltSegmentDName(), false, null);
+			this.altSegmentE = this.LoadSegment(config, Strings12.AltSegmentEName(), false, null);
+		}
+		this.MergeMissing(ref this.multiSegment, ref this.pairedSegment);
+		int num = 0;
+		while (num < this.slots.Length)
+		{
+			bool disabled = GameData.Tables.SlotInfos[num].RequiredFlags != 0U && (this.flags & GameData.Tables.SlotInfos[num].RequiredFlags) == 0U;
+			this.slots[num] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + (num + 1));
+			if (this.slots[num] == null)
+			{
+				this.slots[num] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + GameData.Tables.SlotNames[num]);
+				if (this.slots[num] == null && num == 3)
+				{
+					this.slots[num] = this.LoadSlotSegment(config, Strings89.FallbackSlotName());
+				}
+			}
+			if (this.slots[num] != null)
+			{
+				this.slots[num].IsDisabled = disabled;
+			}
+			if (disabled)
+			{
+				this.segments.Remove(this.slots[num]);
+			}
+			num++;
+		}
+		string text = "";
+		if (config.TryGetString(Strings90.ExtraSegmentsKey(), ref text))
+		{
+			string[] array = text.Split(new char[]
+			{
+				','
+			}, StringSplitOptions.RemoveEmptyEntries);
+			if (array.Length != 0)
+			{
+				this.extraSegments = new Segment[array.Length];
+				for (int i = 0; i < array.Length; i++)
+				{
+					this.extraSegments[i] = this.LoadSegment(config, array[i], false, null);
+				}
+			}
+		}
+		this.roundCount = 10;
+		config.TryGetInt(PlayerSetup.RoundCountKey(), ref this.roundCount);
+		long num2 = 300L;
+		config.TryGetLong(Strings91.TickLengthKey(), ref num2);
+		this.tickRate = 1f / ((float)num2 / 60f);
+		int[] array2 = config.GetInts(Strings92.LimitsKey());
+		if (array2 != null)
+		{
+			if (array2.Length != 0)
+			{
+				this.limitMinA = array2[0];
+			}
+			if (array2.Length > 1)
+			{
+				this.limitMaxA = array2[1];
+			}
+			if (array2.Length > 2)
+			{
+				this.limitMinB = array2[2];
+			}
+			else
+			{
+				this.limitMinB = this.limitMinA;
+			}
+			if (array2.Length > 3)
+			{
+				this.limitMaxB = array2[3];
+			}
+			else
+			{
+				this.limitMaxB = this.limitMaxA;
+			}
+			if (array2.Length > 4)
+			{
+				this.limitExtraA = array2[4];
+			}
+			else
+			{
+				this.limitExtraA = 0;
+			}
+			if (array2.Length > 5)
+			{
+				this.limitExtraB = array2[5];
+			}
+			else
+			{
+				this.limitExtraB = 0;
+			}
+		}
+		this.factorA = 1f;
+		this.factorB = 1f;
+		config.TryGetFloat(ConfigFile.FactorAKey(), ref this.factorA);
+		config.TryGetFloat(Strings93.FactorBKey(), ref this.factorB);
+		this.viewDistance = 15f;
+		this.viewScaleA = 1f;
+		this.viewScaleB = 1f;
+		this.offsetsC[0].Set(0f, 0.75f, 1f);
+		config.TryGetVector3(Strings94.OffsetsAKey(), ref this.offsetsA[0]);
+		if (!config.TryGetVector3(Strings66.OffsetsA2Key(), ref this.offsetsA[1]))
+		{
+			this.offsetsA[1] = this.offsetsA[0];
+		}
+		config.TryGetFloat(Strings95.ViewDistanceKey(), ref this.viewDistance);
+		config.TryGetFloat(Strings96.ViewScaleAKey(), ref this.viewScaleA);
+		config.TryGetFloat(Strings97.ViewScaleBKey(), ref this.viewScaleB);
+		config.TryGetVector3(Strings98.OffsetsCKey(), ref this.offsetsC[0]);
+		if (!config.TryGetVector3(Strings99.OffsetsC2Key(), ref this.offsetsC[1]))
+		{
+			this.offsetsC[1] = this.offsetsC[0];
+		}
+		this.offsetsB[0].Set(0f, 0.75f, -1f);
+		config.TryGetVector3(Strings100.OffsetsBKey(), ref this.offsetsB[0]);
+		if (!config.TryGetVector3(Strings101.OffsetsB2Key(), ref this.offsetsB[1]))
+		{
+			this.offsetsB[1] = this.offsetsB[0];
+		}
+		this.offsetsC[0].x *= -1f;
+		this.offsetsC[1].x *= -1f;
+		config.ReadFloats(Strings102.SignsKey(), this.signs);
+		config.ReadFloats(Strings103.RangeBKey(), this.rangeB);
+		config.ReadFloats(Strings104.RangeAKey(), this.rangeA);
+		this.UpdateTimedSpeed();
+		int num3 = this.GetPlayerCount();
+		for (int i = 0; i < num3; i++)
+		{
+			string playerText = "";
+			if (config.TryGetString(Strings47.PlayerKeyPrefix() + (i + 1), ref playerText))
+			{
+				this.players[i] = new PlayerSetup(playerText);
+			}
+			else
+			{
+				this.SetDefaultEffectNames(i);
+			}
+		}
+		string text2 = "";
+		GameMain.Current.EventIndex = 0;
+		int j = 0;
+		for (;;)
+		{
+			string text3 = "";
+			string text4 = "";
+			if (!config.TryGetLine(j, out text3, out text4))
+			{
+				break;
+			}
+			if (text3.IndexOf('{') >= 0 || text4.IndexOf('{') >= 0)
+			{
+				text2 = text3;
+				int num4 = text2.IndexOf('{');
+				if (num4 >= 0)
+				{
+					text2 = text2.Substring(num4);
+				}
+				text2 = text2.Trim();
+			}
+			else if (text3.IndexOf('}') >= 0)
+			{
+				text2 = "";
+			}
+			else if (text3[0] == '#')
+			{
+				int num5 = Util.ParseInt(text3.Substring(1));
+				string[] array3 = text4.Split(new char[]
+				{
+					' ',
+					'\t'
+				}, StringSplitOptions.RemoveEmptyEntries);
+				if (array3 != null && array3.Length != 0)
+				{
+					StageEvent stageEvent = new StageEvent();
+					stageEvent.TargetName = text2;
+					stageEvent.Type = GameData.Tables.ParseEventType(array3[0]);
+					if (stageEvent.Type == GameData.EventType.None)
+					{
+						GameLog.Error(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
+					}
+					else
+					{
+						stageEvent.Position = Mathf.RoundToInt(this.scale * (float)num5);
+						string text5 = (array3.Length > 1) ? array3[1] : "";
+						string text6 = (array3.Length > 2) ? array3[2] : "";
+						string text7 = (array3.Length > 3) ? array3[3] : "";
+						if (text5 != "" && text5[0] == '/' && text5[1] == '/')
+						{
+							text5 = "";
+							text6 = "";
+							text7 = "";
+						}
+						if (text6 != "" && text6[0] == '/' && text6[1] == '/')
+						{
+							text6 = "";
+							text7 = "";
+						}
+						if (text7 != "" && text7[0] == '/' && text7[1] == '/')
+						{
+							text7 = "";
+						}
+						if (text5 != "" && text5[0] == '?')
+						{
+							text7 = text5;
+							text5 = "";
+							text6 = "";
+						}
+						if (text6 != "" && text6[0] == '?')
+						{
+							text7 = text6;
+							text6 = "";
+						}
+						if (text5 != "")
+						{
+							stageEvent.Text = text5.Replace('%', ' ');
+						}
+						if (text6 != "")
+						{
+							stageEvent.TargetName = text6;
+						}
+						if (text7 != "" && text7[0] == '?')
+						{
+							text7 = text7.Substring(1);
+							string[] array4 = text7.Split(new char[]
+							{
+								'&'
+							});
+							foreach (string text8 in array4)
+							{
+								string[] array6 = text8.Split(new char[]
+								{
+									'='
+								});
+								if (array6 != null && array6[0] == Strings91.ParameterKey())
+								{
+									stageEvent.SetParameter(array6[1]);
+								}
+							}
+						}
+						this.events.Add(stageEvent);
+						if (stageEvent.Type == GameData.EventType.Begin)
+						{
+							Segment segment = this.FindSegment(Strings39.NamePrefix() + stageEvent.TargetName);
+							float num6 = (segment != null) ? (0.05f * segment.Speed) : 2f;
+							Util.ClampMin(ref num6, 1f);
+							int num7 = stageEvent.Position + Mathf.RoundToInt(num6);
+							if (segment != null && num7 >= segment.End)
+							{
+								num7 = segment.End;
+							}
+							StageEvent stageEvent2 = new StageEvent();
+							stageEvent2.Type = GameData.EventType.End;
+							stageEvent2.Position = num7;
+							stageEvent2.Text = stageEvent.Text;
+							stageEvent2.TargetName = stageEvent.TargetName;
+							stageEvent2.Flags = (GameData.EventFlagAuto | GameData.EventFlagHidden);
+							this.events.Add(stageEvent2);
+						}
+					}
+				}
+			}
+			j++;
+		}
+		Segment[] array7 = this.slots;
+		for (int i = 0; i < array7.Length; i++)
+		{
+			Segment segment2 = array7[i];
+			if (segment2 != null)
+			{
+				this.InitStates(segment2, config);
+			}
+		}
+		if ((this.extraFlags & 256U) != 0U)
+		{
+			config.TryGetString(Strings105.FirstSegmentKey(), ref this.firstSegmentName);
+			config.TryGetString(Strings106.FourthSegmentKey(), ref this.fourthSegmentName);
+			config.TryGetString(Strings107.SecondSegmentKey(), ref this.secondSegmentName);
+		}
+	}
+
+	public static string Text17()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public static string Text18()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public string GetEffectColor(int index)
+	{
+		return this.players[index].EffectColor;
+	}
+
+	public static string Text19()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public bool HasEvent(GameData.EventType type)
+	{
+		foreach (StageEvent stageEvent in this.events)
+		{
+			if (stageEvent.Type == type)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
+	public static string Text20()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public int GetRoundCount()
+	{
+		if ((this.flags & 16U) != 0U)
+		{
+			return this.players[GameMain.Current.GetPlayerIndex()].RoundCount;
+		}
+		return this.roundCount;
+	}
+
+	public Segment LoadSlotSegment(ConfigFile config, string name)
+	{
+		Segment segment = this.LoadSegment(config, name, false, null);
+		if (segment == null)
+		{
+			return null;
+		}
+		if (segment.Kind == 13 || segment.Kind == 14 || segment.Kind == 15)
+		{
+			return segment;
+		}
+		segment.HasPositions = (config.ReadFloatList(name + Strings108.PositionsSuffix(), segment.Positions) > 0);
+		segment.HasEndPositions = (config.ReadFloatList(name + Strings08.ChannelSuffix(), segment.EndPositions) > 0);
+		config.ReadFloatList(name + Strings40.CameraPositionsSuffix(), segment.CameraPositions);
+		config.ReadFloatList(name + Strings109.CameraTargetsSuffix(), segment.CameraTargets);
+		if (segment.Name.IndexOf(Strings09.SlotPrefix()) < 0)
+		{
+			this.InitStates(segment, config);
+		}
+		return segment;
+	}
+
+	public static string Text21()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public uint GetPlayerFlags(int index)
+	{
+		return this.players[index].Flags;
+	}
+
+	public static string Text22()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public Segment GetSecondSegment()
+	{
+		if (this.secondSegmentName != "")
+		{
+			Segment segment = this.FindSegment(this.secondSegmentName);
+			if (segment != null)
+			{
+				return segment;
+			}
+		}
+		return this.groupA.Second;
+	}
+
+	public bool IsAltMode()
+	{
+		return (this.flags & 1048576U) != 0U;
+	}
+
+	private void SetDefaultEffectNames(int index)
+	{
+		PlayerSetup playerSetup = this.players[index];
+		this.FillDefaultEffectNames(index, ref playerSetup.EffectName, ref playerSetup.EffectColor, ref playerSetup.EffectExtraColor);
+	}
+
+	public static string Text23()
+	{
+		return StageConfig.Decode("");
+	}
+
+	public int limitExtraA;
+
+	public int limitExtraB;
+
+	public int settingC;
+
+	public const int ReservedValueA = 153;
+
+	public int limitMinA;
+
+	public int limitMaxA;
+
+	public int roundCount;
+
+	public Segment[] extraSegments;
+
+	public Segment specialSegmentA;
+
+	public Segment specialSegmentB;
+
+	public Segment specialSegmentC;
+
+	public int settingF;
+
+	public int settingG;
+
+	public int settingH;
+
+	public int settingI;
+
+	public int settingK;
+
+	public int settingJ;
+
+	public int settingL;
+
+	public const int ReservedValueB = 302;
+
+	public int settingA;
+
+	public int limitMinB;
+
+	public int limitMaxB;
+
+	public Segment altSegmentA;
+
+	public Segment altSegmentB;
+
+	public Segment altSegmentC;
+
+	public Segment altSegmentD;
+
+	public Segment altSegmentE;
+
+	public const int ReservedValueC = 3109;
+
+	public float factorA;
+
+	public float factorB;
+
+	public uint flags;
+
+	public uint extraFlags;
+
+	public const int ReservedValueD = 13130;
+
+	public float tickRate;
+
+	public const long UIntMask = 4294967295L;
+
+	public int durationTicks;
+
+	public int settingE;
+
+	public Segment segmentA;
+
+	public Segment segmentB;
+
+	public Segment segmentC;
+
+	public Segment segmentD;
+
+	public Segment mainSegment;
+
+	public float viewDistance;
+
+	public float viewScaleA;
+
+	public float viewScaleB;
+
+	public int settingB;
+
+	public Segment multiSegment;
+
+	public Segment pairedSegment;
+
+	public Segment segmentE;
+
+	public Segment segmentF;
+
+	public const int ReservedValueE = 5013;
+
+	public Segment baseSegment;
+
+	public Segment baseSegmentB;
+
+	public Segment baseSegmentC;
+
+	public const float DefaultCameraHeight = 9.5f;
+
+	public Vector3[] offsetsA = new Vector3[2];
+
+	public Vector3[] offsetsB = new Vector3[2];
+
+	public List<StageEvent> events = new List<StageEvent>();
+
+	public SegmentGroup groupA = new SegmentGroup();
+
+	public SegmentGroup groupB = new SegmentGroup();
+
+	public SegmentGroup groupC = new SegmentGroup();
+
+	public SegmentGroup groupD = new SegmentGroup();
+
+	public SegmentGroup groupE = new SegmentGroup();
+
+	public Segment[] slots = new Segment[27];
+
+	public float scale = 1f;
+
+	public float[] rangeA = new float[]
+	{
+		-71f,
+		31f
+	};
+
+	public float[] valuesA = new float[3];
+
+	public float[] signs = new float[]
+	{
+		1f,
+		-1f
+	};
+
+	public Vector3[] offsetsC = new Vector3[2];
+
+	private List<Segment> segments = new List<Segment>();
+
+	public string labelText = "";
+
+	public string firstSegmentName = "";
+
+	public string secondSegmentName = "";
+
+	public string fourthSegmentName = "";
+
+	private string[] segmentNames = new string[]
+	{
+		SegmentGroup.MainSegmentName(),
+		Strings42.GroupAFirstName(),
+		Strings43.GroupASecondName(),
+		Strings44.GroupAThirdName(),
+		Strings45.GroupAFourthName(),
+		Strings15.MultiSegmentName(),
+		Strings53.PairedSegmentName(),
+		Strings54.SegmentEName(),
+		Strings55.SegmentFName(),
+		Strings56.BaseSegmentName(),
+		Strings57.BaseSegmentBName(),
+		Strings58.BaseSegmentCName(),
+		Strings59.GroupBExtraAName(),
+		Strings60.GroupBExtraBName(),
+		Strings61.GroupBFirstName(),
+		Strings62.GroupBSecondName(),
+		Strings58.GroupBFourthName(),
+		Strings63.GroupEFirstName(),
+		Strings64.GroupESecondName(),
+		GameMain.GroupEFourthName(),
+		Strings65.GroupCFirstName(),
+		Strings54.GroupCSecondName(),
+		Strings46.GroupCThirdName(),
+		Strings66.GroupCFourthName(),
+		Strings67.AltSegmentAName(),
+		Strings69.AltSegmentCName(),
+		Strings70.AltSegmentDName(),
+		Strings12.AltSegmentEName(),
+		Strings59.GroupBExtraAName(),
+		Strings60.GroupBExtraBName(),
+		Strings27.GroupBExtraCName(),
+		Strings71.SegmentAName(),
+		Strings73.SegmentBName(),
+		Strings72.SegmentCName(),
+		Strings74.SegmentDName(),
+		Strings75.ExtraNameA(),
+		Strings76.ExtraNameB(),
+		Strings46.GroupDFirstName(),
+		Strings47.GroupDSecondName(),
+		Strings48.GroupDThirdName(),
+		Strings49.GroupDFourthName(),
+		Strings50.SpecialSegmentAName(),
+		Strings51.SpecialSegmentBName(),
+		Strings52.SpecialSegmentCName()
+	};
+
+	public float[] rangeB = new float[]
+	{
+		20f,
+		75f
+	};
+
+	public PlayerSetup[] players = new PlayerSetup[5];
+
+	public Vector3 cameraOffset = new Vector3(6f, 9.5f, -5f);
+}

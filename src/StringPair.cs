@@ -1,0 +1,29 @@
+using ICSharpCode.SharpZipLib;
+using UnityEngine;
+
+public class StringPair
+{
+	public StringPair(string first, string second)
+	{
+		this.First = first;
+		this.Second = second;
+	}
+
+	public string First;
+
+	public string Second;
+
+	public const int ReservedValue1 = 2635;
+
+	public const int ReservedValue2 = 83;
+
+	public const int ReservedValue3 = 14487;
+
+	public const uint ReservedValue4 = 3996332851u;
+
+	public const int ReservedValue5 = 9955;
+
+	public const int ReservedValue6 = 10325;
+
+	public const int ReservedValue7 = 1022;
+}

@@ -1,0 +1,177 @@
+using System.Collections.Generic;
+using UnityEngine;
+public class Theme {
+    public bool isFading = true;
+    public uint borderWidth;
+    public uint borderColor;
+    public uint outlineColor;
+    BatchMesh mesh;
+    public Theme() {
+        colors = new List<ColorR>();
+        InsertColorAt(0f, Color.black);
+        InsertColorAt(100f, Color.white);
+    }
+    public Theme(Color color, Color colore) {
+        colors = new List<ColorR>();
+        InsertColorAt(0f, color);
+        InsertColorAt(100f, colore);
+    }
+    public Theme(uint color, uint colore) {
+        colors = new List<ColorR>();
+        InsertColorAt(0, ColorHelper.ToColor(color));
+        InsertColorAt(100, ColorHelper.ToColor(colore));
+    }
+    public void Reverse() {
+        foreach (var col in colors) {
+            col.intensity = 100 - col.intensity;
+        }
+    }
+    public float InsertColorAt(float intensity) {
+        for (int i=0; i<colors.Count - 1; i++) {
+            var colF = colors[i];
+            var colC = colors[i + 1];
+            if (ColorHelper.IsBetween(intensity, colF.intensity, colC.intensity)) {
+                float t = (intensity - colF.intensity) / (colC.intensity - colF.intensity);
+                var cRGB = colF.cRGB * (1f - t) + colC.cRGB * t;
+                var cMisc = colF.cMisc * (1f - t) + colC.cMisc * t;
+                InsertColorAt(intensity, cRGB, cMisc);
+                break;
+            }
+        }
+        return intensity;
+    }
+    public void ChangeThemes(Color cRGBa, Color cRGBb, Color cMiscA, Color cMiscB) {
+        InsertColorAt(100, cRGBb, cRGBa);
+        InsertColorAt(0, cMiscB, cMiscA);
+    }
+    public bool TryMatchColor(float intensity, out Color RGB, out Color Misc)
+    {
+        for (int i=0; i<colors.Count - 1; i++) {
+            if (intensity >= colors[i].intensity && intensity <= colors[i + 1].intensity) {
+                float span = colors[i + 1].intensity - colors[i].intensity;
+                float f = span > 0f ? (intensity - colors[i].intensity) / span : 0f;
+                RGB = (colors[i].cRGB * (1f - f) + colors[i + 1].cRGB * f);
+                Misc = (colors[i].cMisc * (1f - f) + colors[i + 1].cMisc * f);
+                return true;
+            }
+        }
+        RGB = Color.white;
+        Misc = Color.white;
+        return false;
+    }
+    public float InsertColorAt(float intensity, Color cRGB, Color cMisc)
+    {
+        foreach(var col in colors) {
+            if (col.intensity == intensity) {
+                col.ChangeColors(cRGB, cMisc);
+                return intensity;
+            }
+        }
+        colors.Add( new ColorR(intensity, cRGB, cMisc) );
+        colors.Sort();
+        return intensity;
+    }
+    public float ChangeColors(float oldIntensity, float newIntensity) {
+        foreach(var col in colors) {
+            if (col.intensity == oldIntensity) {
+                col.intensity = newIntensity;
+                colors.Sort();
+                break;
+            }
+        }
+        return oldIntensity;
+    }
+    public void Draw(Rect rect, Color color) {
+        if (isFading) {
+            DrawVertical(rect, color);
+        } else {
+            DrawHorizontal(rect, color);
+        }
+        DrawBorder(rect, color.a);
+    }
+    public void Draw(float x, float y, float width, float height, Color color) {
+        Rect rect = new Rect(x, y, width, height);
+        if (isFading) {
+            DrawVertical(rect, color);
+        } else {
+            DrawHorizontal(rect, color);
+        }
+        DrawBorder(rect, 1f);
+    }
+    public void DrawHorizontal(Rect rect, Color color) {
+        Matrix4x4 matrix = Matrix4x4.TRS(MeshBuilder.ScreenPoint(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
+        DrawMatrix(matrix, color);
+    }
+    public void DrawHorizontal(float x, float y, float width, float height, Color color) {
+        DrawHorizontal(new Rect(x, y, width, height), color);
+    }
+    public void DrawVertical(Rect rect, Color color) {
+        Matrix4x4 matrix = Matrix4x4.TRS(MeshBuilder.ScreenPoint(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+        DrawMatrix(matrix, color);
+    }
+    public void DrawVertical(float x, float y, float width, float height, Color color) {
+        DrawVertical(new Rect(x, y, width, height), color);
+    }
+    void DrawBorder(Rect rect, float alpha = 1f) {
+        Color tint = new Color(1f, 1f, 1f, alpha);
+        if (borderWidth != 0u && borderColor != 0u) {
+            GuiPainter.Instance.DrawFrame(rect, (int)borderWidth, ColorHelper.ToColor(borderColor) * tint);
+        }
+        if (outlineColor != 0u) {
+            GuiPainter.Instance.DrawOutline(rect, 1f, ColorHelper.ToColor(outlineColor) * tint);
+        }
+    }
+    void DrawMatrix(Matrix4x4 matrix, Color color) {
+        if (mesh == null) {
+            Apply();
+        }
+        mesh.Draw(matrix, color);
+    }
+    class ColorR : System.IComparable<ColorR> {
+        public float intensity;
+        public Color cRGB;
+        public Color cMisc;
+        public int CompareTo(ColorR other) {
+            if (intensity < other.intensity)
+                return -1;
+            if (intensity > other.intensity)
+                return 1;
+            return 0;
+        }
+        public void ChangeColors(Color RGB, Color Misc) {
+            cRGB = RGB;
+            cMisc = Misc;
+        }
+        public ColorR(float inte, Color color, Color colorMisc) {
+            intensity = inte;  cRGB = color; cMisc = colorMisc;
+        }
+    }
+    List<ColorR> colors;
+    void Apply() {
+        MeshBuilder.Begin(MeshBuilder.DefaultTexture, Color.white);
+        MeshBuilder.SetPrimitive(MeshBuilder.Primitive.QuadStrip);
+
+        for (int i = 0; i < colors.Count; i++) {
+            ColorR tempColor = colors[i];
+            float f2 = tempColor.intensity / 100f * 100f;
+            MeshBuilder.Color(tempColor.cRGB);
+            MeshBuilder.Vertex(0f, f2);
+            MeshBuilder.TexCoord(0f, tempColor.intensity / 100f);
+            MeshBuilder.Color(tempColor.cMisc);
+            MeshBuilder.Vertex(100f, f2);
+            MeshBuilder.TexCoord(1f, tempColor.intensity / 100f);
+        }
+        mesh = MeshBuilder.End(ShaderLibrary.GetDefault(), null, false, true);
+    }
+    public float InsertColorAt(float intensity, Color color) {
+        foreach(var col in colors) {
+            if (col.intensity == intensity) {
+                col.ChangeColors(color, color);
+                return intensity;
+            }
+        }
+        colors.Add( new ColorR(intensity, color, color) );
+        colors.Sort();
+        return intensity;
+    }
+}

@@ -1,0 +1,217 @@
+using UnityEngine;
+
+public class TitleListBox : UIItemsBox
+{
+    public static string GetText01()
+    {
+        return Decode("");
+    }
+
+    public static string GetText02()
+    {
+        return Decode("");
+    }
+
+    public static string GetText03()
+    {
+        return Decode("");
+    }
+
+    public static string GetText04()
+    {
+        return Decode("");
+    }
+
+    public static string GetText05()
+    {
+        return Decode("");
+    }
+
+    public static string GetText06()
+    {
+        return Decode("");
+    }
+
+    public static string GetText07()
+    {
+        return Decode("");
+    }
+
+    public static string GetText08()
+    {
+        return Decode("");
+    }
+
+    public static string GetText09()
+    {
+        return Decode("");
+    }
+
+    public static string GetText10()
+    {
+        return Decode("");
+    }
+
+    public static string GetText11()
+    {
+        return Decode("");
+    }
+
+	public override void DrawItem(int index, Rect rect)
+	{
+		rect.x += 2f;
+		rect.y += 1f;
+		rect.width -= (float)(4 + ScrollBarWidth);
+		rect.height -= 2f;
+		if (MathUtil.IsOutOfRange(index, 0, TitleManager.Instance.GetTitleCount() - 1))
+		{
+			MathUtil.SetValid(false);
+			return;
+		}
+		DrawItemBackground(index, rect);
+		TitleData titleData = TitleManager.Instance.GetTitle(index);
+		Color color = Color.white;
+		Color color2 = UIStyle.Colors.DescriptionText;
+		if (TitleManager.Instance.DisplayMode == UIStyle.ListMode.Acquired)
+		{
+			if (titleData.IsActive)
+			{
+				color = UIStyle.Colors.Highlight;
+				color2 = UIStyle.Colors.HighlightDescription;
+			}
+		}
+		else if (titleData.IsEquipped)
+		{
+			color = UIStyle.Colors.Highlight;
+			color2 = UIStyle.Colors.HighlightDescription;
+		}
+		FontRenderer.Instance.DrawLabel(titleData.Label, rect.x, rect.y + 2f, 12f, Color.white, FontRenderer.Anchor.MiddleLeft);
+		TextCache.Instance.Prepare(ref titleData.NameText, titleData.Name, 528384UL, 0);
+		TextCache.Instance.Prepare(ref titleData.ConditionText, titleData.Condition, 528385UL, 0);
+		TextCache.Instance.Prepare(ref titleData.DescriptionText, titleData.Description, 524288UL, 0);
+		TextCache.Instance.Prepare(ref titleData.EffectText, titleData.Effect, 524289UL, 0);
+		ulong key = 528384UL;
+		Color color4 = color;
+		if (titleData.Tooltip != null)
+		{
+			Vector2 vector = InputHelper.GetMousePosition(false);
+			vector.x -= 20f + rect.x + (float)iconColumnWidth;
+			vector.y -= rect.y;
+			bool flag2 = MathUtil.InRange(vector.x, 0f, (float)titleData.NameText.Width) && MathUtil.InRange(vector.y, 0f, (float)(titleData.NameText.Height + 3));
+			if (flag2)
+			{
+				TooltipText = titleData.Tooltip;
+			}
+			if (!titleData.IsEquipped)
+			{
+				color4 = (flag2 ? UIStyle.Colors.LinkHover : UIStyle.Colors.Link);
+			}
+		}
+		TextCache.Instance.Draw((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, color4, key);
+		if (titleData.IconIndex >= 0)
+		{
+			TitleManager.Instance.TitleIcons.Draw(rect.x + 20f, rect.y + 2f, titleData.IconIndex, UIStyle.Colors.Icon, 1f, null);
+		}
+		TextCache.Instance.Draw(rect, titleData.ConditionText, color, 528385UL);
+		int num = (int)(rect.x + rect.width - 80f);
+		if (showPrimaryMark && titleData.HasPrimaryMark)
+		{
+			TitleManager.Instance.MarkIcons.Draw((float)num, (float)((int)rect.y), PrimaryMark.GetSprite(), UIStyle.Colors.Mark, 0.75f, null);
+			num -= 20;
+		}
+		if (showSecondaryMark && titleData.HasSecondaryMark)
+		{
+			TitleManager.Instance.MarkIcons.Draw((float)num, (float)((int)rect.y), SecondaryMark.GetSprite(), UIStyle.Colors.Mark, 0.75f, null);
+			num -= 20;
+		}
+		rect.y += (float)LineHeight;
+		TextCache.Instance.Draw(rect, titleData.DescriptionText, color2, 524288UL);
+		TextCache.Instance.Draw(rect, titleData.EffectText, color2, 524289UL);
+	}
+
+    public static string GetText12()
+    {
+        return Decode("");
+    }
+
+    public TitleListBox(bool primaryMark, bool secondaryMark)
+	{
+        ItemCount = TitleManager.Instance.GetTitleCount();
+		showPrimaryMark = primaryMark;
+		showSecondaryMark = secondaryMark;
+		iconColumnWidth = 0;
+		for (int num = 0; num < ItemCount; num++)
+		{
+			TitleData titleData = TitleManager.Instance.GetTitle(num);
+			if (titleData.IconIndex >= 0)
+			{
+				MathUtil.UpdateMax(ref iconColumnWidth, TitleManager.Instance.TitleIcons.GetSprite(titleData.IconIndex).Width);
+			}
+		}
+		iconColumnWidth++;
+	}
+
+    public static string Decode(string input)
+    {
+        string key = "";
+        char[] chars = new char[input.Length];
+        for (int i = 0; i < input.Length; i++)
+        {
+            char c = (char)(input[i] ^ key[i % key.Length]);
+            chars[i] = c;
+        }
+        return new string(chars);
+    }
+
+    public static string GetText13()
+    {
+        return Decode("");
+    }
+
+    public static string GetText14()
+    {
+        return Decode("");
+    }
+
+    public static string GetText15()
+    {
+        return Decode("");
+    }
+
+    public static string GetText16()
+    {
+        return Decode("");
+    }
+
+    public static string GetText17()
+    {
+        return Decode("");
+    }
+
+    public static string GetText18()
+    {
+        return Decode("");
+    }
+
+	public const float LimitValue = 99999f;
+
+	public const char MarkerChar = 'A';
+
+	public const int CodeA = 7155;
+
+	private bool showSecondaryMark;
+
+	public const uint HashSeed = 3149642683u;
+
+	public const int CodeB = 369;
+
+	private bool showPrimaryMark;
+
+	public const int CodeC = 13103;
+
+	public const int CodeD = 6650;
+
+    public const double Factor = 3d;
+
+	private int iconColumnWidth;
+}

@@ -1,0 +1,188 @@
+using UnityEngine;
+using UnityEngine.Networking;
+
+public class UiLayoutItem
+{
+    public void GetAlignedPosition(out float x, out float y, Rect area, ulong alignment)
+    {
+        x = area.x;
+        y = area.y;
+        switch (alignment & 3UL)
+        {
+            case 1:
+                x += area.width - (float)contentWidth;
+                break;
+            case 2:
+                x += (area.width - (float)contentWidth) / 2f;
+                break;
+        }
+        switch (alignment & 12UL)
+        {
+            case 4:
+                y += (area.height - (float)contentHeight) / 2f;
+                break;
+            case 8:
+                y += area.height - (float)contentHeight;
+                break;
+        }
+        if (!皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖())
+        {
+            x = (int)x;
+            y = (int)y;
+        }
+    }
+
+    public void NotifyHandler()
+    {
+        if (handler != null)
+        {
+            handler.媛甖觊环圡従嚰蚞();
+        }
+    }
+
+    public const int Const10002 = 10002;
+
+    public const int Const3131 = 3131;
+
+    public const int Const9872 = 9872;
+
+    public const int Const624 = 624;
+
+    public const int Const3129 = 3129;
+
+    public const int Const1001 = 1001;
+
+    public const int Const125 = 125;
+
+    public int firstIndex = -1;
+
+    public int secondIndex = -1;
+
+    public int contentWidth;
+
+    public int contentHeight;
+
+    public 朁郿梨霢蹕碣鋒鮇 data;
+
+    public 柴奐腘闊呲鷗息渚 handler;
+
+    public int intValue;
+
+    public ulong flags;
+
+    public uint uintValue;
+
+    public string text;
+
+    public static string GetString01()
+    {
+        return Decode("");
+    }
+
+    public static string GetString02()
+    {
+        return Decode("");
+    }
+
+    public static string GetString03()
+    {
+        return Decode("");
+    }
+
+    public static string GetString04()
+    {
+        return Decode("");
+    }
+
+    public static string GetString05()
+    {
+        return Decode("");
+    }
+
+    public static string GetString06()
+    {
+        return Decode("");
+    }
+
+    public static string GetString07()
+    {
+        return Decode("");
+    }
+
+    public static string GetString08()
+    {
+        return Decode("");
+    }
+
+    public static string GetString09()
+    {
+        return Decode("");
+    }
+
+    public static string GetString10()
+    {
+        return Decode("");
+    }
+
+    public static string GetString11()
+    {
+        return Decode("");
+    }
+
+    public static string GetString12()
+    {
+        return Decode("");
+    }
+
+    public static string GetString13()
+    {
+        return Decode("");
+    }
+
+    public static string GetString14()
+    {
+        return Decode("");
+    }
+
+    public static string GetString15()
+    {
+        return Decode("");
+    }
+
+    public static string GetString16()
+    {
+        return Decode("");
+    }
+
+    public static string GetString17()
+    {
+        return Decode("");
+    }
+
+    public static string GetString18()
+    {
+        return Decode("");
+    }
+
+    public static string GetString19()
+    {
+        return Decode("");
+    }
+
+    public static string GetString20()
+    {
+        return Decode("");
+    }
+
+    public static string Decode(string input)
+    {
+        string text = "峎浣庢鐫銲鍾璗跧籙豰鵺奟襟炈込鬹孰瑓忻魳籀葭諕嵎";
+        char[] array = new char[input.Length];
+        for (int i = 0; i < input.Length; i++)
+        {
+            char c = (char)(input[i] ^ text[i % text.Length]);
+            array[i] = c;
+        }
+        return new string(array);
+    }
+}

@@ -1,0 +1,320 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+{
+    /// <summary>
+    /// Looks up the texture's key in the source set, then returns the texture under the same key in
+    /// the target set. Logs and returns null if the texture is missing from the source set or the
+    /// key is missing from the target set. The reverse lookup scans the whole source dictionary. If
+    /// the texture appears under several keys, the first one enumerated wins.
+    /// </summary>
+    public Texture2D 雬杞垧旅瘪魷焤郋(Texture2D texture, 猇戧饡曖體琾鷗慿 sourceSet, 猇戧饡曖體琾鷗慿 targetSet)
+    {
+        Dictionary<string, Texture2D> dictionary = 蓙忄姹慽辇璹黏雑(sourceSet);
+        Dictionary<string, Texture2D> dictionary2 = 蓙忄姹慽辇璹黏雑(targetSet);
+        string text = null;
+
+        foreach (KeyValuePair<string, Texture2D> keyValuePair in dictionary)
+        {
+            if (keyValuePair.Value == texture)
+            {
+                text = keyValuePair.Key;
+                break;
+            }
+        }
+
+        if (text == null)
+        {
+            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)sourceSet).ToString() + 妨顇鐳跢婊籆苭襓.旭嫨關肴蛞幫鳥唣(), true, 0U, 0U);
+            return null;
+        }
+        Texture2D result = null;
+        if (!dictionary2.TryGetValue(text, out result))
+        {
+            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)targetSet).ToString() + 蓀蕂煜沪驆疱闬繨.移雔禞倒樵涾浶噊(), true, 0U, 0U);
+            return null;
+        }
+        return result;
+    }
+
+    private void 驅軠髈忡奟紮穝擳(string values)
+    {
+        int[] array = 恬竫吭鮋誘籫聥宵.碲簏烟桬猊挘擪聏(values);
+        // With fewer than six values, all six stats keep their old values. Values beyond the sixth
+        // are ignored.
+        if (array.Length < 6)
+        {
+            return;
+        }
+        癔剱蜽雁颎欋呖塜.閎隶屡梕諜徟瓣偤 = array[0];
+        癔剱蜽雁颎欋呖塜.繘纄窍氾脳驽橁蟼 = array[1];
+        癔剱蜽雁颎欋呖塜.处麗幭勾譪舍鹋鴊 = array[2];
+        癔剱蜽雁颎欋呖塜.漱毉垟峡惺闦覲瀬 = array[3];
+        癔剱蜽雁颎欋呖塜.耝渶怸潒翤鼥镯夭 = array[4];
+        癔剱蜽雁颎欋呖塜.寏縠魺申磬巸訆晔 = array[5];
+    }
+
+    public void 鋉汢钋瘇渦続厕缳(float amount, 簍缁杵徱諷皓矁餠 source, int reason)
+    {
+        if (source != null)
+        {
+            // The float is cast to int, truncating toward zero, so 2.9 is stored as 2 and -2.9 as
+            // -2.
+            source.塋寭筚赛鄟裘嚻旹 = (int)amount;
+        }
+        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(眬顠蹎楚莫褘擽璥, 逨敞鏣铧渮辜娊枻.躹汘鵔嗽淏錕錺剮() + amount.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + (source != null ? source.name : 椕聹琈洆徖扥徴臅.莁巄鳑脤麭閽锦瓹()) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + reason.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 1);
+
+        絠礸歙莂諞婏觞薳((int)amount, "", false, reason, true);
+        裒着藮餴撁旚發僁(amount, source, (source != null) ? source.迚鮷筁漓萋獧婠咰 : null);
+    }
+
+    public static void 鷉绍罃臬怿樤赿扎()
+    {
+        float num = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.棤帟疃蹿鳜盗禿汩.慇瀣殚摕褸浶嶑枟();
+        // Zero or negative values fall back to two fixed colours.
+        if (num > 0f)
+        {
+            Color color = 恬竫吭鮋誘籫聥宵.村鞱珳毫晿騭轐掚(num);
+            // For channel values in 0..1 the square root raises green, e.g. 0.25 becomes 0.5.
+            color.g = Mathf.Pow(color.g, 0.5f);
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.囇蕳薌毨嚻總饆恎.color = color;
+            // Halfway to white lightens each channel, e.g. 0.2 becomes 0.6.
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Color.Lerp(color, Color.white, 0.5f);
+        }
+        else
+        {
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.囇蕳薌毨嚻總饆恎.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4285587455U);
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4290310143U);
+        }
+        float num2 = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.襃羫藙袸巰蹀覇轂.粑訫匯鈕椨挢湌鱿();
+        // The second light is always about 2.94 times brighter than the first. With a scale of 1,
+        // the intensities are 0.34 and 1.
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.囇蕳薌毨嚻總饆恎.intensity = 0.34f * num2;
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.intensity = 1f * num2;
+    }
+
+    public void 蛇闤鳾貋燨錻硩标()
+    {
+        栣神莈紊舣喜軬邑(1U);
+        if (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
+        {
+            bool flag = (耡忞妇藃刄苨僛迢 & 32U) > 0U;
+            bool flag2 = 糮痵迤辕弁熉矙魈;
+            if (flag2 || flag)
+            {
+                foreach (簍缁杵徱諷皓矁餠 unit in 化瞑鎛岣詑刻玓僎)
+                {
+                    朒詽妞埊绖阝帽翘 component = unit.GetComponent<朒詽妞埊绖阝帽翘>();
+                    if (component)
+                    {
+                        // The per-unit bit is only consulted when the second flag is set. The
+                        // hierarchy walk is a fallback, used only when the first test fails and
+                        // bit 32 is set.
+                        bool flag3 = flag2 && (unit.炁芚蹯蒅遊猘厳禦() & 8U) > 0U;
+                        if (!flag3 && flag)
+                        {
+                            flag3 = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(unit.gameObject, 0);
+                            // Walks up the parent chain until the check passes or the root is
+                            // reached. The root is still checked, because the check runs after
+                            // each step up.
+                            for (GameObject gameObject = unit.gameObject; !flag3 && !(gameObject.transform.parent == null); flag3 = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(gameObject, 0))
+                            {
+                                gameObject = gameObject.transform.parent.gameObject;
+                            }
+                        }
+                        if (flag3)
+                        {
+                            豋脃觶妑檟氍檔鯈(component, 1U);
+                        }
+                    }
+                }
+            }
+        }
+        鍠釪怡瞨坁籉赹詘[] componentsInChildren = base.GetComponentsInChildren<鍠釪怡瞨坁籉赹詘>();
+        for (int i = 0; i < componentsInChildren.Length; i++)
+        {
+            if (componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>().撬饽倘读釀騽縍曱(true))
+            {
+                朒詽妞埊绖阝帽翘 childComponent = componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+                if (childComponent)
+                {
+                    豋脃觶妑檟氍檔鯈(childComponent, 1U);
+                }
+            }
+        }
+    }
+
+    private 頋忦狧鵱窆詠娆懋 躿粲聮教冺翶偽厢(簍缁杵徱諷皓矁餠 owner, string resourceName)
+    {
+        頋忦狧鵱窆詠娆懋 instance = 熿爓龋峤鐑簰瘝鶏.鴯欿湦唎韅洸趶誅(resourceName);
+        // The reassignment and the refresh of the owner and its children only happen when the
+        // value differs.
+        if (instance.锯秚齝梈瞔淙剙暵 != owner.烺怃赞翡砗韵茉郧)
+        {
+            instance.鈂鎗嵊摐鋳猠姽塭(owner.烺怃赞翡砗韵茉郧);
+            嫕熢傌竒軅摳蟔炇(owner.transform, 0, true, instance);
+            if (owner.皴嫹閃劓鎝窻饴酢.Count > 0)
+            {
+                foreach (簍缁杵徱諷皓矁餠 child in owner.皴嫹閃劓鎝窻饴酢)
+                {
+                    嫕熢傌竒軅摳蟔炇(child.transform, 0, true, instance);
+                }
+            }
+        }
+        return instance;
+    }
+
+    private bool 噼囩鄓陹頉厚閯志()
+    {
+        return !葉鹢潦袥煃忒蒭擞() && (((呿杰兹嘠遁洨璠袪 & 8U) <= 0U || (耡忞妇藃刄苨僛迢 & 1024U) <= 0U) && ((癔剱蜽雁颎欋呖塜.儅憨錅剁訋憤旘娞 & 16384U) <= 0U || (呿杰兹嘠遁洨璠袪 & 8U) > 0U) && (癔剱蜽雁颎欋呖塜.啞壋箆敒椐蹀餖繂 == null || !癔剱蜽雁颎欋呖塜.啞壋箆敒椐蹀餖繂.蚷暉騟菮盝韹榨誆) && 埙瀢摯拎楸鵌勦廚 > 0);
+    }
+
+    public bool 趇槁埂鰬埜蚫缢色(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 state, string argument = "")
+    {
+        // The state is stored before the handler runs, and the method always returns true.
+        鼵嘊織喫羠閨畘讴 = state;
+        斴輿騙恗崇屦繊疻(state, argument);
+        return true;
+    }
+
+    private void 蹙励禊搑蚢广謣文()
+    {
+        if (庤耄嘤笽帓殀迒珚 == null)
+        {
+            return;
+        }
+        // Only the first field is null-checked, but all four are released and cleared, so a second
+        // call returns early.
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(庤耄嘤笽帓殀迒珚);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(炐弅狩蠢蓝啺苇腆);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(涂拲囓鐤胫胤坛謐);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(貌痦倭蜪铽曗銪舐);
+        庤耄嘤笽帓殀迒珚 = null;
+        炐弅狩蠢蓝啺苇腆 = null;
+        涂拲囓鐤胫胤坛謐 = null;
+        貌痦倭蜪铽曗銪舐 = null;
+    }
+
+    private void 沛痯栆醇醪鈯徂鋒(string reason)
+    {
+        bool flag = 髊稹湄叩硲弊顐峿();
+        劥宋賭竉冽绵醿塚.獅恂齣毘詤赲悗髀(1);
+        if (flag)
+        {
+            string text = 煶漟臿沉拼褳膠瘫.捁觫孙赾笥朠鏱鸉() + 劥宋賭竉冽绵醿塚.钛彈鐁竏莕僘藊緔() + 褦洭蓋砪噢厇褊項.稘蜂食贳餯钗骆歨() + reason;
+            if (戚訰弼婌爖婿击煻.Count > 0)
+            {
+                text = text + 相讇倓眦詩唏訶錋.鸮境輤刏壃盻鱳燨() + 戚訰弼婌爖婿击煻[0].name;
+            }
+            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(窡遐差驺罄泾翁餉, text, 1);
+        }
+        // The follow-up runs only when the state flips from true to false across the call above.
+        if (flag && !髊稹湄叩硲弊顐峿())
+        {
+            潀羿沉靽戦虣砯嫡();
+        }
+    }
+
+    private bool 鐡嚵材鸗鈜瞤噫庺(嵟汈顠傘鱲藿荗嘥 target)
+    {
+        foreach (鞪倃弙瑏钩謆具瀓 entry in 癔剱蜽雁颎欋呖塜.鏏縸疨溍蹖愸蒩勩)
+        {
+            if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(entry.鄴餵懟鐈绫洤鷰枷, target.瀏肯盛壈鵖蛚馪耝, target.眊賾咢塗宧捽银矌) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌((int)entry.敬鳹栙璩諹铦潟籦, 1, 45))
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    private void OnDestroy()
+    {
+    }
+
+    public void 洛搗霪啕榀矴膛杲(bool show)
+    {
+        if (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡)
+        {
+            return;
+        }
+        嘡趟辋钩紐臫蔓蓙 topItem = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.蹍錕菛瀈氁驎镚柣);
+        嘡趟辋钩紐臫蔓蓙 bottomItem = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.囮醼娯嵢邌嵫汄脑);
+        if (topItem == null || bottomItem == null)
+        {
+            return;
+        }
+        if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 & show)
+        {
+            show = (曼溦酥拶鈞帑昰脅() != null);
+        }
+        if (show)
+        {
+            嘡趟辋钩紐臫蔓蓙 overlay = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.揭酦鵹鋧氤概堈坻);
+            if (overlay == null)
+            {
+                overlay = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.揭酦鵹鋧氤概堈坻, topItem.刱鏇槀幪陘鐤洒祀, (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? 檗冽鼥獶塢鵷麣忾.翌殉恔牗胋帨馥饼() : 朁郿梨霢蹕碣鋒鮇.螽泉哒鬋诧勅晹奰(), 甩逖桺奵苓錬鰻鹹, 1021U);
+                overlay.咛搧蟆碶啅達聏旯((艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? new Color(1f, 0.75f, 0.75f, 1f) : new Color(0.75f, 0.75f, 1f, 1f));
+            }
+            else
+            {
+                overlay.螆郎醼惒塽釫壍斈(true);
+            }
+            overlay.刱鏇槀幪陘鐤洒祀 = topItem.刱鏇槀幪陘鐤洒祀;
+            // The overlay spans from the top item's top edge to the bottom item's bottom edge,
+            // e.g. 100 to 180 gives a height of 80.
+            overlay.刱鏇槀幪陘鐤洒祀.height = bottomItem.刱鏇槀幪陘鐤洒祀.yMax - topItem.刱鏇槀幪陘鐤洒祀.yMin;
+            int num = overlay.閮囻齫轢磊讙汁苂.眇麫裇薻巜椑劸砱 + 8;
+            // Widens to the left so the right edge stays fixed, e.g. width 50 with a need of 70
+            // shifts x left by 20.
+            if ((float)num > overlay.刱鏇槀幪陘鐤洒祀.width)
+            {
+                overlay.刱鏇槀幪陘鐤洒祀.x -= (float)num - overlay.刱鏇槀幪陘鐤洒祀.width;
+                overlay.刱鏇槀幪陘鐤洒祀.width = (float)num;
+            }
+        }
+        else
+        {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鄹谤鶿笎牄荚炄哑(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.揭酦鵹鋧氤概堈坻, false);
+        }
+        // The two items are hidden while the overlay shows, and shown again when it hides.
+        topItem.螆郎醼惒塽釫壍斈(!show);
+        bottomItem.螆郎醼惒塽釫壍斈(!show);
+    }
+
+    private bool 鄉隭童胱剞詃赔弚()
+    {
+        if (葉鹢潦袥煃忒蒭擞())
+        {
+            return false;
+        }
+        if ((呿杰兹嘠遁洨璠袪 & 8U) > 0U && (耡忞妇藃刄苨僛迢 & 1024U) > 0U)
+        {
+            return false;
+        }
+        if (埙瀢摯拎楸鵌勦廚 == 0 && !癔剱蜽雁颎欋呖塜.詳琩量檌稀祦橞蓆())
+        {
+            return false;
+        }
+        if (癔剱蜽雁颎欋呖塜.詳琩量檌稀祦橞蓆())
+        {
+            return (癔剱蜽雁颎欋呖塜.儅憨錅剁訋憤旘娞 & 128U) == 0U || (軰籔獁嶠遫籮腕郺 & 4U) > 0U;
+        }
+        return 埙瀢摯拎楸鵌勦廚 > 0;
+    }
+
+    public static string 鎖袰悊峬歅烚窍章()
+    {
+        return 癴縭匹荕碮儚緘孻("弿桹鲅谣讋媱踍窧簏僺腓");
+    }
+
+    private void 暖耟腫裥錵崄搚兊(bool active)
+    {
+        坹鸋芊鳥柇馝轧铇 = active;
+        璯甂馫饅勬翦紁飣();
+        if (active)
+        {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.噤掔魯鳧贋报塳嶕(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(揆猒蕙趄弶穏峦澭.民懎嗗琨卉鱇堀搎(), false), 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() / 2, 524288UL, 5f, 1053u, 25, 10, 繂瞁夎躖粢閁昃鳳.庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞);
+        }
+    }
+}

@@ -1,0 +1,145 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+
+public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+{
+    /// <summary>
+    /// Fills both lists by appending; neither is cleared first.
+    /// </summary>
+    public void 醕鱿夅污釡澻翔鮬(int sideIndex, List<兗匛瑗醑厖盋艮滱> keptParts, List<兗匛瑗醑厖盋艮滱> droppedParts)
+    {
+        List<int> childIndices = new List<int>();
+        List<兗匛瑗醑厖盋艮滱> candidates = new List<兗匛瑗醑厖盋艮滱>();
+
+        for (int index = 0; index < 化瞑鎛岣詑刻玓僎.Length; index++)
+        {
+            簍缁杵徱諷皓矁餠 part = 化瞑鎛岣詑刻玓僎[index];
+
+            if (part.憳慤荍羏麩秣綰谺(536870928) || !part.撬饽倘读釀騽縍曱(true)) continue;
+
+            part.瑭挚縍潯淸惙衫脀(true);
+
+            foreach (Material material in part.GetComponent<Renderer>().materials)
+            {
+                material.color = 釟狂族敖纽慚冁滤.搢岎獒紨蓣铛闐左;
+            }
+
+            var mesh = part.GetComponent<MeshFilter>().sharedMesh;
+
+            // Meshes under 6 vertices are skipped unless the part carries the flag tested here;
+            // flagged parts go on regardless of size.
+            if (mesh.vertexCount < 6 && (part.榔貃碱嵝羏匪褞泙 & 烥疧濚梛鞑藬毗郧) == 0) continue;
+
+            float size = mesh.bounds.size.magnitude;
+
+            if ((part.榔貃碱嵝羏匪褞泙 & 烥疧濚梛鞑藬毗郧) != 0)
+            {
+                // A flagged part with no ancestor, or whose ancestor has flag 16, becomes its own
+                // candidate. Otherwise it is held back to join a parent.
+                var ancestor = part.蠹墹矣詪臱騖鼟焷();
+                if (ancestor == null || ancestor.憳慤荍羏麩秣綰谺(16))
+                {
+                    candidates.Add(new 兗匛瑗醑厖盋艮滱(sideIndex, index, size));
+                    continue;
+                }
+                else
+                {
+                    childIndices.Add(index);
+                    continue;
+                }
+            }
+
+            candidates.Add(new 兗匛瑗醑厖盋艮滱(sideIndex, index, size));
+        }
+
+        // This runs only after the first loop, so every possible parent is already in the
+        // candidate list.
+        foreach(var i in childIndices) 
+        {
+            var part = 化瞑鎛岣詑刻玓僎[i];
+            bool found = false;
+
+            var parent = part.蠹墹矣詪臱騖鼟焷();
+            var ancestor = parent;
+            float childSize = part.GetComponent<MeshFilter>().sharedMesh.bounds.size.magnitude;
+
+            // Climbs the ancestor chain until a same-side candidate owns one. A part left without
+            // a parent is logged and kept as a candidate.
+            while (!found)
+            {
+                foreach (兗匛瑗醑厖盋艮滱 candidate in candidates)
+                {
+                    if (candidate.燥轛蛬桀栋杴锜飑 != sideIndex || candidate.汙噁樦処诣銁緥祐() != ancestor) continue;
+
+                    found = true;
+
+                    candidate.鞷趵婐捆愘鸸倷輏(i, childSize);
+
+                    break;
+                }
+
+                if (found)
+                {
+                    break;
+                }
+
+                ancestor = ancestor.蠹墹矣詪臱騖鼟焷();
+
+                if (ancestor == null)
+                {
+                    break;
+                }
+            }
+
+            if (!found)
+            {
+                壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(頋忦狧鵱窆詠娆懋.稖穖宬凼廃歎莤顿() + parent.name + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + part.name + 疣暫鷓辿髿忞禤獍.甕貕殙樄音糡児蘠()
+                    + (sideIndex == 0 ? 寞燋瘽挞萻杙悔腁.桦秵謧浢碳绦惙媽 : 寞燋瘽挞萻杙悔腁.捪饆聋祢舉鑐繮哨.桦秵謧浢碳绦惙媽), true, 0, 0);
+
+                candidates.Add(new 兗匛瑗醑厖盋艮滱(sideIndex, i, childSize));
+            }
+        }
+
+        // The index only moves on when nothing was removed, so no entry is skipped.
+        int index2 = 0;
+        while (index2 < candidates.Count)
+        {
+            if (candidates[index2].輖髆韕縢垥磇醇襟)
+            {
+                droppedParts.Add(candidates[index2]);
+                candidates.RemoveAt(index2); 
+            }
+            else
+            {
+                index2++;
+            }
+        }
+
+        candidates.Sort(new 蒎暓箕惠逘怿瞻妬());
+
+        // Removes from the front of the sorted list, so the entries that sort first go to the
+        // dropped list until the count fits the cap.
+        if (candidates.Count > 簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.钛彈鐁竏莕僘藊緔())
+        {
+            while (candidates.Count > 簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.钛彈鐁竏莕僘藊緔())
+            {
+                droppedParts.Add(candidates[0]);
+                candidates.RemoveAt(0);
+            }
+        }
+
+        keptParts.AddRange(candidates);
+    }
+
+    private void 梱籺檞鞼餷艩茉瓟()
+    {
+        foreach (var entry in 楬羻芿脒录毭犋譴)
+        {
+            貞寂祴媏嬤踙貦溶(entry, true);
+        }
+
+        楬羻芿脒录毭犋譴.Clear();
+    }
+
+}

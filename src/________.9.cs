@@ -1,0 +1,493 @@
+using System.Collections.Generic;
+using UnityEngine;
+using System;
+
+public partial class 恬竫吭鮋誘籫聥宵 {
+
+    public static void SetFloatValue(string key, float value) {
+        駔箕謣桔蠸娷铌锜(key, value.ToString());
+    }
+    public static bool TryParseQuaternion(string text, out Quaternion value) {
+        value = Quaternion.identity;
+        if (text == null) return false;
+
+        text = text.Trim(new char[]{'(',')'});
+        var ss = text.Split(new char[]{','});
+        if (ss.Length < 4) return false;
+
+        value = new Quaternion(埛孔瘻囚囙径摤覃(ss[0]), 埛孔瘻囚囙径摤覃(ss[1]), 埛孔瘻囚囙径摤覃(ss[2]), 埛孔瘻囚囙径摤覃(ss[3]));
+
+        return true;
+    }
+
+    public static string JoinWithSeparator(string[] parts) {
+        System.Text.StringBuilder sb = new System.Text.StringBuilder();
+        foreach (var s in parts) {
+            sb.Append(s + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕());
+        }
+        return sb.ToString();
+    }
+
+    public static string GetText1() => 荝糝杸翺癉蘰釬赞("");
+
+    public static void ExpandRect(ref Rect rect, float paddingX, float paddingY) {
+        rect.x -= paddingX / 2;
+        rect.y -= paddingY / 2;
+        rect.width += paddingX;
+        rect.height += paddingY;
+    }
+
+    public bool ClipRects(ref Rect rect0, ref Rect rect1) {
+
+        float xMin0 = rect0.xMin;
+        float yMin0 = rect0.yMin;
+        float xMax0 = rect0.xMax;
+        float yMax0 = rect0.yMax;
+
+        float xMin1 = rect1.xMin;
+        float yMin1 = rect1.yMin;
+        float xMax1 = rect1.xMax;
+        float yMax1 = rect1.yMax;
+
+        int updateType = ClipRects(
+            ref xMin0, ref yMin0, ref xMax0, ref yMax0,
+            ref xMin1, ref yMin1, ref xMax1, ref yMax1
+        );
+
+        if (updateType < 0) {
+            return false;
+        } else if (updateType == 0) {
+            return true;
+        }
+
+        // 将两个 AABB 还原为 Rect
+        rect0.x = xMin0;
+        rect0.y = yMin0;
+        rect0.width = xMax0 - xMin0;
+        rect0.height = yMax0 - yMin0;
+
+        rect1.x = xMin1;
+        rect1.y = yMin1;
+        rect1.width = xMax1 - xMin1;
+        rect1.height = yMax1 - yMin1;
+
+        return true;
+    }
+
+    public static float MinByMagnitude(float c, float cMax) {
+        float s = Mathf.Sign(c), sMax = Mathf.Sign(cMax);
+        float c0 = s * c, c1 = sMax * cMax;
+        float ret = 榞眝竿橜粤晒藣憨(c0, c1);
+        if (ret == c0) ret *= s;
+        else ret *= sMax;
+        return ret;
+    }
+
+    public bool NeedsClipping(float absX, float absY, float screenWidth, float screenHeight) {
+
+        if (!均團瞫踡唏娻棵辢()) return false;
+
+        // 检查是否完全在区域内
+        if (absX >= 尵州朂奻圿鮍諣靠.x
+            && absX + screenWidth <= 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width
+            && absY >= 尵州朂奻圿鮍諣靠.y
+            && absY + screenHeight <= 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) return false;
+
+        // 进行碰撞检测
+        return true;
+    }
+
+    public static void SetClearFlags(Camera camera, CameraClearFlags clearFlags) {
+        camera.clearFlags = clearFlags;
+    }
+
+    /*
+    * @brief 获取两个string开始公共的长度
+    * @param string0 输入的源字符串
+    * @param string1 输入的目标字符串
+    * @return string0和string1的公共部分的长度
+    */
+    public static int CommonPrefixLength(string string0, string string1) {
+        int count = 0;
+        int length = Math.Min(string0.Length, string1.Length);
+        for (int i = 0; i < length && string0[i] == string1[i]; ++i) ++count;
+        return count;
+    }
+
+    /**********************************************************************
+     * 【检查浮点数是否接近 0】
+     *
+     * 功 能：判断一个浮点数是否处于以 0 为中心的小范围内。
+     *         当值非常接近 0 时返回 `true`，否则返回 `false`。
+     *
+     * 参 数：
+     *     value float 需要检查的数值。
+     *     max   float 允许的偏差（默认值 1e-6）。
+     *
+     * 返回值：
+     *     bool  若 `value` 位于范围 `-max` ～ `max` 内，则返回 `true`，否则返回 `false`。
+     *
+     * 备 注：
+     *     - 适用于判断浮点数是否可被视为 **"等于 0"** 进行优化。
+     *
+     **********************************************************************/
+    public static bool IsNearZero(float value, float max = 1e-6f) {
+        return IsInRange(value, -max, max);
+    }
+
+    public static ulong PackKey(int index, int x, int y) {
+        // 将坐标偏移到非负范围
+        uint ux = (uint)(x + 悂賐瑞窘唑渺璆齲);
+        uint uy = (uint)(y + 悂賐瑞窘唑渺璆齲);
+        uint uindex = (uint)(index + 悂賐瑞窘唑渺璆齲);
+    
+        return 迤剁掄曭義壛夜喦(uindex, ux, uy);
+    }
+
+    public static string GetParentPath(string path) {
+        int lastSlashIndex = path.LastIndexOf('/');
+        if (lastSlashIndex < 0) return path; // 没有斜杠返回原字符串
+        return path.Substring(0, lastSlashIndex);
+    }
+
+    public static string XorDecodeBase64(string base64, string key) {
+
+        if (!煗囁悥靇碞麟竑龙(base64)) return "";
+        byte[] bytes = System.Convert.FromBase64String(base64);
+        char[] result = new char[bytes.Length];
+    
+        for (int i = 0; i < result.Length; i++) {
+            int b1 = bytes[i];
+            int b2 = key[i % key.Length];
+            result[i] = (char)(b1 ^ b2);  // 直接生成 char，无需中间变量
+        }
+        return new string(result);
+    }
+
+    public static void LogDebug(string message) {
+    }
+
+    public static float EaseInOutQuad(float t) {
+        硞頪镤絚瞋剸攘衤(ref t, 0f, 1f);
+        float result;
+        if (t < 0.5f) {
+            t = t * 2f;
+            result = 0.5f * t * t;
+        } else {
+            t = (t - 0.5f) * 2f;
+            float oneMinusT = 1f - t;
+            result = 1f - oneMinusT * oneMinusT;
+            result = 0.5f + result * 0.5f;
+        }
+
+        return result;
+    }
+
+    /**********************************************************************
+     * 【检查数值是否在指定范围内】
+     *
+     * 功 能：判断一个数是否在 `min` 和 `max` 之间。
+     *         若数值在范围内，则返回 `true`，否则返回 `false`。
+     *
+     * 参 数：
+     *     toCheck   float  需要检查的数值。
+     *     min       float  允许的最小范围。
+     *     max       float  允许的最大范围。
+     *
+     * 返回值：
+     *     bool  若 `toCheck` 在 `min` 和 `max` 之间，则返回 `true`，否则返回 `false`。
+     *
+     * 备 注：
+     *     - 适用于检测某个数值是否在合理范围内（如时间、坐标等）。
+     *
+     **********************************************************************/
+    public static bool IsInRange(float toCheck, float min, float max) {
+        return min <= toCheck && toCheck <= max;
+    }
+
+    public static string GetText2() {
+        return 荝糝杸翺癉蘰釬赞("");
+    }
+
+    public static string GetPersistentDataPath() {
+        return Application.persistentDataPath;
+    }
+
+    public static string GetDeviceVariantText() { 
+        string[] all = new string[] {脍频骧馮飭硅吖浩.葝敥曻糅闟提旟刈(), 咇蝛蕛椤欍簀蒂鯕.廇湉谪蘹莎蘱茌纁(), 唐潤愬釾骶岉巨箱.稢戝怞笝婍某晵陱(), 簛鍏鰿阎挱绛奪嗛.禷無秠坥奤穏种鳗(), 穮籪襠頣緧竉麎斖.霻钪蠤湖迿毰湻办() , 褦洭蓋砪噢厇褊項.諛鴪鉏醬劯掵鼽貜()};
+        // 获取设备信息
+        string deviceModel = UnityEngine.SystemInfo.deviceModel.ToLower();
+        int index = -1;
+        if (deviceModel.Contains(泥蹒變毫羠槟蝤爱.讳栘繣譪戵算瑺緍())) index = 0;
+        else if (deviceModel.Contains(軤犗贖萙垼糣痃騲.褻匬遍鎟盕艈舄唛())) index = 1;
+        else if (deviceModel.Contains(聀谝恱炆淢餟嶵偅.欿炈鱕衻鐴濄鞁牗())) index = 2;
+        else if (deviceModel.Contains(簠葬脵夸瀑鳦胷鶩.剤沦熷钣怐僁詙郦())) index = 3;
+        else if (deviceModel.Contains(艰竹璭扛罭讕鰖讂.鷮白鮣僡吘麹榘渁())) index = 5;
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
+        if (index < 0) return "";
+        return all[index];
+    }
+
+    public static void SetLocalFromWorld(ref Vector3 refLocalPos, ref Vector3 refLocalScale, Matrix4x4 world2LocalMatrix, Vector3 worldPosition, Vector3 worldScale) {
+        鶺渹莇霳阻鎡握贙(out var localPos, out var localScale, world2LocalMatrix, worldPosition, worldScale);
+        豙火摼霭罪鉪徨敌(ref  refLocalPos, localPos);
+        楛璗抲澔揨割摩覆(ref  refLocalScale, localScale);
+    }
+
+    public static string GetText3() {
+        return 荝糝杸翺癉蘰釬赞("");
+    }
+
+    public static bool OverlapsViewport(Rect fatherRelativeRect, float x, float y, float screenWidth, float screenHeight) {
+        // 计算Rect的右下角坐标
+        float fatherMax_x = fatherRelativeRect.x + fatherRelativeRect.width;
+        float fatherMax_y = fatherRelativeRect.y + fatherRelativeRect.height;
+        float viewMax_x = x + screenWidth;
+        float viewMax_y = y + screenHeight;
+
+        // 检查Rect是否与视口不相交
+        if (fatherMax_x < x
+            || fatherRelativeRect.x > viewMax_x
+            || fatherMax_y < y
+            || fatherRelativeRect.y > viewMax_y) return false;
+
+        if (viewMax_x < fatherRelativeRect.x || x > fatherMax_x || viewMax_y < fatherRelativeRect.y || y > fatherMax_y)
+        {
+            return false;
+        }
+
+        return true;
+    }
+
+    public static void UpdateDeltaTime()
+    {
+        DateTime now;
+        if (洷姫秀躪軄咔霉纂 == null) {
+            now = DateTime.UtcNow;
+            帿薊滀謓爣霷榯惫 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
+            now = DateTime.UtcNow;
+            鋊穙蜡煜钻渆厙魤 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
+            洷姫秀躪軄咔霉纂 = new 轣輾焅暤鶲殓柳妢(0d);
+            return;
+        }
+        DateTime current = DateTime.UtcNow;
+        DateTime last = DateTime.FromBinary(帿薊滀謓爣霷榯惫.譎榏鰇咚颫崼厁凢());
+        double deltaSeconds = (current - last).TotalMilliseconds * 0.001;
+        float delta;
+        if (deltaSeconds < 0) {
+            // 时间倒退时上报
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
+                string extra = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.曠鈱妌晎袺鍥爓颮(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.曠榐畚趌卼铐勨地) : "";
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.头魽灕堗蓓榕嵱暊(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆()), extra});
+            }
+
+            deltaSeconds = 0.25;
+        }
+        deltaSeconds *= 歴藆療篨紎鄛敢胦();
+
+        delta = (float)deltaSeconds;
+        洷姫秀躪軄咔霉纂.螹耵鏚靘矵抂粂菒(delta);
+        帿薊滀謓爣霷榯惫.覤阴孩曰苴碨砜嚎(current.ToBinary());
+    }
+
+    public static int ReadLengthPrefix(string text, ref int cursor, string pattern) {
+        // 检查标签的头
+        if (text.Substring(cursor, pattern.Length) != pattern) throw new Exception($"{羧鎈桿鮪擲墥跐踪.尠泿廠搠朇麣衂逳()}{pattern}{棥髿黖嬅畧簫蜿沿.玣隓閔垚鸳嗕匂瘏()}{cursor}");
+        cursor = cursor + pattern.Length;
+
+        // 获取其后八个字符
+        string hexText = text.Substring(cursor, 8);
+        if (!蕹澛馃洒鋈韡雼躯(hexText, out int length)) throw new Exception($"{棥髿黖嬅畧簫蜿沿.荎匃囶祄娌盧莵蛰()}{pattern}{邀挪驻拦递搗赀鰸.懹珻醛銲銝嫑癲蘴()}{hexText}{陹诃濍瞓鐦匓謷嫗.魩槤磌饋煰鞍脀掹()}{cursor}");
+        if (length > text.Length - cursor) throw new Exception($"{羧鎈桿鮪擲墥跐踪.尠泿廠搠朇麣衂逳()}{pattern}{邀挪驻拦递搗赀鰸.懹珻醛銲銝嫑癲蘴()}{hexText}{陹诃濍瞓鐦匓謷嫗.魩槤磌饋煰鞍脀掹()}{cursor}");
+
+        cursor = cursor + 8;
+
+        return length;
+    }
+
+    public static string GetText4() => 荝糝杸翺癉蘰釬赞("");
+
+    public static Color UIntToColor(uint rgba) {
+        uint intB =  rgba & 0xFF;
+        uint intG = (rgba & 0xFF00) >> 8;
+        uint intR = (rgba & 0xFF0000) >> 16;
+        uint intA = (rgba & 0xFF000000) >> 24;
+
+        return new Color(intB / 255.0f, intG / 255.0f, intR / 255.0f, intA / 255.0f);
+    }
+
+    public static Rect CropTop(Rect rect, float proportion) {
+        // 计算上方禁区的高度，proportion 的比例部分被裁剪掉
+        float height = rect.height * proportion;
+        return new Rect(rect.x, rect.y + height, rect.width, rect.height * (1 - proportion));
+    }
+
+    public static void UnpackKey(long hash, out int x, out int y) {
+
+        x = (int)(hash >> 32);
+        y = (int)(hash & 0xFFFFFFFF);
+    }
+
+    public static void ClampMin(ref int target, int min) {
+        if (target<min) target = min;
+    }
+    
+    public static void Swap(ref Vector2 a, ref Vector2 b) {
+        Vector2 temp = a;
+        a = b;
+        b = temp;
+    }
+
+    public static string[] SplitArguments(string input) {
+        // 使用多种空白字符分割
+        string[] rawSegments = input.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+        List<string> segments = new List<string>();
+        string temp = "";  // 用于拼接以引号开始的片段
+
+        for (int i = 0; i < rawSegments.Length; i++) {
+            string seg = rawSegments[i];
+            int firstQuotePos = seg.IndexOf('\"');
+
+            // 如果当前不处于拼接状态
+            if (temp == "") {
+                // 如果当前片段中没有引号，则直接加入结果
+                if (firstQuotePos < 0) {
+                    segments.Add(seg);
+                }
+                else {
+                    // 如果引号不在最前面，认为格式错误
+                    if (firstQuotePos != 0) {
+                        蝠砌兙际勺鳉崰癐.灞坵准偧擷歒叓悜(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 頋忦狧鵱窆詠娆懋.僌課鹋捙炖镃荁僵());
+                    }
+                    // 去掉引号后，启动拼接过程
+                    temp = seg.Substring(1);
+                    int endQuotePos = temp.IndexOf('\"');
+                    if (endQuotePos >= 0)
+                    {
+                        // 如果结束引号在当前片段中，直接截取引号内的内容
+                        segments.Add(temp.Substring(0, endQuotePos));
+                        temp = "";
+                    }
+                }
+            } 
+            else {
+                // 处于拼接状态时，首先检查当前片段中是否有结束引号
+                int endQuotePos = seg.IndexOf('\"');
+                if (endQuotePos < 0)
+                {
+                    // 没有结束引号，继续拼接
+                    temp = temp + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + seg;
+                }
+                else {
+                    // 找到结束引号
+                    if (endQuotePos != seg.Length - 1) {
+                        蝠砌兙际勺鳉崰癐.灞坵准偧擷歒叓悜(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 櫼豝铰蟹糐讌肊灴.罴粄踕鶀嫈枋麭虈());
+                    }
+                    // 将当前片段中引号前的内容拼接到 temp 中，并加入到结果列表中
+                    temp = temp + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + seg.Substring(0, endQuotePos);
+                    segments.Add(temp);
+                    temp = "";
+                }
+            }
+        }
+
+        // 如果 temp 不为空，则说明最后一个片段没有找到对应的结束引号
+        if (temp != "")
+        {
+            蝠砌兙际勺鳉崰癐.灞坵准偧擷歒叓悜(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 簛鍏鰿阎挱绛奪嗛.剦榋莠簹拐邆脫洸());
+        }
+
+        return segments.ToArray();
+    }
+
+    public static float DistanceToRect(Rect rect, Vector3 point) {
+        if (rect.Contains(point)) return 0f;
+
+        float dx = 0f;
+        float dy = 0f;
+
+        // X轴方向
+        if (point.x < rect.xMin)
+            dx = rect.xMin - point.x;
+        else if (point.x > rect.xMax)
+            dx = point.x - rect.xMax;
+
+        // Y轴方向
+        if (point.y < rect.yMin)
+            dy = rect.yMin - point.y;
+        else if (point.y > rect.yMax)
+            dy = point.y - rect.yMax;
+
+        return Mathf.Sqrt(dx * dx + dy * dy);
+    }
+
+    /// <summary>
+    /// 返回被裁剪的边数；与区域不相交时返回-1，无需处理时返回0
+    /// </summary>
+    public int ClipRects(ref float refRectMinX0, ref float refRectMinY0, ref float refRectMaxX0, ref float refRectMaxY0, ref float refRectMinX1, ref float refRectMinY1, ref float refRectMaxX1, ref float refRectMaxY1) {
+        if (!均團瞫踡唏娻棵辢()) return 0;
+
+        // 完全在区域外部
+        if (refRectMaxY0 < 尵州朂奻圿鮍諣靠.y ||
+            refRectMaxX0 < 尵州朂奻圿鮍諣靠.x ||
+            refRectMinY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height ||
+            refRectMinX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) return -1;
+
+        int clipCount = 0;
+
+        // 从左侧碰撞
+        if (refRectMinX0 < 尵州朂奻圿鮍諣靠.x) {
+            refRectMinX1 = 竵狀穃僃辻呯膭儦(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
+            refRectMinX0 = 尵州朂奻圿鮍諣靠.x;
+            ++clipCount;
+        }
+        // 从右侧碰撞
+        if (refRectMaxX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) {
+            refRectMaxX1 = 竵狀穃僃辻呯膭儦(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
+            refRectMaxX0 = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
+            ++clipCount;
+        }
+        // 从顶部碰撞
+        if (refRectMinY0 < 尵州朂奻圿鮍諣靠.y) {
+            refRectMaxY1 = 竵狀穃僃辻呯膭儦(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
+            refRectMinY0 = 尵州朂奻圿鮍諣靠.y;
+            ++clipCount;
+        }
+        // 从底部碰撞
+        if (refRectMaxY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) {
+            refRectMinY1 = 竵狀穃僃辻呯膭儦(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
+            refRectMaxY0 = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
+            ++clipCount;
+        }
+
+        return clipCount;
+    }
+
+    public static uint ParseHexColor(string v)
+    {
+        uint color = 0;
+        if (!腢妝盵灆姖嶩顕曝(v, out color)) 蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(楗覐褌汑叭溫彁襡.蟘籆罯蚑盪覽龀兽() + v);
+        return color;
+    }
+
+    public static void SetMaskBits(ref int mask, int valueMask, bool value)
+    {
+        if (value) mask = mask | valueMask;
+        else mask = mask & ~valueMask;
+    }
+
+    public static void Swap(ref bool a, ref bool b) {
+        bool temp = a;
+        a = b;
+        b = temp;
+    }
+
+    public static Matrix4x4 CreateTranslationMatrix(float posX, float posY, float posZ) {
+        // 创建平移矩阵
+        Matrix4x4 translationMatrix = Matrix4x4.identity;
+        translationMatrix.m30 = posX; // X轴平移
+        translationMatrix.m31 = posY; // Y轴平移
+        translationMatrix.m32 = posZ; // Z轴平移
+        return translationMatrix;
+    }
+}

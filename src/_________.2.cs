@@ -1,0 +1,1613 @@
+using UnityEngine;
+
+public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
+{
+	public enum 穔爘析羽嘲輛堀鰥
+	{
+		帔銟鏪尮镐糞釻杵,
+		廉婿苧胡裂敫怳蜙
+	}
+
+	private class RenderStats
+	{
+		public int DrawCalls;
+
+		public int Triangles;
+
+		public int OtherCount;
+
+		public override string ToString()
+		{
+			return DrawCalls.ToString() + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + Triangles.ToString() + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + OtherCount.ToString();
+		}
+
+		public void Reset()
+		{
+			DrawCalls = 0;
+			Triangles = 0;
+			OtherCount = 0;
+		}
+	}
+
+	private bool lastFullScreen;
+
+	private static int reservedIndexA = -1;
+
+	[HideInInspector]
+	public static float 纪漃嚫遤针祙辭溏;
+
+	[SerializeField]
+	public Texture2D 讎礃軬惕櫶幦潾碵;
+
+	[SerializeField]
+	public Texture2D 褫郐羫捽隲耤穒藣;
+
+	[SerializeField]
+	public Texture2D 駴顖猗噲堇镥淍喉;
+
+	[SerializeField]
+	public Texture2D 詎鍑昌妠櫑因鐈霏;
+
+	[SerializeField]
+	public Texture2D 擣冨鲂鲡糃軘蝤鲚;
+
+	[SerializeField]
+	public Texture2D 葹柢才詮蟕奮旔寿;
+
+	public static int 饗蒼冉歖滳炣沊憠;
+
+	public static int 艑膢搊勴硿諘趇皿;
+
+	private static int reservedIndexB = -1;
+
+	public static 銞抂崝桔轞匉臹吥 嗱圡韠弇澳鈻荓鹑 = null;
+
+	public static bool 元筱宭尅椢谍嗽羛 = false;
+
+	private const float FadeDuration = 0.25f;
+
+	private static float uiScale = 1f;
+
+	private static System.Collections.Generic.Dictionary<string, 柴奐腘闊呲鷗息渚> namedMeshes = new System.Collections.Generic.Dictionary<string, 柴奐腘闊呲鷗息渚>();
+
+	private 臈袞刂灸嫲饺砗陹 nextScreen;
+
+	private 骲膠渪曣韺榹澑增 fadeState;
+
+	private static bool highDensity = false;
+
+	private float fadeTime;
+
+	private static int customWidth = 0;
+
+	private static int customHeight = 0;
+
+	private static float nativeDpi = 0f;
+
+	public static Material 旕隅桋吇奫婼玹鑧 = null;
+
+	public static Material 軆镔鳹嚷潻毬致拃 = null;
+
+	public static Material 箿兢賰蕎槴蛹燾霌 = null;
+
+	public static Material 鎫骦温煤處踛聭捑 = null;
+
+	public static Material 碙蔹浹骀臈邗洰鑳 = null;
+
+	private static float dpiX = 0f;
+
+	private static float dpiY = 0f;
+
+	private static float reservedFloatA = 0f;
+
+	private static float reservedFloatB = 0f;
+
+	private static float diagonalInches = 0f;
+
+	public static float 纯鼖沩厇嶁総蔂狏 = 0f;
+
+	public static float 莿糪株閂怪駒膨胭 = 0f;
+
+	public static int 懊穔抩禍靰睄铝壂 = 0;
+
+	private bool showStats;
+
+	private static string reservedText = "";
+
+	private static RenderStats stats = new RenderStats();
+
+	private bool hasMeshColor;
+
+	private bool hasMeshTexture;
+
+	public static float 玤踩浿鉨焸蔤琁祒 = 0f;
+
+	private Texture2D meshTexture;
+
+	public static 柴奐腘闊呲鷗息渚 衝聕穀醿猽旀適傠 = null;
+
+	private static int screenWidthMm = 0;
+
+	private static int screenHeightMm = 0;
+
+	private Material meshMaterial;
+
+	private 穔爘析羽嘲輛堀鰥 buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
+
+	private 柴奐腘闊呲鷗息渚 scratchMesh;
+
+	private static int reservedIntA = 0;
+
+	private static int reservedIntB = 0;
+
+	private static int reservedIntC = 0;
+
+	public static 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠 酛榬汶敱甊朮醾藻 = 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠.驦茰郛矉篞娶掵虄;
+
+	private Color meshColor = Color.clear;
+
+	public static Quaternion 襑跱鎁稛骷頮洍饱 = Quaternion.identity;
+
+	private System.Collections.Generic.List<Vector2> uvs = new System.Collections.Generic.List<Vector2>();
+
+	private System.Collections.Generic.List<Vector3> vertices = new System.Collections.Generic.List<Vector3>();
+
+	private System.Collections.Generic.List<Color> colors = new System.Collections.Generic.List<Color>();
+
+	private System.Collections.Generic.List<int> triangles = new System.Collections.Generic.List<int>();
+
+	private static int viewWidth = 100;
+
+	private static int viewHeight = 100;
+
+	public static bool 踕綿改埄昽艺埃栱 = false;
+
+	private bool autoFadeIn = true;
+
+	private static int appliedWidth = 0;
+
+	private static int appliedHeight = 0;
+
+	public static int 勺倭圦踐笊鰦彠朼 = 0;
+
+	public static int 鉄逡峍旙嬻聳畔虔 = 0;
+
+	private static Rect viewRect;
+
+	public static bool 啯枹憢緝搄嶊見緘 = false;
+
+	public static 柴奐腘闊呲鷗息渚 枑斆茰蔹盯鷾飵埇 = null;
+
+	public static bool 狳褍名疏塉賉鷫棺 = false;
+
+	private static float customDpi = 0f;
+
+	public static 柴奐腘闊呲鷗息渚 哒故趆捈捣蝖榡飺 = null;
+
+	public static 皤衹禁嘙蛌埔逭栽 檥粢捾識阸襫儔炩 = null;
+
+	public static int 勲缢鰉詭逞鉵臗絅 = 0;
+
+	private static Texture2D cachedTextureA = null;
+
+	private static Texture2D cachedTextureB = null;
+
+	private static int nativeWidth = 0;
+
+	private static int nativeHeight = 0;
+
+	public static 蛧嵬氕奎汙茊偬跲 覷豎沖昮绒鉒壗猇 = new 蛧嵬氕奎汙茊偬跲();
+
+	public static Material 曀蠵蝽噉喇僫單焦 = null;
+
+	public static Material 迩轇谷璻銫紵妥趙 = null;
+
+	public static Material 瞜眰曌瓷黍軥獝祹 = null;
+
+	/// <summary>
+	/// Starts a fade to black toward target. A screen that was already pending is sent both of its
+	/// calls before it is replaced, so it is not left half switched. Input is disabled until the
+	/// fade finishes.
+	/// </summary>
+	public void 属蹩櫫腱币旅魦畕(臈袞刂灸嫲饺砗陹 target, bool fadeInAfter = true, bool notify = true)
+	{
+		if (nextScreen != null)
+		{
+			nextScreen.凾糂顋駶递盌倦捨();
+			nextScreen.毨蓲磒醵哤滘嬿瀪();
+		}
+		nextScreen = target;
+		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
+		fadeTime = 0f;
+		autoFadeIn = fadeInAfter;
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = false;
+		if (notify)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
+		}
+	}
+
+	public static float 開晿蟀闝倝箦普蓎()
+	{
+		return dpiX;
+	}
+
+	/// <summary>
+	/// Converts pixels to millimetres. At 160 dpi with uiScale 1, 160 pixels is 25.4 mm. With
+	/// uiScale 2, the same value counts as 50.8 mm, because interface pixels are doubled.
+	/// </summary>
+	public static float 缟熖筷樌冴匏熣聓(float pixels)
+	{
+		return uiScale * 25.4f * pixels / dpiY;
+	}
+
+	/// <summary>
+	/// Raises value to at least minMm converted with the horizontal density; it never lowers it.
+	/// </summary>
+	public static int 鐿鋌籞耀勐獜矀罸(int value, float minMm)
+	{
+		int min = 爟嫲鑣箣皵蘞疕诂(minMm);
+		if (value < min)
+		{
+			value = min;
+		}
+		return value;
+	}
+
+	public static void 鐽郍珔双诖澫黙揨()
+	{
+		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 0);
+		if (customWidth > 0 && customHeight > 0)
+		{
+			恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), customWidth + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + customHeight);
+		}
+	}
+
+	/// <summary>
+	/// Converts interface coordinates, origin top-left and y down, into camera coordinates centred
+	/// on the view with y up. With viewWidth 800 and uiScale 1, x = 100 becomes -300. With
+	/// viewHeight 600, y = 100 becomes 200.
+	/// </summary>
+	public static Vector3 嚥襨邮瓇珗骝椒傷(float x, float y)
+	{
+		float posX = x * uiScale - (float)(viewWidth / 2) + 纯鼖沩厇嶁総蔂狏;
+		float posY = (float)(viewHeight / 2) + 纯鼖沩厇嶁総蔂狏 - y * uiScale;
+		return new Vector3(posX, posY, 0f);
+	}
+
+	/// <summary>
+	/// Draws one square of the given size centred on each point, using the shared unit quad.
+	/// </summary>
+	public static void 磜唂焖綧礭葊閑幡(System.Collections.Generic.List<Vector2> points, float size, Material material, Texture2D texture, Color color)
+	{
+		if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		{
+			return;
+		}
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = texture;
+		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+		float half = size * 0.5f;
+		Vector3 scale = new Vector3(size * 0.01f, size * 0.01f, 1f);
+		foreach (Vector2 point in points)
+		{
+			Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(point.x - half, point.y - half), 襑跱鎁稛骷頮洍饱, scale);
+			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+		}
+	}
+
+	public static 柴奐腘闊呲鷗息渚 埄弒醭篮罒錎挰峫(string name)
+	{
+		return 舔盎诌讚楖嘄滱颊(name, 檥粢捾識阸襫儔炩.scratchMesh, false, false);
+	}
+
+	/// <summary>
+	/// Shifts quads already in the buffer sideways by offsetX. A quad index times 4 gives its first
+	/// vertex, so quad 3 starts at vertex 12. It only holds while every quad was added through the
+	/// four-vertex quad helper.
+	/// </summary>
+	public static void 袊泿巖澐韕鉒鏅敒(int firstQuad, int quadCount, float offsetX)
+	{
+		int start = firstQuad * 4;
+		int count = quadCount * 4;
+		for (int i = 0; i < count; i++)
+		{
+			Vector3 vertex = 檥粢捾識阸襫儔炩.vertices[i + start];
+			vertex.x += offsetX;
+			檥粢捾識阸襫儔炩.vertices[i + start] = vertex;
+		}
+	}
+
+	/// <summary>
+	/// Used when the fade-in was deferred. It only takes effect while the fade waits at black.
+	/// </summary>
+	public void 緙芾犺譡驛掺缼耝()
+	{
+		autoFadeIn = true;
+		if (fadeState == 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈)
+		{
+			fadeState = 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉;
+		}
+	}
+
+	/// <summary>
+	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
+	/// argument other than the off word turns it on.
+	/// </summary>
+	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 command, string[] args)
+	{
+		switch (command.豝湁喃罸蕃紾賘诞)
+		{
+		case 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.栟埏碱飵葟徨菴霨:
+			if (args.Length > 1)
+			{
+				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+			}
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
+			break;
+		case 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.薷縨志賂砡置菀壟:
+			勲缢鰉詭逞鉵臗絅 = 1;
+			break;
+		case 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.瀸噪菳嶭嶯鉓穖铈:
+			if (args.Length > 1)
+			{
+				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
+			}
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			break;
+		case 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.詤堉设菻緖磗審骉:
+			if (args.Length > 1)
+			{
+				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+				// Values below 50 are rejected and only reported. The stored setting stays
+				// unchanged.
+				if (value < 50)
+				{
+					壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
+				}
+				else
+				{
+					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+				}
+			}
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			break;
+		}
+	}
+
+	public static void 偧繷姘备隀滺骢旵(Vector2 uv)
+	{
+		檥粢捾識阸襫儔炩.uvs.Add(uv);
+	}
+
+	/// <summary>
+	/// The last instance constructed becomes the shared instance that all static helpers write
+	/// into.
+	/// </summary>
+	public 皤衹禁嘙蛌埔逭栽()
+	{
+		檥粢捾識阸襫儔炩 = this;
+		uiScale = 1f;
+	}
+
+	/// <summary>
+	/// Applies any pending resize before drawing and resets the per-frame counters. Exceptions are
+	/// logged and swallowed, so rendering goes on.
+	/// </summary>
+	public void OnPreRender()
+	{
+		try
+		{
+			恬竫吭鮋誘籫聥宵.鮬棂惒颗漭鵺脰蜥();
+			if (showStats)
+			{
+				壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), stats.ToString());
+			}
+			跀颿邬贈借曗坹馑(窖貸樷齾栩翔娏為.頤喺嬀非嵠麪黯庛(), true, false);
+			stats.Reset();
+		}
+		catch (System.Exception ex)
+		{
+			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			{
+				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(813, ex.ToString());
+			}
+		}
+	}
+
+	public static int 袡敤峂貂袽蟌釜儞(int value, float minMm)
+	{
+		int min = 徾醿锸鋷策薅嫸像(minMm);
+		if (value < min)
+		{
+			value = min;
+		}
+		return value;
+	}
+
+	public static int 粼勠氳組氡薶猸窌()
+	{
+		return 檥粢捾識阸襫儔炩.vertices.Count / 4;
+	}
+
+	public static void 厚翱麼恠絝慌癳抐(int first, int second, int third)
+	{
+		檥粢捾識阸襫儔炩.triangles.Add(first);
+		檥粢捾識阸襫儔炩.triangles.Add(second);
+		檥粢捾識阸襫儔炩.triangles.Add(third);
+	}
+
+	/// <summary>
+	/// In strip mode, every vertex from the third on forms a triangle with the two before it. A
+	/// strip of 4 vertices gives triangles (0,1,2) and (1,2,3).
+	/// </summary>
+	private void AddStripTriangle()
+	{
+		if (buildMode == 穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙 && vertices.Count > 2)
+		{
+			厚翱麼恠絝慌癳抐(vertices.Count - 3, vertices.Count - 2, vertices.Count - 1);
+		}
+	}
+
+	public static 柴奐腘闊呲鷗息渚 瓘旄誵嚛哀徇椋姬(string name)
+	{
+		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		柴奐腘闊呲鷗息渚 mesh;
+		if (namedMeshes.TryGetValue(key, out mesh))
+		{
+			return mesh;
+		}
+		return null;
+	}
+
+	public static void 峺竪鏙鉖翃襩蠽邈(int value)
+	{
+		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+		恬竫吭鮋誘籫聥宵.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
+	}
+
+	/// <summary>
+	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
+	/// added to its name. If that fails, the plain path is used.
+	/// </summary>
+	public static Texture2D 衠藈髥孲軪鵷藔尝(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (鴱镝粁鉾倢噦属遖() && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		{
+			Texture2D texture = 僷整樾蠠搱轁緷睃(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖() + path, bundle);
+			if (texture != null)
+			{
+				((Object)texture).name += 顓妙隶枇恑毈嫠玗.澌熽欕給聿憅盛睮();
+				return texture;
+			}
+		}
+		return 僷整樾蠠搱轁緷睃(path, bundle);
+	}
+
+	public static bool 謚犲騕纴熼愽颉泪()
+	{
+		return 檥粢捾識阸襫儔炩.nextScreen != null;
+	}
+
+	public static void 絘餞彵荨戢癄子媔(Color color)
+	{
+		檥粢捾識阸襫儔炩.colors.Add(color);
+	}
+
+	/// <summary>
+	/// Scales the density with the requested height, so physical sizes stay the same. At a native
+	/// 300 dpi and height 1200, a custom height of 600 gives 150 dpi.
+	/// </summary>
+	public static void 擑瞾嫦繍踸能硽愀(int width, int height)
+	{
+		customWidth = width;
+		customHeight = height;
+		customDpi = nativeDpi * (float)customHeight / (float)nativeHeight;
+	}
+
+	public static float 蜵颰曟閬扯鑱燊葧()
+	{
+		return diagonalInches;
+	}
+
+	public static int 幹洪暘菁秹姂囎寖(int value, int maxMm)
+	{
+		int max = 徾醿锸鋷策薅嫸像(maxMm);
+		if (value > max)
+		{
+			value = max;
+		}
+		return value;
+	}
+
+	/// <summary>
+	/// Converts millimetres to interface pixels, rounded. 10 mm at 254 dpi is 100 at uiScale 1 and
+	/// 50 at uiScale 2.
+	/// </summary>
+	public static int 徾醿锸鋷策薅嫸像(float mm)
+	{
+		return Mathf.RoundToInt(mm * dpiY / (25.4f * uiScale));
+	}
+
+	public static string 某欳鼚瓳戼倰簒黗(string name, 柴奐腘闊呲鷗息渚 mesh)
+	{
+		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		if (namedMeshes.ContainsKey(key))
+		{
+			namedMeshes.Remove(key);
+		}
+		namedMeshes.Add(key, mesh);
+		return key;
+	}
+
+	/// <summary>
+	/// Two 100 by 100 quads are built. The first runs from the origin and the second is centred on
+	/// it. Callers scale them by size / 100, so a 100-unit quad at scale 1 keeps its size.
+	/// </summary>
+	public void 谧羼笯紒羫阇揉槶()
+	{
+		缮僨掠鏮蝨橿臌妿(null);
+		壱鍟逾炉鮗忟犟鐷(0f, 0f, 100f, 100f, 0f, 0f, 1f, 1f);
+		衝聕穀醿猽旀適傠 = 舔盎诌讚楖嘄滱颊(衸郜菠塭含聾碩扽.黮妏运齦誛酙筋駞());
+		缮僨掠鏮蝨橿臌妿(null);
+		壱鍟逾炉鮗忟犟鐷(-50f, -50f, 100f, 100f, 0f, 0f, 1f, 1f);
+		枑斆茰蔹盯鷾飵埇 = 舔盎诌讚楖嘄滱颊(蓘蘛鮍蒼遭漗榨椧.葷骞铈吼硫庶嬵蠸());
+	}
+
+	/// <summary>
+	/// Reads the screen size and density once and derives the millimetre sizes and the diagonal
+	/// from them. Both densities start from Screen.dpi.
+	/// </summary>
+	public void Awake()
+	{
+		饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
+		艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		纪漃嚫遤针祙辭溏 = Screen.dpi;
+		dpiX = 纪漃嚫遤针祙辭溏;
+		dpiY = 纪漃嚫遤针祙辭溏;
+		勺倭圦踐笊鰦彠朼 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
+		鉄逡峍旙嬻聳畔虔 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		玤踩浿鉨焸蔤琁祒 = Screen.dpi;
+		Camera camera = 渑娫雈鳎楂缬譣嚝();
+		// The high-density layout needs a screen of at least 960 by 640 pixels.
+		踕綿改埄昽艺埃栱 = 饗蒼冉歖滳炣沊憠 >= 960 && 艑膢搊勴硿諘趇皿 >= 640;
+		// Screen.dpi reports 0 when the density is unknown, so a fixed fallback keeps the
+		// millimetre divisions finite.
+		if (dpiX == 0f)
+		{
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(軸渭诟原塤嚙闈脣.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
+			dpiX = 111f;
+		}
+		// As written, dpiY always equals dpiX at this point.
+		if (dpiY == 0f)
+		{
+			dpiY = dpiX;
+		}
+		screenWidthMm = Mathf.RoundToInt(25.4f * (float)饗蒼冉歖滳炣沊憠 / dpiX);
+		screenHeightMm = Mathf.RoundToInt(25.4f * (float)艑膢搊勴硿諘趇皿 / dpiY);
+		// An 80 mm by 60 mm screen gives a 100 mm diagonal, about 3.94 inches.
+		diagonalInches = Mathf.Sqrt(screenWidthMm * screenWidthMm + screenHeightMm * screenHeightMm) / 25.4f;
+		nativeDpi = dpiY;
+		nativeWidth = 饗蒼冉歖滳炣沊憠;
+		nativeHeight = 艑膢搊勴硿諘趇皿;
+		藐鼁粟僡姒菚竤筀 densitySetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.轜婢啁搏蒻錐韜璏, 頊炖銒协掩欇肨晃.咹鷽鳁諜檯澑謮垗());
+		// High density doubles uiScale, which halves the interface size in pixels and doubles the
+		// drawing scale.
+		highDensity = dpiY > densitySetting.慇瀣殚摕褸浶嶑枟() && 踕綿改埄昽艺埃栱;
+		酛榬汶敱甊朮醾藻 = 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠.桰爜嬾躝譜髂誥紝;
+		if (highDensity)
+		{
+			uiScale = 2f;
+		}
+		else
+		{
+			uiScale = 1f;
+		}
+		纯鼖沩厇嶁総蔂狏 = 0f;
+		((Component)this).transform.position = new Vector3(0f, 0f, -1f);
+		((Component)this).transform.rotation = Quaternion.identity;
+		// Clears nothing and culls every layer. This camera only draws what is issued during its
+		// render callbacks, on top of everything else at depth 100.
+		恬竫吭鮋誘籫聥宵.帏凋椸鯑輟禾逾襾(camera, CameraClearFlags.Nothing);
+		camera.cullingMask = 0;
+		camera.depth = 100f;
+		跀颿邬贈借曗坹馑(勮揝稞瘪恲纍哧枬.忈溤诺墴廈錾匟咓(), false, false);
+		Object.Destroy((Object)((Component)this).GetComponent<FlareLayer>());
+		Object.Destroy((Object)((Component)this).GetComponent<AudioListener>());
+		旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(綾胳騒慇焌玱篖芌.鯻阋偋浜妦睁回茈()));
+		// Builds the unit quads after the default material exists, because the builders fall back
+		// to that material.
+		谧羼笯紒羫阇揉槶();
+		scratchMesh = new 柴奐腘闊呲鷗息渚();
+		scratchMesh.瘼徳钌挚櫌栕漆欏 = new Mesh();
+		((Object)scratchMesh.瘼徳钌挚櫌栕漆欏).name = 玉痥瞔鳫氨薠匓寒.呒栺暦苝貣鄒憒轒();
+		讎礃軬惕櫶幦潾碵 = Resources.Load<Texture2D>(蒎暓箕惠逘怿瞻妬.殟鸨迊賄殡偊蹑鷖());
+		葹柢才詮蟕奮旔寿 = Resources.Load<Texture2D>(蒎暓箕惠逘怿瞻妬.覶瞱幏碓鷧暌蠕鸖());
+		擣冨鲂鲡糃軘蝤鲚 = Resources.Load<Texture2D>(勮揝稞瘪恲纍哧枬.胿磲壚豬渀蹈氭輕());
+		褫郐羫捽隲耤穒藣 = Resources.Load<Texture2D>(劭夙椎贮轆橿禫鮨.孂撠桊鸨鎷朽桊廭());
+		駴顖猗噲堇镥淍喉 = Resources.Load<Texture2D>(徇顩汝搯地獖垻竡.塨楗硄壭飲篟鹱桿());
+		詎鍑昌妠櫑因鐈霏 = Resources.Load<Texture2D>(蛧嵬氕奎汙茊偬跲.豳腢鸔峉箥鉶鎀腮());
+		軆镔鳹嚷潻毬致拃 = new Material(Shader.Find(棥髿黖嬅畧簫蜿沿.骉嚐鼹憚蟾弍闁搑()));
+		箿兢賰蕎槴蛹燾霌 = new Material(Shader.Find(鞪倃弙瑏钩謆具瀓.髣喇骽齾羟秙孺蠫()));
+		鎫骦温煤處踛聭捑 = new Material(Shader.Find(捵嵳罾糨芮鎞飴驐.岥哴阫鳝斁疫袞記()));
+		碙蔹浹骀臈邗洰鑳 = new Material(Shader.Find(窖貸樷齾栩翔娏為.瘰靺剄鯬晃痰康鰆()));
+		曀蠵蝽噉喇僫單焦 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(瓕凑金藠嶗蓚扂彆.肚糣秸爠区鳌枲鯬());
+		迩轇谷璻銫紵妥趙 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(齜葫挠詗癟筫镨裢.矡殠韫儆瘥癭罍櫿());
+		瞜眰曌瓷黍軥獝祹 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(淪儳躑尙崹捡班笪.厍孶聒娝鈅娱姕嬝());
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(柭嵞鹴铱瞅葈敔铃.迱幗嵫鍊纊庙腴喚(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.鲬塳銘紧髑房虺耈);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.壃澆誶鵧餀糿旾罤);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.錢徑嗙誷蕫瞙蹃鳀);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.栟埏碱飵葟徨菴霨);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(棥髿黖嬅畧簫蜿沿.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.薷縨志賂砡置菀壟);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.詤堉设菻緖磗審骉);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.瀸噪菳嶭嶯鉓穖铈);
+		懊穔抩禍靰睄铝壂 = 徾醿锸鋷策薅嫸像(0f);
+		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.藍茞輅鶖剐鈅垴捉();
+	}
+
+	public static void 味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥 mode)
+	{
+		檥粢捾識阸襫儔炩.buildMode = mode;
+	}
+
+	public static bool 鮰喜楌猍緉骃挄膜()
+	{
+		return false;
+	}
+
+	public static int 鋃艭轾橌馳櫱牴金()
+	{
+		return Mathf.RoundToInt((float)viewWidth / uiScale);
+	}
+
+	/// <summary>
+	/// Without clipping, the full texture is used. When clipping is active, this delegates to the
+	/// uv-rect overload.
+	/// </summary>
+	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
+	{
+		color = 羏衕検洆齱误倬蜠(color);
+		if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		{
+			return;
+		}
+		if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧 != null && 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.均團瞫踡唏娻棵辢())
+		{
+			鵔耦荇嚬礧螦鐋銅(rect, new Rect(0f, 0f, 1f, 1f), material, texture, color);
+			return;
+		}
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = texture;
+		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+		衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+	}
+
+	/// <summary>
+	/// Drops the last quadCount quads: 4 vertices, 4 uvs and 6 indices each, so 2 quads remove 8, 8
+	/// and 12. Colors are not trimmed. A count of zero or less does nothing.
+	/// </summary>
+	public static void 驎嵜瘉殟是卨珨褂(int quadCount)
+	{
+		if (quadCount <= 0)
+		{
+			return;
+		}
+		int vertexCount = quadCount * 4;
+		int indexCount = quadCount * 6;
+		檥粢捾識阸襫儔炩.vertices.RemoveRange(檥粢捾識阸襫儔炩.vertices.Count - vertexCount, vertexCount);
+		檥粢捾識阸襫儔炩.uvs.RemoveRange(檥粢捾識阸襫儔炩.uvs.Count - vertexCount, vertexCount);
+		檥粢捾識阸襫儔炩.triangles.RemoveRange(檥粢捾識阸襫儔炩.triangles.Count - indexCount, indexCount);
+	}
+
+	public static int 局懟軴鈒岫懅炿逦()
+	{
+		return screenHeightMm;
+	}
+
+	/// <summary>
+	/// A value above max is clamped to max. If minMm converts higher than maxMm, max wins for large
+	/// values.
+	/// </summary>
+	public static int 熉訫戏镦騫吲訪桱(int value, float minMm, float maxMm)
+	{
+		int min = 徾醿锸鋷策薅嫸像(minMm);
+		int max = 徾醿锸鋷策薅嫸像(maxMm);
+		if (value > max)
+		{
+			value = max;
+		}
+		else if (value < min)
+		{
+			value = min;
+		}
+		return value;
+	}
+
+	/// <summary>
+	/// Also marks the color so that the next build applies it.
+	/// </summary>
+	public static void 缮僨掠鏮蝨橿臌妿(Material material, Color color)
+	{
+		檥粢捾識阸襫儔炩.meshMaterial = material;
+		if (material == null)
+		{
+			檥粢捾識阸襫儔炩.meshMaterial = 旕隅桋吇奫婼玹鑧;
+		}
+		檥粢捾識阸襫儔炩.meshColor = color;
+		檥粢捾識阸襫儔炩.hasMeshColor = true;
+		檥粢捾識阸襫儔炩.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
+	}
+
+	public static int 噍戃假皠稫礊湰筬(int value, int maxMm)
+	{
+		int max = 爟嫲鑣箣皵蘞疕诂(maxMm);
+		if (value > max)
+		{
+			value = max;
+		}
+		return value;
+	}
+
+	public static int 阥臈薗釶觃哶詊鷏(int value, float minMm, float maxMm)
+	{
+		int min = 爟嫲鑣箣皵蘞疕诂(minMm);
+		int max = 爟嫲鑣箣皵蘞疕诂(maxMm);
+		if (value > max)
+		{
+			value = max;
+		}
+		else if (value < min)
+		{
+			value = min;
+		}
+		return value;
+	}
+
+	public bool 叝锚管酸姵糟诈矊()
+	{
+		return appliedWidth > 0 && appliedHeight > 0;
+	}
+
+	public static Camera 渑娫雈鳎楂缬譣嚝()
+	{
+		// Returns null until an instance has been constructed.
+		if (!((Object)檥粢捾識阸襫儔炩 != (Object)null))
+		{
+			return null;
+		}
+		return ((Component)檥粢捾識阸襫儔炩).GetComponent<Camera>();
+	}
+
+	public static int 忽崑衽尀椘肾譎适()
+	{
+		return screenWidthMm;
+	}
+
+	/// <summary>
+	/// A custom density applies only once it is above zero; otherwise the native density is
+	/// returned.
+	/// </summary>
+	public static float 孆樦渁忸叽珴秆峑()
+	{
+		if (!(customDpi > 0f))
+		{
+			return nativeDpi;
+		}
+		return customDpi;
+	}
+
+	public static void 胰臰扈兇嵍腒癗庞()
+	{
+		stats.OtherCount++;
+	}
+
+	public static float 壪舁姟勩揷驥鬮疏(float pixels)
+	{
+		return 25.4f * pixels / dpiY;
+	}
+
+	public static void 濑銨星閾澷螓霂覰(Vector3 vertex)
+	{
+		檥粢捾識阸襫儔炩.vertices.Add(vertex);
+		檥粢捾識阸襫儔炩.AddStripTriangle();
+	}
+
+	/// <summary>
+	/// Maps a mouse position, which has y up from the bottom, back into interface units. With
+	/// viewHeight 600 and uiScale 2, (400, 100) becomes (200, 250).
+	/// </summary>
+	public static Vector2 帬勭挋隠噅糛跡吙(Vector2 position)
+	{
+		Vector2 result = position;
+		result.y = viewHeight - result.y;
+		result.x -= viewRect.x;
+		result /= uiScale;
+		return result;
+	}
+
+	public static float 藻达騷惛痃飱蘬泾(float pixels)
+	{
+		return uiScale * 25.4f * pixels / dpiX;
+	}
+
+	public void 滾忴騁癯淵存家儭()
+	{
+		fadeTime = 0f;
+		fadeState = 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯;
+		nextScreen = null;
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = true;
+	}
+
+	public static Texture2D 檖芽叚礊槯犪眈嘺()
+	{
+		if ((Object)cachedTextureB == (Object)null)
+		{
+			cachedTextureB = Resources.Load<Texture2D>(藐鼁粟僡姒菚竤筀.刈驯賜嶨趾炅龛蹪());
+		}
+		return cachedTextureB;
+	}
+
+	public static void 缮僨掠鏮蝨橿臌妿(Material material, Color color, Texture2D texture)
+	{
+		檥粢捾識阸襫儔炩.meshMaterial = material;
+		if (material == null)
+		{
+			檥粢捾識阸襫儔炩.meshMaterial = 旕隅桋吇奫婼玹鑧;
+		}
+		檥粢捾識阸襫儔炩.meshColor = color;
+		檥粢捾識阸襫儔炩.hasMeshColor = true;
+		檥粢捾識阸襫儔炩.meshTexture = texture;
+		檥粢捾識阸襫儔炩.hasMeshTexture = true;
+		檥粢捾識阸襫儔炩.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
+	}
+
+	public static bool 鴱镝粁鉾倢噦属遖()
+	{
+		return highDensity;
+	}
+
+	public static void 駷炪複湀級嫰蝛茤(int triangleCount)
+	{
+		stats.DrawCalls++;
+		stats.Triangles += triangleCount;
+	}
+
+	/// <summary>
+	/// A bundle path lookup that returns null makes this return null without falling back to
+	/// Resources.
+	/// </summary>
+	public static TextAsset 髐鴚綮提粁璦磿嘩(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (bundle == null)
+		{
+			bundle = 嗱圡韠弇澳鈻荓鹑;
+		}
+		if (bundle != null)
+		{
+			string assetPath = bundle.陗螊阒珅靮瀣讵豖(bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+			if (assetPath == null)
+			{
+				return null;
+			}
+			return bundle.搜泶劼粿咱铮髫撹.LoadAsset<TextAsset>(assetPath);
+		}
+		return Resources.Load<TextAsset>(path);
+	}
+
+	public static Vector2 謒沾盁瑓抇嶭宝潩(bool unused = false)
+	{
+		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
+		{
+			return 帬勭挋隠噅糛跡吙(Input.mousePosition);
+		}
+		return new Vector2(-1f, -1f);
+	}
+
+	public static float 紜琠偏鳍狌硑膿憷(float pixels)
+	{
+		return 25.4f * pixels / dpiX;
+	}
+
+	public static float 酈鰅顑冩铷髽櫌舧()
+	{
+		Camera camera = 渑娫雈鳎楂缬譣嚝();
+		if (!((Object)camera != (Object)null))
+		{
+			return 0f;
+		}
+		return camera.aspect;
+	}
+
+	/// <summary>
+	/// Draws a textured quad using a uv sub-rectangle. The normal path clips rect and uvRect
+	/// together and skips the draw if nothing is left. The other path draws with the centred quad,
+	/// so the position passed is the rectangle's centre.
+	/// </summary>
+	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Rect uvRect, Material material, Texture texture, Color color)
+	{
+		color = 羏衕検洆齱误倬蜠(color);
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = texture;
+		if (!狳褍名疏塉賉鷫棺)
+		{
+			if (!恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.岧搵鹝癰皐弹辊败(ref rect, ref uvRect))
+			{
+				return;
+			}
+			if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+			{
+				return;
+			}
+			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
+			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
+			Vector3 translate = 嚥襨邮瓇珗骝椒傷(rect.x, rect.y);
+			Vector3 scale = new Vector3(rect.width / 100f, rect.height / 100f, 1f);
+			Matrix4x4 matrix = Matrix4x4.TRS(translate, 襑跱鎁稛骷頮洍饱, scale);
+			衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+			if (元筱宭尅椢谍嗽羛)
+			{
+				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+			}
+			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+		}
+		else
+		{
+			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+			{
+				return;
+			}
+			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
+			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
+			Matrix4x4 centeredMatrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x + rect.width / 2f, rect.y + rect.height / 2f), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+			枑斆茰蔹盯鷾飵埇.謘嬅鸂萲蜦磦燌竂 = material;
+			枑斆茰蔹盯鷾飵埇.照吜珢涥錉陖砄墄(centeredMatrix, color);
+		}
+		// The shared material's offset and scale are restored on every path that reaches here.
+		material.mainTextureOffset = Vector2.zero;
+		material.mainTextureScale = Vector2.one;
+	}
+
+	/// <summary>
+	/// Builds a ribbon halfWidth wide along the points as a triangle strip, with two vertices per
+	/// point. The inner vertex gets v = 0 and the outer gets v = 1. u moves from uStart to uEnd in
+	/// proportion to the distance walked along the line. Each segment is divided by its own length,
+	/// so consecutive points must differ.
+	/// </summary>
+	public static 柴奐腘闊呲鷗息渚 渞嗦蒩羱躶諣鈿癞(Vector2[] points, float halfWidth, bool closed, float uStart = 0f, float uEnd = 1f)
+	{
+		缮僨掠鏮蝨橿臌妿(旕隅桋吇奫婼玹鑧);
+		味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
+		Vector3 previousDirection = new Vector3(1f, 0f, 0f);
+		Vector3 axis = new Vector3(0f, 0f, 1f);
+		float totalLength = 0f;
+		for (int i = 1; i < points.Length; i++)
+		{
+			Vector2 segment = points[i] - points[i - 1];
+			totalLength += segment.magnitude;
+		}
+		if (closed)
+		{
+			Vector2 closingSegment = points[0] - points[points.Length - 1];
+			float closingLength = closingSegment.magnitude;
+			totalLength += closingLength;
+			previousDirection = closingSegment / closingLength;
+		}
+		float walkedLength = 0f;
+		Vector2 firstInner = Vector2.zero;
+		Vector2 firstOuter = Vector2.zero;
+		for (int j = 0; j < points.Length; j++)
+		{
+			Vector3 current = new Vector3(points[j].x, points[j].y, 0f);
+			float progress = walkedLength / totalLength;
+			Vector3 tangent;
+			if (j < points.Length - 1 || closed)
+			{
+				int nextIndex = (j + 1) % points.Length;
+				Vector3 direction = new Vector3(points[nextIndex].x, points[nextIndex].y, 0f) - current;
+				float segmentLength = direction.magnitude;
+				walkedLength += segmentLength;
+				direction /= segmentLength;
+				// An open line has no incoming segment at its first point, so its own direction is
+				// used there.
+				if (j == 0 && !closed)
+				{
+					previousDirection = direction;
+				}
+				// At a corner the offset direction comes from the average of the incoming and
+				// outgoing directions, so the two adjoining strip edges meet instead of
+				// overlapping.
+				tangent = (direction + previousDirection).normalized;
+				previousDirection = direction;
+			}
+			else
+			{
+				tangent = previousDirection;
+			}
+			Vector3 normal = Vector3.Cross(tangent, axis).normalized;
+			normal *= halfWidth;
+			Vector2 inner = current - normal;
+			Vector2 outer = current + normal;
+			float u = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(uStart, uEnd, progress);
+			偧繷姘备隀滺骢旵(u, 0f);
+			误妌容阖躮啂縨镆(inner.x, inner.y);
+			偧繷姘备隀滺骢旵(u, 1f);
+			误妌容阖躮啂縨镆(outer.x, outer.y);
+			if (j == 0 & closed)
+			{
+				firstInner = inner;
+				firstOuter = outer;
+			}
+		}
+		// A closed ribbon repeats the first pair of vertices with u = uEnd. The strip then closes
+		// up, and the texture runs the full range without wrapping back to uStart mid-triangle.
+		if (closed)
+		{
+			偧繷姘备隀滺骢旵(uEnd, 0f);
+			误妌容阖躮啂縨镆(firstInner.x, firstInner.y);
+			偧繷姘备隀滺骢旵(uEnd, 1f);
+			误妌容阖躮啂縨镆(firstOuter.x, firstOuter.y);
+		}
+		return 舔盎诌讚楖嘄滱颊(鞪倃弙瑏钩謆具瀓.晐攧墨鴎澉屦橽瞐(), null, false);
+	}
+
+	/// <summary>
+	/// Draws a framed box from one texture split into quarters. Each bit in parts selects a piece:
+	/// 2, 4, 8 and 0x10 are the corners; 0x20 and 0x40 are the top and bottom edges; 0x80 and 0x100
+	/// are the left and right edges; 0x200 is the centre. The default 510 is 2+4+8+...+256, which
+	/// is every piece except the centre.
+	/// </summary>
+	public void 劉潜捋蘄溛砛嚮栿(Rect rect, Texture2D texture, Color color, float cornerSize, uint parts = 510u)
+	{
+		Material material = 旕隅桋吇奫婼玹鑧;
+		material.color = color;
+		material.mainTexture = texture;
+		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+		material.mainTextureScale = new Vector2(0.5f, 0.5f);
+		Rect position = new Rect(rect.x, rect.y, cornerSize, cornerSize);
+		Vector2 cornerScale = new Vector3(position.width / 100f, position.height / 100f, 1f);
+		if ((parts & 2u) != 0)
+		{
+			material.mainTextureOffset = new Vector2(0f, 0.5f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, cornerScale));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		position.x = rect.x + rect.width - cornerSize;
+		if ((parts & 4u) != 0)
+		{
+			material.mainTextureOffset = new Vector2(0.5f, 0.5f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, cornerScale));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		position.y = rect.y + rect.height - cornerSize;
+		if ((parts & 8u) != 0)
+		{
+			material.mainTextureOffset = new Vector2(0.5f, 0f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, cornerScale));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		position.x = rect.x;
+		if ((parts & 0x10u) != 0)
+		{
+			material.mainTextureOffset = new Vector2(0f, 0f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, cornerScale));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		// A texture scale of 0 along one axis samples a single texel line, so edges stretch
+		// without repeating the corner art.
+		material.mainTextureScale = new Vector2(0f, 0.5f);
+		if ((parts & 0x20u) != 0)
+		{
+			position = new Rect(rect.x, rect.y, rect.width, cornerSize);
+			if ((parts & 2u) != 0)
+			{
+				position.x += cornerSize;
+				position.width -= cornerSize;
+			}
+			if ((parts & 4u) != 0)
+			{
+				position.width -= cornerSize;
+			}
+			// Edges shrink only by the corners that are actually drawn. This keeps a box with
+			// missing corners from leaving gaps.
+			material.mainTextureOffset = new Vector2(0.5f, 0.5f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		if ((parts & 0x40u) != 0)
+		{
+			position = new Rect(rect.x, rect.y + rect.height - cornerSize, rect.width, cornerSize);
+			if ((parts & 0x10u) != 0)
+			{
+				position.x += cornerSize;
+				position.width -= cornerSize;
+			}
+			if ((parts & 8u) != 0)
+			{
+				position.width -= cornerSize;
+			}
+			material.mainTextureOffset = new Vector2(0.5f, 0f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		material.mainTextureScale = new Vector2(0.5f, 0f);
+		if ((parts & 0x80u) != 0)
+		{
+			position = new Rect(rect.x, rect.y, cornerSize, rect.height);
+			if ((parts & 2u) != 0)
+			{
+				position.y += cornerSize;
+				position.height -= cornerSize;
+			}
+			if ((parts & 0x10u) != 0)
+			{
+				position.height -= cornerSize;
+			}
+			material.mainTextureOffset = new Vector2(0f, 0.5f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		if ((parts & 0x100u) != 0)
+		{
+			position = new Rect(rect.x + rect.width - cornerSize, rect.y, cornerSize, rect.height);
+			if ((parts & 4u) != 0)
+			{
+				position.y += cornerSize;
+				position.height -= cornerSize;
+			}
+			if ((parts & 8u) != 0)
+			{
+				position.height -= cornerSize;
+			}
+			material.mainTextureOffset = new Vector2(0.5f, 0.5f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		if ((parts & 0x200u) != 0)
+		{
+			position = new Rect(rect.x + cornerSize, rect.y + cornerSize, rect.width - 2f * cornerSize, rect.height - 2f * cornerSize);
+			material.mainTextureScale = new Vector2(0f, 0f);
+			material.mainTextureOffset = new Vector2(0.5f, 0.5f);
+			material.SetPass(0);
+			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+		}
+		// The shared material is restored, so later users do not inherit a quarter-texture offset.
+		material.mainTextureOffset = Vector2.zero;
+		material.mainTextureScale = Vector2.one;
+	}
+
+	/// <summary>
+	/// Loads from the given bundle, or from the default bundle, or else from Resources. A missing
+	/// texture is reported unless the path already carries the high-density prefix.
+	/// </summary>
+	public static Texture2D 僷整樾蠠搱轁緷睃(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (bundle == null)
+		{
+			bundle = 嗱圡韠弇澳鈻荓鹑;
+		}
+		Texture2D texture;
+		if (bundle != null)
+		{
+			string fullPath = bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+			string assetPath = bundle.陗螊阒珅靮瀣讵豖(fullPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏);
+			if (assetPath == null)
+			{
+				return null;
+			}
+			texture = bundle.搜泶劼粿咱铮髫撹.LoadAsset<Texture2D>(assetPath);
+		}
+		else
+		{
+			texture = Resources.Load<Texture2D>(path);
+		}
+		if (texture == null && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(勮揝稞瘪恲纍哧枬.賮啠韖嫮辬飥眛埿() + path, true, 0u, 0u);
+		}
+		return texture;
+	}
+
+	/// <summary>
+	/// Appends one quad: four vertices, six indices and four uvs. Vertex order is top-left,
+	/// bottom-left, bottom-right, top-right. The uvs use vMax for the top edge, so texture rows run
+	/// upward while screen y runs downward. The index math assumes the vertex and uv buffers stay
+	/// the same length. Every quad adds exactly 4 vertices and 6 indices, which other quad helpers
+	/// rely on.
+	/// </summary>
+	public static bool 壱鍟逾炉鮗忟犟鐷(float x, float y, float width, float height, float uMin, float vMin, float uMax, float vMax)
+	{
+		float right = x + width;
+		float bottom = y + height;
+		int first = 檥粢捾識阸襫儔炩.vertices.Count;
+		误妌容阖躮啂縨镆(x, y);
+		误妌容阖躮啂縨镆(x, bottom);
+		误妌容阖躮啂縨镆(right, bottom);
+		误妌容阖躮啂縨镆(right, y);
+		// The winding (0,2,1) and (0,3,2) is chosen for y after it is negated in the vertex
+		// helper. Changing the order would flip the face and could get it culled.
+		厚翱麼恠絝慌癳抐(first, first + 2, first + 1);
+		厚翱麼恠絝慌癳抐(first, first + 3, first + 2);
+		偧繷姘备隀滺骢旵(uMin, vMax);
+		偧繷姘备隀滺骢旵(uMin, vMin);
+		偧繷姘备隀滺骢旵(uMax, vMin);
+		偧繷姘备隀滺骢旵(uMax, vMax);
+		return true;
+	}
+
+	public bool 瀒蔍溔寁圇旐綂钔()
+	{
+		// State 0 is the idle state; any other state means a fade is running or waiting.
+		return (int)fadeState != 0;
+	}
+
+	/// <summary>
+	/// Builds a standalone mesh from the given arrays, without touching the shared buffers. The
+	/// upload leaves the mesh unreadable on the CPU.
+	/// </summary>
+	public 柴奐腘闊呲鷗息渚 譨簊饓堁攟麰歿鍺(string name, Vector3[] meshVertices, int[] meshTriangles, Vector2[] meshUvs, Color[] meshColors, Material material)
+	{
+		柴奐腘闊呲鷗息渚 result = new 柴奐腘闊呲鷗息渚();
+		result.瘼徳钌挚櫌栕漆欏 = new Mesh();
+		((Object)result.瘼徳钌挚櫌栕漆欏).name = name;
+		result.瘼徳钌挚櫌栕漆欏.vertices = meshVertices;
+		result.瘼徳钌挚櫌栕漆欏.uv = meshUvs;
+		result.瘼徳钌挚櫌栕漆欏.colors = meshColors;
+		result.瘼徳钌挚櫌栕漆欏.triangles = meshTriangles;
+		result.謘嬅鸂萲蜦磦燌竂 = material;
+		result.瘼徳钌挚櫌栕漆欏.UploadMeshData(markNoLongerReadable: true);
+		return result;
+	}
+
+	/// <summary>
+	/// Turns the shared vertex, uv, triangle and color buffers into a mesh, then empties them, so
+	/// each build starts from nothing. If target is given, it is reused and its old data cleared
+	/// first. Colors are assigned only when some were added; otherwise the mesh keeps no per-vertex
+	/// colors. The material, color and texture set for this build are then reset, so they must be
+	/// set again before the next build.
+	/// </summary>
+	public static 柴奐腘闊呲鷗息渚 舔盎诌讚楖嘄滱颊(string name, 柴奐腘闊呲鷗息渚 target = null, bool recalculateNormals = false, bool upload = true)
+	{
+		if (target != null)
+		{
+			target.隉籒講猐惹榠躽膆();
+		}
+		else
+		{
+			target = new 柴奐腘闊呲鷗息渚();
+		}
+		// Counted before the triangle buffer is cleared below; with an empty buffer this is 0.
+		target.餝箏苝慀幮懕獫猲 = 檥粢捾識阸襫儔炩.triangles.Count / 3;
+		if ((Object)target.瘼徳钌挚櫌栕漆欏 == (Object)null)
+		{
+			target.瘼徳钌挚櫌栕漆欏 = new Mesh();
+			((Object)target.瘼徳钌挚櫌栕漆欏).name = name;
+		}
+		// Each buffer is copied to an array before it is cleared. Clearing first would hand the
+		// mesh an empty array.
+		target.瘼徳钌挚櫌栕漆欏.vertices = 檥粢捾識阸襫儔炩.vertices.ToArray();
+		檥粢捾識阸襫儔炩.vertices.Clear();
+		target.瘼徳钌挚櫌栕漆欏.uv = 檥粢捾識阸襫儔炩.uvs.ToArray();
+		檥粢捾識阸襫儔炩.uvs.Clear();
+		target.瘼徳钌挚櫌栕漆欏.triangles = 檥粢捾識阸襫儔炩.triangles.ToArray();
+		檥粢捾識阸襫儔炩.triangles.Clear();
+		if (檥粢捾識阸襫儔炩.colors.Count > 0)
+		{
+			target.瘼徳钌挚櫌栕漆欏.colors = 檥粢捾識阸襫儔炩.colors.ToArray();
+			檥粢捾識阸襫儔炩.colors.Clear();
+		}
+		target.謘嬅鸂萲蜦磦燌竂 = 檥粢捾識阸襫儔炩.meshMaterial;
+		if (檥粢捾識阸襫儔炩.hasMeshColor)
+		{
+			target.涸批謿隱讈愡鎏齾(檥粢捾識阸襫儔炩.meshColor);
+		}
+		if (檥粢捾識阸襫儔炩.hasMeshTexture)
+		{
+			target.牜执鋍穕悌码騁鷮(檥粢捾識阸襫儔炩.meshTexture);
+		}
+		檥粢捾識阸襫儔炩.meshMaterial = null;
+		檥粢捾識阸襫儔炩.meshColor = Color.clear;
+		檥粢捾識阸襫儔炩.meshTexture = null;
+		檥粢捾識阸襫儔炩.hasMeshColor = (檥粢捾識阸襫儔炩.hasMeshTexture = false);
+		if (recalculateNormals)
+		{
+			target.瘼徳钌挚櫌栕漆欏.RecalculateNormals();
+		}
+		// Once uploaded with markNoLongerReadable, the mesh data cannot be read back on the CPU.
+		// That is why the scratch-mesh path passes upload = false.
+		if (upload)
+		{
+			target.瘼徳钌挚櫌栕漆欏.UploadMeshData(markNoLongerReadable: true);
+		}
+		return target;
+	}
+
+	public static void 偧繷姘备隀滺骢旵(float u, float v)
+	{
+		檥粢捾識阸襫儔炩.uvs.Add(new Vector2(u, v));
+	}
+
+	private void LogTextureSize(Texture2D texture)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
+	}
+
+	/// <summary>
+	/// Same as the vertical conversion, but uses the horizontal density.
+	/// </summary>
+	public static int 爟嫲鑣箣皵蘞疕诂(float mm)
+	{
+		return Mathf.RoundToInt(mm * dpiX / (25.4f * uiScale));
+	}
+
+	public static Color 羏衕検洆齱误倬蜠(Color color)
+	{
+		return color;
+	}
+
+	/// <summary>
+	/// Picks a default density setting from the diagonal. Under 5 inches gives 320, under 8 gives
+	/// 280, otherwise 240. An unknown diagonal of 0 falls back to 280.
+	/// </summary>
+	public int 煁韞墒酣褱卬涔蜜()
+	{
+		if (diagonalInches == 0f)
+		{
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
+			return 280;
+		}
+		if (diagonalInches < 5f)
+		{
+			return 320;
+		}
+		if (diagonalInches < 8f)
+		{
+			return 280;
+		}
+		return 240;
+	}
+
+	/// <summary>
+	/// Reapplies camera size only when the screen size changed or force is set. The view is cut to
+	/// even sizes, so 1023 becomes 1022, and orthographicSize is half the height. One world unit
+	/// then equals one pixel, with the origin exactly centred.
+	/// </summary>
+	public void 跀颿邬贈借曗坹馑(string caller, bool refreshScreenSize, bool force)
+	{
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(729);
+		if (lastFullScreen != Screen.fullScreen)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(731);
+			lastFullScreen = Screen.fullScreen;
+			if (Application.platform == RuntimePlatform.OSXPlayer)
+			{
+				壆廒葕彻馑漳搛劔.认疮恖藨跂戦漲拝.籜呻觫覆婵猬襲初(lastFullScreen, 烗爛貾莲嘁凍肟蠁.芊糊卅櫎紗埚繊竲(), true);
+			}
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(738);
+		}
+		bool canRefresh = true;
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(744);
+		if (refreshScreenSize & canRefresh)
+		{
+			饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
+			艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		}
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(749);
+		if (force || 饗蒼冉歖滳炣沊憠 != appliedWidth || 艑膢搊勴硿諘趇皿 != appliedHeight)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(751);
+			appliedWidth = 饗蒼冉歖滳炣沊憠;
+			appliedHeight = 艑膢搊勴硿諘趇皿;
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(754);
+			Camera camera = ((Component)this).gameObject.GetComponent<Camera>();
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(755);
+			// Integer division rounds odd sizes down before doubling.
+			viewWidth = 2 * (appliedWidth / 2);
+			viewHeight = 2 * (appliedHeight / 2);
+			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewWidth, 2);
+			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewHeight, 2);
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(759);
+			viewRect = new Rect(0f, 0f, viewWidth, viewHeight);
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(760);
+			camera.pixelRect = viewRect;
+			camera.orthographicSize = viewHeight / 2;
+			camera.orthographic = true;
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(763);
+			if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 != null)
+			{
+				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(764);
+				繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.逻珻踅漧汋縱艜茻(true, false);
+			}
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(767);
+		}
+	}
+
+	/// <summary>
+	/// A null material is skipped rather than set.
+	/// </summary>
+	public static void 貢舾颉儮颚皹鵆覚(Material material, int pass = 0)
+	{
+		if ((Object)material != (Object)null)
+		{
+			material.SetPass(pass);
+		}
+	}
+
+	public int 鲃抽攏坻镩煦鶲僨(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 info = null, int index = 0, 霸目嚔轤焀騋彜门 extra = null)
+	{
+		return 0;
+	}
+
+	public static Texture2D 菵軭剽緑顗屆筯拿()
+	{
+		if ((Object)cachedTextureA == (Object)null)
+		{
+			cachedTextureA = Resources.Load<Texture2D>(嗫匝韃鶓軒少昮帋.璂懧憋厅敤舤芴堣());
+		}
+		return cachedTextureA;
+	}
+
+	public int 屢恓勚岨盪椌馉鸨()
+	{
+		return (int)(3f * uiScale);
+	}
+
+	public static float 錴釐蕗脒惹公壛硊()
+	{
+		return dpiY;
+	}
+
+	private void OnPostRender()
+	{
+		try
+		{
+			if ((Object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null)
+			{
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.顖衭悍镟哉籨浻绁();
+			}
+			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
+			// entered. The fade-in follows automatically, or waits for the call that restarts it.
+			switch (fadeState)
+			{
+			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
+				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				if (fadeTime > FadeDuration)
+				{
+					fadeTime = 0f;
+					// fadeTime is reset here, so the fade-in starts at full black.
+					fadeState = (autoFadeIn ? 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉 : 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈);
+					if (nextScreen != null)
+					{
+						// An exception while switching screens is logged here, so the fade state
+						// machine still moves on.
+						try
+						{
+							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(848, "");
+							nextScreen.凾糂顋駶递盌倦捨();
+							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(850, "");
+						}
+						catch (System.Exception ex)
+						{
+							if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+							{
+								簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(854, ex.ToString());
+							}
+						}
+					}
+				}
+				break;
+			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
+				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 1f - 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				if (fadeTime > FadeDuration)
+				{
+					if (nextScreen != null)
+					{
+						nextScreen.毨蓲磒醵哤滘嬿瀪();
+					}
+					// Ends the transition, clears the pending screen and turns input back on.
+					滾忴騁癯淵存家儭();
+				}
+				break;
+			case 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯:
+			case 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈:
+				break;
+			}
+		}
+		catch (System.Exception ex)
+		{
+			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			{
+				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(874, ex.ToString());
+			}
+		}
+	}
+
+	private void LogTrace(string message)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(620, message);
+	}
+
+	public static int 鞛禌圵熥垩竝翬稔()
+	{
+		return Mathf.RoundToInt((float)viewHeight / uiScale);
+	}
+
+	/// <summary>
+	/// The y coordinate is negated so screen-style coordinates, y down, become mesh coordinates, y
+	/// up. Scaling is skipped when the raw-coordinate flag is set.
+	/// </summary>
+	public static void 误妌容阖躮啂縨镆(float x, float y)
+	{
+		if (!啯枹憢緝搄嶊見緘)
+		{
+			x *= uiScale;
+			y *= uiScale;
+		}
+		檥粢捾識阸襫儔炩.vertices.Add(new Vector3(x, -y, 0f));
+		檥粢捾識阸襫儔炩.AddStripTriangle();
+	}
+
+	/// <summary>
+	/// Sets the material for the next build; null means the default material. It also resets to
+	/// separate-triangle mode.
+	/// </summary>
+	public static void 缮僨掠鏮蝨橿臌妿(Material material)
+	{
+		檥粢捾識阸襫儔炩.meshMaterial = ((!((Object)material != (Object)null)) ? 旕隅桋吇奫婼玹鑧 : material);
+		檥粢捾識阸襫儔炩.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
+	}
+
+	public static void 榀羛豢惧衺癲偂鐋(Rect rect, Material material, Color color)
+	{
+		if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		{
+			return;
+		}
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = null;
+		哒故趆捈捣蝖榡飺.謘嬅鸂萲蜦磦燌竂 = material;
+		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+		哒故趆捈捣蝖榡飺.照吜珢涥錉陖砄墄(matrix, color);
+	}
+
+	public static float 跕釦檧绹儶寐蟞坯()
+	{
+		return uiScale;
+	}
+
+	private void LogError(string message)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(615, message);
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(愿碽留庤姶劷瀘暄.鵸拍猷折閼闂厣鑤() + message, true, 0u, 0u);
+	}
+}

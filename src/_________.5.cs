@@ -1,0 +1,203 @@
+using UnityEngine;
+
+/// <summary>已載入的貼圖與其網址及記錄的時間</summary>
+internal struct LoadedTexture
+{
+	/// <summary>貼圖本體</summary>
+	public Texture2D Texture;
+
+	/// <summary>貼圖的網址</summary>
+	public string Url;
+
+	/// <summary>設定時記錄的時間</summary>
+	public double Time;
+
+	/// <summary>設定網址與貼圖，並記錄時間</summary>
+	public void Set(string url, Texture2D texture)
+	{
+		Url = url;
+		Texture = texture;
+		Time = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+	}
+}
+
+/// <summary>依鍵值從資料表找出項目，用其高度調整位置的版面</summary>
+internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
+{
+	public const int Code7169 = 7169;
+
+	public const int Code11104 = 11104;
+
+	public const int Code13595 = 13595;
+
+	public const int Code3207 = 3207;
+
+	public const int Code139 = 139;
+
+	public const int Code114 = 114;
+
+	private int itemKind;
+
+	private int heightOffset;
+
+	public const int Code390 = 390;
+
+	public const int Code7308 = 7308;
+
+	private string[] keys;
+
+	private Color entryColor;
+
+	private 軸渭诟原塤嚙闈脣 table;
+
+	/// <summary>依索引取出鍵值並在資料表中查找，找不到時傳回 -1</summary>
+	private int FindEntry(int index, out 餉瞙蒇缏豳翯哾臶 entry)
+	{
+		string key = keys[index];
+		entry = null;
+		int found = -1;
+		if (!string.IsNullOrEmpty(key))
+		{
+			found = table.楊蓔鐩驼颾簄狽钟(key);
+			if (found >= 0)
+			{
+				entry = table.鲉驪術靳倪情癃占(found);
+			}
+		}
+		return found;
+	}
+
+	public KeyedTableLayout(軸渭诟原塤嚙闈脣 owner, int mode, float size, Color tint, Material material, 軸渭诟原塤嚙闈脣 lookupTable, string[] lookupKeys, int kind, int offset, Color color)
+	{
+		橱蕋粊癈兗齼姨柲(owner, mode, size, tint, material);
+		table = lookupTable;
+		keys = lookupKeys;
+		itemKind = kind;
+		heightOffset = offset;
+		entryColor = color;
+	}
+
+	public static string Text01()
+	{
+		return Decode("");
+	}
+
+	public static string Text02()
+	{
+		return Decode("");
+	}
+
+	public static string Text03()
+	{
+		return Decode("");
+	}
+
+	public static string Text04()
+	{
+		return Decode("");
+	}
+
+	public static string Text05()
+	{
+		return Decode("");
+	}
+
+	public static string Text06()
+	{
+		return Decode("");
+	}
+
+	public static string Text07()
+	{
+		return Decode("");
+	}
+
+	public static string Text08()
+	{
+		return Decode("");
+	}
+
+	public override 嘡趟辋钩紐臫蔓蓙 烖垞覼櫉馋軏芼巩(int index, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 style, int column, int row, Vector2 position, string text, ulong id, uint flags)
+	{
+		餉瞙蒇缏豳翯哾臶 entry = null;
+		int found = FindEntry(index, out entry);
+		if (found >= 0)
+		{
+			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref position.y, (float)(entry.搏蒳鸮续哃尊觬轄 + heightOffset));
+		}
+		else
+		{
+			foreach (string key in keys)
+			{
+				if (!string.IsNullOrEmpty(key))
+				{
+					餉瞙蒇缏豳翯哾臶 candidate = table.鲉驪術靳倪情癃占(key);
+					if (candidate != null)
+					{
+						恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref position.y, (float)(candidate.搏蒳鸮续哃尊觬轄 + heightOffset));
+						break;
+					}
+				}
+			}
+		}
+
+		嘡趟辋钩紐臫蔓蓙 item = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(style, column, row, position, text, id, flags);
+		if (found >= 0)
+		{
+			item.濃欽硛菨貁橌謌鸤 = itemKind;
+			item.岒芅蠰幇釄熙珍晫 = table;
+			item.椳庁芡嚒擰蝂牛鷋 = found;
+		}
+		return item;
+	}
+
+	public override int 蜓磞衠翲蘅棖閙嘩(int index)
+	{
+		餉瞙蒇缏豳翯哾臶 entry = null;
+		if (FindEntry(index, out entry) < 0)
+			return 0;
+		return entry.須养錎扩圿麽噐罁;
+	}
+
+	public static string Text09()
+	{
+		return Decode("");
+	}
+
+	public static string Text10()
+	{
+		return Decode("");
+	}
+
+	public static string Text11()
+	{
+		return Decode("");
+	}
+
+	public static string Text12()
+	{
+		return Decode("");
+	}
+
+	public static string Text13()
+	{
+		return Decode("");
+	}
+
+	public static string Decode(string encoded)
+	{
+		var key = "";
+		char[] chars = new char[encoded.Length];
+		for (int i = 0; i < encoded.Length; i++)
+		{
+			char item = (char)(encoded[i] ^ key[i % key.Length]);
+			chars[i] = item;
+		}
+		return new string(chars);
+	}
+
+	public static string Text14()
+	{
+		return Decode("");
+	}
+}

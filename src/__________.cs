@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
+{
+    public Dictionary<string, 磵熎柢鉜蘋冋耱鏨> 驒贶餠垙緘喞巍泀;
+
+    public 磵熎柢鉜蘋冋耱鏨 衎雡沦壪煫翱鞍譛(float x, float y, 磵熎柢鉜蘋冋耱鏨 excluded, bool state)
+    {
+        foreach (KeyValuePair<string, 磵熎柢鉜蘋冋耱鏨> dictionary in 驒贶餠垙緘喞巍泀)
+        {
+            // Both offsets must be strictly under 0.5, so a piece exactly half a unit away is
+            // skipped; excluded is compared by reference, not equality.
+            if (dictionary.Value.趠悠踝蕐瀚馉眣儘() == state && Mathf.Abs(dictionary.Value.鬉鰝父嬣隊趠巫讂 - x) < 0.5f && Mathf.Abs(dictionary.Value.靛彩诓速汢秚徬马 - y) < 0.5f && !ReferenceEquals(dictionary.Value, excluded))
+            {
+                return dictionary.Value;
+            }
+        }
+        // Also reached when the lookup is empty.
+        return null;
+    }
+}

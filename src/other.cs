@@ -1,0 +1,254 @@
+using System.IO;
+using UnityEngine;
+
+public struct ItemCount
+{
+	public 軸渭诟原塤嚙闈脣 Item;
+
+	public int Count;
+
+	public ItemCount(軸渭诟原塤嚙闈脣 item, int count)
+	{
+		Item = item;
+		Count = count;
+	}
+}
+public class DownloadProgressScreen : 滬陟趁魨磄賳祐鴃
+{
+	public const uint HighBitFlag = 2147483648u;
+
+	public const int Reserved1 = 269;
+
+	private static float lastPercent = 0f;
+
+	private static string fileName = "";
+
+	private static bool active = false;
+
+	public static string String1()
+	{
+		return Decode("");
+	}
+
+	public static void ShowProgress(bool show, string filePath = "")
+	{
+		if (show)
+		{
+			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鰳妯巟癚舛嬭岉靿.绻嵲莂酺溱搠緛雬(), 8uL, 0u);
+		}
+		else
+		{
+			UpdateMessage(100f);
+		}
+		active = show;
+		fileName = Path.GetFileNameWithoutExtension(filePath);
+		lastPercent = -100f;
+	}
+
+	public static string String2()
+	{
+		return Decode("");
+	}
+
+	public static string String3()
+	{
+		return Decode("");
+	}
+
+	public static string String4()
+	{
+		return Decode("");
+	}
+
+	public static string String5()
+	{
+		return Decode("");
+	}
+
+	public static string String6()
+	{
+		return Decode("");
+	}
+
+	public static string String7()
+	{
+		return Decode("");
+	}
+
+	public static string String8()
+	{
+		return Decode("");
+	}
+
+	private static void UpdateMessage(float percent)
+	{
+		壆廒葕彻馑漳搛劔.认疮恖藨跂戦漲拝.覃劬摈膒瞯蠢燍纬(铴癔髑駒铵像墜怼.坎肇裑橅羽奷噘鯦());
+		壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(陹诃濍瞓鐦匓謷嫗.犆偅巧辖贤蔌遢茂() + fileName + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + 恬竫吭鮋誘籫聥宵.覦鵵蒰濽觇鸯顯窩(镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉(), UnityEngine.Mathf.RoundToInt(percent / 5f)) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(哺甝桅撓霦胴膈喷.誨壔谧崝霰阈鴬氜()) + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡(), 8uL, 0u);
+	}
+
+	public static string String9()
+	{
+		return Decode("");
+	}
+
+	public static string String10()
+	{
+		return Decode("");
+	}
+
+	public override void 烬渝嶙薋許籤譐黶()
+	{
+		base.烬渝嶙薋許籤譐黶();
+		if (active)
+		{
+			float percent = 妛獾桀裠箽鸓鵡蜡.勦苮镉羔躰癙浣燄() * 100f;
+			if (percent - lastPercent >= 1f)
+			{
+				lastPercent = percent;
+				UpdateMessage(percent);
+			}
+		}
+	}
+
+	public static string String11()
+	{
+		return Decode("");
+	}
+
+	public static string String12()
+	{
+		return Decode("");
+	}
+
+	public static string Decode(string encoded)
+	{
+		string key = "蕴士匴趟忝蜦巎銬瀭虂钚朼頪谄瘊觧短鐰滪杘赯峊鈇萘";
+		char[] result = new char[encoded.Length];
+		for (int i = 0; i < encoded.Length; i++)
+		{
+			char ch = (char)(encoded[i] ^ key[i % key.Length]);
+			result[i] = ch;
+		}
+		return new string(result);
+	}
+
+	public static string String13()
+	{
+		return Decode("");
+	}
+}
+public class PlatformIconButton : 個鱜沈蠥鐤沊醳蕶
+{
+	public const int Reserved1 = 10128;
+
+	public const int Reserved2 = 5165;
+
+	public const uint Flag256 = 256u;
+
+	public const char Wildcard = '*';
+
+	public const int Reserved3 = 1038;
+
+	public const uint Flag536870912 = 536870912u;
+
+	public const int Reserved4 = 6613;
+
+	public const int Reserved5 = 3938;
+
+	public const int Reserved6 = 488;
+
+	public static string String1()
+	{
+		return Decode("");
+	}
+
+	public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 control)
+	{
+		鐐摄轠艒噥獅骚詾.勢菡赘盶瘉懰鼣韹.硯屜暱阏掕婝疎寯(state, control);
+		int iconIndex = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟((!埢嫬豩肓簤汳涙恽.瑙葑襚墼鼹儘誴銪) ? 抯笟銄惓昊鞻饨啵.斣匶磶欴龋鶶覺粝() : 八瀮葧娍骫苦膂剟.縡飥櫛悭硣兹蜈钀());
+		餉瞙蒇缏豳翯哾臶 iconSize = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.穇睞藮兡犦晲耧瘿.鲉驪術靳倪情癃占(iconIndex);
+		簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.穇睞藮兡犦晲耧瘿.練瘥蟳蒏麨憓厬屿(control.刱鏇槀幪陘鐤洒祀.x + control.刱鏇槀幪陘鐤洒祀.width - iconSize.須养錎扩圿麽噐罁 - 4f, control.刱鏇槀幪陘鐤洒祀.y + (control.刱鏇槀幪陘鐤洒祀.height - iconSize.搏蒳鸮续哃尊觬轄) / 2f, iconIndex, state == 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋 || state == 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛 ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.蠗焣瑜曶形邖糿挗 : 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭, 1f, null);
+	}
+
+	public static string String2()
+	{
+		return Decode("");
+	}
+
+	public static string String3()
+	{
+		return Decode("");
+	}
+
+	public static string String4()
+	{
+		return Decode("");
+	}
+
+	public static string Decode(string encoded)
+	{
+		string key = "";
+		char[] result = new char[encoded.Length];
+		for (int i = 0; i < encoded.Length; i++)
+		{
+			char ch = (char)(encoded[i] ^ key[i % key.Length]);
+			result[i] = ch;
+		}
+		return new string(result);
+	}
+
+	public static string String5()
+	{
+		return Decode("");
+	}
+
+	public static string String6()
+	{
+		return Decode("");
+	}
+
+	public static string String7()
+	{
+		return Decode("");
+	}
+
+	public static string String8()
+	{
+		return Decode("");
+	}
+
+	public static string String9()
+	{
+		return Decode("");
+	}
+
+	public static string String10()
+	{
+		return Decode("");
+	}
+
+	public static string String11()
+	{
+		return Decode("");
+	}
+
+	public static string String12()
+	{
+		return Decode("");
+	}
+
+	public static string String13()
+	{
+		return Decode("");
+	}
+
+	public static string String14()
+	{
+		return Decode("");
+	}
+
+	public static string String15()
+	{
+		return Decode("");
+	}
+}

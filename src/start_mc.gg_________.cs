@@ -1,0 +1,316 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
+{
+	public static string 閚塈街滍搰隘沦抪()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 菢膕孌艶迤繃軩屼()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 厄湓祆垵馻訸钇欓()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public override void 嫬慝薯墇瑜瘥呹半()
+	{
+		if (this.瞒鋡组嬝檿辺桽噕 == null)
+		{
+			return;
+		}
+		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (ulong)562949953421312L) != 0UL)
+		{
+			恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀);
+		}
+		this.桤腂読禟浛膿誨鑊();
+		this.UpdateNearbyLinks();
+		Color baseColor = 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒();
+		float offsetY = this.GetVerticalOffset();
+		for (int i = 0; i < this.瞒鋡组嬝檿辺桽噕.Length; i++)
+		{
+			茑旻瑭庛眐邌藋探 element = this.瞒鋡组嬝檿辺桽噕[i];
+			float x = (float)element.夑蔼蓗嗛揫繆詪斆 + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x;
+			float y = (float)element.狸祷穓如挴腶岸樜 + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y - offsetY;
+			if (element.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.壸蛝塍柵孅悪晙齠)
+			{
+				if (element.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.诛橎贐綽饯澏簷窇 && element.褬趜绤蟀桼竹觳芐 >= 0)
+				{
+					簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.慄腓憾琗嗌敼嗻匯.練瘥蟳蒏麨憓厬屿((float)((int)x), (float)((int)y), element.褬趜绤蟀桼竹觳芐, baseColor, 1f, null);
+				}
+			}
+			else if (恬竫吭鮋誘籫聥宵.蒇螏嫇瞽帾艙緌缷(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, x, y, (float)element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻))
+			{
+				Color color = baseColor;
+				if (element.髾樠瑵痤鄤幆掶碆 != 0u)
+				{
+					float alpha = color.a;
+					color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(element.髾樠瑵痤鄤幆掶碆);
+					color.a *= alpha;
+				}
+				if (element.杙窖鹯毴齔醣怱績 == null)
+				{
+					element.杙窖鹯毴齔醣怱績 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(element.稟擅檰妀椻鍰甌薔, element.匔霪埦彍觙盼麬觚, 0, 0u);
+				}
+				if (element.媸鳆岂浱嶃兆汫譥 != "" && element.媸鳆岂浱嶃兆汫譥 != null)
+				{
+					color = new Color(0f, 1f, 1f, color.a);
+					if (!this.IsNearby(element))
+					{
+						color *= 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鷧綐萏炀匐鬌趟肅;
+					}
+					else if (this.activateRequested)
+					{
+						if (element.袗骆褳詷盝琧耺娋 == 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疽骜醫歬鮑锻禒沸)
+						{
+							繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.奣鋖茴鼶麝輜鱫嶇(殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, element.媸鳆岂浱嶃兆汫譥);
+						}
+					}
+					else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.怂吱嬪篓薓窤墬枴)
+					{
+						element.袗骆褳詷盝琧耺娋 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疽骜醫歬鮑锻禒沸;
+					}
+					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(x, y + (float)element.荏梩嫐脟显黆鑵帻, (float)element.喿偑藣摆婕褳礣嘂, 1f, color, true);
+				}
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)x), (float)((int)y), element.杙窖鹯毴齔醣怱績, color, element.匔霪埦彍觙盼麬觚);
+			}
+		}
+		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (ulong)562949953421312L) != 0UL)
+		{
+			恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
+		}
+		this.槸檤麠胃梸颏曔硑();
+		this.activateRequested = false;
+	}
+
+	private List<哺甝桅撓霦胴膈喷.LinkDistance> nearbyLinks = new List<哺甝桅撓霦胴膈喷.LinkDistance>();
+
+	public 哺甝桅撓霦胴膈喷()
+	{
+		this.捒鈕鳞蝚瀣郣张淂 = 5;
+	}
+
+	public static string 纡鍱噰騳鵵馺祩眞()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 篵釙峸粟貔灾茢斘()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 埞熤懒僰蒃瓹箺袔()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 攵鏫紋畺禢靻巆蜜()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 谱咦蹬臐莲悦趶蠸()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 莑贯懢来劸咰讼蕕()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 蹻嵼南挌忝暦厜暤(string input)
+	{
+		string key = "";
+		char[] array = new char[input.Length];
+		for (int i = 0; i < input.Length; i++)
+		{
+			char c = (char)((int)input[i] ^ (int)key[i % key.Length]);
+			array[i] = c;
+		}
+		return new string(array);
+	}
+
+	public static string 箁在毡穹诣嵰岗嬗()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	private float GetVerticalOffset()
+	{
+		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 4UL) != 0UL && (float)this.徕駭腔古爆砿蟪鴕 < 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height)
+		{
+			return 隙狁牷叹笵蹹厰宝 - (殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height - (float)this.徕駭腔古爆砿蟪鴕) / 2f;
+		}
+		return 隙狁牷叹笵蹹厰宝;
+	}
+
+	public static string 縧檜蕣搌関鲧祬最()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 庐溛壌唢鑟蠶脿鈿()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 牞睐茅庿辌递軮罋()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public void 殽尫惰蒬厏的桠鉘(string markup, 湝隼角餋喴寭限稿 options)
+	{
+		int consumed = 0;
+		this.瞒鋡组嬝檿辺桽噕 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.盈幔舥鑫簢艦昻讧(殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋, markup, (int)殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width, ref consumed, out this.徕駭腔古爆砿蟪鴕, options, true);
+		if (this.瞒鋡组嬝檿辺桽噕 == null)
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(呥櫟豝蠶煻詄篬涶.菦邩訪窫睼烂櫝眉(), true, 0u, 0u);
+		}
+		if (殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height == 0f)
+		{
+			殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height = (float)this.徕駭腔古爆砿蟪鴕;
+		}
+		this.隙狁牷叹笵蹹厰宝 = 0f;
+		this.誝诔獚墒澠惉膠吺 = 0f;
+	}
+
+	public static string 籱憉遴葈湿杦柦嶐()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 誨壔谧崝霰阈鴬氜()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 嫎蘑驚袽瀠昘鮕騋()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public override bool 遦筽旃滺梳鰵魂薌()
+	{
+		this.activateRequested = true;
+		return false;
+	}
+
+	private bool IsNearby(茑旻瑭庛眐邌藋探 element)
+	{
+		foreach (哺甝桅撓霦胴膈喷.LinkDistance link in this.nearbyLinks)
+		{
+			if (object.ReferenceEquals(link.Element, element))
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
+	public static string 薀廞糨僎流涻鬁庣()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	private void UpdateNearbyLinks()
+	{
+		Vector3 position = (Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+		position.y += this.GetVerticalOffset();
+		if (position == lastPosition)
+		{
+			return;
+		}
+		lastPosition = position;
+		this.nearbyLinks.Clear();
+		uint owner = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔();
+		if (owner > 0u && 殟虖进迲螸朥聚棑.鴎嘢衿钟袏輿爔磎 != owner)
+		{
+			return;
+		}
+		foreach (茑旻瑭庛眐邌藋探 element in this.瞒鋡组嬝檿辺桽噕)
+		{
+			if (!(element.媸鳆岂浱嶃兆汫譥 == "") && element.媸鳆岂浱嶃兆汫譥 != null)
+			{
+				float distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(new Rect((float)殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + (float)element.夑蔼蓗嗛揫繆詪斆, (float)殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + (float)element.狸祷穓如挴腶岸樜, (float)element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻), position);
+				if (!(distance > 皤衹禁嘙蛌埔逭栽.懊穔抩禍靰睄铝壂))
+				{
+					this.nearbyLinks.Add(new 哺甝桅撓霦胴膈喷.LinkDistance(element, distance));
+				}
+			}
+		}
+		this.nearbyLinks.Sort();
+	}
+
+	public override bool 岺勘密騥坿踞枿窰()
+	{
+		return this.nearbyLinks.Count > 0;
+	}
+
+	public override int 輇悚閄银牺碓獇葯()
+	{
+		return this.徕駭腔古爆砿蟪鴕;
+	}
+
+	public static string 尚檴漆溲焍媡譫鳃()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public static string 饎纊澚鯫蒻赣擇袕()
+	{
+		return 蹻嵼南挌忝暦厜暤("");
+	}
+
+	public const int 綁笃霶躼凱臤匠礐 = 2417;
+
+	private Vector3 lastPosition;
+
+	public const uint 賊插恕徕研赠芥帐 = 4278190335u;
+
+	public const uint 殗汐炅猬脒撔舳硦 = 255u;
+
+	public const int 媾樀鎍谔迱蘴橺琔 = 4973;
+
+	public const float 澛酟椋畦婽錡銜朼 = 57.29578f;
+
+	public int 徕駭腔古爆砿蟪鴕;
+
+	public 茑旻瑭庛眐邌藋探[] 瞒鋡组嬝檿辺桽噕;
+
+	private bool activateRequested;
+
+	private class LinkDistance : IComparable<哺甝桅撓霦胴膈喷.LinkDistance>
+	{
+		public LinkDistance(茑旻瑭庛眐邌藋探 element, float distance)
+		{
+			this.Element = element;
+			this.Distance = distance;
+		}
+
+		public int CompareTo(哺甝桅撓霦胴膈喷.LinkDistance other)
+		{
+			if (this.Distance < other.Distance)
+			{
+				return -1;
+			}
+			if (this.Distance > other.Distance)
+			{
+				return 1;
+			}
+			return 0;
+		}
+
+		public 茑旻瑭庛眐邌藋探 Element;
+
+		public float Distance;
+	}
+}
