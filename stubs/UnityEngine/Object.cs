@@ -384,8 +384,16 @@ namespace UnityEngine
             if (m == null && args.Length == 1) m = Find(GetType(), methodName, 0);
             if (m == null) return false;
             object[] pass = m.GetParameters().Length == 0 ? null : args;
-            object result = m.Invoke(this, pass);
-            if (result is IEnumerator routine) StartCoroutine(routine);
+            try
+            {
+                object result = m.Invoke(this, pass);
+                if (result is IEnumerator routine) StartCoroutine(routine);
+            }
+            catch (TargetInvocationException e)
+            {
+                // As the engine does, a script's exception is logged and the frame goes on.
+                Debug.LogException(e.InnerException);
+            }
             return true;
         }
 

@@ -296,7 +296,7 @@ namespace UnityEngine
         public static void Log(object message) { EngineHost.Print("log", Convert.ToString(message)); }
         public static void LogWarning(object message) { EngineHost.Print("warn", Convert.ToString(message)); }
         public static void LogError(object message) { EngineHost.Print("error", Convert.ToString(message)); }
-        public static void LogException(Exception exception) { EngineHost.Print("error", exception.ToString()); }
+        public static void LogException(Exception exception) { EngineHost.Print("error", exception.GetType().Name + ": " + exception.Message); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 
