@@ -249,6 +249,7 @@ namespace UnityEngine
             foreach (KeyValuePair<Object, Object> pair in map)
                 if (pair.Value is Component c && !(c is Transform)) Remap(c, map);
             root.name = original.name + "(Clone)";
+            if (original.isPrefab) root.activeSelfFlag = true;
             EngineHost.Print("new", root.name);
             ActivateTree(root);
             return root;
@@ -295,6 +296,17 @@ namespace UnityEngine
             if (!g.activeInHierarchy) return;
             foreach (Component c in g.components.ToArray()) if (c is MonoBehaviour b) b.Activate();
             foreach (Transform child in g.transform) ActivateTree(child.gameObject);
+        }
+
+        internal bool isPrefab;
+
+        /// <summary>Host side: an asset outside the scene, inactive; Instantiate makes active copies of it in the scene.</summary>
+        public static GameObject Prefab(string name)
+        {
+            GameObject g = new GameObject(name);
+            g.SetActive(false);
+            g.isPrefab = true;
+            return g;
         }
     }
 

@@ -44,6 +44,7 @@ namespace UnityEngine
             Random.InitState(seed);
             Application.persistentDataPath = dataPath;
             PlayerPrefs.Reload();
+            Physics.Reset();
         }
 
         public static void Print(string kind, string text)
@@ -67,6 +68,7 @@ namespace UnityEngine
                 }
             Time.inFixedStep = true;
             foreach (MonoBehaviour b in Live()) b.Call("FixedUpdate");
+            Physics.Step(Time.fixedDeltaTime);
             Time.inFixedStep = false;
             foreach (MonoBehaviour b in Live()) b.Call("Update");
             RunInvokes();
@@ -286,6 +288,19 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
         public static bool anyKey { get { return held.Count > 0; } }
         public static bool anyKeyDown { get { foreach (KeyCode k in held) if (!before.Contains(k)) return true; return false; } }
+
+        /// <summary>The default input manager's axis "Vertical" (W or up arrow minus S or down arrow), unsmoothed.</summary>
+        public static float GetAxis(string axisName)
+        {
+            if (axisName != "Vertical") throw new ArgumentException("Input Axis " + axisName + " is not setup.");
+            return (GetKey(KeyCode.W) || GetKey(KeyCode.UpArrow) ? 1f : 0f) - (GetKey(KeyCode.S) || GetKey(KeyCode.DownArrow) ? 1f : 0f);
+        }
+        /// <summary>The default input manager's button "Jump" (space).</summary>
+        public static bool GetButtonDown(string buttonName)
+        {
+            if (buttonName != "Jump") throw new ArgumentException("Input Button " + buttonName + " is not setup.");
+            return GetKeyDown(KeyCode.Space);
+        }
     }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
