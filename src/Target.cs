@@ -587,8 +587,7 @@ public class Target : MonoBehaviour
     void Type54_Fall()
     {
         T_SET_MANAGER.actionCounter = 10;
-        // Destroys the last UFO copy, not the object spawned by Type54_Up.
-        Destroy(copyUFO);
+        Destroy(copySPY);
         actionCounter = 0;
         funcKey = 0;
     }

@@ -220,7 +220,6 @@ public class weapon_m_PUMP : MonoBehaviour {
         if (caseCounter == 1) {
             ShootingEmiter.actionCounter = 1;
             GetComponent<Animation>().Stop(p2_fire.name);
-            Invoke("EventSound", s_delley_1);
             muzle.GetComponent<Renderer>().enabled = true;
             GetComponent<Animation>().Play(p2_fire_L.name);
             gun_dinamic.clip = fireSound;

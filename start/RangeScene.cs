@@ -149,10 +149,10 @@ namespace Start
             GameObject launcher = Root(roots, "UfoLauncher", new Vector3(0f, 1.6f, 15f));
             TargetParts(launcher, 53).instUFO = ufo.GetComponent<Rigidbody>();
             set.Add(launcher);
-            GameObject post = Root(roots, "SpyPost", new Vector3(0f, 0f, 25f));
+            GameObject post = Root(roots, "SpyPost", new Vector3(0f, 0.5f, 25f));
             TargetParts(post, 54).instSPY = spy;
             post.AddComponent<Rigidbody>().isKinematic = true;
-            Zone(post, 1, new Vector3(0.6f, 0.6f, 0.1f));
+            Zone(post, 1, new Vector3(0.6f, 0.6f, 0.1f)).transform.localPosition = new Vector3(0f, 1.1f, 0f);
             set.Add(post);
 
             GameObject director = Root(roots, "Director", Vector3.zero);
