@@ -1,6 +1,6 @@
 // The range scene, built in code as the scene file would hold it: the player (body, camera, mouse look, walking camera,
 // hand sway, one of the five weapons with its inspector fields), the bullet emitter, pop-up targets with scoring zones,
-// a UFO launcher and a SPY post, the exercise director and the exercise texts, and LevelManager's starting values.
+// a UFO launcher, a bottle and a SPY post, the exercise director and the exercise texts, and LevelManager's starting values.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -25,7 +25,15 @@ namespace Start
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Register()
         {
-            Program.Scenes["range"] = args => Build(args.Length > 0 ? args[0] : "gun");
+            Program.Scenes["range"] = args =>
+            {
+                if (args.Length > 0 && !Weapons.ContainsKey(args[0]))
+                {
+                    Console.Error.WriteLine("usage: start range [gun|bar|ass|pump|rpg] [input-file]");
+                    Environment.Exit(2);
+                }
+                Build(args.Length > 0 ? args[0] : "gun");
+            };
         }
 
         /// <summary>Builds the scene with the weapon named (gun, bar, ass, pump or rpg) and returns the weapon.</summary>
@@ -154,6 +162,14 @@ namespace Start
             post.AddComponent<Rigidbody>().isKinematic = true;
             Zone(post, 1, new Vector3(0.6f, 0.6f, 0.1f)).transform.localPosition = new Vector3(0f, 1.1f, 0f);
             set.Add(post);
+
+            // A hanging bottle between the row and the post: a shot knocks it into the post, where it breaks.
+            GameObject bottle = Body(Root(roots, "Bottle", new Vector3(0f, 1.6f, 22f)), 0.1f, false);
+            bottle.tag = "Bottle_Collider";
+            RigBodyHit bottleHit = bottle.AddComponent<RigBodyHit>();
+            bottleHit.dinamic = bottle.AddComponent<AudioSource>();
+            bottleHit.targetHit = Sound("glass");
+            bottle.AddComponent<DestroyCollider>();
 
             GameObject director = Root(roots, "Director", Vector3.zero);
             T_SET_MANAGER manager = director.AddComponent<T_SET_MANAGER>();

@@ -57,12 +57,13 @@ public class RangeTests
     }
 
     [Fact]
-    public void PopUpTargetFallsAtTheFirstHit()
+    public void PopUpTargetFallsAtTheFirstHitAndClearsTheLine()
     {
         var o = Run("gun", "wait 180;mouse0;wait 20;mouse0;wait 2");
         Assert.Equal(new[] { 182 }, At(o, "anim", "fall"));
         Assert.Equal(new[] { 182 }, At(o, "sound", "targetFall"));
-        Assert.Equal(11, Score);
+        Assert.Equal(new[] { 203 }, At(o, "sound", "glass"));
+        Assert.Equal(10, Score);
     }
 
     [Fact]
@@ -240,8 +241,8 @@ public class RangeTests
         var o = Run("gun", "wait 360");
         Assert.Equal(new[] { 151 }, At(o, "new", "SPY(Clone)"));
         Assert.Equal(new[] { 352 }, At(o, "gone", "SPY(Clone)"));
-        o = Run("gun", "wait 180;mouse0;wait 20;mouse0;wait 2");
-        Assert.Equal(new[] { 203 }, At(o, "gone", "SPY(Clone)"));
+        o = Run("gun", "wait 180;mouse0;wait 20;mouse0;wait 20;mouse0;wait 2");
+        Assert.Equal(new[] { 224 }, At(o, "gone", "SPY(Clone)"));
     }
 
     [Fact]
