@@ -27,17 +27,22 @@ namespace Start
         {
             Program.Scenes["range"] = args =>
             {
-                if (args.Length > 0 && !Weapons.ContainsKey(args[0]))
+                List<string> rest = new List<string>(args);
+                string weapon = rest.Count > 0 && Weapons.ContainsKey(rest[0]) ? rest[0] : "gun";
+                if (rest.Count > 0 && rest[0] == weapon) rest.RemoveAt(0);
+                bool auto = rest.Count > 0 && rest[0] == "auto";
+                if (rest.Count > 0 && (auto || rest[0] == "semi")) rest.RemoveAt(0);
+                if (rest.Count > 0)
                 {
-                    Console.Error.WriteLine("usage: start range [gun|bar|ass|pump|rpg] [input-file]");
+                    Console.Error.WriteLine("usage: start range [gun|bar|ass|pump|rpg] [semi|auto] [input-file]");
                     Environment.Exit(2);
                 }
-                Build(args.Length > 0 ? args[0] : "gun");
+                Build(weapon, auto);
             };
         }
 
-        /// <summary>Builds the scene with the weapon named (gun, bar, ass, pump or rpg) and returns the weapon.</summary>
-        public static MonoBehaviour Build(string weapon)
+        /// <summary>Builds the scene with the weapon named (gun, bar, ass, pump or rpg), semi or auto fire chosen, and returns the weapon.</summary>
+        public static MonoBehaviour Build(string weapon, bool auto)
         {
             if (!Weapons.TryGetValue(weapon, out var w)) throw new ArgumentException("weapon: gun, bar, ass, pump or rpg, not " + weapon);
             LevelManager.scoreKey1 = ScoreKey;
@@ -45,7 +50,7 @@ namespace Start
             LevelManager.scoreVal = 0 ^ ScoreKey;
             LevelManager.caseVal = w.rounds ^ RoundsKey;
             LevelManager.caseCount = LevelManager.reloadFlag = LevelManager.hitPoint = LevelManager.hitCount = LevelManager.actionCounter = 0;
-            LevelManager.fireTip = 1;
+            LevelManager.fireTip = auto ? 2 : 1;
             LevelManager.mouseSens = 5f;
             LevelManager.mouseSens2 = 2f;
             LevelManager.invFlag = false;

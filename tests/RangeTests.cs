@@ -10,15 +10,15 @@ using Xunit;
 public class RangeTests
 {
     // Frames are 0.02 s; the director raises the targets, launches the UFO and drops the SPY at frame 151.
-    static List<(int frame, string kind, string text)> Run(string weapon, string input, Action<MonoBehaviour> setup = null)
+    static List<(int frame, string kind, string text)> Run(string args, string input, Action setup = null)
     {
         EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "range-tests"));
         StringWriter output = new StringWriter();
         EngineHost.Out = output;
         try
         {
-            MonoBehaviour w = RangeScene.Build(weapon);
-            setup?.Invoke(w);
+            Program.Scenes["range"](args.Split(' '));
+            setup?.Invoke();
             Program.Run(new StringReader(input.Replace(";", "\n")));
         }
         finally { EngineHost.Out = Console.Out; }
@@ -110,7 +110,7 @@ public class RangeTests
     [Fact]
     public void DirectorRaisesTheSetTimesTheRunAndTakesTheTimePenalty()
     {
-        var o = Run("gun", "wait 180;mouse0;wait 40", w => LevelManager.caseVal = 1 ^ LevelManager.scoreKey2);
+        var o = Run("gun", "wait 180;mouse0;wait 40", () => LevelManager.caseVal = 1 ^ LevelManager.scoreKey2);
         Assert.Equal(new[] { 151, 151, 151 }, At(o, "anim", "up"));
         Assert.Equal(1.1f, T_SET_MANAGER.timeLeft, 3);
         Assert.Equal(1f, T_SET_MANAGER.timeItog);
@@ -162,7 +162,7 @@ public class RangeTests
     {
         var o = Run("ass", "wait 20;" + Repeat("mouse0", 30));
         Assert.Single(At(o, "sound", "fireSound"));
-        o = Run("ass", "wait 20;" + Repeat("mouse0", 30), w => LevelManager.fireTip = 2);
+        o = Run("ass auto", "wait 20;" + Repeat("mouse0", 30));
         Assert.Equal(new[] { 21, 26, 31, 36, 41, 46 }, At(o, "sound", "fireSound"));
     }
 
