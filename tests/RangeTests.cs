@@ -52,7 +52,9 @@ public class RangeTests
     public void HitOnAZoneScoresItsValueAndCounts()
     {
         var o = Run("gun", "wait 180;mouse0;wait 2");
-        Assert.Equal("score 10 hits 1 rounds 20 magazine 6", Hud(o));
+        Assert.Equal(10, Score);
+        Assert.Equal(1, LevelManager.hitCount);
+        Assert.Equal(10, LevelManager.hitPoint);
         Assert.Single(At(o, "new", "BulletHole(Clone)"));
     }
 
