@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public class EntryComparer : IComparer<ScoreEntry>
+public partial class EntryComparer : IComparer<ScoreEntry>
 {
 	public int Compare(ScoreEntry first, ScoreEntry second)
 	{

@@ -1,4 +1,4 @@
-public class EntryComparer : System.Collections.Generic.IComparer<憤贙篊嬝槁弰蛉脤>
+public partial class EntryComparer : System.Collections.Generic.IComparer<憤贙篊嬝槁弰蛉脤>
 {
     public static string EmptyText01()
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class EntryComparer : IComparer<磵熎柢鉜蘋冋耱鏨>
+public partial class EntryComparer : IComparer<磵熎柢鉜蘋冋耱鏨>
 {
     public Int32 Compare(磵熎柢鉜蘋冋耱鏨 left, 磵熎柢鉜蘋冋耱鏨 right)
     {

@@ -1,4 +1,4 @@
-public class EntryComparer : System.Collections.Generic.IComparer<鞪倃弙瑏钩謆具瀓>
+public partial class EntryComparer : System.Collections.Generic.IComparer<鞪倃弙瑏钩謆具瀓>
 {
     public const uint ConstantA = 8192u;
 

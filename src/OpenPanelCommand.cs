@@ -3,7 +3,7 @@ using Framework;
 using HedgehogTeam.EasyTouch;
 using UnityEngine;
 
-public class OpenPanelCommand : CommandBase
+public class OpenPanelCommand : ActionBase
 {
     public const int SeedA = 3103;
 

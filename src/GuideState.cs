@@ -1,0 +1,4 @@
+public static class GuideState
+{
+    public static bool IsStepPending;
+}

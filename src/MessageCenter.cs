@@ -1,0 +1,7 @@
+namespace GameCore {
+    public class MessageCenter {
+        public enum MessageKind {
+            Default
+        }
+    }
+}

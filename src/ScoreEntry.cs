@@ -1,0 +1,4 @@
+public class ScoreEntry
+{
+	public int Score;
+}

@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine: namespaces that src/ only names in using directives (UnityEngine.Networking in
+// TextTableA.cs and TextTableB.cs) and whose types it does not use.
+namespace UnityEngine.Networking
+{
+    internal static class Namespace
+    {
+    }
+}
