@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class GameLog
+public partial class 蝠砌兙际勺鳉崰癐
 {
 	private const int RecentCodeCount = 10;
 
@@ -17,53 +17,23 @@ public class GameLog
 	{
 	}
 
-	public static string GetRecentCodes()
-	{
-		string text = "";
-		for (int i = 1; i <= 10; i++)
-		{
-			int num = nextCodeIndex - i;
-			if (num < 0)
-			{
-				num += 10;
-			}
-			if (i > 1)
-			{
-				text += 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
-			}
-			text += recentCodes[num];
-		}
-		return text;
-	}
-
-	public static void Report(int code = -1, string message = "")
-	{
-		RecordCode(code);
-		if (code >= 0 && 壆廒葕彻馑漳搛劔.欽謇嗔肮塁褂欩聡())
-		{
-			string report = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + 岔廖鳑埭屚骙曎楃.荦疍晁阬渁繸咃砩() + code + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + message;
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(report, 2uL, 2164260608u);
-			Debug.Log(report);
-		}
-	}
-
 	public static void LogError(object message, Object context)
 	{
 		Debug.LogError(message, context);
 	}
 
-	public static void RecordCode(int code = -1)
+	public static void 娊殯膳貃鬂専粹偛(int code = -1)
 	{
 		recentCodes[nextCodeIndex] = code;
 		nextCodeIndex = (nextCodeIndex + 1) % RecentCodeCount;
 	}
 
-	public static void LogWarning(object message)
+	public static void 灞坵准偧擷歒叓悜(object message)
 	{
 		Debug.LogWarning(message.ToString());
 	}
 
-	public static void LogError(object message)
+	public static void 鵝璴郎删软耓龊羰(object message)
 	{
 		Debug.LogError(message);
 	}
@@ -73,8 +43,18 @@ public class GameLog
 		Debug.LogWarning(message.ToString(), context);
 	}
 
-	public static void Log(object message)
+	public static void 蓥郦筼锳缻縐籈駄(object message)
 	{
 		Debug.Log(message);
+	}
+
+	public static string 姮嘀哺浅礨厍鰣鐈()
+	{
+		return "";
+	}
+
+	public static string 飹瘊敼潑穼性籠獃()
+	{
+		return "";
 	}
 }

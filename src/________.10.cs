@@ -67,17 +67,6 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 	}
 
-	public static bool 騄讂成鵳雔嬹洙嘓(Exception exception)
-	{
-		bool flag = exception.ToString().Contains(蒎暓箕惠逘怿瞻妬.潈鐲熱輄鈒筷劻芉());
-		if (flag)
-		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(趴篕螯桎掤齭癦钽.擇勳籫菔惉錘燍昙(), true, 0u, 0u);
-		}
-		// This always returns false, even when the exception matches.
-		return false;
-	}
-
 	public static string 帷鶝奚笨瓃竣潞塄(string url)
 	{
 		int startIndex = Application.absoluteURL.IndexOf(衸郜菠塭含聾碩扽.棖谒呋巇厹墥騚恶());
@@ -164,7 +153,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	public static void 駔箕謣桔蠸娷铌锜(string name, string content)
 	{
 		string key = 恬竫吭鮋誘籫聥宵.黨艭袅畏壭槂妐槕(name);
-		string value = 恬竫吭鮋誘籫聥宵.EncryptPrefValue(content);
+		string value = 恬竫吭鮋誘籫聥宵.鸴左娒滔祌各簀蓄(content);
 		PlayerPrefs.SetString(key, value);
 	}
 
@@ -172,10 +161,19 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		// Returns a factor between (100 - percent) / 100 and (100 + percent) / 100. For example,
 		// 10 gives roughly 0.9 to 1.1.
-		return 0.01f * 恬竫吭鮋誘籫聥宵.怣鏷鎲焰迿轔髚幑(100f - percent, 100f + percent);
+		return 0.01f * 怣鏷鎲焰迿轔髚幑(100f - percent, 100f + percent);
 	}
 
 	public static void 闇桻除髻耉沚蟅校(ref float value, float minimum)
+	{
+		bool flag = value < minimum;
+		if (flag)
+		{
+			value = minimum;
+		}
+	}
+
+	public static void 闇桻除髻耉沚蟅校(ref int value, int minimum)
 	{
 		bool flag = value < minimum;
 		if (flag)
@@ -282,7 +280,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return (uint)(red | green << 8 | blue << 16 | alpha << 24);
 	}
 
-	private static string EncryptPrefValue(string value)
+	private static string 鸴左娒滔祌各簀蓄(string value)
 	{
 		// Values shorter than 16 characters are padded to at least 16 before encryption.
 		bool flag = value.Length < 16;
@@ -304,16 +302,6 @@ public partial class 恬竫吭鮋誘籫聥宵
 		else
 		{
 			flags &= ~mask;
-		}
-	}
-
-	public static void 褛硧湆鍜汈敲軏迷(bool condition)
-	{
-		bool flag = condition;
-		if (!flag)
-		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(翄绯凬幦爬鏡妦橣.鈡牴枡垛駯峽鐽粠(), true, 0u, 0u);
-			壆廒葕彻馑漳搛劔.抴絻課嵢迗碒埒埯("", 0u, 0u);
 		}
 	}
 

@@ -18,6 +18,14 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 	}
 
+	public static void 鳣項葩箶廍狶欳匚(ref int value, int max)
+	{
+		if (value > max)
+		{
+			value = max;
+		}
+	}
+
 	public static object 萗茴牢襼萕帱揮紕(IDictionary<string, object> dictionary, string key)
 	{
 		if (dictionary == null || !dictionary.ContainsKey(key))
@@ -28,6 +36,15 @@ public partial class 恬竫吭鮋誘籫聥宵
 	}
 
 	public static int 榞眝竿橜粤晒藣憨(int first, int second)
+	{
+		if (first < second)
+		{
+			return first;
+		}
+		return second;
+	}
+
+	public static float 榞眝竿橜粤晒藣憨(float first, float second)
 	{
 		if (first < second)
 		{
@@ -101,15 +118,6 @@ public partial class 恬竫吭鮋誘籫聥宵
 		{
 			value = min;
 		}
-	}
-
-	public static float 歴藆療篨紎鄛敢胦()
-	{
-		if (艬翔銈錥懕饾啒蠦 == null)
-		{
-			return 1f;
-		}
-		return 艬翔銈錥懕饾啒蠦.帯焏緼鼏癑酉畋噿();
 	}
 
 	public static ulong 銯枮嘻笓訙篕柊垣(string text)
@@ -198,7 +206,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static string 馞刘攅垘黦甸羧鹉(string basePath, string path)
 	{
-		if (愈痙叇倖詈猊霦驯(path))
+		if (愈痙叇倖詈猊霦驯(path) != 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄.可曼敪曌崕鎷搻菊)
 		{
 			return path;
 		}
@@ -280,15 +288,6 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return true;
 	}
 
-	public static double 煅閭龊鐱薆嶆欙覺(藐鼁粟僡姒菚竤筀 owner, string key, double defaultValue)
-	{
-		if (!owner.诐圥覙啔胹滦熛脤())
-		{
-			return 0.0;
-		}
-		return 煅閭龊鐱薆嶆欙覺(key, defaultValue);
-	}
-
 	public static void 噚科逭墠腟皐睒葻(string key, int value)
 	{
 		駔箕謣桔蠸娷铌锜(key, value.ToString());
@@ -332,6 +331,29 @@ public partial class 恬竫吭鮋誘籫聥宵
 			value = max;
 		}
 		return value;
+	}
+
+	public static float 硞頪镤絚瞋剸攘衤(float value, float min, float max)
+	{
+		if (value < min)
+		{
+			value = min;
+		}
+		else if (value > max)
+		{
+			value = max;
+		}
+		return value;
+	}
+
+	public static void 硞頪镤絚瞋剸攘衤(ref int value, int min, int max)
+	{
+		value = 硞頪镤絚瞋剸攘衤(value, min, max);
+	}
+
+	public static void 硞頪镤絚瞋剸攘衤(ref float value, float min, float max)
+	{
+		value = 硞頪镤絚瞋剸攘衤(value, min, max);
 	}
 
 	public static float 翖喽谘玓銨榊啷凃(float start, float middle, float end, float t)
@@ -395,38 +417,6 @@ public partial class 恬竫吭鮋誘籫聥宵
 		int alpha = (int)(a * 255f);
 		硞頪镤絚瞋剸攘衤(ref alpha, 0, 255);
 		return (uint)(alpha << 24 | blue << 16 | green << 8 | red);
-	}
-
-	public static Dictionary<string, string> 癶劒黵棹趁灐矧懝(string query)
-	{
-		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		foreach (string entry in query.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-		{
-			int separatorIndex = entry.IndexOf('=');
-			string key = "";
-			string value = "";
-			if (separatorIndex < 0)
-			{
-				// A piece without '=' becomes a key with an empty value and is not trimmed.
-				key = entry;
-			}
-			else
-			{
-				key = entry.Substring(0, separatorIndex).Trim();
-				value = entry.Substring(separatorIndex + 1).Trim();
-			}
-			string existing;
-			// When a key repeats, the first value wins and the repeat is only reported.
-			if (dictionary.TryGetValue(key, out existing))
-			{
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + 前瑵枚芅舠蘋摼鳇.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
-			}
-			else
-			{
-				dictionary.Add(key, value);
-			}
-		}
-		return dictionary;
 	}
 
 	private static string 辡蟤凮杰繝镭嗒鐉(string data)
@@ -618,25 +608,9 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return path.Substring(startIndex, endIndex - startIndex);
 	}
 
-	public static string 櫑瞽吴咓屄徎楆迫(string text)
-	{
-		byte[] hash = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(text));
-		StringBuilder stringBuilder = new StringBuilder();
-		for (int i = 0; i < hash.Length; i++)
-		{
-			stringBuilder.Append(hash[i].ToString(牚蟹谦鐠欄彩煖齰.蘩摘痊跼阇儁碼秋()));
-		}
-		return stringBuilder.ToString();
-	}
-
 	public static Vector3 磚醌绣頴銕烠鲎槼(Vector3 first, Vector3 second)
 	{
 		return new Vector3(榞眝竿橜粤晒藣憨(first.x, second.x), 榞眝竿橜粤晒藣憨(first.y, second.y), 榞眝竿橜粤晒藣憨(first.z, second.z));
 	}
 
-	public static bool 触谫篥蘳顎閔瘱巕(float x, float y, float width, float height)
-	{
-		Vector3 pointer = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
-		return 午咯閑掼鰱頱殜氌(pointer.x, x, x + width) && 午咯閑掼鰱頱殜氌(pointer.y, y, y + height);
-	}
 }

@@ -15,21 +15,6 @@ public partial class 恬竫吭鮋誘籫聥宵
     }
 
     /// <summary>
-    /// Reasons are buffered and only flushed once 20 have been collected.
-    /// </summary>
-    public static void 笆迃鉸嘘窤馭嚙懑(蓀蕂煜沪驆疱闬繨.谓瞭墝鵁妬歺缿閫 reason) {
-        // While the guard below reports true, the reason is dropped rather than queued.
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.练貛楦羡嚠帥湥糩()) {
-            return;
-        }
-        嬒蝵醼骫錓壶瀯熘.Add((int)reason);
-        if (嬒蝵醼骫錓壶瀯熘.Count < 20) {
-            return;
-        }
-        蚧昫迀馕囪鐤棈迸();
-    }
-
-    /// <summary>
     /// Maps an angle in -180..180 to a percentage. For example, -180 maps to 0, 0 to 50 and 180 to
     /// 100.
     /// </summary>
@@ -81,47 +66,16 @@ public partial class 恬竫吭鮋誘籫聥宵
         return result;
     }
 
-    /// <summary>
-    /// Rescales the window so that matchSize becomes fitSize while keeping the aspect ratio. For
-    /// example, 1920x1080 with matchSize 1000 and fitSize 800 gives height 864, width 1536, and
-    /// scale multiplied by 0.8. It returns false and only logs when matchSize is already no larger
-    /// than fitSize.
-    /// </summary>
-    public static bool 哺勿庫彣噴頇刽獦(ref int width, ref int height, ref float scale, ref float matchSize, float fitSize, bool isFull = false)
+    public static int 钗羜蘉撾鄌隤授檕(int a, int b)
     {
-        if (matchSize <= fitSize)
+        if (a > b)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(壦呖椭挴呫鶸悒耉.菶瓗煨夸矣嘈涝恔() + matchSize + 蹓鮒訲堎溸卦訢廃.棹睥鱙犵蠒鐝矏溃() + fitSize + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉(), 0u, 0u);
-            return false;
+            return a;
         }
-
-        float ratio = (float)width / (float)height;
-        int newHeight = (int)System.Math.Round((double)(height * fitSize / matchSize));
-        int newWidth = (int)System.Math.Round(ratio * newHeight);
-        float newScale = scale * newWidth / width;
-
-        try
-        {
-            //如果出现屏幕设置为全屏，退出全屏界面没有变回原来的大小这时判断下isFull是否true
-            if (!isFull)
-            {
-                Screen.SetResolution(newWidth, newHeight, true);
-            }
-
-            // The ref values are updated only if SetResolution did not throw. Either way the
-            // method reports true once it gets past the size check.
-            width = newWidth;
-            height = newHeight;
-            scale = newScale;
-            matchSize = fitSize;
-        }
-        catch (System.Exception)
-        {
-        }
-        return true;
+        return b;
     }
 
-    public static int 钗羜蘉撾鄌隤授檕(int a, int b)
+    public static float 钗羜蘉撾鄌隤授檕(float a, float b)
     {
         if (a > b)
         {
@@ -190,62 +144,6 @@ public partial class 恬竫吭鮋誘籫聥宵
     }
 
     /// <summary>
-    /// Clips the edges in place to the stored clip rect. Returns 0 when clipping is inactive, -1
-    /// when there is no overlap (the edges are then left unchanged), and otherwise the number of
-    /// edges moved (0 to 4). A return of 0 is therefore also what a rect fully inside the clip
-    /// gives.
-    /// </summary>
-    public int 议鈑睃再腳諺庲鴺(ref float left, ref float top, ref float right, ref float bottom)
-    {
-
-        if (!均團瞫踡唏娻棵辢())
-        {
-            return 0;
-        }
-
-        // 计算重叠区域
-        if (bottom < 尵州朂奻圿鮍諣靠.y || right < 尵州朂奻圿鮍諣靠.x || top > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height || left > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width)
-        {
-            return -1;
-        }
-
-        // 截至越界内容
-        var idx = 0;
-
-        // 左
-        if (left < 尵州朂奻圿鮍諣靠.x)
-        {
-            left = 尵州朂奻圿鮍諣靠.x;
-
-            idx += 1;
-        }
-        // 右
-        if (right > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width)
-        {
-            right = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
-
-            idx += 1;
-        }
-
-        // 上
-        if (top < 尵州朂奻圿鮍諣靠.y)
-        {
-            top = 尵州朂奻圿鮍諣靠.y;
-
-            idx += 1;
-        }
-        // 下
-        if (bottom > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height)
-        {
-            bottom = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
-
-            idx += 1;
-        }
-
-        return idx;
-    }
-
-    /// <summary>
     /// XORs in place with the key repeated cyclically, so applying it twice with the same key
     /// restores the data.
     /// </summary>
@@ -260,53 +158,6 @@ public partial class 恬竫吭鮋誘籫聥宵
     public static Vector3 皚錏骯咶盔喃沑笛(Vector3 a, Vector3 b)
     {
         return new Vector3(钗羜蘉撾鄌隤授檕(a.x, b.x), 钗羜蘉撾鄌隤授檕(a.y, b.y), 钗羜蘉撾鄌隤授檕(a.z, b.z));
-    }
-
-    public static string 鹻噧柶梉鉭岚捪嶣(string format, params object[] args)
-    {
-        try
-        {
-            for (int i = 0; i < args.Length; i++)
-            {
-                string text = args[i].ToString();
-                if (text != null)
-                {
-                    format = format.Replace(汵鸷斠箆鰘况鰱楠.柊煰憚梱铴琓刖偰() + i + 悃魢觎约鱊嵎鮖篹.闋訋魦櫬疌戴宀橝(), text);
-                }
-            }
-        }
-        catch (Exception ex)
-        {
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-            {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(1110, ex.ToString());
-            }
-        }
-        return format;
-    }
-
-    /// <summary>
-    /// A speed of exactly 1 drops the speed object entirely. Any other speed creates it on first
-    /// use and then updates it.
-    /// </summary>
-    public static void 阉踅娓贶惶犀墛舺(float speed)
-    {
-        if (speed == 1f)
-        {
-            if (艬翔銈錥懕饾啒蠦 != null)
-            {
-                艬翔銈錥懕饾啒蠦 = null;
-                return;
-            }
-        }
-        else
-        {
-            if (艬翔銈錥懕饾啒蠦 == null)
-            {
-                艬翔銈錥懕饾啒蠦 = new 轣輾焅暤鶲殓柳妢(1.0);
-            }
-            艬翔銈錥懕饾啒蠦.螹耵鏚靘矵抂粂菒(speed);
-        }
     }
 
     public static Dictionary<string, object> 稉賉偐漎膯濑踼隔(IDictionary<string, object> dict, string key)
@@ -351,32 +202,6 @@ public partial class 恬竫吭鮋誘籫聥宵
             return;
         }
         flags = (flags | mask);
-    }
-
-    public static void 萄瓭悢怠虋饼譙驌(AssetBundle bundle)
-    {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鎡帛紇悌妫累勻銮.拧豣歊潁鵛棈烩備() + (bundle != null ? bundle.name : null) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳(), 0u, 0u);
-        if (bundle == null)
-        {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(揆猒蕙趄弶穏峦澭.笂倗呡掗烥馾癮埴(), 0u, 0u);
-            return;
-        }
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(倏躲兜覺砙蜑硽崿.蒁燝垊枠刨脝諼藚(), 0u, 0u);
-        string[] allAssetNames = bundle.GetAllAssetNames();
-        int num = 0;
-        foreach (string arg in allAssetNames)
-        {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg, 0u, 0u);
-            num++;
-        }
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(昢囪菬婭迸霝穞嵒.櫻欆鱋霚弭窡瑦条(), 0u, 0u);
-        string[] allScenePaths = bundle.GetAllScenePaths();
-        num = 0;
-        foreach (string arg2 in allScenePaths)
-        {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg2, 0u, 0u);
-            num++;
-        }
     }
 
     public static bool 缉巏憅徃酗椔恃楾(string text, out long value)
@@ -459,24 +284,10 @@ public partial class 恬竫吭鮋誘籫聥宵
         return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
     }
 
-    /// <summary>
-    /// Clipping applies only when it is enabled here and the global flag also allows it.
-    /// </summary>
-    public bool 均團瞫踡唏娻棵辢()
-    {
-        return 悄還妾絁煯閁魥蘢 && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.湘鮅絠劼笗蹿剽郗;
-    }
-
     public long 蠚菓悪隀橔訛韈鯶()
     {
         long num = 燲濜儸吶輌廀昩脓();
         return num | 燲濜儸吶輌廀昩脓();
-    }
-
-    public static void 瞭祝蕞烤锵獲菁秢(string url, uint options)
-    {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(刕紱车欥韎鄷従峭.禚骣悚鋰沏嬸燡迎() + url + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
-        Application.OpenURL(url);
     }
 
     /// <summary>
@@ -517,19 +328,6 @@ public partial class 恬竫吭鮋誘籫聥宵
         rect.height = num4 - num2;
     }
 
-    /// <summary>
-    /// Logs the managed heap in whole MiB before and after a forced collection, together with
-    /// system memory. The integer division truncates, so a heap under 1 MiB logs as 0.
-    /// </summary>
-    public static void 坎疁孑僩瓱慺巩駭()
-    {
-        long num = GC.GetTotalMemory(false) / 1048576L;
-        GC.Collect();
-        long num2 = GC.GetTotalMemory(false) / 1048576L;
-        long systemMemorySize = (long)SystemInfo.systemMemorySize;
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(num) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(num2) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
-    }
-
     public static string 啨勌新鈄牦憶萋斿()
     {
         return 荝糝杸翺癉蘰釬赞("敽");
@@ -543,39 +341,12 @@ public partial class 恬竫吭鮋誘籫聥宵
         }
     }
 
-    /// <summary>
-    /// Returns the text after the last separator, or the whole path when there is none.
-    /// </summary>
-    public static string 骄饒膝屉萢刀灟旮(string path)
+    public static void 螯蜖疕篷籒昰裎建(ref int value, int max)
     {
-        int num = path.LastIndexOf(銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒());
-        if (num < 0)
+        if (value > max)
         {
-            return path;
+            value = max;
         }
-        return path.Substring(num + 1);
-    }
-
-    public static bool 触谫篥蘳顎閔瘱巕(Rect rect)
-    {
-        Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
-        return rect.Contains(mousePosition);
-    }
-
-    /// <summary>
-    /// Returns value unchanged when the range is near zero, which also avoids dividing by it below.
-    /// </summary>
-    public static float 姆梒隱楪馃轆展凈(float value, float min, float max)
-    {
-        var num = max - min;
-        if (痜蒅讘否患僙憝鍶(num, 1E-06f))
-        {
-            return value;
-        }
-        褛硧湆鍜汈敲軏迷(午咯閑掼鰱頱殜氌(value, min, max));
-        float normalized = (value - min) / num;
-        value = min + 紕憎氠哪巽辑梐趄(normalized) * num;
-        return value;
     }
 
     /// <summary>

@@ -30,48 +30,16 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
     public static string GetText1() => 荝糝杸翺癉蘰釬赞("");
 
-    public static void ExpandRect(ref Rect rect, float paddingX, float paddingY) {
+    public static void 恭懌橦駚熨钻礴堊(ref Rect rect, float paddingX, float paddingY) {
         rect.x -= paddingX / 2;
         rect.y -= paddingY / 2;
         rect.width += paddingX;
         rect.height += paddingY;
     }
 
-    public bool ClipRects(ref Rect rect0, ref Rect rect1) {
-
-        float xMin0 = rect0.xMin;
-        float yMin0 = rect0.yMin;
-        float xMax0 = rect0.xMax;
-        float yMax0 = rect0.yMax;
-
-        float xMin1 = rect1.xMin;
-        float yMin1 = rect1.yMin;
-        float xMax1 = rect1.xMax;
-        float yMax1 = rect1.yMax;
-
-        int updateType = ClipRects(
-            ref xMin0, ref yMin0, ref xMax0, ref yMax0,
-            ref xMin1, ref yMin1, ref xMax1, ref yMax1
-        );
-
-        if (updateType < 0) {
-            return false;
-        } else if (updateType == 0) {
-            return true;
-        }
-
-        // 将两个 AABB 还原为 Rect
-        rect0.x = xMin0;
-        rect0.y = yMin0;
-        rect0.width = xMax0 - xMin0;
-        rect0.height = yMax0 - yMin0;
-
-        rect1.x = xMin1;
-        rect1.y = yMin1;
-        rect1.width = xMax1 - xMin1;
-        rect1.height = yMax1 - yMin1;
-
-        return true;
+    public static Rect 恭懌橦駚熨钻礴堊(Rect rect, float paddingX, float paddingY) {
+        恭懌橦駚熨钻礴堊(ref rect, paddingX, paddingY);
+        return rect;
     }
 
     public static float MinByMagnitude(float c, float cMax) {
@@ -83,21 +51,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         return ret;
     }
 
-    public bool NeedsClipping(float absX, float absY, float screenWidth, float screenHeight) {
-
-        if (!均團瞫踡唏娻棵辢()) return false;
-
-        // 检查是否完全在区域内
-        if (absX >= 尵州朂奻圿鮍諣靠.x
-            && absX + screenWidth <= 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width
-            && absY >= 尵州朂奻圿鮍諣靠.y
-            && absY + screenHeight <= 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) return false;
-
-        // 进行碰撞检测
-        return true;
-    }
-
-    public static void SetClearFlags(Camera camera, CameraClearFlags clearFlags) {
+    public static void 帏凋椸鯑輟禾逾襾(Camera camera, CameraClearFlags clearFlags) {
         camera.clearFlags = clearFlags;
     }
 
@@ -131,8 +85,8 @@ public partial class 恬竫吭鮋誘籫聥宵 {
      *     - 适用于判断浮点数是否可被视为 **"等于 0"** 进行优化。
      *
      **********************************************************************/
-    public static bool IsNearZero(float value, float max = 1e-6f) {
-        return IsInRange(value, -max, max);
+    public static bool 痜蒅讘否患僙憝鍶(float value, float max = 1e-6f) {
+        return 午咯閑掼鰱頱殜氌(value, -max, max);
     }
 
     public static ulong PackKey(int index, int x, int y) {
@@ -150,7 +104,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         return path.Substring(0, lastSlashIndex);
     }
 
-    public static string XorDecodeBase64(string base64, string key) {
+    public static string 欌槆獲喼犆塐痟爭(string base64, string key) {
 
         if (!煗囁悥靇碞麟竑龙(base64)) return "";
         byte[] bytes = System.Convert.FromBase64String(base64);
@@ -167,7 +121,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
     public static void LogDebug(string message) {
     }
 
-    public static float EaseInOutQuad(float t) {
+    public static float 紕憎氠哪巽辑梐趄(float t) {
         硞頪镤絚瞋剸攘衤(ref t, 0f, 1f);
         float result;
         if (t < 0.5f) {
@@ -201,7 +155,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
      *     - 适用于检测某个数值是否在合理范围内（如时间、坐标等）。
      *
      **********************************************************************/
-    public static bool IsInRange(float toCheck, float min, float max) {
+    public static bool 午咯閑掼鰱頱殜氌(float toCheck, float min, float max) {
         return min <= toCheck && toCheck <= max;
     }
 
@@ -211,21 +165,6 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
     public static string GetPersistentDataPath() {
         return Application.persistentDataPath;
-    }
-
-    public static string GetDeviceVariantText() { 
-        string[] all = new string[] {脍频骧馮飭硅吖浩.葝敥曻糅闟提旟刈(), 咇蝛蕛椤欍簀蒂鯕.廇湉谪蘹莎蘱茌纁(), 唐潤愬釾骶岉巨箱.稢戝怞笝婍某晵陱(), 簛鍏鰿阎挱绛奪嗛.禷無秠坥奤穏种鳗(), 穮籪襠頣緧竉麎斖.霻钪蠤湖迿毰湻办() , 褦洭蓋砪噢厇褊項.諛鴪鉏醬劯掵鼽貜()};
-        // 获取设备信息
-        string deviceModel = UnityEngine.SystemInfo.deviceModel.ToLower();
-        int index = -1;
-        if (deviceModel.Contains(泥蹒變毫羠槟蝤爱.讳栘繣譪戵算瑺緍())) index = 0;
-        else if (deviceModel.Contains(軤犗贖萙垼糣痃騲.褻匬遍鎟盕艈舄唛())) index = 1;
-        else if (deviceModel.Contains(聀谝恱炆淢餟嶵偅.欿炈鱕衻鐴濄鞁牗())) index = 2;
-        else if (deviceModel.Contains(簠葬脵夸瀑鳦胷鶩.剤沦熷钣怐僁詙郦())) index = 3;
-        else if (deviceModel.Contains(艰竹璭扛罭讕鰖讂.鷮白鮣僡吘麹榘渁())) index = 5;
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
-        if (index < 0) return "";
-        return all[index];
     }
 
     public static void SetLocalFromWorld(ref Vector3 refLocalPos, ref Vector3 refLocalScale, Matrix4x4 world2LocalMatrix, Vector3 worldPosition, Vector3 worldScale) {
@@ -259,37 +198,6 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         return true;
     }
 
-    public static void UpdateDeltaTime()
-    {
-        DateTime now;
-        if (洷姫秀躪軄咔霉纂 == null) {
-            now = DateTime.UtcNow;
-            帿薊滀謓爣霷榯惫 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
-            now = DateTime.UtcNow;
-            鋊穙蜡煜钻渆厙魤 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
-            洷姫秀躪軄咔霉纂 = new 轣輾焅暤鶲殓柳妢(0d);
-            return;
-        }
-        DateTime current = DateTime.UtcNow;
-        DateTime last = DateTime.FromBinary(帿薊滀謓爣霷榯惫.譎榏鰇咚颫崼厁凢());
-        double deltaSeconds = (current - last).TotalMilliseconds * 0.001;
-        float delta;
-        if (deltaSeconds < 0) {
-            // 时间倒退时上报
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
-                string extra = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.曠鈱妌晎袺鍥爓颮(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.曠榐畚趌卼铐勨地) : "";
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.头魽灕堗蓓榕嵱暊(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆()), extra});
-            }
-
-            deltaSeconds = 0.25;
-        }
-        deltaSeconds *= 歴藆療篨紎鄛敢胦();
-
-        delta = (float)deltaSeconds;
-        洷姫秀躪軄咔霉纂.螹耵鏚靘矵抂粂菒(delta);
-        帿薊滀謓爣霷榯惫.覤阴孩曰苴碨砜嚎(current.ToBinary());
-    }
-
     public static int ReadLengthPrefix(string text, ref int cursor, string pattern) {
         // 检查标签的头
         if (text.Substring(cursor, pattern.Length) != pattern) throw new Exception($"{羧鎈桿鮪擲墥跐踪.尠泿廠搠朇麣衂逳()}{pattern}{棥髿黖嬅畧簫蜿沿.玣隓閔垚鸳嗕匂瘏()}{cursor}");
@@ -307,7 +215,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
     public static string GetText4() => 荝糝杸翺癉蘰釬赞("");
 
-    public static Color UIntToColor(uint rgba) {
+    public static Color 矼髛祾貇驅溁兣噐(uint rgba) {
         uint intB =  rgba & 0xFF;
         uint intG = (rgba & 0xFF00) >> 8;
         uint intR = (rgba & 0xFF0000) >> 16;
@@ -328,11 +236,11 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         y = (int)(hash & 0xFFFFFFFF);
     }
 
-    public static void ClampMin(ref int target, int min) {
+    public static void 烈稸傕釫鼐囧屲藚(ref int target, int min) {
         if (target<min) target = min;
     }
     
-    public static void Swap(ref Vector2 a, ref Vector2 b) {
+    public static void 紹咰鷼鄙禣汁棵怊(ref Vector2 a, ref Vector2 b) {
         Vector2 temp = a;
         a = b;
         b = temp;
@@ -400,7 +308,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         return segments.ToArray();
     }
 
-    public static float DistanceToRect(Rect rect, Vector3 point) {
+    public static float 嫴贷翽翏鯂帆痖蛨(Rect rect, Vector3 point) {
         if (rect.Contains(point)) return 0f;
 
         float dx = 0f;
@@ -419,48 +327,6 @@ public partial class 恬竫吭鮋誘籫聥宵 {
             dy = point.y - rect.yMax;
 
         return Mathf.Sqrt(dx * dx + dy * dy);
-    }
-
-    /// <summary>
-    /// 返回被裁剪的边数；与区域不相交时返回-1，无需处理时返回0
-    /// </summary>
-    public int ClipRects(ref float refRectMinX0, ref float refRectMinY0, ref float refRectMaxX0, ref float refRectMaxY0, ref float refRectMinX1, ref float refRectMinY1, ref float refRectMaxX1, ref float refRectMaxY1) {
-        if (!均團瞫踡唏娻棵辢()) return 0;
-
-        // 完全在区域外部
-        if (refRectMaxY0 < 尵州朂奻圿鮍諣靠.y ||
-            refRectMaxX0 < 尵州朂奻圿鮍諣靠.x ||
-            refRectMinY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height ||
-            refRectMinX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) return -1;
-
-        int clipCount = 0;
-
-        // 从左侧碰撞
-        if (refRectMinX0 < 尵州朂奻圿鮍諣靠.x) {
-            refRectMinX1 = 竵狀穃僃辻呯膭儦(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
-            refRectMinX0 = 尵州朂奻圿鮍諣靠.x;
-            ++clipCount;
-        }
-        // 从右侧碰撞
-        if (refRectMaxX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) {
-            refRectMaxX1 = 竵狀穃僃辻呯膭儦(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
-            refRectMaxX0 = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
-            ++clipCount;
-        }
-        // 从顶部碰撞
-        if (refRectMinY0 < 尵州朂奻圿鮍諣靠.y) {
-            refRectMaxY1 = 竵狀穃僃辻呯膭儦(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
-            refRectMinY0 = 尵州朂奻圿鮍諣靠.y;
-            ++clipCount;
-        }
-        // 从底部碰撞
-        if (refRectMaxY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) {
-            refRectMinY1 = 竵狀穃僃辻呯膭儦(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
-            refRectMaxY0 = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
-            ++clipCount;
-        }
-
-        return clipCount;
     }
 
     public static uint ParseHexColor(string v)
@@ -482,7 +348,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         b = temp;
     }
 
-    public static Matrix4x4 CreateTranslationMatrix(float posX, float posY, float posZ) {
+    public static Matrix4x4 誷哰沑滟桸进让嬴(float posX, float posY, float posZ) {
         // 创建平移矩阵
         Matrix4x4 translationMatrix = Matrix4x4.identity;
         translationMatrix.m30 = posX; // X轴平移

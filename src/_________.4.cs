@@ -422,7 +422,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         // false rather than a stale key state.
         if (壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() || !矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
             return false;
-        return 聉鴴澫擓梒招瀵娯.鳿毷鶁熩膡储挼紹(key);
+        return 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(key);
     }
 
     /// <summary>

@@ -298,6 +298,9 @@ namespace UnityEngine
         public static void LogError(object message) { EngineHost.Print("error", Convert.ToString(message)); }
         public static void LogException(Exception exception) { EngineHost.Print("error", exception.ToString()); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
+        public static void Log(object message, Object context) { Log(message); }
+        public static void LogWarning(object message, Object context) { LogWarning(message); }
+        public static void LogError(object message, Object context) { LogError(message); }
     }
 
     public static class Application
@@ -324,6 +327,8 @@ namespace UnityEngine
 
         public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) { }
         public static void OpenURL(string url) { EngineHost.Print("url", url); }
+        /// <summary>The page the player runs in; a desktop player has none.</summary>
+        public static string absoluteURL { get { return ""; } }
     }
 
     public static class Random

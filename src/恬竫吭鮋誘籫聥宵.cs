@@ -1,0 +1,237 @@
+using System;
+using UnityEngine;
+
+public partial class 恬竫吭鮋誘籫聥宵
+{
+	public static 恬竫吭鮋誘籫聥宵 麲癳錘淟踸嵸餟钧 = new 恬竫吭鮋誘籫聥宵();
+
+	public static string 岻饌橶曨稂鸭鵞江 = "";
+
+	public static int 悂賐瑞窘唑渺璆齲 = 1048576;
+
+	public Rect 尵州朂奻圿鮍諣靠;
+
+	public bool 悄還妾絁煯閁魥蘢;
+
+	public bool 鯻犎媫隥繓鼃垢蕶;
+
+	public float 咤寚薞膉眇槶泱馛 = 0f;
+
+	public float 橙椁僛鞁霛劙鹯溙 = 1f;
+
+	public float 蒍婻蹟爙逹鸸窮禫 = 0f;
+
+	public float 嚲顤飆粞讥鬬鏟勄 = 1f;
+
+	public static string 荝糝杸翺癉蘰釬赞(string text)
+	{
+		return "";
+	}
+
+	public static string 繑雞罜鲿囬攺嵶靛()
+	{
+		return 荝糝杸翺癉蘰釬赞("");
+	}
+
+	public static string 淰濌肋鱩餓斁蹧晓()
+	{
+		return 荝糝杸翺癉蘰釬赞("");
+	}
+
+	public static string 鴉靣蒫韐庿厇柯醌()
+	{
+		return 荝糝杸翺癉蘰釬赞("");
+	}
+
+	public int 燲濜儸吶輌廀昩脓()
+	{
+		return 朶哚囹港褤黉憋華.Next(32768);
+	}
+
+	public int 鵁偨垠蛋秓埠狋踎(int max)
+	{
+		return 朶哚囹港褤黉憋華.Next(max);
+	}
+
+	/// <summary>
+	/// Turns clipping off and returns the previous state, for 綏鷏迚奢勡跀摑茧(bool) to restore.
+	/// </summary>
+	public bool 轠螬螶琁德塣唔橷()
+	{
+		bool result = 悄還妾絁煯閁魥蘢;
+		悄還妾絁煯閁魥蘢 = false;
+		return result;
+	}
+
+	public void 綏鷏迚奢勡跀摑茧(bool enabled)
+	{
+		悄還妾絁煯閁魥蘢 = enabled;
+	}
+
+	public static int 彶縂駑浵讌猞纳稟(string text)
+	{
+		int result;
+		蕹澛馃洒鋈韡雼躯(text, out result);
+		return result;
+	}
+
+	public static float 埛孔瘻囚囙径摤覃(string text)
+	{
+		float result;
+		趉嫁浢瞟央暋缟艨(text, out result);
+		return result;
+	}
+
+	public static bool 頞梲襟屁婗戼鮗釜(string text, out uint result)
+	{
+		return uint.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out result);
+	}
+
+	public static bool 腢妝盵灆姖嶩顕曝(string text, out uint result)
+	{
+		return uint.TryParse(text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out result);
+	}
+
+	public static float 竵狀穃僃辻呯膭儦(float from, float to, float t)
+	{
+		return from + (to - from) * t;
+	}
+
+	public static float 睛摰隷愳衆羟簹森(float t)
+	{
+		硞頪镤絚瞋剸攘衤(ref t, 0f, 1f);
+		float oneMinusT = 1f - t;
+		return 1f - oneMinusT * oneMinusT;
+	}
+
+	public static double 狏挮筑軙胐崔犾鏼()
+	{
+		return Time.realtimeSinceStartup;
+	}
+
+	public static int 痾鋫槐鹁甒鐉墒湡()
+	{
+		return Screen.width;
+	}
+
+	public static int 灦趄堧凾晑杋缂忂()
+	{
+		return Screen.height;
+	}
+
+	public static string 黨艭袅畏壭槂妐槕(string name)
+	{
+		return name;
+	}
+
+	/// <summary>
+	/// Each character is XORed with the key repeated and the bytes are Base64 encoded;
+	/// 欌槆獲喼犆塐痟爭 reverses it.
+	/// </summary>
+	public static string 已鬽鹾嬶畄恩捊噞(string value, string key)
+	{
+		byte[] data = new byte[value.Length];
+		for (int i = 0; i < value.Length; i++)
+		{
+			data[i] = (byte)value[i];
+		}
+		菜汘噮蔟鹭吰鴢嗦(data, key);
+		return Convert.ToBase64String(data);
+	}
+
+	public static bool 煗囁悥靇碞麟竑龙(string text)
+	{
+		if (string.IsNullOrEmpty(text))
+		{
+			return false;
+		}
+		int written;
+		return Convert.TryFromBase64String(text, new byte[text.Length], out written);
+	}
+
+	/// <summary>
+	/// NUL characters, which the reader cuts off again.
+	/// </summary>
+	public static string 枠钐籔熹篦韟韗櫟(int count)
+	{
+		return new string('\0', count);
+	}
+
+	public static int 碾綃焐琡翃籍角繠(string key, int defaultValue)
+	{
+		int result;
+		if (!蕹澛馃洒鋈韡雼躯(抋儅桹款瞩砜逋吮(key, ""), out result))
+		{
+			return defaultValue;
+		}
+		return result;
+	}
+
+	public static uint 稅度嚏踢棸欰蟄螟(Vector4 color)
+	{
+		return 衶蚄謉胊鏥骛廤鯝(color.x, color.y, color.z, color.w);
+	}
+
+	/// <summary>
+	/// Scales red, green and blue by the factor and keeps alpha.
+	/// </summary>
+	public static Color 訛稓騬拭摒欀澃苕(Color color, float factor)
+	{
+		return new Color(color.r * factor, color.g * factor, color.b * factor, color.a);
+	}
+
+	/// <summary>
+	/// Three 21-bit fields: the first in the top bits, the third in the low bits.
+	/// </summary>
+	public static ulong 迤剁掄曭義壛夜喦(uint first, uint second, uint third)
+	{
+		return (ulong)(first & 2097151U) << 42 | (ulong)(second & 2097151U) << 21 | (ulong)(third & 2097151U);
+	}
+
+	public static void 楛璗抲澔揨割摩覆(ref Vector3 target, Vector3 limit)
+	{
+		target = 皚錏骯咶盔喃沑笛(target, limit);
+	}
+
+	public static void 鶺渹莇霳阻鎡握贙(out Vector3 localPos, out Vector3 localScale, Matrix4x4 world2LocalMatrix, Vector3 worldPosition, Vector3 worldScale)
+	{
+		localPos = world2LocalMatrix.MultiplyPoint3x4(worldPosition);
+		localScale = world2LocalMatrix.MultiplyVector(worldScale);
+	}
+
+	public static Matrix4x4 蜉厹礀塝廐禕瘕腢(float angle, Vector3 axis)
+	{
+		return Matrix4x4.Rotate(Quaternion.AngleAxis(angle, axis));
+	}
+
+	public static bool 瀈杧昚辄撫晄咰毺(int value, int min, int max)
+	{
+		return value < min || value > max;
+	}
+
+	public static string 暓浖冄魫譑悻涗獛(long bytes)
+	{
+		return (bytes / 1048576.0).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	public static string[] 彚聹趶魁擤焝滻檃(string[] array, int index)
+	{
+		string[] result = new string[array.Length - 1];
+		Array.Copy(array, 0, result, 0, index);
+		Array.Copy(array, index + 1, result, index, array.Length - index - 1);
+		return result;
+	}
+
+	/// <summary>
+	/// The number of set bits.
+	/// </summary>
+	public static int 鶀醈旚鋺睶翅螱灦(uint flags)
+	{
+		int count = 0;
+		for (; flags != 0U; flags &= flags - 1U)
+		{
+			count++;
+		}
+		return count;
+	}
+}

@@ -1,0 +1,7 @@
+public static class 櫼豝铰蟹糐讌肊灴
+{
+	public static string 罴粄踕鶀嫈枋麭虈()
+	{
+		return "";
+	}
+}

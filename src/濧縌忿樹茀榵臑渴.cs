@@ -1,0 +1,7 @@
+public static class 濧縌忿樹茀榵臑渴
+{
+	public static string 頗蠝粌騕逕郐骬馶()
+	{
+		return "";
+	}
+}

@@ -1,0 +1,7 @@
+public static class 相讇倓眦詩唏訶錋
+{
+	public static string 灙恉桢綪琻銎坷焝()
+	{
+		return "";
+	}
+}

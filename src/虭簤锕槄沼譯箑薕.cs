@@ -1,0 +1,7 @@
+public static class 虭簤锕槄沼譯箑薕
+{
+	public static string 激膟坽契湫燡瑥潾()
+	{
+		return "";
+	}
+}
