@@ -220,7 +220,7 @@ public partial class 恬竫吭鮋誘籫聥宵
             return false;
         }
 
-        if (a > b)
+        if (Mathf.Abs(a) > Mathf.Abs(b))
         {
             // Ensures |a| <= |b| for same-signed values, keeping a/b within 0..1.
             谲蠐梦掫哣蚅鈶曂(ref a, ref b);
@@ -287,7 +287,7 @@ public partial class 恬竫吭鮋誘籫聥宵
     public long 蠚菓悪隀橔訛韈鯶()
     {
         long num = 燲濜儸吶輌廀昩脓();
-        return num | 燲濜儸吶輌廀昩脓();
+        return num << 32 | 燲濜儸吶輌廀昩脓();
     }
 
     /// <summary>

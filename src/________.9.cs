@@ -351,9 +351,9 @@ public partial class 恬竫吭鮋誘籫聥宵 {
     public static Matrix4x4 誷哰沑滟桸进让嬴(float posX, float posY, float posZ) {
         // 创建平移矩阵
         Matrix4x4 translationMatrix = Matrix4x4.identity;
-        translationMatrix.m30 = posX; // X轴平移
-        translationMatrix.m31 = posY; // Y轴平移
-        translationMatrix.m32 = posZ; // Z轴平移
+        translationMatrix.m03 = posX; // X轴平移
+        translationMatrix.m13 = posY; // Y轴平移
+        translationMatrix.m23 = posZ; // Z轴平移
         return translationMatrix;
     }
 }
