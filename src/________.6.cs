@@ -1266,6 +1266,8 @@ public partial class 蓀蕂煜沪驆疱闬繨
     }
     public static 茏歉狔夷嚩偰浌秝 愹哭缚冈瞵孔蔡鳭(string key)
     {
+        if (嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 == null)
+            return null;
         foreach (茏歉狔夷嚩偰浌秝 entry in 嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡)
         {
             if (entry.key == key)

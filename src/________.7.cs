@@ -44,7 +44,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return second;
 	}
 
-	public static float 榞眝竿橜粤晒藣憨(float first, float second)
+	public static float 榞眝竿橜粤晒藣憨(float first, float second = 1f)
 	{
 		if (first < second)
 		{

@@ -82,6 +82,13 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return result;
 	}
 
+	public static double 覀軓觗蕍圣綰忓匮(string text)
+	{
+		double result;
+		瓁讣綕制緗鹞躽僇(text, out result);
+		return result;
+	}
+
 	public static bool 頞梲襟屁婗戼鮗釜(string text, out uint result)
 	{
 		return uint.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out result);
