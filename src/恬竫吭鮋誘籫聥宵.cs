@@ -221,6 +221,16 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return (bytes / 1048576.0).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
 	}
 
+	/// <summary>
+	/// Logs the label with the seconds since startTime (a 湭櫽韍痳娹睸缯糬 reading) and returns them.
+	/// </summary>
+	public static double 煅閭龊鐱薆嶆欙覺(string label, double startTime)
+	{
+		double elapsed = 湭櫽韍痳娹睸缯糬() - startTime;
+		蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(label + elapsed);
+		return elapsed;
+	}
+
 	public static string[] 彚聹趶魁擤焝滻檃(string[] array, int index)
 	{
 		string[] result = new string[array.Length - 1];
