@@ -45,14 +45,14 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             // Dividing is only done above 2.0, so the divisor is never zero. With 10 and 4 the
             // ratio is 0.5 * 10 / 4 = 1.25. The target is only raised, never lowered, and both
             // sources are reset to zero afterwards.
-            if (暜娯睡秧炈茂屳瘜.艒漎旛蒩澫宮潋凂() > 2.0)
+            if (暜娯睡秧炈茂屳瘜.GetValue() > 2.0)
             {
-                double ratio = 0.5f * 葽舝錔堏臂殗妕唻.钛彈鐁竏莕僘藊緔() / 暜娯睡秧炈茂屳瘜.艒漎旛蒩澫宮潋凂();
-                if (ratio > 抾書凇錐遖臁默牐.艒漎旛蒩澫宮潋凂())
+                double ratio = 0.5f * 葽舝錔堏臂殗妕唻.钛彈鐁竏莕僘藊緔() / 暜娯睡秧炈茂屳瘜.GetValue();
+                if (ratio > 抾書凇錐遖臁默牐.GetValue())
                 {
                     抾書凇錐遖臁默牐.螹耵鏚靘矵抂粂菒(ratio);
                 }
-                葽舝錔堏臂殗妕唻.枔婢济繜軪諼嗛枪(0);
+                葽舝錔堏臂殗妕唻.SetValue(0);
                 暜娯睡秧炈茂屳瘜.螹耵鏚靘矵抂粂菒(0.0);
             }
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1599);
@@ -179,7 +179,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 // by the factor.
                 if (!缡傧鼬叏階讹鸺獒())
                 {
-                    t *= 嚒吲蹖昮珮枾铔娍.艒漎旛蒩澫宮潋凂();
+                    t *= 嚒吲蹖昮珮枾铔娍.GetValue();
                 }
                 switch (鼵嘊織喫羠閨畘讴)
                 {

@@ -671,7 +671,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
-                title: 懽荃暋咽簼蠯迃僱.沸飈汆嗦鋯鏴瓓獤(),
+                title: ValueTween.沸飈汆嗦鋯鏴瓓獤(),
                 text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(盧蒙椋蕽鸃廦漘贓.泯襳晿糱葚瀦黓庸(), false), new object[] { KeywordsApproved, percentageBonus.ToString() + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡() }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),

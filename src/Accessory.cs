@@ -81,28 +81,28 @@ public class Accessory : MonoBehaviour
         {
             白卺嘱灴欕鰬鏸譶 breakObject = breakObjects[i];
             currentBreakObject = breakObject;
-            float num = breakObject.苘詒麳硱檀橬冏薙 - breakObject.銩趾絥傯膩稉児蛇;
-            float num2 = breakObject.竗騻綋檭餹骦甀溹 - breakObject.銩趾絥傯膩稉児蛇;
+            float num = breakObject.current - breakObject.minFrame;
+            float num2 = breakObject.maxFrame - breakObject.minFrame;
             // Progress as a percentage of the span above the base field; for example base 10,
             // current 40 and end 110 gives 30 * 100 / 100 = 30. An end equal to the base divides
             // by zero and gives infinity or NaN, which is used only in the log text.
             float num3 = num * 100f / num2;
             if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.潅韒聎襺跧棬禁坄.诐圥覙啔胹滦熛脤())
             {
-                壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + num3.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.銩趾絥傯膩稉児蛇 + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.苘詒麳硱檀橬冏薙.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.竗騻綋檭餹骦甀溹 + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
+                壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + num3.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.minFrame + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.current.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.maxFrame + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
             }
             // The tick runs before ApplyDamage so the damage amount read on the next line reflects
             // this frame's deltaTime.
             breakObject.摆鍭郝躵倰谂硠骋(deltaTime, false);
-            this.ApplyDamage(breakObject.呆硓迕帱獉艐崗矹(), breakObject.砲揞鳎觉怸毻酥氞, null, breakObject.馣妾攫镎敛橴胿堈);
-            eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.覇锯礬鰋鵸嵇洵怤, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.帟筧贻靫蔾欿槵糏, 0, breakObject);
+            this.ApplyDamage(breakObject.呆硓迕帱獉艐崗矹(), breakObject.attachedObjects, null, breakObject.馣妾攫镎敛橴胿堈);
+            eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.覇锯礬鰋鵸嵇洵怤, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
             // When this flag is set the piece has broken: a detached object is produced, and the
             // entry leaves the list unless bit 1 of its flags is set, in which case it stays and
             // is ticked again next frame.
-            if (breakObject.瀘迸靿篽锒孪摳樛)
+            if (breakObject.stopped)
             {
                 白卺嘱灴欕鰬鏸譶 detachedObject = breakObject.誘杅塦矀詽粡繭虚();
-                if ((breakObject.璚螜厱畆荤嶢啍羰 & 1U) == 0U)
+                if ((breakObject.tag & 1U) == 0U)
                 {
                     breakObjects.RemoveAt(i);
                 }
@@ -112,8 +112,8 @@ public class Accessory : MonoBehaviour
                 }
                 // This runs after the list is updated, so anything it triggers sees the list
                 // without the removed entry.
-                detachedObject.锆恟碇烵踓坖儀悞();
-                eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.醓徻擪襹劏膂檆輴, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.帟筧贻靫蔾欿槵糏, 0, breakObject);
+                detachedObject.FireFinishEvent();
+                eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.醓徻擪襹劏膂檆輴, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
             }
             else
             {
@@ -277,7 +277,7 @@ public class Accessory : MonoBehaviour
     {
         foreach (白卺嘱灴欕鰬鏸譶 breakObject in breakObjects)
         {
-            if (breakObject.菬旄挄酕壷繾鴤戊 == type)
+            if (breakObject.finishEventTarget == type)
             {
                 return breakObject;
             }
@@ -289,7 +289,7 @@ public class Accessory : MonoBehaviour
         int i = 0;
         while (i < breakObjects.Count)
         {
-            if (!object.ReferenceEquals(breakObjects[i].帟筧贻靫蔾欿槵糏, owner))
+            if (!object.ReferenceEquals(breakObjects[i].finishEventData, owner))
             {
                 i++;
             }
@@ -314,7 +314,7 @@ public class Accessory : MonoBehaviour
     {
         foreach (白卺嘱灴欕鰬鏸譶 breakObject in breakObjects)
         {
-            if (breakObject.馣妾攫镎敛橴胿堈 == name && !breakObject.瀘迸靿篽锒孪摳樛)
+            if (breakObject.馣妾攫镎敛橴胿堈 == name && !breakObject.stopped)
             {
                 return breakObject;
             }
@@ -340,10 +340,10 @@ public class Accessory : MonoBehaviour
             return null;
         }
         白卺嘱灴欕鰬鏸譶 breakObject = new 白卺嘱灴欕鰬鏸譶(eventDispatcher);
-        breakObject.锪蹃撦赔癀沝搇晏();
+        breakObject.Reset();
         breakObject.疧铹貗譯鳠您洴暔(name);
-        breakObject.砲揞鳎觉怸毻酥氞 = objects;
-        breakObject.迡銽粗鶹鸌驡榢纠(value1, value2, value3, value4, amount);
+        breakObject.attachedObjects = objects;
+        breakObject.Setup(value1, value2, value3, value4, amount);
         breakObject.梹聶椝坮阃駒嘏巛(type, owner, eventType);
         this.breakObjects.Add(breakObject);
         return breakObject;

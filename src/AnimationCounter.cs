@@ -1,9 +1,9 @@
 using UnityEngine;
 
-public class AnimationCounter : 霸目嚔轤焀騋彜门
+public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 {
 	public 滬陟趁魨磄賳祐鴃 owner;
-	public string label;
+	public string 馣妾攫镎敛橴胿堈;
 	public int minFrame;
 	public int maxFrame;
 	public int triggerFrame;
@@ -14,7 +14,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 	public bool triggered;
 	public 播坫匟栚晷雷瘁夵 finishEventKind;
 	public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 finishEventTarget;
-	public AnimationCounter linked;
+	public 白卺嘱灴欕鰬鏸譶 linked;
 	public uint tag;
 	public float current;
 	public 觃柮飴鲦愞濃崎擗 finishEventData;
@@ -59,7 +59,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 			triggered = false;
 			tag = 0u;
 			frames = null;
-			label = "";
+			馣妾攫镎敛橴胿堈 = "";
 			attachedObjects = null;
 	}
 
@@ -91,15 +91,15 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public AnimationCounter(滬陟趁魨磄賳祐鴃 counterOwner)
+	public 白卺嘱灴欕鰬鏸譶(滬陟趁魨磄賳祐鴃 counterOwner)
 	{
 		owner = counterOwner;
 		Reset();
 	}
 
-	public  AnimationCounter Copy()
+	public  白卺嘱灴欕鰬鏸譶 誘杅塦矀詽粡繭虚()
 	{
-			return new AnimationCounter(owner)
+			return new 白卺嘱灴欕鰬鏸譶(owner)
 			{
 				current = current,
 				previous = previous,
@@ -116,11 +116,11 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 				tag = tag,
 				frames = frames,
 				attachedObjects = attachedObjects,
-				label = label
+				馣妾攫镎敛橴胿堈 = 馣妾攫镎敛橴胿堈
 			};
 	}
 
-	public float GetFrame()
+	public float 呆硓迕帱獉艐崗矹()
 	{
 			if (frames == null)
 			{
@@ -139,9 +139,9 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public void SetLabel(string text)
+	public void 疧铹貗譯鳠您洴暔(string text)
 	{
-			label = text;
+			馣妾攫镎敛橴胿堈 = text;
 	}
 
 	public static string EncodedText08()
@@ -245,7 +245,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public void Advance(float deltaTime, bool fireEvents)
+	public void 摆鍭郝躵倰谂硠骋(float deltaTime, bool fireEvents)
 	{
 			if (stopped || pauseCount > 0 || triggered)
 			{
@@ -332,14 +332,14 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public void SetFinishEvent(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 target, 觃柮飴鲦愞濃崎擗 data, 播坫匟栚晷雷瘁夵 kind = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
+	public void 梹聶椝坮阃駒嘏巛(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 target, 觃柮飴鲦愞濃崎擗 data, 播坫匟栚晷雷瘁夵 kind = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
 	{
 			finishEventTarget = target;
 			finishEventData = data;
 			finishEventKind = kind;
 	}
 
-	public AnimationCounter(滬陟趁魨磄賳祐鴃 counterOwner, int minimum, int maximum, int loops, float frameSpeed, uint counterTag = 0u)
+	public 白卺嘱灴欕鰬鏸譶(滬陟趁魨磄賳祐鴃 counterOwner, int minimum, int maximum, int loops, float frameSpeed, uint counterTag = 0u)
 	{
 		Reset();
 		owner = counterOwner;
@@ -370,5 +370,25 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 	public static string EncodedText22()
 	{
 			return DecodeText("");
+	}
+	public static string 曦苀遛褄槔棹鳙檨()
+	{
+		return DecodeText("");
+	}
+	public static string 鳯傄徤谻苵騁坎烎()
+	{
+		return DecodeText("");
+	}
+	public static string 傺薸鏝笜揝聭耩唟()
+	{
+		return DecodeText("");
+	}
+	public static string 眽抉敊跾榉鬎绞桃()
+	{
+		return DecodeText("");
+	}
+	public static string 戫胋逾泳栽郰糣菩()
+	{
+		return DecodeText("");
 	}
 }

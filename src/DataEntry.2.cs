@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class DataEntry
+public class 趴篕螯桎掤齭癦钽
 {
 	public const int CodeA = 288;
 
@@ -16,23 +16,23 @@ public class DataEntry
 
 	public 滬陟趁魨磄賳祐鴃 Owner;
 
-	public uint Id;
+	public uint 咆驝婽嗶節黟岈厱;
 
 	public float Value;
 
-	public float SecondaryValue;
+	public float 袔跃嚁摱箁翸嵣耥;
 
 	public 播坫匟栚晷雷瘁夵 State;
 
-	public 觃柮飴鲦愞濃崎擗 Target;
+	public 觃柮飴鲦愞濃崎擗 巢枦凝鱟峱謈碛咹;
 
-	public uint Counter;
+	public uint 骡槛瀯淜骶黀沵蜌;
 
-	public uint Flags;
+	public uint 醅鼁銍沂櫞毘塢倎;
 
-	public int Level;
+	public int 墶垙羺嬗辙勫糝寂;
 
-	public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 Category;
+	public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 籾搁鎬鷞辗拢傧曅;
 
 	public int ParamA;
 
@@ -75,19 +75,19 @@ public class DataEntry
 		return new string(value);
 	}
 
-	public DataEntry(滬陟趁魨磄賳祐鴃 owner, uint id, float value, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, 播坫匟栚晷雷瘁夵 state)
+	public 趴篕螯桎掤齭癦钽(滬陟趁魨磄賳祐鴃 owner, uint id, float value, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, 播坫匟栚晷雷瘁夵 state)
 	{
 		Owner = owner;
-		Id = id;
+		咆驝婽嗶節黟岈厱 = id;
 		State = state;
 		Value = value;
-		Category = category;
+		籾搁鎬鷞辗拢傧曅 = category;
 		ParamA = paramA;
 		ParamB = paramB;
-		Flags = flags;
-		Target = target;
-		Level = level;
-		Counter = 0u;
+		醅鼁銍沂櫞毘塢倎 = flags;
+		巢枦凝鱟峱謈碛咹 = target;
+		墶垙羺嬗辙勫糝寂 = level;
+		骡槛瀯淜骶黀沵蜌 = 0u;
 	}
 
 	public static string GetString6()
@@ -161,6 +161,26 @@ public class DataEntry
 	}
 
 	public static string GetString20()
+	{
+		return DecodeString("");
+	}
+
+	public static string 呈窵誀騆蒸刷藹葱()
+	{
+		return DecodeString("");
+	}
+
+	public static string 浐籦牃寫焥箙牬璽()
+	{
+		return DecodeString("");
+	}
+
+	public static string 擇勳籫菔惉錘燍昙()
+	{
+		return DecodeString("");
+	}
+
+	public static string 锕绹鯧糵樁迱錾骸()
 	{
 		return DecodeString("");
 	}

@@ -145,7 +145,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private bool ShouldRegisterFish()
     {
-        return 芜涒鞧蹰鬉朋暔撏 != null && 芜涒鞧蹰鬉朋暔撏.菬旄挄酕壷繾鴤戊 == 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.欯狹薯朤霓友饤偯;
+        return 芜涒鞧蹰鬉朋暔撏 != null && 芜涒鞧蹰鬉朋暔撏.finishEventTarget == 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.欯狹薯朤霓友饤偯;
     }
 
     public bool E_SuccessFishRegister(bool forcesFinish, bool forcesRelease = false)
@@ -426,11 +426,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         {
             // Progress is interpolated by where index sits between the segment ends. The saved
             // value is put back after the loop.
-            弖壨溭鳆鈬毤焒蘨 = 桠籭瀁殟熓肷呧絇 + 旖済鞝炱堌貃艋鮌 * (index - segment.銩趾絥傯膩稉児蛇) / (segment.竗騻綋檭餹骦甀溹 - segment.銩趾絥傯膩稉児蛇);
+            弖壨溭鳆鈬毤焒蘨 = 桠籭瀁殟熓肷呧絇 + 旖済鞝炱堌貃艋鮌 * (index - segment.minFrame) / (segment.maxFrame - segment.minFrame);
             絠礸歙莂諞婏觞薳(index, segment.馣妾攫镎敛橴胿堈, false, step, true);
         }
         弖壨溭鳆鈬毤焒蘨 = savedProgress;
-        if (堜骎倯淛薢替弲蜮 != null && (int)segment.苘詒麳硱檀橬冏薙 > 堜骎倯淛薢替弲蜮.搡览雌霩衕抾櫶阓)
+        if (堜骎倯淛薢替弲蜮 != null && (int)segment.current > 堜骎倯淛薢替弲蜮.搡览雌霩衕抾櫶阓)
         {
             堜骎倯淛薢替弲蜮.榖捊菫雳摁罉费嗽.殻涉梬襼朹凢蓱毩(false, 1u);
             堜骎倯淛薢替弲蜮 = null;

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 
-public class ObscuredDouble
+public class 轣輾焅暤鶲殓柳妢
 {
 	private long encryptedValue;
 
@@ -44,27 +44,27 @@ public class ObscuredDouble
 
 	public double Decrement(double amount = 1.0)
 	{
-		return SetValue(GetValue() - amount);
+		return 螹耵鏚靘矵抂粂菒(GetValue() - amount);
 	}
 
 	public float DecrementFloat(float amount = 1f)
 	{
-		return (float)SetValue(GetValue() - (double)amount);
+		return (float)螹耵鏚靘矵抂粂菒(GetValue() - (double)amount);
 	}
 
-	public double Increment(double amount = 1.0)
+	public double 聽瘚籆啲圄筂麪檴(double amount = 1.0)
 	{
-		return SetValue(GetValue() + amount);
+		return 螹耵鏚靘矵抂粂菒(GetValue() + amount);
 	}
 
-	public float GetFloat()
+	public float 帯焏緼鼏癑酉畋噿()
 	{
 		return (float)GetValue();
 	}
 
-	public ObscuredDouble(double initialValue = 0.0)
+	public 轣輾焅暤鶲殓柳妢(double initialValue = 0.0)
 	{
-		SetValue(initialValue);
+		螹耵鏚靘矵抂粂菒(initialValue);
 	}
 
 	public static string GetText2()
@@ -89,10 +89,10 @@ public class ObscuredDouble
 
 	public float IncrementFloat(float amount = 1f)
 	{
-		return (float)SetValue(GetValue() + (double)amount);
+		return (float)螹耵鏚靘矵抂粂菒(GetValue() + (double)amount);
 	}
 
-	public double SetValue(double value)
+	public double 螹耵鏚靘矵抂粂菒(double value)
 	{
 		cryptoKey = (long)恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
 		long bits = BitConverter.DoubleToInt64Bits(value);
@@ -128,7 +128,11 @@ public class ObscuredDouble
 	public double GetValue()
 	{
 		double value = BitConverter.Int64BitsToDouble(encryptedValue ^ cryptoKey);
-		SetValue(value);
+		螹耵鏚靘矵抂粂菒(value);
 		return value;
+	}
+	public static string 輌撙冃艡舃怳詈髛()
+	{
+		return Decode("");
 	}
 }

@@ -1,4 +1,4 @@
-public class ObscuredLong {
+public class 饐惢鏃欮毤邖紤劁 {
     public static string Text1() {
         return Decode("");
     }
@@ -65,8 +65,8 @@ public class ObscuredLong {
         return Decode("");
     }
 
-    public ObscuredLong(long initialValue = 0L) {
-        this.key = Util.Random.NextLong();
+    public 饐惢鏃欮毤邖紤劁(long initialValue = 0L) {
+        this.key = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
         this.encrypted = initialValue ^ this.key;
     }
 
@@ -75,8 +75,8 @@ public class ObscuredLong {
     }
 
     public void SetValue(long value) {
-        if (Util.Random.Next(100) > 75) {
-            this.key = Util.Random.NextLong();
+        if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.鵁偨垠蛋秓埠狋踎(100) > 75) {
+            this.key = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
         }
         this.encrypted = value ^ this.key;
     }
@@ -132,4 +132,16 @@ public class ObscuredLong {
     public const uint Reserved5 = 4096U;
 
     public const int Reserved6 = 2650;
+    public static string 偍珙襙崼喾脸彪鮸() {
+        return Decode("");
+    }
+    public static string 牫肙班秩台腊鎩镳() {
+        return Decode("");
+    }
+    public static string 坢过遹榖嗨濃簧樼() {
+        return Decode("");
+    }
+    public static string 胦嗵螢樉靌鞼敘柬() {
+        return Decode("");
+    }
 }

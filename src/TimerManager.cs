@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using 蓀蕂煜沪驆疱闬繨;
+using static 蓀蕂煜沪驆疱闬繨;
 
-public class TimerManager
+public class 蓽緗頠諃鷪櫥煺頊
 {
 	public const int Constant7377 = 7377;
 
@@ -103,7 +103,7 @@ return timer.咆驝婽嗶節黟岈厱;}
 }
 return 0U;}
 
-	public uint AddTimer(滬陟趁魨磄賳祐鴃 listener, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 eventType, 
+	public uint 曅蹒篶旈鬃惝傓缲(滬陟趁魨磄賳祐鴃 listener, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 eventType, 
 	int arg1, int arg2, uint group, 觃柮飴鲦愞濃崎擗 target, int repeatCount, float firstDelayOffset, 
 	播坫匟栚晷雷瘁夵 dispatchMode = 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳){
 趴篕螯桎掤齭癦钽 timer = new 趴篕螯桎掤齭癦钽(listener, nextTimerId++, delay, 
@@ -162,7 +162,7 @@ return DecodeText("");}
 SetTimerFlag(timerId, 1U, true);}
 
 	public void FireTimer(趴篕螯桎掤齭癦钽 timer){
-timer.洳簔硬吩峺噪棓諅.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, timer.籾搁鎬鷞辗拢傧曅, timer.巢枦凝鱟峱謈碛咹, timer.鰡癩蝐紙鋇鱱餹羀, new 霸目嚔轤焀騋彜门(timer.墶垙羺嬗辙勫糝寂));}
+timer.Owner.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, timer.籾搁鎬鷞辗拢傧曅, timer.巢枦凝鱟峱謈碛咹, timer.ParamA, new 霸目嚔轤焀騋彜门(timer.墶垙羺嬗辙勫糝寂));}
 
 
 	public static string GetText19(){
@@ -177,7 +177,7 @@ return DecodeText("");}
 
 	public uint nextTimerId = 1U;
 
-	public TimerManager(){
+	public 蓽緗頠諃鷪櫥煺頊(){
 }
 
 	public void FireTimer(uint timerId){
@@ -197,7 +197,7 @@ if((timer.骡槛瀯淜骶黀沵蜌 & 3U) == 0U
 && (timer.醅鼁銍沂櫞毘塢倎 & this.pausedGroups) == 0U){
 timer.袔跃嚁摱箁翸嵣耥 -= deltaTime;
 if(!(timer.袔跃嚁摱箁翸嵣耥 > 0f)){
-timer.袔跃嚁摱箁翸嵣耥 = timer.矤谟寲怔硑暆駍絳;
+timer.袔跃嚁摱箁翸嵣耥 = timer.Value;
 if(timer.墶垙羺嬗辙勫糝寂 > 0){
 timer.墶垙羺嬗辙勫糝寂--;
 if(timer.墶垙羺嬗辙勫糝寂 == 0){
@@ -265,5 +265,17 @@ return DecodeText("");}
 return DecodeText("");}
 
 
-	public static TimerManager Instance = new TimerManager();
+	public static string 帜徖硱碼押鮭籒臲(){
+return DecodeText("");}
+
+
+	public static string 掓那寪汣衬奛奄茦(){
+return DecodeText("");}
+
+
+	public static string 计焹石莵篘槅娓痺(){
+return DecodeText("");}
+
+
+	public static 蓽緗頠諃鷪櫥煺頊 嶪榎踅磍聩祬橕嬥 = new 蓽緗頠諃鷪櫥煺頊();
 }

@@ -38,11 +38,11 @@ public class UiControl
 
 	public Texture2D texture;
 
-	public 懽荃暋咽簼蠯迃僱 primaryAnimation;
+	public ValueTween primaryAnimation;
 
-	public 懽荃暋咽簼蠯迃僱 secondaryAnimation;
+	public ValueTween secondaryAnimation;
 
-	public 懽荃暋咽簼蠯迃僱 tertiaryAnimation;
+	public ValueTween tertiaryAnimation;
 
 	public ulong flags;
 
@@ -168,7 +168,7 @@ public class UiControl
 
 	public string GetAnimationKey()
 	{
-		return 懽荃暋咽簼蠯迃僱.龏挏騜虈顳窓庋鴑() + id.ToString();
+		return ValueTween.龏挏騜虈顳窓庋鴑() + id.ToString();
 	}
 
 	public void CopyState(UiControl other)
@@ -219,9 +219,9 @@ public class UiControl
 
 	public bool IsPrimaryAnimationIdle()
 	{
-		if (primaryAnimation != null && !primaryAnimation.溋忋鵂螓骋窶袇藁.塐厉圍餝讔忀鳐趒 && primaryAnimation.溋忋鵂螓骋窶袇藁.熧耚狰驿鍟鄷擜妦.瘀裇蔽止繕鏎瘬颿.w == 0f)
+		if (primaryAnimation != null && !primaryAnimation.State.Finished && primaryAnimation.State.To.Vector4Value.w == 0f)
 		{
-			return (primaryAnimation.溋忋鵂螓骋窶袇藁.窸愿統骨悹欳敘瞆 & 0x20) == 0;
+			return (primaryAnimation.State.Flags & 0x20) == 0;
 		}
 		return false;
 	}
@@ -333,15 +333,15 @@ public class UiControl
 
 	public bool IsAnimating()
 	{
-		if (secondaryAnimation != null && !secondaryAnimation.溋忋鵂螓骋窶袇藁.塐厉圍餝讔忀鳐趒)
+		if (secondaryAnimation != null && !secondaryAnimation.State.Finished)
 		{
 			return true;
 		}
-		if (primaryAnimation != null && !primaryAnimation.溋忋鵂螓骋窶袇藁.塐厉圍餝讔忀鳐趒)
+		if (primaryAnimation != null && !primaryAnimation.State.Finished)
 		{
 			return true;
 		}
-		if (tertiaryAnimation != null && !tertiaryAnimation.溋忋鵂螓骋窶袇藁.塐厉圍餝讔忀鳐趒)
+		if (tertiaryAnimation != null && !tertiaryAnimation.State.Finished)
 		{
 			return true;
 		}

@@ -208,7 +208,7 @@ public class ValueTween
 		this.State.To.Vector4Value = to;
 		this.Update(0f, false);
 	}
-	public void StartVector4(UnityEngine.Vector4 from, UnityEngine.Vector4 to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+	public void 叡躴瞐玱辊跡鞬謲(UnityEngine.Vector4 from, UnityEngine.Vector4 to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
 	{
 		this.Begin(ValueTween.ValueKind.Vector4, duration, delay, channel);
 		this.State.From.Vector4Value = from;
@@ -294,7 +294,7 @@ public class ValueTween
 			this.State.Finished = true;
 		}
 	}
-	public UnityEngine.Vector4 GetVector4()
+	public UnityEngine.Vector4 妖欆微矸漲眽瑔看()
 	{
 		return this.State.Current.Vector4Value;
 	}
@@ -306,11 +306,11 @@ public class ValueTween
 	{
 		return this.State.Current.Vector3Value;
 	}
-	public UnityEngine.Vector2 GetVector2()
+	public UnityEngine.Vector2 鉩矦詣袏复钪啴擘()
 	{
 		return this.State.Current.Vector2Value;
 	}
-	public float GetFloat()
+	public float 砻卮撬鞙鎣堋镴鯨()
 	{
 		return this.State.Current.FloatValue;
 	}
@@ -318,7 +318,7 @@ public class ValueTween
 	{
 		return this.State.Current.UIntValue;
 	}
-	public ValueTween Clone()
+	public ValueTween 啚蜏鯙綑瘃螧偼諴()
 	{
 		return new ValueTween(this.State.Flags)
 		{
@@ -443,5 +443,13 @@ public class ValueTween
 			array[i] = value;
 		}
 		return new string(array);
+	}
+	public static string 沸飈汆嗦鋯鏴瓓獤()
+	{
+		return ValueTween.DecodeString("");
+	}
+	public static string 龏挏騜虈顳窓庋鴑()
+	{
+		return ValueTween.DecodeString("");
 	}
 }

@@ -329,8 +329,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         while (i < 挥棊徇贂墺詸錟艴.Count) {
             嘡趟辋钩紐臫蔓蓙 element = 挥棊徇贂墺詸錟艴[i];
 
-            if (element.垊撒禝蓜載琩倊瞟 != null && !element.垊撒禝蓜載琩倊瞟.溋忋鵂螓骋窶袇藁.塐厉圍餝讔忀鳐趒) {
-                element.垊撒禝蓜載琩倊瞟.懒埿逇崝骱芥孁怈(deltaTime, false);
+            if (element.垊撒禝蓜載琩倊瞟 != null && !element.垊撒禝蓜載琩倊瞟.State.Finished) {
+                element.垊撒禝蓜載琩倊瞟.Update(deltaTime, false);
 
                 element.刱鏇槀幪陘鐤洒祀.x = element.垊撒禝蓜載琩倊瞟.鉩矦詣袏复钪啴擘().x;
                 element.刱鏇槀幪陘鐤洒祀.y = element.垊撒禝蓜載琩倊瞟.鉩矦詣袏复钪啴擘().y;
@@ -345,8 +345,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
                 }
             }
 
-            if (element.牶隆吢呡铖鸣鱷甹 != null && !element.牶隆吢呡铖鸣鱷甹.溋忋鵂螓骋窶袇藁.塐厉圍餝讔忀鳐趒) {
-                element.牶隆吢呡铖鸣鱷甹.懒埿逇崝骱芥孁怈(deltaTime, false);
+            if (element.牶隆吢呡铖鸣鱷甹 != null && !element.牶隆吢呡铖鸣鱷甹.State.Finished) {
+                element.牶隆吢呡铖鸣鱷甹.Update(deltaTime, false);
                 element.応茥癀聣邬鴁铝竉 = null;
                 element.咛搧蟆碶啅達聏旯((UnityEngine.Color)element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
 
@@ -358,8 +358,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
                 }
             }
 
-            if (element.匛颯黂踢僊墵咉蚙 != null && !element.匛颯黂踢僊墵咉蚙.溋忋鵂螓骋窶袇藁.塐厉圍餝讔忀鳐趒) {
-                element.匛颯黂踢僊墵咉蚙.懒埿逇崝骱芥孁怈(deltaTime, false);
+            if (element.匛颯黂踢僊墵咉蚙 != null && !element.匛颯黂踢僊墵咉蚙.State.Finished) {
+                element.匛颯黂踢僊墵咉蚙.Update(deltaTime, false);
                 element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
 
                 activeCount++;

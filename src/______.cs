@@ -48,7 +48,7 @@ public class 綾胳騒慇焌玱篖芌
         this.cachedMaterial = null;
         this.loadFailed = false;
         this.resourcePath = path;
-        朶棰韗慙茢狓儗涴.糳缌蕒蝘贏冶欱霸.夰麦坖艿蓗玳襭僠(this);
+        ItemRegistry.糳缌蕒蝘贏冶欱霸.夰麦坖艿蓗玳襭僠(this);
     }
 
     public static string 婺搆擘鍬牎胲嘳蘹(string encoded)

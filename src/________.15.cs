@@ -1,6 +1,6 @@
 public class ItemRegistry
 {
-	public static ItemRegistry Instance = new ItemRegistry();
+	public static ItemRegistry 糳缌蕒蝘贏冶欱霸 = new ItemRegistry();
 
 	public 綾胳騒慇焌玱篖芌 GetOrCreate(string name)
 	{
@@ -16,9 +16,14 @@ public class ItemRegistry
 
 	private System.Collections.Generic.List<綾胳騒慇焌玱篖芌> items = new System.Collections.Generic.List<綾胳騒慇焌玱篖芌>();
 
-	public void Add(綾胳騒慇焌玱篖芌 item)
+	public void 夰麦坖艿蓗玳襭僠(綾胳騒慇焌玱篖芌 item)
 	{
 		items.Add(item);
+	}
+
+	public static string 続婜貃寿技荲讲浯()
+	{
+		return "";
 	}
 }
 

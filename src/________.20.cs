@@ -306,7 +306,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     }
     private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
     {
-        槱巨嫈鲗恻矢邟鴡(朶棰韗慙茢狓儗涴.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
+        槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
         return true;
     }
     public void 饛墤袤羥箫湼饴砛(AudioClip clip)

@@ -271,7 +271,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
             return;
         }
         DateTime current = DateTime.UtcNow;
-        DateTime last = DateTime.FromBinary(帿薊滀謓爣霷榯惫.譎榏鰇咚颫崼厁凢());
+        DateTime last = DateTime.FromBinary(帿薊滀謓爣霷榯惫.GetValue());
         double deltaSeconds = (current - last).TotalMilliseconds * 0.001;
         float delta;
         if (deltaSeconds < 0) {
@@ -287,7 +287,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
         delta = (float)deltaSeconds;
         洷姫秀躪軄咔霉纂.螹耵鏚靘矵抂粂菒(delta);
-        帿薊滀謓爣霷榯惫.覤阴孩曰苴碨砜嚎(current.ToBinary());
+        帿薊滀謓爣霷榯惫.SetValue(current.ToBinary());
     }
 
     public static int ReadLengthPrefix(string text, ref int cursor, string pattern) {

@@ -137,7 +137,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
                 element.小臘媬殃窂谗掜撏 = target.a;
             }
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2347);
-            element.牶隆吢呡铖鸣鱷甹 = new 懽荃暋咽簼蠯迃僱(flags);
+            element.牶隆吢呡铖鸣鱷甹 = new ValueTween(flags);
             if ((flags & 64) != 0)
             {
                 flags &= ~64u;
@@ -167,7 +167,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             }
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2365);
             element.牶隆吢呡铖鸣鱷甹.叡躴瞐玱辊跡鞬謲(target, newColor, duration, delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
-            element.牶隆吢呡铖鸣鱷甹.溋忋鵂螓骋窶袇藁.瓣霠燉緌镾炰氈巾 = mode;
+            element.牶隆吢呡铖鸣鱷甹.State.Channel = mode;
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2368);
             // With no delay the tween's first value is applied at once, so there is no single
             // frame at the old colour.
@@ -355,7 +355,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
         if (elements == null) return;
         foreach (var element in elements) {
-            element.匛颯黂踢僊墵咉蚙 = new 懽荃暋咽簼蠯迃僱(flags);
+            element.匛颯黂踢僊墵咉蚙 = new ValueTween(flags);
             flags &= ~64u;
             // Bit 4 makes the target relative. Because the target variable is accumulated, each
             // later element's target adds onto the previous one's, not the original value.
@@ -363,9 +363,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             {
                 target += element.纝鬣肃诎鰣襑囏葲;
             }
-            element.匛颯黂踢僊墵咉蚙.貋蓄濲畟巾筚雟鉃(element.纝鬣肃诎鰣襑囏葲,target, duration,delay,
+            element.匛颯黂踢僊墵咉蚙.StartFloat(element.纝鬣肃诎鰣襑囏葲,target, duration,delay,
                 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
-            element.匛颯黂踢僊墵咉蚙.溋忋鵂螓骋窶袇藁.瓣霠燉緌镾炰氈巾 = mode;
+            element.匛颯黂踢僊墵咉蚙.State.Channel = mode;
             // As with the colour tween, a zero delay applies the starting value immediately.
             if (delay == 0)
             {

@@ -1,26 +1,5 @@
 using UnityEngine;
 
-/// <summary>已載入的貼圖與其網址及記錄的時間</summary>
-internal struct LoadedTexture
-{
-	/// <summary>貼圖本體</summary>
-	public Texture2D Texture;
-
-	/// <summary>貼圖的網址</summary>
-	public string Url;
-
-	/// <summary>設定時記錄的時間</summary>
-	public double Time;
-
-	/// <summary>設定網址與貼圖，並記錄時間</summary>
-	public void Set(string url, Texture2D texture)
-	{
-		Url = url;
-		Texture = texture;
-		Time = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
-	}
-}
-
 /// <summary>依鍵值從資料表找出項目，用其高度調整位置的版面</summary>
 internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 {

@@ -118,7 +118,7 @@ public class 潆髳畿挋挏迺曥齮
 	{
 		foreach (態韂礦橀镜弽棬實 entry in this.entries)
 		{
-			if (entry.衲猷迩司憹岌玆敍 == name)
+			if (entry.Url == name)
 			{
 				return entry.檵瓵奋雄呴恎縫矄;
 			}

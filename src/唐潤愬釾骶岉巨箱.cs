@@ -1,0 +1,19 @@
+public class 唐潤愬釾骶岉巨箱 : 霸目嚔轤焀騋彜门
+{
+	public 白卺嘱灴欕鰬鏸譶 counter;
+
+	public 唐潤愬釾骶岉巨箱(白卺嘱灴欕鰬鏸譶 counter)
+	{
+		this.counter = counter;
+	}
+
+	public static string 稢戝怞笝婍某晵陱()
+	{
+		return "";
+	}
+
+	public static string 偝籾陱撮瘓淓朆嵤()
+	{
+		return "";
+	}
+}
