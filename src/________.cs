@@ -45,7 +45,7 @@ public abstract class 赿淽蕰脂旨欬懿埗
             Vector3 leftColor = LerpVector(leftStartColor, leftEndColor, interpolant1);
             Vector3 rightColor = LerpVector(rightStartColor, rightEndColor, interpolant2);
 
-            float divisor = newEndX - newStartX - 1;
+            float divisor = newEndX - newStartX;
             if (divisor == 0f) divisor = 1f;
 
             for (int j = 鵮篥矉風趓黸钅唳(newStartX); j <= 鵮篥矉風趓黸钅唳(newEndX); j++)
@@ -307,7 +307,7 @@ public abstract class 赿淽蕰脂旨欬懿埗
             float leftZ = Lerp(leftStartZ, leftEndZ, leftInterpolant);
             float rightZ = Lerp(rightStartZ, rightEndZ, rightInterpolant);
 
-            float divisor = newEndX - newStartX - 1;
+            float divisor = newEndX - newStartX;
             if (divisor == 0f) divisor = 1f;
 
             for (int j = newStartX; j <= newEndX; j++)
@@ -424,7 +424,7 @@ public abstract class 赿淽蕰脂旨欬懿埗
             float leftZ = Lerp(leftStartZ, leftEndZ, leftInterpolant);
             float rightZ = Lerp(rightStartZ, rightEndZ, rightInterpolant);
 
-            float divisor = print_end_x - print_start_x - 1;
+            float divisor = print_end_x - print_start_x;
             if (divisor == 0f) divisor = 1f;
 
             for (int printX = 鵮篥矉風趓黸钅唳(print_start_x); printX <= 鵮篥矉風趓黸钅唳(print_end_x); printX++)

@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+using Channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝;
+
+// Timers, tweens, frame counters, key repeat, masked numbers, the rasteriser, config lines and the small caches.
+public class Core2Tests
+{
+    class Listener : 滬陟趁魨磄賳祐鴃
+    {
+        public readonly List<string> Calls = new List<string>();
+
+        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, Channel mode = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        {
+            Calls.Add(target + " " + mode + " " + amount + " " + (context == null ? "-" : context.GetType().Name));
+            return 0;
+        }
+    }
+
+    static readonly Channel A = Channel.洑貍堚詀笨莞颤癍, B = Channel.欯狹薯朤霓友饤偯;
+
+    [Fact]
+    public void TimersFireRepeatPauseResumeAndDie()
+    {
+        var timers = new 蓽緗頠諃鷪櫥煺頊();
+        var listener = new Listener();
+        uint forever = timers.曅蹒篶旈鬃惝傓缲(listener, 1f, A, 7, 0, 1u, null, 0, 0f);
+        uint twice = timers.曅蹒篶旈鬃惝傓缲(listener, 0.5f, B, 8, 0, 2u, null, 2, 0f);
+
+        timers.Tick(0.6f);
+        Assert.Equal(new[] { "粹蚤勵榫食毒槊牳 " + B + " 8 霸目嚔轤焀騋彜门" }, listener.Calls);
+        timers.Tick(0.6f);
+        Assert.Equal(3, listener.Calls.Count);
+        Assert.Null(timers.FindTimer(twice)); // its two repeats are spent
+
+        timers.PauseTimer(forever);
+        timers.Tick(5f);
+        Assert.Equal(3, listener.Calls.Count);
+        timers.ResumeTimer(forever);
+        timers.Tick(1.1f);
+        Assert.Equal(4, listener.Calls.Count);
+
+        timers.SetGroupPaused(1u, true);
+        timers.Tick(5f);
+        Assert.Equal(4, listener.Calls.Count);
+        timers.SetGroupPaused(1u, false);
+
+        timers.KillTimer(forever);
+        timers.Tick(5f);
+        Assert.Equal(4, listener.Calls.Count);
+        Assert.Empty(timers.timers);
+
+        timers.曅蹒篶旈鬃惝傓缲(listener, 1f, A, 0, 0, 4u, null, 0, 0f);
+        timers.曅蹒篶旈鬃惝傓缲(listener, 1f, A, 0, 0, 8u, null, 0, 0f);
+        timers.KillTimersInGroup(4u);
+        timers.Tick(1.5f);
+        Assert.Equal(5, listener.Calls.Count);
+        Assert.Single(timers.timers);
+    }
+
+    [Fact]
+    public void TweensRunWithDelayToTheirEnd()
+    {
+        var tween = new ValueTween(0u);
+        tween.StartFloat(0f, 10f, 1f, 0.5f);
+        Assert.False(tween.Update(0.5f)); // the delay
+        Assert.False(tween.Update(0.5f));
+        Assert.Equal(5f, tween.砻卮撬鞙鎣堋镴鯨(), 3);
+        Assert.True(tween.Update(0.6f));
+        Assert.Equal(10f, tween.砻卮撬鞙鎣堋镴鯨(), 3);
+        Assert.True(tween.State.Finished);
+
+        var move = new ValueTween(0u);
+        move.StartVector2(new Vector2(0f, 0f), new Vector2(2f, 4f), 2f, 0f);
+        move.Update(0.5f);
+        Assert.Equal(0.5f, move.鉩矦詣袏复钪啴擘().x, 3);
+        Assert.Equal(1f, move.鉩矦詣袏复钪啴擘().y, 3);
+
+        var colour = new ValueTween(0u);
+        colour.StartUInt(0xFF000000u, 0xFF0000FFu, 1f, 0f);
+        colour.Update(0.5f);
+        uint half = colour.GetUInt();
+        Assert.InRange(half & 0xFFu, 0x7Eu, 0x80u);
+        Assert.Equal(0xFF000000u, half & 0xFFFFFF00u);
+    }
+
+    [Fact]
+    public void FrameCounterLoopsTriggersAndFinishes()
+    {
+        var listener = new Listener();
+        var counter = new 白卺嘱灴欕鰬鏸譶(listener);
+        counter.Setup(0, 4, 99, 2, 10f);
+        counter.梹聶椝坮阃駒嘏巛(A, null);
+        counter.摆鍭郝躵倰谂硠骋(0.3f, true);
+        counter.摆鍭郝躵倰谂硠骋(0.3f, true); // past the end: first loop done
+        Assert.Equal(0f, counter.current);
+        Assert.False(counter.stopped);
+        counter.摆鍭郝躵倰谂硠骋(0.5f, true); // second loop done: stops on the last frame
+        Assert.True(counter.stopped);
+        Assert.Equal(4f, counter.呆硓迕帱獉艐崗矹());
+        Assert.Equal(new[] { "阳唡貽綍栭槦涷鲖 " + A + " 0 唐潤愬釾骶岉巨箱" }, listener.Calls);
+
+        var trigger = new 白卺嘱灴欕鰬鏸譶(listener);
+        trigger.Setup(0, 10, 3, -1, 10f);
+        trigger.摆鍭郝躵倰谂硠骋(0.2f, true);
+        trigger.摆鍭郝躵倰谂硠骋(0.2f, true);
+        Assert.Equal("钌垳岳雜尳浃懧禒 輢湄砅終島蛑饻詖 0 唐潤愬釾骶岉巨箱", listener.Calls[1]);
+    }
+
+    static object Field(object o, string name)
+    {
+        return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    [Fact]
+    public void MaskedNumbersKeepTheirValueButNotInPlainMemory()
+    {
+        var i = new 艰竹璭扛罭讕鰖讂(1234);
+        i.獅恂齣毘詤赲悗髀(6);
+        i.祘士鐫楆铽醳縡駢(100);
+        Assert.Equal(1140, i.钛彈鐁竏莕僘藊緔());
+        Assert.True(i.椱迊鼢頣域叚固挞(1140));
+        Assert.NotEqual(1140, (int)Field(i, "maskedValue"));
+
+        var l = new 饐惢鏃欮毤邖紤劁(5000000000L);
+        l.Increment(2);
+        Assert.Equal(5000000002L, l.GetValue());
+        Assert.NotEqual(5000000002L, (long)Field(l, "encrypted"));
+
+        var d = new 轣輾焅暤鶲殓柳妢(1.5);
+        d.聽瘚籆啲圄筂麪檴(0.25);
+        Assert.Equal(1.75f, d.帯焏緼鼏癑酉畋噿());
+        Assert.NotEqual(BitConverter.DoubleToInt64Bits(1.75), (long)Field(d, "encryptedValue"));
+    }
+
+    class Raster : 赿淽蕰脂旨欬懿埗
+    {
+        public readonly float[,] Depth = new float[8, 8];
+        public readonly List<float> Written = new List<float>();
+
+        public Raster()
+        {
+            for (int x = 0; x < 8; x++)
+                for (int y = 0; y < 8; y++)
+                    Depth[x, y] = float.MaxValue;
+        }
+
+        public override int 謅瀊鮫偬橞蘕矄矸(int y) { return Math.Clamp(y, 0, 7); }
+        public override int 鵮篥矉風趓黸钅唳(int x) { return Math.Clamp(x, 0, 7); }
+        public override bool 刈榇颒艀铲緗睄餆(Vector2 v0, Vector2 v1, Vector2 v2) { return true; }
+        public override void 鳒窭圛腏蹁窔轨葱(int x, int y, float z) { Depth[x, y] = z; Written.Add(z); }
+        public override bool 奇熁让笁箄唁夀競(int x, int y, float z) { return z < Depth[x, y]; }
+    }
+
+    [Fact]
+    public void RasteriserFillsATriangleAndTestsItsDepth()
+    {
+        var raster = new Raster();
+        raster.屖渢撛皅騨谾鎿巸(new Vector2(0, 0), new Vector2(6, 0), new Vector2(0, 6), 0f, 1f, 0f);
+        Assert.Equal(1u, raster.蚬狂畖閿袲莈鳻歅);
+        Assert.True(raster.避餠抇鍩炥謏埠擏 >= 21);
+        Assert.All(raster.Written, z => Assert.InRange(z, 0f, 1f)); // no overshoot past the span's end
+        Assert.False(raster.霄覝殘妾嗯椈膗訂(new Vector2(0, 0), new Vector2(2, 0), new Vector2(0, 2), 2f, 2f, 2f));
+        Assert.True(raster.霄覝殘妾嗯椈膗訂(new Vector2(0, 0), new Vector2(2, 0), new Vector2(0, 2), -1f, -1f, -1f));
+    }
+
+    [Fact]
+    public void ConfigLineSplitsKeyAndValue()
+    {
+        var line = new 屘徶潑嶤摌殉鍕帢();
+        Assert.True(line.眑痾呫蚓篺瀜簄昧("speed = \"12\""));
+        Assert.Equal("speed", line.弖瑎夝鄋彾謭琌尵());
+        Assert.Equal("12", line.柺期醴桩蒂衻訥鍄());
+        line.眑痾呫蚓篺瀜簄昧("size\t3", "cfg.");
+        Assert.Equal("cfg.size", line.弖瑎夝鄋彾謭琌尵());
+        Assert.Equal("3", line.柺期醴桩蒂衻訥鍄());
+        line.眑痾呫蚓篺瀜簄昧("fullscreen");
+        Assert.Equal("fullscreen", line.弖瑎夝鄋彾謭琌尵());
+        Assert.Equal(-1, line.谐輽錧陚鏢鶮榨杗);
+    }
+
+    [Fact]
+    public void MaterialRegistryHandsOutOneEntryPerPath()
+    {
+        var first = ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate("core2/test");
+        Assert.Same(first, ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate("core2/test"));
+        Assert.NotSame(first, ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate("core2/other"));
+        Assert.Equal("core2/test", first.惫屦貂鞲鞺燠綻螎());
+    }
+
+    [Fact]
+    public void TextureCacheFindsAndReplacesTheOldest()
+    {
+        var cache = new 潆髳畿挋挏迺曥齮(2);
+        Texture2D a = new Texture2D(1, 1), b = new Texture2D(1, 1), c = new Texture2D(1, 1);
+        cache.鴻瀎隺姑翝耀碸視("a", a);
+        cache.鴻瀎隺姑翝耀碸視("b", b);
+        Assert.Same(a, cache.馧胫失吹隧院輕苨("a"));
+        Assert.Same(b, cache.馧胫失吹隧院輕苨("b"));
+        cache.鴻瀎隺姑翝耀碸視("c", c);
+        Assert.Null(cache.馧胫失吹隧院輕苨("a"));
+        Assert.Same(c, cache.馧胫失吹隧院輕苨("c"));
+        Assert.Same(b, cache.馧胫失吹隧院輕苨("b"));
+    }
+}
