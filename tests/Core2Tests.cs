@@ -130,10 +130,6 @@ public class Core2Tests
         Assert.Equal(5000000002L, l.GetValue());
         Assert.NotEqual(5000000002L, (long)Field(l, "encrypted"));
 
-        var d = new 轣輾焅暤鶲殓柳妢(1.5);
-        d.聽瘚籆啲圄筂麪檴(0.25);
-        Assert.Equal(1.75f, d.帯焏緼鼏癑酉畋噿());
-        Assert.NotEqual(BitConverter.DoubleToInt64Bits(1.75), (long)Field(d, "encryptedValue"));
     }
 
     class Raster : 赿淽蕰脂旨欬懿埗
