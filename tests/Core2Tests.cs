@@ -185,6 +185,9 @@ public class Core2Tests
         Assert.Same(first, ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate("core2/test"));
         Assert.NotSame(first, ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate("core2/other"));
         Assert.Equal("core2/test", first.惫屦貂鞲鞺燠綻螎());
+        Material material = first.粳箴薚旝泞脙堝鈀(); // loaded once, then kept
+        Assert.NotNull(material);
+        Assert.Same(material, first.粳箴薚旝泞脙堝鈀());
     }
 
     [Fact]
