@@ -59,6 +59,14 @@ public class Core2Tests
         timers.Tick(1.5f);
         Assert.Equal(5, listener.Calls.Count);
         Assert.Single(timers.timers);
+
+        var target = new 觃柮飴鲦愞濃崎擗();
+        uint mine = timers.曅蹒篶旈鬃惝傓缲(listener, 1f, B, 0, 0, 8u, target, 0, 0f);
+        timers.曅蹒篶旈鬃惝傓缲(listener, 1f, B, 0, 0, 8u, null, 0, 0f);
+        Assert.Equal(mine, timers.FindTimerId(B, 8u));
+        timers.KillTimers(B, target); // only the timer aimed at that target
+        timers.Tick(0f);
+        Assert.Equal(2, timers.timers.Count);
     }
 
     [Fact]
@@ -85,6 +93,11 @@ public class Core2Tests
         uint half = colour.GetUInt();
         Assert.InRange(half & 0xFFu, 0x7Eu, 0x80u);
         Assert.Equal(0xFF000000u, half & 0xFFFFFF00u);
+
+        var back = new ValueTween(32u); // reversed: runs from the end value back to the start
+        back.StartFloat(0f, 10f, 1f, 0f);
+        back.Update(0.25f);
+        Assert.Equal(7.5f, back.砻卮撬鞙鎣堋镴鯨(), 3);
     }
 
     [Fact]
@@ -103,11 +116,21 @@ public class Core2Tests
         Assert.Equal(4f, counter.呆硓迕帱獉艐崗矹());
         Assert.Equal(new[] { "阳唡貽綍栭槦涷鲖 " + A + " 0 唐潤愬釾骶岉巨箱" }, listener.Calls);
 
+        var backwards = new 白卺嘱灴欕鰬鏸譶(listener);
+        backwards.Setup(2, 6, -99, 1, -10f); // negative speed plays from the last frame down
+        Assert.Equal(6f, backwards.current);
+        backwards.梹聶椝坮阃駒嘏巛(B, null);
+        backwards.摆鍭郝躵倰谂硠骋(0.5f, true);
+        Assert.True(backwards.stopped);
+        Assert.Equal(2f, backwards.current);
+        Assert.Equal("阳唡貽綍栭槦涷鲖 " + B + " 0 唐潤愬釾骶岉巨箱", listener.Calls[1]);
+        listener.Calls.Clear();
+
         var trigger = new 白卺嘱灴欕鰬鏸譶(listener);
         trigger.Setup(0, 10, 3, -1, 10f);
         trigger.摆鍭郝躵倰谂硠骋(0.2f, true);
         trigger.摆鍭郝躵倰谂硠骋(0.2f, true);
-        Assert.Equal("钌垳岳雜尳浃懧禒 輢湄砅終島蛑饻詖 0 唐潤愬釾骶岉巨箱", listener.Calls[1]);
+        Assert.Equal(new[] { "钌垳岳雜尳浃懧禒 輢湄砅終島蛑饻詖 0 唐潤愬釾骶岉巨箱" }, listener.Calls);
     }
 
     static object Field(object o, string name)
@@ -173,6 +196,9 @@ public class Core2Tests
         line.眑痾呫蚓篺瀜簄昧("size\t3", "cfg.");
         Assert.Equal("cfg.size", line.弖瑎夝鄋彾謭琌尵());
         Assert.Equal("3", line.柺期醴桩蒂衻訥鍄());
+        line.眑痾呫蚓篺瀜簄昧("volume =");
+        Assert.Equal("volume", line.弖瑎夝鄋彾謭琌尵());
+        Assert.Equal(-1, line.谐輽錧陚鏢鶮榨杗);
         line.眑痾呫蚓篺瀜簄昧("fullscreen");
         Assert.Equal("fullscreen", line.弖瑎夝鄋彾謭琌尵());
         Assert.Equal(-1, line.谐輽錧陚鏢鶮榨杗);
