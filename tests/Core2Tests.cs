@@ -153,6 +153,8 @@ public class Core2Tests
         Assert.Equal(5000000002L, l.GetValue());
         Assert.NotEqual(5000000002L, (long)Field(l, "encrypted"));
 
+        Assert.Equal("pass", new 傉酻骋寣詐嚊砥鲯("pass").繑滭砕銅厎鹭翾價()); // text kept as masked characters
+
     }
 
     class Raster : 赿淽蕰脂旨欬懿埗
