@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Networking;
 
-public class HttpUtil
+public class 拪鰡榤烂珫谂酎剠
 {
 	public const int ReservedValue1 = 1414;
 
@@ -18,7 +18,7 @@ public class HttpUtil
 
 	private int lastUpdateFrame;
 
-	public static HttpUtil Instance = new HttpUtil();
+	public static 拪鰡榤烂珫谂酎剠 糿绌嫡鄙芈灐呗樼 = new 拪鰡榤烂珫谂酎剠();
 
 	public static string GetText1()
 	{
@@ -57,16 +57,16 @@ public class HttpUtil
 
 	private int Send(痎獀鑳螕昂縍哣新 request)
 	{
-		if (痎獀鑳螕昂縍哣新.垡鱐疨屼禶熉蝢蛒())
+		if (痎獀鑳螕昂縍哣新.UseUnityWebRequest())
 		{
-			if (request.変銻帉泼饘軗憋莬.downloadHandler == null)
+			if (request.Request.downloadHandler == null)
 			{
-				request.変銻帉泼饘軗憋莬.downloadHandler = new UnityEngine.Networking.DownloadHandlerBuffer();
+				request.Request.downloadHandler = new UnityEngine.Networking.DownloadHandlerBuffer();
 			}
-			request.変銻帉泼饘軗憋莬.SendWebRequest();
+			request.Request.SendWebRequest();
 		}
 		requests.Add(request);
-		return request.楠穯隚喤薦顬嚴漂;
+		return request.Id;
 	}
 
 	public static string GetText7()
@@ -114,7 +114,7 @@ public class HttpUtil
 		return Decode("");
 	}
 
-	public void Update()
+	public void 粬蟐砩聨餢嶁懊矝()
 	{
 		if (lastUpdateFrame == Time.frameCount)
 		{
@@ -125,24 +125,24 @@ public class HttpUtil
 		while (num < requests.Count)
 		{
 			痎獀鑳螕昂縍哣新 request = requests[num];
-			if (request.籺緉敩綀曚潈幌琚())
+			if (request.IsDone())
 			{
-				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3028, 朁郿梨霢蹕碣鋒鮇.叏繌咮氭嘟枙茞驛() + request.楠穯隚喤薦顬嚴漂 + 磵熎柢鉜蘋冋耱鏨.螮骓黋奨泡杞姹隧() + request.瓍胁膉鮋歉蠣緯籞());
+				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3028, 朁郿梨霢蹕碣鋒鮇.叏繌咮氭嘟枙茞驛() + request.Id + 磵熎柢鉜蘋冋耱鏨.螮骓黋奨泡杞姹隧() + request.瓍胁膉鮋歉蠣緯籞());
 				requests.RemoveAt(num);
 				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3030, "");
 				if (request.峷齡癛榃馒喊奔擌 != null)
 				{
 					蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3032, "");
-					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, request.怋咻蘸鮈猿瓆攍般, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.瘧捷蹌曇啻苬癩糎));
+					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
 					蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3034, "");
 				}
 			}
-			else if (request.鍥庬胋嚟机鶿晫琙 > 0f && Time.time - request.晰翆醴獻鶜箱蛷馑 > request.鍥庬胋嚟机鶿晫琙)
+			else if (request.Timeout > 0f && Time.time - request.StartTime > request.Timeout)
 			{
 				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(NameColorPicker.GetRequestTimeoutText() + request.瓍胁膉鮋歉蠣緯籞(), isAsyn: true, 0u, 0u);
 				if (request.峷齡癛榃馒喊奔擌 != null)
 				{
-					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, request.怋咻蘸鮈猿瓆攍般, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.瘧捷蹌曇啻苬癩糎));
+					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
 				}
 				requests.RemoveAt(num);
 			}
@@ -218,9 +218,9 @@ public class HttpUtil
 	public int SendTextureRequest(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler)
 	{
 		痎獀鑳螕昂縍哣新 request = new 痎獀鑳螕昂縍哣新(owner, url, handler);
-		if (痎獀鑳螕昂縍哣新.垡鱐疨屼禶熉蝢蛒())
+		if (痎獀鑳螕昂縍哣新.UseUnityWebRequest())
 		{
-			request.変銻帉泼饘軗憋莬.downloadHandler = new UnityEngine.Networking.DownloadHandlerTexture();
+			request.Request.downloadHandler = new UnityEngine.Networking.DownloadHandlerTexture();
 		}
 		return Send(request);
 	}
@@ -233,5 +233,30 @@ public class HttpUtil
 	public static string GetText25()
 	{
 		return Decode("");
+	}
+
+	public static string 覮彥储緰喲庞錎嵟()
+	{
+		return "";
+	}
+
+	public static string 歡琁厷阯徿鬟囎皠()
+	{
+		return "";
+	}
+
+	public static string 嘱龓贴爈扃響犀榘()
+	{
+		return "";
+	}
+
+	public static string 篾餪瑗讑堋惧櫆藃()
+	{
+		return "";
+	}
+
+	public static string 薑綿漬羃啐几霜婺()
+	{
+		return "";
 	}
 }

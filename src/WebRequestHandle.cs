@@ -5,7 +5,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 using UnityEngine.Networking;
 
-public class WebRequestHandle
+public class 痎獀鑳螕昂縍哣新
 {
 	public const int ValueA = 3996;
 
@@ -21,7 +21,7 @@ public class WebRequestHandle
 
 	public UnityEngine.Networking.UnityWebRequest Request;
 
-	public 滬陟趁魨磄賳祐鴃 Owner;
+	public 滬陟趁魨磄賳祐鴃 峷齡癛榃馒喊奔擌;
 
 	public float Timeout;
 
@@ -93,7 +93,7 @@ public class WebRequestHandle
 		return new string(array);
 	}
 
-	public WebRequestHandle(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, string resourceType)
+	public 痎獀鑳螕昂縍哣新(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, string resourceType)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -113,7 +113,7 @@ public class WebRequestHandle
 		Init(owner, kind, null, -1f);
 	}
 
-	public WebRequestHandle(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, byte[] data, 終悝赼駾収誉獇金 listener, float timeout)
+	public 痎獀鑳螕昂縍哣新(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, byte[] data, 終悝赼駾収誉獇金 listener, float timeout)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -131,7 +131,7 @@ public class WebRequestHandle
 		return Decode("");
 	}
 
-	public WebRequestHandle(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind)
+	public 痎獀鑳螕昂縍哣新(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -147,14 +147,14 @@ public class WebRequestHandle
 	private void Init(滬陟趁魨磄賳祐鴃 owner, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, 終悝赼駾収誉獇金 listener, float timeout = -1f)
 	{
 		Id = nextId++;
-		Owner = owner;
+		峷齡癛榃馒喊奔擌 = owner;
 		Kind = kind;
 		Listener = listener;
 		Timeout = timeout;
 		StartTime = UnityEngine.Time.time;
 	}
 
-	public string GetText()
+	public string 哇蹐纵落錆軨瓴靑()
 	{
 		if (Request != null)
 		{
@@ -173,7 +173,7 @@ public class WebRequestHandle
 		return Decode("");
 	}
 
-	public string GetError()
+	public string 璥窭戜羞鲘槩鏔殿()
 	{
 		if (Request == null)
 		{
@@ -240,7 +240,7 @@ public class WebRequestHandle
 		return Decode("");
 	}
 
-	public WebRequestHandle(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout)
+	public 痎獀鑳螕昂縍哣新(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -258,12 +258,27 @@ public class WebRequestHandle
 		return Decode("");
 	}
 
-	public string GetUrl()
+	public string 瓍胁膉鮋歉蠣緯籞()
 	{
 		if (Request == null)
 		{
 			return Www.url;
 		}
 		return Request.url;
+	}
+
+	public static string 胉栟箑獐藱崙褹镩()
+	{
+		return "";
+	}
+
+	public static string 崙堍寖悴碸睗錁帟()
+	{
+		return "";
+	}
+
+	public static string 擶麂释暤黇袠鬒閽()
+	{
+		return "";
 	}
 }
