@@ -316,6 +316,8 @@ namespace UnityEngine
         public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message, Object context) { LogError(message); }
+        /// <summary>The host runs the scripts as a development build.</summary>
+        public static bool isDebugBuild { get { return true; } }
     }
 
     public static class Application

@@ -1,0 +1,7 @@
+public partial class PlotRemoteConfigManager
+{
+    public enum ShowDebugButtonScene
+    {
+        Outfit
+    }
+}
