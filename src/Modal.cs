@@ -1,14 +1,14 @@
 using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
-public class Modal
+public class 湝隼角餋喴寭限稿
 {
 	public static string GetString1()
 	{
 		return  Decode("");
 	}
 
-	public virtual void Apply(int first, int second, ref ulong result, ref uint flags)
+	public virtual void 艍钟颫卧銺栿袹蒟(int first, int second, ref ulong result, ref uint flags)
 	{
 	}
 
@@ -67,7 +67,7 @@ public class Modal
 		return  Decode("");
 	}
 
-	public Modal()
+	public 湝隼角餋喴寭限稿()
 	{
 	}
 
@@ -146,4 +146,19 @@ public class Modal
 	public const int ValueA = 8980;
 
 	public const int ValueB = 102;
+
+	public static string 腍臿饺褳窖甹筳趕()
+	{
+		return "";
+	}
+
+	public static string 畸瀐爊苝鴌槗橰趧()
+	{
+		return "";
+	}
+
+	public static string 稐搘格葇牌恨轅瑢()
+	{
+		return "";
+	}
 }
