@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class GUIManager : MonoBehaviour
+public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 {
-    private void LoadTextTable(TextAsset asset)
+    private void 瀖穐鮹诬摼套豓化(TextAsset asset)
     {
         this.癴璢膉浕悶羊椾祈.Clear();
-        this.垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, GUITexture>();
+        this.垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, 簛鍏鰿阎挱绛奪嗛>();
         string[] array = asset.text.Split(new char[]
         {
             '\n',
@@ -69,9 +69,9 @@ public partial class GUIManager : MonoBehaviour
         }
     }
 
-    public int DrawText(Rect rect, string text, Color color, ulong flags = 0UL)
+    public int 栳籡极妸桇覝嘷葋(Rect rect, string text, Color color, ulong flags = 0UL)
     {
-        GUIFont guifont = this.GetFont(flags);
+        朁郿梨霢蹕碣鋒鮇 guifont = this.疇葯艻覄雄書柧跍(flags);
         if (guifont == null)
         {
             return 0;
@@ -79,10 +79,10 @@ public partial class GUIManager : MonoBehaviour
         return guifont.PrintCentered(rect, text, color, flags);
     }
 
-    public UIElement AddLabel(UIUserInterface.UI_WINDOWS id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
+    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
     {
-        string translated = this.TranslateText(txt, false);
-        Vector2 stringSize = this.GetTextSize(flags, translated);
+        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
+        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
         // A requested height taller than the measured text raises the label height and sets flag
         // bit 4.
         if ((float)height > stringSize.y)
@@ -102,46 +102,46 @@ public partial class GUIManager : MonoBehaviour
                 x -= num;
                 break;
         }
-        UIElement uilabel = this.CreateLabel(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.m_cropColor = crop_col;
+        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.忍露柉厹濽剢騿腼 = crop_col;
         return uilabel;
     }
 
-    public void DrawTexture(float x, float y, GUITexture texture, Color col, ulong flags = 0UL)
+    public void 誫塡栃狌繬荛椐寸(float x, float y, 簛鍏鰿阎挱绛奪嗛 texture, Color col, ulong flags = 0UL)
     {
         if (texture == null)
         {
             return;
         }
         // A non-zero colour id on the texture replaces the caller's colour.
-        if (texture.m_colorId != 0U)
+        if (texture.郃媁弌订帚潴鍩焎 != 0U)
         {
-            col = ColorTable.GetColor(texture.m_colorId);
+            col = ColorTable.GetColor(texture.郃媁弌订帚潴鍩焎);
         }
         if (texture.m_quad != null)
         {
             // The mask clears the low four flag bits before drawing.
-            texture.m_quad.Draw(new Rect(x, y, (float)texture.m_width, (float)texture.m_height), texture, col, flags & 18446744073709551600UL);
+            texture.m_quad.Draw(new Rect(x, y, (float)texture.眇麫裇薻巜椑劸砱, (float)texture.冹蓔轃鏱搖焋潄痟), texture, col, flags & 18446744073709551600UL);
             return;
         }
         // A texture with no quad is drawn as its text instead.
-        this.DrawText(x, y, texture.m_text, col, flags);
+        this.栳籡极妸桇覝嘷葋(x, y, texture.壢蕔冚讻壽瞪紑碩, col, flags);
     }
 
-    public int DrawText(float x, float y, string text, Color color, ulong flags = 0UL)
+    public int 栳籡极妸桇覝嘷葋(float x, float y, string text, Color color, ulong flags = 0UL)
     {
         // The 100x100 rect is a fixed area for the text; the low four flag bits are cleared.
-        return this.DrawText(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
+        return this.栳籡极妸桇覝嘷葋(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
     }
 
     public void RefreshGroup(uint group_id)
     {
         // Matches are collected first so that UpdateElement can change the element list without
         // disturbing this scan.
-        List<UIElement> list = new List<UIElement>();
+        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
         for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
         {
-            if (this.挥棊徇贂墺詸錟艴[i].m_groupId == group_id)
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
             {
                 list.Add(this.挥棊徇贂墺詸錟艴[i]);
             }
@@ -152,14 +152,14 @@ public partial class GUIManager : MonoBehaviour
         }
     }
 
-    public void DrawIconButton(Rect position, GUITexture icon, float alpha)
+    public void 髓璓竎廥駑搊慶蝵(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
     {
         // A missing icon falls back to a texture fetched on first use and cached.
         if (icon == null)
         {
             if (this.聬棙絣稧河琐帠嬪 == null)
             {
-                this.聬棙絣稧河琐帠嬪 = this.GetTexture(蒎暓箕惠逘怿瞻妬.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
+                this.聬棙絣稧河琐帠嬪 = this.鷀墊镍膑莀蟰訪鱗(蒎暓箕惠逘怿瞻妬.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
             }
             icon = this.聬棙絣稧河琐帠嬪;
         }
@@ -167,63 +167,63 @@ public partial class GUIManager : MonoBehaviour
         Color color2 = color;
         // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
         // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
-        if (!position.Contains(ScreenInput.GetMousePosition(false)))
+        if (!position.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false)))
         {
             color2 *= 0.9f;
         }
-        else if (GUIManager.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == UIUserInterface.MouseState.Pressed)
+        else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
         {
             color2 *= 1.2f;
         }
-        this.DrawQuad(position, UIUserInterface.Colors.Shadow * color2);
-        this.DrawFrame(position, 1f, ColorTable.GetColor(GUIManager.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
-        this.DrawTexture(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
+        this.扸魽圓墂峣鴯雧鷁(position, UIUserInterface.Colors.Shadow * color2);
+        this.鼯覚剉鹒櫲殷戵楳(position, 1f, ColorTable.GetColor(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
+        this.誫塡栃狌繬荛椐寸(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
     }
 
-    public UIElement AddBoxedText(UIUserInterface.UI_WINDOWS id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
     {
         // The box goes to the Background id; only the label carries the caller's id and is
         // returned.
-        this.AddBox(UIUserInterface.UI_WINDOWS.Background, x, y, width, height, box_col, 0UL, depth);
-        return this.CreateLabel(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
+        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
+        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
     }
 
-    public void ShowStatusText(string text)
+    public void 臖沾跳揿蔣瀛挊胇(string text)
     {
         // Does nothing until the status field is non-zero.
         if (this.鴗礦鴓糠輐郀虹矅 == 0U)
         {
             return;
         }
-        this.騡齦烗徎鰍攵鸭骺.SetText(text);
+        this.騡齦烗徎鰍攵鸭骺.敾煇籠腝箏纤堻银(text);
     }
 
-    public UIElement AddTooltipLabel(UIUserInterface.UI_WINDOWS id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
     {
-        UIElement uilabel = GUIManager.矌苁傍朝悩哬畵阭.CreateLabel(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
+        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
         uilabel.m_tooltip = tooltip;
-        uilabel.m_cropColor = crop_col;
+        uilabel.忍露柉厹濽剢騿腼 = crop_col;
         return uilabel;
     }
 
-    public UIElement CreateWindow(UIUserInterface.UI_WINDOWS id, Rect rect, GUIWindow window, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 CreateWindow(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
     {
-        UIElement element = new UIElement(UIElementKind.Window, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
-        element.m_window = window;
-        // The window and element point at each other; AddElement then calls OnAttached.
-        window.m_element = element;
-        this.AddElement(element);
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
+        element.芤駂猛泗賤峲惎葤 = window;
+        // The window and element point at each other; 隳驅隉惠匘磨蹈詺 then calls OnAttached.
+        window.殟虖进迲螸朥聚棑 = element;
+        this.隳驅隉惠匘磨蹈詺(element);
         return element;
     }
 
-    public void SetElementColor(UIUserInterface.UI_WINDOWS id, Color color)
+    public void SetElementColor(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Color color)
     {
-        UIElement element = this.FindElement(id);
+        嘡趟辋钩紐臫蔓蓙 element = this.涵軎煡糀杷擉槊穊(id);
         if (element == null)
         {
             return;
         }
-        element.SetColor(color);
+        element.咛搧蟆碶啅達聏旯(color);
     }
 
     public bool IsInitialized()
@@ -231,7 +231,7 @@ public partial class GUIManager : MonoBehaviour
         return this.摸蠚麲笋椶殇慣縣;
     }
 
-    private int RemoveChildren(UIUserInterface.UI_WINDOWS parent_id)
+    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
     {
         int i = 0;
         int removed = 0;
@@ -239,11 +239,11 @@ public partial class GUIManager : MonoBehaviour
         // element into slot i.
         while (i < this.挥棊徇贂墺詸錟艴.Count)
         {
-            if (this.挥棊徇贂墺詸錟艴[i].m_parentId == parent_id)
+            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
             {
                 // Descendants are removed depth-first before their parent. Only direct children
                 // are counted in the return value.
-                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].m_id);
+                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
                 this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
                 removed++;
             }
@@ -255,17 +255,7 @@ public partial class GUIManager : MonoBehaviour
         return removed;
     }
 
-    public static bool IsKeyPressed(KeyCode key)
-    {
-        // Key presses are ignored while a text field has focus or the manager's input flag is off.
-        if (InputFocus.IsTextFieldActive() || !GUIManager.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
-        {
-            return false;
-        }
-        return KeyInput.GetKey(key);
-    }
-
-    public UIUserInterface.ScreenLayout GetScreenLayout()
+    public 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬 GetScreenLayout()
     {
         return this.緅齎懚粤鍑藷趆藼;
     }
@@ -296,9 +286,9 @@ public partial class GUIManager : MonoBehaviour
         this.漮珪竴说竝奂邁恫.Clear();
     }
 
-    public void EnableElement(UIUserInterface.UI_WINDOWS id, bool enable)
+    public void 瓇嶸邼渚紇唸渶牭(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, bool enable)
     {
-        UIElement element = this.FindElement(id);
+        嘡趟辋钩紐臫蔓蓙 element = this.涵軎煡糀杷擉槊穊(id);
         if (element == null)
         {
             return;
@@ -306,40 +296,40 @@ public partial class GUIManager : MonoBehaviour
         element.m_enabled = enable;
     }
 
-    public UIElement AddElement(UIElement element)
+    public 嘡趟辋钩紐臫蔓蓙 隳驅隉惠匘磨蹈詺(嘡趟辋钩紐臫蔓蓙 element)
     {
         // A duplicate id is logged and the existing element is returned, so the new element is
         // never added or attached.
-        UIElement existing = this.FindElement(element.m_id);
+        嘡趟辋钩紐臫蔓蓙 existing = this.涵軎煡糀杷擉槊穊(element.琥沓摶狧粓鍨犘簠);
         if (existing != null)
         {
-            Debugger.Log(string.Concat(憤贙篊嬝槁弰蛉脤.營醤種縓萦盡僝惿(), element.m_id, 簠葬脵夸瀑鳦胷鶩.饛簁凩孯轢蟃巸噮()));
+            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(string.Concat(憤贙篊嬝槁弰蛉脤.營醤種縓萦盡僝惿(), element.琥沓摶狧粓鍨犘簠, 簠葬脵夸瀑鳦胷鶩.饛簁凩孯轢蟃巸噮()));
             return existing;
         }
         this.挥棊徇贂墺詸錟艴.Add(element);
-        if (element.m_window != null)
+        if (element.芤駂猛泗賤峲惎葤 != null)
         {
-            element.m_window.OnAttached();
+            element.芤駂猛泗賤峲惎葤.OnAttached();
         }
         // Layout is refreshed after every single add.
-        this.RefreshLayout();
+        this.鐸底薊鐊扭軔掣霋();
         return element;
     }
 
-    public UIElement CreateWindow(UIUserInterface.UI_WINDOWS id, int x, int y, int width, int height, GUIWindow window, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
     {
-        UIElement element = new UIElement(UIElementKind.Window, id, x, y, width, height, "", flags, depth);
-        element.m_window = window;
-        window.m_element = element;
-        Debugger.Report(2185, "");
-        this.AddElement(element);
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
+        element.芤駂猛泗賤峲惎葤 = window;
+        window.殟虖进迲螸朥聚棑 = element;
+        蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(2185, "");
+        this.隳驅隉惠匘磨蹈詺(element);
         return element;
     }
 
     public void ResetElements()
     {
         // The reset is skipped entirely while window 1050 exists.
-        if (this.FindWindow(1050U) != null)
+        if (this.卜巓露貐綀肂観鰎(1050U) != null)
         {
             return;
         }
@@ -347,16 +337,16 @@ public partial class GUIManager : MonoBehaviour
         this.笼袙羉甗鮏妄年惺.Clear();
         this.肂屶醒膒骉膵蔍穤 = 0U;
         this.鴗礦鴓糠輐郀虹矅 = 0U;
-        GUIManager.Tooltip.SetVisible(false);
+        繂瞁夎躖粢閁昃鳳.Tooltip.SetVisible(false);
     }
 
-    public void RemoveGroup(uint group_id, UIElementKind kind)
+    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
     {
         int i = 0;
         // As in RemoveChildren, i advances only when nothing is removed at that index.
         while (i < this.挥棊徇贂墺詸錟艴.Count)
         {
-            if (this.挥棊徇贂墺詸錟艴[i].m_groupId == group_id && this.挥棊徇贂墺詸錟艴[i].m_kind == kind)
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
             {
                 this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
             }
@@ -365,15 +355,15 @@ public partial class GUIManager : MonoBehaviour
                 i++;
             }
         }
-        this.RefreshLayout();
+        this.鐸底薊鐊扭軔掣霋();
     }
 
-    private void DetachElement(UIElement element, string reason)
+    private void DetachElement(嘡趟辋钩紐臫蔓蓙 element, string reason)
     {
         // A modal element that is being detached has its modal state cleared first.
         if (this.踦墥媣子陝锎揣怪 != null && (object)this.踦墥媣子陝锎揣怪 == (object)element)
         {
-            this.SetModal(null, false);
+            this.藑翖戢洤蔒緋鑒簸(null, false);
         }
         this.挥棊徇贂墺詸錟艴.Remove(element);
     }
@@ -390,7 +380,7 @@ public partial class GUIManager : MonoBehaviour
         this.钏剬倇夿葥踝懘鹱 = flags;
     }
 
-    public UIElement AddIcon(UIUserInterface.UI_WINDOWS id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 AddIcon(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
     {
         if (icon == null)
         {
@@ -398,16 +388,16 @@ public partial class GUIManager : MonoBehaviour
         }
         // The element starts out screen-sized; UpdateElement is then called right after it is
         // added.
-        UIElement uipicture = new UIElement(UIElementKind.Picture, id, 0, 0, ScreenInput.ScreenWidth(), ScreenInput.ScreenHeight(), "", flags, depth);
+        嘡趟辋钩紐臫蔓蓙 uipicture = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), "", flags, depth);
         uipicture.m_icon = icon;
         uipicture.m_padding = padding;
-        uipicture.SetColor(color);
-        this.AddElement(uipicture);
+        uipicture.咛搧蟆碶啅達聏旯(color);
+        this.隳驅隉惠匘磨蹈詺(uipicture);
         this.UpdateElement(uipicture);
         return uipicture;
     }
 
-    public void DrawBevel(Rect rect, uint sides)
+    public void 領臩卷堏指楲豖氿(Rect rect, uint sides)
     {
         float x = rect.x;
         float y = rect.y;
@@ -418,27 +408,27 @@ public partial class GUIManager : MonoBehaviour
         // rect.
         if ((sides & 4U) != 0U)
         {
-            this.DrawQuad(x, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
-            this.DrawQuad(x + 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
+            this.扸魽圓墂峣鴯雧鷁(x, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
         }
         if ((sides & 8U) != 0U)
         {
-            this.DrawQuad(x + width, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
-            this.DrawQuad(x + width - 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
+            this.扸魽圓墂峣鴯雧鷁(x + width, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + width - 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
         }
         if ((sides & 1U) != 0U)
         {
-            this.DrawQuad(x, y, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
-            this.DrawQuad(x + 1f, y + 1f, width - 1f, 1f, UIUserInterface.Colors.HorizontalInner, true);
+            this.扸魽圓墂峣鴯雧鷁(x, y, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 1f, width - 1f, 1f, UIUserInterface.Colors.HorizontalInner, true);
         }
         if ((sides & 2U) != 0U)
         {
-            this.DrawQuad(x + 1f, y + height, width - 2f, 1f, UIUserInterface.Colors.HorizontalInner, true);
-            this.DrawQuad(x, y + height - 1f, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + height, width - 2f, 1f, UIUserInterface.Colors.HorizontalInner, true);
+            this.扸魽圓墂峣鴯雧鷁(x, y + height - 1f, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
         }
     }
 
-    public UIElement GetRootElement()
+    public 嘡趟辋钩紐臫蔓蓙 GetRootElement()
     {
         return this.穫鸚耼泵閑璽晊薄;
     }

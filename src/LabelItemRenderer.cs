@@ -45,7 +45,7 @@ public class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
 		}
 		if (item.缩賂壞哑貏遥藩斍.IndexOf('|') < 0)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, item.閮囻齫轢磊讙汁苂, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, item.textLayout, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
 			return;
 		}
 		string[] lines = item.缩賂壞哑貏遥藩斍.Split('|');

@@ -104,7 +104,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
     public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
         settings = new 逴褗祏兝魋鷄滤捨();
-        return 淂脄燜墐殐蚩襳鬄(elementId, posX, posY, width, height, settings, flags, group);
+        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
     }
 
     public string 鍈谏鶽盒叾姇褴閶(string key, bool fallbackOption, out bool found) {

@@ -110,7 +110,7 @@ internal class OptionListMenu : 鋐掴泥桪嶗原珻蒳
 	public override void 糒抛黋棖爴瓙艹鑝(int index, UnityEngine.Rect rect)
 	{
 		bool isSelected = index == 邃箑刵巤諜醢肋膩;
-		UnityEngine.Color color = (isSelected ? 殟虖进迲螸朥聚棑.傶辋繵畟淘蚯巟鏟(殟虖进迲螸朥聚棑.趟鯖旐跑筙蓑澨紩()) : 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒());
+		UnityEngine.Color color = (isSelected ? 殟虖进迲螸朥聚棑.傶辋繵畟淘蚯巟鏟(殟虖进迲螸朥聚棑.GetHoverColor()) : 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒());
 		if (isSelected)
 		{
 			color.a *= 2f;

@@ -78,7 +78,7 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 
 				UnityEngine.Color baseColor = control.黊縩矔画蟾徚跮锒();
 				backgrounds[stateIndex].隬渶糑锎赪証阾豈(control.刱鏇槀幪陘鐤洒祀, baseColor * alphaTint);
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(control.刱鏇槀幪陘鐤洒祀, control.閮囻齫轢磊讙汁苂, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(control.刱鏇槀幪陘鐤洒祀, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
 
 				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(control.刱鏇槀幪陘鐤洒祀, 1.0f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * alphaTint);
 	}

@@ -1,9 +1,9 @@
 using ICSharpCode.SharpZipLib;
 using UnityEngine;
 
-public class StringPair
+public class 蠀蓺晋禔旟街跕激 : 霸目嚔轤焀騋彜门
 {
-	public StringPair(string first, string second)
+	public 蠀蓺晋禔旟街跕激(string first, string second)
 	{
 		this.First = first;
 		this.Second = second;
@@ -26,4 +26,14 @@ public class StringPair
 	public const int ReservedValue6 = 10325;
 
 	public const int ReservedValue7 = 1022;
+
+	public static string 綆陞惆虆厎腵液懮()
+	{
+		return "";
+	}
+
+	public static string 嬗茥闊瀁鎲闻眲狲()
+	{
+		return "";
+	}
 }

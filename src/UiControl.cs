@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class UiControl
+public class 嘡趟辋钩紐臫蔓蓙
 {
 	public const int ReservedValueA = 13232;
 
@@ -8,11 +8,11 @@ public class UiControl
 
 	private Color normalColor;
 
-	public 卦馺鷺遱矸椐獼薐 handler;
+	public 卦馺鷺遱矸椐獼薐 芤駂猛泗賤峲惎葤;
 
-	public Color hoverColor;
+	public Color 忍露柉厹濽剢騿腼;
 
-	public Color pressedColor;
+	public Color 傲券癨鼠娯荹獇鄺;
 
 	public const int ReservedValueC = 77;
 
@@ -20,19 +20,19 @@ public class UiControl
 
 	public const uint AnimationStateMask = 32u;
 
-	public bool marked;
+	public bool 媯笤镳斻粍豜掬繸;
 
 	public 簛鍏鰿阎挱绛奪嗛 textLayout;
 
 	public const int ReservedValueD = 9002;
 
-	public 個鱜沈蠥鐤沊醳蕶 definition;
+	public 個鱜沈蠥鐤沊醳蕶 際刌鎓橖攲若訲跠;
 
-	public 軸渭诟原塤嚙闈脣 extraData;
+	public 軸渭诟原塤嚙闈脣 岒芅蠰幇釄熙珍晫;
 
-	public Rect rect;
+	public Rect 刱鏇槀幪陘鐤洒祀;
 
-	public Rect secondaryRect;
+	public Rect 譿競鈂倓瘞滀狣坼;
 
 	public Material material;
 
@@ -40,11 +40,11 @@ public class UiControl
 
 	public ValueTween primaryAnimation;
 
-	public ValueTween secondaryAnimation;
+	public ValueTween 牶隆吢呡铖鸣鱷甹;
 
-	public ValueTween tertiaryAnimation;
+	public ValueTween 匛颯黂踢僊墵咉蚙;
 
-	public ulong flags;
+	public ulong 沍醰偻忓蟻垳無枋;
 
 	public const int ReservedValueE = 11488;
 
@@ -52,17 +52,17 @@ public class UiControl
 
 	public const int ReservedValueF = 1;
 
-	public uint extraId;
+	public uint 鴎嘢衿钟袏輿爔磎;
 
 	public uint customValue1;
 
 	public uint customValue2;
 
-	public 滬陟趁魨磄賳祐鴃 ownerTable;
+	public 滬陟趁魨磄賳祐鴃 鬬歆翡鋒蕒崓莮廀;
 
 	public int lockCount;
 
-	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id;
+	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 琥沓摶狧粓鍨犘簠;
 
 	public const int ReservedValueG = 402;
 
@@ -86,11 +86,11 @@ public class UiControl
 
 	public int spacing;
 
-	public object userData;
+	public object 蠭聂嵵廂觨醽瀒秷;
 
-	public string text;
+	public string 缩賂壞哑貏遥藩斍;
 
-	public string secondaryText;
+	public string 撒鴝蕶癣軟騍嚫雇;
 
 	private bool enabled = true;
 
@@ -100,7 +100,7 @@ public class UiControl
 
 	public int columnIndex = -1;
 
-	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 linkedId = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 潦鉵涬蟔汬鱮揑灥 = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
 
 	public int bindingIndex = -1;
 
@@ -122,8 +122,8 @@ public class UiControl
 	{
 		textSize = size;
 		normalColor = normal;
-		hoverColor = hover;
-		pressedColor = pressed;
+		忍露柉厹濽剢騿腼 = hover;
+		傲券癨鼠娯荹獇鄺 = pressed;
 		paddingX = horizontalPadding;
 		paddingY = verticalPadding;
 	}
@@ -155,11 +155,11 @@ public class UiControl
 
 	public bool IsSelectable()
 	{
-		if (handler != null)
+		if (芤駂猛泗賤峲惎葤 != null)
 		{
-			return handler.岺勘密騥坿踞枿窰();
+			return 芤駂猛泗賤峲惎葤.岺勘密騥坿踞枿窰();
 		}
-		if ((flags & 0x8000000) == 0L)
+		if ((沍醰偻忓蟻垳無枋 & 0x8000000) == 0L)
 		{
 			return false;
 		}
@@ -168,10 +168,10 @@ public class UiControl
 
 	public string GetAnimationKey()
 	{
-		return ValueTween.龏挏騜虈顳窓庋鴑() + id.ToString();
+		return ValueTween.龏挏騜虈顳窓庋鴑() + 琥沓摶狧粓鍨犘簠.ToString();
 	}
 
-	public void CopyState(UiControl other)
+	public void CopyState(嘡趟辋钩紐臫蔓蓙 other)
 	{
 		enabled = other.enabled;
 		lockCount = other.lockCount;
@@ -182,27 +182,27 @@ public class UiControl
 		return Decode("");
 	}
 
-	public void SetText(string newText)
+	public void 敾煇籠腝箏纤堻银(string newText)
 	{
-		if (!(text == newText))
+		if (!(缩賂壞哑貏遥藩斍 == newText))
 		{
-			text = newText;
-			textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(newText, flags, 0, 0u);
-			if ((flags & 0x8000000000L) != 0L)
+			缩賂壞哑貏遥藩斍 = newText;
+			textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(newText, 沍醰偻忓蟻垳無枋, 0, 0u);
+			if ((沍醰偻忓蟻垳無枋 & 0x8000000000L) != 0L)
 			{
 				float width = textLayout.眇麫裇薻巜椑劸砱;
-				float x = rect.x;
-				switch (flags & 3)
+				float x = 刱鏇槀幪陘鐤洒祀.x;
+				switch (沍醰偻忓蟻垳無枋 & 3)
 				{
 				case 1uL:
-					x = rect.center.x - width;
+					x = 刱鏇槀幪陘鐤洒祀.center.x - width;
 					break;
 				case 2uL:
-					x = rect.center.x - width / 2f;
+					x = 刱鏇槀幪陘鐤洒祀.center.x - width / 2f;
 					break;
 				}
-				rect.x = x;
-				rect.width = width;
+				刱鏇槀幪陘鐤洒祀.x = x;
+				刱鏇槀幪陘鐤洒祀.width = width;
 			}
 		}
 	}
@@ -253,7 +253,7 @@ public class UiControl
 		return Decode("");
 	}
 
-	public bool IsActive()
+	public bool 籛貭譯棶忱趞鳃唵()
 	{
 		if (enabled)
 		{
@@ -272,9 +272,9 @@ public class UiControl
 		return Decode("");
 	}
 
-	public Color ApplyAlpha(Color tint)
+	public Color 傶辋繵畟淘蚯巟鏟(Color tint)
 	{
-		Color color = GetNormalColor();
+		Color color = 黊縩矔画蟾徚跮锒();
 		tint.a *= color.a;
 		return tint;
 	}
@@ -298,13 +298,13 @@ public class UiControl
 		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛:
 			return GetPressedColor();
 		default:
-			return GetNormalColor();
+			return 黊縩矔画蟾徚跮锒();
 		}
 	}
 
-	public bool IsVisible()
+	public bool 敳鞏唳菘皧巾崴璁()
 	{
-		return (flags & 0x2000000) == 0;
+		return (沍醰偻忓蟻垳無枋 & 0x2000000) == 0;
 	}
 
 	public Color GetHoverColor()
@@ -313,7 +313,7 @@ public class UiControl
 		{
 			return hoverColorSource.憪做啠尒缫鞢餛潂();
 		}
-		return hoverColor;
+		return 忍露柉厹濽剢騿腼;
 	}
 
 	public static string GetString17()
@@ -333,7 +333,7 @@ public class UiControl
 
 	public bool IsAnimating()
 	{
-		if (secondaryAnimation != null && !secondaryAnimation.State.Finished)
+		if (牶隆吢呡铖鸣鱷甹 != null && !牶隆吢呡铖鸣鱷甹.State.Finished)
 		{
 			return true;
 		}
@@ -341,14 +341,14 @@ public class UiControl
 		{
 			return true;
 		}
-		if (tertiaryAnimation != null && !tertiaryAnimation.State.Finished)
+		if (匛颯黂踢僊墵咉蚙 != null && !匛颯黂踢僊墵咉蚙.State.Finished)
 		{
 			return true;
 		}
 		return false;
 	}
 
-	public UiControl(逽邖龀剾赘儒劁騂 type, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
+	public 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂 type, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
 	{
 		controlType = type;
 		uint assignedId;
@@ -363,34 +363,34 @@ public class UiControl
 		{
 			assignedId = (uint)(int)controlId;
 		}
-		id = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(int)assignedId;
-		extraId = extra;
+		琥沓摶狧粓鍨犘簠 = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(int)assignedId;
+		鴎嘢衿钟袏輿爔磎 = extra;
 		normalColor = Color.white;
-		hoverColor = Color.white;
-		pressedColor = Color.white;
-		flags = options;
+		忍露柉厹濽剢騿腼 = Color.white;
+		傲券癨鼠娯荹獇鄺 = Color.white;
+		沍醰偻忓蟻垳無枋 = options;
 		if (controlType != 逽邖龀剾赘儒劁騂.縏讏憁芛蘨綣潫憭 && controlType != 逽邖龀剾赘儒劁騂.玘掗岾圿槺鮊鯵遽 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
 		{
-			text = ((flags & 0x80000000L) == 0) ? 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(label, 譃夕賴臙喻沊簓鰒: false) : label;
+			缩賂壞哑貏遥藩斍 = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(label, 譃夕賴臙喻沊簓鰒: false) : label;
 		}
 		else
 		{
-			text = label;
+			缩賂壞哑貏遥藩斍 = label;
 		}
 		if (controlType != 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
 		{
-			if ((flags & 0x200) != 0L && width > 0)
+			if ((沍醰偻忓蟻垳無枋 & 0x200) != 0L && width > 0)
 			{
 				int layoutWidth = width;
 				if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
 				{
 					layoutWidth -= 25;
 				}
-				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(text, flags, layoutWidth, 0u);
+				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
 			}
 			else
 			{
-				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(text, flags, 0, 0u);
+				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, 0, 0u);
 			}
 		}
 		if (width < 0)
@@ -419,46 +419,46 @@ public class UiControl
 				height = 10;
 			}
 		}
-		rect = new Rect(x, y, width, height);
-		if ((flags & 0x1000000) != 0L)
+		刱鏇槀幪陘鐤洒祀 = new Rect(x, y, width, height);
+		if ((沍醰偻忓蟻垳無枋 & 0x1000000) != 0L)
 		{
-			texture = Resources.Load(哺甝桅撓霦胴膈喷.菢膕孌艶迤繃軩屼() + text, typeof(Texture2D)) as Texture2D;
+			texture = Resources.Load(哺甝桅撓霦胴膈喷.菢膕孌艶迤繃軩屼() + 缩賂壞哑貏遥藩斍, typeof(Texture2D)) as Texture2D;
 		}
-		ownerTable = 繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇;
-		definition = ((controlId != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙 && ownerTable != null) ? ownerTable.褜铞购陦楽諤刉鐺(controlId) : null);
-		if (definition == null)
+		鬬歆翡鋒蕒崓莮廀 = 繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇;
+		際刌鎓橖攲若訲跠 = ((controlId != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.褜铞购陦楽諤刉鐺(controlId) : null);
+		if (際刌鎓橖攲若訲跠 == null)
 		{
-			definition = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.冲鬱薲緼犔揑批愕;
+			際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.冲鬱薲緼犔揑批愕;
 		}
-		if (ownerTable == null)
+		if (鬬歆翡鋒蕒崓莮廀 == null)
 		{
 			蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(烗爛貾莲嘁凍肟蠁.埀硗翨貔胵蜉峋凶());
 		}
 		if (controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
 		{
-			flags |= 0xC000000;
+			沍醰偻忓蟻垳無枋 |= 0xC000000;
 		}
 		if (controlType == 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯)
 		{
-			flags |= 0x4000000;
-			handler = new 旴衴剁砉呉夼箋醵();
-			handler.殟虖进迲螸朥聚棑 = this;
+			沍醰偻忓蟻垳無枋 |= 0x4000000;
+			芤駂猛泗賤峲惎葤 = new 旴衴剁砉呉夼箋醵();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
 		}
 		if (controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
 		{
-			flags |= 0xC000006;
-			handler = new 鏖螻啥儙匿徲沶町();
-			handler.殟虖进迲螸朥聚棑 = this;
+			沍醰偻忓蟻垳無枋 |= 0xC000006;
+			芤駂猛泗賤峲惎葤 = new 鏖螻啥儙匿徲沶町();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
 		}
 		if (controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞)
 		{
-			flags |= 0x4000000;
-			handler = new 屇干汝騕礨鐒掸禡();
-			handler.殟虖进迲螸朥聚棑 = this;
+			沍醰偻忓蟻垳無枋 |= 0x4000000;
+			芤駂猛泗賤峲惎葤 = new 屇干汝騕礨鐒掸禡();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
 		}
 	}
 
-	public Color GetNormalColor()
+	public Color 黊縩矔画蟾徚跮锒()
 	{
 		if (normalColorSource != null)
 		{
@@ -467,9 +467,9 @@ public class UiControl
 		return normalColor;
 	}
 
-	public void SetEnabled(bool value)
+	public void 螆郎醼惒塽釫壍斈(bool value)
 	{
-		if (id == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺)
+		if (琥沓摶狧粓鍨犘簠 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺)
 		{
 			Debug.Log(皻娂扌鎝胘誵頞逷.悅蠱垻玃憆蕝玢洴() + value.ToString());
 		}
@@ -493,12 +493,12 @@ public class UiControl
 		{
 			return pressedColorSource.憪做啠尒缫鞢餛潂();
 		}
-		return pressedColor;
+		return 傲券癨鼠娯荹獇鄺;
 	}
 
 	public virtual bool IsInteractiveType()
 	{
-		if (controlType != 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 && controlType != 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉 && controlType != 逽邖龀剾赘儒劁騂.廕爠嶚輾陗爂飭謪 && controlType != 逽邖龀剾赘儒劁騂.蠌哤阇蛷晜妚鲫暻 && controlType != 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯 && (flags & 0xC000000) == 0)
+		if (controlType != 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 && controlType != 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉 && controlType != 逽邖龀剾赘儒劁騂.廕爠嶚輾陗爂飭謪 && controlType != 逽邖龀剾赘儒劁騂.蠌哤阇蛷晜妚鲫暻 && controlType != 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯 && (沍醰偻忓蟻垳無枋 & 0xC000000) == 0)
 		{
 			return false;
 		}
@@ -512,27 +512,27 @@ public class UiControl
 
 	public void SetHidden(bool hidden)
 	{
-		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref flags, 33554432uL, hidden);
+		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref 沍醰偻忓蟻垳無枋, 33554432uL, hidden);
 	}
 
-	public void SetNormalColor(Color color)
+	public void 咛搧蟆碶啅達聏旯(Color color)
 	{
 		normalColor = color;
 	}
 
-	public void CopyAnimations(UiControl source)
+	public void CopyAnimations(嘡趟辋钩紐臫蔓蓙 source)
 	{
 		if (source.primaryAnimation != null)
 		{
 			primaryAnimation = source.primaryAnimation.啚蜏鯙綑瘃螧偼諴();
 		}
-		if (source.secondaryAnimation != null)
+		if (source.牶隆吢呡铖鸣鱷甹 != null)
 		{
-			secondaryAnimation = source.secondaryAnimation.啚蜏鯙綑瘃螧偼諴();
+			牶隆吢呡铖鸣鱷甹 = source.牶隆吢呡铖鸣鱷甹.啚蜏鯙綑瘃螧偼諴();
 		}
-		if (source.tertiaryAnimation != null)
+		if (source.匛颯黂踢僊墵咉蚙 != null)
 		{
-			tertiaryAnimation = source.tertiaryAnimation.啚蜏鯙綑瘃螧偼諴();
+			匛颯黂踢僊墵咉蚙 = source.匛颯黂踢僊墵咉蚙.啚蜏鯙綑瘃螧偼諴();
 		}
 	}
 

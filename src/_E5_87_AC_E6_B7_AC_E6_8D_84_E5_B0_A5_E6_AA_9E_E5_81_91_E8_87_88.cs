@@ -264,7 +264,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             // The overlay spans from the top item's top edge to the bottom item's bottom edge,
             // e.g. 100 to 180 gives a height of 80.
             overlay.刱鏇槀幪陘鐤洒祀.height = bottomItem.刱鏇槀幪陘鐤洒祀.yMax - topItem.刱鏇槀幪陘鐤洒祀.yMin;
-            int num = overlay.閮囻齫轢磊讙汁苂.眇麫裇薻巜椑劸砱 + 8;
+            int num = overlay.textLayout.眇麫裇薻巜椑劸砱 + 8;
             // Widens to the left so the right edge stays fixed, e.g. width 50 with a need of 70
             // shifts x left by 20.
             if ((float)num > overlay.刱鏇槀幪陘鐤洒祀.width)

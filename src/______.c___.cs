@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
-    private void OnSoundBundleLoaded(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
+    private void 捊鬯諗矎鳅謊嘟眐(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
         // The bundle is stored even when null. The source is created only for a loaded bundle, and
         // the final call runs in either case.
         臑渿龅羖琺弸鈽族 = bundle;
@@ -29,7 +29,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return 入撫墓灾帆陃垦餻;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string text,
+    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string text,
         UnityEngine.Color color, ulong flags = 0, uint layerId = 0) {
         if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0) {
             text = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false);
@@ -75,17 +75,17 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return element == null ? UnityEngine.Color.magenta : element.黊縩矔画蟾徚跮锒();
     }
 
-    public uint GetLayerId() {
+    public uint 徿辧鳅褨窯鶛碝莔() {
         return 肂屶醒膒骉膵蔍穤;
     }
 
-    public void DrawFrame(UnityEngine.Rect rect, float thickness, UnityEngine.Color color) {
+    public void 鼯覚剉鹒櫲殷戵楳(UnityEngine.Rect rect, float thickness, UnityEngine.Color color) {
         鼯覚剉鹒櫲殷戵楳(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height, thickness, color);
     }
 
     public 嘡趟辋钩紐臫蔓蓙 AddImage(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height,
         圊恴幹脓粿吙啅樃 image, ulong flags = 0, uint layerId = 0) {
-        return 淂脄燜墐殐蚩襳鬄(id, x, y, width,
+        return 硸袞鞤呻轄颣創奖(id, x, y, width,
             height, image, flags, layerId);
     }
 
@@ -138,7 +138,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return asset;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddWrappedList(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
+    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
         int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
         嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
             width, height, out rows, flags, layerId);
@@ -169,7 +169,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return list;
     }
 
-    public void ShowMessageBox(string message, string subMessage = "", string buttonText = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 buttonId = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool modal = false) {
+    public void 锲腭豾猃麉瑾鵓圚(string message, string subMessage = "", string buttonText = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 buttonId = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool modal = false) {
         // With a box already open, only the two texts are replaced; the size, the frame and any
         // button stay as they were.
         if (鴗礦鴓糠輐郀虹矅 != 0) {
@@ -210,7 +210,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         innerHeight -= 8;
         螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
         瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        劗杍鼇服寈宧瘎鈖 = AddLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
+        劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
         甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, subMessage, 2, 肂屶醒膒骉膵蔍穤));
         甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
         if (hasButton) {
@@ -229,7 +229,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         騠蹿渁闰罓匧祡忞 = false;
     }
 
-    public void SetElementText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, string text) {
+    public void 幓箥囸碾砹啁棓鈼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, string text) {
         嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
         if (element == null) {
             return;
@@ -252,7 +252,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return element != null && element.媯笤镳斻粍豜掬繸;
     }
 
-    public void AddButtonRow(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] ids, int x, int y, int width, int height, string[] labels, UnityEngine.Color color,
+    public void 屢闽疤僴淅礫嶰塇(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] ids, int x, int y, int width, int height, string[] labels, UnityEngine.Color color,
         ulong flags = 0, uint layerId = 0) {
         // Rounding each edge rather than each width makes the widths add up exactly to width.
         // Example: width 100 with 3 ids gives edges 0, 33, 67, 100 and widths 33, 34, 33. labels
@@ -266,7 +266,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         }
     }
 
-    public 簛鍏鰿阎挱绛奪嗛 CreateTextLayout(string text, ulong flags, int maxWidth = 0, uint tag = 0) {
+    public 簛鍏鰿阎挱绛奪嗛 篑皽鐡囋瀈粭蛯稘(string text, ulong flags, int maxWidth = 0, uint tag = 0) {
         // Null or empty text gives no layout.
         if (text == null || text == "") {
             return null;
@@ -313,7 +313,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return layout;
     }
 
-    public void FocusNextElement() {
+    public void 蜏订僴槓偖驘縎捰() {
         int focusIndex = 0;
         List<嘡趟辋钩紐臫蔓蓙> focusable = 娣岸卉堷鵾瓎迟澹(out focusIndex);
         // Wraps from the last focusable element back to the first; for example, index 2 of 3
@@ -329,25 +329,25 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         while (i < 挥棊徇贂墺詸錟艴.Count) {
             嘡趟辋钩紐臫蔓蓙 element = 挥棊徇贂墺詸錟艴[i];
 
-            if (element.垊撒禝蓜載琩倊瞟 != null && !element.垊撒禝蓜載琩倊瞟.State.Finished) {
-                element.垊撒禝蓜載琩倊瞟.Update(deltaTime, false);
+            if (element.primaryAnimation != null && !element.primaryAnimation.State.Finished) {
+                element.primaryAnimation.Update(deltaTime, false);
 
-                element.刱鏇槀幪陘鐤洒祀.x = element.垊撒禝蓜載琩倊瞟.鉩矦詣袏复钪啴擘().x;
-                element.刱鏇槀幪陘鐤洒祀.y = element.垊撒禝蓜載琩倊瞟.鉩矦詣袏复钪啴擘().y;
+                element.刱鏇槀幪陘鐤洒祀.x = element.primaryAnimation.鉩矦詣袏复钪啴擘().x;
+                element.刱鏇槀幪陘鐤洒祀.y = element.primaryAnimation.鉩矦詣袏复钪啴擘().y;
 
                 activeCount++;
 
                 // When this returns true the field is cleared and i is not advanced, so the same
                 // element is visited again and moves on to its next animation.
-                if (弚醝鲫険眚绲铟旅(i, ref element.垊撒禝蓜載琩倊瞟)) {
-                    element.垊撒禝蓜載琩倊瞟 = null;
+                if (弚醝鲫険眚绲铟旅(i, ref element.primaryAnimation)) {
+                    element.primaryAnimation = null;
                     continue;
                 }
             }
 
             if (element.牶隆吢呡铖鸣鱷甹 != null && !element.牶隆吢呡铖鸣鱷甹.State.Finished) {
                 element.牶隆吢呡铖鸣鱷甹.Update(deltaTime, false);
-                element.応茥癀聣邬鴁铝竉 = null;
+                element.normalColorSource = null;
                 element.咛搧蟆碶啅達聏旯((UnityEngine.Color)element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
 
                 activeCount++;

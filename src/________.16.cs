@@ -36,7 +36,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public 嘡趟辋钩紐臫蔓蓙 詔殨阶駞緕饭榬禕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
     {
         圊恴幹脓粿吙啅樃 content = new 圊恴幹脓粿吙啅樃(lines, entries, flags);
-        return this.淂脄燜墐殐蚩襳鬄(elementId, x, y, width, height, content, flags, style);
+        return this.硸袞鞤呻轄颣創奖(elementId, x, y, width, height, content, flags, style);
     }
 
     public void 鵝娍騖褣湞枀鶸设()

@@ -215,7 +215,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                     {
                         if (this.圜葶嶜唳陼蝋餥篨.撒鴝蕶癣軟騍嚫雇 == null)
                         {
-                            if (this.圜葶嶜唳陼蝋餥篨.缦呪噅櫏藧忣驹糿 == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+                            if (this.圜葶嶜唳陼蝋餥篨.controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
                             {
                                 // With the 贫藉瞡颒惄昪靿殯 bit set, this toggle can only be switched on.
                                 // A click while 媯笤镳斻粍豜掬繸 is already true does nothing.
@@ -286,7 +286,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                 蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5069);
                 // This runs on every frame the drag target is held, moved or not, so a matching
                 // element repeats 塹屑褞軈各臬驹眓 for as long as the button stays down.
-                if ((this.穫鸚耼泵閑璽晊薄.沍醰偻忓蟻垳無枋 & 穘埂蚞敥拔荋諈涱) != 0ul && this.穫鸚耼泵閑璽晊薄.缦呪噅櫏藧忣驹糿 == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 && this.穫鸚耼泵閑璽晊薄.籛貭譯棶忱趞鳃唵())
+                if ((this.穫鸚耼泵閑璽晊薄.沍醰偻忓蟻垳無枋 & 穘埂蚞敥拔荋諈涱) != 0ul && this.穫鸚耼泵閑璽晊薄.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 && this.穫鸚耼泵閑璽晊薄.籛貭譯棶忱趞鳃唵())
                 {
                     蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5072);
                     this.穫鸚耼泵閑璽晊薄.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(this.穫鸚耼泵閑璽晊薄.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.请餙妙桼鐮猄鬛覸, false);
@@ -310,7 +310,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
             }
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5096);
             bool pasted = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.V) && (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.LeftControl) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.RightControl));
-            if (pasted && this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.缦呪噅櫏藧忣驹糿 == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+            if (pasted && this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
             {
                 string systemCopyBuffer = UnityEngine.GUIUtility.systemCopyBuffer;
                 if ((this.踦墥媣子陝锎揣怪.沍醰偻忓蟻垳無枋 & 盗蔒簍靧檒笣宠川) == 0ul)
@@ -338,7 +338,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                     // group zero.
                     if (candidate.鴎嘢衿钟袏輿爔磎 == this.肂屶醒膒骉膵蔍穤)
                     {
-                        if (candidate.缦呪噅櫏藧忣驹糿 == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 || (candidate.缦呪噅櫏藧忣驹糿 == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡 && (candidate.沍醰偻忓蟻垳無枋 & 馍欸咟嬟座嵕稠鮠) != 0ul))
+                        if (candidate.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 || (candidate.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡 && (candidate.沍醰偻忓蟻垳無枋 & 馍欸咟嬟座嵕稠鮠) != 0ul))
                         {
                             if ((candidate.沍醰偻忓蟻垳無枋 & 551550976ul) != 0ul)
                             {
@@ -430,7 +430,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                     }
                     蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5153);
                 }
-                else if (this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.缦呪噅櫏藧忣驹糿 == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 && (this.踦墥媣子陝锎揣怪.沍醰偻忓蟻垳無枋 & 盗蔒簍靧檒笣宠川) != 0ul)
+                else if (this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 && (this.踦墥媣子陝锎揣怪.沍醰偻忓蟻垳無枋 & 盗蔒簍靧檒笣宠川) != 0ul)
                 {
                     // Escape does nothing here.
                     if (enterPressed)
@@ -465,7 +465,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                 蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5177);
                 // Typing reaches the focused field only if the field is in group 肂屶醒膒骉膵蔍穤 and is
                 // of kind 志遂漬巋髿蝫啜李 or 鞽豇龁驐做炊煵捞.
-                if (this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.鴎嘢衿钟袏輿爔磎 == this.肂屶醒膒骉膵蔍穤 && (this.踦墥媣子陝锎揣怪.缦呪噅櫏藧忣驹糿 == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || this.踦墥媣子陝锎揣怪.缦呪噅櫏藧忣驹糿 == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞))
+                if (this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.鴎嘢衿钟袏輿爔磎 == this.肂屶醒膒骉膵蔍穤 && (this.踦墥媣子陝锎揣怪.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || this.踦墥媣子陝锎揣怪.controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞))
                 {
                     string composition;
                     string typed = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.儾謔繤鲎慻蓴釿馇(out composition);
@@ -546,15 +546,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
         return matches.ToArray();
     }
     /// <summary>
-    /// This counts 讎窢糭薡抏愉喚勌 down by one on each element, stopping at zero.
+    /// This counts lockCount down by one on each element, stopping at zero.
     /// </summary>
     public void 锌砟玧堁关菷徟钟()
     {
         foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
         {
-            if (element.讎窢糭薡抏愉喚勌 > 0)
+            if (element.lockCount > 0)
             {
-                element.讎窢糭薡抏愉喚勌--;
+                element.lockCount--;
             }
         }
     }

@@ -173,7 +173,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             // frame at the old colour.
             if (delay == 0)
             {
-                element.応茥癀聣邬鴁铝竉 = null; // to prevent the old frame applied for performance
+                element.normalColorSource = null; // to prevent the old frame applied for performance
                 element.咛搧蟆碶啅達聏旯(element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
             }
         }
@@ -188,7 +188,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, layer, x, y,
             width, height, "", id, groupId
         );
-        image.篠嵧蒄磛繋奞艿宰 = texture;
+        image.texture = texture;
         image.譿競鈂倓瘞滀狣坼 = uvRect;
         image.沍醰偻忓蟻垳無枋 |= 鳴許烈弸逐駴簭陯;
         隳驅隉惠匘磨蹈詺(image);
@@ -308,7 +308,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         System.Collections.Generic.List<string> items, int selectedIndex, ulong id, uint groupId
         ) {
         鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
-        return 淂脄燜墐殐蚩襳鬄(layer, x, y, width, height, options, id, groupId);
+        return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
     }
 
     public void 趉粫炇脌氟坁窊琣()

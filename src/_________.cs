@@ -199,8 +199,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
         // Picking needs bit 8 of 軰籔獁嶠遫籮腕郺 set or an Alt key held.
         if ((((軰籔獁嶠遫籮腕郺 & 8) == 0)
-                    && ((繂瞁夎躖粢閁昃鳳.粓烜圐堥焺襏櫵奕(KeyCode.LeftAlt)
-                        || 繂瞁夎躖粢閁昃鳳.粓烜圐堥焺襏櫵奕(KeyCode.RightAlt)) == false)))
+                    && ((繂瞁夎躖粢閁昃鳳.覾脔袋膚湌皨徿嗋(KeyCode.LeftAlt)
+                        || 繂瞁夎躖粢閁昃鳳.覾脔袋膚湌皨徿嗋(KeyCode.RightAlt)) == false)))
         {
             return null;
         }

@@ -110,7 +110,7 @@ namespace 簖袪偠粿遖壞哥県
                 {
                     textRect.height = 26f;
                 }
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(textRect, button.閮囻齫轢磊讙汁苂, textColor, textFlags);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(textRect, button.textLayout, textColor, textFlags);
             }
             else
             {
