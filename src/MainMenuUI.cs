@@ -20,7 +20,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             }
         }
         營銩膯婗軣蓿鸭鄻(posX, posY, title, buttonLabels, 洏幹墼鐛閍遨晙湇, 1013u, 湗歕唤槡閆耏曮潵, 0ul);
-        玈蠬祠幜槑矊粑箎.聕卟冸辭憺捦雚鈎(-1, 15, -1, -1);
+        玈蠬祠幜槑矊粑箎.SetPadding(-1, 15, -1, -1);
         int row = 0;
         嘡趟辋钩紐臫蔓蓙 nameLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, row, -1, -1, 蠀蓺晋禔旟街跕激.綆陞惆虆厎腵液懮(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
         嘡趟辋钩紐臫蔓蓙 tokenLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 邍賱硥鉪肊铌砥穨.邒橺跁衪泒偬抧篭(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
@@ -62,9 +62,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             return;
         }
         // A 5 px gap is kept between the content and the message text.
-        玈蠬祠幜槑矊粑箎.愹谑鷪濗森鏍麰盋 = contentWidth + 5;
-        int textWidth = 玈蠬祠幜槑矊粑箎.郌朤捎靗鎺籬筰奏() - 玈蠬祠幜槑矊粑箎.愹谑鷪濗森鏍麰盋;
-        int offset = 玈蠬祠幜槑矊粑箎.歘全錎昵岸鲿贀颻 - textWidth;
+        玈蠬祠幜槑矊粑箎.textOffsetX = contentWidth + 5;
+        int textWidth = 玈蠬祠幜槑矊粑箎.GetMaxDialogWidth() - 玈蠬祠幜槑矊粑箎.textOffsetX;
+        int offset = 玈蠬祠幜槑矊粑箎.dialogWidth - textWidth;
         恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref offset, contentWidth / 2);
         玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(message, -offset);
         content.涠紡吙鞖諯鳳瞡腀(矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());

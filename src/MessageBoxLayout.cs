@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class MessageBoxLayout
+public class 圀肂嫗铌襔嫸牧渿
 {
 	public const int TopOffset = 65;
 	public string[] buttonLabels;
@@ -52,16 +52,16 @@ public class MessageBoxLayout
 	public int dialogHeight;
 	private string title;
 	public const int DefaultSectionSpacing = 2;
-	public Color textColor;
+	public Color 岼瞼虑墶毟鄕塔姚;
 	public const int DefaultVerticalPadding = 5;
 	public int offsetX;
 	public int offsetY;
 
-	public MessageBoxLayout()
+	public 圀肂嫗铌襔嫸牧渿()
 	{
 	}
 
-	public bool Create(int windowId, int windowArg, string titleKey, string[] buttonKeys, int initialWidth, int initialHeight, ulong styleFlags, uint dialogHandle, int minWidth, ulong options = 0UL, 犣璼燓穫韉胅翎癇 buttonProvider = null)
+	public bool 鴴礛猿建战姅罯鑃(int windowId, int windowArg, string titleKey, string[] buttonKeys, int initialWidth, int initialHeight, ulong styleFlags, uint dialogHandle, int minWidth, ulong options = 0UL, 犣璼燓穫韉胅翎癇 buttonProvider = null)
 	{
 		bool result;
 		if (dialogHandle > 0u && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(dialogHandle) != null)
@@ -83,7 +83,7 @@ public class MessageBoxLayout
 			this.contentWidth = initialWidth;
 			this.bodyHeight = initialHeight;
 			this.textRuns = null;
-			this.textColor = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折);
+			this.岼瞼虑墶毟鄕塔姚 = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折);
 			this.buttonKinds = null;
 			this.options = options;
 			this.styleFlags = styleFlags;
@@ -182,7 +182,7 @@ public class MessageBoxLayout
 		return this.horizontalPadding;
 	}
 
-	public Vector2 SetText(string textKey, int extraWidth = 0)
+	public Vector2 罡褟蟸梦捒暺櫣譥(string textKey, int extraWidth = 0)
 	{
 		string text = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(textKey, false);
 		this.textHeight = 0;
@@ -202,7 +202,7 @@ public class MessageBoxLayout
 		return size;
 	}
 
-	public void Show(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
+	public void 悄嗙篭迤划偊茏峖(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
 	{
 		嘡趟辋钩紐臫蔓蓙[] elements = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涫堖劖貒籱陂員猨(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
 		Rect rect = new Rect(0f, 0f, 1f, 1f);
@@ -234,7 +234,7 @@ public class MessageBoxLayout
 		{
 			this.titleBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, top, this.dialogWidth, this.titleBarHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.愷撏閝蘣烄誵豥篴, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
 			this.titleSize.x = (float)(this.dialogWidth - 2 * this.horizontalPadding);
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.textColor, this.titleFontFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.岼瞼虑墶毟鄕塔姚, this.titleFontFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
 		}
 		else
 		{
@@ -260,7 +260,7 @@ public class MessageBoxLayout
 			{
 				if (run.徱睃嶕史劓穒鍘怞 == 0)
 				{
-					Color color = (run.髾樠瑵痤鄤幆掶碆 > 0u) ? 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(run.髾樠瑵痤鄤幆掶碆) : this.textColor;
+					Color color = (run.髾樠瑵痤鄤幆掶碆 > 0u) ? 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(run.髾樠瑵痤鄤幆掶碆) : this.岼瞼虑墶毟鄕塔姚;
 					int x = Mathf.RoundToInt(run.夑蔼蓗嗛揫繆詪斆) + left + this.horizontalPadding + this.textOffsetX;
 					int y = run.狸祷穓如挴腶岸樜 + bodyTop + this.verticalPadding + this.textOffsetY;
 					嘡趟辋钩紐臫蔓蓙 runElement;
@@ -376,12 +376,12 @@ public class MessageBoxLayout
 
 	public static string GetEncodedString1()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString2()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public int GetMaxDialogWidth()
@@ -394,7 +394,7 @@ public class MessageBoxLayout
 		return this.buttonBarHeight;
 	}
 
-	public int GetVerticalPadding()
+	public int 务暲麇吒嶩屶剹嚯()
 	{
 		return this.verticalPadding;
 	}
@@ -404,7 +404,7 @@ public class MessageBoxLayout
 		return this.verticalPadding + this.textOffsetY;
 	}
 
-	public int AdvanceLine(ref int y, float lines = 1f)
+	public int 酯穽喤滞繶町骈庥(ref int y, float lines = 1f)
 	{
 		y = y + (int)(lines * this.bodyLineSize.y);
 		return y;
@@ -424,66 +424,81 @@ public class MessageBoxLayout
 
 	public static string GetEncodedString3()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString4()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString5()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString6()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString7()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString8()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString9()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString10()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString11()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString12()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString13()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString14()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
 	}
 
 	public static string GetEncodedString15()
 	{
-		return MessageBoxLayout.DecodeText("");
+		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+	}
+
+	public static string 嫙狛鯻瞨哤沯琬快()
+	{
+		return "";
+	}
+
+	public static string 虊葦湗珆贔昱入洴()
+	{
+		return "";
+	}
+
+	public static string 鈹郸鄛瞰趈銥彛岺()
+	{
+		return "";
 	}
 }

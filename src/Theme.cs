@@ -1,25 +1,25 @@
 using System.Collections.Generic;
 using UnityEngine;
-public class Theme {
+public class 镳譁扙凖樧槮魬麤 {
     public bool isFading = true;
     public uint borderWidth;
     public uint borderColor;
     public uint outlineColor;
-    BatchMesh mesh;
-    public Theme() {
+    柴奐腘闊呲鷗息渚 mesh;
+    public 镳譁扙凖樧槮魬麤() {
         colors = new List<ColorR>();
         InsertColorAt(0f, Color.black);
         InsertColorAt(100f, Color.white);
     }
-    public Theme(Color color, Color colore) {
+    public 镳譁扙凖樧槮魬麤(Color color, Color colore) {
         colors = new List<ColorR>();
         InsertColorAt(0f, color);
         InsertColorAt(100f, colore);
     }
-    public Theme(uint color, uint colore) {
+    public 镳譁扙凖樧槮魬麤(uint color, uint colore) {
         colors = new List<ColorR>();
-        InsertColorAt(0, ColorHelper.ToColor(color));
-        InsertColorAt(100, ColorHelper.ToColor(colore));
+        InsertColorAt(0, 恬竫吭鮋誘籫聥宵.UIntToColor(color));
+        InsertColorAt(100, 恬竫吭鮋誘籫聥宵.UIntToColor(colore));
     }
     public void Reverse() {
         foreach (var col in colors) {
@@ -30,7 +30,7 @@ public class Theme {
         for (int i=0; i<colors.Count - 1; i++) {
             var colF = colors[i];
             var colC = colors[i + 1];
-            if (ColorHelper.IsBetween(intensity, colF.intensity, colC.intensity)) {
+            if (恬竫吭鮋誘籫聥宵.IsInRange(intensity, colF.intensity, colC.intensity)) {
                 float t = (intensity - colF.intensity) / (colC.intensity - colF.intensity);
                 var cRGB = colF.cRGB * (1f - t) + colC.cRGB * t;
                 var cMisc = colF.cMisc * (1f - t) + colC.cMisc * t;
@@ -81,7 +81,7 @@ public class Theme {
         }
         return oldIntensity;
     }
-    public void Draw(Rect rect, Color color) {
+    public void 隬渶糑锎赪証阾豈(Rect rect, Color color) {
         if (isFading) {
             DrawVertical(rect, color);
         } else {
@@ -89,7 +89,7 @@ public class Theme {
         }
         DrawBorder(rect, color.a);
     }
-    public void Draw(float x, float y, float width, float height, Color color) {
+    public void 隬渶糑锎赪証阾豈(float x, float y, float width, float height, Color color) {
         Rect rect = new Rect(x, y, width, height);
         if (isFading) {
             DrawVertical(rect, color);
@@ -99,14 +99,14 @@ public class Theme {
         DrawBorder(rect, 1f);
     }
     public void DrawHorizontal(Rect rect, Color color) {
-        Matrix4x4 matrix = Matrix4x4.TRS(MeshBuilder.ScreenPoint(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
+        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
         DrawMatrix(matrix, color);
     }
     public void DrawHorizontal(float x, float y, float width, float height, Color color) {
         DrawHorizontal(new Rect(x, y, width, height), color);
     }
     public void DrawVertical(Rect rect, Color color) {
-        Matrix4x4 matrix = Matrix4x4.TRS(MeshBuilder.ScreenPoint(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
         DrawMatrix(matrix, color);
     }
     public void DrawVertical(float x, float y, float width, float height, Color color) {
@@ -115,17 +115,17 @@ public class Theme {
     void DrawBorder(Rect rect, float alpha = 1f) {
         Color tint = new Color(1f, 1f, 1f, alpha);
         if (borderWidth != 0u && borderColor != 0u) {
-            GuiPainter.Instance.DrawFrame(rect, (int)borderWidth, ColorHelper.ToColor(borderColor) * tint);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.UIntToColor(borderColor) * tint);
         }
         if (outlineColor != 0u) {
-            GuiPainter.Instance.DrawOutline(rect, 1f, ColorHelper.ToColor(outlineColor) * tint);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.UIntToColor(outlineColor) * tint);
         }
     }
     void DrawMatrix(Matrix4x4 matrix, Color color) {
         if (mesh == null) {
             Apply();
         }
-        mesh.Draw(matrix, color);
+        mesh.照吜珢涥錉陖砄墄(matrix, color);
     }
     class ColorR : System.IComparable<ColorR> {
         public float intensity;
@@ -154,14 +154,14 @@ public class Theme {
         for (int i = 0; i < colors.Count; i++) {
             ColorR tempColor = colors[i];
             float f2 = tempColor.intensity / 100f * 100f;
-            MeshBuilder.Color(tempColor.cRGB);
-            MeshBuilder.Vertex(0f, f2);
-            MeshBuilder.TexCoord(0f, tempColor.intensity / 100f);
-            MeshBuilder.Color(tempColor.cMisc);
-            MeshBuilder.Vertex(100f, f2);
-            MeshBuilder.TexCoord(1f, tempColor.intensity / 100f);
+            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cRGB);
+            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(0f, f2);
+            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(0f, tempColor.intensity / 100f);
+            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cMisc);
+            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(100f, f2);
+            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(1f, tempColor.intensity / 100f);
         }
-        mesh = MeshBuilder.End(ShaderLibrary.GetDefault(), null, false, true);
+        mesh = 皤衹禁嘙蛌埔逭栽.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
     }
     public float InsertColorAt(float intensity, Color color) {
         foreach(var col in colors) {
@@ -173,5 +173,17 @@ public class Theme {
         colors.Add( new ColorR(intensity, color, color) );
         colors.Sort();
         return intensity;
+    }
+    public static string 泭勆糋橊嘐炵硽揉() {
+        return "";
+    }
+    public static string 堑锸熗兠緥崘謞顝() {
+        return "";
+    }
+    public static string 燅隅抶臻鷤郺鏈詏() {
+        return "";
+    }
+    public static string 辇鵄笺梽郺瑗颢蟏() {
+        return "";
     }
 }
