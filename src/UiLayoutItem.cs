@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Networking;
 
-public class UiLayoutItem
+public class 簛鍏鰿阎挱绛奪嗛
 {
     public void GetAlignedPosition(out float x, out float y, Rect area, ulong alignment)
     {
@@ -10,19 +10,19 @@ public class UiLayoutItem
         switch (alignment & 3UL)
         {
             case 1:
-                x += area.width - (float)contentWidth;
+                x += area.width - (float)眇麫裇薻巜椑劸砱;
                 break;
             case 2:
-                x += (area.width - (float)contentWidth) / 2f;
+                x += (area.width - (float)眇麫裇薻巜椑劸砱) / 2f;
                 break;
         }
         switch (alignment & 12UL)
         {
             case 4:
-                y += (area.height - (float)contentHeight) / 2f;
+                y += (area.height - (float)冹蓔轃鏱搖焋潄痟) / 2f;
                 break;
             case 8:
-                y += area.height - (float)contentHeight;
+                y += area.height - (float)冹蓔轃鏱搖焋潄痟;
                 break;
         }
         if (!皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖())
@@ -58,21 +58,21 @@ public class UiLayoutItem
 
     public int secondIndex = -1;
 
-    public int contentWidth;
+    public int 眇麫裇薻巜椑劸砱;
 
-    public int contentHeight;
+    public int 冹蓔轃鏱搖焋潄痟;
 
     public 朁郿梨霢蹕碣鋒鮇 data;
 
     public 柴奐腘闊呲鷗息渚 handler;
 
-    public int intValue;
+    public int 袋僱篏摴肒賲鑾抪;
 
-    public ulong flags;
+    public ulong 戅庲辻峓禤墧鞂葺;
 
-    public uint uintValue;
+    public uint 郃媁弌订帚潴鍩焎;
 
-    public string text;
+    public string 壢蕔冚讻壽瞪紑碩;
 
     public static string GetString01()
     {
@@ -184,5 +184,30 @@ public class UiLayoutItem
             array[i] = c;
         }
         return new string(array);
+    }
+
+    public static string 剦榋莠簹拐邆脫洸()
+    {
+        return "";
+    }
+
+    public static string 禷無秠坥奤穏种鳗()
+    {
+        return "";
+    }
+
+    public static string 覉憃睚儆鼤拾江麁()
+    {
+        return "";
+    }
+
+    public static string 闃腟蓊褆蜲芣瑥簕()
+    {
+        return "";
+    }
+
+    public static string 魩版蠠感厏蓷皷嫴()
+    {
+        return "";
     }
 }
