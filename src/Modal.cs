@@ -1,7 +1,7 @@
 using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
-public class 湝隼角餋喴寭限稿
+public partial class 湝隼角餋喴寭限稿
 {
 	public static string GetString1()
 	{
@@ -146,11 +146,6 @@ public class 湝隼角餋喴寭限稿
 	public const int ValueA = 8980;
 
 	public const int ValueB = 102;
-
-	public static string 腍臿饺褳窖甹筳趕()
-	{
-		return "";
-	}
 
 	public static string 畸瀐爊苝鴌槗橰趧()
 	{

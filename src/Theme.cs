@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-public class 镳譁扙凖樧槮魬麤 {
+public partial class 镳譁扙凖樧槮魬麤 {
     public bool isFading = true;
     public uint borderWidth;
     public uint borderColor;
@@ -173,9 +173,6 @@ public class 镳譁扙凖樧槮魬麤 {
         colors.Add( new ColorR(intensity, color, color) );
         colors.Sort();
         return intensity;
-    }
-    public static string 泭勆糋橊嘐炵硽揉() {
-        return "";
     }
     public static string 堑锸熗兠緥崘謞顝() {
         return "";

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Networking;
 
-public class 簛鍏鰿阎挱绛奪嗛
+public partial class 簛鍏鰿阎挱绛奪嗛
 {
     public void GetAlignedPosition(out float x, out float y, Rect area, ulong alignment)
     {
@@ -184,11 +184,6 @@ public class 簛鍏鰿阎挱绛奪嗛
             array[i] = c;
         }
         return new string(array);
-    }
-
-    public static string 剦榋莠簹拐邆脫洸()
-    {
-        return "";
     }
 
     public static string 禷無秠坥奤穏种鳗()
