@@ -108,6 +108,16 @@ namespace UnityEngine
         }
 
         internal override void OnEnabledChanged() { EngineHost.Print("camera", name + (enabled ? " on" : " off")); }
+
+        /// <summary>The camera rendering now (set during OnPreRender / OnPostRender), null otherwise.</summary>
+        public static Camera current;
+        public bool orthographic;
+        public float orthographicSize = 5f;
+        public float depth;
+        public int cullingMask = -1;
+        /// <summary>The whole screen: the host has one view.</summary>
+        public Rect pixelRect { get { return new Rect(0f, 0f, Screen.width, Screen.height); } }
+        public float aspect { get { return (float)Screen.width / Screen.height; } }
     }
 
     public class Renderer : Component

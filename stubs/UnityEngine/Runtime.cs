@@ -45,6 +45,8 @@ namespace UnityEngine
             Application.persistentDataPath = dataPath;
             PlayerPrefs.Reload();
             Physics.Reset();
+            DrawLog.Reset();
+            GUIUtility.systemCopyBuffer = "";
         }
 
         public static void Print(string kind, string text)
@@ -74,6 +76,7 @@ namespace UnityEngine
             RunInvokes();
             RunCoroutines(false);
             foreach (MonoBehaviour b in Live()) b.Call("LateUpdate");
+            RenderCameras();
             RunCoroutines(true);
             RunDestroys();
             Input.EndFrame();
@@ -83,6 +86,24 @@ namespace UnityEngine
         public static void Frames(int count)
         {
             for (int i = 0; i < count; i++) Frame();
+        }
+
+        /// <summary>Each enabled camera renders, lowest depth first: the behaviours on its object get OnPreRender, then
+        /// OnPostRender, with Camera.current set; then the frame's draw line is printed.</summary>
+        static void RenderCameras()
+        {
+            List<Camera> cameras = new List<Camera>();
+            foreach (Camera c in Object.FindObjectsOfType<Camera>())
+                if (c.enabled && c.gameObject.activeInHierarchy) cameras.Add(c);
+            cameras.Sort((a, b) => a.depth.CompareTo(b.depth));
+            foreach (Camera camera in cameras)
+            {
+                Camera.current = camera;
+                foreach (MonoBehaviour b in Live()) if (b.gameObject == camera.gameObject) b.Call("OnPreRender");
+                foreach (MonoBehaviour b in Live()) if (b.gameObject == camera.gameObject) b.Call("OnPostRender");
+            }
+            Camera.current = null;
+            DrawLog.Flush();
         }
 
         static List<MonoBehaviour> Live()
