@@ -93,7 +93,7 @@ namespace UnityEngine
         public void Play() { if (clip != null) EngineHost.Print("sound", clip.name); }
     }
 
-    public class Camera : Behaviour
+    public partial class Camera : Behaviour
     {
         public float fieldOfView = 60f;
 

@@ -102,6 +102,12 @@ namespace UnityEngine
     {
         public Shader shader;
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
+        public Color color = Color.white;
+        public Texture mainTexture;
+        public Vector2 mainTextureOffset = Vector2.zero;
+        public Vector2 mainTextureScale = Vector2.one;
+        /// <summary>Activates the material for the next immediate draws.</summary>
+        public bool SetPass(int pass) { return true; }
     }
 
     /// <summary>Column-vector convention: mRC is row R, column C; the translation sits in m03, m13, m23.</summary>

@@ -65,6 +65,14 @@ namespace UnityEngine
         }
     }
 
+    public static partial class Graphics
+    {
+        public static void DrawMeshNow(Mesh mesh, Matrix4x4 matrix)
+        {
+            DrawLog.Add("meshes", mesh != null ? mesh.triangles.Length / 3 : 0);
+        }
+    }
+
     public static class GUIUtility
     {
         /// <summary>The clipboard; the host may set it to stand for text the user copied elsewhere.</summary>
