@@ -118,10 +118,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         {
             col = ColorTable.GetColor(texture.郃媁弌订帚潴鍩焎);
         }
-        if (texture.m_quad != null)
+        if (texture.data != null)
         {
             // The mask clears the low four flag bits before drawing.
-            texture.m_quad.Draw(new Rect(x, y, (float)texture.眇麫裇薻巜椑劸砱, (float)texture.冹蓔轃鏱搖焋潄痟), texture, col, flags & 18446744073709551600UL);
+            texture.data.Draw(new Rect(x, y, (float)texture.眇麫裇薻巜椑劸砱, (float)texture.冹蓔轃鏱搖焋潄痟), texture, col, flags & 18446744073709551600UL);
             return;
         }
         // A texture with no quad is drawn as its text instead.
@@ -309,7 +309,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.挥棊徇贂墺詸錟艴.Add(element);
         if (element.芤駂猛泗賤峲惎葤 != null)
         {
-            element.芤駂猛泗賤峲惎葤.OnAttached();
+            element.芤駂猛泗賤峲惎葤.哬贺颊駰肰濖猷蕤();
         }
         // Layout is refreshed after every single add.
         this.鐸底薊鐊扭軔掣霋();

@@ -153,7 +153,7 @@ public class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
-	public bool IsSelectable()
+	public bool 藐斷嘌媢刼畍牺淯()
 	{
 		if (芤駂猛泗賤峲惎葤 != null)
 		{
@@ -331,7 +331,7 @@ public class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
-	public bool IsAnimating()
+	public bool 鶀嶷鴖癙隘岇鄉尥()
 	{
 		if (牶隆吢呡铖鸣鱷甹 != null && !牶隆吢呡铖鸣鱷甹.State.Finished)
 		{

@@ -117,3 +117,17 @@ namespace UnityEngine
         internal static void Reset() { counts.Clear(); }
     }
 }
+
+namespace UnityEngine
+{
+    /// <summary>Marks a field the editor shows and saves; the host sets such fields in code.</summary>
+    [System.AttributeUsage(System.AttributeTargets.Field)]
+    public sealed class SerializeField : System.Attribute
+    {
+    }
+
+    [System.AttributeUsage(System.AttributeTargets.Field)]
+    public sealed class HideInInspector : System.Attribute
+    {
+    }
+}

@@ -1,0 +1,295 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+// The UI's own classes that its callers use and no file declares, written from those callers: the element skin base,
+// the element control base, the font and the rich-text token. They come into the build with the UI manager
+// 繂瞁夎躖粢閁昃鳳, which they call.
+
+public class 個鱜沈蠥鐤沊醳蕶
+{
+	/// <summary>
+	/// Paints one element in the given state. The plain skin draws the element's text layout in the colour of that
+	/// state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
+	/// src/________/ButtonRenderer.cs replace it.
+	/// </summary>
+	public virtual void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
+	{
+		if (element.textLayout != null)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
+		}
+	}
+
+	public static string 綪軫恅瞮瀙漃緃鰟()
+	{
+		return "";
+	}
+
+	public static string 车麲镡櫭胇檕蛒嫚()
+	{
+		return "";
+	}
+}
+
+public class 卦馺鷺遱矸椐獼薐
+{
+	/// <summary>The element this control belongs to; the element sets it when it creates the control.</summary>
+	public 嘡趟辋钩紐臫蔓蓙 殟虖进迲螸朥聚棑;
+
+	/// <summary>Called when the element is added to the manager.</summary>
+	public virtual void 哬贺颊駰肰濖猷蕤()
+	{
+	}
+
+	/// <summary>Paints the control over its element.</summary>
+	public virtual void 嫬慝薯墇瑜瘥呹半()
+	{
+	}
+
+	public virtual bool 岺勘密騥坿踞枿窰()
+	{
+		return true;
+	}
+
+	/// <summary>Whether a click on the element may run its action.</summary>
+	public virtual bool 遦筽旃滺梳鰵魂薌()
+	{
+		return true;
+	}
+
+	/// <summary>Whether the element can be dragged.</summary>
+	public virtual bool 餳鉑榬鐜坢鲓蟣嫃()
+	{
+		return false;
+	}
+
+	/// <summary>A drag starts; true when the control takes it.</summary>
+	public virtual bool 臾塮惾欯瀚厗嵨潶()
+	{
+		return false;
+	}
+
+	/// <summary>The pointer moved by delta while dragging.</summary>
+	public virtual void 懑癓糅煺膥检喙溊(Vector2 delta)
+	{
+	}
+
+	/// <summary>The drag ended.</summary>
+	public virtual void 挳椒槠莟溷紲嗓蝇()
+	{
+	}
+
+	/// <summary>The wheel turned by amount over the element.</summary>
+	public virtual void 漖濹驛委杯邿児聬(float amount)
+	{
+	}
+
+	public static string 崳啟雑谡郠姾讖嫵()
+	{
+		return "";
+	}
+
+	public static string 缝珫拇忐棜踞葢讛()
+	{
+		return "";
+	}
+
+	public static string 襝煁暡齼愝慫澳彃()
+	{
+		return "";
+	}
+}
+
+public class 檗冽鼥獶塢鵷麣忾
+{
+	/// <summary>Called when the dialog it listens to has been shown.</summary>
+	public virtual void 戼環芪搫寣槀胛鯒()
+	{
+	}
+
+	public static string 稡潌阻嫄嘬虆忴釽()
+	{
+		return "";
+	}
+}
+
+/// <summary>One piece of laid-out rich text: a word, a tag or a break, with its place and look.</summary>
+public class 茑旻瑭庛眐邌藋探
+{
+	public 戩窔煖坤嘎腢翺耉 徱睃嶕史劓穒鍘怞;
+
+	public string 稟擅檰妀椻鍰甌薔;
+
+	public float 喿偑藣摆婕褳礣嘂;
+
+	public int 荏梩嫐脟显黆鑵帻;
+
+	public float 夑蔼蓗嗛揫繆詪斆;
+
+	public int 狸祷穓如挴腶岸樜;
+
+	public ulong 匔霪埦彍觙盼麬觚;
+
+	public uint 髾樠瑵痤鄤幆掶碆;
+
+	public 藐鼁粟僡姒菚竤筀 繭榖鉋鴑蹎蚬藆擁;
+
+	public string 媸鳆岂浱嶃兆汫譥;
+
+	public uint 諱唛濺愎铝劫膛鋬;
+
+	public int 褬趜绤蟀桼竹觳芐;
+
+	public 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉 kind)
+	{
+		徱睃嶕史劓穒鍘怞 = kind;
+	}
+
+	public 茑旻瑭庛眐邌藋探(string word)
+	{
+		徱睃嶕史劓穒鍘怞 = 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭;
+		稟擅檰妀椻鍰甌薔 = word;
+	}
+}
+
+/// <summary>
+/// A fixed-pitch font: every character advances the same width and every line has the same height, both taken
+/// from the size the flags ask for. It measures text, lays it out and draws it as one quad a character.
+/// </summary>
+public class 朁郿梨霢蹕碣鋒鮇
+{
+	/// <summary>Space between words.</summary>
+	public int 悿尐梇蔺砜憤朄昦;
+
+	/// <summary>Width of a tab stop.</summary>
+	public int 硇抶鼱郲槮沕吕磨;
+
+	private int advance;
+
+	private int lineHeight;
+
+	public 朁郿梨霢蹕碣鋒鮇(int lineHeight)
+	{
+		this.lineHeight = lineHeight;
+		advance = lineHeight / 2;
+		悿尐梇蔺砜憤朄昦 = advance;
+		硇抶鼱郲槮沕吕磨 = advance * 4;
+	}
+
+	public int 緟醬鵗暶鼙紩罀虛()
+	{
+		return lineHeight;
+	}
+
+	/// <summary>The size of the text: the widest line by the number of lines.</summary>
+	public Vector2 桟欬鈏善羽燊逶曌(string text)
+	{
+		if (string.IsNullOrEmpty(text))
+		{
+			return new Vector2(0f, lineHeight);
+		}
+		string[] lines = text.Split('\n');
+		int widest = 0;
+		foreach (string line in lines)
+		{
+			widest = Mathf.Max(widest, line.Length);
+		}
+		return new Vector2(widest * advance, lines.Length * lineHeight);
+	}
+
+	/// <summary>Extra space between two neighbouring words; a fixed-pitch font needs none.</summary>
+	public int 縄垱霼炻紥兗焰匆(string first, string second)
+	{
+		return 0;
+	}
+
+	public 簛鍏鰿阎挱绛奪嗛 鼋竝龁诈腷償黰帆(string text, ulong flags)
+	{
+		Vector2 size = 桟欬鈏善羽燊逶曌(text);
+		簛鍏鰿阎挱绛奪嗛 layout = new 簛鍏鰿阎挱绛奪嗛();
+		layout.壢蕔冚讻壽瞪紑碩 = text;
+		layout.戅庲辻峓禤墧鞂葺 = flags;
+		layout.眇麫裇薻巜椑劸砱 = (int)size.x;
+		layout.冹蓔轃鏱搖焋潄痟 = (int)size.y;
+		layout.data = this;
+		return layout;
+	}
+
+	/// <summary>Draws a laid-out text at the corner of area.</summary>
+	public void Draw(Rect area, 簛鍏鰿阎挱绛奪嗛 layout, Color color, ulong flags)
+	{
+		DrawLine(area.x, area.y, layout.壢蕔冚讻壽瞪紑碩, color);
+	}
+
+	/// <summary>Draws text centred in area; returns its width.</summary>
+	public int PrintCentered(Rect area, string text, Color color, ulong flags)
+	{
+		Vector2 size = 桟欬鈏善羽燊逶曌(text);
+		DrawLine(area.x + (area.width - size.x) / 2f, area.y + (area.height - size.y) / 2f, text, color);
+		return (int)size.x;
+	}
+
+	/// <summary>Draws a link: in the hover colour while the pointer is over it; true when it is clicked.</summary>
+	public bool 绵硿礋鹧逖杖谞再(Rect area, string text, Color color, Color hoverColor, ulong flags)
+	{
+		Vector2 size = 桟欬鈏善羽燊逶曌(text);
+		Rect textRect = new Rect(area.x, area.y, size.x, size.y);
+		bool over = textRect.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
+		DrawLine(area.x, area.y, text, over ? hoverColor : color);
+		return over && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0);
+	}
+
+	private void DrawLine(float x, float y, string text, Color color)
+	{
+		if (string.IsNullOrEmpty(text))
+		{
+			return;
+		}
+		GL.Begin(GL.QUADS);
+		GL.Color(color);
+		float left = x;
+		foreach (char c in text)
+		{
+			if (c == '\n')
+			{
+				x = left;
+				y += lineHeight;
+				continue;
+			}
+			if (c != ' ')
+			{
+				GL.Vertex3(x, y, 0f);
+				GL.Vertex3(x + advance, y, 0f);
+				GL.Vertex3(x + advance, y + lineHeight, 0f);
+				GL.Vertex3(x, y + lineHeight, 0f);
+			}
+			x += advance;
+		}
+		GL.End();
+	}
+
+	public static string 叏繌咮氭嘟枙茞驛()
+	{
+		return "";
+	}
+
+	public static string 埩製礵春楱掷冽囘()
+	{
+		return "";
+	}
+
+	public static string 欎譲枰颽肄罄厃玾()
+	{
+		return "";
+	}
+
+	public static string 螽泉哒鬋诧勅晹奰()
+	{
+		return "";
+	}
+
+	public static string 谀翊戮薅詃嬺缯鋥()
+	{
+		return "";
+	}
+}
