@@ -166,19 +166,6 @@ public partial class 抯笟銄惓昊鞻饨啵
 	}
 }
 
-public partial class 捵嵳罾糨芮鎞飴驐
-{
-	public static string 岥哴阫鳝斁疫袞記()
-	{
-		return "";
-	}
-
-	public static string 鼷欀玩瓎鬆軏盠薤()
-	{
-		return "";
-	}
-}
-
 public partial class 探愣唄趃皌闩赻歶
 {
 	public static string 莍廃蓟竿槙曱骔燎()
@@ -237,19 +224,6 @@ public partial class 椕聹琈洆徖扥徴臅
 	}
 }
 
-public partial class 楗覐褌汑叭溫彁襡
-{
-	public static string 懁錞鞼宒啠舒匊鴃()
-	{
-		return "";
-	}
-
-	public static string 魭岡瓡誝唍瀖潭倯()
-	{
-		return "";
-	}
-}
-
 public partial class 樧囗艓稘捕癴黳摜
 {
 	public static string 馸魞媮勛駛硄莼巢()
@@ -277,14 +251,6 @@ public partial class 淀顷獠恚褟瀉勓护
 public partial class 溽輯賖吖羐懶枆凳
 {
 	public static string 踅黮讻芒躰褐忾纙()
-	{
-		return "";
-	}
-}
-
-public partial class 濧縌忿樹茀榵臑渴
-{
-	public static string 碛畵蜓洦熯滝绘罈()
 	{
 		return "";
 	}
@@ -382,14 +348,6 @@ public partial class 祹箶續怴尫蚊鯓詎
 	}
 }
 
-public partial class 穮籪襠頣緧竉麎斖
-{
-	public static string 届橸棳鴅矪隯垩夤()
-	{
-		return "";
-	}
-}
-
 public partial class 窖貸樷齾栩翔娏為
 {
 	public static string 傞烂嚛閑耖憨霮塼()
@@ -471,19 +429,6 @@ public partial class 缫茣蜈噅嬀鰊萡烝
 	}
 }
 
-public partial class 脍频骧馮飭硅吖浩
-{
-	public static string 碮牨鶄鳰颮箖協销()
-	{
-		return "";
-	}
-
-	public static string 鏂庡遣殽絅涶纠瞿()
-	{
-		return "";
-	}
-}
-
 public partial class 舴颃搂壱觻开垁醧
 {
 	public static string 倌獅曦旣愆攺歔碧()
@@ -503,19 +448,6 @@ public partial class 葨鸆鞹敃獩鵰煝狌
 public partial class 蜐锳単衝忨堜餓欀
 {
 	public static string 荏柹翨罵朊奸寐萐()
-	{
-		return "";
-	}
-}
-
-public partial class 衸郜菠塭含聾碩扽
-{
-	public static string 闽蕰篡惜濆塳袃欭()
-	{
-		return "";
-	}
-
-	public static string 黮妏运齦誛酙筋駞()
 	{
 		return "";
 	}
@@ -545,19 +477,6 @@ public partial class 跬轚畮煁滮垻昉厭
 	}
 
 	public static string 骞逎怵纜理貂翬咩()
-	{
-		return "";
-	}
-}
-
-public partial class 軸渭诟原塤嚙闈脣
-{
-	public static string 宣孞綼缹挥繬歆江()
-	{
-		return "";
-	}
-
-	public static string 嵽叓戨赎鼶蠀櫾觷()
 	{
 		return "";
 	}
@@ -626,14 +545,6 @@ public partial class 阭歿譡漋刿檅咼楈
 	}
 }
 
-public partial class 陹诃濍瞓鐦匓謷嫗
-{
-	public static string 凪遴瀑輴奩翬瘊葰()
-	{
-		return "";
-	}
-}
-
 public partial class 頋忦狧鵱窆詠娆懋
 {
 	public static string 崔簤吏鯌獠骋片齆()
@@ -650,14 +561,6 @@ public partial class 頳妃憋祃憡薃竀襻
 	}
 }
 
-public partial class 顇媟返烾淠蘫泆輊
-{
-	public static string 招剆觲閑做搫橈苯()
-	{
-		return "";
-	}
-}
-
 public partial class 駅傴鹏觸嚤际柼椫
 {
 	public static string 漬姲堟鲥疵壂詌傪()
@@ -669,27 +572,6 @@ public partial class 駅傴鹏觸嚤际柼椫
 public partial class 魦揢欒嵕虚緤罅疳
 {
 	public static string 縣鰛枌购病鶪涥凃()
-	{
-		return "";
-	}
-}
-
-public partial class 鰜姉鷃憗栬枣龘欇
-{
-	public static string 虚靄揠甆椉坆鏑湐()
-	{
-		return "";
-	}
-
-	public static string 襆嵤嘈曘潁玻跬忍()
-	{
-		return "";
-	}
-}
-
-public partial class 鲂紁枣刊忨岀捁冷
-{
-	public static string 樫瀣虣啻蒍锖费拸()
 	{
 		return "";
 	}

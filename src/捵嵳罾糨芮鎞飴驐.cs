@@ -4,4 +4,14 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
+
+	public static string 岥哴阫鳝斁疫袞記()
+	{
+		return "";
+	}
+
+	public static string 鼷欀玩瓎鬆軏盠薤()
+	{
+		return "";
+	}
 }

@@ -4,4 +4,14 @@ public static class 楗覐褌汑叭溫彁襡
 	{
 		return "";
 	}
+
+	public static string 懁錞鞼宒啠舒匊鴃()
+	{
+		return "";
+	}
+
+	public static string 魭岡瓡誝唍瀖潭倯()
+	{
+		return "";
+	}
 }

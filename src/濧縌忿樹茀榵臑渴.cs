@@ -4,4 +4,9 @@ public static class 濧縌忿樹茀榵臑渴
 	{
 		return "";
 	}
+
+	public static string 碛畵蜓洦熯滝绘罈()
+	{
+		return "";
+	}
 }

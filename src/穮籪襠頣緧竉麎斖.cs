@@ -4,4 +4,9 @@ public static class 穮籪襠頣緧竉麎斖
 	{
 		return "";
 	}
+
+	public static string 届橸棳鴅矪隯垩夤()
+	{
+		return "";
+	}
 }

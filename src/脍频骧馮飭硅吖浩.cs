@@ -4,4 +4,14 @@ public static class 脍频骧馮飭硅吖浩
 	{
 		return "";
 	}
+
+	public static string 碮牨鶄鳰颮箖協销()
+	{
+		return "";
+	}
+
+	public static string 鏂庡遣殽絅涶纠瞿()
+	{
+		return "";
+	}
 }

@@ -4,4 +4,14 @@ public static class 衸郜菠塭含聾碩扽
 	{
 		return "";
 	}
+
+	public static string 闽蕰篡惜濆塳袃欭()
+	{
+		return "";
+	}
+
+	public static string 黮妏运齦誛酙筋駞()
+	{
+		return "";
+	}
 }

@@ -4,4 +4,9 @@ public static class 陹诃濍瞓鐦匓謷嫗
 	{
 		return "";
 	}
+
+	public static string 凪遴瀑輴奩翬瘊葰()
+	{
+		return "";
+	}
 }

@@ -4,4 +4,9 @@ public static class 顇媟返烾淠蘫泆輊
 	{
 		return "";
 	}
+
+	public static string 招剆觲閑做搫橈苯()
+	{
+		return "";
+	}
 }

@@ -4,4 +4,14 @@ public static class 鰜姉鷃憗栬枣龘欇
 	{
 		return "";
 	}
+
+	public static string 虚靄揠甆椉坆鏑湐()
+	{
+		return "";
+	}
+
+	public static string 襆嵤嘈曘潁玻跬忍()
+	{
+		return "";
+	}
 }
