@@ -1,13 +1,13 @@
 using UnityEngine;
 
-public partial class UiManager : MonoBehaviour
+public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 {
-	public void ShowPopupText(UiControl control, bool playSound, int chrSlotIdx = -1)
+	public void ShowPopupText(嘡趟辋钩紐臫蔓蓙 control, bool playSound, int chrSlotIdx = -1)
 	{
-		string text = FindControl(UiDefs.ControlId.PopupText).Text;
+		string text = 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.PopupText).缩賂壞哑貏遥藩斍;
 		if (chrSlotIdx < 0)
 		{
-			chrSlotIdx = (int)control.Id - (int)firstSlotId;
+			chrSlotIdx = (int)control.琥沓摶狧粓鍨犘簠 - (int)firstSlotId;
 		}
 		// With no popup text and slot 0, nothing is shown.
 		if (text == "" && chrSlotIdx == 0)
@@ -15,13 +15,13 @@ public partial class UiManager : MonoBehaviour
 			return;
 		}
 		CycleVariant(true);
-		UiControl openControl = null;
+		嘡趟辋钩紐臫蔓蓙 openControl = null;
 		if (soundEnabled && playSound)
 		{
-			FadeGroup(activeGroupId, new Color(1f, 1f, 1f, 0f), 0.2f, 514u, UiDefs.Transition.FadeOut, 0f);
+			鵝褅虪而扳胟袯顷(肂屶醒膒骉膵蔍穤, new Color(1f, 1f, 1f, 0f), 0.2f, 514u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.FadeOut, 0f);
 			// If the control belongs to the active group, its existing popup is reused and only
 			// retargeted to the new slot, so no new popup is opened.
-			openControl = ((activeGroupId == control.GroupId) ? control : null);
+			openControl = ((肂屶醒膒骉膵蔍穤 == control.鴎嘢衿钟袏輿爔磎) ? control : null);
 			if (openControl == null)
 			{
 				// The sound plays only when no existing popup is being reused.
@@ -30,16 +30,16 @@ public partial class UiManager : MonoBehaviour
 		}
 		if (openControl != null)
 		{
-			openControl.Popup.Style.Flags |= 64u;
-			openControl.Popup.Style.Transition = UiDefs.Transition.None;
+			openControl.Popup.Style.沍醰偻忓蟻垳無枋 |= 64u;
+			openControl.Popup.Style.Transition = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖;
 			openControl.Popup.Slot = chrSlotIdx;
 			return;
 		}
 		HidePopups();
-		control.PopupHost.Open(PopupKind.Text, UiDefs.Transition.Pop, null, chrSlotIdx, new PopupContent(text));
+		control.PopupHost.Open(PopupKind.缩賂壞哑貏遥藩斍, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.Pop, null, chrSlotIdx, new PopupContent(text));
 	}
 
-	public void DrawArc(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
+	public void 勝鈒阰肅庒姎蜠祇(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
 	{
 		if (!glDrawEnabled && !glOverlayEnabled)
 		{
@@ -79,23 +79,23 @@ public partial class UiManager : MonoBehaviour
 		GuiUtil.EndGL();
 	}
 
-	public UiControl CreateSpriteButton(UiDefs.ControlId controlId, int x, int y, UiAtlas atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
+	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
 	{
-		int spriteIndex = atlas.FindSprite(spriteName);
+		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
 		if (spriteIndex < 0)
 		{
 			Sys.ReportError(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
 			return null;
 		}
-		return CreateSpriteButton(controlId, x, y, atlas, spriteIndex, flags, color, alpha);
+		return 锃嘖睔賭藭荼蠨淼(controlId, x, y, atlas, spriteIndex, flags, color, alpha);
 	}
 
-	public void FillRect(Rect rect, Color color)
+	public void 扸魽圓墂峣鴯雧鷁(Rect rect, Color color)
 	{
-		FillRect(rect.x, rect.y, rect.width, rect.height, color, true);
+		扸魽圓墂峣鴯雧鷁(rect.x, rect.y, rect.width, rect.height, color, true);
 	}
 
-	private void UpdateRunningTasks()
+	private void 鉗衧酴榅鄀嵔戣蓒()
 	{
 		int index = 0;
 		// Removal happens in place: the index only moves forward when the task is kept, so no
@@ -115,24 +115,24 @@ public partial class UiManager : MonoBehaviour
 
 	public bool RunPendingCommand()
 	{
-		bool result = ExecuteCommand(pendingCommand, "", false, 0u);
+		bool result = 肋猳畴钪圆絋煙姕(pendingCommand, "", false, 0u);
 		// The pending command is cleared after running, whatever the result, so it runs only once.
 		pendingCommand = "";
 		return result;
 	}
 
-	public void CreateFrame(int original_w, int original_h, string acName, string anName, UiAtlas atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
+	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
 	{
-		CreateFrame(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
+		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
 	}
 
-	public void DrawBackground(Rect rect, BackGroundBase bg, Color color, ulong dwFlags = 0uL)
+	public void 誫塡栃狌繬荛椐寸(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
 	{
 		if (bg != null)
 		{
-			if (bg.TexManager != null)
+			if (bg.data != null)
 			{
-				bg.TexManager.Draw(rect, bg, color, dwFlags);
+				bg.data.Draw(rect, bg, color, dwFlags);
 			}
 			else
 			{
@@ -144,13 +144,13 @@ public partial class UiManager : MonoBehaviour
 	public void RemoveControlsFrom(uint minSeq)
 	{
 		int index = 0;
-		while (index < controls.Count)
+		while (index < 挥棊徇贂墺詸錟艴.Count)
 		{
 			// Every control whose Id is at least minSeq is removed. Ids act as a creation sequence
 			// here.
-			if ((uint)controls[index].Id >= minSeq)
+			if ((uint)挥棊徇贂墺詸錟艴[index].琥沓摶狧粓鍨犘簠 >= minSeq)
 			{
-				RemoveControlAt(index, UiDefs.DefaultRemoveMode());
+				RemoveElementAt(index, UiDefs.DefaultRemoveMode());
 			}
 			else
 			{
@@ -160,9 +160,9 @@ public partial class UiManager : MonoBehaviour
 		ResetHover();
 	}
 
-	private void UpdateHover()
+	private void 暗髼蘙否鋂喰洘嗈()
 	{
-		Vector3 mousePosition = InputUtil.GetMousePosition(false);
+		Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
 		// Hover is recomputed only when the mouse moves. ResetHover sets the position to zero so
 		// that the next update runs again.
 		if (mousePosition == lastMousePosition)
@@ -170,41 +170,41 @@ public partial class UiManager : MonoBehaviour
 			return;
 		}
 		lastMousePosition = mousePosition;
-		hoverCandidates.Clear();
-		HoverCandidate.MousePosition = mousePosition;
+		歔褉裴捽刊濞簋檧.Clear();
+		酝攛倐畡鼋鷾饛鏀.韦溺顾賕鯍灕毅诤 = mousePosition;
 		// This walks from the end of the list backwards. The last index is given order 0 in the
-		// HoverCandidate, which breaks ties.
-		for (int i = controls.Count - 1; i >= 0; i--)
+		// 酝攛倐畡鼋鷾饛鏀, which breaks ties.
+		for (int i = 挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
 		{
-			UiControl control = controls[i];
+			嘡趟辋钩紐臫蔓蓙 control = 挥棊徇贂墺詸錟艴[i];
 			control.HoverOrder = -1;
-			if (control.Kind == UiDefs.ControlKind.Label)
+			if (control.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡)
 			{
 				control.HoverOrder = -1;
 			}
-			if (activeGroupId != 0u && control.GroupId != activeGroupId && (control.Flags & FlagIgnoreGroup) == 0)
+			if (肂屶醒膒骉膵蔍穤 != 0u && control.鴎嘢衿钟袏輿爔磎 != 肂屶醒膒骉膵蔍穤 && (control.沍醰偻忓蟻垳無枋 & FlagIgnoreGroup) == 0)
 			{
 				continue;
 			}
-			if (!control.IsVisible() || !control.IsActive())
+			if (!control.敳鞏唳菘皧巾崴璁() || !control.籛貭譯棶忱趞鳃唵())
 			{
 				continue;
 			}
-			bool exclusive = (control.Flags & FlagExclusiveHover) != 0;
-			if (!control.AcceptsMouse() && !exclusive)
+			bool exclusive = (control.沍醰偻忓蟻垳無枋 & FlagExclusiveHover) != 0;
+			if (!control.IsInteractiveType() && !exclusive)
 			{
 				continue;
 			}
 			float distance;
 			if (control.HitPadding > 0)
 			{
-				distance = GuiUtil.Distance(GuiUtil.Inflate(control.Rect, (float)control.HitPadding, (float)control.HitPadding), mousePosition);
+				distance = GuiUtil.Distance(GuiUtil.Inflate(control.刱鏇槀幪陘鐤洒祀, (float)control.HitPadding, (float)control.HitPadding), mousePosition);
 			}
 			else
 			{
-				distance = GuiUtil.Distance(control.Rect, mousePosition);
+				distance = GuiUtil.Distance(control.刱鏇槀幪陘鐤洒祀, mousePosition);
 			}
-			if ((control.Flags & FlagZeroDistance) != 0)
+			if ((control.沍醰偻忓蟻垳無枋 & FlagZeroDistance) != 0)
 			{
 				distance = 0f;
 			}
@@ -212,7 +212,7 @@ public partial class UiManager : MonoBehaviour
 			if (!(distance > InputUtil.HoverRadius))
 			{
 				// An exclusive control only takes effect when the mouse is directly on it. In that
-				// case it stops the scan, so controls earlier in the list are never considered,
+				// case it stops the scan, so 挥棊徇贂墺詸錟艴 earlier in the list are never considered,
 				// though candidates already collected are kept.
 				if (exclusive)
 				{
@@ -222,36 +222,36 @@ public partial class UiManager : MonoBehaviour
 					}
 					break;
 				}
-				hoverCandidates.Add(new HoverCandidate(control, distance, controls.Count - i - 1));
+				歔褉裴捽刊濞簋檧.Add(new 酝攛倐畡鼋鷾饛鏀(control, distance, 挥棊徇贂墺詸錟艴.Count - i - 1));
 			}
 		}
-		hoverCandidates.Sort();
-		for (int j = 0; j < hoverCandidates.Count; j++)
+		歔褉裴捽刊濞簋檧.Sort();
+		for (int j = 0; j < 歔褉裴捽刊濞簋檧.Count; j++)
 		{
-			hoverCandidates[j].Control.HoverOrder = j;
+			歔褉裴捽刊濞簋檧[j].剑颦渻皒鯤詇玻妮.HoverOrder = j;
 		}
-		hoveredControl = ((hoverCandidates.Count > 0) ? hoverCandidates[0].Control : null);
-		if (hoveredControl != null && DebugFlags.LogHover())
+		忁挊獥艵頒窊廭魾 = ((歔褉裴捽刊濞簋檧.Count > 0) ? 歔褉裴捽刊濞簋檧[0].剑颦渻皒鯤詇玻妮 : null);
+		if (忁挊獥艵頒窊廭魾 != null && DebugFlags.LogHover())
 		{
-			AtlasRef atlasRef = UiHelper.FindAtlas(hoveredControl.Flags);
-			string message = hoveredControl.Id.ToString();
+			朁郿梨霢蹕碣鋒鮇 atlasRef = 疇葯艻覄雄書柧跍(忁挊獥艵頒窊廭魾.沍醰偻忓蟻垳無枋);
+			string message = 忁挊獥艵頒窊廭魾.琥沓摶狧粓鍨犘簠.ToString();
 			if (atlasRef != null)
 			{
 				message = message + LogSeparator.Get() + atlasRef.Name;
 			}
-			message = message + LogSeparator.Get() + hoveredControl.GetBounds().ToString();
+			message = message + LogSeparator.Get() + 忁挊獥艵頒窊廭魾.刱鏇槀幪陘鐤洒祀.ToString();
 			Sys.Log(HoverLogTag.Get(), message);
 		}
 	}
 
-	public string GetControlText(UiDefs.ControlId controlId)
+	public string GetControlText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId)
 	{
-		UiControl control = FindControl(controlId);
+		嘡趟辋钩紐臫蔓蓙 control = 涵軎煡糀杷擉槊穊(controlId);
 		if (control == null)
 		{
 			return "";
 		}
-		return control.Text;
+		return control.缩賂壞哑貏遥藩斍;
 	}
 
 	public QueuedItem[] GetQueuedItems()
@@ -263,7 +263,7 @@ public partial class UiManager : MonoBehaviour
 		return queuedItems.ToArray();
 	}
 
-	public UiControl[] CreateButtonRow(int x, int y, int widthLimit, int height, int align, string[] labels, UiDefs.ControlId[] controlIds, Color color_up, Color color_down, ulong dwFlags, uint textcolor, int dist_between_b = 12)
+	public 嘡趟辋钩紐臫蔓蓙[] 缃哚煥抮頑艚酐匉(int x, int y, int widthLimit, int height, int align, string[] labels, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] controlIds, Color color_up, Color color_down, ulong dwFlags, uint textcolor, int dist_between_b = 12)
 	{
 		int count = labels.Length;
 		int[] widths = new int[count];
@@ -271,7 +271,7 @@ public partial class UiManager : MonoBehaviour
 		bool hasBrackets = false;
 		for (int i = 0; i < count; i++)
 		{
-			texts[i] = UiHelper.LookupText(labels[i], false);
+			texts[i] = 肢龛缽馺湉蕋濺狒(labels[i], false);
 			// The check is "> 0", so a '(' in the first position does not count, although the
 			// trimming step below would still cut it.
 			if (texts[i].IndexOf('(') > 0)
@@ -283,7 +283,7 @@ public partial class UiManager : MonoBehaviour
 		int textWidth = 0;
 		for (int j = 0; j < count; j++)
 		{
-			widths[j] = (int)UiHelper.MeasureText(dwFlags, texts[j]).x;
+			widths[j] = (int)鎗鉭鷛為遐馦嘒绕(dwFlags, texts[j]).x;
 			textWidth += widths[j];
 		}
 		// Two passes at most: each pass that still does not fit divides the gap by 3 with integer
@@ -321,9 +321,9 @@ public partial class UiManager : MonoBehaviour
 					texts[l] = text;
 				}
 			}
-			return CreateButtonRow(x, y, widthLimit, height, align, texts, controlIds, color_up, color_down, dwFlags, textcolor, dist_between_b);
+			return 缃哚煥抮頑艚酐匉(x, y, widthLimit, height, align, texts, controlIds, color_up, color_down, dwFlags, textcolor, dist_between_b);
 		}
-		int buttonHeight = (int)UiHelper.MeasureText(dwFlags, MeasureSample.Get()).y;
+		int buttonHeight = (int)鎗鉭鷛為遐馦嘒绕(dwFlags, MeasureSample.Get()).y;
 		if (height > 0)
 		{
 			buttonHeight = height;
@@ -340,22 +340,22 @@ public partial class UiManager : MonoBehaviour
 			x += widthLimit - totalWidth;
 			break;
 		}
-		UiControl[] buttons = new UiControl[count];
+		嘡趟辋钩紐臫蔓蓙[] buttons = new 嘡趟辋钩紐臫蔓蓙[count];
 		for (int m = 0; m < count; m++)
 		{
-			UiDefs.ControlId controlId = controlIds != null ? controlIds[m] : UiDefs.ControlId.None;
-			UiControl button = UiHelper.CreateControl(controlId, x, y, widths[m], buttonHeight, texts[m], Color.white, DefaultButtonFlags | dwFlags, textcolor);
-			button.SetColor(color_up);
-			button.PressedColor = color_down;
+			蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId = controlIds != null ? controlIds[m] : 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+			嘡趟辋钩紐臫蔓蓙 button = 觀掽澿嬂鷉訕夲膚(controlId, x, y, widths[m], buttonHeight, texts[m], Color.white, DefaultButtonFlags | dwFlags, textcolor);
+			button.咛搧蟆碶啅達聏旯(color_up);
+			button.傲券癨鼠娯荹獇鄺 = color_down;
 			buttons[m] = button;
 			// The separator sits 2 pixels to the left of the middle of the gap after each button,
 			// and the last button gets none.
 			x += widths[m] + dist_between_b;
 			if (m < count - 1)
 			{
-				UiControl separator = UiHelper.CreateControl(UiDefs.ControlId.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
-				separator.SetColor(UiDefs.ColorPreset.Separator);
-				separator.LinkedId = button.Id;
+				嘡趟辋钩紐臫蔓蓙 separator = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
+				separator.咛搧蟆碶啅達聏旯(UiDefs.ColorPreset.Separator);
+				separator.潦鉵涬蟔汬鱮揑灥 = button.琥沓摶狧粓鍨犘簠;
 			}
 			x += dist_between_b;
 		}
@@ -370,36 +370,36 @@ public partial class UiManager : MonoBehaviour
 	public void ResetHover()
 	{
 		lastMousePosition = Vector3.zero;
-		hoverCandidates.Clear();
+		歔褉裴捽刊濞簋檧.Clear();
 	}
 
-	public UiControl CreateSpriteButton(UiDefs.ControlId controlId, int x, int y, int w, int h, UiAtlas atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
+	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
 	{
 		if (atlas == null)
 		{
 			return null;
 		}
-		UiControl control;
+		嘡趟辋钩紐臫蔓蓙 control;
 		// A non-positive width or height takes the sprite's own size. If the sprite index is
 		// invalid, the method returns null and adds nothing.
 		if (w <= 0 || h <= 0)
 		{
-			UiSprite sprite = atlas.GetSprite(spriteIndex);
+			餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
 			if (sprite == null)
 			{
 				return null;
 			}
-			w = sprite.Width;
-			h = sprite.Height;
+			w = sprite.須养錎扩圿麽噐罁;
+			h = sprite.搏蒳鸮续哃尊觬轄;
 		}
-		control = new UiControl(UiDefs.ControlKind.Button, controlId, x, y, w, h, "", dwFlags, textColorOffset);
-		control.Atlas = atlas;
-		control.SpriteIndex = spriteIndex;
+		control = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
+		control.岒芅蠰幇釄熙珍晫 = atlas;
+		control.椳庁芡嚒擰蝂牛鷋 = spriteIndex;
 		if (alpha < 1f)
 		{
-			control.SetColor(new Color(1f, 1f, 1f, alpha));
+			control.咛搧蟆碶啅達聏旯(new Color(1f, 1f, 1f, alpha));
 		}
-		AddControl(control);
+		隳驅隉惠匘磨蹈詺(control);
 		return control;
 	}
 
@@ -409,9 +409,9 @@ public partial class UiManager : MonoBehaviour
 		{
 			// progress is a percentage from 0 to 100. Example: 25 on a 200-pixel bar gives a width
 			// of 50.
-			progressBar.Rect.width = progressBarWidth * progress / 100f;
-			progressLabel.Text = Mathf.RoundToInt(progress).ToString() + PercentSuffix.Get();
-			progressLabel.TextSize = UiHelper.GetTextSize(progressLabel.Text, progressLabel.Flags, 0, 0u);
+			progressBar.刱鏇槀幪陘鐤洒祀.width = progressBarWidth * progress / 100f;
+			progressLabel.缩賂壞哑貏遥藩斍 = Mathf.RoundToInt(progress).ToString() + PercentSuffix.Get();
+			progressLabel.textLayout = 篑皽鐡囋瀈粭蛯稘(progressLabel.缩賂壞哑貏遥藩斍, progressLabel.沍醰偻忓蟻垳無枋, 0, 0u);
 		}
 	}
 
@@ -420,20 +420,20 @@ public partial class UiManager : MonoBehaviour
 		currentLayout = UiDefs.Layout.Default;
 		// Dictionary.Add throws on a duplicate key, so every flag combination must be unique and
 		// this may run only once.
-		atlasByFlags.Add(AtlasKey1, new AtlasRef(AtlasName01.Get()));
-		atlasByFlags.Add(36992uL, new AtlasRef(AtlasName02.Get()));
-		atlasByFlags.Add(AtlasKey2, new AtlasRef(AtlasName03.Get()));
-		atlasByFlags.Add(0uL, new AtlasRef(AtlasName04.Get()));
-		atlasByFlags.Add(AtlasKey3, new AtlasRef(AtlasName05.Get()));
-		atlasByFlags.Add(AtlasKey4, new AtlasRef(AtlasName06.Get()));
-		atlasByFlags.Add(69760uL, new AtlasRef(AtlasName07.Get()));
-		atlasByFlags.Add(AtlasKey5, new AtlasRef(AtlasName08.Get()));
-		atlasByFlags.Add(69632uL, new AtlasRef(AtlasName09.Get()));
-		atlasByFlags.Add(4224uL, new AtlasRef(AtlasName03.GetAlt()));
-		atlasByFlags.Add(135168uL, new AtlasRef(AtlasName10.Get()));
-		atlasByFlags.Add(266240uL, new AtlasRef(AtlasName11.Get()));
-		atlasByFlags.Add(AtlasKey6, new AtlasRef(AtlasName12.Get()));
-		atlasByFlags.Add(4128uL, new AtlasRef(AtlasName13.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey1, new 朁郿梨霢蹕碣鋒鮇(AtlasName01.Get()));
+		唙阕珣撨貐澧嫛腛.Add(36992uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName02.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey2, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.Get()));
+		唙阕珣撨貐澧嫛腛.Add(0uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName04.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey3, new 朁郿梨霢蹕碣鋒鮇(AtlasName05.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey4, new 朁郿梨霢蹕碣鋒鮇(AtlasName06.Get()));
+		唙阕珣撨貐澧嫛腛.Add(69760uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName07.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey5, new 朁郿梨霢蹕碣鋒鮇(AtlasName08.Get()));
+		唙阕珣撨貐澧嫛腛.Add(69632uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName09.Get()));
+		唙阕珣撨貐澧嫛腛.Add(4224uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.GetAlt()));
+		唙阕珣撨貐澧嫛腛.Add(135168uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName10.Get()));
+		唙阕珣撨貐澧嫛腛.Add(266240uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName11.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey6, new 朁郿梨霢蹕碣鋒鮇(AtlasName12.Get()));
+		唙阕珣撨貐澧嫛腛.Add(4128uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName13.Get()));
 	}
 
 	public bool HasKnownPrefix(string text)
@@ -458,8 +458,8 @@ public partial class UiManager : MonoBehaviour
 		ApplyVariant(variants[GuiUtil.Rng.NextInt() % variants.Length], false);
 	}
 
-	public UiControl CreatePanel(UiDefs.ControlId controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
+	public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
 	{
-		return CreatePanel(controlId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, color, dwFlags, textColor);
+		return 螾瘅巹歰蠩賭穥倖(controlId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, color, dwFlags, textColor);
 	}
 }
