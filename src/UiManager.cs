@@ -237,7 +237,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 			string message = 忁挊獥艵頒窊廭魾.琥沓摶狧粓鍨犘簠.ToString();
 			if (atlasRef != null)
 			{
-				message = message + LogSeparator.Get() + atlasRef.Name;
+				message = message + LogSeparator.Get() + atlasRef.name;
 			}
 			message = message + LogSeparator.Get() + 忁挊獥艵頒窊廭魾.刱鏇槀幪陘鐤洒祀.ToString();
 			Sys.Log(HoverLogTag.Get(), message);

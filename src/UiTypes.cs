@@ -153,8 +153,8 @@ public class 茑旻瑭庛眐邌藋探
 }
 
 /// <summary>
-/// A fixed-pitch font: every character advances the same width and every line has the same height, both taken
-/// from the size the flags ask for. It measures text, lays it out and draws it as one quad a character.
+/// A fixed-pitch font: every character advances the same width and every line has the same height (the host has
+/// no font assets). It measures text, lays it out and draws it as one quad a character.
 /// </summary>
 public class 朁郿梨霢蹕碣鋒鮇
 {
@@ -164,14 +164,16 @@ public class 朁郿梨霢蹕碣鋒鮇
 	/// <summary>Width of a tab stop.</summary>
 	public int 硇抶鼱郲槮沕吕磨;
 
-	private int advance;
+	/// <summary>The name of the font asset it stands for.</summary>
+	public string name;
 
-	private int lineHeight;
+	private int advance = 8;
 
-	public 朁郿梨霢蹕碣鋒鮇(int lineHeight)
+	private int lineHeight = 16;
+
+	public 朁郿梨霢蹕碣鋒鮇(string name)
 	{
-		this.lineHeight = lineHeight;
-		advance = lineHeight / 2;
+		this.name = name;
 		悿尐梇蔺砜憤朄昦 = advance;
 		硇抶鼱郲槮沕吕磨 = advance * 4;
 	}
