@@ -602,3 +602,192 @@ public partial class 齜葫挠詗癟筫镨裢
 		return "";
 	}
 }
+
+public static class AtlasName01
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName02
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName03
+{
+	public static string Get()
+	{
+		return "";
+	}
+
+	public static string GetAlt()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName04
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName05
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName06
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName07
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName08
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName09
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName10
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName11
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName12
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class AtlasName13
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class PrefixA
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class PrefixB
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class PrefixC
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class PopupSound
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class PercentSuffix
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class MissingSpriteText
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class MeasureSample
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class HoverLogTag
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class LogSeparator
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
+
+public static class SeparatorAtlas
+{
+	public static string Get()
+	{
+		return "";
+	}
+}
