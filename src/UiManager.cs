@@ -41,7 +41,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
 	public void 勝鈒阰肅庒姎蜠祇(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
 	{
-		if (!glDrawEnabled && !glOverlayEnabled)
+		if (!嶒挀腱寬銠左聼吏 && !墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
@@ -84,7 +84,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
 		if (spriteIndex < 0)
 		{
-			Sys.ReportError(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
 			return null;
 		}
 		return 锃嘖睔賭藭荼蠨淼(controlId, x, y, atlas, spriteIndex, flags, color, alpha);
