@@ -45,7 +45,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static Material 畈吚頉噏繢涼椙湫(string path)
 	{
-		return 朶棰韗慙茢狓儗涴.糳缌蕒蝘贏冶欱霸.GetOrCreate(path).粳箴薚旝泞脙堝鈀();
+		return ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate(path).粳箴薚旝泞脙堝鈀();
 	}
 
 	public static double 煅閭龊鐱薆嶆欙覺(藐鼁粟僡姒菚竤筀 owner, string key, double defaultValue)

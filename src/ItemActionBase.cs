@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 滬陟趁魨磄賳祐鴃
+public partial class 滬陟趁魨磄賳祐鴃
 {
 	public 滬陟趁魨磄賳祐鴃()
 	{
@@ -34,16 +34,7 @@ public class 滬陟趁魨磄賳祐鴃
 		return false;
 	}
 
-	public virtual 個鱜沈蠥鐤沊醳蕶 褜铞购陦楽諤刉鐺(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot)
-	{
-		return null;
-	}
-
 	public virtual void 烬渝嶙薋許籤譐黶()
-	{
-	}
-
-	public virtual void HandleCommand(壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 command, string[] arguments)
 	{
 	}
 

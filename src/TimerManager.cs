@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using static 蓀蕂煜沪驆疱闬繨;
 
-public class 蓽緗頠諃鷪櫥煺頊
+public partial class 蓽緗頠諃鷪櫥煺頊
 {
 	public const int Constant7377 = 7377;
 
@@ -24,10 +24,6 @@ public class 蓽緗頠諃鷪櫥煺頊
 	public const uint FlagKilled = 1U;
 
 	public const int Constant7758 = 7758;
-
-	public void KillCurrentTimer(){
-恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(this.currentTimerId != 0U);
-KillTimer(this.currentTimerId);}
 
 	public static string GetText01(){
 return DecodeText("");}
