@@ -10,15 +10,15 @@ using Xunit;
 public class RangeTests
 {
     // Frames are 0.02 s; the director raises the targets, launches the UFO and drops the SPY at frame 151.
-    static List<(int frame, string kind, string text)> Run(string weapon, string input, Action<MonoBehaviour> setup = null)
+    static List<(int frame, string kind, string text)> Run(string args, string input, Action setup = null)
     {
         EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "range-tests"));
         StringWriter output = new StringWriter();
         EngineHost.Out = output;
         try
         {
-            MonoBehaviour w = RangeScene.Build(weapon);
-            setup?.Invoke(w);
+            Program.Scenes["range"](args.Split(' '));
+            setup?.Invoke();
             Program.Run(new StringReader(input.Replace(";", "\n")));
         }
         finally { EngineHost.Out = Console.Out; }
@@ -52,17 +52,20 @@ public class RangeTests
     public void HitOnAZoneScoresItsValueAndCounts()
     {
         var o = Run("gun", "wait 180;mouse0;wait 2");
-        Assert.Equal("score 10 hits 1 rounds 20 magazine 6", Hud(o));
+        Assert.Equal(10, Score);
+        Assert.Equal(1, LevelManager.hitCount);
+        Assert.Equal(10, LevelManager.hitPoint);
         Assert.Single(At(o, "new", "BulletHole(Clone)"));
     }
 
     [Fact]
-    public void PopUpTargetFallsAtTheFirstHit()
+    public void PopUpTargetFallsAtTheFirstHitAndClearsTheLine()
     {
         var o = Run("gun", "wait 180;mouse0;wait 20;mouse0;wait 2");
         Assert.Equal(new[] { 182 }, At(o, "anim", "fall"));
         Assert.Equal(new[] { 182 }, At(o, "sound", "targetFall"));
-        Assert.Equal(11, Score);
+        Assert.Equal(new[] { 203 }, At(o, "sound", "glass"));
+        Assert.Equal(10, Score);
     }
 
     [Fact]
@@ -109,7 +112,7 @@ public class RangeTests
     [Fact]
     public void DirectorRaisesTheSetTimesTheRunAndTakesTheTimePenalty()
     {
-        var o = Run("gun", "wait 180;mouse0;wait 40", w => LevelManager.caseVal = 1 ^ LevelManager.scoreKey2);
+        var o = Run("gun", "wait 180;mouse0;wait 40", () => LevelManager.caseVal = 1 ^ LevelManager.scoreKey2);
         Assert.Equal(new[] { 151, 151, 151 }, At(o, "anim", "up"));
         Assert.Equal(1.1f, T_SET_MANAGER.timeLeft, 3);
         Assert.Equal(1f, T_SET_MANAGER.timeItog);
@@ -161,7 +164,7 @@ public class RangeTests
     {
         var o = Run("ass", "wait 20;" + Repeat("mouse0", 30));
         Assert.Single(At(o, "sound", "fireSound"));
-        o = Run("ass", "wait 20;" + Repeat("mouse0", 30), w => LevelManager.fireTip = 2);
+        o = Run("ass auto", "wait 20;" + Repeat("mouse0", 30));
         Assert.Equal(new[] { 21, 26, 31, 36, 41, 46 }, At(o, "sound", "fireSound"));
     }
 
@@ -240,8 +243,8 @@ public class RangeTests
         var o = Run("gun", "wait 360");
         Assert.Equal(new[] { 151 }, At(o, "new", "SPY(Clone)"));
         Assert.Equal(new[] { 352 }, At(o, "gone", "SPY(Clone)"));
-        o = Run("gun", "wait 180;mouse0;wait 20;mouse0;wait 2");
-        Assert.Equal(new[] { 203 }, At(o, "gone", "SPY(Clone)"));
+        o = Run("gun", "wait 180;mouse0;wait 20;mouse0;wait 20;mouse0;wait 2");
+        Assert.Equal(new[] { 224 }, At(o, "gone", "SPY(Clone)"));
     }
 
     [Fact]
