@@ -248,14 +248,6 @@ public partial class 淀顷獠恚褟瀉勓护
 	}
 }
 
-public partial class 溽輯賖吖羐懶枆凳
-{
-	public static string 踅黮讻芒躰褐忾纙()
-	{
-		return "";
-	}
-}
-
 public partial class 烗爛貾莲嘁凍肟蠁
 {
 	public static string 埀硗翨貔胵蜉峋凶()
