@@ -18,8 +18,8 @@ public partial class 镳譁扙凖樧槮魬麤 {
     }
     public 镳譁扙凖樧槮魬麤(uint color, uint colore) {
         colors = new List<ColorR>();
-        InsertColorAt(0, 恬竫吭鮋誘籫聥宵.UIntToColor(color));
-        InsertColorAt(100, 恬竫吭鮋誘籫聥宵.UIntToColor(colore));
+        InsertColorAt(0, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(color));
+        InsertColorAt(100, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(colore));
     }
     public void Reverse() {
         foreach (var col in colors) {
@@ -30,7 +30,7 @@ public partial class 镳譁扙凖樧槮魬麤 {
         for (int i=0; i<colors.Count - 1; i++) {
             var colF = colors[i];
             var colC = colors[i + 1];
-            if (恬竫吭鮋誘籫聥宵.IsInRange(intensity, colF.intensity, colC.intensity)) {
+            if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(intensity, colF.intensity, colC.intensity)) {
                 float t = (intensity - colF.intensity) / (colC.intensity - colF.intensity);
                 var cRGB = colF.cRGB * (1f - t) + colC.cRGB * t;
                 var cMisc = colF.cMisc * (1f - t) + colC.cMisc * t;
@@ -115,10 +115,10 @@ public partial class 镳譁扙凖樧槮魬麤 {
     void DrawBorder(Rect rect, float alpha = 1f) {
         Color tint = new Color(1f, 1f, 1f, alpha);
         if (borderWidth != 0u && borderColor != 0u) {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.UIntToColor(borderColor) * tint);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(borderColor) * tint);
         }
         if (outlineColor != 0u) {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.UIntToColor(outlineColor) * tint);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(outlineColor) * tint);
         }
     }
     void DrawMatrix(Matrix4x4 matrix, Color color) {

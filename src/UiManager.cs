@@ -157,13 +157,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 				index++;
 			}
 		}
-		ResetHover();
+		鐸底薊鐊扭軔掣霋();
 	}
 
 	private void 暗髼蘙否鋂喰洘嗈()
 	{
 		Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
-		// Hover is recomputed only when the mouse moves. ResetHover sets the position to zero so
+		// Hover is recomputed only when the mouse moves. 鐸底薊鐊扭軔掣霋 sets the position to zero so
 		// that the next update runs again.
 		if (mousePosition == lastMousePosition)
 		{
@@ -367,7 +367,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		return false;
 	}
 
-	public void ResetHover()
+	public void 鐸底薊鐊扭軔掣霋()
 	{
 		lastMousePosition = Vector3.zero;
 		歔褉裴捽刊濞簋檧.Clear();

@@ -131,4 +131,78 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         }
         return list;
     }
+
+    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
+        隳驅隉惠匘磨蹈詺(button);
+        return button;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
+    {
+        return 嶠睄蕷騦噞刑沈截(elementId, x, y, (int)size.x, (int)size.y, text, flags, group);
+    }
+
+    /// <summary>A plain box of one colour.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 box = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        box.咛搧蟆碶啅達聏旯(color);
+        隳驅隉惠匘磨蹈詺(box);
+        return box;
+    }
+
+    /// <summary>Fills a screen rectangle with a colour; with snap, on whole pixels unless the camera draws sub-pixel.</summary>
+    public void 扸魽圓墂峣鴯雧鷁(float x, float y, float width, float height, Color color, bool snap)
+    {
+        if (snap && !皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖())
+        {
+            x = (int)x;
+            y = (int)y;
+        }
+        皤衹禁嘙蛌埔逭栽.榀羛豢惧衺癲偂鐋(new Rect(x, y, width, height), null, color);
+    }
+
+    public void 扸魽圓墂峣鴯雧鷁(Rect rect, uint color)
+    {
+        扸魽圓墂峣鴯雧鷁(rect, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(color));
+    }
+
+    /// <summary>Starts the dialog group id: it becomes the current group and goes on the modal stack.</summary>
+    public void 曙迮篿晈鋝鹋彏詋(uint id, bool modal)
+    {
+        肂屶醒膒骉膵蔍穤 = id;
+        笼袙羉甗鮏妄年惺.Push(new 氧襙翘飣衳僼韵挬(id, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, modal));
+    }
+
+    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
+    {
+        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
+        if (index >= 0)
+        {
+            RemoveElementAt(index, "");
+        }
+    }
+
+    /// <summary>The text of a key in the language table, or the key itself.</summary>
+    public string 肢龛缽馺湉蕋濺狒(string text, bool 譃夕賴臙喻沊簓鰒)
+    {
+        bool found;
+        return 鍈谏鶽盒叾姇褴閶(text, 譃夕賴臙喻沊簓鰒, out found);
+    }
+
+    /// <summary>The text wrapped to lines no wider than maxWidth in the font of these flags.</summary>
+    public string 瓫劉輩閹椧恨颗鶘(ulong flags, string text, float maxWidth, bool wrap)
+    {
+        int widest = 0;
+        int lines;
+        return 臥懽錙蓿傜飤贛钨(疇葯艻覄雄書柧跍(flags), text, (int)maxWidth, ref widest, out lines);
+    }
+
+    /// <summary>A UI sound by name.</summary>
+    public AudioClip 樚驅鄽環姃荦犜譽(string name)
+    {
+        return Resources.Load<AudioClip>(name);
+    }
 }
