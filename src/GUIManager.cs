@@ -201,7 +201,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
     {
         嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.m_tooltip = tooltip;
+        uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
         uilabel.忍露柉厹濽剢騿腼 = crop_col;
         return uilabel;
     }
@@ -293,7 +293,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         {
             return;
         }
-        element.m_enabled = enable;
+        element.媯笤镳斻粍豜掬繸 = enable;
     }
 
     public 嘡趟辋钩紐臫蔓蓙 隳驅隉惠匘磨蹈詺(嘡趟辋钩紐臫蔓蓙 element)
@@ -337,7 +337,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.笼袙羉甗鮏妄年惺.Clear();
         this.肂屶醒膒骉膵蔍穤 = 0U;
         this.鴗礦鴓糠輐郀虹矅 = 0U;
-        繂瞁夎躖粢閁昃鳳.Tooltip.SetVisible(false);
+        this.粆筧臘膚稿翇蹊狝(false);
     }
 
     public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)

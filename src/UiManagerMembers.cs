@@ -205,4 +205,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         return Resources.Load<AudioClip>(name);
     }
+
+    /// <summary>A panel drawn in a gradient style.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, 镳譁扙凖樧槮魬麤 style, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 panel = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        panel.style = style;
+        隳驅隉惠匘磨蹈詺(panel);
+        return panel;
+    }
 }
