@@ -115,8 +115,13 @@ namespace UnityEngine
         public float orthographicSize = 5f;
         public float depth;
         public int cullingMask = -1;
-        /// <summary>The whole screen: the host has one view.</summary>
-        public Rect pixelRect { get { return new Rect(0f, 0f, Screen.width, Screen.height); } }
+        Rect? viewRect;
+        /// <summary>The part of the screen it draws to; the whole screen until set.</summary>
+        public Rect pixelRect
+        {
+            get { return viewRect ?? new Rect(0f, 0f, Screen.width, Screen.height); }
+            set { viewRect = value; }
+        }
         public float aspect { get { return (float)Screen.width / Screen.height; } }
     }
 

@@ -365,6 +365,17 @@ namespace UnityEngine
         public static void OpenURL(string url) { EngineHost.Print("url", url); }
         /// <summary>The page the player runs in; a desktop player has none.</summary>
         public static string absoluteURL { get { return ""; } }
+
+        /// <summary>The platform the host runs on.</summary>
+        public static RuntimePlatform platform
+        {
+            get
+            {
+                if (OperatingSystem.IsMacOS()) return RuntimePlatform.OSXPlayer;
+                if (OperatingSystem.IsWindows()) return RuntimePlatform.WindowsPlayer;
+                return RuntimePlatform.LinuxPlayer;
+            }
+        }
     }
 
     public static class Random

@@ -130,4 +130,14 @@ namespace UnityEngine
     public sealed class HideInInspector : System.Attribute
     {
     }
+
+    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, LinuxPlayer = 13, LinuxEditor = 16 }
+
+    public class AudioListener : Behaviour
+    {
+    }
+
+    public class FlareLayer : Behaviour
+    {
+    }
 }
