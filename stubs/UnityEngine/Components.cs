@@ -108,6 +108,21 @@ namespace UnityEngine
         }
 
         internal override void OnEnabledChanged() { EngineHost.Print("camera", name + (enabled ? " on" : " off")); }
+
+        /// <summary>The camera rendering now (set during OnPreRender / OnPostRender), null otherwise.</summary>
+        public static Camera current;
+        public bool orthographic;
+        public float orthographicSize = 5f;
+        public float depth;
+        public int cullingMask = -1;
+        Rect? viewRect;
+        /// <summary>The part of the screen it draws to; the whole screen until set.</summary>
+        public Rect pixelRect
+        {
+            get { return viewRect ?? new Rect(0f, 0f, Screen.width, Screen.height); }
+            set { viewRect = value; }
+        }
+        public float aspect { get { return (float)Screen.width / Screen.height; } }
     }
 
     public class Renderer : Component
