@@ -299,3 +299,55 @@ public class 朁郿梨霢蹕碣鋒鮇
 		return "";
 	}
 }
+
+/// <summary>The control of a button element.</summary>
+public class 鏖螻啥儙匿徲沶町 : 卦馺鷺遱矸椐獼薐
+{
+	public static string 怲藆鰬犦躋掛讅曐()
+	{
+		return "";
+	}
+
+	public static string 衣鷕飁楓謞溎吣酈()
+	{
+		return "";
+	}
+
+	public static string 嘯蛱毵峓絏合黍嗟()
+	{
+		return "";
+	}
+
+	public static string 燛襗加蠤瑬踄脢阪()
+	{
+		return "";
+	}
+}
+
+/// <summary>The control of a text field element.</summary>
+public class 屇干汝騕礨鐒掸禡 : 卦馺鷺遱矸椐獼薐
+{
+	public static string 栬蕌眛繄呲帨滧雘()
+	{
+		return "";
+	}
+}
+
+/// <summary>The control of a window element.</summary>
+public class 旴衴剁砉呉夼箋醵 : 卦馺鷺遱矸椐獼薐
+{
+	public static string 狚檅轘嗙疤玊漽妒()
+	{
+		return "";
+	}
+
+	public static string 儖驡洂磉巁钻甜倘()
+	{
+		return "";
+	}
+
+	public static string 挲馪敍巁纼綞禢薕()
+	{
+		return "";
+	}
+}
