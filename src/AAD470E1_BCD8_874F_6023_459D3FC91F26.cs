@@ -1038,7 +1038,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
         case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.瘘铌愂檡磮帤榌朋: {
                 int randomInt = (int)恬竫吭鮋誘籫聥宵.湭櫽韍痳娹睸缯糬();
 
-                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(撑烔厇蹟摛溩媯殓.萢掤遴嚣鋘焕徰饀() + randomInt, 0, 0);
+                壆廒葕彻馑漳搛劔.Print(撑烔厇蹟摛溩媯殓.萢掤遴嚣鋘焕徰饀() + randomInt, 0, 0);
 
                 int howMuchCoins = (int)縼猖耑皔騦戆狅痀();
 
@@ -1301,11 +1301,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.珹犳礘殚埓椅篁綳:
-                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(舴颃搂壱觻开垁醧.僠婶蒽磓鯰隡肓砫(), 0, 0);
+                壆廒葕彻馑漳搛劔.Print(舴颃搂壱觻开垁醧.僠婶蒽磓鯰隡肓砫(), 0, 0);
                 // The two messages bracket the call, so they appear before and after it in this
                 // order.
                 跰夡瘡飶衹霆奠胋.鋈铷虶爢鯲堬譶锃();
-                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(蓽緗頠諃鷪櫥煺頊.掓那寪汣衬奛奄茦(), 0, 0);
+                壆廒葕彻馑漳搛劔.Print(蓽緗頠諃鷪櫥煺頊.掓那寪汣衬奛奄茦(), 0, 0);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.聓梫鷡嗿芋裑犔蕈:
                 鐐摄轠艒噥獅骚詾.瘖傮桯餌槭翋彭賄();
@@ -2371,7 +2371,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.厤醝縩帷繜毩怠敛:
                 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.槱巨嫈鲗恻矢邟鴡(
-                    leafName: 藐鼁粟僡姒菚竤筀.剾媭褅刐抌诖湫殑(),
+                    leafName: ConsoleVar.剾媭褅刐抌诖湫殑(),
                     closeWorkBenches: true);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.簭埨詩菰窋巺臣墰:

@@ -50,7 +50,7 @@ public class Accessory : MonoBehaviour
     public void Initialise()
     {
         damageGroups.穢舧嵍垔錽碆庣火(this);
-        handle = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.轜婢啁搏蒻錐韜璏, 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
+        handle = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
         meshRenderers = base.GetComponentsInChildren<MeshRenderer>();
         foreach (MeshRenderer meshRenderer in meshRenderers)
         {
@@ -543,9 +543,9 @@ public class Accessory : MonoBehaviour
 
     public List<白卺嘱灴欕鰬鏸譶> breakObjects;
 
-    public 藐鼁粟僡姒菚竤筀 handle;
+    public ConsoleVar handle;
 
-    public 藐鼁粟僡姒菚竤筀 secondaryHandle;
+    public ConsoleVar secondaryHandle;
 
     public int lastFoundIndex = -1;
 }

@@ -17,12 +17,12 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
 	public const char ConstantChar = 'H';
 	public 鹼莑稝猘倒錻藆紽 cameraControl;
     private DrawLineModeEnum _drawLineMode;
-    private 藐鼁粟僡姒菚竤筀 firstSetting;
-    private 藐鼁粟僡姒菚竤筀 secondSetting;
-    private 藐鼁粟僡姒菚竤筀 QualityMode;
-    private 藐鼁粟僡姒菚竤筀 scalePower;
-    private 藐鼁粟僡姒菚竤筀 blurIterations;
-    private 藐鼁粟僡姒菚竤筀 blurExponent;
+    private ConsoleVar firstSetting;
+    private ConsoleVar secondSetting;
+    private ConsoleVar QualityMode;
+    private ConsoleVar scalePower;
+    private ConsoleVar blurIterations;
+    private ConsoleVar blurExponent;
     private float dragDistance;
     private bool reservedFlag;
     private 径捂睘賈琕鯱猫瑲 commandHandler;
@@ -274,7 +274,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
 
 		tankBounds.蘤瑑菋劧萩輟鞧圁();
 
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鰃靍唰釐蘓斵骦揫.藇钳皹婳娎橧蕙細() + tankBounds.插灦肎鹐険責骉寶, 0ul, 0u);
+        壆廒葕彻馑漳搛劔.Print(鰃靍唰釐蘓斵骦揫.藇钳皹婳娎橧蕙細() + tankBounds.插灦肎鹐険責骉寶, 0ul, 0u);
 
         int num = (tankBounds.插灦肎鹐険責骉寶 < 10f) ? 0x80 : 0x100;
 
@@ -325,7 +325,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
 			trailRenderer2.gameObject.SetActive(true);
 		}
 		CopyRenderTexture(shadowRenderTexture);
-		BlurAlpha(shadowTexture, blurIterations.慇瀣殚摕褸浶嶑枟(), blurExponent.粑訫匯鈕椨挢湌鱿());
+		BlurAlpha(shadowTexture, blurIterations.GetInt(), blurExponent.粑訫匯鈕椨挢湌鱿());
 		_drawLineMode = DrawLineModeEnum.Ready;
 	}
 
@@ -375,16 +375,16 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
         }
     }
 
-    public void OnCommand(壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 aid, string[] mobil)
+    public void OnCommand(壆廒葕彻馑漳搛劔.CommandEntry aid, string[] mobil)
     {
-        蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想 authority = aid.豝湁喃罸蕃紾賘诞;
-        if (authority == 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.灘岼咻孿雨绹龕鴾)
+        蓀蕂煜沪驆疱闬繨.CommandId authority = aid.豝湁喃罸蕃紾賘诞;
+        if (authority == 蓀蕂煜沪驆疱闬繨.CommandId.灘岼咻孿雨绹龕鴾)
         {
             if (mobil.Length > 1)
             {
                 SetShadowEnabled(mobil[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
             }
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(舴颃搂壱觻开垁醧.娚賞娒糴賫纄薷砥() + _drawLineMode.ToString(), 0ul, 0u);
+			壆廒葕彻馑漳搛劔.Print(舴颃搂壱觻开垁醧.娚賞娒糴賫纄薷砥() + _drawLineMode.ToString(), 0ul, 0u);
         }
     }
 
@@ -500,13 +500,13 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
         cameraControl = new 鹼莑稝猘倒錻藆紽();
         LoadMaterials();
         commandHandler = new 径捂睘賈琕鯱猫瑲();
-        壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(奮确廷茏韾鉺蔟覡.室框硁馽翜粀刔桙(), commandHandler, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.灘岼咻孿雨绹龕鴾);
-        firstSetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(棥髿黖嬅畧簫蜿沿.諱幤霝廯澘運瑺愳(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 1f.ToString());
-        secondSetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(卂鏱症嗞嵳蓽澍軫.櫆版惑鄙餵逄术谾(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 50f.ToString());
-        QualityMode = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(壦呖椭挴呫鶸悒耉.憡淍袭渵楈爫铯宜(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 0.3f.ToString());
-        scalePower = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(圀肂嫗铌襔嫸牧渿.虊葦湗珆贔昱入洴(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵());
-        blurIterations = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(銞抂崝桔轞匉臹吥.藹瓕寊姕浡芮骜眓(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.轜婢啁搏蒻錐韜璏, 萟恒廥磲蓟耯弎祒.朩帯瓺霘對禵揈奡());
-        blurExponent = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(氯礐慨緙犝姴剾夔.糾飰炐赙譃釮躇攷(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.字鲵唧萺虹牰羝雴, 淪儳躑尙崹捡班笪.降溶帉狵岱湕哲麎());
+        壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(奮确廷茏韾鉺蔟覡.室框硁馽翜粀刔桙(), commandHandler, 蓀蕂煜沪驆疱闬繨.CommandId.灘岼咻孿雨绹龕鴾);
+        firstSetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(棥髿黖嬅畧簫蜿沿.諱幤霝廯澘運瑺愳(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 1f.ToString());
+        secondSetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(卂鏱症嗞嵳蓽澍軫.櫆版惑鄙餵逄术谾(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 50f.ToString());
+        QualityMode = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(壦呖椭挴呫鶸悒耉.憡淍袭渵楈爫铯宜(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 0.3f.ToString());
+        scalePower = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(圀肂嫗铌襔嫸牧渿.虊葦湗珆贔昱入洴(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵());
+        blurIterations = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(銞抂崝桔轞匉臹吥.藹瓕寊姕浡芮骜眓(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 萟恒廥磲蓟耯弎祒.朩帯瓺霘對禵揈奡());
+        blurExponent = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(氯礐慨緙犝姴剾夔.糾飰炐赙譃釮躇攷(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 淪儳躑尙崹捡班笪.降溶帉狵岱湕哲麎());
     }
 
 	public void SetShadowEnabled(bool enabled)

@@ -125,7 +125,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
         int num = 0;
         int num2 = 0;
         int num3 = 0;
-        int num4 = 壆廒葕彻馑漳搛劔.认疮恖藨跂戦漲拝.鐵寏餙折捎苹琵舯.慇瀣殚摕褸浶嶑枟();
+        int num4 = 壆廒葕彻馑漳搛劔.Instance.MaxLines.GetInt();
         uint textColor = 2164260863U;
         foreach (KeyValuePair<string, string> keyValuePair in Values)
         {
@@ -155,20 +155,20 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
                         continue;
                     }
                 }
-                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + keyValuePair.Key + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + keyValuePair.Value, 0UL, textColor);
+                壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + keyValuePair.Key + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + keyValuePair.Value, 0UL, textColor);
             }
         }
         if (num > 0)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(櫼豝铰蟹糐讌肊灴.桴滈柘纖軑濚隤韺() + num, 0UL, textColor);
+            壆廒葕彻馑漳搛劔.Print(櫼豝铰蟹糐讌肊灴.桴滈柘纖軑濚隤韺() + num, 0UL, textColor);
         }
         if (num2 > 0)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(趕近眩槢灋誫虽遜.墢譇膔蛯塈挐噐逕() + num2, 0UL, textColor);
+            壆廒葕彻馑漳搛劔.Print(趕近眩槢灋誫虽遜.墢譇膔蛯塈挐噐逕() + num2, 0UL, textColor);
         }
         if (num3 > 0)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鋀褴氉昫戱養逩岚.愧棇灈紻稭烄邢箔() + num3, 0UL, textColor);
+            壆廒葕彻馑漳搛劔.Print(鋀褴氉昫戱養逩岚.愧棇灈紻稭烄邢箔() + num3, 0UL, textColor);
         }
     }
 

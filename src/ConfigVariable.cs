@@ -1,9 +1,9 @@
 using System;
 using System.Globalization;
 using UnityEngine;
-using ConfigTypes;
+using static 蓀蕂煜沪驆疱闬繨;
 
-public class ConfigVariable : IComparable<ConfigVariable> {
+public class ConsoleVar : IComparable<ConsoleVar> {
     public const int ConstantA = 14348;
 
     public const int ConstantB = 176;
@@ -38,32 +38,32 @@ public class ConfigVariable : IComparable<ConfigVariable> {
 
     public const uint FirstFlag = 1u;
 
-    public int Index;
+    public int ListIndex;
 
     public const int ConstantE = 7674;
 
     private int intValue;
 
     public float LerpByPercent(float low, float mid, float high) {
-        float percent = GetFloat();
+        float percent = 粑訫匯鈕椨挢湌鱿();
         if (!(percent < 50f)) {
-            return Util.Lerp(mid, high, (percent - 50f) / 50f);
+            return 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(mid, high, (percent - 50f) / 50f);
         }
-        return Util.Lerp(low, mid, percent / 50f);
+        return 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(low, mid, percent / 50f);
     }
 
     public static string EncodedText01() {
         return DecodeText("");
     }
 
-    public Color GetColor(float alphaScale) {
-        Util.Assert(type == VariableType.Color);
+    public Color 嗏瀱秎櫔耯訊炄賣(float alphaScale) {
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Color);
         Color result = colorValue;
         result.a *= alphaScale;
         return result;
     }
 
-    public int CompareTo(ConfigVariable other) {
+    public int CompareTo(ConsoleVar other) {
         return string.Compare(name, other.name);
     }
 
@@ -77,20 +77,20 @@ public class ConfigVariable : IComparable<ConfigVariable> {
         return new string(decoded);
     }
 
-    public ConfigVariable(string variableName) {
+    public ConsoleVar(string variableName) {
         name = variableName;
         type = VariableType.Unset;
-        Index = -1;
+        ListIndex = -1;
     }
 
-    public ConfigVariable(string variableName, VariableType variableType, string defaultValue) {
+    public ConsoleVar(string variableName, VariableType variableType, string defaultValue) {
         name = variableName;
         type = variableType;
         if (!SetValue(defaultValue, false)) {
-            Diagnostics.ReportError(InvalidValueText.Prefix() + defaultValue + TypeText.ForType() + variableType + VariableText.ForVariable() + variableName, 0ul, 0u);
+            壆廒葕彻馑漳搛劔.Print(InvalidValueText.Prefix() + defaultValue + TypeText.ForType() + variableType + VariableText.ForVariable() + variableName, 0ul, 0u);
         }
-        if (!Diagnostics.IsSafeMode() && Util.HasStoredValue(name)) {
-            string storedValue = Util.GetStoredValue(name, "Loc:");
+        if (!壆廒葕彻馑漳搛劔.IsTestMode() && 恬竫吭鮋誘籫聥宵.辡彠屒夝曫匉挬龍(name)) {
+            string storedValue = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(name, "Loc:");
             SetValue(storedValue, false);
         }
     }
@@ -111,13 +111,13 @@ public class ConfigVariable : IComparable<ConfigVariable> {
         return name + SeparatorText.Space() + VariableTypeNames.GetName(type) + AssignmentText.Operator() + GetValueText() + VariableText.LineEnd();
     }
 
-    public float GetFloat() {
-        Util.Assert(type == VariableType.Float);
+    public float 粑訫匯鈕椨挢湌鱿() {
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.字鲵唧萺虹牰羝雴);
         return floatValue;
     }
 
     public string GetString() {
-        Util.Assert(type == VariableType.String);
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.String);
         return stringValue;
     }
 
@@ -125,13 +125,13 @@ public class ConfigVariable : IComparable<ConfigVariable> {
         return DecodeText("\0\"7\x002F2");
     }
 
-    public bool GetBool() {
+    public bool 诐圥覙啔胹滦熛脤() {
         return GetInt() != 0;
     }
 
     public void SetBit(int bit, bool on) {
         int value = GetInt();
-        Util.SetBit(ref value, bit, on);
+        恬竫吭鮋誘籫聥宵.SetMaskBits(ref value, bit, on);
         SetValue(value.ToString(), true);
     }
 
@@ -149,11 +149,11 @@ public class ConfigVariable : IComparable<ConfigVariable> {
                     break;
                 }
                 case VariableType.Int: {
-                    ok = Util.TryParseInt(value, out intValue);
+                    ok = 恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(value, out intValue);
                     break;
                 }
-                case VariableType.Float: {
-                    ok = Util.TryParseFloat(value, out floatValue);
+                case VariableType.字鲵唧萺虹牰羝雴: {
+                    ok = 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(value, out floatValue);
                     break;
                 }
                 case VariableType.Color: {
@@ -161,14 +161,14 @@ public class ConfigVariable : IComparable<ConfigVariable> {
                         uint packed = uint.MaxValue;
                         string hex = value.Substring(2);
                         if (uint.TryParse(hex, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out packed)) {
-                            colorValue = Util.ColorFromUInt(packed);
+                            colorValue = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(packed);
                         } else {
-                            Diagnostics.ReportError(InvalidHexText.Prefix() + hex + HexErrorSuffixText.Suffix(), 0ul, 0u);
+                            壆廒葕彻馑漳搛劔.Print(InvalidHexText.Prefix() + hex + HexErrorSuffixText.Suffix(), 0ul, 0u);
                         }
                     } else {
                         parts = value.Split(new char[] { ' ' });
                         if (parts.Length < 4) {
-                            Diagnostics.ReportError(InvalidColorText.Prefix() + value, 0ul, 0u);
+                            壆廒葕彻馑漳搛劔.Print(InvalidColorText.Prefix() + value, 0ul, 0u);
                             ok = false;
                             break;
                         }
@@ -176,49 +176,49 @@ public class ConfigVariable : IComparable<ConfigVariable> {
                         int green;
                         int blue;
                         int alpha;
-                        if (!Util.TryParseInt(parts[0], out red) || !Util.TryParseInt(parts[1], out green) || !Util.TryParseInt(parts[2], out blue) || !Util.TryParseInt(parts[3], out alpha)) {
+                        if (!恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(parts[0], out red) || !恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(parts[1], out green) || !恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(parts[2], out blue) || !恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(parts[3], out alpha)) {
                             ok = false;
                             break;
                         }
                         colorValue = new Color(red / 255f, green / 255f, blue / 255f, alpha / 255f);
                     }
-                    packedColor = Util.ColorToUInt(colorValue);
+                    packedColor = 恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(colorValue);
                     break;
                 }
                 case VariableType.Vector2: {
                     parts = value.Split(new char[] { ' ' });
-                    ok = Util.TryParseFloat(parts[0], out vector2Value.x) && Util.TryParseFloat(parts[1], out vector2Value.y);
+                    ok = 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[0], out vector2Value.x) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out vector2Value.y);
                     break;
                 }
                 case VariableType.Vector3: {
                     parts = value.Split(new char[] { ' ' });
-                    ok = Util.TryParseFloat(parts[0], out vector3Value.x) && Util.TryParseFloat(parts[1], out vector3Value.y) && Util.TryParseFloat(parts[2], out vector3Value.z);
+                    ok = 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[0], out vector3Value.x) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out vector3Value.y) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[2], out vector3Value.z);
                     break;
                 }
                 case VariableType.Vector4: {
                     parts = value.Split(new char[] { ' ' });
-                    ok = Util.TryParseFloat(parts[0], out vector4Value.x) && Util.TryParseFloat(parts[1], out vector4Value.y) && Util.TryParseFloat(parts[2], out vector4Value.z) && Util.TryParseFloat(parts[3], out vector4Value.w);
+                    ok = 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[0], out vector4Value.x) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out vector4Value.y) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[2], out vector4Value.z) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[3], out vector4Value.w);
                     break;
                 }
             }
             if (save) {
-                Util.StoreValue(name, GetValueText());
+                恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(name, GetValueText());
             }
             return ok;
         } catch (Exception exception) {
-            if (ErrorReporter.Instance != null) {
-                ErrorReporter.Instance.Report(7469, exception.ToString());
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(7469, exception.ToString());
             }
             return false;
         }
     }
 
-    public VariableType GetVariableType() {
+    public VariableType GetVarType() {
         return type;
     }
 
     public int GetInt() {
-        Util.Assert(type == VariableType.Int);
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Int);
         return intValue;
     }
 
@@ -228,17 +228,17 @@ public class ConfigVariable : IComparable<ConfigVariable> {
 
     public void ToggleBit(int bit) {
         int value = GetInt();
-        Util.ToggleBit(ref value, bit);
+        恬竫吭鮋誘籫聥宵.諞歴蓹隵椹簶渴娨(ref value, bit);
         SetValue(value.ToString(), true);
     }
 
     public Vector3 GetVector3() {
-        Util.Assert(type == VariableType.Vector3);
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Vector3);
         return vector3Value;
     }
 
     public Vector2 GetVector2() {
-        Util.Assert(type == VariableType.Vector2);
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Vector2);
         return vector2Value;
     }
 
@@ -247,7 +247,7 @@ public class ConfigVariable : IComparable<ConfigVariable> {
     }
 
     public uint GetPackedColor() {
-        Util.Assert(type == VariableType.Color);
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Color);
         return packedColor;
     }
 
@@ -261,18 +261,18 @@ public class ConfigVariable : IComparable<ConfigVariable> {
             case VariableType.Int: {
                 return intValue.ToString();
             }
-            case VariableType.Float: {
+            case VariableType.字鲵唧萺虹牰羝雴: {
                 return floatValue.ToString(format);
             }
             case VariableType.Color: {
                 int red = (int)(255f * colorValue.r);
-                Util.Clamp(ref red, 0, 255);
+                恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref red, 0, 255);
                 int green = (int)(255f * colorValue.g);
-                Util.Clamp(ref green, 0, 255);
+                恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref green, 0, 255);
                 int blue = (int)(255f * colorValue.b);
-                Util.Clamp(ref blue, 0, 255);
+                恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref blue, 0, 255);
                 int alpha = (int)(255f * colorValue.a);
-                Util.Clamp(ref alpha, 0, 255);
+                恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref alpha, 0, 255);
                 uint packed = (uint)(alpha << 24 | blue << 16 | green << 8 | red);
                 return HexText.Prefix() + packed.ToString(HexFormatText.Format());
             }
@@ -292,8 +292,8 @@ public class ConfigVariable : IComparable<ConfigVariable> {
     }
 
     public bool Toggle() {
-        SetValue(GetBool() ? OffText.Value() : OnText.Value(), true);
-        return GetBool();
+        SetValue(诐圥覙啔胹滦熛脤() ? OffText.Value() : OnText.Value(), true);
+        return 诐圥覙啔胹滦熛脤();
     }
 
     public bool HasFlag(uint flag) {
@@ -301,7 +301,7 @@ public class ConfigVariable : IComparable<ConfigVariable> {
     }
 
     public void SetFlags(uint flag, bool on) {
-        Util.SetFlags(ref flags, flag, on);
+        恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref flags, flag, on);
     }
 
     public static string EncodedText09() {
@@ -321,7 +321,7 @@ public class ConfigVariable : IComparable<ConfigVariable> {
     }
 
     public Vector4 GetVector4() {
-        Util.Assert(type == VariableType.Vector4);
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Vector4);
         return vector4Value;
     }
 
@@ -349,8 +349,8 @@ public class ConfigVariable : IComparable<ConfigVariable> {
         return DecodeText("[^R\\$RqR]&g\x001o");
     }
 
-    public Color GetColor() {
-        Util.Assert(type == VariableType.Color);
+    public Color 憪做啠尒缫鞢餛潂() {
+        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Color);
         return colorValue;
     }
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 // Members moved here unchanged from src/ItemActionBase.cs (the event listener 滬陟趁魨磄賳祐鴃) and src/TimerManager.cs
 // (蓽緗頠諃鷪櫥煺頊). They need the skin base 個鱜沈蠥鐤沊醳蕶 (UI issue), the console's command entry
-// 壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 and the assert 恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷, which calls the console (console issue).
+// 壆廒葕彻馑漳搛劔.CommandEntry and the assert 恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷, which calls the console (console issue).
 // This file comes into the build with them; its members may then go back to their files.
 public partial class 滬陟趁魨磄賳祐鴃
 {
@@ -11,7 +11,7 @@ public partial class 滬陟趁魨磄賳祐鴃
 		return null;
 	}
 
-	public virtual void HandleCommand(壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 command, string[] arguments)
+	public virtual void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] arguments)
 	{
 	}
 }

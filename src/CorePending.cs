@@ -48,7 +48,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate(path).粳箴薚旝泞脙堝鈀();
 	}
 
-	public static double 煅閭龊鐱薆嶆欙覺(藐鼁粟僡姒菚竤筀 owner, string key, double defaultValue)
+	public static double 煅閭龊鐱薆嶆欙覺(ConsoleVar owner, string key, double defaultValue)
 	{
 		if (!owner.诐圥覙啔胹滦熛脤())
 		{
@@ -79,7 +79,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 			// When a key repeats, the first value wins and the repeat is only reported.
 			if (dictionary.TryGetValue(key, out existing))
 			{
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + 前瑵枚芅舠蘋摼鳇.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
+				壆廒葕彻馑漳搛劔.Print(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + 前瑵枚芅舠蘋摼鳇.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
 			}
 			else
 			{
@@ -120,7 +120,7 @@ public partial class 恬竫吭鮋誘籫聥宵
     {
         if (matchSize <= fitSize)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(壦呖椭挴呫鶸悒耉.菶瓗煨夸矣嘈涝恔() + matchSize + 蹓鮒訲堎溸卦訢廃.棹睥鱙犵蠒鐝矏溃() + fitSize + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉(), 0u, 0u);
+            壆廒葕彻馑漳搛劔.Print(壦呖椭挴呫鶸悒耉.菶瓗煨夸矣嘈涝恔() + matchSize + 蹓鮒訲堎溸卦訢廃.棹睥鱙犵蠒鐝矏溃() + fitSize + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉(), 0u, 0u);
             return false;
         }
 
@@ -175,26 +175,26 @@ public partial class 恬竫吭鮋誘籫聥宵
 
     public static void 萄瓭悢怠虋饼譙驌(AssetBundle bundle)
     {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鎡帛紇悌妫累勻銮.拧豣歊潁鵛棈烩備() + (bundle != null ? bundle.name : null) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳(), 0u, 0u);
+        壆廒葕彻馑漳搛劔.Print(鎡帛紇悌妫累勻銮.拧豣歊潁鵛棈烩備() + (bundle != null ? bundle.name : null) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳(), 0u, 0u);
         if (bundle == null)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(揆猒蕙趄弶穏峦澭.笂倗呡掗烥馾癮埴(), 0u, 0u);
+            壆廒葕彻馑漳搛劔.Print(揆猒蕙趄弶穏峦澭.笂倗呡掗烥馾癮埴(), 0u, 0u);
             return;
         }
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(倏躲兜覺砙蜑硽崿.蒁燝垊枠刨脝諼藚(), 0u, 0u);
+        壆廒葕彻馑漳搛劔.Print(倏躲兜覺砙蜑硽崿.蒁燝垊枠刨脝諼藚(), 0u, 0u);
         string[] allAssetNames = bundle.GetAllAssetNames();
         int num = 0;
         foreach (string arg in allAssetNames)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg, 0u, 0u);
+            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg, 0u, 0u);
             num++;
         }
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(昢囪菬婭迸霝穞嵒.櫻欆鱋霚弭窡瑦条(), 0u, 0u);
+        壆廒葕彻馑漳搛劔.Print(昢囪菬婭迸霝穞嵒.櫻欆鱋霚弭窡瑦条(), 0u, 0u);
         string[] allScenePaths = bundle.GetAllScenePaths();
         num = 0;
         foreach (string arg2 in allScenePaths)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg2, 0u, 0u);
+            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg2, 0u, 0u);
             num++;
         }
     }
@@ -209,7 +209,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
     public static void 瞭祝蕞烤锵獲菁秢(string url, uint options)
     {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(刕紱车欥韎鄷従峭.禚骣悚鋰沏嬸燡迎() + url + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
+        壆廒葕彻馑漳搛劔.Print(刕紱车欥韎鄷従峭.禚骣悚鋰沏嬸燡迎() + url + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
         Application.OpenURL(url);
     }
 
@@ -223,7 +223,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         GC.Collect();
         long num2 = GC.GetTotalMemory(false) / 1048576L;
         long systemMemorySize = (long)SystemInfo.systemMemorySize;
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(num) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(num2) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
+        壆廒葕彻馑漳搛劔.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(num) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(num2) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
     }
 
     /// <summary>
@@ -255,7 +255,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         else if (deviceModel.Contains(聀谝恱炆淢餟嶵偅.欿炈鱕衻鐴濄鞁牗())) index = 2;
         else if (deviceModel.Contains(簠葬脵夸瀑鳦胷鶩.剤沦熷钣怐僁詙郦())) index = 3;
         else if (deviceModel.Contains(艰竹璭扛罭讕鰖讂.鷮白鮣僡吘麹榘渁())) index = 5;
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
+        壆廒葕彻馑漳搛劔.Print($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
         if (index < 0) return "";
         return all[index];
     }
@@ -308,7 +308,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		if (!flag)
 		{
 			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(翄绯凬幦爬鏡妦橣.鈡牴枡垛駯峽鐽粠(), true, 0u, 0u);
-			壆廒葕彻馑漳搛劔.抴絻課嵢迗碒埒埯("", 0u, 0u);
+			壆廒葕彻馑漳搛劔.PrintStackTrace("", 0u, 0u);
 		}
 	}
 
@@ -549,10 +549,10 @@ public partial class 蝠砌兙际勺鳉崰癐
 	public static void 鮎塸觻睩轏設哃妄(int code = -1, string message = "")
 	{
 		娊殯膳貃鬂専粹偛(code);
-		if (code >= 0 && 壆廒葕彻馑漳搛劔.欽謇嗔肮塁褂欩聡())
+		if (code >= 0 && 壆廒葕彻馑漳搛劔.IsDebug())
 		{
 			string report = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + 岔廖鳑埭屚骙曎楃.荦疍晁阬渁繸咃砩() + code + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + message;
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(report, 2uL, 2164260608u);
+			壆廒葕彻馑漳搛劔.Print(report, 2uL, 2164260608u);
 			Debug.Log(report);
 		}
 	}

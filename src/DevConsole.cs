@@ -4,7 +4,7 @@ using System.Globalization;
 using System.IO;
 using UnityEngine;
 
-public class DevConsole : CommandHandler {
+public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     public const uint FlagAllLines = 1u;
     public const uint FlagWriteFile = 2u;
     public const uint FlagUnityLog = 4u;
@@ -62,9 +62,9 @@ public class DevConsole : CommandHandler {
     /// The constructor assigns Instance itself, so the last console constructed is the one the
     /// static methods use.
     /// </summary>
-    public static DevConsole Instance = new DevConsole();
+    public static 壆廒葕彻馑漳搛劔 Instance = new 壆廒葕彻馑漳搛劔();
 
-    public DevConsole() {
+    public 壆廒葕彻馑漳搛劔() {
         // This is set first because the prints and RegisterCommand further down go through
         // Instance.
         Instance = this;
@@ -95,61 +95,61 @@ public class DevConsole : CommandHandler {
         backspaceRepeat = 0;
         currentNamespace = "";
         completion = "";
-        AddCommand(ConsoleText.CmdHelp(), this, Defs.CommandId.Help);
-        AddCommand(ConsoleText.CmdHelpAll(), this, Defs.CommandId.HelpAll);
-        AddCommand(ConsoleText.CmdClear(), this, Defs.CommandId.Clear);
-        AddCommand(ConsoleText.CmdQuit(), this, Defs.CommandId.Quit);
-        AddCommand(ConsoleText.CmdClose(), this, Defs.CommandId.Close);
-        AddCommand(ConsoleText.CmdNamespaces(), this, Defs.CommandId.Namespaces);
-        AddCommand(ConsoleText.CmdCreateVar(), this, Defs.CommandId.CreateVar);
-        AddCommand(ConsoleText.CmdSet(), this, Defs.CommandId.Set);
-        AddCommand(ConsoleText.CmdFind(), this, Defs.CommandId.Find);
-        AddCommand(ConsoleText.CmdListVars(), this, Defs.CommandId.ListVars);
-        AddCommand(ConsoleText.CmdEcho(), this, Defs.CommandId.Echo);
-        AddCommand(ConsoleText.CmdNotify(), this, Defs.CommandId.Notify);
-        AddCommand(ConsoleText.CmdAlias(), this, Defs.CommandId.Alias);
-        AddCommand(ConsoleText.CmdOpen(), this, Defs.CommandId.Open);
-        AddCommand(ConsoleText.CmdCrosshair(), this, Defs.CommandId.Crosshair);
-        AddCommand(ConsoleText.CmdDumpLog(), this, Defs.CommandId.DumpLog);
-        AddCommand(ConsoleText.CmdFullscreen(), this, Defs.CommandId.Fullscreen);
-        AddCommand(ConsoleText.CmdScreenInfo(), this, Defs.CommandId.ScreenInfo);
-        AddCommand(ConsoleText.CmdShowFps(), this, Defs.CommandId.FpsDisplay);
-        AddCommand(ConsoleText.CmdReserved(), this, Defs.CommandId.Reserved);
-        AddCommand(ConsoleText.CmdOptionG(), this, Defs.CommandId.DebugOptionG);
-        AddCommand(ConsoleText.CmdCleanup(), this, Defs.CommandId.Cleanup);
-        AddCommand(ConsoleText.CmdSystemInfo(), this, Defs.CommandId.SystemInfo);
-        AddCommand(ConsoleText.CmdCameraInfo(), this, Defs.CommandId.CameraInfo);
-        AddCommand(ConsoleText.CmdRunTools(), this, Defs.CommandId.RunTools);
-        AddCommand(ConsoleText.CmdResolution(), this, Defs.CommandId.Resolution);
-        AddCommand(ConsoleText.CmdViewport(), this, Defs.CommandId.Viewport);
-        AddCommand(ConsoleText.CmdPixelScale(), this, Defs.CommandId.PixelScale);
-        AddCommand(ConsoleText.CmdUiScale(), this, Defs.CommandId.UiScale);
-        AddCommand(ConsoleText.CmdLaunch(), this, Defs.CommandId.Launch);
-        AddCommand(ConsoleText.CmdFeatureEnable(), this, Defs.CommandId.FeatureEnable);
-        AddCommand(ConsoleText.CmdFeatureActive(), this, Defs.CommandId.FeatureActive);
-        AddCommand(ConsoleText.CmdFrameRate(), this, Defs.CommandId.FrameRate);
-        AddCommand(ConsoleText.CmdCacheInfo(), this, Defs.CommandId.CacheInfo);
-        AddCommand(ConsoleText.CmdClearCache(), this, Defs.CommandId.ClearCache);
-        AddCommand(ConsoleText.CmdServer(), this, Defs.CommandId.Server);
-        AddCommand(ConsoleText.CmdMarkers(), this, Defs.CommandId.Markers);
-        AddCommand(ConsoleText.CmdLevel(), this, Defs.CommandId.Level);
-        AddCommand(ConsoleText.CmdOptionA(), this, Defs.CommandId.DebugOptionA);
-        AddCommand(ConsoleText.CmdOptionB(), this, Defs.CommandId.DebugOptionB);
-        AddCommand(ConsoleText.CmdOptionC(), this, Defs.CommandId.DebugOptionC);
-        AddCommand(ConsoleText.CmdOptionD(), this, Defs.CommandId.DebugOptionD);
-        AddCommand(ConsoleText.CmdOptionE(), this, Defs.CommandId.DebugOptionE);
-        AddCommand(ConsoleText.CmdOptionF(), this, Defs.CommandId.DebugOptionF);
-        AddCommand(ConsoleText.CmdToggleObject(), this, Defs.CommandId.ToggleObject);
-        AddCommand(ConsoleText.CmdMaskBit(), this, Defs.CommandId.MaskBit);
-        AddCommand(ConsoleText.CmdRunInBackground(), this, Defs.CommandId.RunInBackground);
-        RegisterCommand(ConsoleText.CmdFileTest(), this, Defs.CommandId.FileTest);
-        AddCommand(ConsoleText.CmdTouchPad(), this, Defs.CommandId.TouchPad);
-        CrosshairX = CreateVar(ConsoleText.VarCrosshairX(), Defs.VarType.Int, ConsoleText.CrosshairDefault());
-        CrosshairY = CreateVar(ConsoleText.VarCrosshairY(), Defs.VarType.Int, ConsoleText.CrosshairDefault());
-        LogToFile = CreateVar(ConsoleText.VarLogToFile(), Defs.VarType.Int, ConsoleText.FalseValue());
-        MaxLines = CreateVar(ConsoleText.VarMaxLines(), Defs.VarType.Int, ConsoleText.MaxLinesDefault());
-        DebugMode = CreateVar(ConsoleText.VarDebugMode(), Defs.VarType.Int, ConsoleText.FalseValue());
-        VerboseLog = CreateVar(ConsoleText.VarVerbose(), Defs.VarType.Int, ConsoleText.FalseValue());
+        AddCommand(ConsoleText.CmdHelp(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Help);
+        AddCommand(ConsoleText.CmdHelpAll(), this, 蓀蕂煜沪驆疱闬繨.CommandId.HelpAll);
+        AddCommand(ConsoleText.CmdClear(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Clear);
+        AddCommand(ConsoleText.CmdQuit(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Quit);
+        AddCommand(ConsoleText.CmdClose(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Close);
+        AddCommand(ConsoleText.CmdNamespaces(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Namespaces);
+        AddCommand(ConsoleText.CmdCreateVar(), this, 蓀蕂煜沪驆疱闬繨.CommandId.CreateVar);
+        AddCommand(ConsoleText.CmdSet(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Set);
+        AddCommand(ConsoleText.CmdFind(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Find);
+        AddCommand(ConsoleText.CmdListVars(), this, 蓀蕂煜沪驆疱闬繨.CommandId.ListVars);
+        AddCommand(ConsoleText.CmdEcho(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Echo);
+        AddCommand(ConsoleText.CmdNotify(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Notify);
+        AddCommand(ConsoleText.CmdAlias(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Alias);
+        AddCommand(ConsoleText.CmdOpen(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Open);
+        AddCommand(ConsoleText.CmdCrosshair(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Crosshair);
+        AddCommand(ConsoleText.CmdDumpLog(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DumpLog);
+        AddCommand(ConsoleText.CmdFullscreen(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen);
+        AddCommand(ConsoleText.CmdScreenInfo(), this, 蓀蕂煜沪驆疱闬繨.CommandId.ScreenInfo);
+        AddCommand(ConsoleText.CmdShowFps(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FpsDisplay);
+        AddCommand(ConsoleText.CmdReserved(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Reserved);
+        AddCommand(ConsoleText.CmdOptionG(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionG);
+        AddCommand(ConsoleText.CmdCleanup(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Cleanup);
+        AddCommand(ConsoleText.CmdSystemInfo(), this, 蓀蕂煜沪驆疱闬繨.CommandId.SystemInfo);
+        AddCommand(ConsoleText.CmdCameraInfo(), this, 蓀蕂煜沪驆疱闬繨.CommandId.CameraInfo);
+        AddCommand(ConsoleText.CmdRunTools(), this, 蓀蕂煜沪驆疱闬繨.CommandId.RunTools);
+        AddCommand(ConsoleText.CmdResolution(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Resolution);
+        AddCommand(ConsoleText.CmdViewport(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Viewport);
+        AddCommand(ConsoleText.CmdPixelScale(), this, 蓀蕂煜沪驆疱闬繨.CommandId.PixelScale);
+        AddCommand(ConsoleText.CmdUiScale(), this, 蓀蕂煜沪驆疱闬繨.CommandId.UiScale);
+        AddCommand(ConsoleText.CmdLaunch(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Launch);
+        AddCommand(ConsoleText.CmdFeatureEnable(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FeatureEnable);
+        AddCommand(ConsoleText.CmdFeatureActive(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FeatureActive);
+        AddCommand(ConsoleText.CmdFrameRate(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FrameRate);
+        AddCommand(ConsoleText.CmdCacheInfo(), this, 蓀蕂煜沪驆疱闬繨.CommandId.CacheInfo);
+        AddCommand(ConsoleText.CmdClearCache(), this, 蓀蕂煜沪驆疱闬繨.CommandId.ClearCache);
+        AddCommand(ConsoleText.CmdServer(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Server);
+        AddCommand(ConsoleText.CmdMarkers(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Markers);
+        AddCommand(ConsoleText.CmdLevel(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Level);
+        AddCommand(ConsoleText.CmdOptionA(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionA);
+        AddCommand(ConsoleText.CmdOptionB(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionB);
+        AddCommand(ConsoleText.CmdOptionC(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionC);
+        AddCommand(ConsoleText.CmdOptionD(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionD);
+        AddCommand(ConsoleText.CmdOptionE(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionE);
+        AddCommand(ConsoleText.CmdOptionF(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionF);
+        AddCommand(ConsoleText.CmdToggleObject(), this, 蓀蕂煜沪驆疱闬繨.CommandId.ToggleObject);
+        AddCommand(ConsoleText.CmdMaskBit(), this, 蓀蕂煜沪驆疱闬繨.CommandId.MaskBit);
+        AddCommand(ConsoleText.CmdRunInBackground(), this, 蓀蕂煜沪驆疱闬繨.CommandId.RunInBackground);
+        薀弽貗欇厚徃锃駦(ConsoleText.CmdFileTest(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FileTest);
+        AddCommand(ConsoleText.CmdTouchPad(), this, 蓀蕂煜沪驆疱闬繨.CommandId.TouchPad);
+        CrosshairX = CreateVar(ConsoleText.VarCrosshairX(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.CrosshairDefault());
+        CrosshairY = CreateVar(ConsoleText.VarCrosshairY(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.CrosshairDefault());
+        LogToFile = CreateVar(ConsoleText.VarLogToFile(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.FalseValue());
+        MaxLines = CreateVar(ConsoleText.VarMaxLines(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.MaxLinesDefault());
+        DebugMode = CreateVar(ConsoleText.VarDebugMode(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.FalseValue());
+        VerboseLog = CreateVar(ConsoleText.VarVerbose(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.FalseValue());
         // Logging to the file is forced on when the page URL contains the token.
         if (Application.absoluteURL.IndexOf(ConsoleText.LogToFileUrlToken()) >= 0) {
             Debug.Log(ConsoleText.LogToFileUrlMessage());
@@ -157,7 +157,7 @@ public class DevConsole : CommandHandler {
         }
         // The saved mode is stored under the show-fps command name, the same key the command
         // writes.
-        FpsMode = Utils.GetPrefInt(ConsoleText.CmdShowFps(), 0);
+        FpsMode = 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(ConsoleText.CmdShowFps(), 0);
         try {
             File.Delete(Application.dataPath + ConsoleText.DumpFileName());
         } catch (Exception) {
@@ -215,7 +215,7 @@ public class DevConsole : CommandHandler {
     /// </summary>
     private void SetScroll(float value) {
         scroll = value;
-        Utils.Clamp(ref scroll, 0f, (float)(lines.Count - 1));
+        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref scroll, 0f, (float)(lines.Count - 1));
     }
 
     public static void WriteToLogFile(string text) {
@@ -238,7 +238,7 @@ public class DevConsole : CommandHandler {
     }
 
     public static ConsoleVar AddInt(string name, string defaultValue) {
-        return AddVar(name, Defs.VarType.Int, defaultValue);
+        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.Int, defaultValue);
     }
 
     public static void ClearLines() {
@@ -253,12 +253,12 @@ public class DevConsole : CommandHandler {
     }
 
     public static void Announce(string text) {
-        Notify(text, true, 0u, 0u);
+        桾祮峿眾洩蛎诈撊(text, true, 0u, 0u);
     }
 
-    public override void ExecuteCommand(DevConsole.CommandEntry entry, string[] args) {
+    public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry entry, string[] args) {
         switch (entry.Id) {
-        case Defs.CommandId.Help: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Help: {
             Print(ConsoleText.HelpHeader());
             if (currentNamespace == "") {
                 foreach (CommandEntry command in commands) {
@@ -280,7 +280,7 @@ public class DevConsole : CommandHandler {
             }
             break;
         }
-        case Defs.CommandId.HelpAll: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.HelpAll: {
             Print(ConsoleText.HelpAllHeader());
             foreach (CommandEntry command in commands) {
                 if (command.Enabled) {
@@ -289,37 +289,37 @@ public class DevConsole : CommandHandler {
             }
             break;
         }
-        case Defs.CommandId.Clear:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Clear:
             ClearLines();
             break;
-        case Defs.CommandId.Find:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Find:
             Search(args.Length > 1 ? args[1] : "", true);
             break;
-        case Defs.CommandId.Close:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Close:
             Hide();
             break;
-        case Defs.CommandId.Namespaces:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Namespaces:
             foreach (string name in namespaces) {
                 Print(name);
             }
             break;
-        case Defs.CommandId.CreateVar: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.CreateVar: {
             if (args.Length > 3) {
-                Defs.VarType type;
+                蓀蕂煜沪驆疱闬繨.VariableType type;
                 if (args[2] == ConsoleText.TypeBool()) {
-                    type = Defs.VarType.Bool;
+                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Bool;
                 } else if (args[2] == ConsoleText.TypeInt()) {
-                    type = Defs.VarType.Int;
+                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Int;
                 } else if (args[2] == ConsoleText.TypeFloat()) {
-                    type = Defs.VarType.Float;
+                    type = 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴;
                 } else if (args[2] == ConsoleText.TypeLong()) {
-                    type = Defs.VarType.Long;
+                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Long;
                 } else if (args[2] == ConsoleText.TypeString()) {
-                    type = Defs.VarType.String;
+                    type = 蓀蕂煜沪驆疱闬繨.VariableType.String;
                 } else if (args[2] == ConsoleText.TypeColor()) {
-                    type = Defs.VarType.Color;
+                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Color;
                 } else if (args[2] == ConsoleText.TypeVector()) {
-                    type = Defs.VarType.Vector;
+                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Vector;
                 } else {
                     Print(ConsoleText.UnknownType() + args[2]);
                     return;
@@ -347,7 +347,7 @@ public class DevConsole : CommandHandler {
             Print(ConsoleText.CreateVarUsage());
             break;
         }
-        case Defs.CommandId.Set: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Set: {
             if (args.Length == 1) {
                 Print(ConsoleText.SetUsage());
                 return;
@@ -356,7 +356,7 @@ public class DevConsole : CommandHandler {
             int index = 0;
             // A numeric argument is always treated as a list number, so a variable whose name
             // parses as a number cannot be reached by name here.
-            if (Utils.TryParseInt(args[1], out index)) {
+            if (恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(args[1], out index)) {
                 variable = FindVarByIndex(index);
             } else {
                 variable = FindVar(args[1]);
@@ -383,7 +383,7 @@ public class DevConsole : CommandHandler {
             Print(variable.Describe());
             break;
         }
-        case Defs.CommandId.ListVars: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.ListVars: {
             foreach (KeyValuePair<string, ConsoleVar> pair in Vars) {
                 // Every list number is cleared first, so numbers from an earlier listing cannot
                 // reach the set command.
@@ -405,7 +405,7 @@ public class DevConsole : CommandHandler {
             }
             break;
         }
-        case Defs.CommandId.Alias: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Alias: {
             if (args.Length < 2) {
                 Print(ConsoleText.AliasUsage1());
                 Print(ConsoleText.AliasUsage2());
@@ -435,18 +435,18 @@ public class DevConsole : CommandHandler {
             Print(ConsoleText.AliasAdded() + aliasName + ConsoleText.AliasAddedMiddle() + script + ConsoleText.AliasAddedEnd(), 0ul, 0x40FFFFFFu);
             break;
         }
-        case Defs.CommandId.Open:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Open:
             if (args.Length > 1) {
-                Engine.Main.Load(args[1], "", true, 0u);
-                if (Engine.Menu == null) {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肋猳畴钪圆絋煙姕(args[1], "", true, 0u);
+                if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 == null) {
                     break;
                 }
-                Engine.Menu.Show(MenuPage.Default, Defs.Transition.None, null, 0, null);
+                繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, 0, null);
                 return;
             }
             Print(ConsoleText.OpenUsage());
             break;
-        case Defs.CommandId.Echo: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Echo: {
             string text = "";
             for (int i = 1; i < args.Length; i++) {
                 text = text + args[i] + ConsoleText.Separator();
@@ -454,15 +454,15 @@ public class DevConsole : CommandHandler {
             Print(text);
             break;
         }
-        case Defs.CommandId.Notify: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Notify: {
             string text = "";
             for (int i = 1; i < args.Length; i++) {
                 text = text + args[i] + ConsoleText.Separator();
             }
-            Notify(text, true, 0u, 0u);
+            桾祮峿眾洩蛎诈撊(text, true, 0u, 0u);
             break;
         }
-        case Defs.CommandId.Crosshair:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Crosshair:
             // Any other argument count resets both coordinates to the default.
             if (args.Length == 3) {
                 CrosshairX.SetValue(args[1], true);
@@ -473,7 +473,7 @@ public class DevConsole : CommandHandler {
             }
             RunHook(ConsoleText.HookCrosshair());
             break;
-        case Defs.CommandId.DumpLog:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.DumpLog:
             try {
                 string path = Application.persistentDataPath + ConsoleText.DumpFileName();
                 // The dump appends, so repeated dumps add to the same file.
@@ -487,39 +487,39 @@ public class DevConsole : CommandHandler {
                 Print(ConsoleText.DumpFailed() + e.ToString());
             }
             break;
-        case Defs.CommandId.Fullscreen:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen:
             ToggleFullscreen(entry.Id.ToString());
             break;
-        case Defs.CommandId.ScreenInfo:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.ScreenInfo:
             PrintScreenInfo();
             break;
-        case Defs.CommandId.Cleanup:
-            Utils.Cleanup();
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Cleanup:
+            恬竫吭鮋誘籫聥宵.坎疁孑僩瓱慺巩駭();
             Print(ConsoleText.CleanupDone());
             break;
-        case Defs.CommandId.FpsDisplay:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.FpsDisplay:
             if (args.Length > 1) {
-                FpsMode = Utils.ParseInt(args[1]);
+                FpsMode = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
             }
-            Utils.SetPrefInt(ConsoleText.CmdShowFps(), FpsMode);
+            恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(ConsoleText.CmdShowFps(), FpsMode);
             break;
-        case Defs.CommandId.CacheInfo:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.CacheInfo:
             PrintCacheInfo();
             break;
-        case Defs.CommandId.ClearCache: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.ClearCache: {
             string label = ConsoleText.ClearCacheLabel();
             bool cleared = Caching.ClearCache();
             Print(label + cleared.ToString());
             ExecuteScript(ConsoleText.CmdCacheInfo());
             break;
         }
-        case Defs.CommandId.TouchPad:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.TouchPad:
             if (touch_pad_t.me == null) {
                 Print(ConsoleText.TouchPadMissing());
                 return;
             }
             if (args.Length >= 5) {
-                touch_pad_t.me.set_params(Utils.ParseFloat(args[1]), Utils.ParseFloat(args[2]), Utils.ParseFloat(args[3]), Utils.ParseFloat(args[4]));
+                touch_pad_t.me.set_params(恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]), 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[2]), 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[3]), 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[4]));
             } else {
                 Print(ConsoleText.TouchPadUsage() + 1f + ConsoleText.TouchPadUsage2() + 50f + ConsoleText.TouchPadUsage3() + 0.3f + ConsoleText.TouchPadUsage4() + 0.25f + ConsoleText.BracketClose());
             }
@@ -528,56 +528,56 @@ public class DevConsole : CommandHandler {
             Print(ConsoleText.TouchAccelFactor() + touch_pad_t.me.accel_factor);
             Print(ConsoleText.TouchSlowDelay() + touch_pad_t.me.slow_delay);
             break;
-        case Defs.CommandId.DebugOptionA:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionA:
             if (args.Length > 1) {
-                Engine.Main.DebugOptionA = Utils.ParseInt(args[1]) != 0;
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionA = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
             }
-            Print(ConsoleText.OptionALabel() + Engine.Main.DebugOptionA.ToString());
+            Print(ConsoleText.OptionALabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionA.ToString());
             break;
-        case Defs.CommandId.DebugOptionB:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionB:
             if (args.Length > 1) {
-                Engine.Main.DebugOptionB = Utils.ParseInt(args[1]) != 0;
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionB = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
             }
-            Print(ConsoleText.OptionBLabel() + Engine.Main.DebugOptionB.ToString());
+            Print(ConsoleText.OptionBLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionB.ToString());
             break;
-        case Defs.CommandId.DebugOptionC:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionC:
             if (args.Length > 1) {
-                Engine.Main.DebugOptionC = Utils.ParseInt(args[1]) != 0;
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionC = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
             }
-            Print(ConsoleText.OptionCLabel() + Engine.Main.DebugOptionC.ToString());
+            Print(ConsoleText.OptionCLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionC.ToString());
             break;
-        case Defs.CommandId.DebugOptionD:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionD:
             if (args.Length > 1) {
-                Engine.Main.DebugOptionD = Utils.ParseInt(args[1]) != 0;
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionD = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
             }
-            Print(ConsoleText.OptionDLabel() + Engine.Main.DebugOptionD.ToString());
+            Print(ConsoleText.OptionDLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionD.ToString());
             break;
-        case Defs.CommandId.DebugOptionE:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionE:
             if (args.Length > 1) {
-                Engine.Main.DebugOptionE = Utils.ParseInt(args[1]) != 0;
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionE = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
             }
-            Print(ConsoleText.OptionELabel() + Engine.Main.DebugOptionE.ToString());
+            Print(ConsoleText.OptionELabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionE.ToString());
             break;
-        case Defs.CommandId.DebugOptionF:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionF:
             if (args.Length > 1) {
-                Engine.Main.DebugOptionF = Utils.ParseInt(args[1]) != 0;
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionF = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
             }
-            Print(ConsoleText.OptionFLabel() + Engine.Main.DebugOptionF.ToString());
+            Print(ConsoleText.OptionFLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionF.ToString());
             break;
-        case Defs.CommandId.DebugOptionG:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionG:
             if (args.Length > 1) {
                 // Unlike the other options, a negative number turns this one off.
-                Engine.Main.DebugOptionG = Utils.ParseInt(args[1]) > 0;
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionG = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) > 0;
             }
-            Print(ConsoleText.OptionGLabel() + Engine.Main.DebugOptionG.ToString());
+            Print(ConsoleText.OptionGLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionG.ToString());
             break;
-        case Defs.CommandId.FileTest:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.FileTest:
             TestFileAccess(Application.dataPath + ConsoleText.TestFileData(), true);
             TestFileAccess(Application.streamingAssetsPath + ConsoleText.TestFileStreaming(), true);
             TestFileAccess(Application.persistentDataPath + ConsoleText.TestFilePersistent(), true);
             TestFileAccess(Application.temporaryCachePath + ConsoleText.TestFileTemp(), true);
             break;
-        case Defs.CommandId.RunInBackground: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.RunInBackground: {
             if (args.Length > 1) {
                 Application.runInBackground = args[1] == ConsoleText.TrueValue();
             }
@@ -586,31 +586,31 @@ public class DevConsole : CommandHandler {
             Print(label + state.ToString());
             break;
         }
-        case Defs.CommandId.MaskBit: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.MaskBit: {
             if (args.Length < 2) {
                 Print(ConsoleText.MaskUsage());
                 return;
             }
-            int bit = Utils.ParseInt(args[1]);
+            int bit = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
             if (args.Length > 2) {
-                int value = Utils.ParseInt(args[2]);
+                int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
                 // C# uses only the low 5 bits of a uint shift count, so bit 33 acts on bit 1.
-                Utils.SetBits(ref Engine.Main.DebugMask, 1u << bit, value != 0);
+                恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugMask, 1u << bit, value != 0);
             }
-            Print(ConsoleText.MaskBitLabel() + bit + ConsoleText.MaskBitState() + ((Engine.Main.DebugMask & (1u << bit)) != 0 ? ConsoleText.OnText() : ConsoleText.OffText()));
+            Print(ConsoleText.MaskBitLabel() + bit + ConsoleText.MaskBitState() + ((繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugMask & (1u << bit)) != 0 ? ConsoleText.OnText() : ConsoleText.OffText()));
             break;
         }
-        case Defs.CommandId.ToggleObject: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.ToggleObject: {
             GameObject target = GameObject.Find(ConsoleText.ToggleObjectName());
             if (args.Length > 1) {
-                target.SetActive(Utils.ParseInt(args[1]) != 0);
+                target.SetActive(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0);
             }
             string label = ConsoleText.ToggleObjectLabel();
             bool active = target.activeSelf;
             Print(label + active.ToString());
             break;
         }
-        case Defs.CommandId.FeatureEnable:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.FeatureEnable:
             if (args.Length > 1) {
                 // Any value other than the false text enables it.
                 FeatureSwitch.SetEnabled(args[1] != ConsoleText.FalseValue());
@@ -618,75 +618,75 @@ public class DevConsole : CommandHandler {
             }
             Print(ConsoleText.FeatureLabel() + (FeatureSwitch.IsEnabled() ? ConsoleText.OnText() : ConsoleText.OffText()));
             break;
-        case Defs.CommandId.FeatureActive:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.FeatureActive:
             // With no argument this deactivates.
             FeatureSwitch.SetActive(args.Length > 1 && args[1] != ConsoleText.FalseValue());
             break;
-        case Defs.CommandId.Launch:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Launch:
             if (args.Length < 2) {
                 Print(ConsoleText.LaunchUsage());
                 return;
             }
             Print(ConsoleText.LaunchLabel() + args[1]);
-            Utils.OpenUrl(args[1], args.Length > 2 ? args[2] == ConsoleText.TrueValue() : false);
+            恬竫吭鮋誘籫聥宵.恞沾彔讝藳隂毕脴(args[1], args.Length > 2 ? args[2] == ConsoleText.TrueValue() : false);
             break;
-        case Defs.CommandId.FrameRate:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.FrameRate:
             if (args.Length > 1) {
-                Application.targetFrameRate = Utils.ParseInt(args[1]);
+                Application.targetFrameRate = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
                 if (args.Length > 2) {
-                    QualitySettings.vSyncCount = Utils.ParseInt(args[2]);
+                    QualitySettings.vSyncCount = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
                 }
             }
             Print(ConsoleText.FrameRateLabel() + Application.targetFrameRate);
             Print(ConsoleText.VSyncLabel() + QualitySettings.vSyncCount);
             break;
-        case Defs.CommandId.Resolution: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Resolution: {
             if (args.Length < 3) {
                 Print(ConsoleText.ResolutionUsage());
-                Print(ConsoleText.WindowSizeLabel() + Utils.GetWindowWidth() + ConsoleText.SizeSeparator() + Utils.GetWindowHeight());
+                Print(ConsoleText.WindowSizeLabel() + 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡() + ConsoleText.SizeSeparator() + 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂());
                 return;
             }
-            int width = Utils.ParseInt(args[1]);
-            int height = Utils.ParseInt(args[2]);
+            int width = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+            int height = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
             // The current fullscreen state is kept when no third argument is given.
             bool fullScreen = args.Length > 3 ? args[3] == ConsoleText.TrueValue() : Screen.fullScreen;
             Print(ConsoleText.SetResolutionLabel() + width + ConsoleText.SizeSeparator() + height + ConsoleText.ResolutionFullscreenLabel() + fullScreen.ToString());
             Screen.SetResolution(width, height, fullScreen);
             break;
         }
-        case Defs.CommandId.Viewport: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Viewport: {
             if (args.Length < 3) {
                 Print(ConsoleText.ViewportUsage());
-                Print(ConsoleText.ViewportWindowLabel() + Utils.GetWindowWidth() + ConsoleText.SizeSeparator() + Utils.GetWindowHeight());
+                Print(ConsoleText.ViewportWindowLabel() + 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡() + ConsoleText.SizeSeparator() + 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂());
                 return;
             }
-            int width = Utils.ParseInt(args[1]);
-            int height = Utils.ParseInt(args[2]);
+            int width = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+            int height = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
             Print(ConsoleText.ViewportLabel() + width + ConsoleText.SizeSeparator() + height);
-            Camera camera = ScreenLayout.View.GetComponent<Camera>();
+            Camera camera = 皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.GetComponent<Camera>();
             camera.pixelRect = new Rect(0f, 0f, (float)width, (float)height);
             // Integer division: a height of 601 gives an orthographic size of 300.
             camera.orthographicSize = (float)(height / 2);
             break;
         }
-        case Defs.CommandId.PixelScale:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.PixelScale:
             if (args.Length >= 2) {
-                ScreenLayout.PixelScale = Utils.ParseFloat(args[1]);
+                皤衹禁嘙蛌埔逭栽.PixelScale = 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]);
                 return;
             }
-            Print(ConsoleText.PixelScaleLabel() + ScreenLayout.PixelScale);
+            Print(ConsoleText.PixelScaleLabel() + 皤衹禁嘙蛌埔逭栽.PixelScale);
             break;
-        case Defs.CommandId.UiScale:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.UiScale:
             if (args.Length >= 2) {
-                ScreenLayout.UiScale = Utils.ParseFloat(args[1]);
+                皤衹禁嘙蛌埔逭栽.UiScale = 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]);
                 return;
             }
-            Print(ConsoleText.UiScaleLabel() + ScreenLayout.UiScale);
+            Print(ConsoleText.UiScaleLabel() + 皤衹禁嘙蛌埔逭栽.UiScale);
             break;
-        case Defs.CommandId.SystemInfo:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.SystemInfo:
             PrintSystemInfo();
             break;
-        case Defs.CommandId.CameraInfo:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.CameraInfo:
             if (args.Length > 1) {
                 if (args[1] == ConsoleText.MainCameraName()) {
                     PrintCameraInfo(ConsoleText.MainCameraName(), Camera.main);
@@ -702,23 +702,23 @@ public class DevConsole : CommandHandler {
             PrintCameraInfo(ConsoleText.MainCameraName(), Camera.main);
             PrintCameraInfo(ConsoleText.CurrentCameraName(), Camera.current);
             break;
-        case Defs.CommandId.RunTools:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.RunTools:
             Tools.Run();
             break;
-        case Defs.CommandId.Quit:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Quit:
             Utils.Quit();
             break;
-        case Defs.CommandId.Level:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Level:
             if (args.Length < 2) {
-                Print(ConsoleText.LevelLabel() + Utils.GetPrefInt(ConsoleText.LevelPrefKey(), 0));
+                Print(ConsoleText.LevelLabel() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(ConsoleText.LevelPrefKey(), 0));
                 return;
             }
-            Engine.Main.SetLevel(Utils.ParseInt(args[1]));
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.SetLevel(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]));
             break;
-        case Defs.CommandId.Markers: {
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Markers: {
             int count = 0;
-            for (int i = 0; i < Engine.Main.Markers.Count; i++) {
-                Marker marker = Engine.Main.Markers[i];
+            for (int i = 0; i < 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.Markers.Count; i++) {
+                Marker marker = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.Markers[i];
                 if (marker.IsActive()) {
                     Print(string.Concat(new string[]{count.ToString(), ConsoleText.IndexSeparator(), marker.X.ToString(), ConsoleText.Separator(), marker.Y.ToString(), ConsoleText.Separator(), marker.GetColor().ToString()}));
                     count++;
@@ -726,16 +726,16 @@ public class DevConsole : CommandHandler {
             }
             // The total counts inactive markers too, while the numbers above count only active
             // ones.
-            Print(ConsoleText.MarkerCountLabel() + Engine.Main.Markers.Count);
+            Print(ConsoleText.MarkerCountLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.Markers.Count);
             break;
         }
-        case Defs.CommandId.Server:
+        case 蓀蕂煜沪驆疱闬繨.CommandId.Server:
             StartServer(args.Length > 1 ? args[1] : null);
             break;
         }
     }
 
-    public static void RegisterCommand(string name, CommandHandler handler, Defs.CommandId id) {
+    public static void 薀弽貗欇厚徃锃駦(string name, 滬陟趁魨磄賳祐鴃 handler, 蓀蕂煜沪驆疱闬繨.CommandId id) {
         Instance.AddCommand(name, handler, id);
     }
 
@@ -748,7 +748,7 @@ public class DevConsole : CommandHandler {
         }
     }
 
-    public static void Log(string text) {
+    public static void 犒愰櫵繙琏搥旞邎(string text) {
         Print(text);
     }
 
@@ -756,7 +756,7 @@ public class DevConsole : CommandHandler {
     /// The console takes 75% of the layout height. At 720 px that is 540 px, or 30 lines of 18 px.
     /// </summary>
     public static int GetConsoleHeight() {
-        return (int)(ScreenLayout.Height() * 0.75f);
+        return (int)(皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() * 0.75f);
     }
 
     private void HistoryNext() {
@@ -772,7 +772,7 @@ public class DevConsole : CommandHandler {
         }
     }
 
-    public static bool IsVisible() {
+    public static bool 魧无鱌匢恸杢铚邃() {
         return Instance.visible;
     }
 
@@ -784,26 +784,26 @@ public class DevConsole : CommandHandler {
         bool suspended;
         // Before the engine exists, plain text is stored with no layout; DrawPanel lays it out
         // later.
-        if (Engine.Main == null) {
+        if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 == null) {
             LogLine line = new LogLine();
             line.Text = text;
             line.Color = color;
             lines.Add(line);
             return;
         }
-        TextFont font = Engine.Main.GetFont(0ul);
-        suspended = Utils.TextInput.IsSuspended();
+        TextFont font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0ul);
+        suspended = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.IsSuspended();
         if (font == null) {
-            lines.Add(Engine.Main.CreateLine(text, 0ul, 0, color));
+            lines.Add(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
         } else {
-            if (!ScreenLayout.View.IsReady()) {
-                ScreenLayout.View.Setup(ConsoleText.ViewSetupReason(), true, false);
+            if (!皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.叝锚管酸姵糟诈矊()) {
+                皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.跀颿邬贈借曗坹馑(ConsoleText.ViewSetupReason(), true, false);
             }
-            lines.Add(Engine.Main.CreateLine(text, 0ul, ScreenLayout.Width(), color));
+            lines.Add(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(text, 0ul, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), color));
         }
         // Restores the text-input suspended state, which may have changed while the line was being
         // created.
-        Utils.TextInput.SetSuspended(suspended);
+        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.SetSuspended(suspended);
     }
 
     public static void Print(string text, ulong flags = 0UL, uint color = 0u) {
@@ -819,11 +819,11 @@ public class DevConsole : CommandHandler {
     }
 
     public static ConsoleVar AddString(string name, string defaultValue) {
-        return AddVar(name, Defs.VarType.String, defaultValue);
+        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.String, defaultValue);
     }
 
     public static ConsoleVar AddVector(string name, string defaultValue) {
-        return AddVar(name, Defs.VarType.Vector, defaultValue);
+        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.Vector, defaultValue);
     }
 
     /// <summary>
@@ -865,19 +865,19 @@ public class DevConsole : CommandHandler {
         Print(ConsoleText.HardwareHeader());
         Print(ConsoleText.OsLabel() + SystemInfo.operatingSystem);
         Print(ConsoleText.CpuLabel() + SystemInfo.processorType + ConsoleText.CpuCountLabel() + SystemInfo.processorCount + ConsoleText.CpuFrequencyLabel() + SystemInfo.processorFrequency);
-        Print(ConsoleText.MemoryLabel() + Utils.FormatMegabytes(SystemInfo.systemMemorySize) + ConsoleText.VideoMemoryLabel() + Utils.FormatMegabytes(SystemInfo.graphicsMemorySize));
+        Print(ConsoleText.MemoryLabel() + 恬竫吭鮋誘籫聥宵.暓浖冄魫譑悻涗獛(SystemInfo.systemMemorySize) + ConsoleText.VideoMemoryLabel() + 恬竫吭鮋誘籫聥宵.暓浖冄魫譑悻涗獛(SystemInfo.graphicsMemorySize));
         Print(ConsoleText.GraphicsTypeLabel() + SystemInfo.graphicsDeviceType + ConsoleText.GraphicsNameLabel() + SystemInfo.graphicsDeviceName);
         Print(ConsoleText.GraphicsVendorLabel() + SystemInfo.graphicsDeviceVendor + ConsoleText.GraphicsThreadedLabel() + SystemInfo.graphicsMultiThreaded.ToString());
         Print(ConsoleText.GraphicsVersionLabel() + SystemInfo.graphicsDeviceVersion);
         Print(ConsoleText.ShaderLevelLabel() + SystemInfo.graphicsShaderLevel);
-        physicalWidth = ScreenLayout.GetPhysicalWidth();
-        physicalHeight = ScreenLayout.GetPhysicalHeight();
-        dpi = ScreenLayout.GetDpi();
-        Print(ConsoleText.NativeSizeLabel() + ScreenLayout.NativeWidth + ConsoleText.SizeSeparator() + ScreenLayout.NativeHeight + ConsoleText.ScaleLabel() + ScreenLayout.NativeScale);
-        Print(ConsoleText.VirtualSizeLabel() + ScreenLayout.VirtualWidth + ConsoleText.SizeSeparator() + ScreenLayout.VirtualHeight + ConsoleText.ScreenSizeLabel() + ScreenLayout.Width() + ConsoleText.SizeSeparator() + ScreenLayout.Height());
-        Print(ConsoleText.CurrentResolutionLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height + ConsoleText.ScaleLabel() + ScreenLayout.Scale + ConsoleText.BracketOpen() + ScreenLayout.SafeWidth() + ConsoleText.SizeSeparator() + ScreenLayout.SafeHeight() + ConsoleText.BracketClose());
-        Print(ConsoleText.PhysicalSizeLabel() + physicalWidth + ConsoleText.SizeSeparator() + physicalHeight + ConsoleText.DpiLabel() + dpi.ToString(ConsoleText.DpiFormat()) + ConsoleText.DeviceLabel() + Utils.GetDeviceScale() + ScreenLayout.Orientation() + ConsoleText.FullscreenInfoLabel() + Screen.fullScreen.ToString() + ConsoleText.BackgroundInfoLabel() + Application.runInBackground.ToString());
-        Print(ConsoleText.ClearColorLabel() + Defs.Colors.ToHex(ScreenLayout.ClearColor) + ConsoleText.ClearColorSeparator() + Defs.Colors.ToHexAlt(Engine.Main.GetClearColor()));
+        physicalWidth = 皤衹禁嘙蛌埔逭栽.忽崑衽尀椘肾譎适();
+        physicalHeight = 皤衹禁嘙蛌埔逭栽.GetPhysicalHeight();
+        dpi = 皤衹禁嘙蛌埔逭栽.孆樦渁忸叽珴秆峑();
+        Print(ConsoleText.NativeSizeLabel() + 皤衹禁嘙蛌埔逭栽.NativeWidth + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.NativeHeight + ConsoleText.ScaleLabel() + 皤衹禁嘙蛌埔逭栽.NativeScale);
+        Print(ConsoleText.VirtualSizeLabel() + 皤衹禁嘙蛌埔逭栽.VirtualWidth + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.VirtualHeight + ConsoleText.ScreenSizeLabel() + 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔());
+        Print(ConsoleText.CurrentResolutionLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height + ConsoleText.ScaleLabel() + 皤衹禁嘙蛌埔逭栽.Scale + ConsoleText.BracketOpen() + 皤衹禁嘙蛌埔逭栽.SafeWidth() + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.SafeHeight() + ConsoleText.BracketClose());
+        Print(ConsoleText.PhysicalSizeLabel() + physicalWidth + ConsoleText.SizeSeparator() + physicalHeight + ConsoleText.DpiLabel() + dpi.ToString(ConsoleText.DpiFormat()) + ConsoleText.DeviceLabel() + Utils.GetDeviceScale() + 皤衹禁嘙蛌埔逭栽.Orientation() + ConsoleText.FullscreenInfoLabel() + Screen.fullScreen.ToString() + ConsoleText.BackgroundInfoLabel() + Application.runInBackground.ToString());
+        Print(ConsoleText.ClearColorLabel() + 蓀蕂煜沪驆疱闬繨.Colors.ToHex(皤衹禁嘙蛌埔逭栽.ClearColor) + ConsoleText.ClearColorSeparator() + 蓀蕂煜沪驆疱闬繨.Colors.ToHexAlt(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.GetClearColor()));
         features = "";
         if (SystemInfo.supportsShadows) {
             features += ConsoleText.FeatureShadows();
@@ -920,28 +920,28 @@ public class DevConsole : CommandHandler {
     /// Registers a command and returns its id, or Invalid when the name is already taken or has
     /// more than one namespace part.
     /// </summary>
-    private Defs.CommandId AddCommand(string name, CommandHandler handler, Defs.CommandId id) {
+    private 蓀蕂煜沪驆疱闬繨.CommandId AddCommand(string name, 滬陟趁魨磄賳祐鴃 handler, 蓀蕂煜沪驆疱闬繨.CommandId id) {
         CommandEntry entry;
         string[] parts;
         string namespaceName;
         // Auto ids are handed out upward from one past the starting counter, so the first is
         // 65536, the next 65537, and so on.
-        if (id == Defs.CommandId.Auto) {
+        if (id == 蓀蕂煜沪驆疱闬繨.CommandId.Auto) {
             nextCommandId = nextCommandId + 1u;
-            id = (Defs.CommandId)(int)nextCommandId;
+            id = (蓀蕂煜沪驆疱闬繨.CommandId)(int)nextCommandId;
         }
         entry = new CommandEntry(name, handler, id);
         // A match found by the binary search means the exact name is already registered. The
         // existing entry is kept and the new handler is dropped.
         if (commands.BinarySearch(entry) >= 0) {
-            return Defs.CommandId.Invalid;
+            return 蓀蕂煜沪驆疱闬繨.CommandId.Invalid;
         }
         // Empty pieces are removed before counting. "a:b" gives two parts, while "a:b:c" gives
         // three and is refused.
         parts = name.Split(new char[]{':'}, StringSplitOptions.RemoveEmptyEntries);
         if (parts.Length > 2) {
-            DebugLog.Print(ConsoleText.InvalidCommandName() + name + ConsoleText.InvalidCommandParts() + parts.Length);
-            return Defs.CommandId.Invalid;
+            蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(ConsoleText.InvalidCommandName() + name + ConsoleText.InvalidCommandParts() + parts.Length);
+            return 蓀蕂煜沪驆疱闬繨.CommandId.Invalid;
         }
         commands.Add(entry);
         // The list is re-sorted after every add because the binary searches need sorted input.
@@ -1010,7 +1010,7 @@ public class DevConsole : CommandHandler {
     }
 
     public static ConsoleVar AddColor(string name, string defaultValue) {
-        return AddVar(name, Defs.VarType.Color, defaultValue);
+        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.Color, defaultValue);
     }
 
     /// <summary>
@@ -1022,7 +1022,7 @@ public class DevConsole : CommandHandler {
         if (variable == null) {
             return;
         }
-        variable.SetFlag(1u, !enabled);
+        variable.SetFlags(1u, !enabled);
         if (!enabled) {
             variable.SetValue(value, true);
         }
@@ -1061,19 +1061,19 @@ public class DevConsole : CommandHandler {
             HandleInput();
         }
         // The toggle key is ignored while LockToggle is in effect.
-        if (InputState.GetKeyDown(KeyCode.BackQuote) && !toggleLocked) {
-            if (IsVisible()) {
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.BackQuote) && !toggleLocked) {
+            if (魧无鱌匢恸杢铚邃()) {
                 Hide();
             } else {
                 Show();
             }
         }
-        if (InputState.GetKeyDown(KeyCode.F)) {
-            bool leftControl = InputState.GetKey(KeyCode.LeftControl);
-            bool rightControl = InputState.GetKey(KeyCode.RightControl);
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.F)) {
+            bool leftControl = 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftControl);
+            bool rightControl = 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightControl);
             if (leftControl | rightControl) {
                 // The fullscreen hotkey works only when there is no menu or the menu is idle.
-                if (Engine.Menu == null || Engine.Menu.IsIdle()) {
+                if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 == null || 繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.IsAvailable()) {
                     ToggleFullscreen(ConsoleText.FullscreenHotkeyReason() + leftControl.ToString() + rightControl.ToString());
                 }
             }
@@ -1085,8 +1085,8 @@ public class DevConsole : CommandHandler {
     }
 
     public static void ShowError(string text) {
-        DebugLog.Print(text);
-        Notify(text, true, 0u, 0u);
+        蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(text);
+        桾祮峿眾洩蛎诈撊(text, true, 0u, 0u);
     }
 
     public static void PrintCameraInfo(string label, Camera camera) {
@@ -1128,7 +1128,7 @@ public class DevConsole : CommandHandler {
         }
     }
 
-    public static void Notify(ConsoleVar level, string text, int minLevel = 1) {
+    public static void 桾祮峿眾洩蛎诈撊(ConsoleVar level, string text, int minLevel = 1) {
         // The message is dropped when the variable's int value is below minLevel.
         if (level.GetInt() < minLevel) {
             return;
@@ -1166,8 +1166,8 @@ public class DevConsole : CommandHandler {
             return;
         }
         if (fullscreen) {
-            windowedWidth = Utils.GetWindowWidth();
-            windowedHeight = Utils.GetWindowHeight();
+            windowedWidth = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
+            windowedHeight = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
             Print(ConsoleText.FullscreenSwitchLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height);
             Screen.SetResolution(Screen.currentResolution.width, Screen.currentResolution.height, true);
         } else {
@@ -1192,7 +1192,7 @@ public class DevConsole : CommandHandler {
         if (report) {
             Print(ConsoleText.TestFileLabel() + path + ConsoleText.MessageEnd());
         }
-        DebugLog.Mark(7884);
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(7884);
         try {
             if (File.Exists(path)) {
                 if (report) {
@@ -1226,8 +1226,8 @@ public class DevConsole : CommandHandler {
                 Print(ConsoleText.TestFileError() + e.ToString());
             }
             string message = e.ToString();
-            if (!Utils.IsKnownIoError(e) && ErrorReporter.Instance != null) {
-                ErrorReporter.Instance.Report(7909, message);
+            if (!恬竫吭鮋誘籫聥宵.騄讂成鵳雔嬹洙嘓(e) && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(7909, message);
             }
             return false;
         }
@@ -1239,7 +1239,7 @@ public class DevConsole : CommandHandler {
 
     public void SetWatch(string key, string text) {
         if (text.IndexOf('$') == 0) {
-            text = Utils.FormatTime(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
+            text = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
         }
         WatchEntry watch;
         if (!watches.TryGetValue(key, out watch)) {
@@ -1256,7 +1256,7 @@ public class DevConsole : CommandHandler {
         Print(ConsoleText.ScreenHeader());
         Print(ConsoleText.ScreenFullscreenRequested() + fullscreenRequested.ToString());
         Print(ConsoleText.ScreenFullscreen() + Screen.fullScreen.ToString());
-        Print(ConsoleText.ScreenSize() + ScreenLayout.Width() + ConsoleText.SizeSeparator() + ScreenLayout.Height());
+        Print(ConsoleText.ScreenSize() + 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔());
         Print(ConsoleText.ScreenCurrent() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height);
     }
 
@@ -1274,7 +1274,7 @@ public class DevConsole : CommandHandler {
         // default color. VerboseLog is read only when this flag is set, so the earlier unflagged
         // prints in the constructor never touch it.
         if ((flags & FlagVerbose) != 0ul) {
-            if (!VerboseLog.IsTrue()) {
+            if (!VerboseLog.诐圥覙啔胹滦熛脤()) {
                 return;
             }
             if (color == 0u) {
@@ -1284,14 +1284,14 @@ public class DevConsole : CommandHandler {
         printing = true;
         // A leading '$' is replaced by the elapsed time since startup followed by a separator.
         if (text.IndexOf('$') == 0) {
-            text = Utils.FormatTime(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
+            text = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
         }
         if (text.IndexOf(ConsoleText.ErrorPrefix()) == 0) {
-            DebugLog.Print(text);
+            蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(text);
         }
         // Any one of the variable, the per-call flag or the command-line switch turns on file
         // output. The null check covers prints made in the constructor before LogToFile exists.
-        bool writeToFile = LogToFile != null && LogToFile.IsTrue() || (flags & FlagWriteFile) != 0ul || fileLogArg;
+        bool writeToFile = LogToFile != null && LogToFile.诐圥覙啔胹滦熛脤() || (flags & FlagWriteFile) != 0ul || fileLogArg;
         if ((flags & FlagUnityLog) != 0ul) {
             Debug.Log(text);
         }
@@ -1329,7 +1329,7 @@ public class DevConsole : CommandHandler {
     /// saved to history; lines that come from scripts and aliases are not.
     /// </summary>
     private void ExecuteLine(string line, bool fromUser = false) {
-        foreach (string part in Utils.SplitCommands(line)) {
+        foreach (string part in 恬竫吭鮋誘籫聥宵.蹯凷遺讠鮏融葘愇(line)) {
             string command = part;
             bool namespaceAdded = false;
             int colon = command.IndexOf(':');
@@ -1348,12 +1348,12 @@ public class DevConsole : CommandHandler {
                 command = command.Substring(1);
             }
             if (fromUser) {
-                lines.Add(Engine.Main.CreateLine(command, 0ul, 0, 0u));
-                if (LogToFile.IsTrue()) {
-                    DebugLog.Trace(ConsoleText.InputPrefix() + command);
+                lines.Add(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(command, 0ul, 0, 0u));
+                if (LogToFile.诐圥覙啔胹滦熛脤()) {
+                    蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(ConsoleText.InputPrefix() + command);
                 }
             }
-            string[] args = Utils.ParseArguments(command);
+            string[] args = 恬竫吭鮋誘籫聥宵.SplitArguments(command);
             string historyLine = command;
             // The separator on its own leaves the current namespace.
             if (args[0] == ConsoleText.NamespaceSeparator()) {
@@ -1418,8 +1418,8 @@ public class DevConsole : CommandHandler {
             }
             if (fromUser) {
                 history.Add(historyLine);
-                if (LogToFile.IsTrue()) {
-                    DebugLog.Trace(ConsoleText.InputPrefix() + historyLine);
+                if (LogToFile.诐圥覙啔胹滦熛脤()) {
+                    蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(ConsoleText.InputPrefix() + historyLine);
                 }
             }
         }
@@ -1430,12 +1430,12 @@ public class DevConsole : CommandHandler {
     /// end.
     /// </summary>
     private void Draw() {
-        Engine.Main.InConsoleDraw = true;
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.InConsoleDraw = true;
         try {
             int top;
-            if (IsVisible()) {
+            if (魧无鱌匢恸杢铚邃()) {
                 int lineCount = GetVisibleLineCount();
-                DrawPanel(new Rect(0f, 0f, (float)ScreenLayout.Width(), (float)(lineCount * LineHeight)));
+                DrawPanel(new Rect(0f, 0f, (float)皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), (float)(lineCount * LineHeight)));
             }
             top = 0;
             DrawWatches(ref top);
@@ -1443,16 +1443,16 @@ public class DevConsole : CommandHandler {
             if (FpsMode > 0) {
                 // The FPS box sits 70 px from the right edge. Its background is 2 px larger on
                 // each side than the text area.
-                int x = ScreenLayout.Width() - 70;
+                int x = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 70;
                 int y = 2;
-                Engine.Main.FillRect((float)(x - 2), (float)(y - 2), 72f, 20f, Defs.Colors.FpsBackground, true);
-                Engine.Main.DrawText((float)x, (float)y, Fps.Text, Defs.Colors.FpsText, 528384ul);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁((float)(x - 2), (float)(y - 2), 72f, 20f, 蓀蕂煜沪驆疱闬繨.Colors.FpsBackground, true);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋((float)x, (float)y, Fps.Text, 蓀蕂煜沪驆疱闬繨.Colors.FpsText, 528384ul);
             }
         } catch (Exception e) {
             Debug.LogError(ConsoleText.DrawError());
             Debug.LogError(e.ToString());
         }
-        Engine.Main.InConsoleDraw = false;
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.InConsoleDraw = false;
     }
 
     /// <summary>
@@ -1463,7 +1463,7 @@ public class DevConsole : CommandHandler {
         if (watches.Count == 0) {
             return;
         }
-        TextFont font = Engine.Main.GetFont(0ul);
+        TextFont font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0ul);
         int width = 0;
         int height = 0;
         Color background, foreground;
@@ -1473,36 +1473,36 @@ public class DevConsole : CommandHandler {
         foreach (KeyValuePair<string, WatchEntry> pair in watches) {
             string text = pair.Value.Text;
             if (text.IndexOf(ConsoleText.FormatMarker()) >= 0) {
-                text = Utils.Format(text, new object[]{pair.Value.Count});
+                text = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(text, new object[]{pair.Value.Count});
             }
             Vector2 size = font.Measure(text);
             height += 2 + (int)size.y;
-            Utils.StoreMax(ref width, (int)size.x);
+            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref width, (int)size.x);
         }
         // Removes the 2 px gap that was added after the last entry. The rectangle then adds 2 px
         // of padding on each side.
         height -= 2;
-        background = Defs.Colors.PanelBackground;
+        background = 蓀蕂煜沪驆疱闬繨.Colors.PanelBackground;
         foreground = Color.red;
         area = new Rect(0f, 0f, (float)(width + 4), (float)(height + 4));
         // The panel becomes half transparent while the mouse is over it, so the game can be seen
         // underneath.
-        if (area.Contains(ScreenLayout.MousePosition(false))) {
+        if (area.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false))) {
             background.a *= 0.5f;
             foreground.a *= 0.5f;
         }
-        Engine.Main.FillRect(area, background);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area, background);
         x = (int)area.x + 2;
         y = (int)area.y + 2;
         expired = null;
         foreach (KeyValuePair<string, WatchEntry> pair in watches) {
             string text = pair.Value.Text;
             if (text.IndexOf(ConsoleText.FormatMarker()) >= 0) {
-                text = Utils.Format(text, new object[]{pair.Value.Count});
+                text = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(text, new object[]{pair.Value.Count});
             }
             Vector2 size = font.Draw(x, y, text, foreground);
             y += (int)size.y + 2;
-            pair.Value.Age += Utils.DeltaTime();
+            pair.Value.Age += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
             // Count goes back to 0 after each draw, so the format placeholder shows the number of
             // updates since the last draw. A watch that is not updated within 5 s is removed.
             pair.Value.Count = 0u;
@@ -1572,7 +1572,7 @@ public class DevConsole : CommandHandler {
         }
     }
 
-    public static ConsoleVar AddVar(string name, Defs.VarType type, string defaultValue) {
+    public static ConsoleVar 廞猜眉迍惕緤蒕素(string name, 蓀蕂煜沪驆疱闬繨.VariableType type, string defaultValue) {
         return Instance.CreateVar(name, type, defaultValue);
     }
 
@@ -1616,9 +1616,9 @@ public class DevConsole : CommandHandler {
         Instance.notifications.Clear();
     }
 
-    public static void Notify(string text, bool print = true, uint flags = 0u, uint color = 0u) {
+    public static void 桾祮峿眾洩蛎诈撊(string text, bool print = true, uint flags = 0u, uint color = 0u) {
         if (text.IndexOf('$') == 0) {
-            text = Utils.FormatTime(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
+            text = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
         }
         // With print set to false and the console hidden, the text appears only as a pop-up
         // notification.
@@ -1649,7 +1649,7 @@ public class DevConsole : CommandHandler {
     }
 
     public static ConsoleVar AddLong(string name, string defaultValue) {
-        return AddVar(name, Defs.VarType.Long, defaultValue);
+        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.Long, defaultValue);
     }
 
     /// <summary>
@@ -1661,7 +1661,7 @@ public class DevConsole : CommandHandler {
     }
 
     public static ConsoleVar AddFloat(string name, string defaultValue) {
-        return AddVar(name, Defs.VarType.Float, defaultValue);
+        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, defaultValue);
     }
 
     private ConsoleVar FindVarByIndex(int index) {
@@ -1676,11 +1676,11 @@ public class DevConsole : CommandHandler {
 
     public static bool IsDebug() {
         // Holding D counts as debug mode.
-        if (InputState.GetKey(KeyCode.D)) {
+        if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.D)) {
             return true;
         }
         if (Instance != null) {
-            if (Instance.debugArg || Instance.DebugMode.IsTrue()) {
+            if (Instance.debugArg || Instance.DebugMode.诐圥覙啔胹滦熛脤()) {
                 return true;
             }
         }
@@ -1694,7 +1694,7 @@ public class DevConsole : CommandHandler {
         if (condition == null) {
             return;
         }
-        if (!condition.IsTrue()) {
+        if (!condition.诐圥覙啔胹滦熛脤()) {
             return;
         }
         PrintLine(text, flags, color);
@@ -1707,7 +1707,7 @@ public class DevConsole : CommandHandler {
         if (notifications.Count == 0) {
             return;
         }
-        float delta = Utils.DeltaTime();
+        float delta = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
         // If this runs more than once in a frame, time is added to the ages only once per frame.
         if (lastNotificationFrame == Time.frameCount) {
             delta = 0f;
@@ -1724,22 +1724,22 @@ public class DevConsole : CommandHandler {
                 i++;
             }
         }
-        TextFont font = Engine.Main.GetFont(36992ul);
+        TextFont font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(36992ul);
         int lineHeight = (int)font.Measure(ConsoleText.NotificationSample()).y;
         // Only the newest notifications that fit below top are drawn. With height 720, top 100 and
         // 20 px lines, 31 fit; of 40 notifications, drawing starts at index 9.
-        int fit = (ScreenLayout.Height() - top) / lineHeight;
+        int fit = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - top) / lineHeight;
         int first = notifications.Count - fit;
-        Utils.ClampMin(ref first, 0);
-        Vector2 mouse = ScreenLayout.MousePosition(false);
+        恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref first, 0);
+        Vector2 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
         for (i = first; i < notifications.Count; i++) {
             Vector2 size = font.Measure(notifications[i].Text);
             Rect area = new Rect(0f, (float)top, size.x, size.y);
-            Color background = Defs.Colors.PanelBackground;
+            Color background = 蓀蕂煜沪驆疱闬繨.Colors.PanelBackground;
             if (area.Contains(mouse)) {
                 background.a *= 0.5f;
             }
-            Engine.Main.FillRect(area, background);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area, background);
             font.Draw(0f, top, notifications[i].Text, Color.yellow);
             top = top + (int)size.y;
         }
@@ -1754,7 +1754,7 @@ public class DevConsole : CommandHandler {
     /// which case only a warning is printed. varCreated tells the caller which of the two cases
     /// happened.
     /// </summary>
-    private ConsoleVar CreateVar(string name, Defs.VarType type, string defaultValue) {
+    private ConsoleVar CreateVar(string name, 蓀蕂煜沪驆疱闬繨.VariableType type, string defaultValue) {
         ConsoleVar variable = FindVar(name);
         if (variable != null) {
             if (variable.GetVarType() != type) {
@@ -1787,7 +1787,7 @@ public class DevConsole : CommandHandler {
         }
     }
 
-    public static void Watch(string key, string text) {
+    public static void 歷惑泂梇酇氫岮苴(string key, string text) {
         Instance.SetWatch(key, text);
     }
 
@@ -1805,9 +1805,9 @@ public class DevConsole : CommandHandler {
         bool submit = false;
         int height = GetConsoleHeight();
         int visibleLines = height / LineHeight;
-        submit = InputState.GetKeyDown(KeyCode.Return);
-        double now = Utils.Now();
-        if (InputState.GetKeyDown(KeyCode.Backspace)) {
+        submit = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Return);
+        double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Backspace)) {
             // A fresh press resets the repeat count and the timestamp, so the first character goes
             // at once.
             backspaceRepeat = 0;
@@ -1816,7 +1816,7 @@ public class DevConsole : CommandHandler {
         float wheel;
         // While Backspace is held, one character is removed every 0.1 s. After more than 10
         // repeats (about a second) the whole input is cleared.
-        if (InputState.GetKey(KeyCode.Backspace) && input.Length > 0 && now - lastBackspace > 0.1f) {
+        if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.Backspace) && input.Length > 0 && now - lastBackspace > 0.1f) {
             int length = input.Length;
             input = input.Substring(0, length - 1);
             lastBackspace = now;
@@ -1826,12 +1826,12 @@ public class DevConsole : CommandHandler {
             }
             UpdateCompletion();
         }
-        if (InputState.GetKeyDown(KeyCode.Escape)) {
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Escape)) {
             input = "";
             UpdateCompletion();
             historyIndex = -1;
         }
-        if (InputState.GetKeyDown(KeyCode.Tab) && completion != "") {
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Tab) && completion != "") {
             input = completion;
             // Completions that end in ':' are namespaces and get no trailing separator, so the
             // command can follow straight after.
@@ -1842,9 +1842,9 @@ public class DevConsole : CommandHandler {
         }
         // Typed text is skipped on the frame the toggle key is pressed, so the key that opens or
         // closes the console does not end up in the input.
-        if (!InputState.GetKeyDown(KeyCode.BackQuote)) {
+        if (!聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.BackQuote)) {
             string composition;
-            string typed = Utils.TextInput.ReadInput(out composition);
+            string typed = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.儾謔繤鲎慻蓴釿馇(out composition);
             for (int i = 0; i < typed.Length; i++) {
                 char c = typed[i];
                 // Only printable ASCII is accepted. Control characters such as Return and
@@ -1855,37 +1855,37 @@ public class DevConsole : CommandHandler {
                 }
             }
         }
-        if (InputState.GetKeyDown(KeyCode.UpArrow)) {
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.UpArrow)) {
             HistoryPrevious();
         }
-        if (InputState.GetKeyDown(KeyCode.DownArrow)) {
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.DownArrow)) {
             HistoryNext();
         }
-        if (InputState.GetKeyDown(KeyCode.PageUp)) {
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.PageUp)) {
             PageUp();
         }
-        if (InputState.GetKeyDown(KeyCode.PageDown)) {
+        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.PageDown)) {
             PageDown();
         }
-        wheel = Engine.GetScrollDelta(true);
+        wheel = 繂瞁夎躖粢閁昃鳳.藐迉悟蟹症蚛褃颛(true);
         if (wheel != 0f) {
-            wheel = Engine.GetScrollDelta(true);
+            wheel = 繂瞁夎躖粢閁昃鳳.藐迉悟蟹症蚛褃颛(true);
             // Scrolls at least one line per wheel event. A delta of 0.34 gives 3 lines, and the
             // sign sets the direction.
             int step = Mathf.RoundToInt(Mathf.Abs(wheel * 10f));
-            Utils.ClampMin(ref step, 1);
+            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref step, 1);
             ScrollBy(Math.Sign(wheel) * step);
         }
         // The clickable strips for the scrollbar arrows exist only when the log is longer than the
         // panel, which is also when the scrollbar is drawn.
         if (lines.Count > visibleLines) {
-            float left = ScreenLayout.Width() - 10 - 2;
-            float right = ScreenLayout.Width() - 2 + 2;
-            Vector3 mouse = ScreenLayout.MousePosition(false);
-            if (Engine.Main.MouseDown && Utils.InRange(mouse.x, left, right)) {
-                if (Utils.InRange(mouse.y, 0f, 12f)) {
+            float left = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 10 - 2;
+            float right = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 2 + 2;
+            Vector3 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+            if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.MouseDown && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(mouse.x, left, right)) {
+                if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(mouse.y, 0f, 12f)) {
                     PageUp();
-                } else if (Utils.InRange(mouse.y, (float)(height - 10 - 2), (float)(height - 2 + 2))) {
+                } else if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(mouse.y, (float)(height - 10 - 2), (float)(height - 2 + 2))) {
                     PageDown();
                 }
             }
@@ -1907,9 +1907,9 @@ public class DevConsole : CommandHandler {
             Color textColor = new Color(1f, 1f, 0f, 0.75f);
             int height = (int)area.height;
             int visibleLines = GetVisibleLineCount();
-            Engine.Main.FillRect(area, new Color(0.25f, 0f, 0f, 0.85f));
-            Engine.Main.FillRect(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
-            double now = Utils.Now();
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area, new Color(0.25f, 0f, 0f, 0.85f));
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
+            double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
             // The cursor blinks by toggling every 0.35 s while the panel is drawn.
             if (now - lastBlink > 0.35f) {
                 lastBlink = now;
@@ -1919,12 +1919,12 @@ public class DevConsole : CommandHandler {
             if (completion != "") {
                 // The completion is drawn at the prompt's position, and the prompt is then drawn
                 // over it. Only the untyped rest of the completion stays visible, faded.
-                Engine.Main.DrawText(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
             }
-            Engine.Main.DrawText(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
             if (statusText != "") {
-                Engine.Main.PrepareLine(ref statusLine, statusText, 0ul, 0);
-                Engine.Main.DrawLine(area.x + area.width - statusLine.Width, area.y + area.height + 1f, statusLine, textColor, 0ul);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x + area.width - statusLine.Width, area.y + area.height + 1f, statusLine, textColor, 0ul);
             }
             // Lines are drawn from the bottom of the panel upward, starting scroll lines above the
             // newest one.
@@ -1938,15 +1938,15 @@ public class DevConsole : CommandHandler {
                         // Lines that were added before the engine existed have no layout yet. They
                         // are laid out here at the panel width and swapped into the same slot.
                         if (line.Layout == null) {
-                            line = Engine.Main.CreateLine(line.Text, 0ul, (int)area.width, 0u);
+                            line = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(line.Text, 0ul, (int)area.width, 0u);
                             lines.RemoveAt(index);
                             lines.Insert(index, line);
                         }
                         float y = area.y + offset + 1f;
                         if (searchText != "" && line.Text.ToLower().Contains(searchText.ToLower())) {
-                            Engine.Main.FillRect(area.x, y, area.width - 20f, 18f, Defs.Colors.Highlight, true);
+                            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area.x, y, area.width - 20f, 18f, 蓀蕂煜沪驆疱闬繨.Colors.Highlight, true);
                         }
-                        Engine.Main.DrawLine(area.x, y, line, textColor, 0ul);
+                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x, y, line, textColor, 0ul);
                     }
                 }
                 index--;
@@ -1963,27 +1963,27 @@ public class DevConsole : CommandHandler {
                 // The thumb top is measured from the top, while scroll counts from the bottom, so
                 // the offset is subtracted. At scroll 0 the thumb sits at the foot of the track.
                 float thumbTop = trackHeight - thumbHeight - thumbOffset;
-                Utils.ClampMin(ref thumbTop, 0f);
+                恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref thumbTop, 0f);
                 float barX = area.x + area.width - 10f;
                 float barWidth = 6f;
-                Engine.Main.FillRect(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, Defs.Colors.Scrollbar, true);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar, true);
                 float arrowLeft = barX - 1f;
                 float arrowRight = barX + barWidth + 1f;
                 float arrowMiddle = barX + barWidth / 2f;
-                Engine.Main.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, Defs.Colors.Scrollbar);
-                Engine.Main.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, Defs.Colors.Scrollbar);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar);
                 if (searchHits != null) {
                     foreach (float hit in searchHits) {
                         // Hit fractions count from the oldest line, which is drawn at the top, so
                         // they map straight onto the track below the 13 px arrow area.
-                        Engine.Main.FillRect(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
+                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
                     }
                 }
             }
             // The crosshair is drawn only when both coordinates are positive.
             if (CrosshairX.GetInt() > 0 && CrosshairY.GetInt() > 0) {
-                Engine.Main.FillRect((float)CrosshairX.GetInt(), 0f, 2f, (float)ScreenLayout.Height(), Color.yellow, true);
-                Engine.Main.FillRect(0f, (float)CrosshairY.GetInt(), (float)ScreenLayout.Width(), 2f, Color.yellow, true);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁((float)CrosshairX.GetInt(), 0f, 2f, (float)皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), Color.yellow, true);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(0f, (float)CrosshairY.GetInt(), (float)皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 2f, Color.yellow, true);
             }
         } catch (Exception e) {
             Debug.LogError(ConsoleText.PanelDrawError());
@@ -1991,8 +1991,8 @@ public class DevConsole : CommandHandler {
         }
     }
 
-    public static void Watch(ConsoleVar condition, string key, string text) {
-        if (!condition.IsTrue()) {
+    public static void 歷惑泂梇酇氫岮苴(ConsoleVar condition, string key, string text) {
+        if (!condition.诐圥覙啔胹滦熛脤()) {
             return;
         }
         Instance.SetWatch(key, text);
@@ -2014,11 +2014,11 @@ public class DevConsole : CommandHandler {
         }
     }
 
-    public class CommandEntry : IComparable<DevConsole.CommandEntry> {
+    public class CommandEntry : IComparable<壆廒葕彻馑漳搛劔.CommandEntry> {
         public string Name;
-        public Defs.CommandId Id;
+        public 蓀蕂煜沪驆疱闬繨.CommandId Id;
         public bool Enabled;
-        public CommandHandler Handler;
+        public 滬陟趁魨磄賳祐鴃 Handler;
 
         public string GetNamespace() {
             int colon = Name.IndexOf(':');
@@ -2038,7 +2038,7 @@ public class DevConsole : CommandHandler {
         /// duplicate check in AddCommand and the lookup in ExecuteLine binary-search it, so this
         /// comparison is the ordering those searches depend on.
         /// </summary>
-        public int CompareTo(DevConsole.CommandEntry other) {
+        public int CompareTo(壆廒葕彻馑漳搛劔.CommandEntry other) {
             bool hasNamespace = Name.IndexOf(':') >= 0;
             bool otherHasNamespace = other.Name.IndexOf(':') >= 0;
             if (hasNamespace == otherHasNamespace) {
@@ -2050,7 +2050,7 @@ public class DevConsole : CommandHandler {
             return -1;
         }
 
-        public CommandEntry(string name, CommandHandler handler, Defs.CommandId id) {
+        public CommandEntry(string name, 滬陟趁魨磄賳祐鴃 handler, 蓀蕂煜沪驆疱闬繨.CommandId id) {
             Name = name;
             Handler = handler;
             Id = id;

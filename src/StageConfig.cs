@@ -12,7 +12,7 @@ public class StageConfig
 
 	public void LogStates()
 	{
-		GameLog.Error(Strings01.StatesHeader(), 0UL, 0U);
+		壆廒葕彻馑漳搛劔.Print(Strings01.StatesHeader(), 0UL, 0U);
 		foreach (Segment segment in this.segments)
 		{
 			int[] states = segment.States;
@@ -23,7 +23,7 @@ public class StageConfig
 				{
 					text += ((num != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
 				}
-				GameLog.Error(segment.Name + Strings04.Separator() + text, 0UL, 0U);
+				壆廒葕彻馑漳搛劔.Print(segment.Name + Strings04.Separator() + text, 0UL, 0U);
 			}
 		}
 	}
@@ -33,13 +33,13 @@ public class StageConfig
 		return StageConfig.Decode("");
 	}
 
-	public void InitStates(Segment segment, ConfigFile config)
+	public void InitStates(Segment segment, ConfigParser config)
 	{
 		string name = segment.Name;
 		if ((segment.LoopFlags & 64U) != 0U)
 		{
 			string text = null;
-			if (config.TryGetString(name + Strings05.LabelsSuffix(), ref text))
+			if (config.GetValue(name + Strings05.LabelsSuffix(), ref text))
 			{
 				segment.Labels = text.Split(new char[]
 				{
@@ -175,11 +175,11 @@ public class StageConfig
 		}
 	}
 
-	public Segment LoadSegment(ConfigFile config, string name, bool isPrimary = false, Segment fallback = null)
+	public Segment LoadSegment(ConfigParser config, string name, bool isPrimary = false, Segment fallback = null)
 	{
 		Segment segment = null;
 		string text = "";
-		if (!config.TryGetString(name, ref text))
+		if (!config.GetValue(name, ref text))
 		{
 			if (fallback != null)
 			{
@@ -204,7 +204,7 @@ public class StageConfig
 			segment.Start = Mathf.RoundToInt(0.1f + this.scale * Util.ParseInt(array[0]));
 			segment.End = Mathf.RoundToInt(0.1f + this.scale * Util.ParseInt(array[1]));
 			segment.Margin = 0;
-			if (config.TryGetInt(name + Strings18.MarginSuffix(), ref segment.Margin))
+			if (config.ParseInt(name + Strings18.MarginSuffix(), ref segment.Margin))
 			{
 				segment.Margin = Mathf.RoundToInt(0.1f + this.scale * (float)segment.Margin);
 			}
@@ -236,17 +236,17 @@ public class StageConfig
 			segment.Speed *= this.scale;
 			if (segment.Kind >= 0)
 			{
-				config.TryGetUInt(name + Strings21.LoopSuffix(), ref segment.LoopFlags);
-				config.TryGetUInt(name + Strings22.Loop2Suffix(), ref segment.LoopFlags2);
-				config.TryGetUInt(name + Strings23.Loop3Suffix(), ref segment.LoopFlags3);
+				config.ParseUInt(name + Strings21.LoopSuffix(), ref segment.LoopFlags);
+				config.ParseUInt(name + Strings22.Loop2Suffix(), ref segment.LoopFlags2);
+				config.ParseUInt(name + Strings23.Loop3Suffix(), ref segment.LoopFlags3);
 			}
 			segment.OffsetY = 0f;
-			config.TryGetFloat(name + Strings24.OffsetYSuffix(), ref segment.OffsetY);
-			config.TryGetString(name + Strings25.LabelSuffix(), ref segment.Label);
+			config.ParseFloat(name + Strings24.OffsetYSuffix(), ref segment.OffsetY);
+			config.GetValue(name + Strings25.LabelSuffix(), ref segment.Label);
 			if ((segment.LoopFlags & 64U) != 0U)
 			{
 				string text2 = null;
-				if (config.TryGetString(name + Strings05.LabelsSuffix(), ref text2))
+				if (config.GetValue(name + Strings05.LabelsSuffix(), ref text2))
 				{
 					segment.Labels = text2.Split(new char[]
 					{
@@ -768,26 +768,26 @@ public class StageConfig
 
 	public void Load(string path)
 	{
-		ConfigFile config = new ConfigFile(path, false);
+		ConfigParser config = new ConfigParser(path, false);
 		this.scale = 1f;
-		config.TryGetInt(GameMain.SettingAKey(), ref this.settingA);
-		config.TryGetInt(Strings47.SettingBKey(), ref this.settingB);
-		config.TryGetFloat(Strings77.ScaleKey(), ref this.scale);
-		config.TryGetVector3(Strings78.CameraOffsetKey(), ref this.cameraOffset);
+		config.ParseInt(GameMain.SettingAKey(), ref this.settingA);
+		config.ParseInt(Strings47.SettingBKey(), ref this.settingB);
+		config.ParseFloat(Strings77.ScaleKey(), ref this.scale);
+		config.Parse(Strings78.CameraOffsetKey(), ref this.cameraOffset);
 		config.ReadFloats(Strings79.ValuesAKey(), this.valuesA);
-		config.TryGetInt(Strings68.SettingCKey(), ref this.settingC);
-		config.TryGetString(Strings80.LabelTextKey(), ref this.labelText);
-		config.TryGetUInt(Strings81.FlagsKey(), ref this.flags);
-		config.TryGetUInt(Strings34.ExtraFlagsKey(), ref this.extraFlags);
-		config.TryGetInt(Strings82.DurationKey(), ref this.durationTicks);
-		config.TryGetInt(Strings83.SettingEKey(), ref this.settingE);
-		config.TryGetInt(Strings84.SettingFKey(), ref this.settingF);
-		config.TryGetInt(Strings85.SettingGKey(), ref this.settingG);
-		config.TryGetInt(Strings86.SettingHKey(), ref this.settingH);
-		config.TryGetInt(Strings68.SettingIKey(), ref this.settingI);
-		config.TryGetInt(Strings87.SettingJKey(), ref this.settingJ);
-		config.TryGetInt(Strings33.SettingKKey(), ref this.settingK);
-		config.TryGetInt(Strings88.SettingLKey(), ref this.settingL);
+		config.ParseInt(Strings68.SettingCKey(), ref this.settingC);
+		config.GetValue(Strings80.LabelTextKey(), ref this.labelText);
+		config.ParseUInt(Strings81.FlagsKey(), ref this.flags);
+		config.ParseUInt(Strings34.ExtraFlagsKey(), ref this.extraFlags);
+		config.ParseInt(Strings82.DurationKey(), ref this.durationTicks);
+		config.ParseInt(Strings83.SettingEKey(), ref this.settingE);
+		config.ParseInt(Strings84.SettingFKey(), ref this.settingF);
+		config.ParseInt(Strings85.SettingGKey(), ref this.settingG);
+		config.ParseInt(Strings86.SettingHKey(), ref this.settingH);
+		config.ParseInt(Strings68.SettingIKey(), ref this.settingI);
+		config.ParseInt(Strings87.SettingJKey(), ref this.settingJ);
+		config.ParseInt(Strings33.SettingKKey(), ref this.settingK);
+		config.ParseInt(Strings88.SettingLKey(), ref this.settingL);
 		this.mainSegment = this.LoadSegment(config, SegmentGroup.MainSegmentName(), true, null);
 		this.segmentA = this.LoadSegment(config, Strings71.SegmentAName(), false, null);
 		this.segmentB = this.LoadSegment(config, Strings73.SegmentBName(), false, null);
@@ -862,7 +862,7 @@ public class StageConfig
 			num++;
 		}
 		string text = "";
-		if (config.TryGetString(Strings90.ExtraSegmentsKey(), ref text))
+		if (config.GetValue(Strings90.ExtraSegmentsKey(), ref text))
 		{
 			string[] array = text.Split(new char[]
 			{
@@ -878,9 +878,9 @@ public class StageConfig
 			}
 		}
 		this.roundCount = 10;
-		config.TryGetInt(PlayerSetup.RoundCountKey(), ref this.roundCount);
+		config.ParseInt(PlayerSetup.RoundCountKey(), ref this.roundCount);
 		long num2 = 300L;
-		config.TryGetLong(Strings91.TickLengthKey(), ref num2);
+		config.ParseLong(Strings91.TickLengthKey(), ref num2);
 		this.tickRate = 1f / ((float)num2 / 60f);
 		int[] array2 = config.GetInts(Strings92.LimitsKey());
 		if (array2 != null)
@@ -928,28 +928,28 @@ public class StageConfig
 		}
 		this.factorA = 1f;
 		this.factorB = 1f;
-		config.TryGetFloat(ConfigFile.FactorAKey(), ref this.factorA);
-		config.TryGetFloat(Strings93.FactorBKey(), ref this.factorB);
+		config.ParseFloat(ConfigParser.FactorAKey(), ref this.factorA);
+		config.ParseFloat(Strings93.FactorBKey(), ref this.factorB);
 		this.viewDistance = 15f;
 		this.viewScaleA = 1f;
 		this.viewScaleB = 1f;
 		this.offsetsC[0].Set(0f, 0.75f, 1f);
-		config.TryGetVector3(Strings94.OffsetsAKey(), ref this.offsetsA[0]);
-		if (!config.TryGetVector3(Strings66.OffsetsA2Key(), ref this.offsetsA[1]))
+		config.Parse(Strings94.OffsetsAKey(), ref this.offsetsA[0]);
+		if (!config.Parse(Strings66.OffsetsA2Key(), ref this.offsetsA[1]))
 		{
 			this.offsetsA[1] = this.offsetsA[0];
 		}
-		config.TryGetFloat(Strings95.ViewDistanceKey(), ref this.viewDistance);
-		config.TryGetFloat(Strings96.ViewScaleAKey(), ref this.viewScaleA);
-		config.TryGetFloat(Strings97.ViewScaleBKey(), ref this.viewScaleB);
-		config.TryGetVector3(Strings98.OffsetsCKey(), ref this.offsetsC[0]);
-		if (!config.TryGetVector3(Strings99.OffsetsC2Key(), ref this.offsetsC[1]))
+		config.ParseFloat(Strings95.ViewDistanceKey(), ref this.viewDistance);
+		config.ParseFloat(Strings96.ViewScaleAKey(), ref this.viewScaleA);
+		config.ParseFloat(Strings97.ViewScaleBKey(), ref this.viewScaleB);
+		config.Parse(Strings98.OffsetsCKey(), ref this.offsetsC[0]);
+		if (!config.Parse(Strings99.OffsetsC2Key(), ref this.offsetsC[1]))
 		{
 			this.offsetsC[1] = this.offsetsC[0];
 		}
 		this.offsetsB[0].Set(0f, 0.75f, -1f);
-		config.TryGetVector3(Strings100.OffsetsBKey(), ref this.offsetsB[0]);
-		if (!config.TryGetVector3(Strings101.OffsetsB2Key(), ref this.offsetsB[1]))
+		config.Parse(Strings100.OffsetsBKey(), ref this.offsetsB[0]);
+		if (!config.Parse(Strings101.OffsetsB2Key(), ref this.offsetsB[1]))
 		{
 			this.offsetsB[1] = this.offsetsB[0];
 		}
@@ -963,7 +963,7 @@ public class StageConfig
 		for (int i = 0; i < num3; i++)
 		{
 			string playerText = "";
-			if (config.TryGetString(Strings47.PlayerKeyPrefix() + (i + 1), ref playerText))
+			if (config.GetValue(Strings47.PlayerKeyPrefix() + (i + 1), ref playerText))
 			{
 				this.players[i] = new PlayerSetup(playerText);
 			}
@@ -979,7 +979,7 @@ public class StageConfig
 		{
 			string text3 = "";
 			string text4 = "";
-			if (!config.TryGetLine(j, out text3, out text4))
+			if (!config.GetEntry(j, out text3, out text4))
 			{
 				break;
 			}
@@ -1012,7 +1012,7 @@ public class StageConfig
 					stageEvent.Type = GameData.Tables.ParseEventType(array3[0]);
 					if (stageEvent.Type == GameData.EventType.None)
 					{
-						GameLog.Error(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
+						壆廒葕彻馑漳搛劔.Print(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
 					}
 					else
 					{
@@ -1108,9 +1108,9 @@ public class StageConfig
 		}
 		if ((this.extraFlags & 256U) != 0U)
 		{
-			config.TryGetString(Strings105.FirstSegmentKey(), ref this.firstSegmentName);
-			config.TryGetString(Strings106.FourthSegmentKey(), ref this.fourthSegmentName);
-			config.TryGetString(Strings107.SecondSegmentKey(), ref this.secondSegmentName);
+			config.GetValue(Strings105.FirstSegmentKey(), ref this.firstSegmentName);
+			config.GetValue(Strings106.FourthSegmentKey(), ref this.fourthSegmentName);
+			config.GetValue(Strings107.SecondSegmentKey(), ref this.secondSegmentName);
 		}
 	}
 
@@ -1160,7 +1160,7 @@ public class StageConfig
 		return this.roundCount;
 	}
 
-	public Segment LoadSlotSegment(ConfigFile config, string name)
+	public Segment LoadSlotSegment(ConfigParser config, string name)
 	{
 		Segment segment = this.LoadSegment(config, name, false, null);
 		if (segment == null)
@@ -1171,10 +1171,10 @@ public class StageConfig
 		{
 			return segment;
 		}
-		segment.HasPositions = (config.ReadFloatList(name + Strings108.PositionsSuffix(), segment.Positions) > 0);
-		segment.HasEndPositions = (config.ReadFloatList(name + Strings08.ChannelSuffix(), segment.EndPositions) > 0);
-		config.ReadFloatList(name + Strings40.CameraPositionsSuffix(), segment.CameraPositions);
-		config.ReadFloatList(name + Strings109.CameraTargetsSuffix(), segment.CameraTargets);
+		segment.HasPositions = (config.FillFloats(name + Strings108.PositionsSuffix(), segment.Positions) > 0);
+		segment.HasEndPositions = (config.FillFloats(name + Strings08.ChannelSuffix(), segment.EndPositions) > 0);
+		config.FillFloats(name + Strings40.CameraPositionsSuffix(), segment.CameraPositions);
+		config.FillFloats(name + Strings109.CameraTargetsSuffix(), segment.CameraTargets);
 		if (segment.Name.IndexOf(Strings09.SlotPrefix()) < 0)
 		{
 			this.InitStates(segment, config);

@@ -51,7 +51,7 @@ public partial class Terminal : TerminalBase
     /// nothing. The admin and server checks inside each case are separate from this state gate and
     /// apply on top of it.
     /// </summary>
-    public void ExecuteCommand(DevConsole.ParsedCommand parsed, string[] args)
+    public void ExecuteCommand(壆廒葕彻馑漳搛劔.ParsedCommand parsed, string[] args)
     {
         GameTypes.CommandId command = parsed.Id;
         // The gate runs before any argument is read, so a refused command never touches args.
@@ -61,7 +61,7 @@ public partial class Terminal : TerminalBase
             currentState != GameTypes.GameState.Offline &&
             !commandsAllowedInAnyState.Contains(command))
         {
-            DevConsole.Print(ConsoleText.NotAllowedInState(), 0ul, 0u);
+            壆廒葕彻馑漳搛劔.Print(ConsoleText.NotAllowedInState(), 0ul, 0u);
             return;
         }
 
@@ -73,20 +73,20 @@ public partial class Terminal : TerminalBase
         switch (command)
         {
             case GameTypes.CommandId.Connections:
-                DevConsole.Print(ConsoleText.ConnectionsHeader(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.ConnectionsHeader(), 0ul, 0u);
                 for (int i = 0; i < connectedPlayers.Count; i++)
                 {
-                    DevConsole.Print(i + ConsoleText.ListSeparator() + connectedPlayers[i].Address + ConsoleText.KeyValueSeparator() + connectedPlayers[i].Name, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(i + ConsoleText.ListSeparator() + connectedPlayers[i].Address + ConsoleText.KeyValueSeparator() + connectedPlayers[i].Name, 0ul, 0u);
                 }
                 return;
 
             case GameTypes.CommandId.Teams:
                 foreach (Team team in teams)
                 {
-                    DevConsole.Print(ConsoleText.TeamPrefix() + team.Name + ConsoleText.IdOpen() + team.GetLeaderName() + ConsoleText.TeamSuffix(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.TeamPrefix() + team.Name + ConsoleText.IdOpen() + team.GetLeaderName() + ConsoleText.TeamSuffix(), 0ul, 0u);
                     foreach (PlayerRecord member in team.Members)
                     {
-                        DevConsole.Print(ConsoleText.MemberPrefix() + member.Name, 0ul, 0u);
+                        壆廒葕彻馑漳搛劔.Print(ConsoleText.MemberPrefix() + member.Name, 0ul, 0u);
                     }
                 }
                 return;
@@ -98,7 +98,7 @@ public partial class Terminal : TerminalBase
                 PlayerRecord target = args.Length > 1 ? FindPlayerByName(args[1]) : selected;
                 if (target == null)
                 {
-                    DevConsole.Print(ConsoleText.InfoNotFound(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.InfoNotFound(), 0ul, 0u);
                     return;
                 }
                 target.PrintInfo();
@@ -109,12 +109,12 @@ public partial class Terminal : TerminalBase
             {
                 if (!ServerAccess.IsGranted())
                 {
-                    DevConsole.Print(ConsoleText.NoServerRights(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoServerRights(), 0ul, 0u);
                     return;
                 }
                 if (args.Length < 3)
                 {
-                    DevConsole.Print(ConsoleText.AddPlayerUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.AddPlayerUsage(), 0ul, 0u);
                     return;
                 }
                 // The id and name must both be unused before anything is created. Otherwise one of
@@ -123,12 +123,12 @@ public partial class Terminal : TerminalBase
                 string newName = args[2];
                 if (FindPlayerById(newId) != null)
                 {
-                    DevConsole.Print(ConsoleText.IdPrefix() + newId + ConsoleText.AlreadyExists(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.IdPrefix() + newId + ConsoleText.AlreadyExists(), 0ul, 0u);
                     return;
                 }
                 if (FindPlayerByName(newName) != null)
                 {
-                    DevConsole.Print(ConsoleText.NamePrefix() + newName + ConsoleText.AlreadyExists(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NamePrefix() + newName + ConsoleText.AlreadyExists(), 0ul, 0u);
                     return;
                 }
                 // The record is created empty, then filled in after Initialize.
@@ -153,9 +153,9 @@ public partial class Terminal : TerminalBase
                 // player when it is registered.
                 SavePlayers();
                 RegisterPlayer(newId, true, true, false);
-                DevConsole.Print(ConsoleText.PlayerAdded1(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.PlayerAdded2(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.PlayerAdded3(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerAdded1(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerAdded2(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerAdded3(), 0ul, 0u);
                 return;
             }
 
@@ -202,41 +202,41 @@ public partial class Terminal : TerminalBase
                         countedPlayers++;
                     }
                 }
-                DevConsole.Print(ConsoleText.StatsHeader(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.StatsTotal() + countedPlayers + ConsoleText.PointsOpen() + totalPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture) + ConsoleText.PointsClose(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.StatsHumans() + humanCount + ConsoleText.PointsOpen() + humanPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture), 0ul, 0u);
-                DevConsole.Print(ConsoleText.StatsBots() + botCount + ConsoleText.PointsOpen() + botPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture), 0ul, 0u);
-                DevConsole.Print(ConsoleText.StatsBanned() + bannedCount, 0ul, 0u);
-                DevConsole.Print(ConsoleText.StatsSuspended() + suspendedCount, 0ul, 0u);
-                DevConsole.Print(ConsoleText.TeamsHeader(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsHeader(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsTotal() + countedPlayers + ConsoleText.PointsOpen() + totalPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture) + ConsoleText.PointsClose(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsHumans() + humanCount + ConsoleText.PointsOpen() + humanPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsBots() + botCount + ConsoleText.PointsOpen() + botPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsBanned() + bannedCount, 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsSuspended() + suspendedCount, 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.TeamsHeader(), 0ul, 0u);
                 foreach (Team team in teams)
                 {
-                    DevConsole.Print(ConsoleText.StatsTeamPrefix() + team.Name + ConsoleText.ListSeparator() + team.Members.Count + ConsoleText.PointsOpen() + team.Score.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture) + ConsoleText.PointsClose(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsTeamPrefix() + team.Name + ConsoleText.ListSeparator() + team.Members.Count + ConsoleText.PointsOpen() + team.Score.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture) + ConsoleText.PointsClose(), 0ul, 0u);
                 }
                 return;
             }
 
             case GameTypes.CommandId.ResetRound:
-                DevConsole.Print(ConsoleText.ResettingRound(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.ResettingRound(), 0ul, 0u);
                 game.SetRound(0);
-                DevConsole.Print(ConsoleText.RoundReset(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.RoundReset(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Status:
-                DevConsole.Print(ConsoleText.StatusHeader(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.VersionLabel() + TerminalBase.GetVersion(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.PlatformLabel() + TerminalBase.GetPlatform(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.StateLabel() + GameTypes.Naming.GetStateName(currentState), 0ul, 0u);
-                DevConsole.Print(ConsoleText.ConnectionLabel() + GetConnectionInfo(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.SessionLabel() + sessionName, 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatusHeader(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.VersionLabel() + TerminalBase.GetVersion(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.PlatformLabel() + TerminalBase.GetPlatform(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.StateLabel() + GameTypes.Naming.GetStateName(currentState), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.ConnectionLabel() + GetConnectionInfo(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.SessionLabel() + sessionName, 0ul, 0u);
                 if (game != null)
-                    DevConsole.Print(ConsoleText.MapLabel() + game.mapName, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.MapLabel() + game.mapName, 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.ToggleOverlay:
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 // The option is treated as holding 0 or 1, and 1 - x flips between them. A stored
@@ -248,7 +248,7 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.ToggleHints:
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 // This uses the same 0/1 flip as the overlay option.
@@ -257,14 +257,14 @@ public partial class Terminal : TerminalBase
                 return;
 
             case GameTypes.CommandId.Menu:
-                DevConsole.Hide();
+                壆廒葕彻馑漳搛劔.Hide();
                 ChangeState(GameTypes.GameState.MainMenu, true);
                 return;
 
             case GameTypes.CommandId.ResetScale:
                 // This resets the scale to 2 and prints it.
                 uiScale = 2f;
-                DevConsole.Print(ConsoleText.ScalePrefix() + uiScale + ConsoleText.ScaleSuffix(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.ScalePrefix() + uiScale + ConsoleText.ScaleSuffix(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.ClearCache:
@@ -273,13 +273,13 @@ public partial class Terminal : TerminalBase
                 AssetCache.lastBundle = null;
                 AssetCache.lastTexture = null;
                 cachedAssets.Clear();
-                DevConsole.Print(ConsoleText.CacheCleared(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.CacheCleared(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Feedback:
             case GameTypes.CommandId.Replay:
             case GameTypes.CommandId.Record:
-                DevConsole.Print(ConsoleText.NotAvailable(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.NotAvailable(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Ping:
@@ -298,7 +298,7 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Join:
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.JoinUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.JoinUsage(), 0ul, 0u);
                     return;
                 }
                 SendRequest(GameTypes.RequestType.JoinRoom, new string[] { ConsoleText.RoomKey() }, new string[] { args[1] });
@@ -310,17 +310,17 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Map:
                 if (game == null)
                 {
-                    DevConsole.Print(ConsoleText.NoGame(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoGame(), 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.MapUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.MapUsage(), 0ul, 0u);
                     return;
                 }
                 // The loading status is shown before LoadMap is called, so it is visible while the
                 // map loads.
-                DevConsole.Instance.SetStatus(false, ConsoleText.LoadingMap(), false);
+                壆廒葕彻馑漳搛劔.Instance.SetStatus(false, ConsoleText.LoadingMap(), false);
                 game.LoadMap(args[1]);
                 return;
 
@@ -351,8 +351,8 @@ public partial class Terminal : TerminalBase
                     scene = GameTypes.SceneId.Results;
                 else
                 {
-                    DevConsole.Print(ConsoleText.UnknownScene() + args[1], 0ul, 0u);
-                    DevConsole.Print(ConsoleText.SceneUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.UnknownScene() + args[1], 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.SceneUsage(), 0ul, 0u);
                     return;
                 }
                 LoadScene(scene, SceneTransition.Fade, false, 0u);
@@ -362,16 +362,16 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Promote:
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (selected == null)
                 {
-                    DevConsole.Print(ConsoleText.NoPlayerSelected(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoPlayerSelected(), 0ul, 0u);
                     return;
                 }
-                DevConsole.Print(ConsoleText.PromotingPrefix() + selected.Name + ConsoleText.IdOpen() + selected.Id + ConsoleText.IdClose(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.RequestSent(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.PromotingPrefix() + selected.Name + ConsoleText.IdOpen() + selected.Id + ConsoleText.IdClose(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.RequestSent(), 0ul, 0u);
                 SendRequest(GameTypes.RequestType.Promote, new string[] { ConsoleText.PlayerIdKey() }, new string[] { selected.Id.ToString() });
                 return;
 
@@ -379,7 +379,7 @@ public partial class Terminal : TerminalBase
             {
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length > 1)
@@ -390,34 +390,34 @@ public partial class Terminal : TerminalBase
                     int playerId = -1;
                     if (GameUtil.TryParseInt(args[1], out playerId))
                     {
-                        DevConsole.Print(ConsoleText.LookingUpId() + playerId, 0ul, 0u);
+                        壆廒葕彻馑漳搛劔.Print(ConsoleText.LookingUpId() + playerId, 0ul, 0u);
                         selected = FindPlayerById(playerId);
                         if (selected == null)
                         {
-                            DevConsole.Print(ConsoleText.PlayerNotFound(), 0ul, 0u);
+                            壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerNotFound(), 0ul, 0u);
                             return;
                         }
                     }
                     else
                     {
-                        DevConsole.Print(ConsoleText.LookingUpName() + args[1], 0ul, 0u);
+                        壆廒葕彻馑漳搛劔.Print(ConsoleText.LookingUpName() + args[1], 0ul, 0u);
                         if (!players.TryGetValue(args[1], out selected))
                         {
-                            DevConsole.Print(ConsoleText.PlayerNotFound(), 0ul, 0u);
+                            壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerNotFound(), 0ul, 0u);
                             return;
                         }
                     }
                 }
                 else if (selected == null)
                 {
-                    DevConsole.Print(ConsoleText.NoPlayerSelected(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoPlayerSelected(), 0ul, 0u);
                     return;
                 }
                 // Muting toggles: a player who is already muted gets an Unmute request, and any
                 // other player gets Mute.
                 GameTypes.RequestType muteRequest = IsMuted(true, selected.Id, false, true) ? GameTypes.RequestType.Unmute : GameTypes.RequestType.Mute;
-                DevConsole.Print(muteRequest + ConsoleText.MuteTarget() + selected.Name + ConsoleText.IdOpen() + selected.Id + ConsoleText.IdClose(), 0ul, 0u);
-                DevConsole.Print(ConsoleText.RequestSent(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(muteRequest + ConsoleText.MuteTarget() + selected.Name + ConsoleText.IdOpen() + selected.Id + ConsoleText.IdClose(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.RequestSent(), 0ul, 0u);
                 SendRequest(muteRequest, new string[] { ConsoleText.PlayerIdKey() }, new string[] { selected.Id.ToString() });
                 return;
             }
@@ -427,12 +427,12 @@ public partial class Terminal : TerminalBase
             {
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 // Lock and Unlock share one case. The command id picks the request type.
                 GameTypes.RequestType lockRequest = command == GameTypes.CommandId.Lock ? GameTypes.RequestType.LockRoom : GameTypes.RequestType.UnlockRoom;
-                DevConsole.Print(ConsoleText.LockRequestSent(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.LockRequestSent(), 0ul, 0u);
                 SendRequest(lockRequest, null, null);
                 return;
             }
@@ -440,12 +440,12 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Announce:
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.AnnounceUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.AnnounceUsage(), 0ul, 0u);
                     return;
                 }
                 SendRequest(GameTypes.RequestType.Announce, new string[] { ConsoleText.MessageKey() }, new string[] { args[1] });
@@ -454,7 +454,7 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.SetInt:
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 // With a value the preference is set first. Either way, the stored value is read
@@ -466,18 +466,18 @@ public partial class Terminal : TerminalBase
                     // A value that does not parse leaves the stored preference unchanged.
                     if (!GameUtil.TryParseInt(args[2], out intValue))
                     {
-                        DevConsole.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
+                        壆廒葕彻馑漳搛劔.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
                         return;
                     }
                     GameUtil.SetInt(args[1], intValue);
                 }
-                DevConsole.Print(args[1] + ConsoleText.Equals() + GameUtil.GetInt(args[1], 0), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + GameUtil.GetInt(args[1], 0), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.SetFloat:
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length >= 3)
@@ -485,40 +485,40 @@ public partial class Terminal : TerminalBase
                     float floatValue;
                     if (!GameUtil.TryParseFloat(args[2], out floatValue))
                     {
-                        DevConsole.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
+                        壆廒葕彻馑漳搛劔.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
                         return;
                     }
                     GameUtil.SetFloat(args[1], floatValue);
                 }
-                DevConsole.Print(args[1] + ConsoleText.Equals() + GameUtil.GetFloat(args[1], 0f), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + GameUtil.GetFloat(args[1], 0f), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.SetString:
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length >= 3)
                 {
                     GameUtil.SetString(args[1], args[2]);
                 }
-                DevConsole.Print(args[1] + ConsoleText.Equals() + GameUtil.GetString(args[1], ""), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + GameUtil.GetString(args[1], ""), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Filter:
                 // No argument sets an empty filter.
                 logFilter = args.Length > 1 ? args[1] : "";
-                DevConsole.Print(ConsoleText.FilterPrefix() + logFilter + ConsoleText.FilterSuffix(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.FilterPrefix() + logFilter + ConsoleText.FilterSuffix(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Memory:
-                DevConsole.Print(ConsoleText.SystemMemory() + GameUtil.FormatNumber(SystemInfo.systemMemorySize) + ConsoleText.Megabytes(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.SystemMemory() + GameUtil.FormatNumber(SystemInfo.systemMemorySize) + ConsoleText.Megabytes(), 0ul, 0u);
                 // The heap size is shown in MB, with bytes divided by 1048576. It is read before
                 // and after a forced full collection so the amount freed can be seen.
-                DevConsole.Print(ConsoleText.HeapBefore() + GameUtil.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.HeapBefore() + GameUtil.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
                 System.GC.Collect();
-                DevConsole.Print(ConsoleText.HeapAfter() + GameUtil.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.HeapAfter() + GameUtil.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Batch:
@@ -528,7 +528,7 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Exec:
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.ExecUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.ExecUsage(), 0ul, 0u);
                     return;
                 }
                 TerminalBase.ExecuteFile(args[1], true);
@@ -567,7 +567,7 @@ public partial class Terminal : TerminalBase
                 }
                 foreach (string line in lines)
                 {
-                    DevConsole.Print(line, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(line, 0ul, 0u);
                 }
                 return;
             }
@@ -596,7 +596,7 @@ public partial class Terminal : TerminalBase
                             objectType = System.Type.GetType(ConsoleText.TypeNamespace() + typeName + ConsoleText.TypeAssembly(), false);
                         if (objectType == null)
                         {
-                            DevConsole.Print(ConsoleText.UnknownType() + typeName, 0ul, 0u);
+                            壆廒葕彻馑漳搛劔.Print(ConsoleText.UnknownType() + typeName, 0ul, 0u);
                             return;
                         }
                     }
@@ -617,19 +617,19 @@ public partial class Terminal : TerminalBase
                         counts.Add(typeKey, 1);
                 }
 
-                DevConsole.Print(ConsoleText.ObjectsHeader(), 0ul, 0u);
-                DevConsole.Print(found.Length + ConsoleText.ObjectsFound(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.ObjectsHeader(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(found.Length + ConsoleText.ObjectsFound(), 0ul, 0u);
                 // Names are sorted before they are numbered, so the index shown belongs to the
                 // sorted position.
                 names.Sort();
                 for (int i = 0; i < names.Count; i++)
                 {
-                    DevConsole.Print(i + ConsoleText.ListSeparator() + names[i], 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(i + ConsoleText.ListSeparator() + names[i], 0ul, 0u);
                 }
-                DevConsole.Print(ConsoleText.CountsHeader(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.CountsHeader(), 0ul, 0u);
                 foreach (KeyValuePair<string, int> count in counts)
                 {
-                    DevConsole.Print(count.Key + ConsoleText.KeyValueSeparator() + count.Value, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(count.Key + ConsoleText.KeyValueSeparator() + count.Value, 0ul, 0u);
                 }
                 return;
             }
@@ -637,20 +637,20 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Play:
                 if (selectedIndex < 0)
                 {
-                    DevConsole.Print(ConsoleText.NothingSelected(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NothingSelected(), 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.PlayUsage1(), 0ul, 0u);
-                    DevConsole.Print(ConsoleText.PlayUsage2(), 0ul, 0u);
-                    DevConsole.Print(ConsoleText.PlayUsage3(), 0ul, 0u);
-                    DevConsole.Print(ConsoleText.PlayUsage4(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayUsage1(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayUsage2(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayUsage3(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayUsage4(), 0ul, 0u);
                     return;
                 }
                 SaveGame.Instance.Slots.Select(args[1], true);
-                DevConsole.Hide();
-                DevConsole.Reset();
+                壆廒葕彻馑漳搛劔.Hide();
+                壆廒葕彻馑漳搛劔.Reset();
                 // The Practice argument starts a practice session; any other slot argument starts
                 // a ranked one. The slot is selected first so the session starts with it.
                 StartSession(GameTypes.SceneId.Arena, selected.Name, args[1] == ConsoleText.PracticeArg() ? GameTypes.SessionMode.Practice : GameTypes.SessionMode.Ranked, true, false);
@@ -660,19 +660,19 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Restart:
                 if (!AdminAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (Session.Current == null)
                 {
-                    DevConsole.Print(ConsoleText.NoSession(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoSession(), 0ul, 0u);
                     return;
                 }
                 // A replay session is stopped rather than restarted, whatever arguments are given.
                 if (Session.Current.Mode == GameTypes.SessionMode.Replay)
                 {
                     StopReplay(true);
-                    DevConsole.Hide();
+                    壆廒葕彻馑漳搛劔.Hide();
                     return;
                 }
                 if (currentState == GameTypes.GameState.InGame)
@@ -688,11 +688,11 @@ public partial class Terminal : TerminalBase
                     int height = 5;
                     if (args.Length > 3)
                         height = GameUtil.ParseInt(args[3]);
-                    DevConsole.Print(ConsoleText.RestartSeed() + seed + ConsoleText.RestartWidth() + width + ConsoleText.RestartHeight() + height, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.RestartSeed() + seed + ConsoleText.RestartWidth() + width + ConsoleText.RestartHeight() + height, 0ul, 0u);
                     RestartSession(Session.Current.Mode, seed, width, height, true);
                     return;
                 }
-                DevConsole.Print(ConsoleText.RestartUnavailable(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.RestartUnavailable(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Quit:
@@ -708,14 +708,14 @@ public partial class Terminal : TerminalBase
                     ApplyDebugMode();
                     return;
                 }
-                DevConsole.Print(ConsoleText.DebugUsage(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.DebugUsage(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Load:
             {
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.LoadUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.LoadUsage(), 0ul, 0u);
                     return;
                 }
                 string path = args[1];
@@ -745,7 +745,7 @@ public partial class Terminal : TerminalBase
             {
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.LoadAssetUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.LoadAssetUsage(), 0ul, 0u);
                     return;
                 }
                 string assetPath = args[1];
@@ -759,12 +759,12 @@ public partial class Terminal : TerminalBase
             {
                 if (!ServerAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.RemoteUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.RemoteUsage(), 0ul, 0u);
                     return;
                 }
                 // Slot 0 carries the command under the command key. Each later argument i is sent
@@ -784,7 +784,7 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Invite:
                 if (selected == null)
                 {
-                    DevConsole.Print(ConsoleText.NothingSelected(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NothingSelected(), 0ul, 0u);
                     return;
                 }
                 SendRequest(GameTypes.RequestType.Invite, new string[] { ConsoleText.PlayerIdKey() }, new string[] { selected.Id.ToString() });
@@ -793,7 +793,7 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.RestartServer:
                 if (!ServerAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 SendRequest(GameTypes.RequestType.RestartServer, null, null);
@@ -803,19 +803,19 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Unban:
                 if (!ServerAccess.IsGranted())
                 {
-                    DevConsole.Print(noPermission, 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.BanUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.BanUsage(), 0ul, 0u);
                     return;
                 }
                 // The name must belong to a known player before the request is sent, but the
                 // request carries the name as typed under the player id key.
                 if (FindPlayerByName(args[1]) == null)
                 {
-                    DevConsole.Print(ConsoleText.BanUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.BanUsage(), 0ul, 0u);
                     return;
                 }
                 SendRequest(command == GameTypes.CommandId.Ban ? GameTypes.RequestType.Ban : (GameTypes.RequestType)unbanRequestCode, new string[] { ConsoleText.PlayerIdKey() }, new string[] { args[1] });
@@ -830,7 +830,7 @@ public partial class Terminal : TerminalBase
                 return;
 
             case GameTypes.CommandId.Reload:
-                DevConsole.Hide();
+                壆廒葕彻馑漳搛劔.Hide();
                 if (game != null)
                 {
                     // The reload is scheduled for the next frame, not run at once, so this console
@@ -838,7 +838,7 @@ public partial class Terminal : TerminalBase
                     game.ScheduleScene(GameTypes.SceneId.Reload, Time.frameCount + 1);
                     return;
                 }
-                DevConsole.Print(ConsoleText.NoGameToReload(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.NoGameToReload(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.NextTurn:
@@ -908,22 +908,22 @@ public partial class Terminal : TerminalBase
             {
                 if (args.Length < 3)
                 {
-                    DevConsole.Print(ConsoleText.MatchUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.MatchUsage(), 0ul, 0u);
                     return;
                 }
                 PlayerRecord first = ResolvePlayer(args[1]);
                 PlayerRecord second = ResolvePlayer(args[2]);
                 if (first == null)
                 {
-                    DevConsole.Print(ConsoleText.PlayerPrefix() + args[1] + ConsoleText.NotFoundSuffix(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerPrefix() + args[1] + ConsoleText.NotFoundSuffix(), 0ul, 0u);
                     return;
                 }
                 if (second == null)
                 {
-                    DevConsole.Print(ConsoleText.PlayerPrefix() + args[2] + ConsoleText.NotFoundSuffix(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerPrefix() + args[2] + ConsoleText.NotFoundSuffix(), 0ul, 0u);
                     return;
                 }
-                DevConsole.Hide();
+                壆廒葕彻馑漳搛劔.Hide();
                 SetState(GameTypes.GameState.MatchSetup, "");
                 // Spectating is turned on unless the fourth argument is exactly Yes. Once set,
                 // this case never sets it back to false.
@@ -936,13 +936,13 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.LogTraffic:
                 if (args.Length > 1)
                     Diagnostics.logTraffic = GameUtil.ParseInt(args[1]) != 0;
-                DevConsole.Print(ConsoleText.LogTrafficLabel() + Diagnostics.logTraffic.ToString(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.LogTrafficLabel() + Diagnostics.logTraffic.ToString(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.LogEvents:
                 if (args.Length > 1)
                     Diagnostics.logEvents = GameUtil.ParseInt(args[1]) != 0;
-                DevConsole.Print(ConsoleText.LogEventsLabel() + Diagnostics.logEvents.ToString(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.LogEventsLabel() + Diagnostics.logEvents.ToString(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.DumpLog:
@@ -952,17 +952,17 @@ public partial class Terminal : TerminalBase
             case GameTypes.CommandId.Spectate:
                 if (args.Length < 2)
                 {
-                    DevConsole.Print(ConsoleText.SpectateUsage(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.SpectateUsage(), 0ul, 0u);
                     return;
                 }
-                DevConsole.Print(ConsoleText.Spectating(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.Spectating(), 0ul, 0u);
                 SendRequest(GameTypes.RequestType.Spectate, new string[] { ConsoleText.RoomKey() }, new string[] { args[1] });
                 return;
 
             case GameTypes.CommandId.Credits:
                 foreach (string credit in new string[] { ConsoleText.Credit1(), ConsoleText.Credit2(), ConsoleText.Credit3() })
                 {
-                    DevConsole.Print(ConsoleText.CreditPrefix() + credit + ConsoleText.CreditSuffix(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.CreditPrefix() + credit + ConsoleText.CreditSuffix(), 0ul, 0u);
                 }
                 return;
 
@@ -970,7 +970,7 @@ public partial class Terminal : TerminalBase
             {
                 StringBuilder changes = new StringBuilder();
                 int localCount = 0;
-                foreach (KeyValuePair<string, ConsoleVariable> entry in DevConsole.Instance.Variables)
+                foreach (KeyValuePair<string, ConsoleVariable> entry in 壆廒葕彻馑漳搛劔.Instance.Variables)
                 {
                     ConsoleVariable variable = entry.Value;
                     // Names starting with $ are local. They are written to the preferences and
@@ -984,7 +984,7 @@ public partial class Terminal : TerminalBase
                         GameUtil.SetString(key, value);
                         string stored = GameUtil.GetString(key, "");
                         if (value != stored)
-                            DevConsole.Print(ConsoleText.VariableRejected() + stored, 0ul, 0u);
+                            壆廒葕彻馑漳搛劔.Print(ConsoleText.VariableRejected() + stored, 0ul, 0u);
                         localCount++;
                     }
                     else
@@ -1011,30 +1011,30 @@ public partial class Terminal : TerminalBase
 
             case GameTypes.CommandId.Preset:
             {
-                DevConsole.Print(ConsoleText.PresetCurrent() + currentPreset, 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetCurrent() + currentPreset, 0ul, 0u);
                 if (args.Length < 2)
                     return;
                 int presetIndex;
                 if (!GameUtil.TryParseInt(args[1], out presetIndex))
                 {
-                    DevConsole.Print(ConsoleText.PresetNotNumber(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetNotNumber(), 0ul, 0u);
                     return;
                 }
                 // Valid preset indexes run from 0 to presets.Length - 1.
                 if (GameUtil.IsOutOfRange(presetIndex, 0, presets.Length - 1))
                 {
-                    DevConsole.Print(ConsoleText.PresetOutOfRange(), 0ul, 0u);
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetOutOfRange(), 0ul, 0u);
                     return;
                 }
                 currentPreset = presets[presetIndex];
-                DevConsole.Print(ConsoleText.PresetSet() + currentPreset, 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetSet() + currentPreset, 0ul, 0u);
                 return;
             }
 
             case GameTypes.CommandId.Volume:
                 if (args.Length > 1)
                     GameUtil.SetVolume(GameUtil.ParseFloat(args[1]));
-                DevConsole.Print(ConsoleText.VolumeLabel() + GameUtil.GetVolume(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.VolumeLabel() + GameUtil.GetVolume(), 0ul, 0u);
                 return;
 
             case GameTypes.CommandId.Regenerate:
@@ -1049,7 +1049,7 @@ public partial class Terminal : TerminalBase
                         {
                             StartCoroutine(RunGenerator(i, seed, true));
                         }
-                        DevConsole.Print(ConsoleText.RegeneratingPrefix() + generators.Length + ConsoleText.RegeneratingSuffix(), 0ul, 0u);
+                        壆廒葕彻馑漳搛劔.Print(ConsoleText.RegeneratingPrefix() + generators.Length + ConsoleText.RegeneratingSuffix(), 0ul, 0u);
                         return;
                     }
                     StartGeneration(new GenerationRequest(GameUtil.ParseInt(args[1]), 0, false));

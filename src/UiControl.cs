@@ -66,11 +66,11 @@ public class 嘡趟辋钩紐臫蔓蓙
 
 	public const int ReservedValueG = 402;
 
-	public 藐鼁粟僡姒菚竤筀 normalColorSource;
+	public ConsoleVar normalColorSource;
 
-	public 藐鼁粟僡姒菚竤筀 hoverColorSource;
+	public ConsoleVar hoverColorSource;
 
-	public 藐鼁粟僡姒菚竤筀 pressedColorSource;
+	public ConsoleVar pressedColorSource;
 
 	public float textSize;
 

@@ -132,7 +132,7 @@ public class 茑旻瑭庛眐邌藋探
 
 	public uint 髾樠瑵痤鄤幆掶碆;
 
-	public 藐鼁粟僡姒菚竤筀 繭榖鉋鴑蹎蚬藆擁;
+	public ConsoleVar 繭榖鉋鴑蹎蚬藆擁;
 
 	public string 媸鳆岂浱嶃兆汫譥;
 

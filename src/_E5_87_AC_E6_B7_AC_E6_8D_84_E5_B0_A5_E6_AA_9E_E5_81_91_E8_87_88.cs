@@ -71,7 +71,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public static void 鷉绍罃臬怿樤赿扎()
     {
-        float num = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.棤帟疃蹿鳜盗禿汩.慇瀣殚摕褸浶嶑枟();
+        float num = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.棤帟疃蹿鳜盗禿汩.GetInt();
         // Zero or negative values fall back to two fixed colours.
         if (num > 0f)
         {

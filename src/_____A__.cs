@@ -41,7 +41,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                         if (successBean.秷蟖绣諂閺魓軲獹.璥窭戜羞鲘槩鏔殿() != null) {
                             噒贇硦咝盲騀挑儉(false, successBean.秷蟖绣諂閺魓軲獹.璥窭戜羞鲘槩鏔殿());
                         }else {
-                            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(蹓鮒訲堎溸卦訢廃.茪浂资姼腷宻櫻禹() + successBean.秷蟖绣諂閺魓軲獹.哇蹐纵落錆軨瓴靑(), 0ul, 0u);
+                            壆廒葕彻馑漳搛劔.Print(蹓鮒訲堎溸卦訢廃.茪浂资姼腷宻櫻禹() + successBean.秷蟖绣諂閺魓軲獹.哇蹐纵落錆軨瓴靑(), 0ul, 0u);
                             bool isNewScene = true;
                             string message = "";
                             // Empty entries are dropped, so "A\n\nB" gives two lines. An empty
@@ -255,7 +255,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                         if(code==0){ 鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.緁鬰珖陖彙顫轶鯞(檗冽鼥獶塢鵷麣忾.笿汹筦誯酦楡阂罤());}
                     break;
                     case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.褯曉粛煇顲轪洃斜:
-                        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(韱忠砆哺痺浔躎蕣.慽櫈来暧葜葤氍琠(), 0ul, 0u);
+                        壆廒葕彻馑漳搛劔.Print(韱忠砆哺痺浔躎蕣.慽櫈来暧葜葤氍琠(), 0ul, 0u);
                         鳻樐鶐琎僐嗒竴萳();
                     break;
                     case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鯓秅滧玩兯蔑斞兆:
@@ -312,7 +312,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                                 頊炖銒协掩欇肨晃 gameAction = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.簚踐怇柴絕冱蘦袍(鍲橏儯螂怊鐨箼熔 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.葿粒暮讽絚蠳鱱鎙 ? 翄绯凬幦爬鏡妦橣.鱩紺鄣呖巸劇娂圎() : 瑣惦澏鸒笑茴譍牒.羼絿踑鲬玵甘骋劌(), secretModString, sceneGameType);
                                 if(gameAction == null)
                                 {
-                                    壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(淪儳躑尙崹捡班笪.咯蝅飌陎諾阎闚貃() + secretModString + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + sceneGameType, 0ul, 0u);
+                                    壆廒葕彻馑漳搛劔.Print(淪儳躑尙崹捡班笪.咯蝅飌陎諾阎闚貃() + secretModString + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + sceneGameType, 0ul, 0u);
                                     // Logs and breaks, which skips the trailing call with 1.
                                     break;
                                 }

@@ -106,7 +106,7 @@ public class 銞抂崝桔轞匉臹吥 {
 		}
 		foreach (KeyValuePair<string, string> post in dict)
 		{
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(post.Key + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + post.Value, 0ul, 0u);
+			壆廒葕彻馑漳搛劔.Print(post.Key + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + post.Value, 0ul, 0u);
 		}
 	}
 

@@ -138,7 +138,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.蠩縌摶髥堎帐圏餸 = url;
         if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(艰竹璭扛罭讕鰖讂.簔溳廘苶絽灝倦饟(), 0UL, 0U);
+            壆廒葕彻馑漳搛劔.Print(艰竹璭扛罭讕鰖讂.簔溳廘苶絽灝倦饟(), 0UL, 0U);
         }
         else
         {
@@ -374,9 +374,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     private 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 靰槈剅罴邙舮钫膖;
 
-    private 藐鼁粟僡姒菚竤筀 鴎荥鼌獘摀漄揭琖;
+    private ConsoleVar 鴎荥鼌獘摀漄揭琖;
 
-    private 藐鼁粟僡姒菚竤筀 腞貃鹅輣瑦罏瀉卄;
+    private ConsoleVar 腞貃鹅輣瑦罏瀉卄;
 
     private string 谖锗叵蟅拞歫闁槟 = "";
 

@@ -446,7 +446,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
             }
             else if (escapePressed && 壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
             {
-                壆廒葕彻馑漳搛劔.胂勋餔觌暿坍憝蒗();
+                壆廒葕彻馑漳搛劔.Hide();
             }
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5165);
             if (!壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
@@ -508,7 +508,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5235);
             this.鉗衧酴榅鄀嵔戣蓒();
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5237);
-            壆廒葕彻馑漳搛劔.认疮恖藨跂戦漲拝.悜蜋磫霬颕烍罌瞀();
+            壆廒葕彻馑漳搛劔.Instance.Update();
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5239);
         }
         catch (System.Exception e4)

@@ -122,7 +122,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                                 茑旻瑭庛眐邌藋探 colorToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.冬哐母鄨岨翟脢踶);
                                 if (!恬竫吭鮋誘籫聥宵.頞梲襟屁婗戼鮗釜(parts[1], out colorToken.髾樠瑵痤鄤幆掶碆))
                                 {
-                                    colorToken.繭榖鉋鴑蹎蚬藆擁 = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(parts[1], 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.賩邙犤暞厴櫢潑礮, 釟狂族敖纽慚冁滤.麃顄寎嶠罠印爂肆());
+                                    colorToken.繭榖鉋鴑蹎蚬藆擁 = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(parts[1], 蓀蕂煜沪驆疱闬繨.VariableType.Color, 釟狂族敖纽慚冁滤.麃顄寎嶠罠印爂肆());
                                 }
                                 tokens.Add(colorToken);
                             }
@@ -152,7 +152,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                                 茑旻瑭庛眐邌藋探 positionToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.椎鉹椶萚蠀挽搐溨);
                                 if (!恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out positionToken.夑蔼蓗嗛揫繆詪斆))
                                 {
-                                    positionToken.夑蔼蓗嗛揫繆詪斆 = 壆廒葕彻馑漳搛劔.沐袱鬗秪揉顕洺杊(parts[1], 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴()).慇瀣殚摕褸浶嶑枟();
+                                    positionToken.夑蔼蓗嗛揫繆詪斆 = 壆廒葕彻馑漳搛劔.AddInt(parts[1], 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴()).GetInt();
                                 }
                                 tokens.Add(positionToken);
                             }
@@ -205,7 +205,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 茑旻瑭庛眐邌藋探 target = tokens[i + 1];
                 if (target.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
                 {
-                    壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(藐鼁粟僡姒菚竤筀.禠儍瞕郵媈耕椽心(), true, 0U, 0U);
+                    壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(ConsoleVar.禠儍瞕郵媈耕椽心(), true, 0U, 0U);
                     return null;
                 }
                 target.媸鳆岂浱嶃兆汫譥 = token.稟擅檰妀椻鍰甌薔;

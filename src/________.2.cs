@@ -29,7 +29,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
             {
                 caption = caption + 銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(篁常尿晫搙捴藘嵏.梦抗素阹营矀攀勈(), false);
             }
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(宑襩璐劎裵澛鴒秖.榌碭甉婣顰簳铆熢(), 0UL, 0U);
+            壆廒葕彻馑漳搛劔.Print(宑襩璐劎裵澛鴒秖.榌碭甉婣顰簳铆熢(), 0UL, 0U);
             if (鏵郞閔筚峱岍泬褱.雹岄禝埝譏鬣蚽靱(32U))
             {
                 // Flag 64 is only checked when flag 32 is set, and then overrides it.

@@ -291,7 +291,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             // The plain-name miss is logged once. The null is then cached, and later calls for
             // that name return silently.
             if (clip == null)
-                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
+                壆廒葕彻馑漳搛劔.Print(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
             菊坪秿隐絆窋谞讜.Add(name, clip);
         }
         if(clip != null)

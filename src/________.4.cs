@@ -183,7 +183,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     // carries it.
                     int leftOver = expected.IndexOf(hr.驚陔操笮襓蒢邚腧);
                     if (leftOver < 0) {
-                        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(
+                        壆廒葕彻馑漳搛劔.Print(
                             婸鳏軂告耯弦醆唨.殌躝彁裬狕诿跳榭() + hr.驚陔操笮襓蒢邚腧 + 個鱜沈蠥鐤沊醳蕶.车麲镡櫭胇檕蛒嫚()
                             + hr.name + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
                     } else {
@@ -195,11 +195,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         // Entries still left were listed but not matched by any object.
         if (expected != null && expected.Count > 0)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(
+            壆廒葕彻馑漳搛劔.Print(
                 陹诃濍瞓鐦匓謷嫗.辔蒛桳豩蠔鴵隩拻() + expected.Count + 嫣倛歨鹬貚躆鰶虛.瑘衧蔂屁鍳凁祋毹());
             foreach (string st in expected)
             {
-                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(骼粷謃茿蛿鲥添橻.判键馜萰犡輖羦坑() + st);
+                壆廒葕彻馑漳搛劔.Print(骼粷謃茿蛿鲥添橻.判键馜萰犡輖羦坑() + st);
             }
         }
 
@@ -534,7 +534,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         // A name that tagged no gate is reported.
         if (lcnt == 0)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(饐惢鏃欮毤邖紤劁.坢过遹榖嗨濃簧樼() + objectName
+            壆廒葕彻馑漳搛劔.Print(饐惢鏃欮毤邖紤劁.坢过遹榖嗨濃簧樼() + objectName
                 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + label
                 + 軤犗贖萙垼糣痃騲.犝廣櫆綗轰樻睬紺() + lcnt + 铩炆叾郇鞊藠唚栔.涞忘軯竱墦鈈喯毵());
         }

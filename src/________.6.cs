@@ -426,7 +426,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
     public const int 壥癨獗周噟粵艩徧 = 5;
     public const int 廽婹啸镗瀹梣擦轟 = 6;
     public const int 校琐栐鄣煛劦抃眜 = 7;
-    private Dictionary<殘竤僜押鷵蚖纣拁, string> 癭峷觟瀬埂甲屯墬;
+    private Dictionary<VariableType, string> 癭峷觟瀬埂甲屯墬;
     public const int 睸疭苓隶牌窡颵牗 = 32;
     public int[] 砹沚岯魨劯朅鰼漿;
     public const uint 獤戜籕厀醂駉鄵焨 = 1004u;
@@ -1174,7 +1174,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
         敏房归齃芇愙髓唴,
         覦祸翆忂廸鐺兂応,
     }
-    public enum 襸嬱螯嶤術荔愹想
+    public enum CommandId
     {
         灘岼咻孿雨绹龕鴾,
         栟埏碱飵葟徨菴霨,
@@ -1184,6 +1184,57 @@ public partial class 蓀蕂煜沪驆疱闬繨
         鲬塳銘紧髑房虺耈,
         壃澆誶鵧餀糿旾罤,
         錢徑嗙誷蕫瞙蹃鳀,
+        Help,
+        HelpAll,
+        Clear,
+        Quit,
+        Close,
+        Namespaces,
+        CreateVar,
+        Set,
+        Find,
+        ListVars,
+        Echo,
+        Notify,
+        Alias,
+        Open,
+        Crosshair,
+        DumpLog,
+        Fullscreen,
+        ScreenInfo,
+        FpsDisplay,
+        Reserved,
+        DebugOptionA,
+        DebugOptionB,
+        DebugOptionC,
+        DebugOptionD,
+        DebugOptionE,
+        DebugOptionF,
+        DebugOptionG,
+        Cleanup,
+        SystemInfo,
+        CameraInfo,
+        RunTools,
+        Resolution,
+        Viewport,
+        PixelScale,
+        UiScale,
+        Launch,
+        FeatureEnable,
+        FeatureActive,
+        FrameRate,
+        CacheInfo,
+        ClearCache,
+        Server,
+        Markers,
+        Level,
+        ToggleObject,
+        MaskBit,
+        RunInBackground,
+        FileTest,
+        TouchPad,
+        Auto,
+        Invalid,
     }
     public enum 匒醿踎拨抉圗荀瞿
     {
@@ -1196,11 +1247,19 @@ public partial class 蓀蕂煜沪驆疱闬繨
         庎錳襶遁渹汝桉呸,
         璗漪埕哊鴛褽慕蠿,
     }
-    public enum 殘竤僜押鷵蚖纣拁
+    public enum VariableType
     {
-        轜婢啁搏蒻錐韜璏,
+        Unset,
+        Bool,
+        String,
+        Int,
         字鲵唧萺虹牰羝雴,
-        賩邙犤暞厴櫢潑礮,
+        Long,
+        Color,
+        Vector,
+        Vector2,
+        Vector3,
+        Vector4,
     }
     public enum 遏擻妛诉痯桕缰珙
     {

@@ -337,29 +337,29 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
 	/// argument other than the off word turns it on.
 	/// </summary>
-	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 command, string[] args)
+	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
 	{
 		switch (command.豝湁喃罸蕃紾賘诞)
 		{
-		case 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.栟埏碱飵葟徨菴霨:
+		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
 			if (args.Length > 1)
 			{
 				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
 			}
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
 			break;
-		case 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.薷縨志賂砡置菀壟:
+		case 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟:
 			勲缢鰉詭逞鉵臗絅 = 1;
 			break;
-		case 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.瀸噪菳嶭嶯鉓穖铈:
+		case 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈:
 			if (args.Length > 1)
 			{
 				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
 			}
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
 			break;
-		case 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.詤堉设菻緖磗審骉:
+		case 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉:
 			if (args.Length > 1)
 			{
 				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
@@ -367,15 +367,15 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 				// unchanged.
 				if (value < 50)
 				{
-					壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
+					壆廒葕彻馑漳搛劔.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
 				}
 				else
 				{
 					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
 				}
 			}
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
 			break;
 		}
 	}
@@ -580,7 +580,7 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		// millimetre divisions finite.
 		if (dpiX == 0f)
 		{
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(軸渭诟原塤嚙闈脣.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
 			dpiX = 111f;
 		}
 		// As written, dpiY always equals dpiX at this point.
@@ -595,10 +595,10 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		nativeDpi = dpiY;
 		nativeWidth = 饗蒼冉歖滳炣沊憠;
 		nativeHeight = 艑膢搊勴硿諘趇皿;
-		藐鼁粟僡姒菚竤筀 densitySetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), 蓀蕂煜沪驆疱闬繨.殘竤僜押鷵蚖纣拁.轜婢啁搏蒻錐韜璏, 頊炖銒协掩欇肨晃.咹鷽鳁諜檯澑謮垗());
+		ConsoleVar densitySetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 頊炖銒协掩欇肨晃.咹鷽鳁諜檯澑謮垗());
 		// High density doubles uiScale, which halves the interface size in pixels and doubles the
 		// drawing scale.
-		highDensity = dpiY > densitySetting.慇瀣殚摕褸浶嶑枟() && 踕綿改埄昽艺埃栱;
+		highDensity = dpiY > densitySetting.GetInt() && 踕綿改埄昽艺埃栱;
 		酛榬汶敱甊朮醾藻 = 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠.桰爜嬾躝譜髂誥紝;
 		if (highDensity)
 		{
@@ -639,13 +639,13 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		曀蠵蝽噉喇僫單焦 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(瓕凑金藠嶗蓚扂彆.肚糣秸爠区鳌枲鯬());
 		迩轇谷璻銫紵妥趙 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(齜葫挠詗癟筫镨裢.矡殠韫儆瘥癭罍櫿());
 		瞜眰曌瓷黍軥獝祹 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(淪儳躑尙崹捡班笪.厍孶聒娝鈅娱姕嬝());
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(柭嵞鹴铱瞅葈敔铃.迱幗嵫鍊纊庙腴喚(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.鲬塳銘紧髑房虺耈);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.壃澆誶鵧餀糿旾罤);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.錢徑嗙誷蕫瞙蹃鳀);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.栟埏碱飵葟徨菴霨);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(棥髿黖嬅畧簫蜿沿.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.薷縨志賂砡置菀壟);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.詤堉设菻緖磗審骉);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.襸嬱螯嶤術荔愹想.瀸噪菳嶭嶯鉓穖铈);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(柭嵞鹴铱瞅葈敔铃.迱幗嵫鍊纊庙腴喚(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.鲬塳銘紧髑房虺耈);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.壃澆誶鵧餀糿旾罤);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.錢徑嗙誷蕫瞙蹃鳀);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(棥髿黖嬅畧簫蜿沿.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈);
 		懊穔抩禍靰睄铝壂 = 徾醿锸鋷策薅嫸像(0f);
 		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.藍茞輅鶖剐鈅垴捉();
 	}
@@ -851,7 +851,7 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	{
 		if ((Object)cachedTextureB == (Object)null)
 		{
-			cachedTextureB = Resources.Load<Texture2D>(藐鼁粟僡姒菚竤筀.刈驯賜嶨趾炅龛蹪());
+			cachedTextureB = Resources.Load<Texture2D>(ConsoleVar.刈驯賜嶨趾炅龛蹪());
 		}
 		return cachedTextureB;
 	}
@@ -958,11 +958,11 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 			衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
 			if (元筱宭尅椢谍嗽羛)
 			{
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
 			}
 			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
 		}
@@ -1378,7 +1378,7 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	{
 		if (diagonalInches == 0f)
 		{
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
 			return 280;
 		}
 		if (diagonalInches < 5f)
@@ -1406,7 +1406,7 @@ public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 			lastFullScreen = Screen.fullScreen;
 			if (Application.platform == RuntimePlatform.OSXPlayer)
 			{
-				壆廒葕彻馑漳搛劔.认疮恖藨跂戦漲拝.籜呻觫覆婵猬襲初(lastFullScreen, 烗爛貾莲嘁凍肟蠁.芊糊卅櫎紗埚繊竲(), true);
+				壆廒葕彻馑漳搛劔.Instance.SetFullscreen(lastFullScreen, 烗爛貾莲嘁凍肟蠁.芊糊卅櫎紗埚繊竲(), true);
 			}
 			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(738);
 		}

@@ -342,7 +342,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(names[names.Length - 1]);
         }
         讀玚钢蒧閬嘇痚鳦 = false;
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(纅误豵簥悯怳耭黊.驳枦葅涽劐橞膞肣() + 背剜圅僃汱曹梛嘋.clip.name, 0ul, 0u);
+        壆廒葕彻馑漳搛劔.Print(纅误豵簥悯怳耭黊.驳枦葅涽劐橞膞肣() + 背剜圅僃汱曹梛嘋.clip.name, 0ul, 0u);
         背剜圅僃汱曹梛嘋.Play();
     }
 

@@ -46,7 +46,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 騷盌穰胈钯矦蟲蟐()
     {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(蓀蕂煜沪驆疱闬繨.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
+        壆廒葕彻馑漳搛劔.Print(蓀蕂煜沪驆疱闬繨.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
         壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(畛鷚彪踭禚襛覺馠.戸婫圉诅曖磕坔錀(), true, 0u, 4294902015u);
         int frameCount = 殷暻邑簢玷嚧遶擶.绻粑樈堨聘趫錕檉;
         float restoreValue = 蜾塸玼澊阷艕冞毥;
@@ -61,7 +61,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             scales.Add(renderer, renderer.transform.lossyScale);
         }
 
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(frameCount.ToString() + 簛鍏鰿阎挱绛奪嗛.魩版蠠感厏蓷皷嫴() + renderers.Length.ToString() + 宑襩璐劎裵澛鴒秖.揁鼕歎罌鋊遣袳絠(), 0ul, 4294902015u);
+        壆廒葕彻馑漳搛劔.Print(frameCount.ToString() + 簛鍏鰿阎挱绛奪嗛.魩版蠠感厏蓷皷嫴() + renderers.Length.ToString() + 宑襩璐劎裵澛鴒秖.揁鼕歎罌鋊遣袳絠(), 0ul, 4294902015u);
         for (int frame = 0; (frame < frameCount); frame++)
         {
             裒着藮餴撁旚發僁(frame, null, 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨());
@@ -80,8 +80,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         }
 
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟((缫茣蜈噅嬀鰊萡烝.柽價砿鮿繶踊洽镴() + changed.Count + 櫼豝铰蟹糐讌肊灴.軧梵溨襵硣鬥噶袯()), 0ul, 4294902015u);
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(銪恿譱蝊舽壹頖烟.拂朌夌錻唳钿昒琬(), 0ul, 0u);
+        壆廒葕彻馑漳搛劔.Print((缫茣蜈噅嬀鰊萡烝.柽價砿鮿繶踊洽镴() + changed.Count + 櫼豝铰蟹糐讌肊灴.軧梵溨襵硣鬥噶袯()), 0ul, 4294902015u);
+        壆廒葕彻馑漳搛劔.Print(銪恿譱蝊舽壹頖烟.拂朌夌錻唳钿昒琬(), 0ul, 0u);
         int dirty_num = 0;
         for (int i = 0; (i < changed.Count); i++)
         {
@@ -94,7 +94,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             }
             else
             {
-                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + changed[i].name + 棜珴腏麎鏜槣溨讑.繎瑫狮鰏剱賦瀻鰡()), 0ul, 4278233600u);
+                壆廒葕彻馑漳搛劔.Print((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + changed[i].name + 棜珴腏麎鏜槣溨讑.繎瑫狮鰏剱賦瀻鰡()), 0ul, 4278233600u);
             }
 
             if ((is_note == false))
@@ -110,13 +110,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(陹诃濍瞓鐦匓謷嫗.拍莀確椯蒷禙褙笳(), true, 0u, 4278190335u);
         }
 
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鑨陞圛躛憞霞鈩簍.筁迁雔禲趉啛龐车(), 0ul, 0u);
+        壆廒葕彻馑漳搛劔.Print(鑨陞圛躛憞霞鈩簍.筁迁雔禲趉啛龐车(), 0ul, 0u);
         int ram_num = 0;
         for (int i = 0; (i < 璁瑨琤皜碟畍矪潳.Count); i++)
         {
             // Entries of the previous list that did not change this time are counted in ram_num.
             bool is_renderer = changed.Contains(璁瑨琤皜碟畍矪潳[i]);
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + 璁瑨琤皜碟畍矪潳[i].name + 珚榶罈狜甐霃偬遚.釢卛螽簞逼擅巤閩() + ((is_renderer == true)
+            壆廒葕彻馑漳搛劔.Print((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + 璁瑨琤皜碟畍矪潳[i].name + 珚榶罈狜甐霃偬遚.釢卛螽簞逼擅巤閩() + ((is_renderer == true)
                                     ? 缫茣蜈噅嬀鰊萡烝.韨箣笨儮顙湥杪媍()
                                     : 胞轹癯艛庺顯誄逾.彾埃禹氒詼奋戞暻())), 0ul, ((is_renderer == true) ? 4278233600u : 4278223103u));
             if ((is_renderer == false))
@@ -142,7 +142,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(虭簤锕槄沼譯箑薕.匨掌葴鳙澸摝镆缃(), true, 0u, 4294902015u);
         }
 
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(蓀蕂煜沪驆疱闬繨.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
+        壆廒葕彻馑漳搛劔.Print(蓀蕂煜沪驆疱闬繨.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
         if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.羞摞纽椸穀柧肉鲷())
         {
             if ((簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.貲趑氉悷匟噙翌昽.嶷椼觲棍斒攉枟韲 == 0))

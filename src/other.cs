@@ -34,7 +34,7 @@ public class DownloadProgressScreen : 滬陟趁魨磄賳祐鴃
 	{
 		if (show)
 		{
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(鰳妯巟癚舛嬭岉靿.绻嵲莂酺溱搠緛雬(), 8uL, 0u);
+			壆廒葕彻馑漳搛劔.Print(鰳妯巟癚舛嬭岉靿.绻嵲莂酺溱搠緛雬(), 8uL, 0u);
 		}
 		else
 		{
@@ -82,8 +82,8 @@ public class DownloadProgressScreen : 滬陟趁魨磄賳祐鴃
 
 	private static void UpdateMessage(float percent)
 	{
-		壆廒葕彻馑漳搛劔.认疮恖藨跂戦漲拝.覃劬摈膒瞯蠢燍纬(铴癔髑駒铵像墜怼.坎肇裑橅羽奷噘鯦());
-		壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(陹诃濍瞓鐦匓謷嫗.犆偅巧辖贤蔌遢茂() + fileName + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + 恬竫吭鮋誘籫聥宵.覦鵵蒰濽觇鸯顯窩(镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉(), UnityEngine.Mathf.RoundToInt(percent / 5f)) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(哺甝桅撓霦胴膈喷.誨壔谧崝霰阈鴬氜()) + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡(), 8uL, 0u);
+		壆廒葕彻馑漳搛劔.Instance.RemoveLastLineIf(铴癔髑駒铵像墜怼.坎肇裑橅羽奷噘鯦());
+		壆廒葕彻馑漳搛劔.Print(陹诃濍瞓鐦匓謷嫗.犆偅巧辖贤蔌遢茂() + fileName + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + 恬竫吭鮋誘籫聥宵.覦鵵蒰濽觇鸯顯窩(镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉(), UnityEngine.Mathf.RoundToInt(percent / 5f)) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(哺甝桅撓霦胴膈喷.誨壔谧崝霰阈鴬氜()) + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡(), 8uL, 0u);
 	}
 
 	public static string String9()

@@ -322,6 +322,9 @@ namespace UnityEngine
             if (buttonName != "Jump") throw new ArgumentException("Input Button " + buttonName + " is not setup.");
             return GetKeyDown(KeyCode.Space);
         }
+        /// <summary>Host side: the text typed in the coming frame, and the text an input method is composing.</summary>
+        public static string inputString = "";
+        public static string compositionString = "";
     }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
@@ -365,6 +368,7 @@ namespace UnityEngine
         public static void OpenURL(string url) { EngineHost.Print("url", url); }
         /// <summary>The page the player runs in; a desktop player has none.</summary>
         public static string absoluteURL { get { return ""; } }
+        public static void Quit() { EngineHost.Print("quit", ""); }
     }
 
     public static class Random
