@@ -1,7 +1,7 @@
 using GameCore;
 using UnityEngine;
 
-public class DarkColorTheme : ColorTheme {
+public class DarkColorTheme : 前瑵枚芅舠蘋摼鳇 {
     public const int Value01 = 15;
     public const int Value02 = 14040;
     public const int Value03 = 7072;
@@ -63,11 +63,11 @@ public class DarkColorTheme : ColorTheme {
     }
 
     public DarkColorTheme() {
-        colorPairs = new ColorPair[4];
-        colorPairs[0] = new ColorPair(3994030128u, 3993306464u);
-        colorPairs[1] = new ColorPair(3994359104u, 4278519152u);
-        colorPairs[2] = new ColorPair(4279242832u, 4280295584u);
-        colorPairs[3] = new ColorPair(3998240848u, 3995082784u);
+        colorPairs = new 镳譁扙凖樧槮魬麤[4];
+        colorPairs[0] = new 镳譁扙凖樧槮魬麤(3994030128u, 3993306464u);
+        colorPairs[1] = new 镳譁扙凖樧槮魬麤(3994359104u, 4278519152u);
+        colorPairs[2] = new 镳譁扙凖樧槮魬麤(4279242832u, 4280295584u);
+        colorPairs[3] = new 镳譁扙凖樧槮魬麤(3998240848u, 3995082784u);
     }
 
     public static string Text14() {

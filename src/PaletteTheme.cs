@@ -42,11 +42,11 @@ public class PaletteTheme : 前瑵枚芅舠蘋摼鳇
 
 	public PaletteTheme()
 	{
-		鏄鸨晫儀枪叕预蕞 = new 镳譁扙凖樧槮魬麤[4];
-		鏄鸨晫儀枪叕预蕞[0] = new 镳譁扙凖樧槮魬麤(0xEE32C8FFu, 0xEE196480u);
-		鏄鸨晫儀枪叕预蕞[1] = new 镳譁扙凖樧槮魬麤(0xFF32C8FFu, 0xFF196480u);
-		鏄鸨晫儀枪叕预蕞[2] = new 镳譁扙凖樧槮魬麤(0xFF000000u, 0xFF000000u);
-		鏄鸨晫儀枪叕预蕞[3] = new 镳譁扙凖樧槮魬麤(0xEE505050u, 0xEE202020u);
+		colorPairs = new 镳譁扙凖樧槮魬麤[4];
+		colorPairs[0] = new 镳譁扙凖樧槮魬麤(0xEE32C8FFu, 0xEE196480u);
+		colorPairs[1] = new 镳譁扙凖樧槮魬麤(0xFF32C8FFu, 0xFF196480u);
+		colorPairs[2] = new 镳譁扙凖樧槮魬麤(0xFF000000u, 0xFF000000u);
+		colorPairs[3] = new 镳譁扙凖樧槮魬麤(0xEE505050u, 0xEE202020u);
 	}
 
 	public static string Text06()

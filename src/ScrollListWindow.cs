@@ -18,7 +18,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	{
 	}
 
-	public override Rect 臈篣庙杨兽釂捒襐() // frame_viewport
+	public override Rect GetViewRect() // frame_viewport
 	{
 		Rect result = 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀; // frame.position
 		result.x += FramePaddingH;
@@ -49,7 +49,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 		return num;
 	}
 
-	public override int 輇悚閄银牺碓獇葯() // content_height;
+	public override int GetContentSize() // content_height;
 	{
 		return TotalHeight();
 	}
@@ -73,9 +73,9 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 		ItemCount = 0;
 		SelectedItem = -1;
 		HoverIndex = 0;
-		隙狁牷叹笵蹹厰宝 = 0;
-		誝诔獚墒澠惉膠吺 = 0;
-		慅跆朽諎姃镴鵖成.肽菢崫噇嵇右麟鯀(true);
+		ScrollPosition = 0;
+		ScrollVelocity = 0;
+		DragTracker.肽菢崫噇嵇右麟鯀(true);
 	}
 
 	public static string GetString4()
@@ -139,7 +139,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, 1f, inframecolor);
 		}
 
-		Rect scroll_view_pos = 臈篣庙杨兽釂捒襐();
+		Rect scroll_view_pos = GetViewRect();
 		// Draw list items
 		int renderIndex = 0;
 		int y = 0;
@@ -147,9 +147,9 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 		for (renderIndex = 0; renderIndex < ItemCount; renderIndex++)
 		{
 			cell_h = CellHeight(renderIndex);
-			if (y + cell_h > 隙狁牷叹笵蹹厰宝)
+			if (y + cell_h > ScrollPosition)
 			{
-				y = (int)(scroll_view_pos.y - (隙狁牷叹笵蹹厰宝 - y));
+				y = (int)(scroll_view_pos.y - (ScrollPosition - y));
 				break;
 			}
 			y += cell_h;
@@ -192,17 +192,17 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 			return;
 		}
 		SelectedItem = index;
-		誝诔獚墒澠惉膠吺 = 0f;
+		ScrollVelocity = 0f;
 		int height2 = TotalHeight(9999);
-		Rect rect = 臈篣庙杨兽釂捒襐();
+		Rect rect = GetViewRect();
 		if (height2 < rect.height)
 		{
-			隙狁牷叹笵蹹厰宝 = 0f;
+			ScrollPosition = 0f;
 			return;
 		}
 		float num = height2 - (int)rect.height;
-		隙狁牷叹笵蹹厰宝 = TotalHeight(index) - (rect.height - CellHeight(index)) / 2f;
-		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref 隙狁牷叹笵蹹厰宝, 0, num);
+		ScrollPosition = TotalHeight(index) - (rect.height - CellHeight(index)) / 2f;
+		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref ScrollPosition, 0, num);
 	}
 
 	public static string GetString11()
@@ -267,7 +267,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	private int IndexAtPosition(float posY)
 	{
 		int num = -1;
-		float num2 = 臈篣庙杨兽釂捒襐().y - 隙狁牷叹笵蹹厰宝;
+		float num2 = GetViewRect().y - ScrollPosition;
 		for (int i = 0; i < ItemCount && num < 0; i++)
 		{
 			int num3 = CellHeight(i);

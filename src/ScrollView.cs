@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class ScrollView : 卦馺鷺遱矸椐獼薐
+public class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 {
 	public override void 挳椒槠莟溷紲嗓蝇()
 	{
@@ -74,7 +74,7 @@ public class ScrollView : 卦馺鷺遱矸椐獼薐
 		this.ApplyScroll(this.ScrollVelocity, this.GetContentSize());
 	}
 
-	public void UpdateInertia()
+	public void 桤腂読禟浛膿誨鑊()
 	{
 		Rect rect = this.GetViewRect();
 		float num = (!this.Horizontal) ? rect.height : rect.width;
@@ -109,7 +109,7 @@ public class ScrollView : 卦馺鷺遱矸椐獼薐
 		}
 	}
 
-	protected void DrawScrollbar()
+	protected void 槸檤麠胃梸颏曔硑()
 	{
 		if (this.ScrollbarWidth <= 0)
 		{

@@ -25,9 +25,9 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
         return Decode("");
     }
 
-    public override void 担摊螿鎏巘摋疵铮(int localX, int localY)
+    public override void OnClick(int localX, int localY)
     {
-        int num = localX + (int)隙狁牷叹笵蹹厰宝;
+        int num = localX + (int)ScrollPosition;
         int num2 = -1;
         for (int i = 0; i < Tabs.Length; i++)
         {
@@ -75,7 +75,7 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
         return Decode("");
     }
 
-    public override int 輇悚閄银牺碓獇葯()
+    public override int GetContentSize()
     {
         return this.TotalWidth;
     }
@@ -122,7 +122,7 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
 
     public void SetTabs(兎衽噾麸爝璔厶狾[] tabs)
     {
-        this.騰谅熗涋陫桙蔂簍 = true;
+        this.Horizontal = true;
         this.Tabs = tabs;
         this.TotalWidth = 0;
         foreach (兎衽噾麸爝璔厶狾 t in this.Tabs)
@@ -168,7 +168,7 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
         num += this.Tabs[tabIndex].憧硒収螥汕勡腘棙() / 2;
         float num2 = (float)num - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width / 2f;
         恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num2, 0f, (float)this.TotalWidth - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
-        this.scrollFrom = 隙狁牷叹笵蹹厰宝;
+        this.scrollFrom = ScrollPosition;
         this.scrollTo = num2;
         this.isScrolling = true;
         this.scrollProgress = 0f;
@@ -191,16 +191,16 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
             this.scrollProgress += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
             if (this.scrollProgress < 1f)
             {
-                隙狁牷叹笵蹹厰宝 = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(this.scrollFrom, this.scrollTo, 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(this.scrollProgress));
+                ScrollPosition = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(this.scrollFrom, this.scrollTo, 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(this.scrollProgress));
             }
             else
             {
-                隙狁牷叹笵蹹厰宝 = this.scrollTo;
+                ScrollPosition = this.scrollTo;
                 this.isScrolling = false;
             }
         }
         this.桤腂読禟浛膿誨鑊();
-        int num = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x - 隙狁牷叹笵蹹厰宝);
+        int num = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x - ScrollPosition);
         int num2 = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
         bool flag = false;
         bool flag2 = false;

@@ -93,7 +93,7 @@ public class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 
 	public 哺甝桅撓霦胴膈喷()
 	{
-		this.捒鈕鳞蝚瀣郣张淂 = 5;
+		this.ScrollbarOffsetX = 5;
 	}
 
 	public static string 纡鍱噰騳鵵馺祩眞()
@@ -147,9 +147,9 @@ public class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 	{
 		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 4UL) != 0UL && (float)this.徕駭腔古爆砿蟪鴕 < 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height)
 		{
-			return 隙狁牷叹笵蹹厰宝 - (殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height - (float)this.徕駭腔古爆砿蟪鴕) / 2f;
+			return ScrollPosition - (殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height - (float)this.徕駭腔古爆砿蟪鴕) / 2f;
 		}
-		return 隙狁牷叹笵蹹厰宝;
+		return ScrollPosition;
 	}
 
 	public static string 縧檜蕣搌関鲧祬最()
@@ -179,8 +179,8 @@ public class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 		{
 			殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height = (float)this.徕駭腔古爆砿蟪鴕;
 		}
-		this.隙狁牷叹笵蹹厰宝 = 0f;
-		this.誝诔獚墒澠惉膠吺 = 0f;
+		this.ScrollPosition = 0f;
+		this.ScrollVelocity = 0f;
 	}
 
 	public static string 籱憉遴葈湿杦柦嶐()
@@ -255,7 +255,7 @@ public class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 		return this.nearbyLinks.Count > 0;
 	}
 
-	public override int 輇悚閄银牺碓獇葯()
+	public override int GetContentSize()
 	{
 		return this.徕駭腔古爆砿蟪鴕;
 	}

@@ -134,6 +134,8 @@ namespace UnityEngine
                 EngineHost.Print(value ? "show" : "hide", name);
             }
         }
+
+        public Material[] sharedMaterials = new Material[0];
     }
 
     public class MeshRenderer : Renderer

@@ -157,6 +157,7 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Vector3 v && x == v.x && y == v.y && z == v.z; }
         public override int GetHashCode() { return HashCode.Combine(x, y, z); }
         public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
+        public void Normalize() { this = normalized; }
     }
 
     public struct Vector4

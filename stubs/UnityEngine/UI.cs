@@ -24,6 +24,22 @@ namespace UnityEngine
         public void RecalculateNormals() { }
 
         public void UploadMeshData(bool markNoLongerReadable) { }
+
+        /// <summary>The box around the vertices.</summary>
+        public Bounds bounds
+        {
+            get
+            {
+                if (vertices.Length == 0) return new Bounds(Vector3.zero, Vector3.zero);
+                Vector3 min = vertices[0], max = vertices[0];
+                foreach (Vector3 v in vertices)
+                {
+                    min = new Vector3(Mathf.Min(min.x, v.x), Mathf.Min(min.y, v.y), Mathf.Min(min.z, v.z));
+                    max = new Vector3(Mathf.Max(max.x, v.x), Mathf.Max(max.y, v.y), Mathf.Max(max.z, v.z));
+                }
+                return new Bounds((min + max) * 0.5f, max - min);
+            }
+        }
     }
 
     public static partial class GL

@@ -1,0 +1,34 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[Collection("engine")]
+public class WidgetTests
+{
+    static StringWriter Reset()
+    {
+        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "widget-tests"));
+        StringWriter output = new StringWriter();
+        EngineHost.Out = output;
+        return output;
+    }
+
+    [Fact]
+    public void FlyingDebrisDrawsEachMaterialUntilItsLifetimeEnds()
+    {
+        StringWriter output = Reset();
+        try
+        {
+            GameObject piece = new GameObject("piece");
+            piece.AddComponent<MeshFilter>().mesh = new Mesh { vertices = new[] { new Vector3(0f, 0f, 0f), new Vector3(2f, 2f, 2f) }, triangles = new[] { 0, 1, 0 } };
+            piece.AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material(null), new Material(null) };
+            FlyingDebris debris = new FlyingDebris("piece", 1f, piece, Vector3.zero, new Vector3(0f, 5f, 0f), new Vector3(0f, 0f, 2f), 3f, 90f, 9.8f, true);
+            Assert.True(debris.UpdateAndDraw(0.5f));
+            Assert.False(debris.UpdateAndDraw(2.25f));
+            EngineHost.Frame();
+            Assert.Contains("draw   meshes 2 (2)", output.ToString());
+            Assert.True(debris.UpdateAndDraw(4.5f));
+        }
+        finally { EngineHost.Out = System.Console.Out; }
+    }
+}
