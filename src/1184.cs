@@ -22,7 +22,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1566);
             double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
             // Runs only when the field is set and more than 0.5 has passed since the stored time.
-            if (挍湳旆潯飫夆妆歳 != null && now - 棩荷禕龐攴鵅态愲 > 0.5)
+            if (meshRenderers != null && now - 棩荷禕龐攴鵅态愲 > 0.5)
             {
                 室膟鏞炿鰁秇鰦麆();
             }

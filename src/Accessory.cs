@@ -7,25 +7,25 @@ using UnityEngine.Rendering;
 /// Breakable vehicle add-on. It owns the list of break objects, the damage groups and the mesh part
 /// arrays; Release drops all of them, so it must not be followed by further calls.
 /// </summary>
-public class Accessory : MonoBehaviour
+public class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
 {
-    public Accessory()
+    public 擰揑弲炷颛蒳磸忘()
     {
         breakObjects = new List<白卺嘱灴欕鰬鏸譶>();
         damageGroups = new 殷暻邑簢玷嚧遶擶();
-        currentBreakObject = null;
+        芜涒鞧蹰鬉朋暔撏 = null;
         mainRenderer = null;
         meshRenderers = null;
-        partInfos = null;
+        化瞑鎛岣詑刻玓僎 = null;
         meshParts = null;
     }
     /// <summary>
     /// Sub-part cleanup runs before the references are nulled; calling Release twice throws because
-    /// partInfos is then null.
+    /// 化瞑鎛岣詑刻玓僎 is then null.
     /// </summary>
     public virtual void Release()
     {
-        foreach (簍缁杵徱諷皓矁餠 partInfo in partInfos)
+        foreach (簍缁杵徱諷皓矁餠 partInfo in 化瞑鎛岣詑刻玓僎)
         {
             partInfo.槴蔓鞑顉奏奏摬膍();
         }
@@ -35,17 +35,17 @@ public class Accessory : MonoBehaviour
         }
         damageGroups.摶諦鷪泍鹣厞嶃蓉();
         breakObjects = null;
-        currentBreakObject = null;
+        芜涒鞧蹰鬉朋暔撏 = null;
         mainRenderer = null;
         damageGroups = null;
         meshRenderers = null;
-        partInfos = null;
+        化瞑鎛岣詑刻玓僎 = null;
         meshParts = null;
         eventDispatcher = null;
     }
     /// <summary>
     /// Must run after the child renderers exist; the name lookups use meshRenderers when meshParts
-    /// is null, and SetFlagsByRendererName and GetRendererByPartId always use it.
+    /// is null, and 墰憁屿屮竁垨曫框 and GetRendererByPartId always use it.
     /// </summary>
     public void Initialise()
     {
@@ -80,7 +80,7 @@ public class Accessory : MonoBehaviour
         while (i < breakObjects.Count)
         {
             白卺嘱灴欕鰬鏸譶 breakObject = breakObjects[i];
-            currentBreakObject = breakObject;
+            芜涒鞧蹰鬉朋暔撏 = breakObject;
             float num = breakObject.current - breakObject.minFrame;
             float num2 = breakObject.maxFrame - breakObject.minFrame;
             // Progress as a percentage of the span above the base field; for example base 10,
@@ -91,10 +91,10 @@ public class Accessory : MonoBehaviour
             {
                 壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + num3.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.minFrame + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.current.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.maxFrame + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
             }
-            // The tick runs before ApplyDamage so the damage amount read on the next line reflects
+            // The tick runs before 裒着藮餴撁旚發僁 so the damage amount read on the next line reflects
             // this frame's deltaTime.
             breakObject.摆鍭郝躵倰谂硠骋(deltaTime, false);
-            this.ApplyDamage(breakObject.呆硓迕帱獉艐崗矹(), breakObject.attachedObjects, null, breakObject.馣妾攫镎敛橴胿堈);
+            this.裒着藮餴撁旚發僁(breakObject.呆硓迕帱獉艐崗矹(), breakObject.attachedObjects, null, breakObject.馣妾攫镎敛橴胿堈);
             eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.覇锯礬鰋鵸嵇洵怤, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
             // When this flag is set the piece has broken: a detached object is produced, and the
             // entry leaves the list unless bit 1 of its flags is set, in which case it stays and
@@ -120,7 +120,7 @@ public class Accessory : MonoBehaviour
                 i++;
             }
         }
-        currentBreakObject = null;
+        芜涒鞧蹰鬉朋暔撏 = null;
         // The "none left" event fires only on a tick that started with at least one entry, because
         // the method returns early on an empty list; it also fires on each later tick only if
         // entries were re-added.
@@ -129,7 +129,7 @@ public class Accessory : MonoBehaviour
             eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.襉橙榠椲闡阭兺鎺, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, null);
         }
     }
-    public void SetHidden(GameObject target, bool hidden, bool recursive, uint flags)
+    public void 臣彰懵艭輻玛陆膥(GameObject target, bool hidden, uint flags, bool recursive)
     {
         target.GetComponent<朒詽妞埊绖阝帽翘>().殻涉梬襼朹凢蓱毩(!hidden, flags);
         if (recursive)
@@ -137,7 +137,7 @@ public class Accessory : MonoBehaviour
             foreach (object obj in target.transform)
             {
                 Transform transform = (Transform)obj;
-                this.SetHidden(transform.gameObject, hidden, true, flags);
+                this.臣彰懵艭輻玛陆膥(transform.gameObject, hidden, flags, true);
             }
         }
     }
@@ -205,7 +205,7 @@ public class Accessory : MonoBehaviour
     /// Without matchAnywhere the name must be a prefix of the renderer name, and an empty name
     /// matches every renderer.
     /// </summary>
-    public int SetFlagsByRendererName(string name, uint flags, bool value, bool matchAnywhere = false)
+    public int 墰憁屿屮竁垨曫框(string name, uint flags, bool value, bool matchAnywhere = false)
     {
         int num = 0;
         foreach (MeshRenderer meshRenderer in meshRenderers)
@@ -391,7 +391,7 @@ public class Accessory : MonoBehaviour
             }
         }
     }
-    public int SetPartFlags(string name, uint flags, bool value, bool recursive = false)
+    public int 澭諴槀栃虱祫寍澙(string name, uint flags, bool value, bool recursive = false)
     {
         int num = 0;
         int num2 = 0;
@@ -446,7 +446,11 @@ public class Accessory : MonoBehaviour
         }
         this.TickBreakObjects(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.宒背瑝塡儶翽猸崥());
     }
-    public void ApplyDamage(float amount, GameObject[] objects, List<簍缁杵徱諷皓矁餠> parts, string groupName)
+    public void 裒着藮餴撁旚發僁(float amount, 簍缁杵徱諷皓矁餠 part, string groupName)
+    {
+        this.裒着藮餴撁旚發僁(amount, null, (part != null) ? new List<簍缁杵徱諷皓矁餠> { part } : null, groupName);
+    }
+    public void 裒着藮餴撁旚發僁(float amount, GameObject[] objects, List<簍缁杵徱諷皓矁餠> parts, string groupName)
     {
         // The stored amount is only updated for calls with no explicit targets, which is the form
         // used by the tick loop when a break object has no objects set.
@@ -527,7 +531,7 @@ public class Accessory : MonoBehaviour
 
     public MeshRenderer[] meshRenderers;
 
-    public 簍缁杵徱諷皓矁餠[] partInfos;
+    public 簍缁杵徱諷皓矁餠[] 化瞑鎛岣詑刻玓僎;
 
     protected float damageAmount;
 
@@ -537,7 +541,7 @@ public class Accessory : MonoBehaviour
 
     public static 滬陟趁魨磄賳祐鴃 eventDispatcher;
 
-    public 白卺嘱灴欕鰬鏸譶 currentBreakObject;
+    public 白卺嘱灴欕鰬鏸譶 芜涒鞧蹰鬉朋暔撏;
 
     public 殷暻邑簢玷嚧遶擶 damageGroups;
 

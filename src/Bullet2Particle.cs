@@ -310,7 +310,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
         shadowCamera.orthographicSize = tankBounds.插灦肎鹐険責骉寶;
         List<朒詽妞埊绖阝帽翘> list = new List<朒詽妞埊绖阝帽翘>();
 
-		foreach (朒詽妞埊绖阝帽翘 trailRenderer in 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.啕鯣征桖愚巏缿鴕)
+		foreach (朒詽妞埊绖阝帽翘 trailRenderer in 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.meshParts)
 		{
 			if (trailRenderer.gameObject.activeSelf && trailRenderer.憳慤荍羏麩秣綰谺(1073741824u))
 			{

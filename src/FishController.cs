@@ -16,9 +16,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         // saved first and put back further down, so other code keeps its own sequence.
         恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華 = new System.Random(999);
         List<朒詽妞埊绖阝帽翘> shinyGroup = new List<朒詽妞埊绖阝帽翘>();
-        for (int i = 0; i < 啕鯣征桖愚巏缿鴕.Length; i++)
+        for (int i = 0; i < meshParts.Length; i++)
         {
-            朒詽妞埊绖阝帽翘 ctrl = 啕鯣征桖愚巏缿鴕[i];
+            朒詽妞埊绖阝帽翘 ctrl = meshParts[i];
             // Only entries that are still uncoloured (clear) and lack bit 26 start a group. Every
             // member of that group gets the same single colour.
             if (!(ctrl.娽勩漠葍塃罯籦驿 != Color.clear) && !ctrl.憳慤荍羏麩秣綰谺(1u << 26))
@@ -37,7 +37,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         壆廒葕彻馑漳搛劔.犒愰櫵繙琏搥旞邎(濧縌忿樹茀榵臑渴.姅曏芞頛鋕罬誌绵());
         // Entries with bit 26 take their parent's colour. This happens after the groups are
         // coloured, so they follow the final colour. An entry with no parent keeps its own colour.
-        foreach (朒詽妞埊绖阝帽翘 k in 啕鯣征桖愚巏缿鴕)
+        foreach (朒詽妞埊绖阝帽翘 k in meshParts)
         {
             if (k.憳慤荍羏麩秣綰谺(1u << 26))
             {
@@ -234,12 +234,12 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         int built = 0;
         while (true)
         {
-            MeshRenderer mr = 壑鉷繰玠筜究棘趩(rootCloneName, searchIndex, false);
+            MeshRenderer mr = GetObjectWithName(rootCloneName, searchIndex, false);
             if (mr == null)
                 break;
             // The next search starts past the index the lookup just stored. This lets the loop end
             // when the lookup returns null.
-            searchIndex = 虲巓嬖谛狿绉湸雑 + 1;
+            searchIndex = lastFoundIndex + 1;
             bool usedCustomMeshFilter = false;
             簍缁杵徱諷皓矁餠 sc = mr.gameObject.GetComponent<簍缁杵徱諷皓矁餠>();
             if (sc != null)
@@ -427,7 +427,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             // Progress is interpolated by where index sits between the segment ends. The saved
             // value is put back after the loop.
             弖壨溭鳆鈬毤焒蘨 = 桠籭瀁殟熓肷呧絇 + 旖済鞝炱堌貃艋鮌 * (index - segment.minFrame) / (segment.maxFrame - segment.minFrame);
-            絠礸歙莂諞婏觞薳(index, segment.馣妾攫镎敛橴胿堈, false, step, true);
+            ApplyDamageStep(index, segment.馣妾攫镎敛橴胿堈, false, step, true);
         }
         弖壨溭鳆鈬毤焒蘨 = savedProgress;
         if (堜骎倯淛薢替弲蜮 != null && (int)segment.current > 堜骎倯淛薢替弲蜮.搡览雌霩衕抾櫶阓)

@@ -65,7 +65,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
         壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(眬顠蹎楚莫褘擽璥, 逨敞鏣铧渮辜娊枻.躹汘鵔嗽淏錕錺剮() + amount.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + (source != null ? source.name : 椕聹琈洆徖扥徴臅.莁巄鳑脤麭閽锦瓹()) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + reason.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 1);
 
-        絠礸歙莂諞婏觞薳((int)amount, "", false, reason, true);
+        ApplyDamageStep((int)amount, "", false, reason, true);
         裒着藮餴撁旚發僁(amount, source, (source != null) ? source.迚鮷筁漓萋獧婠咰 : null);
     }
 
@@ -147,18 +147,18 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private 頋忦狧鵱窆詠娆懋 躿粲聮教冺翶偽厢(簍缁杵徱諷皓矁餠 owner, string resourceName)
     {
-        頋忦狧鵱窆詠娆懋 instance = 熿爓龋峤鐑簰瘝鶏.鴯欿湦唎韅洸趶誅(resourceName);
+        頋忦狧鵱窆詠娆懋 instance = damageGroups.鴯欿湦唎韅洸趶誅(resourceName);
         // The reassignment and the refresh of the owner and its children only happen when the
         // value differs.
         if (instance.锯秚齝梈瞔淙剙暵 != owner.烺怃赞翡砗韵茉郧)
         {
             instance.鈂鎗嵊摐鋳猠姽塭(owner.烺怃赞翡砗韵茉郧);
-            嫕熢傌竒軅摳蟔炇(owner.transform, 0, true, instance);
+            ApplyDamageToHierarchy(owner.transform, 0, true, instance);
             if (owner.皴嫹閃劓鎝窻饴酢.Count > 0)
             {
                 foreach (簍缁杵徱諷皓矁餠 child in owner.皴嫹閃劓鎝窻饴酢)
                 {
-                    嫕熢傌竒軅摳蟔炇(child.transform, 0, true, instance);
+                    ApplyDamageToHierarchy(child.transform, 0, true, instance);
                 }
             }
         }

@@ -394,7 +394,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 }
                 else
                 {
-                    foreach (UnityEngine.MeshRenderer meshRenderer in 挍湳旆潯飫夆妆歳)
+                    foreach (UnityEngine.MeshRenderer meshRenderer in meshRenderers)
                     {
                         簍缁杵徱諷皓矁餠 hc = meshRenderer.gameObject.GetComponent<簍缁杵徱諷皓矁餠>();
                         // Other parts with the same owner that still carry bit 1 lose it if their
@@ -428,7 +428,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
                 uint ownerId = cf.攤餙捲簹嶤咜馲盎;
                 // Every gate with the removed bar's owner gets the same call.
-                foreach (朒詽妞埊绖阝帽翘 gate in 啕鯣征桖愚巏缿鴕)
+                foreach (朒詽妞埊绖阝帽翘 gate in meshParts)
                 {
                     if (gate.攤餙捲簹嶤咜馲盎 == ownerId)
                     {
@@ -508,13 +508,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         int lcnt = 0;
         while (true)
         {
-            // The next search starts one past the index held in 虲巓嬖谛狿绉湸雑.
-            MeshRenderer mr = 壑鉷繰玠筜究棘趩(objectName, li, false);
+            // The next search starts one past the index held in lastFoundIndex.
+            MeshRenderer mr = GetObjectWithName(objectName, li, false);
             if (mr == null)
             {
                 break;
             }
-            li = 虲巓嬖谛狿绉湸雑 + 1;
+            li = lastFoundIndex + 1;
 
             UnityEngine.GameObject goParent = mr.gameObject;
             // Objects without the gate component are skipped and are not counted.

@@ -49,7 +49,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(蓀蕂煜沪驆疱闬繨.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
         壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(畛鷚彪踭禚襛覺馠.戸婫圉诅曖磕坔錀(), true, 0u, 4294902015u);
         int frameCount = 殷暻邑簢玷嚧遶擶.绻粑樈堨聘趫錕檉;
-        float restoreValue = 蜾塸玼澊阷艕冞毥;
+        float restoreValue = damageAmount;
         double startTime = 恬竫吭鮋誘籫聥宵.湭櫽韍痳娹睸缯糬();
         Dictionary<MeshRenderer, Vector3> scales = new Dictionary<MeshRenderer, Vector3>();
         List<GameObject> changed = new List<GameObject>();

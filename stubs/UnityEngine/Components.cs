@@ -120,7 +120,7 @@ namespace UnityEngine
         public float aspect { get { return (float)Screen.width / Screen.height; } }
     }
 
-    public class Renderer : Component
+    public partial class Renderer : Component
     {
         bool shown = true;
 
@@ -136,11 +136,11 @@ namespace UnityEngine
         }
     }
 
-    public class MeshRenderer : Renderer
+    public partial class MeshRenderer : Renderer
     {
     }
 
-    public class Light : Behaviour
+    public partial class Light : Behaviour
     {
     }
 

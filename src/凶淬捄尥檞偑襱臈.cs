@@ -1,0 +1,834 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+{
+    public class 铩眠踿哐茻韠綊郻
+    {
+        public string name;
+
+        public string 窊峐廭过擿總艻翺()
+        {
+            return name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+    }
+
+    public static 凶淬捄尥檞偑襱臈 寞燋瘽挞萻杙悔腁;
+
+    public 凶淬捄尥檞偑襱臈 捪饆聋祢舉鑐繮哨;
+
+    public 屣閍眵茿垩冾醘蜼 群凰灗踼朱鞲枫瑢;
+
+    public 荄枨图縭餑敹论喒 荄枨图縭餑敹论喒;
+
+    public Renderer 顩覔厌姲蒺栖冈泛;
+
+    public string 親鎀魕虆砀衖枀耆 = "";
+
+    public 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 鼵嘊織喫羠閨畘讴;
+
+    public 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋 艦磕衍闞褝臨越愴;
+
+    public 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋 脑頻臧蕨洪锕鸹賯;
+
+    public 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋 曠榐畚趌卼铐勨地;
+
+    public uint 耡忞妇藃刄苨僛迢;
+
+    public uint 呿杰兹嘠遁洨璠袪;
+
+    public uint 雤蛄鋝燇癣凴崛醇;
+
+    public uint 軰籔獁嶠遫籮腕郺;
+
+    public uint 槾綳紁率湑靑鮻劝;
+
+    public uint 羠藵潖蛘嶣嘀倭綑;
+
+    public const uint 烥疧濚梛鞑藬毗郧 = 2U;
+
+    public const uint 賵妩橾澷蒜竣赾颖 = 1024U;
+
+    public const uint 幵责萳眲掗悶熣臢 = 1U;
+
+    public const uint 揠咛儌執铳蜐皺遁 = 0x72A9U;
+
+    public const uint 裱蜟枅慎勐霻牯鵨 = 2048U;
+
+    public const uint 鯵僦峗孖腠擹寥暽 = 32768U;
+
+    public const uint 洑光秵応毤銥职瞆 = 65536U;
+
+    public bool 匕虗瀃鍑馇馋駅蜩;
+
+    public bool 缜虰虳帝嬺泡粯縰;
+
+    public bool 硺饪卿訽篸讍凼灇;
+
+    public bool 兖釄竢磩猻駤儲悶;
+
+    public bool 悩洴嫸恈棎蚒莹致;
+
+    public bool 眾颌懀憩筳鍱辳迳;
+
+    public bool 祯悾皭燓鹀懪鑞僿;
+
+    public bool 猟盜跭包杌蒘麢豯;
+
+    public bool 屎偺览怊蛜陲糺嵷;
+
+    public bool 暹圠沯忠肦瀚壞怖;
+
+    public bool 忳淎黚講鰔噐碶刅;
+
+    public bool 眲曜哰毩焭劝遑兗;
+
+    public bool 糮痵迤辕弁熉矙魈;
+
+    public bool 坹鸋芊鳥柇馝轧铇;
+
+    public bool 咥曇爳涽督稢稠娵;
+
+    public int 埙瀢摯拎楸鵌勦廚;
+
+    public int 帇繴籛枳苍媭琇晝;
+
+    public int 鮡賖熂婪鬬灦祽齞;
+
+    public int 籰訜洢讻竌曇胶攘 = 1;
+
+    public int 诒旈媵锖硬鎧栾糉;
+
+    public float 弖壨溭鳆鈬毤焒蘨;
+
+    public float 瘺揩拢襪絠罷纽峾;
+
+    public float 蹰县艕靡賻暸悅痘;
+
+    public float 栶鑃潷沇靃褡塪熟;
+
+    public float 瞱竌頧袩淰羊蟫鯒;
+
+    public float 趰帋禝抌瓅皇隟婜 = -1f;
+
+    public float 旬譜肙探皅濫珿走;
+
+    public float 桠籭瀁殟熓肷呧絇;
+
+    public float 旖済鞝炱堌貃艋鮌 = 1f;
+
+    public float 電谷筿鮭駵嶄坾餭;
+
+    public float 燍吆呝隤赈闣鬠嵜 = 0.5f;
+
+    public float 茯炰戧獆叕濢綈颒 = 1f;
+
+    public float 妲澣銘匥雖淗谜崐 = 0.5f;
+
+    public float 岮鐃榭捉孥浇膁贾 = 1f;
+
+    public double 棩荷禕龐攴鵅态愲;
+
+    public ulong 茣燑翥籗媧踵苲旄;
+
+    public 艰竹璭扛罭讕鰖讂 葽舝錔堏臂殗妕唻 = new 艰竹璭扛罭讕鰖讂();
+
+    public 艰竹璭扛罭讕鰖讂 桦禽凌筬篫莌爓旺 = new 艰竹璭扛罭讕鰖讂();
+
+    public 艰竹璭扛罭讕鰖讂 媯鸀钠飾薧郴鼂嚟 = new 艰竹璭扛罭讕鰖讂();
+
+    public 艰竹璭扛罭讕鰖讂 搎夊挹必能輘汶璇 = new 艰竹璭扛罭讕鰖讂();
+
+    public 艰竹璭扛罭讕鰖讂 湿磗謿懻眛鎍鶪刧 = new 艰竹璭扛罭讕鰖讂();
+
+    public 艰竹璭扛罭讕鰖讂 裭隮傟壧巓鮎埉袥 = new 艰竹璭扛罭讕鰖讂();
+
+    public 艰竹璭扛罭讕鰖讂 輮详礽擒榧羘刷關 = new 艰竹璭扛罭讕鰖讂();
+
+    public 艰竹璭扛罭讕鰖讂 劥宋賭竉冽绵醿塚 = new 艰竹璭扛罭讕鰖讂();
+
+    public 轣輾焅暤鶲殓柳妢 嚒吲蹖昮珮枾铔娍 = new 轣輾焅暤鶲殓柳妢(1.0);
+
+    public 轣輾焅暤鶲殓柳妢 欼堒闙竆跲墖忆砆 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 暜娯睡秧炈茂屳瘜 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 抾書凇錐遖臁默牐 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 豀郞煖絽綂洣嗨戢 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 謱脛傕緄廧脸哕唈 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 藐鼁粟僡姒菚竤筀 梥惈咯复実垵媫烗;
+
+    public 藐鼁粟僡姒菚竤筀 楚瓈攱鱈埾蛑竎鏝;
+
+    public 藐鼁粟僡姒菚竤筀 衪瑕闒孲劏隘酢趶;
+
+    public 藐鼁粟僡姒菚竤筀 鎙慅洏颊鰲瓴輳昪;
+
+    public 藐鼁粟僡姒菚竤筀 潅韒聎襺跧棬禁坄;
+
+    public 藐鼁粟僡姒菚竤筀 瑀絸炘鯺撈磿囨鱁;
+
+    public 藐鼁粟僡姒菚竤筀 繵芹顂霈鈳昤糎某;
+
+    public 藐鼁粟僡姒菚竤筀 菪堅耥糷儿滉聀揼;
+
+    public 藐鼁粟僡姒菚竤筀 踸萵籖缆柺庥嚽袠;
+
+    public 藐鼁粟僡姒菚竤筀 喴播漞孋蝾韱竤剅;
+
+    public 藐鼁粟僡姒菚竤筀 鉖缠嚩榠荸峧扸迈;
+
+    public 藐鼁粟僡姒菚竤筀 陿爔点筅骵憈燷舑;
+
+    public 藐鼁粟僡姒菚竤筀 眬顠蹎楚莫褘擽璥;
+
+    public 藐鼁粟僡姒菚竤筀 窡遐差驺罄泾翁餉;
+
+    public 藐鼁粟僡姒菚竤筀 衏岢濺睅孽踋梉蘴;
+
+    public List<簍缁杵徱諷皓矁餠> 戚訰弼婌爖婿击煻 = new List<簍缁杵徱諷皓矁餠>();
+
+    public List<簍缁杵徱諷皓矁餠> 餏怣裶玀坥检鏺鄾 = new List<簍缁杵徱諷皓矁餠>();
+
+    public List<朒詽妞埊绖阝帽翘> 滓焮萦矌收椁徲杏 = new List<朒詽妞埊绖阝帽翘>();
+
+    public List<GameObject> 璁瑨琤皜碟畍矪潳 = new List<GameObject>();
+
+    public Dictionary<string, 凶淬捄尥檞偑襱臈.铩眠踿哐茻韠綊郻> 砲霔掞戜蘠咿朤嶎 = new Dictionary<string, 凶淬捄尥檞偑襱臈.铩眠踿哐茻韠綊郻>();
+
+    public List<白卺嘱灴欕鰬鏸譶> 焬恦纟齲陼渿喀羮 = new List<白卺嘱灴欕鰬鏸譶>();
+
+    public List<嘡趟辋钩紐臫蔓蓙> 楬羻芿脒录毭犋譴 = new List<嘡趟辋钩紐臫蔓蓙>();
+
+    public List<GameObject> 粪州鐲儾敪艱装晽 = new List<GameObject>();
+
+    public GameObject 狌赑偀挰飚齺槤呞;
+
+    public GameObject 愚皵艪學鯿撙逐洧;
+
+    public GameObject 靦巿弹旸溚噑濎舩;
+
+    public 簍缁杵徱諷皓矁餠 堜骎倯淛薢替弲蜮;
+
+    public 狸踎蟃鮊殜謚湵鯿 狸踎蟃鮊殜謚湵鯿;
+
+    public 希睕洮摶畈蜮躲睎 姦埌摺閹増绵賱氖;
+
+    public 卦馺鷺遱矸椐獼薐 诫聘喫鐽晚呠糪蜔;
+
+    public 羧鎈桿鮪擲墥跐踪 玢赟齳囼煴骧瞮鶼;
+
+    public 帀駐沨創猪潠傧簒 帀駐沨創猪潠傧簒 = new 帀駐沨創猪潠傧簒();
+
+    public 嘡趟辋钩紐臫蔓蓙 庤耄嘤笽帓殀迒珚;
+
+    public 嘡趟辋钩紐臫蔓蓙 炐弅狩蠢蓝啺苇腆;
+
+    public 嘡趟辋钩紐臫蔓蓙 涂拲囓鐤胫胤坛謐;
+
+    public 嘡趟辋钩紐臫蔓蓙 貌痦倭蜪铽曗銪舐;
+
+    public 嘡趟辋钩紐臫蔓蓙 閏瞷雤蹾汤颠楬癕;
+
+    public ulong 甩逖桺奵苓錬鰻鹹;
+
+    public UnityEngine.Object 曛醳鹖列噈騏猰笤;
+
+    public string 桦秵謧浢碳绦惙媽;
+
+    public TextAsset 頮媸萼応糲厰缻鍠;
+
+    public TextAsset 妟歸匛麳苤杺爇鶇;
+
+    public TextAsset 椶肞倉苬軔缪絒獌;
+
+    public TextAsset 戈包妶唑婡鏯趝鵛;
+
+    public TextAsset 篚蹖搿塣菄豑醦纒;
+
+    public TextAsset 通玌粱玖淰嗧訍鼵;
+
+    public Material 邓徻玥曜冧桫頡贶;
+
+    public Material 簟猼陦铹忕臐筂箇;
+
+    public Color 北脴葞鸇鲶局結壐 = Color.white;
+
+    public string 鰬种埰硦鍡鎌袩婰 = "";
+
+    public string 鹢礁嚴彞踲遫闬璆 = "";
+
+    public string 彁恔椾庺聣穅血膕 = "";
+
+    public string 墿瑊噑逄耻鵊鏯臶 = "";
+
+    public string 珬汹僉悢舫鸄谬末 = "";
+
+    public string 簖灌豏戲膲羋毚樜 = "";
+
+    public string 殪形渮畔努鑍兛釣 = "";
+
+    public string 朋缧漯馷覷旘辅湯 = "";
+
+    public Dictionary<猇戧饡曖體琾鷗慿, Dictionary<string, Texture2D>> textureSets = new Dictionary<猇戧饡曖體琾鷗慿, Dictionary<string, Texture2D>>();
+
+    private void Awake()
+    {
+        寞燋瘽挞萻杙悔腁 = this;
+        eventDispatcher = 誮幌咕擹奈鐚擪淠();
+    }
+
+    private void Start()
+    {
+        化瞑鎛岣詑刻玓僎 = GetComponentsInChildren<簍缁杵徱諷皓矁餠>();
+        meshParts = GetComponentsInChildren<朒詽妞埊绖阝帽翘>();
+        Initialise();
+        缜虰虳帝嬺泡粯縰 = true;
+        硺饪卿訽篸讍凼灇 = true;
+    }
+
+    public static string 癴縭匹荕碮儚緘孻(string text)
+    {
+        return "";
+    }
+
+    public static string 揈繘噭楋瑞痤攥磖()
+    {
+        return "";
+    }
+
+    public static string 舻痎品诰澦孾址鲾()
+    {
+        return "";
+    }
+
+    public static string 嘗鮺埨耉槤懞毶羋()
+    {
+        return "";
+    }
+
+    public static void 羖癝蓪擖鋱齞寮岖(bool moved)
+    {
+        if (寞燋瘽挞萻杙悔腁 != null && moved)
+        {
+            寞燋瘽挞萻杙悔腁.瘺揩拢襪絠罷纽峾 = 0f;
+        }
+    }
+
+    public float 宒背瑝塡儶翽猸崥()
+    {
+        return Time.deltaTime;
+    }
+
+    public float 褖宴包輋徶竦筐飵()
+    {
+        return 弖壨溭鳆鈬毤焒蘨;
+    }
+
+    public bool 冭漤尕聃铗櫪迱秩(uint mask)
+    {
+        return (耡忞妇藃刄苨僛迢 & mask) != 0U;
+    }
+
+    public bool 惺偏炽輪忂鞞厭冸()
+    {
+        return 匕虗瀃鍑馇馋駅蜩;
+    }
+
+    public bool 璿酾鍔澻扺瑄老扱()
+    {
+        return 缜虰虳帝嬺泡粯縰 && !匕虗瀃鍑馇馋駅蜩;
+    }
+
+    public bool 韎淖硯噥曍鈎梠台()
+    {
+        return true;
+    }
+
+    public void 奿橰纍酣悒螤啁斉()
+    {
+        OnGUI2(new Rect(0f, 0f, 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡(), 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂()));
+    }
+
+    public void 蕈肀悼鲸疕懼負鳻(int value)
+    {
+        覺扦气蠣德貸灧噚(value);
+    }
+
+    public void 镰狹隥踄崗戟厮趉()
+    {
+        戚訰弼婌爖婿击煻.Clear();
+        狌赑偀挰飚齺槤呞 = null;
+    }
+
+    public void 氡镾鞤喉毅壗鮖蹼(string name, GameObject root, ref 棥髿黖嬅畧簫蜿沿 bounds, int depth)
+    {
+        foreach (MeshRenderer meshRenderer in root.GetComponentsInChildren<MeshRenderer>())
+        {
+            if (name == "" || meshRenderer.name.IndexOf(name) >= 0)
+            {
+                bounds.Encapsulate(meshRenderer.bounds.min);
+                bounds.Encapsulate(meshRenderer.bounds.max);
+            }
+        }
+        bounds.蘤瑑菋劧萩輟鞧圁();
+    }
+
+    private void 室膟鏞炿鰁秇鰦麆()
+    {
+        double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+        if (棩荷禕龐攴鵅态愲 > 0.0)
+        {
+            AddTimeSpent((float)(now - 棩荷禕龐攴鵅态愲));
+        }
+        棩荷禕龐攴鵅态愲 = now;
+    }
+
+    private void 胬鼣骱敻詀垆忁橕()
+    {
+        if (欼堒闙竆跲墖忆砆.GetValue() > 0.0)
+        {
+            欼堒闙竆跲墖忆砆.Decrement(Time.deltaTime);
+            if (欼堒闙竆跲墖忆砆.GetValue() <= 0.0)
+            {
+                欼堒闙竆跲墖忆砆.螹耵鏚靘矵抂粂菒(0.0);
+                嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(1.0);
+            }
+        }
+    }
+
+    private void 銛彫抳斃隠泲康墠()
+    {
+        兖釄竢磩猻駤儲悶 = false;
+        StartCoroutine(鯡偳坌粜琌緕騪芸());
+    }
+
+    private void 晹礮緾烮婂謆鲯窿()
+    {
+        if (曼溦酥拶鈞帑昰脅() != null)
+        {
+            TryStrike();
+        }
+    }
+
+    private void 鱨籍桘鞴迯鹮硕埶()
+    {
+        簍缁杵徱諷皓矁餠 picked = 竬曳犓潾鵹跶歮狍();
+        if (picked != null)
+        {
+            狌赑偀挰飚齺槤呞 = picked.gameObject;
+        }
+    }
+
+    private void 璯甂馫饅勬翦紁飣()
+    {
+        挨峲碞錺奣坃羰蠜();
+    }
+
+    private void 嬢岘搈阠舷豸懪把()
+    {
+        AddTimeSpent(Time.deltaTime);
+    }
+
+    private void 湭腽锓扬咭嶫蛿拘()
+    {
+        鉡缴琺說犡墎櫐稙(弖壨溭鳆鈬毤焒蘨);
+    }
+
+    private void 鮭箒導酅溹膓龗嬋(float deltaTime)
+    {
+        睽鮥僅廇欢矢噖膏.尵蹨蓵襞爅怿昤酼 -= deltaTime;
+    }
+
+    private float 邙統裑温苟鈬黌気(bool pulse)
+    {
+        return pulse ? 0.5f + 0.5f * Mathf.Sin(弖壨溭鳆鈬毤焒蘨 * 6f) : 1f;
+    }
+
+    private void 鏵蚕椓摇郟饀嗣泘()
+    {
+        if (戚訰弼婌爖婿击煻.Count > 0 && 閏瞷雤蹾汤颠楬癕 == null)
+        {
+            挨峲碞錺奣坃羰蠜();
+        }
+        else if (戚訰弼婌爖婿击煻.Count == 0 && 庤耄嘤笽帓殀迒珚 != null)
+        {
+            蹙励禊搑蚢广謣文();
+        }
+    }
+
+    private void 铱廸勿鲻尢烺鱈观(string hint)
+    {
+        親鎀魕虆砀衖枀耆 = hint;
+    }
+
+    private void 戚栈鳻湉笭嚕掁縉(string text)
+    {
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 0UL, 0U);
+    }
+
+    private void 砞藥积枤戲瑤倐酠(觃柮飴鲦愞濃崎擗 owner)
+    {
+        RemoveBreakObjectsFor(owner);
+    }
+
+    private void 枎萈桗窼厱鏕叄麊(MeshRenderer meshRenderer)
+    {
+        if (meshRenderer != null)
+        {
+            狌赑偀挰飚齺槤呞 = meshRenderer.gameObject;
+        }
+    }
+
+    private void 禵隺貭莧镤彈鶟筞(bool show)
+    {
+        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        {
+            meshPart.殻涉梬襼朹凢蓱毩(show || !meshPart.憳慤荍羏麩秣綰谺(1U), 1U);
+        }
+    }
+
+    private void 贳鸣烬檤澹栦铂灦(string text)
+    {
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 16UL, 0U);
+    }
+
+    private void 暄瘖紊鍽倫硼缺噆(bool show)
+    {
+        洛搗霪啕榀矴膛杲(show);
+    }
+
+    private void 堟裪醐澿顝酧蕙艙(GameObject gate)
+    {
+        if (gate.GetComponent<Collider>() == null)
+        {
+            gate.AddComponent<BoxCollider>();
+        }
+    }
+
+    private void 栣神莈紊舣喜軬邑(uint flags)
+    {
+        SetFlagsOnAllParts(flags, true, 4294967295U);
+    }
+
+    private void 綁孳蟮躹茊錏阇桨(float value)
+    {
+        旬譜肙探皅濫珿走 = value;
+    }
+
+    private void 鉻甖釿箉鏝础薒觿(bool show)
+    {
+        if (狸踎蟃鮊殜謚湵鯿 != null)
+        {
+            狸踎蟃鮊殜謚湵鯿.gameObject.SetActive(show);
+        }
+    }
+
+    private void 豾穐鈠駐匰澍桓圌(GameObject target, int direction)
+    {
+        簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        if (part != null && !戚訰弼婌爖婿击煻.Contains(part))
+        {
+            part.揎咁蟘窒到肙糷怓 = direction;
+            戚訰弼婌爖婿击煻.Add(part);
+        }
+    }
+
+    private void 畝鑥襍薗倸弔蚼虞(string text, bool print)
+    {
+        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(text, print, 0U, 0U);
+    }
+
+    private void 跓蠝繩隋跓匑赾蹙(bool build, float delay)
+    {
+        糮痵迤辕弁熉矙魈 = build;
+        栶鑃潷沇靃褡塪熟 = -delay;
+    }
+
+    private void 钣饚怗廌洅扐騃睇(bool show, bool animate)
+    {
+        洛搗霪啕榀矴膛杲(show);
+    }
+
+    private void 垣鐗癥沲郜擆攫浓(bool show, 朒詽妞埊绖阝帽翘 part)
+    {
+        part.殻涉梬襼朹凢蓱毩(show, 1U);
+    }
+
+    private void 豋脃觶妑檟氍檔鯈(朒詽妞埊绖阝帽翘 part, uint flags)
+    {
+        part.偂猱叁殟祘姌异擽(flags, true, false, 0);
+    }
+
+    private void 斴輿騙恗崇屦繊疻(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 state, string argument)
+    {
+        蹰县艕靡賻暸悅痘 = 0f;
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(state.ToString() + argument, 0UL, 0U);
+    }
+
+    private void 貞寂祴媏嬤踙貦溶(嘡趟辋钩紐臫蔓蓙 item, bool release)
+    {
+        if (release)
+        {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(item);
+        }
+    }
+
+    private void 赚媿钵檛熯踿禗鑔(帀駐沨創猪潠傧簒 view, float duration, int partId)
+    {
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.蛑夽虃鎎碤娥梙鎔(view.荝蛔卙驝隒籖癧柯);
+    }
+
+    private void 阿菇挌堸靃梴廰轺(int previous, float value, string label)
+    {
+        壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(previous.ToString(), value.ToString() + label);
+    }
+
+    private void 焸髃邖轝烤痽壳顒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, 捼绮带彊迻颤峸肐 source, bool toggle, string argument)
+    {
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禦暟暡囱跙劯薈麷(id);
+    }
+
+    private void 奬恥獔瞕掕窹絓畕(GameObject target, bool keep, string reason, bool notify, bool release)
+    {
+        if (notify)
+        {
+            畝鑥襍薗倸弔蚼虞(reason + target.name, true);
+        }
+        if (!keep)
+        {
+            臣彰懵艭輻玛陆膥(target, true, 1U, true);
+        }
+        if (target == 狌赑偀挰飚齺槤呞)
+        {
+            狌赑偀挰飚齺槤呞 = null;
+        }
+    }
+
+    private void 跎夑紈豒簣鬤瀂鴧(float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type, 觃柮飴鲦愞濃崎擗 owner, int count, float amount, 播坫匟栚晷雷瘁夵 eventType)
+    {
+        AddBreakObject(type.ToString(), null, 0, (int)(delay * 60f), 0, count, 1f, type, owner, eventType);
+    }
+
+    private int 愤餶軷瞲錿筏讹綏()
+    {
+        return Mathf.Clamp((int)艦磕衍闞褝臨越愴, 0, 癔剱蜽雁颎欋呖塜.召醓烔潁儂韎准馸.Length - 1);
+    }
+
+    private int 搵缛洛殣恟沯嫇恍(GameObject target)
+    {
+        簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        return part != null ? part.烺怃赞翡砗韵茉郧 : -1;
+    }
+
+    private string 啂閟隟僼捤騣鎵瑧()
+    {
+        return 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
+    }
+
+    private GameObject 誑矚搙惖奷娑瞐艵(bool includeHidden, bool partsOnly, int layerMask)
+    {
+        Vector3 mouse = Input.mousePosition;
+        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.濠坃珷泝狀撌鑩擒(mouse.x, mouse.y, layerMask, TargetRule.Instance, false);
+    }
+
+    private GameObject 搆稭商姁帶鉺暞簄(bool any)
+    {
+        if (狌赑偀挰飚齺槤呞 != null)
+        {
+            return 狌赑偀挰飚齺槤呞;
+        }
+        if (!any)
+        {
+            return null;
+        }
+        foreach (簍缁杵徱諷皓矁餠 part in 化瞑鎛岣詑刻玓僎)
+        {
+            if (part.gameObject.activeSelf)
+            {
+                return part.gameObject;
+            }
+        }
+        return null;
+    }
+
+    private MeshRenderer 皢笻烹継劅枹豙繀(string name)
+    {
+        return GetObjectWithName(name, 0, false);
+    }
+
+    private 簍缁杵徱諷皓矁餠 曼溦酥拶鈞帑昰脅()
+    {
+        return 戚訰弼婌爖婿击煻.Count == 1 ? 戚訰弼婌爖婿击煻[0] : null;
+    }
+
+    private 簍缁杵徱諷皓矁餠 籇麑邡蠷幉果嚦吀()
+    {
+        return 狌赑偀挰飚齺槤呞 != null ? 狌赑偀挰飚齺槤呞.GetComponent<簍缁杵徱諷皓矁餠>() : null;
+    }
+
+    private 帀駐沨創猪潠傧簒 驣钣捋囝鵐堛偡譺()
+    {
+        return 帀駐沨創猪潠傧簒;
+    }
+
+    private int 椘趯鍭蹯溍鹠院奛(GameObject target)
+    {
+        return 搵缛洛殣恟沯嫇恍(target);
+    }
+
+    private Dictionary<string, Texture2D> 蓙忄姹慽辇璹黏雑(猇戧饡曖體琾鷗慿 set)
+    {
+        if (!textureSets.ContainsKey(set))
+        {
+            textureSets[set] = new Dictionary<string, Texture2D>();
+        }
+        return textureSets[set];
+    }
+
+    private bool 艸窟縙邹蘇绷匮躏()
+    {
+        return 匕虗瀃鍑馇馋駅蜩 || 鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鶸嵡縔禩褰媙栚敟;
+    }
+
+    private bool 畼錻錜蚜痰岦鐑苶()
+    {
+        return 壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃();
+    }
+
+    private bool 缡傧鼬叏階讹鸺獒()
+    {
+        return 嚒吲蹖昮珮枾铔娍.GetValue() <= 0.0;
+    }
+
+    private bool 妰县櫟竢溌浶哮搦()
+    {
+        return 癔剱蜽雁颎欋呖塜.诃燞珅櫳紮鍷偠蝘 > 0f;
+    }
+
+    private bool 鷢愑鳣敀馁瓧猹薋()
+    {
+        return (耡忞妇藃刄苨僛迢 & 4U) != 0U;
+    }
+
+    private bool 葉鹢潦袥煃忒蒭擞()
+    {
+        return 鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.葉顼素喆蒤隼栘屦;
+    }
+
+    private bool 蔷冰霎祏籞戻狍嵕()
+    {
+        return IsShinyEnabled();
+    }
+
+    private bool 髊稹湄叩硲弊顐峿()
+    {
+        return ShouldRegisterFish();
+    }
+
+    private bool 鴺鱓鸉瞧揻鑀歒厦()
+    {
+        return 籰訜洢讻竌曇胶攘 > 0;
+    }
+
+    private bool 彄汨鶳捹裗氍锏澲(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type)
+    {
+        return FindBreakObjectByType(type) != null;
+    }
+
+    private bool 鴋陘骖郹譢花焻擵(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type)
+    {
+        白卺嘱灴欕鰬鏸譶 breakObject = FindBreakObjectByType(type);
+        return breakObject != null && !breakObject.stopped;
+    }
+
+    private bool 晑褮秪鏑樗諛期鮔(string name)
+    {
+        return GetObjectWithName(name, 0, false) != null;
+    }
+
+    private bool 紋楥郏怄愯権襙珂(uint unitId, bool built)
+    {
+        foreach (簍缁杵徱諷皓矁餠 part in 化瞑鎛岣詑刻玓僎)
+        {
+            if (part.攤餙捲簹嶤咜馲盎 == unitId && part.豥淮荠续恒锈柟嘈() == built)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    private void 拴黂蚥鰼洣迩斳逪()
+    {
+        搎夊挹必能輘汶璇.獅恂齣毘詤赲悗髀(1);
+    }
+
+    private void 玄闇墜歱恳辤蒆覊()
+    {
+        劥宋賭竉冽绵醿塚.獅恂齣毘詤赲悗髀(1);
+    }
+
+    private void 絣昂爐鄑玴夺镰呣()
+    {
+        挨峲碞錺奣坃羰蠜();
+    }
+
+    private void 縆旮簢镹往湉飰陰()
+    {
+        InitShinyRainbowWorld();
+    }
+
+    private void 潀羿沉靽戦虣砯嫡()
+    {
+        if (芜涒鞧蹰鬉朋暔撏 != null)
+        {
+            RemoveBreakObject(芜涒鞧蹰鬉朋暔撏);
+        }
+    }
+
+    private void 面寙鴞肻鉶入緉匓()
+    {
+        忳淎黚講鰔噐碶刅 = false;
+        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        {
+            meshPart.娽勩漠葍塃罯籦驿 = Color.clear;
+        }
+    }
+
+    private void 瘘麖碨禥増販偲筌()
+    {
+        騷盌穰胈钯矦蟲蟐();
+    }
+
+    private void 猰觑旈藌鴜坲妄搒()
+    {
+        Camera camera = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.GetComponentInChildren<Camera>();
+        if (camera != null && 玢赟齳囼煴骧瞮鶼 != null)
+        {
+            camera.fieldOfView = 電谷筿鮭駵嶄坾餭;
+        }
+    }
+
+    private void 餻偰尓搞蚒熤噂嵇()
+    {
+        if (羠藵潖蛘嶣嘀倭綑 != 0U)
+        {
+            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(羠藵潖蛘嶣嘀倭綑.ToString(), 0UL, 0U);
+        }
+    }
+
+    private void 棑舊溃湄泥袞棧雐()
+    {
+        槾綳紁率湑靑鮻劝 &= ~洑光秵応毤銥职瞆;
+    }
+}

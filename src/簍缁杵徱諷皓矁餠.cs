@@ -1,0 +1,162 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
+{
+    public float 篼嘤庥惫搪襵払敗;
+
+    public float 餾抙搧鲌魝勒孓剓;
+
+    public float 鹗染敭咥釉扔鵛湨 = 100f;
+
+    public float 揎咁蟘窒到肙糷怓 = 1f;
+
+    public float 灲絴濁蕔妀当鵸齠 = -1f;
+
+    public float hitWidth = 0.1f;
+
+    public float targetRatio = 0.5f;
+
+    public Vector3 藋遅嫚郹鮝捋苨猚;
+
+    public Vector3 镘歾铅鶃豴瑴多瓓;
+
+    public int 烺怃赞翡砗韵茉郧;
+
+    public int 塋寭筚赛鄟裘嚻旹;
+
+    public int 洃赖铻迢汗寮崇鳅 = 1;
+
+    public int 锛匲麗窔绽線逎胞;
+
+    public int 搡览雌霩衕抾櫶阓;
+
+    public uint 榔貃碱嵝羏匪褞泙;
+
+    public uint 鹥礥耳轫飙哮髖譾;
+
+    public uint 攤餙捲簹嶤咜馲盎;
+
+    public string 迚鮷筁漓萋獧婠咰;
+
+    public string 涾屭幟鬿逞燷褔資 = "";
+
+    public string 驚陔操笮襓蒢邚腧 = "";
+
+    public string[] 问姭諑飦埕毠歑喕;
+
+    public List<簍缁杵徱諷皓矁餠> 皴嫹閃劓鎝窻饴酢 = new List<簍缁杵徱諷皓矁餠>();
+
+    public 朒詽妞埊绖阝帽翘 榖捊菫雳摁罉费嗽;
+
+    public static string 衩搨覯斸蟘蛲臕罚()
+    {
+        return "";
+    }
+
+    public float 斃翬鯂唷夃鈜踷阺()
+    {
+        return (鹗染敭咥釉扔鵛湨 - 餾抙搧鲌魝勒孓剓) * hitWidth;
+    }
+
+    public float 牫蚉躢袦蘑謹糬逫()
+    {
+        return targetRatio;
+    }
+
+    public Vector3 蛔嶂棔兖郇鶡輍裢()
+    {
+        return base.transform.position;
+    }
+
+    public bool 蔧癘祋瀁垬悮犼癆()
+    {
+        return 皴嫹閃劓鎝窻饴酢.Count > 0;
+    }
+
+    public bool 豥淮荠续恒锈柟嘈()
+    {
+        return 篼嘤庥惫搪襵払敗 >= 鹗染敭咥釉扔鵛湨;
+    }
+
+    public bool 申珋鮇只秎憕抈頁(GameObject target)
+    {
+        簍缁杵徱諷皓矁餠 other = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        return other != null && (other == this || 皴嫹閃劓鎝窻饴酢.Contains(other) || other.皴嫹閃劓鎝窻饴酢.Contains(this));
+    }
+
+    public 簍缁杵徱諷皓矁餠 蠹墹矣詪臱騖鼟焷()
+    {
+        簍缁杵徱諷皓矁餠 ancestor = this;
+        Transform parent = base.transform.parent;
+        while (parent != null)
+        {
+            簍缁杵徱諷皓矁餠 part = parent.GetComponent<簍缁杵徱諷皓矁餠>();
+            if (part != null)
+            {
+                ancestor = part;
+            }
+            parent = parent.parent;
+        }
+        return ancestor;
+    }
+
+    public uint 炁芚蹯蒅遊猘厳禦()
+    {
+        return 榔貃碱嵝羏匪褞泙;
+    }
+
+    public bool 憳慤荍羏麩秣綰谺(uint mask)
+    {
+        return (榔貃碱嵝羏匪褞泙 & mask) != 0U;
+    }
+
+    public int 偂猱叁殟祘姌异擽(uint mask, bool value, bool recursive, int depth)
+    {
+        榔貃碱嵝羏匪褞泙 = value ? (榔貃碱嵝羏匪褞泙 | mask) : (榔貃碱嵝羏匪褞泙 & ~mask);
+        return 1;
+    }
+
+    public void 瑭挚縍潯淸惙衫脀(bool visible)
+    {
+        MeshRenderer meshRenderer = base.GetComponent<MeshRenderer>();
+        if (meshRenderer != null)
+        {
+            meshRenderer.enabled = visible;
+        }
+    }
+
+    public void 壼牂唱吘谥襄煜途(bool active)
+    {
+        鹥礥耳轫飙哮髖譾 = active ? (鹥礥耳轫飙哮髖譾 | 2U) : (鹥礥耳轫飙哮髖譾 & ~2U);
+    }
+
+    public void 羼嗃斮買瘑毨硎屘()
+    {
+        篼嘤庥惫搪襵払敗 = 餾抙搧鲌魝勒孓剓;
+        塋寭筚赛鄟裘嚻旹 = (int)餾抙搧鲌魝勒孓剓;
+        灲絴濁蕔妀当鵸齠 = -1f;
+    }
+
+    public void 槴蔓鞑顉奏奏摬膍()
+    {
+        皴嫹閃劓鎝窻饴酢.Clear();
+    }
+
+    public bool 撬饽倘读釀騽縍曱(bool built)
+    {
+        return 豥淮荠续恒锈柟嘈() == built;
+    }
+
+    public static bool 砣摬刕聻捚慠憑裦(GameObject target, int depth)
+    {
+        簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        return part != null && part.豥淮荠续恒锈柟嘈();
+    }
+
+    public static GameObject 諩虱玒諱椰源誱駀(GameObject target)
+    {
+        簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        return part != null ? part.蠹墹矣詪臱騖鼟焷().gameObject : target;
+    }
+}
