@@ -1,4 +1,4 @@
-public class HighlightItemRenderer : 瀷逹禥餇濥焾僊囁
+public class 鰎磤纮芷窪蒵瞩桹 : 瀷逹禥餇濥焾僊囁
 {
 	public const int Reserved1 = 12202;
 
@@ -88,7 +88,7 @@ public class HighlightItemRenderer : 瀷逹禥餇濥焾僊囁
 		return DecodeStyleString("");
 	}
 
-	public HighlightItemRenderer()
+	public 鰎磤纮芷窪蒵瞩桹()
 	{
 		StateColors = new 镳譁扙凖樧槮魬麤[4];
 		StateColors[0] = new 镳譁扙凖樧槮魬麤(2150811903u, 2149147776u);
@@ -96,4 +96,6 @@ public class HighlightItemRenderer : 瀷逹禥餇濥焾僊囁
 		StateColors[2] = new 镳譁扙凖樧槮魬麤(4278190080u, 4278190080u);
 		StateColors[3] = new 镳譁扙凖樧槮魬麤(FourthStateFillColor, 3995082784u);
 	}
+
+	public static 鰎磤纮芷窪蒵瞩桹 嫻鏘箱朸泛顣镙鶂 = new 鰎磤纮芷窪蒵瞩桹();
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
+public class 瀷逹禥餇濥焾僊囁 : 個鱜沈蠥鐤沊醳蕶
 {
 	public const float InversePi = 0.31830987f;
 
@@ -208,5 +208,25 @@ public class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
 			array[i] = c;
 		}
 		return new string(array);
+	}
+
+	public static string 旃舺贬聪涣璮慿鱥()
+	{
+		return "";
+	}
+
+	public static string 垳柨薌既秘兌霴唄()
+	{
+		return "";
+	}
+
+	public static string 萾倳駤鲮鹮裹骮嵑()
+	{
+		return "";
+	}
+
+	public static string 蘜擵鹧図灹桻訯觥()
+	{
+		return "";
 	}
 }

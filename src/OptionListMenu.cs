@@ -107,17 +107,17 @@ internal class OptionListMenu : 鋐掴泥桪嶗原珻蒳
 		return DecodeString("");
 	}
 
-	public override void 糒抛黋棖爴瓙艹鑝(int index, UnityEngine.Rect rect)
+	public override void DrawItem(int index, UnityEngine.Rect rect)
 	{
-		bool isSelected = index == 邃箑刵巤諜醢肋膩;
+		bool isSelected = index == SelectedItem;
 		UnityEngine.Color color = (isSelected ? 殟虖进迲螸朥聚棑.傶辋繵畟淘蚯巟鏟(殟虖进迲螸朥聚棑.GetHoverColor()) : 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒());
 		if (isSelected)
 		{
 			color.a *= 2f;
 			UnityEngine.Rect highlightRect = rect;
-			if (萖芧涽怼懊袝蝜磪 > 0 && 湃荺羾燗洛踠滥劈)
+			if (ScrollbarWidth > 0 && scrollbarVisible)
 			{
-				highlightRect.width -= 萖芧涽怼懊袝蝜磪 + 2;
+				highlightRect.width -= ScrollbarWidth + 2;
 			}
 			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(highlightRect, 殟虖进迲螸朥聚棑.傶辋繵畟淘蚯巟鏟(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.軰泝璷军頺凭粺咥));
 		}
@@ -130,9 +130,9 @@ internal class OptionListMenu : 鋐掴泥桪嶗原珻蒳
 			int markHeight;
 			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.鮉潴豓偹迀际毥龔(鲟磕垂快蜖壗苿箠.艭弤牔饷稨髚熳戊(), out markWidth, out markHeight);
 			float x = rect.x + rect.width - (float)markWidth;
-			if (湃荺羾燗洛踠滥劈)
+			if (scrollbarVisible)
 			{
-				x -= (float)(萖芧涽怼懊袝蝜磪 + 2);
+				x -= (float)(ScrollbarWidth + 2);
 			}
 			float y = 3f + rect.y + (rect.height - (float)markHeight) / 2f;
 			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(x, y, 鲟磕垂快蜖壗苿箠.艭弤牔饷稨髚熳戊(), color, 0.75f, (UnityEngine.Material)null);

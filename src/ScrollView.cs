@@ -179,4 +179,19 @@ public class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 	public const double ReservedValue6 = 0.01;
 
 	public const int ReservedValue7 = 27;
+
+	public static string 呻煙堷渢锪庍磩閕()
+	{
+		return "";
+	}
+
+	public static string 翤煂鮇甲鲾粢輤椪()
+	{
+		return "";
+	}
+
+	public static string 聣趌趡籅玢鐵蜹礖()
+	{
+		return "";
+	}
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class TitleListBox : UIItemsBox
+public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 {
     public static string GetText01()
     {
@@ -61,7 +61,7 @@ public class TitleListBox : UIItemsBox
 	{
 		rect.x += 2f;
 		rect.y += 1f;
-		rect.width -= (float)(4 + ScrollBarWidth);
+		rect.width -= (float)(4 + ScrollbarWidth);
 		rect.height -= 2f;
 		if (MathUtil.IsOutOfRange(index, 0, TitleManager.Instance.GetTitleCount() - 1))
 		{

@@ -136,3 +136,16 @@ public class 憎夲葪畮吓镠场跉 : 霸目嚔轤焀騋彜门
 		return "";
 	}
 }
+
+public partial class 痗贌限當鱗巐蔧飈
+{
+	public static string 唘泚袌枻鏺獿洱屁()
+	{
+		return "";
+	}
+
+	public static string 詢惮楉詣苩潌扼頧()
+	{
+		return "";
+	}
+}

@@ -117,7 +117,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                 {
                     // Indexes the list by the selected position. An out-of-range selection throws
                     // before anything is drawn.
-                    褦洭蓋砪噢厇褊項 levelBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.邃箑刵巤諜醢肋膩];
+                    褦洭蓋砪噢厇褊項 levelBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.SelectedItem];
                     bool isImgExist = levelBean.镧揀黠腹媙惮辘柅 != 0;
                     繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.幓箥囸碾砹啁棓鈼(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鍙憅鋟樎秵籰竸潝(), 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(isImgExist ? 唚纚瓀擡鄍噮鷁狉.未嘥陃竩瘄處夺撫() : 痖漐欀湧瞓褯遌尧.蔁明贪昭慴溑忏詐(), false));
                     嘡趟辋钩紐臫蔓蓙 rvRenderer = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.穆縺鰢頯篨謤痥孧);
@@ -168,7 +168,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                     // Only this one index triggers a script switch. Every other index does
                     // nothing.
                     if (levelIndex == 370) {
-                        int levelsId = levelRenderer.歧刓裋柖猧炅慞啱[levelRenderer.邃箑刵巤諜醢肋膩].镧揀黠腹媙惮辘柅;
+                        int levelsId = levelRenderer.歧刓裋柖猧炅慞啱[levelRenderer.SelectedItem].镧揀黠腹媙惮辘柅;
                         澿菲卻晠噭泮缝炘 scriptConfig = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.场畳轔弑瓓鎈茧缹(levelsId);
                         if(scriptConfig != null)
                         {
@@ -271,7 +271,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                     case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.妮釋咷鍑禝揉因嵹:
                         bool hasRemotelySource = true;
                         if(code==0) {
-                            褦洭蓋砪噢厇褊項 selectedBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.邃箑刵巤諜醢肋膩];
+                            褦洭蓋砪噢厇褊項 selectedBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.SelectedItem];
                             if(selectedBean.镧揀黠腹媙惮辘柅 != 0)
                             {
                                 string customResKey;

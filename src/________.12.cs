@@ -423,7 +423,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
                             // reach zero or go negative.
                             int remainingHeight = height - (y - top);
                             control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.咵沍嗤鋋囔墎疍刼, left, y, width, remainingHeight, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.綅洍鼙宸坕衱預镥(), 2, 0ul, 1027u);
-                            ((鋐掴泥桪嶗原珻蒳)control.芤駂猛泗賤峲惎葤).邃箑刵巤諜醢肋膩 = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.怊弓禦笜濦繶瘄偛();
+                            ((鋐掴泥桪嶗原珻蒳)control.芤駂猛泗賤峲惎葤).SelectedItem = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.怊弓禦笜濦繶瘄偛();
                             control.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.壤瓿山馥悳痱瘾淎);
                             control.傲券癨鼠娯荹獇鄺 = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱;
                             break;

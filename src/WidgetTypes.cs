@@ -1,0 +1,293 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+// The widgets' own classes that callers use and no file declares, written from those callers: the list box and its
+// item, the wrapped list with its row base, the tab, the tab payload, the dialog picture and the store list. They come
+// into the build with the UI manager 繂瞁夎躖粢閁昃鳳, which they call.
+
+/// <summary>One row of a list box: its label and a number the owner attaches (a mark, a level id).</summary>
+public class 褦洭蓋砪噢厇褊項
+{
+	public 簛鍏鰿阎挱绛奪嗛 漘瓳楣蹧瞒蠚蜩謍;
+
+	public int 镧揀黠腹媙惮辘柅;
+
+	public static string 稘蜂食贳餯钗骆歨()
+	{
+		return "";
+	}
+
+	public static string 諛鴪鉏醬劯掵鼽貜()
+	{
+		return "";
+	}
+
+	public static string 蹼鎲桁兺釞闥鳭碮()
+	{
+		return "";
+	}
+}
+
+/// <summary>A scrolling list of text rows, one line high each, with the selected row highlighted.</summary>
+public class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
+{
+	public 褦洭蓋砪噢厇褊項[] 歧刓裋柖猧炅慞啱;
+
+	/// <summary>Height of one row.</summary>
+	public int LineHeight;
+
+	/// <summary>What a row under the pointer asks to show as a tooltip.</summary>
+	public string TooltipText;
+
+	public 鋐掴泥桪嶗原珻蒳()
+	{
+	}
+
+	public 鋐掴泥桪嶗原珻蒳(List<string> items, int selected, ulong flags)
+	{
+		鬳薉澛膜喟韨頩崻(items, selected, flags);
+	}
+
+	/// <summary>Fills the list with one row a string, in the font of flags, and selects a row.</summary>
+	public void 鬳薉澛膜喟韨頩崻(List<string> items, int selected, ulong flags)
+	{
+		LineHeight = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(flags).緟醬鵗暶鼙紩罀虛() + 2;
+		歧刓裋柖猧炅慞啱 = new 褦洭蓋砪噢厇褊項[items.Count];
+		for (int i = 0; i < items.Count; i++)
+		{
+			歧刓裋柖猧炅慞啱[i] = new 褦洭蓋砪噢厇褊項();
+			歧刓裋柖猧炅慞啱[i].漘瓳楣蹧瞒蠚蜩謍 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(items[i], flags, 0, 0u);
+		}
+		ItemCount = items.Count;
+		SelectedItem = selected;
+	}
+
+	public override int GetCellHeight(int index)
+	{
+		return LineHeight;
+	}
+
+	/// <summary>Highlights the row when it is the selected one.</summary>
+	public void DrawItemBackground(int index, Rect rect)
+	{
+		if (index == SelectedItem)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(rect, 殟虖进迲螸朥聚棑.傶辋繵畟淘蚯巟鏟(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.軰泝璷军頺凭粺咥));
+		}
+	}
+
+	public override void DrawItem(int index, Rect rect)
+	{
+		DrawItemBackground(index, rect);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
+	}
+
+	public static string 殁剟暽釀鐒覚鰧憽()
+	{
+		return "";
+	}
+
+	public static string 蒣鶻媖忤畩裌髎絺()
+	{
+		return "";
+	}
+
+	public static string 靡谺忛傡愘排閗瓛()
+	{
+		return "";
+	}
+
+	public static string 顂捏武瑐貇癥兺冹()
+	{
+		return "";
+	}
+}
+
+/// <summary>A scrolling list of rows that draw and click themselves; it keeps the id the rows share as selected.</summary>
+public class 逴褗祏兝魋鷄滤捨 : ScrollListWindow
+{
+	/// <summary>The id the rows mark as selected.</summary>
+	public int 妫楑针裃芶轛慚它 = -1;
+
+	private List<痗贌限當鱗巐蔧飈> rows = new List<痗贌限當鱗巐蔧飈>();
+
+	/// <summary>Adds a row at the end.</summary>
+	public void 瘝璆肸笚慦瞞懊媎(痗贌限當鱗巐蔧飈 row)
+	{
+		row.戧嬴鐾崹心馯謮獉 = this;
+		rows.Add(row);
+		ItemCount = rows.Count;
+	}
+
+	public override int GetCellHeight(int index)
+	{
+		return rows[index].筁盋樞霪淯攑旉媴();
+	}
+
+	public override void DrawItem(int index, Rect pos)
+	{
+		rows[index].班桊挱窈截渂玾羞(pos, index == SelectedItem);
+	}
+
+	/// <summary>The clicked row takes the click at the pointer, then the listener hears of it.</summary>
+	public override void OnSelectionChanged()
+	{
+		rows[SelectedItem].唅橓劸奜祗趾阣鞨((Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
+		base.OnSelectionChanged();
+	}
+
+	public static string 蚇风豥踹瀒恆蛽诅()
+	{
+		return "";
+	}
+}
+
+public partial class 痗贌限當鱗巐蔧飈
+{
+	/// <summary>The list the row is in.</summary>
+	public 逴褗祏兝魋鷄滤捨 戧嬴鐾崹心馯謮獉;
+
+	/// <summary>Height of the row.</summary>
+	public virtual int 筁盋樞霪淯攑旉媴()
+	{
+		return 0;
+	}
+
+	/// <summary>Draws the row in area.</summary>
+	public virtual void 班桊挱窈截渂玾羞(Rect area, bool focused)
+	{
+	}
+
+	/// <summary>The row was clicked at position.</summary>
+	public virtual void 唅橓劸奜祗趾阣鞨(Vector3 position)
+	{
+	}
+}
+
+/// <summary>One tab of a tab strip: a picture of an atlas drawn at a scale and colour.</summary>
+public class 兎衽噾麸爝璔厶狾
+{
+	public 軸渭诟原塤嚙闈脣 頕腽鈰鰙宂傛騔蟚;
+
+	public float 滞籲銃碖钜諝諏釣 = 1f;
+
+	public Color 簲鼳偵兩鮵襆圚瀀 = Color.white;
+
+	/// <summary>Width of the tab on the strip.</summary>
+	public int 憧硒収螥汕勡腘棙()
+	{
+		return (int)(頕腽鈰鰙宂傛騔蟚.鲉驪術靳倪情癃占(0).須养錎扩圿麽噐罁 * 滞籲銃碖钜諝諏釣);
+	}
+}
+
+/// <summary>What a tab strip sends when a tab is picked: the strip's element and the tab's index.</summary>
+public class 機傩羼糳觢踉掌蘮 : 霸目嚔轤焀騋彜门
+{
+	public 嘡趟辋钩紐臫蔓蓙 element;
+
+	public int index;
+
+	public 機傩羼糳觢踉掌蘮(嘡趟辋钩紐臫蔓蓙 element, int index)
+	{
+		this.element = element;
+		this.index = index;
+	}
+
+	public static string 堘溛粑緈虷疶创欎()
+	{
+		return "";
+	}
+
+	public static string 鈃嫢埄抎踼痒喻蜪()
+	{
+		return "";
+	}
+}
+
+/// <summary>A dialog's picture: one sprite of an atlas at a scale, tint and material.</summary>
+public class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
+{
+	protected 軸渭诟原塤嚙闈脣 atlas;
+
+	protected int sprite;
+
+	protected float scale;
+
+	protected Color tint;
+
+	protected Material material;
+
+	public 礞爉駆辑繷羰鯢癧()
+	{
+	}
+
+	public 礞爉駆辑繷羰鯢癧(軸渭诟原塤嚙闈脣 atlas, int sprite, float scale, Color tint, Material material)
+	{
+		橱蕋粊癈兗齼姨柲(atlas, sprite, scale, tint, material);
+	}
+
+	public void 橱蕋粊癈兗齼姨柲(軸渭诟原塤嚙闈脣 atlas, int sprite, float scale, Color tint, Material material)
+	{
+		this.atlas = atlas;
+		this.sprite = sprite;
+		this.scale = scale;
+		this.tint = tint;
+		this.material = material;
+	}
+
+	public override bool 虸螄桠狅痮魬械疆()
+	{
+		return atlas != null && sprite >= 0;
+	}
+
+	public override int 渝崊痈樯曕瞆晞倎()
+	{
+		return (int)(atlas.鲉驪術靳倪情癃占(sprite).須养錎扩圿麽噐罁 * scale);
+	}
+
+	public override int 靸鎝覇糪瘒祮秀囱()
+	{
+		return (int)(atlas.鲉驪術靳倪情癃占(sprite).搏蒳鸮续哃尊觬轄 * scale);
+	}
+
+	public static string 湃凾肌馔蟓鋜稨峛()
+	{
+		return "";
+	}
+
+	public static string 溭劥枎箃証讚厹县()
+	{
+		return "";
+	}
+
+	public static string 蚸缰醁茧躁纩馸欤()
+	{
+		return "";
+	}
+
+	public static string 餅屖闦綯馆鞋出祍()
+	{
+		return "";
+	}
+}
+
+/// <summary>The store's list of entries.</summary>
+public class 徇顩汝搯地獖垻竡
+{
+	public List<懙翟辙靫袋蚵陕片> 燲杇囘嶏排浉釚缳 = new List<懙翟辙靫袋蚵陕片>();
+
+	public static string 塨楗硄壭飲篟鹱桿()
+	{
+		return "";
+	}
+
+	public static string 墽枧繁賐姴麃屯艒()
+	{
+		return "";
+	}
+
+	public static string 欞穫優媆垄皿誫鹖()
+	{
+		return "";
+	}
+}
