@@ -14,4 +14,9 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
+
+	public static string 縦聀鋞浬趟鍩睠筯()
+	{
+		return "";
+	}
 }

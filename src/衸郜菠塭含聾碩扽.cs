@@ -14,4 +14,14 @@ public static class 衸郜菠塭含聾碩扽
 	{
 		return "";
 	}
+
+	public static string 媯耞藔蛔倎屐琷瓂()
+	{
+		return "";
+	}
+
+	public static string 嫱黸蟨掅帝蕝嘙斝()
+	{
+		return "";
+	}
 }

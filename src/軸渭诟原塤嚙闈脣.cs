@@ -10,4 +10,9 @@ public class 軸渭诟原塤嚙闈脣
 	{
 		return "";
 	}
+
+	public static string 幕欥闔阧晉楀楖祗()
+	{
+		return "";
+	}
 }
