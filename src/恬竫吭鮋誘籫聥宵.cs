@@ -251,4 +251,12 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 		return count;
 	}
+
+	/// <summary>
+	/// A slider's 0-100 back to an angle of -180...180, the inverse of 蠢蝇粮曅瓙葽璵潴: 50 gives 0.
+	/// </summary>
+	public static float 陡弊茪姍妖啚惛黃(float percent)
+	{
+		return percent * 360 / 100 - 180;
+	}
 }
