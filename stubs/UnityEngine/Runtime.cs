@@ -322,6 +322,9 @@ namespace UnityEngine
             if (buttonName != "Jump") throw new ArgumentException("Input Button " + buttonName + " is not setup.");
             return GetKeyDown(KeyCode.Space);
         }
+        /// <summary>Host side: the text typed in the coming frame, and the text an input method is composing.</summary>
+        public static string inputString = "";
+        public static string compositionString = "";
     }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
@@ -337,6 +340,8 @@ namespace UnityEngine
         public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message, Object context) { LogError(message); }
+        /// <summary>The host runs the scripts as a development build.</summary>
+        public static bool isDebugBuild { get { return true; } }
     }
 
     public static class Application
@@ -376,6 +381,7 @@ namespace UnityEngine
                 return RuntimePlatform.LinuxPlayer;
             }
         }
+        public static void Quit() { EngineHost.Print("quit", ""); }
     }
 
     public static class Random
