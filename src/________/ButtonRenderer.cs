@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace 簖袪偠粿遖壞哥県
-{
     public class ButtonRenderer : 個鱜沈蠥鐤沊醳蕶
     {
         public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 button)
@@ -312,4 +310,3 @@ namespace 簖袪偠粿遖壞哥県
 
         public static ButtonRenderer Instance = null;
     }
-}
