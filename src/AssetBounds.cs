@@ -1,4 +1,4 @@
-public class AssetBounds {
+public partial class 棥髿黖嬅畧簫蜿沿 {
 
 	public const int Constant13161 = 13161;
 	public const int Constant749 = 749;
@@ -78,8 +78,8 @@ public class AssetBounds {
 		return Decode("");
 	}
 
-	public float RadiusXZ;
-	public float Radius;
+	public float 插灦肎鹐険責骉寶;
+	public float 罷辚閲珩疀瀻叇漭;
 
 	/// <summary>
 	/// Returns the name of the durability bundle
@@ -114,13 +114,13 @@ public class AssetBounds {
 	}
 
 	public UnityEngine.Vector3 Max = UnityEngine.Vector3.zero;
-	public UnityEngine.Vector3 Center = UnityEngine.Vector3.zero;
+	public UnityEngine.Vector3 鎯锼颌姸禺窑冿鳱 = UnityEngine.Vector3.zero;
 	public UnityEngine.Vector3 Min = UnityEngine.Vector3.zero;
 
 	/// <summary>
-	/// Initializes a new instance of the <see cref="AssetBounds"/> class.
+	/// Initializes a new instance of the <see cref="棥髿黖嬅畧簫蜿沿"/> class.
 	/// </summary>
-	public AssetBounds() {
+	public 棥髿黖嬅畧簫蜿沿() {
 		Min = new UnityEngine.Vector3(1e+38f, 1e+38f, 1e+38f);
 		Max = new UnityEngine.Vector3(-1e+38f, -1e+38f, -1e+38f);
 	}
@@ -197,15 +197,15 @@ public class AssetBounds {
 	/// <summary>
     /// Calculate the aggregate boundaries 
     /// </summary>
-	public void CalculateBounds() {
+	public void 蘤瑑菋劧萩輟鞧圁() {
 		float x = (Min.x + Max.x) * 0.5f;
 		float y = (Min.y + Max.y) * 0.5f;
 		float z = (Min.z + Max.z) * 0.5f;
-		Center = new UnityEngine.Vector3(x, y, z);
+		鎯锼颌姸禺窑冿鳱 = new UnityEngine.Vector3(x, y, z);
 
-		Radius = 0.5f * UnityEngine.Vector3.Distance(Min, Max);
+		罷辚閲珩疀瀻叇漭 = 0.5f * UnityEngine.Vector3.Distance(Min, Max);
 
-		RadiusXZ = 0.5f * UnityEngine.Vector3.Distance(new UnityEngine.Vector2(Min.x, Min.z)
+		插灦肎鹐険責骉寶 = 0.5f * UnityEngine.Vector3.Distance(new UnityEngine.Vector2(Min.x, Min.z)
             , new UnityEngine.Vector2(Max.x, Max.z));
 	}
 
@@ -227,7 +227,7 @@ public class AssetBounds {
 	public void Scale(float ratio) {
 		Min *= ratio;
 		Max *= ratio;
-		CalculateBounds();
+		蘤瑑菋劧萩輟鞧圁();
 	}
 
 	/// <summary>
@@ -260,5 +260,8 @@ public class AssetBounds {
 	/// <returns>The town name.</returns>
 	public static string GetTownBundleName() {
 		return Decode("");
+	}
+	public UnityEngine.Vector3 GetCenter() {
+		return (Min + Max) * 0.5f;
 	}
 }

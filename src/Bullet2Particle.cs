@@ -40,7 +40,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
 
     private void IndirectLight()
     {
-		float num = tankBounds.觰潡舳鵁闌席蓙軫.y + ShadowHeightOffset;
+		float num = tankBounds.Min.y + ShadowHeightOffset;
         if (base.transform.position.y < num)
         {
             return;
@@ -305,7 +305,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
             shadowRenderTexture.hideFlags = HideFlags.DontSave;
             shadowCamera.targetTexture = shadowRenderTexture;
         }
-        shadowCamera.transform.position = new Vector3(tankBounds.鎯锼颌姸禺窑冿鳱.x, tankBounds.觰潡舳鵁闌席蓙軫.y - 5f, tankBounds.鎯锼颌姸禺窑冿鳱.z);
+        shadowCamera.transform.position = new Vector3(tankBounds.鎯锼颌姸禺窑冿鳱.x, tankBounds.Min.y - 5f, tankBounds.鎯锼颌姸禺窑冿鳱.z);
         tankBounds.插灦肎鹐険責骉寶 *= 1.2f;
         shadowCamera.orthographicSize = tankBounds.插灦肎鹐険責骉寶;
         List<朒詽妞埊绖阝帽翘> list = new List<朒詽妞埊绖阝帽翘>();

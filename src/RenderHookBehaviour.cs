@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public class RenderHookBehaviour : MonoBehaviour
+public class 赐鉩兟髬韕涥艺慚 : MonoBehaviour
 {
 	public 珍夑羥豉唧诖釸発 RenderHandler;
 

@@ -251,4 +251,9 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 		return count;
 	}
+
+	public static float Max3(float a, float b, float c)
+	{
+		return Mathf.Max(a, Mathf.Max(b, c));
+	}
 }
