@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
+public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 {
     public Dictionary<string, 磵熎柢鉜蘋冋耱鏨> 驒贶餠垙緘喞巍泀;
 
