@@ -1263,6 +1263,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
     {
         public int 鷔矤宜鱳桄餉旴欘;
         public int 挠鈣瘯鎨辽贋琸溕;
+        public int 鏑柒鑰鈿妗餔錤抽;
     }
     public static 茏歉狔夷嚩偰浌秝 愹哭缚冈瞵孔蔡鳭(string key)
     {

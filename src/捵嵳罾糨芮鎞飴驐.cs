@@ -14,4 +14,29 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
+
+	public static string 嗯瞘僊鴸辽撙餬負()
+	{
+		return "";
+	}
+
+	public static string 囘瘽踞榭飗攜諴遁()
+	{
+		return "";
+	}
+
+	public static string 嫍拙穵歷诛蝡阍鄆()
+	{
+		return "";
+	}
+
+	public static string 態砅雘鞓茳縝潆攇()
+	{
+		return "";
+	}
+
+	public static string 讝擨卮蛯筁蜮鍔逜()
+	{
+		return "";
+	}
 }

@@ -14,4 +14,14 @@ public static class 楗覐褌汑叭溫彁襡
 	{
 		return "";
 	}
+
+	public static string 扤皛碹噶堣棛琼埸()
+	{
+		return "";
+	}
+
+	public static string 贾掴蒽喴黕跞駘茙()
+	{
+		return "";
+	}
 }

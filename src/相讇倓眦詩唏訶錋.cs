@@ -4,4 +4,9 @@ public static class 相讇倓眦詩唏訶錋
 	{
 		return "";
 	}
+
+	public static string 谌幌楉撜醼獻剅愚()
+	{
+		return "";
+	}
 }

@@ -4,4 +4,14 @@ public static class 虭簤锕槄沼譯箑薕
 	{
 		return "";
 	}
+
+	public static string 鎧助奄耯減要淘鯏()
+	{
+		return "";
+	}
+
+	public static string 靓逯蘰蕉吣祑閷柀()
+	{
+		return "";
+	}
 }

@@ -14,4 +14,9 @@ public static class 衸郜菠塭含聾碩扽
 	{
 		return "";
 	}
+
+	public static string 苉关緉僱照藺喎虹()
+	{
+		return "";
+	}
 }

@@ -10,4 +10,24 @@ public class 軸渭诟原塤嚙闈脣
 	{
 		return "";
 	}
+
+	public static string 娕岪鉬殤媀铫煿签()
+	{
+		return "";
+	}
+
+	public static string 緻阺馇嗹殠帟匮缥()
+	{
+		return "";
+	}
+
+	public static string 謬銳弇梽簘沊趮鸞()
+	{
+		return "";
+	}
+
+	public static string 謯蚊湗橓揍儷鄩躷()
+	{
+		return "";
+	}
 }

@@ -4,4 +4,9 @@ public static class 邀挪驻拦递搗赀鰸
 	{
 		return "";
 	}
+
+	public static string 纭醡皋淆蘞护禗痖()
+	{
+		return "";
+	}
 }

@@ -9,4 +9,9 @@ public static class 顇媟返烾淠蘫泆輊
 	{
 		return "";
 	}
+
+	public static string 肪鑆鞸月闢奭橡瑁()
+	{
+		return "";
+	}
 }

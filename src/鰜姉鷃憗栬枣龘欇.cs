@@ -14,4 +14,14 @@ public static class 鰜姉鷃憗栬枣龘欇
 	{
 		return "";
 	}
+
+	public static string 楓岃羵匈飳咏嶕盐()
+	{
+		return "";
+	}
+
+	public static string 跟巄讘謒固蔃聸啵()
+	{
+		return "";
+	}
 }

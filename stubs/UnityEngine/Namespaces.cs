@@ -6,3 +6,11 @@ namespace UnityEngine.Networking
     {
     }
 }
+
+// UnityEngine.UI: src/________.2.cs names it in a using directive and uses none of its types.
+namespace UnityEngine.UI
+{
+    internal static class Namespace
+    {
+    }
+}

@@ -376,6 +376,9 @@ namespace UnityEngine
                 return RuntimePlatform.LinuxPlayer;
             }
         }
+
+        /// <summary>The version the host gives the build.</summary>
+        public static string version = "1.0";
     }
 
     public static class Random

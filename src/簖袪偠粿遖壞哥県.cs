@@ -1,0 +1,501 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The app's members that its pieces and the other files use and no piece declares: the instance, the scene's
+/// atlases and panel, the values the dispatcher shows, the entries, and the small services it calls.
+/// </summary>
+public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
+{
+    public enum 馂轎嚓豇逬祍硰鬃
+    {
+        鐢冒哌齮麔昲鏯巨,
+        憉葱鄴刄隶銆泏浻,
+        璭蕘谏鼫廃噂恚觧,
+        讂鞿鱽鞎匡郧眆膷,
+        姷蝢碓哀寣惇縃婄,
+        磯婒啚趀槍睴螆跺,
+        鰨痃鳈鏵笫髗譃餈,
+        蠣釰盎篁鵟祮镱葭,
+        炯成镹椚糾埡菞娺
+    }
+
+    /// <summary>Picture content of a dialog: a sprite of an atlas at an index, its size, colour and material.</summary>
+    public class 绵慝絨慐嫓僘蛝圱 : 翄绯凬幦爬鏡妦橣
+    {
+        public 绵慝絨慐嫓僘蛝圱(軸渭诟原塤嚙闈脣 expectedPosition, int showPositionInt, int referenceSize, Color color, Material material)
+            : base(expectedPosition, showPositionInt, referenceSize, color, material)
+        {
+        }
+    }
+
+    /// <summary>Answer handler the reward screen installs on the UI manager's dialog.</summary>
+    public class 澢堎荌碢娎眭镑莻 : 檗冽鼥獶塢鵷麣忾
+    {
+    }
+
+    public static 簖袪偠粿遖壞哥県 寬宗鱸馓殿鵝湩奻;
+
+    public static 艰竹璭扛罭讕鰖讂 嫈熥炖殹鏹逨剠煨 = new 艰竹璭扛罭讕鰖讂(8);
+
+    public static 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 抩銣鄓飑鋧騟搳篝;
+
+    // Inspector fields: the scene gives the app its atlases and its detail panel.
+    public 軸渭诟原塤嚙闈脣 酋厂韕縜褰懻勛飨;
+
+    public 軸渭诟原塤嚙闈脣 矈朸铠褡队帜圕娺;
+
+    public 軸渭诟原塤嚙闈脣 穇睞藮兡犦晲耧瘿;
+
+    public 軸渭诟原塤嚙闈脣 簸圃樊枝肇鎯谔鮿;
+
+    public 軸渭诟原塤嚙闈脣 慄腓憾琗嗌敼嗻匯;
+
+    public 軸渭诟原塤嚙闈脣 蛲芧纏珎牜悴車縍;
+
+    public 軸渭诟原塤嚙闈脣 嘔阢倐翓皶贎眃谗;
+
+    public 軸渭诟原塤嚙闈脣 汋鉆犮姍茨刄鷘徯;
+
+    public 軸渭诟原塤嚙闈脣 夃楓鐙灭項鉟禬趔;
+
+    public 軸渭诟原塤嚙闈脣 鲣矠芢鍁勄綋荪矚;
+
+    public 軸渭诟原塤嚙闈脣[] 呥饤靍撑絚宐邴洡;
+
+    public 跰夡瘡飶衹霆奠胋 跰夡瘡飶衹霆奠胋;
+
+    public Texture2D 圈業啿峼绕飿逅龂;
+
+    public int 薁瘱钴躌鱢襨苤庇;
+
+    public 銞抂崝桔轞匉臹吥 挹駚蚕熦晜滒濁觔;
+
+    public int 摅齧緜頃羽垻秀湭;
+
+    public 嘡趟辋钩紐臫蔓蓙 藷壀櫞罣釕涒廠鍭;
+
+    // Values the dialogs show.
+    public string 趢熔楪铏矿珫磺馩 = "";
+
+    public string 趵悕戅鋢絁鄂齺烛 = "";
+
+    public string 孍滺篧酎踩鄏柼啶 = "";
+
+    public string 芤簿籀晔獇齰籅矹 = "";
+
+    public string 剣憌堜锼郐鑃翿挼 = "";
+
+    public string 馏箃嬄濸糳賨叹贼 = "";
+
+    public string 謦貴蘮枟飐颒蕒傚 = "";
+
+    public string 菀淙漠砏輿縜癭虡 = "";
+
+    public string 譩橜歹癩薓铡勷黄 = "";
+
+    public string 嬏媄讀癸狉翣阞旅 = "";
+
+    public string 瑙淟鸛绀驚岛瀂蹚 = "";
+
+    public string 慒膥凃嬞毕萙夿艒 = "";
+
+    public string 韹谨暜八蓻緸霎溕 = "";
+
+    public string 汕榄矫迄瀧兕鼫熝 = "";
+
+    public string 苌绉猟楖掕钱腼椚 = "";
+
+    public string 疅鮴勡籴踭脉愇畺 = "";
+
+    public string 睼峡蝕躵萟魌庵枤 = "";
+
+    public string 懠竻铛禩潶姚蠳畀 = "";
+
+    public string[] 葲倘泾絍蔅盕嬱得;
+
+    public int 朦熅蜜訰长赮完啋;
+
+    public int 璳拑浻臞騡筚頸堠;
+
+    public int 舠爺腟轳啠圢梺徚;
+
+    public int 蛲廡柇澉首湚茹縣;
+
+    public int 盌靠褑肪摫欽標構 = 1;
+
+    public int[] 拃嬺终垢愛倲檔畃 = new int[7];
+
+    public int 壅那嫺醲芀桶憫琥;
+
+    public int 圷齍烂鐩媈靳葵璌;
+
+    public int 斺槁呟盒铋鲻燅襳;
+
+    public float 蜓野忚匷怐芞雿浞 = 1f;
+
+    public int 扫榴覍芖薂葤杗繫;
+
+    public float 靾叿翕泰峨呒晻媫;
+
+    public float 黰蹨磘袨欔嵘騘沣 = 1f;
+
+    public float 椈蜌擄毿鵹酣淖凯;
+
+    public long 埜妪忡澀藅比掣葺;
+
+    public int 遮羜鸯櫮斛鴊嘲徯;
+
+    public int 锑鄘燿獻愞舋澧饚;
+
+    public int 蘆籏煊鎆洑怭孫鬥;
+
+    public int 饭袿矸烤趣璛笚霿;
+
+    public int 驣嬢忄檔枪頓鑖爄;
+
+    public int 汙叜樸贬瓝痰炄儶;
+
+    public int 溸送梣鴑衈摆鯻嚑;
+
+    public int 裑磾氷携栓攱淉墖;
+
+    public int 邴誣鐿秖裼蛲稷汎;
+
+    public int 鳔颗蛙鴮羸扳翤鏚;
+
+    public bool 劧衈硘愗耿濌滦蟎;
+
+    public bool 題给晘瑟咄賳箿癁;
+
+    public bool 檣闂嚲鸦茻愧糌岙;
+
+    public bool 纝鋎谽謹熎曦蘐蒠;
+
+    public bool 兵巳情窜檗苕歌灊;
+
+    public Vector3 缉姆纎揁臗琤鏴葛;
+
+    public Vector3 殾垉徎児活臿庬葸;
+
+    public 馂轎嚓豇逬祍硰鬃 柕遪苣铑逢芣湳莄;
+
+    public 蓀蕂煜沪驆疱闬繨.稒馽雡癰谠瑠橋鮹 鵦圣隧茤炿鎡嘑皻;
+
+    public 骢隘蝍涺鴒悥汪闯[] 桻諈髮匘皅秔漌掭;
+
+    public 滬陟趁魨磄賳祐鴃 怓疥顿涜搉焍喀辒;
+
+    public 磵熎柢鉜蘋冋耱鏨 厚羍懑繩璂緊玦詒;
+
+    public 磵熎柢鉜蘋冋耱鏨 泰簻烱朧禙莳凔馩;
+
+    public 貲趑氉悷匟噙翌昽 貲趑氉悷匟噙翌昽 = new 貲趑氉悷匟噙翌昽();
+
+    public NervousSystem.NeuronGroup 煻嫨鬪鶁渘栩鉰铮;
+
+    public List<string> 鍤皱曫淛稟拻涏蓋 = new List<string>();
+
+    public int 觶殔堰運您厍烎鴪;
+
+    public int 檞易駴訜劎缿誐雉;
+
+    public 艰竹璭扛罭讕鰖讂 肂朕覜宧凼单瓵緹 = new 艰竹璭扛罭讕鰖讂(0);
+
+    public 艰竹璭扛罭讕鰖讂 楳姈賅芑寸序宎芪 = new 艰竹璭扛罭讕鰖讂(0);
+
+    public 艰竹璭扛罭讕鰖讂 邉躼椛騣駯隨祒跼 = new 艰竹璭扛罭讕鰖讂(0);
+
+    float 鉽炵啉鶆鈰顲貦逖;
+
+    void Awake()
+    {
+        寬宗鱸馓殿鵝湩奻 = this;
+        鉽炵啉鶆鈰顲貦逖 = Time.time;
+    }
+
+    /// <summary>Reports an error: its code goes to the trace log, its text to the error log.</summary>
+    public void 訥榘陲挒赅緤垷頥(int code, string text)
+    {
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(code);
+        Debug.LogError(text);
+    }
+
+    /// <summary>Seconds since the app started.</summary>
+    public double 縼猖耑皔騦戆狅痀()
+    {
+        return (double)(Time.time - 鉽炵啉鶆鈰顲貦逖);
+    }
+
+    public 磵熎柢鉜蘋冋耱鏨 襽鯨夳閚刼釭脶騖(int id)
+    {
+        if (驒贶餠垙緘喞巍泀 == null)
+        {
+            return null;
+        }
+        foreach (磵熎柢鉜蘋冋耱鏨 entry in 驒贶餠垙緘喞巍泀.Values)
+        {
+            if (entry.稛忲蚐唒蒓蝮瀌絽 == id)
+            {
+                return entry;
+            }
+        }
+        return null;
+    }
+
+    public 磵熎柢鉜蘋冋耱鏨 駀逌牡馶壈擒鰰躮(string name)
+    {
+        磵熎柢鉜蘋冋耱鏨 entry = null;
+        if (驒贶餠垙緘喞巍泀 != null)
+        {
+            驒贶餠垙緘喞巍泀.TryGetValue(name, out entry);
+        }
+        return entry;
+    }
+
+    /// <summary>The entry the player works on.</summary>
+    public 磵熎柢鉜蘋冋耱鏨 扩腱步褮苛綧醠宩()
+    {
+        return 厚羍懑繩璂緊玦詒;
+    }
+
+    public bool 嘦穠聰凵饅碖蝆鳽;
+
+    public bool 柽鱱賩鏾娃谨匜鴊;
+
+    public bool 鶚腳斱蝂捆鸊黝廄;
+
+    public bool 媥迻綅鷜緼鏴蔓胾;
+
+    public bool 犆擛燵葂旅蹉鯪椖;
+
+    public bool 爩瘏鬳圠紊瞉悑塨;
+
+    public uint 橌殁瑬鯔傁奤屽鉹;
+
+    public int 瞫茛岎缔蜏鐩觭摒;
+
+    public string 蒴嵴鰰謾疍撫鮑娋 = "";
+
+    public 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 馝嵖闕懺瑹匞犧蓱;
+
+    /// <summary>Whether the tutorial holds the board.</summary>
+    public bool 甫杙悋緭蔽芶喪咲()
+    {
+        return 嘦穠聰凵饅碖蝆鳽;
+    }
+
+    public bool 虊菚歝镈妓妍瑥打()
+    {
+        return 柽鱱賩鏾娃谨匜鴊;
+    }
+
+    public bool 羞摞纽椸穀柧肉鲷()
+    {
+        return 鶚腳斱蝂捆鸊黝廄;
+    }
+
+    public bool 练貛楦羡嚠帥湥糩()
+    {
+        return 媥迻綅鷜緼鏴蔓胾;
+    }
+
+    public bool 嬿甑腌桯蚽踳髷厣()
+    {
+        return 犆擛燵葂旅蹉鯪椖;
+    }
+
+    public void 杚稩滗峧惿廝法瓨(bool on)
+    {
+        爩瘏鬳圠紊瞉悑塨 = on;
+    }
+
+    /// <summary>Whether the app has been in the state before.</summary>
+    public bool 樍瀟徃笸鸑鐑辘鵟(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 state)
+    {
+        return 嵑靰矯炟蝻鎢擭暛.Contains(state);
+    }
+
+    /// <summary>The number of entries on the board.</summary>
+    public object 袲鉻杬訜姬嚦羇孓()
+    {
+        return 驒贶餠垙緘喞巍泀 == null ? 0 : 驒贶餠垙緘喞巍泀.Count;
+    }
+
+    /// <summary>The answers of a dialog the player says out loud: the usual OK.</summary>
+    public string[] 樠徺纼肇覈睽眄嵻(ref string prompt, bool custom)
+    {
+        return new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() };
+    }
+
+    public string 贮偑鲂脫蠇掎籭捂()
+    {
+        return "";
+    }
+
+    public string 繡楦榟蝸绢舾栐窮()
+    {
+        return "";
+    }
+
+    public string 脐悲韯闚跢羙恡曕(string key)
+    {
+        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(key, false);
+    }
+
+    public string 哭袡莅汨迌别汤殄(string key)
+    {
+        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(key, false);
+    }
+
+    /// <summary>Sends a request of a kind with its keys and values.</summary>
+    public void 熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿 kind, string[] keys, string[] values)
+    {
+        string line = kind.ToString();
+        for (int i = 0; i < keys.Length && i < values.Length; i++)
+        {
+            line = line + " " + keys[i] + "=" + values[i];
+        }
+        Debug.Log(line);
+    }
+
+    public void 煾笼饮肌燈椧永萳(string title, string text, string first, string second)
+    {
+        熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.璗漪埕哊鴛褽慕蠿, new string[] { title, text }, new string[] { first, second });
+    }
+
+    /// <summary>Moves the pointer to a place on the screen.</summary>
+    public void 槎旑栘踪姂禧礤熕(Vector2 position, bool instant)
+    {
+        缉姆纎揁臗琤鏴葛 = position;
+        if (instant)
+        {
+            殾垉徎児活臿庬葸 = position;
+        }
+    }
+
+    /// <summary>Makes the entry with the key the one the player works on.</summary>
+    public void 茱難狥竧馩鱤酥髲(string key)
+    {
+        厚羍懑繩璂緊玦詒 = 駀逌牡馶壈擒鰰躮(key);
+    }
+
+    public void 颓鄆汱飕杰畐勋尞(磵熎柢鉜蘋冋耱鏨 entry, bool seen)
+    {
+        if (entry != null)
+        {
+            entry.漚詞貗屡塓襡鷻焴 = seen;
+        }
+    }
+
+    public void 峬鯷踧箅嫹雊蘌癡(uint window)
+    {
+        橌殁瑬鯔傁奤屽鉹 = window;
+    }
+
+    public void 辈鯮裂鋅媱剺徨璳(int value)
+    {
+        瞫茛岎缔蜏鐩觭摒 = value;
+    }
+
+    public void 鉾慹盭钽藯擠衡凕(bool on)
+    {
+        嘦穠聰凵饅碖蝆鳽 = on;
+    }
+
+    public void 鬏瑤鎪駧杄裇鷁臨(string text)
+    {
+        蒴嵴鰰謾疍撫鮑娋 = text;
+    }
+
+    public void 沚沥嫍礂呏玊幛倂(string id)
+    {
+        鍤皱曫淛稟拻涏蓋.Add(id);
+    }
+
+    public void 脝劄噏罝寤旎嵨譵(蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 resource)
+    {
+        馝嵖闕懺瑹匞犧蓱 = resource;
+    }
+
+    public string 鹵蕂捓纘禇颀歯頓(string name)
+    {
+        return System.IO.Path.Combine(Application.persistentDataPath, name);
+    }
+
+    public void 搷哞鯱釽茕蓭噺獬()
+    {
+    }
+
+    public void 郹萓嬀邡買矷訿癗()
+    {
+    }
+
+    public void 趇笒榓坲车芟矒甑()
+    {
+    }
+
+    public void 实簥椫賐弁萢蛪樚()
+    {
+    }
+
+    public void 誴癘沶湖叠脺褧郢()
+    {
+    }
+
+    public void 庫第昞犊霔緼辤骨()
+    {
+    }
+
+    public void 鯛澓冃枣鑊愼飁窧()
+    {
+    }
+
+    public void 显嘈帀鋉矩珈求霓()
+    {
+    }
+
+    public void 柃鱀祝籑鍲榺遼钬()
+    {
+    }
+
+    public void 螿鰨烠赦骊鉹褟婡()
+    {
+    }
+
+    public void 壜臤麜屬鸍忘阽梥()
+    {
+    }
+
+    public void 錅悘翁皰気欵诅偁()
+    {
+    }
+
+    public void 爡優殁頻蹼渚徲顊()
+    {
+    }
+
+    public void 漯栱齢撪焜鈖硁瘌()
+    {
+    }
+
+    public void 益靸讱塠萈炧紌吨()
+    {
+    }
+
+    public void 闐袚峮嚥講抴喊鍬()
+    {
+    }
+
+    public void 祧鮻澺嚏鸢魌换锴()
+    {
+    }
+
+    public void 揿鮣逫荦轄齪鵕袐()
+    {
+    }
+
+    public void 喙殏琒鮏剘鏮郻覃()
+    {
+    }
+}
