@@ -497,32 +497,6 @@ public partial class 抯笟銄惓昊鞻饨啵
 	}
 }
 
-public partial class 拪鰡榤烂珫谂酎剠
-{
-	public static string 嘱龓贴爈扃響犀榘()
-	{
-		return "";
-	}
-
-
-	public static string 歡琁厷阯徿鬟囎皠()
-	{
-		return "";
-	}
-
-
-	public static string 篾餪瑗讑堋惧櫆藃()
-	{
-		return "";
-	}
-
-
-	public static string 薑綿漬羃啐几霜婺()
-	{
-		return "";
-	}
-}
-
 public partial class 掉砦痋揙矉鷟柔焭
 {
 	public static string 柺韕谆颥譒铊急醫()
@@ -550,20 +524,6 @@ public partial class 掉砦痋揙矉鷟柔焭
 
 
 	public static string 鉐搴濷瑇爫儃焲占()
-	{
-		return "";
-	}
-}
-
-public partial class 撑烔厇蹟摛溩媯殓
-{
-	public static string 旪塽蛤敁终謑孩焨()
-	{
-		return "";
-	}
-
-
-	public static string 萢掤遴嚣鋘焕徰饀()
 	{
 		return "";
 	}
@@ -980,26 +940,6 @@ public partial class 疣暫鷓辿髿忞禤獍
 
 
 	public static string 钏鄠秪浡敟皎迤睸()
-	{
-		return "";
-	}
-}
-
-public partial class 痎獀鑳螕昂縍哣新
-{
-	public static string 崙堍寖悴碸睗錁帟()
-	{
-		return "";
-	}
-
-
-	public static string 擶麂释暤黇袠鬒閽()
-	{
-		return "";
-	}
-
-
-	public static string 胉栟箑獐藱崙褹镩()
 	{
 		return "";
 	}

@@ -95,4 +95,13 @@ public class 妛獾桀裠箽鸓鵡蜡 : MonoBehaviour
             onResult(label, 阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, userData);
         }
     }
+
+    /// <summary>
+    /// Puts a "name: value" header line on the request.
+    /// </summary>
+    public static void 窩痖犙祡蓼勃拙幡(UnityEngine.Networking.UnityWebRequest request, string header)
+    {
+        int colon = header.IndexOf(':');
+        request.SetRequestHeader(colon < 0 ? header : header.Substring(0, colon).Trim(), colon < 0 ? "" : header.Substring(colon + 1).Trim());
+    }
 }

@@ -59,6 +59,14 @@ namespace UnityEngine.Networking
         public long responseCode { get; private set; }
         public bool isDone { get { return task != null && task.IsCompleted; } }
 
+        readonly Dictionary<string, string> headers = new Dictionary<string, string>();
+
+        public void SetRequestHeader(string name, string value)
+        {
+            if (string.IsNullOrEmpty(name)) throw new ArgumentException("Cannot set a request header with a null or empty name");
+            headers[name] = value;
+        }
+
         public UnityWebRequest(string url)
         {
             this.url = url;
@@ -87,7 +95,7 @@ namespace UnityEngine.Networking
         {
             if (downloadHandler == null) downloadHandler = new DownloadHandlerBuffer();
             UploadHandler upload = uploadHandler;
-            task = WebTransfer.Send(method, url, upload == null ? null : upload.data, upload == null ? null : upload.contentType, (code, body, err) =>
+            task = WebTransfer.Send(method, url, upload == null ? null : upload.data, upload == null ? null : upload.contentType, headers, (code, body, err) =>
             {
                 responseCode = code;
                 downloadHandler.data = body;
@@ -111,7 +119,7 @@ namespace UnityEngine.Networking
         static readonly HttpClient client = new HttpClient();
 
         /// <summary>Runs one request in the background and hands its status, body and error (null when none) to done.</summary>
-        internal static Task Send(string method, string url, byte[] body, string contentType, Action<long, byte[], string> done)
+        internal static Task Send(string method, string url, byte[] body, string contentType, Dictionary<string, string> headers, Action<long, byte[], string> done)
         {
             Uri uri;
             if (string.IsNullOrEmpty(url) || !Uri.TryCreate(url, UriKind.Absolute, out uri) || (uri.Scheme != "http" && uri.Scheme != "https"))
@@ -124,6 +132,10 @@ namespace UnityEngine.Networking
                 try
                 {
                     HttpRequestMessage message = new HttpRequestMessage(new HttpMethod(method), uri);
+                    if (headers != null)
+                    {
+                        foreach (KeyValuePair<string, string> header in headers) message.Headers.TryAddWithoutValidation(header.Key, header.Value);
+                    }
                     if (body != null)
                     {
                         message.Content = new ByteArrayContent(body);
@@ -216,7 +228,7 @@ namespace UnityEngine
         WWW(string url, string method, byte[] body, string contentType)
         {
             this.url = url;
-            task = Networking.WebTransfer.Send(method, url, body, contentType, (code, data, err) =>
+            task = Networking.WebTransfer.Send(method, url, body, contentType, null, (code, data, err) =>
             {
                 reply.data = data;
                 failure = err;
