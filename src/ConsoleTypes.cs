@@ -285,3 +285,34 @@ public static class Tools
     {
     }
 }
+
+public partial class 蓀蕂煜沪驆疱闬繨
+{
+    /// <summary>Colours of the console's boxes, and colours written as hex.</summary>
+    public static class Colors
+    {
+        public static Color FpsBackground = new Color(0f, 0f, 0f, 0.6f);
+
+        public static Color FpsText = Color.white;
+
+        public static Color Highlight = new Color(1f, 1f, 0f, 0.25f);
+
+        public static Color PanelBackground = new Color(0f, 0f, 0f, 0.75f);
+
+        public static Color Scrollbar = new Color(1f, 1f, 0f, 0.5f);
+
+        /// <summary>RRGGBBAA.</summary>
+        public static string ToHex(Color color)
+        {
+            Color32 c = color;
+            return c.r.ToString("X2") + c.g.ToString("X2") + c.b.ToString("X2") + c.a.ToString("X2");
+        }
+
+        /// <summary>AARRGGBB.</summary>
+        public static string ToHexAlt(Color color)
+        {
+            Color32 c = color;
+            return c.a.ToString("X2") + c.r.ToString("X2") + c.g.ToString("X2") + c.b.ToString("X2");
+        }
+    }
+}

@@ -35,10 +35,10 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     private int backspaceRepeat;
     private int scriptDepth;
     private string input;
-    private LogLine statusLine;
+    private 簛鍏鰿阎挱绛奪嗛 statusLine;
     private float lastNotificationFrame;
     private bool keepScroll;
-    private List<LogLine> lines;
+    private List<簛鍏鰿阎挱绛奪嗛> lines;
     private float scroll;
     private bool printing;
     private bool fullscreenRequested;
@@ -71,7 +71,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         Fps = new FpsCounter();
         Vars = new Dictionary<string, ConsoleVar>();
         commands = new List<CommandEntry>();
-        lines = new List<LogLine>();
+        lines = new List<簛鍏鰿阎挱绛奪嗛>();
         history = new List<string>();
         namespaces = new List<string>();
         LogFilePath = Application.persistentDataPath + ConsoleText.LogFileName();
@@ -242,7 +242,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static void ClearLines() {
-        foreach (LogLine line in Instance.lines) {
+        foreach (簛鍏鰿阎挱绛奪嗛 line in Instance.lines) {
             line.Release();
         }
         Instance.lines.Clear();
@@ -478,8 +478,8 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 string path = Application.persistentDataPath + ConsoleText.DumpFileName();
                 // The dump appends, so repeated dumps add to the same file.
                 using (StreamWriter writer = new StreamWriter(path, true)) {
-                    foreach (LogLine line in lines) {
-                        writer.WriteLine(line.Text);
+                    foreach (簛鍏鰿阎挱绛奪嗛 line in lines) {
+                        writer.WriteLine(line.壢蕔冚讻壽瞪紑碩);
                     }
                 }
                 Print(ConsoleText.DumpDone() + path);
@@ -706,7 +706,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Tools.Run();
             break;
         case 蓀蕂煜沪驆疱闬繨.CommandId.Quit:
-            Utils.Quit();
+            恬竫吭鮋誘籫聥宵.Quit();
             break;
         case 蓀蕂煜沪驆疱闬繨.CommandId.Level:
             if (args.Length < 2) {
@@ -785,13 +785,13 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         // Before the engine exists, plain text is stored with no layout; DrawPanel lays it out
         // later.
         if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 == null) {
-            LogLine line = new LogLine();
-            line.Text = text;
-            line.Color = color;
+            簛鍏鰿阎挱绛奪嗛 line = new 簛鍏鰿阎挱绛奪嗛();
+            line.壢蕔冚讻壽瞪紑碩 = text;
+            line.郃媁弌订帚潴鍩焎 = color;
             lines.Add(line);
             return;
         }
-        TextFont font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0ul);
+        朁郿梨霢蹕碣鋒鮇 font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0ul);
         suspended = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.IsSuspended();
         if (font == null) {
             lines.Add(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
@@ -876,7 +876,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         Print(ConsoleText.NativeSizeLabel() + 皤衹禁嘙蛌埔逭栽.NativeWidth + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.NativeHeight + ConsoleText.ScaleLabel() + 皤衹禁嘙蛌埔逭栽.NativeScale);
         Print(ConsoleText.VirtualSizeLabel() + 皤衹禁嘙蛌埔逭栽.VirtualWidth + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.VirtualHeight + ConsoleText.ScreenSizeLabel() + 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔());
         Print(ConsoleText.CurrentResolutionLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height + ConsoleText.ScaleLabel() + 皤衹禁嘙蛌埔逭栽.Scale + ConsoleText.BracketOpen() + 皤衹禁嘙蛌埔逭栽.SafeWidth() + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.SafeHeight() + ConsoleText.BracketClose());
-        Print(ConsoleText.PhysicalSizeLabel() + physicalWidth + ConsoleText.SizeSeparator() + physicalHeight + ConsoleText.DpiLabel() + dpi.ToString(ConsoleText.DpiFormat()) + ConsoleText.DeviceLabel() + Utils.GetDeviceScale() + 皤衹禁嘙蛌埔逭栽.Orientation() + ConsoleText.FullscreenInfoLabel() + Screen.fullScreen.ToString() + ConsoleText.BackgroundInfoLabel() + Application.runInBackground.ToString());
+        Print(ConsoleText.PhysicalSizeLabel() + physicalWidth + ConsoleText.SizeSeparator() + physicalHeight + ConsoleText.DpiLabel() + dpi.ToString(ConsoleText.DpiFormat()) + ConsoleText.DeviceLabel() + 恬竫吭鮋誘籫聥宵.GetDeviceScale() + 皤衹禁嘙蛌埔逭栽.Orientation() + ConsoleText.FullscreenInfoLabel() + Screen.fullScreen.ToString() + ConsoleText.BackgroundInfoLabel() + Application.runInBackground.ToString());
         Print(ConsoleText.ClearColorLabel() + 蓀蕂煜沪驆疱闬繨.Colors.ToHex(皤衹禁嘙蛌埔逭栽.ClearColor) + ConsoleText.ClearColorSeparator() + 蓀蕂煜沪驆疱闬繨.Colors.ToHexAlt(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.GetClearColor()));
         features = "";
         if (SystemInfo.supportsShadows) {
@@ -1302,7 +1302,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             string[] parts = text.Split(new char[]{'\n', '\r'}, StringSplitOptions.RemoveEmptyEntries);
             // Long text is capped at MaxLines unless FlagAllLines is set. For example, 12 pieces
             // with a cap of 10 give 10 lines plus one line counting the 2 that were left out.
-            int limit = MaxLines.GetInt();
+            int limit = MaxLines != null ? MaxLines.GetInt() : 999;
             if ((flags & FlagAllLines) != 0ul) {
                 limit = 999;
             }
@@ -1463,7 +1463,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         if (watches.Count == 0) {
             return;
         }
-        TextFont font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0ul);
+        朁郿梨霢蹕碣鋒鮇 font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0ul);
         int width = 0;
         int height = 0;
         Color background, foreground;
@@ -1475,7 +1475,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             if (text.IndexOf(ConsoleText.FormatMarker()) >= 0) {
                 text = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(text, new object[]{pair.Value.Count});
             }
-            Vector2 size = font.Measure(text);
+            Vector2 size = font.桟欬鈏善羽燊逶曌(text);
             height += 2 + (int)size.y;
             恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref width, (int)size.x);
         }
@@ -1590,7 +1590,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             searchHits.Clear();
         }
         for (int i = 0; i < lines.Count; i++) {
-            if (lines[i] != null && lines[i].Text != null && lines[i].Text.ToLower().Contains(text)) {
+            if (lines[i] != null && lines[i].壢蕔冚讻壽瞪紑碩 != null && lines[i].壢蕔冚讻壽瞪紑碩.ToLower().Contains(text)) {
                 // Hits are stored as fractions of the log length (line 50 of 200 is 0.25), so the
                 // scrollbar can place a marker without knowing pixel sizes.
                 searchHits.Add((float)i / (float)lines.Count);
@@ -1724,8 +1724,8 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 i++;
             }
         }
-        TextFont font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(36992ul);
-        int lineHeight = (int)font.Measure(ConsoleText.NotificationSample()).y;
+        朁郿梨霢蹕碣鋒鮇 font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(36992ul);
+        int lineHeight = (int)font.桟欬鈏善羽燊逶曌(ConsoleText.NotificationSample()).y;
         // Only the newest notifications that fit below top are drawn. With height 720, top 100 and
         // 20 px lines, 31 fit; of 40 notifications, drawing starts at index 9.
         int fit = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - top) / lineHeight;
@@ -1733,7 +1733,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref first, 0);
         Vector2 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
         for (i = first; i < notifications.Count; i++) {
-            Vector2 size = font.Measure(notifications[i].Text);
+            Vector2 size = font.桟欬鈏善羽燊逶曌(notifications[i].Text);
             Rect area = new Rect(0f, (float)top, size.x, size.y);
             Color background = 蓀蕂煜沪驆疱闬繨.Colors.PanelBackground;
             if (area.Contains(mouse)) {
@@ -1770,7 +1770,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public void RemoveLastLineIf(string prefix) {
-        if (lines.Count > 0 && lines[lines.Count - 1].Text.StartsWith(prefix)) {
+        if (lines.Count > 0 && lines[lines.Count - 1].壢蕔冚讻壽瞪紑碩.StartsWith(prefix)) {
             lines.RemoveAt(lines.Count - 1);
         }
     }
@@ -1924,7 +1924,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
             if (statusText != "") {
                 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x + area.width - statusLine.Width, area.y + area.height + 1f, statusLine, textColor, 0ul);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x + area.width - statusLine.眇麫裇薻巜椑劸砱, area.y + area.height + 1f, statusLine, textColor, 0ul);
             }
             // Lines are drawn from the bottom of the panel upward, starting scroll lines above the
             // newest one.
@@ -1933,17 +1933,17 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             int offset = height - LineHeight;
             while (index >= 0 && drawn < visibleLines) {
                 if (index >= 0 && index < lines.Count) {
-                    LogLine line = lines[index];
+                    簛鍏鰿阎挱绛奪嗛 line = lines[index];
                     if (line != null) {
                         // Lines that were added before the engine existed have no layout yet. They
                         // are laid out here at the panel width and swapped into the same slot.
-                        if (line.Layout == null) {
-                            line = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(line.Text, 0ul, (int)area.width, 0u);
+                        if (line.handler == null) {
+                            line = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(line.壢蕔冚讻壽瞪紑碩, 0ul, (int)area.width, 0u);
                             lines.RemoveAt(index);
                             lines.Insert(index, line);
                         }
                         float y = area.y + offset + 1f;
-                        if (searchText != "" && line.Text.ToLower().Contains(searchText.ToLower())) {
+                        if (searchText != "" && line.壢蕔冚讻壽瞪紑碩.ToLower().Contains(searchText.ToLower())) {
                             繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area.x, y, area.width - 20f, 18f, 蓀蕂煜沪驆疱闬繨.Colors.Highlight, true);
                         }
                         繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x, y, line, textColor, 0ul);

@@ -115,8 +115,9 @@ namespace UnityEngine
         public float orthographicSize = 5f;
         public float depth;
         public int cullingMask = -1;
-        /// <summary>The whole screen: the host has one view.</summary>
-        public Rect pixelRect { get { return new Rect(0f, 0f, Screen.width, Screen.height); } }
+        /// <summary>The whole screen (the host has one view) until a rectangle is set.</summary>
+        public Rect pixelRect { get { return pixelRectSet ?? new Rect(0f, 0f, Screen.width, Screen.height); } set { pixelRectSet = value; } }
+        Rect? pixelRectSet;
         public float aspect { get { return (float)Screen.width / Screen.height; } }
     }
 

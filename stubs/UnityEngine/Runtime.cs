@@ -325,6 +325,7 @@ namespace UnityEngine
         /// <summary>Host side: the text typed in the coming frame, and the text an input method is composing.</summary>
         public static string inputString = "";
         public static string compositionString = "";
+        public static Vector2 mouseScrollDelta;
     }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
@@ -369,6 +370,14 @@ namespace UnityEngine
         /// <summary>The page the player runs in; a desktop player has none.</summary>
         public static string absoluteURL { get { return ""; } }
         public static void Quit() { EngineHost.Print("quit", ""); }
+        /// <summary>The game's data folder: the host keeps it beside the persistent one.</summary>
+        public static string dataPath { get { return Path.Combine(persistentDataPath, "data"); } }
+        public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
+        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+        /// <summary>No store build: nothing checks the player's copy.</summary>
+        public static bool genuine { get { return true; } }
+        public static bool genuineCheckAvailable { get { return false; } }
+        public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
     }
 
     public static class Random
