@@ -156,7 +156,7 @@ public class 茑旻瑭庛眐邌藋探
 /// A fixed-pitch font: every character advances the same width and every line has the same height (the host has
 /// no font assets). It measures text, lays it out and draws it as one quad a character.
 /// </summary>
-public class 朁郿梨霢蹕碣鋒鮇
+public partial class 朁郿梨霢蹕碣鋒鮇
 {
 	/// <summary>Space between words.</summary>
 	public int 悿尐梇蔺砜憤朄昦;

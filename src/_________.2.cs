@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
+public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 {
 	public enum 穔爘析羽嘲輛堀鰥
 	{
