@@ -8,12 +8,16 @@ using UnityEngine;
 public class 個鱜沈蠥鐤沊醳蕶
 {
 	/// <summary>
-	/// Paints one element in the given state. The plain skin draws the element's text layout in the colour of that
-	/// state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
+	/// Paints one element in the given state. The plain skin draws the element's gradient style, if it has one, and
+	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
 	/// src/________/ButtonRenderer.cs replace it.
 	/// </summary>
 	public virtual void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
 	{
+		if (element.style != null)
+		{
+			element.style.隬渶糑锎赪証阾豈(element.刱鏇槀幪陘鐤洒祀, element.GetColorForState(state));
+		}
 		if (element.textLayout != null)
 		{
 			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
@@ -291,6 +295,58 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	}
 
 	public static string 谀翊戮薅詃嬺缯鋥()
+	{
+		return "";
+	}
+}
+
+/// <summary>The control of a button element.</summary>
+public class 鏖螻啥儙匿徲沶町 : 卦馺鷺遱矸椐獼薐
+{
+	public static string 怲藆鰬犦躋掛讅曐()
+	{
+		return "";
+	}
+
+	public static string 衣鷕飁楓謞溎吣酈()
+	{
+		return "";
+	}
+
+	public static string 嘯蛱毵峓絏合黍嗟()
+	{
+		return "";
+	}
+
+	public static string 燛襗加蠤瑬踄脢阪()
+	{
+		return "";
+	}
+}
+
+/// <summary>The control of a text field element.</summary>
+public class 屇干汝騕礨鐒掸禡 : 卦馺鷺遱矸椐獼薐
+{
+	public static string 栬蕌眛繄呲帨滧雘()
+	{
+		return "";
+	}
+}
+
+/// <summary>The control of a window element.</summary>
+public class 旴衴剁砉呉夼箋醵 : 卦馺鷺遱矸椐獼薐
+{
+	public static string 狚檅轘嗙疤玊漽妒()
+	{
+		return "";
+	}
+
+	public static string 儖驡洂磉巁钻甜倘()
+	{
+		return "";
+	}
+
+	public static string 挲馪敍巁纼綞禢薕()
 	{
 		return "";
 	}

@@ -115,13 +115,17 @@ namespace UnityEngine
         public float orthographicSize = 5f;
         public float depth;
         public int cullingMask = -1;
-        /// <summary>The whole screen (the host has one view) until a rectangle is set.</summary>
-        public Rect pixelRect { get { return pixelRectSet ?? new Rect(0f, 0f, Screen.width, Screen.height); } set { pixelRectSet = value; } }
-        Rect? pixelRectSet;
+        Rect? viewRect;
+        /// <summary>The part of the screen it draws to; the whole screen until set.</summary>
+        public Rect pixelRect
+        {
+            get { return viewRect ?? new Rect(0f, 0f, Screen.width, Screen.height); }
+            set { viewRect = value; }
+        }
         public float aspect { get { return (float)Screen.width / Screen.height; } }
     }
 
-    public class Renderer : Component
+    public partial class Renderer : Component
     {
         bool shown = true;
 
@@ -135,13 +139,15 @@ namespace UnityEngine
                 EngineHost.Print(value ? "show" : "hide", name);
             }
         }
+
+        public Material[] sharedMaterials = new Material[0];
     }
 
-    public class MeshRenderer : Renderer
+    public partial class MeshRenderer : Renderer
     {
     }
 
-    public class Light : Behaviour
+    public partial class Light : Behaviour
     {
     }
 

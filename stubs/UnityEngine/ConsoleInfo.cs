@@ -7,7 +7,6 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { WindowsPlayer = 2, LinuxPlayer = 13 }
     public enum SystemLanguage { English = 10 }
     public enum DeviceType { Unknown, Handheld, Console, Desktop }
     public enum RenderingPath { UsePlayerSettings = -1, VertexLit, Forward, DeferredLighting, DeferredShading }

@@ -341,6 +341,8 @@ namespace UnityEngine
         public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message, Object context) { LogError(message); }
+        /// <summary>The host runs the scripts as a development build.</summary>
+        public static bool isDebugBuild { get { return true; } }
     }
 
     public static class Application
@@ -369,11 +371,21 @@ namespace UnityEngine
         public static void OpenURL(string url) { EngineHost.Print("url", url); }
         /// <summary>The page the player runs in; a desktop player has none.</summary>
         public static string absoluteURL { get { return ""; } }
+
+        /// <summary>The platform the host runs on.</summary>
+        public static RuntimePlatform platform
+        {
+            get
+            {
+                if (OperatingSystem.IsMacOS()) return RuntimePlatform.OSXPlayer;
+                if (OperatingSystem.IsWindows()) return RuntimePlatform.WindowsPlayer;
+                return RuntimePlatform.LinuxPlayer;
+            }
+        }
         public static void Quit() { EngineHost.Print("quit", ""); }
         /// <summary>The game's data folder: the host keeps it beside the persistent one.</summary>
         public static string dataPath { get { return Path.Combine(persistentDataPath, "data"); } }
         public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         /// <summary>No store build: nothing checks the player's copy.</summary>
         public static bool genuine { get { return true; } }
         public static bool genuineCheckAvailable { get { return false; } }
