@@ -210,7 +210,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return label;
     }
 
-    private bool 肋猳畴钪圆絋煙姕(string name, string path, bool flag, uint groupId)
+    public bool 肋猳畴钪圆絋煙姕(string name, string path, bool flag, uint groupId)
     {
         // An empty source name means nothing to load; the loading flag is left unset and false is
         // returned.
