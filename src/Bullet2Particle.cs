@@ -377,7 +377,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
 
     public void OnCommand(壆廒葕彻馑漳搛劔.CommandEntry aid, string[] mobil)
     {
-        蓀蕂煜沪驆疱闬繨.CommandId authority = aid.豝湁喃罸蕃紾賘诞;
+        蓀蕂煜沪驆疱闬繨.CommandId authority = aid.Id;
         if (authority == 蓀蕂煜沪驆疱闬繨.CommandId.灘岼咻孿雨绹龕鴾)
         {
             if (mobil.Length > 1)

@@ -447,3 +447,18 @@ public static class ConsoleText {
     public static string WindowedSwitchLabel() { return ""; }
     public static string Yes() { return ""; }
 }
+
+// Hidden-string getters of the two console command handlers (src/ForwardingCommandHandler.cs and the UI camera's,
+// src/ConsoleUiMembers.cs), blank.
+partial class 径捂睘賈琕鯱猫瑲
+{
+    public static string 悻傺菤龂堌見岵髇() { return ""; }
+    public static string 柲曎璙捞冮獓漌纣() { return ""; }
+    public static string 笩襑櫀啇偁辑壼鯆() { return ""; }
+}
+
+partial class 蛧嵬氕奎汙茊偬跲
+{
+    public static string 帓眺蝋搪昮禕馸狔() { return ""; }
+    public static string 豳腢鸔峉箥鉶鎀腮() { return ""; }
+}

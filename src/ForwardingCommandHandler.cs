@@ -1,7 +1,7 @@
-internal class ForwardingCommandHandler : CommandHandler
+internal partial class 径捂睘賈琕鯱猫瑲 : 滬陟趁魨磄賳祐鴃
 {
-	public override void Execute(CommandRegistry.CommandType command, string[] args)
+	public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
 	{
-		ConsoleManager.Instance.RunCommand(command, args);
+		Bullet2Particle.Instance.OnCommand(command, args);
 	}
 }

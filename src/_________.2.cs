@@ -339,7 +339,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// </summary>
 	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
 	{
-		switch (command.豝湁喃罸蕃紾賘诞)
+		switch (command.Id)
 		{
 		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
 			if (args.Length > 1)
