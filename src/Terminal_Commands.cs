@@ -51,7 +51,7 @@ public partial class Terminal : TerminalBase
     /// nothing. The admin and server checks inside each case are separate from this state gate and
     /// apply on top of it.
     /// </summary>
-    public void ExecuteCommand(壆廒葕彻馑漳搛劔.ParsedCommand parsed, string[] args)
+    public void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry parsed, string[] args)
     {
         GameTypes.CommandId command = parsed.Id;
         // The gate runs before any argument is read, so a refused command never touches args.
@@ -650,7 +650,7 @@ public partial class Terminal : TerminalBase
                 }
                 SaveGame.Instance.Slots.Select(args[1], true);
                 壆廒葕彻馑漳搛劔.Hide();
-                壆廒葕彻馑漳搛劔.Reset();
+                壆廒葕彻馑漳搛劔.ClearAll();
                 // The Practice argument starts a practice session; any other slot argument starts
                 // a ranked one. The slot is selected first so the session starts with it.
                 StartSession(GameTypes.SceneId.Arena, selected.Name, args[1] == ConsoleText.PracticeArg() ? GameTypes.SessionMode.Practice : GameTypes.SessionMode.Ranked, true, false);
@@ -970,9 +970,9 @@ public partial class Terminal : TerminalBase
             {
                 StringBuilder changes = new StringBuilder();
                 int localCount = 0;
-                foreach (KeyValuePair<string, ConsoleVariable> entry in 壆廒葕彻馑漳搛劔.Instance.Variables)
+                foreach (KeyValuePair<string, ConsoleVar> entry in 壆廒葕彻馑漳搛劔.Instance.Vars)
                 {
-                    ConsoleVariable variable = entry.Value;
+                    ConsoleVar variable = entry.Value;
                     // Names starting with $ are local. They are written to the preferences and
                     // read back, and a mismatch prints the value that was kept. All other
                     // variables go into one payload for the host.
@@ -980,7 +980,7 @@ public partial class Terminal : TerminalBase
                     {
                         // Local variables are stored in the preferences instead of being sent.
                         string key = variable.GetName();
-                        string value = variable.GetValue();
+                        string value = variable.GetValueText();
                         GameUtil.SetString(key, value);
                         string stored = GameUtil.GetString(key, "");
                         if (value != stored)
