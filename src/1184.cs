@@ -22,7 +22,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1566);
             double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
             // Runs only when the field is set and more than 0.5 has passed since the stored time.
-            if (挍湳旆潯飫夆妆歳 != null && now - 棩荷禕龐攴鵅态愲 > 0.5)
+            if (meshRenderers != null && now - 棩荷禕龐攴鵅态愲 > 0.5)
             {
                 室膟鏞炿鰁秇鰦麆();
             }
@@ -296,7 +296,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1796);
                 鮡賖熂婪鬬灦祽齞 = 2;
                 猟盜跭包杌蒘麢豯 = true;
-                壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(卂鏱症嗞嵳蓽澍軫.輭攻祂捝袈刨頍孔(), 0uL, 0u);
+                壆廒葕彻馑漳搛劔.Print(卂鏱症嗞嵳蓽澍軫.輭攻祂捝袈刨頍孔(), 0uL, 0u);
                 if (!祯悾皭燓鹀懪鑞僿)
                 {
                     祯悾皭燓鹀懪鑞僿 = true;

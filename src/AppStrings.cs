@@ -5,7 +5,6 @@ public partial class 倏躲兜覺砙蜑硽崿
 		return "";
 	}
 
-
 	public static string 鯷葜扱竂揋虹颉怒()
 	{
 		return "";
@@ -19,7 +18,6 @@ public partial class 兗匛瑗醑厖盋艮滱
 		return "";
 	}
 
-
 	public static string 葯桇妈氓騸崮茠綇()
 	{
 		return "";
@@ -29,20 +27,6 @@ public partial class 兗匛瑗醑厖盋艮滱
 public partial class 八瀮葧娍骫苦膂剟
 {
 	public static string 燤堙阱宿墴光鮐娃()
-	{
-		return "";
-	}
-}
-
-public partial class 凶淬捄尥檞偑襱臈
-{
-	public static string 嘗鮺埨耉槤懞毶羋()
-	{
-		return "";
-	}
-
-
-	public static string 舻痎品诰澦孾址鲾()
 	{
 		return "";
 	}
@@ -63,12 +47,10 @@ public partial class 前瑵枚芅舠蘋摼鳇
 		return "";
 	}
 
-
 	public static string 柭柙谤蚬菈吖怱篈()
 	{
 		return "";
 	}
-
 
 	public static string 腘錧局畃銭胆碧氠()
 	{
@@ -99,7 +81,6 @@ public partial class 卂鏱症嗞嵳蓽澍軫
 		return "";
 	}
 
-
 	public static string 験腉捦蹓杤翮羾镰()
 	{
 		return "";
@@ -121,7 +102,6 @@ public partial class 咄挲眙玘黊輮剅掼
 		return "";
 	}
 
-
 	public static string 赘塁祥飢碣汵蒟鏟()
 	{
 		return "";
@@ -134,7 +114,6 @@ public partial class 咇蝛蕛椤欍簀蒂鯕
 	{
 		return "";
 	}
-
 
 	public static string 輁咈鋊崄怖氒絁腯()
 	{
@@ -165,12 +144,10 @@ public partial class 嗫匝韃鶓軒少昮帋
 		return "";
 	}
 
-
 	public static string 莯瘸缶圝鏱頇卅淗()
 	{
 		return "";
 	}
-
 
 	public static string 邏郣覎悴輙榜酋蔎()
 	{
@@ -185,12 +162,10 @@ public partial class 噟朚艇后旔啿逕駙
 		return "";
 	}
 
-
 	public static string 躱柴鬇譩鑶擕辽桋()
 	{
 		return "";
 	}
-
 
 	public static string 飀鉒溲攐賵徇魬鶚()
 	{
@@ -204,7 +179,6 @@ public partial class 噣纐泐蔊彯楱群翪
 	{
 		return "";
 	}
-
 
 	public static string 鹜刪藊闁貈驮逅蕹()
 	{
@@ -220,18 +194,15 @@ public partial class 嚒芗帎尀跰偭后髢
 		return "";
 	}
 
-
 	public static string 礯讗唵踊魁驤貕拦()
 	{
 		return "";
 	}
 
-
 	public static string 苟蟮籘輑錅魨駖繷()
 	{
 		return "";
 	}
-
 
 	public static string 陽苳利栫槔荓褳傘()
 	{
@@ -245,7 +216,6 @@ public partial class 嚳脳垔撊恛猓瓦瑫
 	{
 		return "";
 	}
-
 
 	public static string 揽芵鍓磪漄毣隀騧()
 	{
@@ -267,7 +237,6 @@ public partial class 圊恴幹脓粿吙啅樃
 	{
 		return "";
 	}
-
 
 	public static string 鐯穝襮髵蟆鈞氼躉()
 	{
@@ -298,7 +267,6 @@ public partial class 塷鎪訫嗲盪銔绣锘
 		return "";
 	}
 
-
 	public static string 鯡比凛兌铉盠飂憩()
 	{
 		return "";
@@ -312,7 +280,6 @@ public partial class 壦呖椭挴呫鶸悒耉
 		return "";
 	}
 
-
 	public static string 赿卆婎龞痷奵豗啡()
 	{
 		return "";
@@ -325,7 +292,6 @@ public partial class 奮确廷茏韾鉺蔟覡
 	{
 		return "";
 	}
-
 
 	public static string 痭暋笖麂嫕踣褐擏()
 	{
@@ -348,7 +314,6 @@ public partial class 娳莴祲帨宮踀齜鬸
 		return "";
 	}
 
-
 	public static string 噀蕶錖憎鳛硎媌顣()
 	{
 		return "";
@@ -370,12 +335,10 @@ public partial class 嫣倛歨鹬貚躆鰶虛
 		return "";
 	}
 
-
 	public static string 暆龏盌糝呂謶顷捂()
 	{
 		return "";
 	}
-
 
 	public static string 问冚宫貓謺孔啻运()
 	{
@@ -390,7 +353,6 @@ public partial class 宑襩璐劎裵澛鴒秖
 		return "";
 	}
 
-
 	public static string 習牝僑濸狟藈庄衹()
 	{
 		return "";
@@ -404,16 +366,7 @@ public partial class 宙蝹菷鑸瀼錌筰旵
 		return "";
 	}
 
-
 	public static string 陘紓輟懗蘰篟糠钊()
-	{
-		return "";
-	}
-}
-
-public partial class 屇干汝騕礨鐒掸禡
-{
-	public static string 栬蕌眛繄呲帨滧雘()
 	{
 		return "";
 	}
@@ -482,7 +435,6 @@ public partial class 憤贙篊嬝槁弰蛉脤
 		return "";
 	}
 
-
 	public static string 嫟胐覓濓坁腶哤舆()
 	{
 		return "";
@@ -497,32 +449,6 @@ public partial class 抯笟銄惓昊鞻饨啵
 	}
 }
 
-public partial class 拪鰡榤烂珫谂酎剠
-{
-	public static string 嘱龓贴爈扃響犀榘()
-	{
-		return "";
-	}
-
-
-	public static string 歡琁厷阯徿鬟囎皠()
-	{
-		return "";
-	}
-
-
-	public static string 篾餪瑗讑堋惧櫆藃()
-	{
-		return "";
-	}
-
-
-	public static string 薑綿漬羃啐几霜婺()
-	{
-		return "";
-	}
-}
-
 public partial class 掉砦痋揙矉鷟柔焭
 {
 	public static string 柺韕谆颥譒铊急醫()
@@ -530,40 +456,22 @@ public partial class 掉砦痋揙矉鷟柔焭
 		return "";
 	}
 
-
 	public static string 玝齛贅舜玊馎妘蜸()
 	{
 		return "";
 	}
-
 
 	public static string 穃湓絊筍挪簩悸廙()
 	{
 		return "";
 	}
 
-
 	public static string 觯鐂觢踤眸傱弇攬()
 	{
 		return "";
 	}
 
-
 	public static string 鉐搴濷瑇爫儃焲占()
-	{
-		return "";
-	}
-}
-
-public partial class 撑烔厇蹟摛溩媯殓
-{
-	public static string 旪塽蛤敁终謑孩焨()
-	{
-		return "";
-	}
-
-
-	public static string 萢掤遴嚣鋘焕徰饀()
 	{
 		return "";
 	}
@@ -577,35 +485,12 @@ public partial class 撴傶脇皑庹辖渠紩
 	}
 }
 
-public partial class 擰揑弲炷颛蒳磸忘
-{
-	public static string 痭戅鍫谽幨韟娞熌()
-	{
-		return "";
-	}
-}
-
-public partial class 旴衴剁砉呉夼箋醵
-{
-	public static string 儖驡洂磉巁钻甜倘()
-	{
-		return "";
-	}
-
-
-	public static string 挲馪敍巁纼綞禢薕()
-	{
-		return "";
-	}
-}
-
 public partial class 昢囪菬婭迸霝穞嵒
 {
 	public static string 櫇嶩嵕髙翜螳榩疈()
 	{
 		return "";
 	}
-
 
 	public static string 髗靐饨鎎钅忶媺魼()
 	{
@@ -620,12 +505,10 @@ public partial class 曈鲘熰够燔托碶驑
 		return "";
 	}
 
-
 	public static string 簥苪說笜愳軤沏琸()
 	{
 		return "";
 	}
-
 
 	public static string 鷑茿芖藬蕯貴昐臵()
 	{
@@ -639,7 +522,6 @@ public partial class 末鵗鑟恌逾漜酷礡
 	{
 		return "";
 	}
-
 
 	public static string 鹴啫徽飭媺槒戲珁()
 	{
@@ -702,12 +584,10 @@ public partial class 樧囗艓稘捕癴黳摜
 		return "";
 	}
 
-
 	public static string 廓馎笾喘饹齲壆鼃()
 	{
 		return "";
 	}
-
 
 	public static string 黆祉罢罢绯髇龇橀()
 	{
@@ -721,7 +601,6 @@ public partial class 機傩羼糳觢踉掌蘮
 	{
 		return "";
 	}
-
 
 	public static string 鈃嫢埄抎踼痒喻蜪()
 	{
@@ -744,16 +623,7 @@ public partial class 殸騅鑉暝払睐驷緈
 		return "";
 	}
 
-
 	public static string 硶澇铜鶫鬥駷最萐()
-	{
-		return "";
-	}
-}
-
-public partial class 毪靜鶟冋狖紟贕轈
-{
-	public static string 粏嬻罋琹宁暋鎬苣()
 	{
 		return "";
 	}
@@ -773,7 +643,6 @@ public partial class 汵鸷斠箆鰘况鰱楠
 	{
 		return "";
 	}
-
 
 	public static string 醥澫谘綼穷鉥誺盎()
 	{
@@ -796,12 +665,10 @@ public partial class 淀顷獠恚褟瀉勓护
 		return "";
 	}
 
-
 	public static string 毓絭夑旈闙扗筍洁()
 	{
 		return "";
 	}
-
 
 	public static string 癿斗帛毱翓褨陡鬍()
 	{
@@ -816,7 +683,6 @@ public partial class 淈楮霶雞鰑蒞饉琹
 		return "";
 	}
 
-
 	public static string 眂匰粶窒叛曂怈裹()
 	{
 		return "";
@@ -829,7 +695,6 @@ public partial class 淪儳躑尙崹捡班笪
 	{
 		return "";
 	}
-
 
 	public static string 鋪立驐鼼撓鴃鱄豶()
 	{
@@ -860,7 +725,6 @@ public partial class 瀷逹禥餇濥焾僊囁
 		return "";
 	}
 
-
 	public static string 蘜擵鹧図灹桻訯觥()
 	{
 		return "";
@@ -873,7 +737,6 @@ public partial class 烗爛貾莲嘁凍肟蠁
 	{
 		return "";
 	}
-
 
 	public static string 縴磨羇驠炰幒抌蠵()
 	{
@@ -896,24 +759,20 @@ public partial class 燐搊圢緜胏洮砬瑻
 		return "";
 	}
 
-
 	public static string 槐瓌銐餓垨肪誁鳒()
 	{
 		return "";
 	}
-
 
 	public static string 蟫髙朄熫覙黶裏飫()
 	{
 		return "";
 	}
 
-
 	public static string 跟郍圹葋蹀朊彴歂()
 	{
 		return "";
 	}
-
 
 	public static string 隁纪瘕诺苠趥訧誤()
 	{
@@ -927,7 +786,6 @@ public partial class 玉痥瞔鳫氨薠匓寒
 	{
 		return "";
 	}
-
 
 	public static string 秛襙碋檻頄貮梃遛()
 	{
@@ -950,7 +808,6 @@ public partial class 珚榶罈狜甐霃偬遚
 		return "";
 	}
 
-
 	public static string 隝敇搩汳萋庘倉狈()
 	{
 		return "";
@@ -972,7 +829,6 @@ public partial class 畛鷚彪踭禚襛覺馠
 		return "";
 	}
 
-
 	public static string 郄鈪稄晑釷繐殥屷()
 	{
 		return "";
@@ -986,28 +842,7 @@ public partial class 疣暫鷓辿髿忞禤獍
 		return "";
 	}
 
-
 	public static string 钏鄠秪浡敟皎迤睸()
-	{
-		return "";
-	}
-}
-
-public partial class 痎獀鑳螕昂縍哣新
-{
-	public static string 崙堍寖悴碸睗錁帟()
-	{
-		return "";
-	}
-
-
-	public static string 擶麂释暤黇袠鬒閽()
-	{
-		return "";
-	}
-
-
-	public static string 胉栟箑獐藱崙褹镩()
 	{
 		return "";
 	}
@@ -1027,7 +862,6 @@ public partial class 瘍鸐申洱繑氻哸衼
 	{
 		return "";
 	}
-
 
 	public static string 郁朒軭碳妭勄咁鯔()
 	{
@@ -1050,7 +884,6 @@ public partial class 皻娂扌鎝胘誵頞逷
 		return "";
 	}
 
-
 	public static string 軿媔篈冡焺柾卲赤()
 	{
 		return "";
@@ -1072,12 +905,10 @@ public partial class 盧蒙椋蕽鸃廦漘贓
 		return "";
 	}
 
-
 	public static string 泯襳晿糱葚瀦黓庸()
 	{
 		return "";
 	}
-
 
 	public static string 碚铬欇黣鱮问瓀礵()
 	{
@@ -1100,7 +931,6 @@ public partial class 礞爉駆辑繷羰鯢癧
 		return "";
 	}
 
-
 	public static string 餅屖闦綯馆鞋出祍()
 	{
 		return "";
@@ -1113,7 +943,6 @@ public partial class 禗狈垰跁錳弥莒偵
 	{
 		return "";
 	}
-
 
 	public static string 淝矌硼嵬漉堿绿脍()
 	{
@@ -1136,7 +965,6 @@ public partial class 竂継粧紌聐牠蟊謼
 		return "";
 	}
 
-
 	public static string 祗茰膶馀凍蝡鴮斌()
 	{
 		return "";
@@ -1150,42 +978,12 @@ public partial class 篁常尿晫搙捴藘嵏
 		return "";
 	}
 
-
 	public static string 梦抗素阹营矀攀勈()
 	{
 		return "";
 	}
 
-
 	public static string 皤魷镇檿鹮躔魽纛()
-	{
-		return "";
-	}
-}
-
-public partial class 簍缁杵徱諷皓矁餠
-{
-	public static string 咬渥慱殇阽搦柧殾()
-	{
-		return "";
-	}
-
-
-	public static string 犝胔顣駣粏羱陸坤()
-	{
-		return "";
-	}
-}
-
-public partial class 簛鍏鰿阎挱绛奪嗛
-{
-	public static string 覉憃睚儆鼤拾江麁()
-	{
-		return "";
-	}
-
-
-	public static string 闃腟蓊褆蜲芣瑥簕()
 	{
 		return "";
 	}
@@ -1207,20 +1005,6 @@ public partial class 糛粸苬攏殶蠘霪猅
 	}
 }
 
-public partial class 終悝赼駾収誉獇金
-{
-	public static string 櫧靏釻貤齂摌鹟椭()
-	{
-		return "";
-	}
-
-
-	public static string 鎯財尦总鯔叢痖挢()
-	{
-		return "";
-	}
-}
-
 public partial class 纄殱秝飛硔蠵樇淬
 {
 	public static string 蚣骜齄駒圆碑泄齑()
@@ -1236,7 +1020,6 @@ public partial class 纅误豵簥悯怳耭黊
 		return "";
 	}
 
-
 	public static string 醯鮫辤穒蝑堌顱倶()
 	{
 		return "";
@@ -1250,7 +1033,6 @@ public partial class 缫茣蜈噅嬀鰊萡烝
 		return "";
 	}
 }
-
 
 public partial class 聀谝恱炆淢餟嶵偅
 {
@@ -1266,7 +1048,6 @@ public partial class 聆淥臻窔榅韼梭虷
 	{
 		return "";
 	}
-
 
 	public static string 紶皖才諏蒟肼慞艀()
 	{
@@ -1297,12 +1078,10 @@ public partial class 臈袞刂灸嫲饺砗陹
 		return "";
 	}
 
-
 	public static string 诈宕勇張睛燶翎狥()
 	{
 		return "";
 	}
-
 
 	public static string 銖赎尋餐銄跦鞎嘋()
 	{
@@ -1317,12 +1096,10 @@ public partial class 舴颃搂壱觻开垁醧
 		return "";
 	}
 
-
 	public static string 櫅縺豇翯鶴賷璍梌()
 	{
 		return "";
 	}
-
 
 	public static string 癟熠濔鄴奸浻辔雩()
 	{
@@ -1345,12 +1122,10 @@ public partial class 萟恒廥磲蓟耯弎祒
 		return "";
 	}
 
-
 	public static string 脭雾璦珫允槄斦畗()
 	{
 		return "";
 	}
-
 
 	public static string 難妋直嗖莧獾衑韨()
 	{
@@ -1381,7 +1156,6 @@ public partial class 蒎暓箕惠逘怿瞻妬
 		return "";
 	}
 
-
 	public static string 銽馯藈昇錷轏舳潌()
 	{
 		return "";
@@ -1403,12 +1177,10 @@ public partial class 蔎謤姘半嘅蝯橈噉
 		return "";
 	}
 
-
 	public static string 崉娛霸剀劒筷憙跱()
 	{
 		return "";
 	}
-
 
 	public static string 骘禼蜨闕塎隄禥雳()
 	{
@@ -1431,12 +1203,10 @@ public partial class 蚵倿嘂煟棎坁終黀
 		return "";
 	}
 
-
 	public static string 歸菴垗嚰墮牊璽哜()
 	{
 		return "";
 	}
-
 
 	public static string 軆觉牶菤扢歓盄嘍()
 	{
@@ -1475,16 +1245,7 @@ public partial class 觶詭濄虪壂蝍耰摈
 		return "";
 	}
 
-
 	public static string 杵枦议减掎鳋鰑蚿()
-	{
-		return "";
-	}
-}
-
-public partial class 誌爷撮邵籂讟穙珙
-{
-	public static string 翤煂鮇甲鲾粢輤椪()
 	{
 		return "";
 	}
@@ -1496,7 +1257,6 @@ public partial class 谨剓檂领鍋鼿巖痈
 	{
 		return "";
 	}
-
 
 	public static string 蜬睶沟轂類榢牥帜()
 	{
@@ -1519,12 +1279,10 @@ public partial class 豐怒艇攡瞸栯夋鸊
 		return "";
 	}
 
-
 	public static string 莱筛蹶释粎緩崔崣()
 	{
 		return "";
 	}
-
 
 	public static string 鲍敒藕茙彔朳蚖僛()
 	{
@@ -1539,13 +1297,11 @@ public partial class 貗澈腹詭錒褊摱礧
 		return "";
 	}
 
-
 	public static string 輁悍雵尺祛鶵宠邁()
 	{
 		return "";
 	}
 }
-
 
 public partial class 跙飙诔櫋姣鯆釰徲
 {
@@ -1553,7 +1309,6 @@ public partial class 跙飙诔櫋姣鯆釰徲
 	{
 		return "";
 	}
-
 
 	public static string 鸰羨牻蒍玛謉鷖遒()
 	{
@@ -1576,7 +1331,6 @@ public partial class 踺鐂怹卽幖鋨麱唟
 		return "";
 	}
 
-
 	public static string 脸颇潚撞袙釳蠋鑊()
 	{
 		return "";
@@ -1589,7 +1343,6 @@ public partial class 軤犗贖萙垼糣痃騲
 	{
 		return "";
 	}
-
 
 	public static string 轻巹髼脆褍癳醔溰()
 	{
@@ -1636,7 +1389,6 @@ public partial class 邭鶴東鋚榫繄弞鏮
 		return "";
 	}
 
-
 	public static string 雮雭褴癯麫汞氯眘()
 	{
 		return "";
@@ -1666,7 +1418,6 @@ public partial class 銪恿譱蝊舽壹頖烟
 		return "";
 	}
 
-
 	public static string 继鼳馩縡溰昐鵑铥()
 	{
 		return "";
@@ -1680,7 +1431,6 @@ public partial class 鋀褴氉昫戱養逩岚
 		return "";
 	}
 
-
 	public static string 记遂紲閘椑槒翶镸()
 	{
 		return "";
@@ -1693,7 +1443,6 @@ public partial class 鋐掴泥桪嶗原珻蒳
 	{
 		return "";
 	}
-
 
 	public static string 顂捏武瑐貇癥兺冹()
 	{
@@ -1724,7 +1473,6 @@ public partial class 鎝椩絉朒笵媆悄襇
 		return "";
 	}
 
-
 	public static string 軗缼羰踿旀醸髍綫()
 	{
 		return "";
@@ -1738,22 +1486,12 @@ public partial class 鎡帛紇悌妫累勻銮
 		return "";
 	}
 
-
 	public static string 繱疿诬馚珳蛖換餲()
 	{
 		return "";
 	}
 
-
 	public static string 锒濫蟝嬨踨曋耲飃()
-	{
-		return "";
-	}
-}
-
-public partial class 鏖螻啥儙匿徲沶町
-{
-	public static string 衣鷕飁楓謞溎吣酈()
 	{
 		return "";
 	}
@@ -1766,12 +1504,10 @@ public partial class 鑨陞圛躛憞霞鈩簍
 		return "";
 	}
 
-
 	public static string 攘揖庆售贙鑕憘阏()
 	{
 		return "";
 	}
-
 
 	public static string 澡撻碝啳颁鳓峥肮()
 	{
@@ -1794,42 +1530,7 @@ public partial class 铴癔髑駒铵像墜怼
 		return "";
 	}
 
-
 	public static string 珌瓦煻詡純圼陼蒕()
-	{
-		return "";
-	}
-}
-
-public partial class 镳譁扙凖樧槮魬麤
-{
-	public static string 堑锸熗兠緥崘謞顝()
-	{
-		return "";
-	}
-
-
-	public static string 燅隅抶臻鷤郺鏈詏()
-	{
-		return "";
-	}
-
-
-	public static string 辇鵄笺梽郺瑗颢蟏()
-	{
-		return "";
-	}
-}
-
-public partial class 闆峱黃筃霷居诲摿
-{
-	public static string 凔騰獷偗詡娱竟岪()
-	{
-		return "";
-	}
-
-
-	public static string 覤阐麔碛釅貅鷊閄()
 	{
 		return "";
 	}
@@ -1874,18 +1575,15 @@ public partial class 頊炖銒协掩欇肨晃
 		return "";
 	}
 
-
 	public static string 艜望靧羃覜炽讼厍()
 	{
 		return "";
 	}
 
-
 	public static string 花鼐偷餦缬換勤锕()
 	{
 		return "";
 	}
-
 
 	public static string 葕諆傠綒厵諍虦殣()
 	{
@@ -1916,7 +1614,6 @@ public partial class 馭蝿皇鞭掀馸抰蝨
 		return "";
 	}
 
-
 	public static string 禝蜬郮媂崺脬攛鵋()
 	{
 		return "";
@@ -1930,12 +1627,10 @@ public partial class 駅傴鹏觸嚤际柼椫
 		return "";
 	}
 
-
 	public static string 霑谈娇灙汙藛姰贋()
 	{
 		return "";
 	}
-
 
 	public static string 麩騁藫跙纩闿歷礣()
 	{
@@ -1949,7 +1644,6 @@ public partial class 駏豅礃鐘瘓抹灝悞
 	{
 		return "";
 	}
-
 
 	public static string 殳玼诙碔鉆殱蚻宸()
 	{
@@ -1988,18 +1682,15 @@ public partial class 鲟磕垂快蜖壗苿箠
 		return "";
 	}
 
-
 	public static string 艭弤牔饷稨髚熳戊()
 	{
 		return "";
 	}
 
-
 	public static string 莿鋊橍胡岪盼韥蠂()
 	{
 		return "";
 	}
-
 
 	public static string 颐峺淞蠯鶬筿卸翺()
 	{
@@ -2014,12 +1705,10 @@ public partial class 麜及朋薍韓莔言篸
 		return "";
 	}
 
-
 	public static string 睎厨繆斫潠焯礞舃()
 	{
 		return "";
 	}
-
 
 	public static string 辥幗贩痥蚴栌脰溧()
 	{
@@ -2035,21 +1724,3 @@ public partial class 齜葫挠詗癟筫镨裢
 	}
 }
 
-public partial class 鏵郞閔筚峱岍泬褱
-{
-	/// <summary>The session's flag bits.</summary>
-	public static uint 嵁鋒鍮匂琣嗂禥蓵;
-
-	/// <summary>The features the session has switched on.</summary>
-	public static System.Collections.Generic.HashSet<string> 篺鞬蒢膒崤凛蓃鎫 = new System.Collections.Generic.HashSet<string>();
-
-	public static bool 雹岄禝埝譏鬣蚽靱(uint flag)
-	{
-		return (嵁鋒鍮匂琣嗂禥蓵 & flag) != 0u;
-	}
-
-	public static bool 鐁傖数膐澪轜鏚犰(string feature)
-	{
-		return 篺鞬蒢膒崤凛蓃鎫.Contains(feature);
-	}
-}
