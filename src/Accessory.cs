@@ -552,4 +552,9 @@ public class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     public ConsoleVar secondaryHandle;
 
     public int lastFoundIndex = -1;
+
+    public static string 痭戅鍫谽幨韟娞熌()
+    {
+        return "";
+    }
 }

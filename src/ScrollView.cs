@@ -179,4 +179,9 @@ public class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 	public const double ReservedValue6 = 0.01;
 
 	public const int ReservedValue7 = 27;
+
+	public static string 翤煂鮇甲鲾粢輤椪()
+	{
+		return "";
+	}
 }

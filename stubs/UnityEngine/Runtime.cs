@@ -383,6 +383,9 @@ namespace UnityEngine
             }
         }
         public static void Quit() { EngineHost.Print("quit", ""); }
+
+        /// <summary>The version the host gives the build.</summary>
+        public static string version = "1.0";
         /// <summary>The game's data folder: the host keeps it beside the persistent one.</summary>
         public static string dataPath { get { return Path.Combine(persistentDataPath, "data"); } }
         public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
