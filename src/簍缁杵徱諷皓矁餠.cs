@@ -159,4 +159,14 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
         簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
         return part != null ? part.蠹墹矣詪臱騖鼟焷().gameObject : target;
     }
+
+    public static string 咬渥慱殇阽搦柧殾()
+    {
+        return "";
+    }
+
+    public static string 犝胔顣駣粏羱陸坤()
+    {
+        return "";
+    }
 }

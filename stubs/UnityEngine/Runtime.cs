@@ -325,6 +325,7 @@ namespace UnityEngine
         /// <summary>Host side: the text typed in the coming frame, and the text an input method is composing.</summary>
         public static string inputString = "";
         public static string compositionString = "";
+        public static Vector2 mouseScrollDelta;
     }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
@@ -385,6 +386,13 @@ namespace UnityEngine
 
         /// <summary>The version the host gives the build.</summary>
         public static string version = "1.0";
+        /// <summary>The game's data folder: the host keeps it beside the persistent one.</summary>
+        public static string dataPath { get { return Path.Combine(persistentDataPath, "data"); } }
+        public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
+        /// <summary>No store build: nothing checks the player's copy.</summary>
+        public static bool genuine { get { return true; } }
+        public static bool genuineCheckAvailable { get { return false; } }
+        public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
     }
 
     public static class Random
