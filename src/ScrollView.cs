@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
+public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 {
 	public override void 挳椒槠莟溷紲嗓蝇()
 	{
@@ -181,11 +181,6 @@ public class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 	public const int ReservedValue7 = 27;
 
 	public static string 呻煙堷渢锪庍磩閕()
-	{
-		return "";
-	}
-
-	public static string 翤煂鮇甲鲾粢輤椪()
 	{
 		return "";
 	}

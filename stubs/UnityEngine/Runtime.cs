@@ -380,6 +380,9 @@ namespace UnityEngine
             }
         }
         public static void Quit() { EngineHost.Print("quit", ""); }
+
+        /// <summary>The version the host gives the build.</summary>
+        public static string version = "1.0";
     }
 
     public static class Random
