@@ -751,14 +751,6 @@ public partial class 殸騅鑉暝払睐驷緈
 	}
 }
 
-public partial class 毪靜鶟冋狖紟贕轈
-{
-	public static string 粏嬻罋琹宁暋鎬苣()
-	{
-		return "";
-	}
-}
-
 public partial class 氯礐慨緙犝姴剾夔
 {
 	public static string 鍢鲯繞鑒釂糀涐蚑()
@@ -1013,14 +1005,6 @@ public partial class 痎獀鑳螕昂縍哣新
 	}
 }
 
-public partial class 痗贌限當鱗巐蔧飈
-{
-	public static string 唘泚袌枻鏺獿洱屁()
-	{
-		return "";
-	}
-}
-
 public partial class 瘍鸐申洱繑氻哸衼
 {
 	public static string 夲裌烎掵憮鰑柌駪()
@@ -1202,20 +1186,6 @@ public partial class 簠葬脵夸瀑鳦胷鶩
 public partial class 糛粸苬攏殶蠘霪猅
 {
 	public static string 寒党哂破蓷燧呖澘()
-	{
-		return "";
-	}
-}
-
-public partial class 終悝赼駾収誉獇金
-{
-	public static string 櫧靏釻貤齂摌鹟椭()
-	{
-		return "";
-	}
-
-
-	public static string 鎯財尦总鯔叢痖挢()
 	{
 		return "";
 	}
@@ -1816,20 +1786,6 @@ public partial class 镳譁扙凖樧槮魬麤
 
 
 	public static string 辇鵄笺梽郺瑗颢蟏()
-	{
-		return "";
-	}
-}
-
-public partial class 闆峱黃筃霷居诲摿
-{
-	public static string 凔騰獷偗詡娱竟岪()
-	{
-		return "";
-	}
-
-
-	public static string 覤阐麔碛釅貅鷊閄()
 	{
 		return "";
 	}
