@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
-public class NameComparer : IComparer<憤贙篊嬝槁弰蛉脤>
+public class NameComparer : IComparer<UnityEngine.GameObject>
 {
-	public int Compare(憤贙篊嬝槁弰蛉脤 first, 憤贙篊嬝槁弰蛉脤 second)
+	public int Compare(UnityEngine.GameObject first, UnityEngine.GameObject second)
 	{
-		return string.Compare(first.蓫瞛八讷凍艚沅蔭, second.蓫瞛八讷凍艚沅蔭);
+		return string.Compare(first.name, second.name);
 	}
 }

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// The small classes of issue 13, the stage configuration (issue 12) and the command terminal (issue 11).
+public class RestSmallTests
+{
+    [Fact]
+    public void TiledBufferSetsGetsAndWalksOnlyFilledTiles()
+    {
+        TiledColorBuffer buffer = new TiledColorBuffer(10, 6, 4); // 3 x 2 tiles, the last column and row cut short
+        Assert.Equal(TiledColorBuffer.Transparent, buffer.GetPixel(9, 5));
+        buffer.SetPixel(9, 5, Color.red);
+        buffer.SetPixel(1, 1, Color.white);
+        Assert.Equal(Color.red, buffer.GetPixel(9, 5));
+        Assert.Equal(TiledColorBuffer.Transparent, buffer.GetPixel(8, 4)); // same tile, pixel not set
+
+        int index = 0, x = 0, y = 0, w = 0, h = 0;
+        List<string> walked = new List<string>();
+        while (buffer.NextTile(ref index, ref x, ref y, ref w, ref h) != null)
+        {
+            walked.Add(x + "," + y + " " + w + "x" + h);
+        }
+        Assert.Equal(new[] { "0,0 4x4", "8,4 2x2" }, walked);
+    }
+
+    [Fact]
+    public void EntriesSortByCountThenName()
+    {
+        憤贙篊嬝槁弰蛉脤 Entry(string name, int count)
+        {
+            憤贙篊嬝槁弰蛉脤 entry = new 憤贙篊嬝槁弰蛉脤 { 蓫瞛八讷凍艚沅蔭 = name };
+            for (int i = 0; i < count; i++) entry.逈品邃狪斬艌啦兎.Add("");
+            return entry;
+        }
+        List<憤贙篊嬝槁弰蛉脤> list = new List<憤贙篊嬝槁弰蛉脤> { Entry("b", 1), Entry("a", 1), Entry("c", 3) };
+        list.Sort(new EntryComparer());
+        Assert.Equal(new[] { "c", "a", "b" }, list.ConvertAll(e => e.蓫瞛八讷凍艚沅蔭));
+    }
+}
