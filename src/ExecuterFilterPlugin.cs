@@ -1,18 +1,18 @@
-public class ExecuterFilterPlugin : FilterPluginBase
+public class ExecuterFilterPlugin : 滬陟趁魨磄賳祐鴃
 {
-	public override void Execute(FilterSource source, string[] arguments)
+	public override void HandleCommand(壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 source, string[] arguments)
 	{
 		if (FiltersExecuter.Instance != null)
 		{
-			FiltersExecuter.Instance.Execute(source, arguments);
+			FiltersExecuter.Instance.HandleCommand(source, arguments);
 		}
 	}
 
-	public override int Apply(FilterTarget target, ExecutionMode mode = ExecutionMode.Normal, FilterOptions options = null, int index = 0, FilterCallback callback = null)
+	public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 options = null, int index = 0, 霸目嚔轤焀騋彜门 callback = null)
 	{
 		if (FiltersExecuter.Instance != null)
 		{
-			return FiltersExecuter.Instance.Apply(target, mode, options, index, callback);
+			return FiltersExecuter.Instance.潠殧閾箦缉颽睖鰗(target, mode, options, index, callback);
 		}
 		return 0;
 	}

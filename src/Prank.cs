@@ -56,11 +56,11 @@ public class Prank : PrankBase
 
 	public override void Execute()
 	{
-		Tracker.Record(15932, ValueSource.GetValue());
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(15932, ValueSource.GetValue());
 		Owner.Handler.Reset();
-		Tracker.Record(15934, "");
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(15934, "");
 		Context.Worker.Run();
-		Tracker.Record(15936, StatusSource.GetStatus());
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(15936, StatusSource.GetStatus());
 	}
 
 	public static string GetString9()
