@@ -12,7 +12,7 @@ public class StageConfig
 
 	public void LogStates()
 	{
-		GameLog.Error(Strings01.StatesHeader(), 0UL, 0U);
+		壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(Strings01.StatesHeader(), 0UL, 0U);
 		foreach (Segment segment in this.segments)
 		{
 			int[] states = segment.States;
@@ -23,7 +23,7 @@ public class StageConfig
 				{
 					text += ((num != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
 				}
-				GameLog.Error(segment.Name + Strings04.Separator() + text, 0UL, 0U);
+				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(segment.Name + Strings04.Separator() + text, 0UL, 0U);
 			}
 		}
 	}
@@ -33,13 +33,13 @@ public class StageConfig
 		return StageConfig.Decode("");
 	}
 
-	public void InitStates(Segment segment, ConfigFile config)
+	public void InitStates(Segment segment, ConfigParser config)
 	{
 		string name = segment.Name;
 		if ((segment.LoopFlags & 64U) != 0U)
 		{
 			string text = null;
-			if (config.TryGetString(name + Strings05.LabelsSuffix(), ref text))
+			if (config.GetValue(name + Strings05.LabelsSuffix(), ref text))
 			{
 				segment.Labels = text.Split(new char[]
 				{
@@ -50,12 +50,12 @@ public class StageConfig
 		else if ((segment.Name == Strings06.SplitSegmentName() && this.HasEvent(GameData.EventType.SplitStart)) || (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered)))
 		{
 			int num = segment.GetPartCount();
-			Util.ClampMin(ref num, 2);
+			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref num, 2);
 			segment.States = new int[num];
 			segment.States[0] = 2;
 		}
 		segment.ChannelA = (segment.ChannelB = -1);
-		int[] array = config.GetInts(name + Strings08.ChannelSuffix());
+		int[] array = config.ColorARGBVal(name + Strings08.ChannelSuffix());
 		if (array != null)
 		{
 			if (array.Length != 0)
@@ -143,10 +143,10 @@ public class StageConfig
 						}
 						if (segment.States.Length > 1 && segment.Labels != null && !flag)
 						{
-							text = text + Strings17.GroupLabelPrefix() + Localization.Current.Translate(segment.Label, false);
+							text = text + Strings17.GroupLabelPrefix() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(segment.Label, false);
 							flag = true;
 						}
-						GameMain.AppendStatus(ref text, text2, segment.States[i] != 0, flag);
+						凶淬捄尥檞偑襱臈.AppendStatus(ref text, text2, segment.States[i] != 0, flag);
 					}
 				}
 			}
@@ -175,11 +175,11 @@ public class StageConfig
 		}
 	}
 
-	public Segment LoadSegment(ConfigFile config, string name, bool isPrimary = false, Segment fallback = null)
+	public Segment LoadSegment(ConfigParser config, string name, bool isPrimary = false, Segment fallback = null)
 	{
 		Segment segment = null;
 		string text = "";
-		if (!config.TryGetString(name, ref text))
+		if (!config.GetValue(name, ref text))
 		{
 			if (fallback != null)
 			{
@@ -201,14 +201,14 @@ public class StageConfig
 				' ',
 				'\t'
 			}, StringSplitOptions.RemoveEmptyEntries);
-			segment.Start = Mathf.RoundToInt(0.1f + this.scale * Util.ParseInt(array[0]));
-			segment.End = Mathf.RoundToInt(0.1f + this.scale * Util.ParseInt(array[1]));
+			segment.Start = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[0]));
+			segment.End = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[1]));
 			segment.Margin = 0;
-			if (config.TryGetInt(name + Strings18.MarginSuffix(), ref segment.Margin))
+			if (config.ParseInt(name + Strings18.MarginSuffix(), ref segment.Margin))
 			{
 				segment.Margin = Mathf.RoundToInt(0.1f + this.scale * (float)segment.Margin);
 			}
-			segment.Speed = ((array.Length > 2) ? Util.ParseFloat(array[2]) : 0f);
+			segment.Speed = ((array.Length > 2) ? 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(array[2]) : 0f);
 			if (array.Length > 3)
 			{
 				string[] array2 = array[3].Split(new char[]
@@ -218,7 +218,7 @@ public class StageConfig
 				segment.Objects = new GameObject[array2.Length];
 				for (int i = 0; i < array2.Length; i++)
 				{
-					MeshRenderer meshRenderer = GameMain.Current.FindMeshRenderer(array2[i], 0, false);
+					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.壑鉷繰玠筜究棘趩(array2[i], 0, false);
 					if (meshRenderer == null)
 					{
 						Debug.LogWarning(Strings19.MissingObjectPrefix() + array2[i] + Strings20.MissingObjectInfix() + name);
@@ -236,17 +236,17 @@ public class StageConfig
 			segment.Speed *= this.scale;
 			if (segment.Kind >= 0)
 			{
-				config.TryGetUInt(name + Strings21.LoopSuffix(), ref segment.LoopFlags);
-				config.TryGetUInt(name + Strings22.Loop2Suffix(), ref segment.LoopFlags2);
-				config.TryGetUInt(name + Strings23.Loop3Suffix(), ref segment.LoopFlags3);
+				config.ParseUInt(name + Strings21.LoopSuffix(), ref segment.LoopFlags);
+				config.ParseUInt(name + Strings22.Loop2Suffix(), ref segment.LoopFlags2);
+				config.ParseUInt(name + Strings23.Loop3Suffix(), ref segment.LoopFlags3);
 			}
 			segment.OffsetY = 0f;
-			config.TryGetFloat(name + Strings24.OffsetYSuffix(), ref segment.OffsetY);
-			config.TryGetString(name + Strings25.LabelSuffix(), ref segment.Label);
+			config.ParseFloat(name + Strings24.OffsetYSuffix(), ref segment.OffsetY);
+			config.GetValue(name + Strings25.LabelSuffix(), ref segment.Label);
 			if ((segment.LoopFlags & 64U) != 0U)
 			{
 				string text2 = null;
-				if (config.TryGetString(name + Strings05.LabelsSuffix(), ref text2))
+				if (config.GetValue(name + Strings05.LabelsSuffix(), ref text2))
 				{
 					segment.Labels = text2.Split(new char[]
 					{
@@ -495,7 +495,7 @@ public class StageConfig
 		{
 			output.AppendLine(prefix + Strings31.DumpPairPrefix() + segment.EndPositions[0] + Strings04.Separator() + segment.EndPositions[1]);
 		}
-		if ((segment.LoopFlags & 64U) != 0U || Util.AnyNonZero(segment.CameraPositions) || Util.AnyNonZero(segment.CameraTargets))
+		if ((segment.LoopFlags & 64U) != 0U || 恬竫吭鮋誘籫聥宵.AnyNonZero(segment.CameraPositions) || 恬竫吭鮋誘籫聥宵.AnyNonZero(segment.CameraTargets))
 		{
 			output.AppendLine(prefix + Strings32.DumpCameraPrefix() + segment.CameraPositions[0] + Strings04.Separator() + segment.CameraPositions[1] + Strings04.Separator() + segment.CameraPositions[2] + Strings04.Separator() + segment.CameraPositions[3] + Strings04.Separator() + segment.CameraPositions[4] + Strings04.Separator() + segment.CameraPositions[5] + Strings04.Separator() + segment.CameraPositions[6] + Strings04.Separator() + segment.CameraPositions[7]);
 			output.AppendLine(prefix + Strings33.DumpCameraTargetPrefix() + segment.CameraTargets[0] + Strings04.Separator() + segment.CameraTargets[1] + Strings04.Separator() + segment.CameraTargets[2] + Strings04.Separator() + segment.CameraTargets[3] + Strings04.Separator() + segment.CameraTargets[4] + Strings04.Separator() + segment.CameraTargets[5] + Strings04.Separator() + segment.CameraTargets[6] + Strings04.Separator() + segment.CameraTargets[7]);
@@ -697,7 +697,7 @@ public class StageConfig
 		{
 			return this.groupE.Third;
 		}
-		if (text == GameMain.GroupEFourthName())
+		if (text == 凶淬捄尥檞偑襱臈.GroupEFourthName())
 		{
 			return this.groupE.Fourth;
 		}
@@ -768,26 +768,26 @@ public class StageConfig
 
 	public void Load(string path)
 	{
-		ConfigFile config = new ConfigFile(path, false);
+		ConfigParser config = new ConfigParser(path, false);
 		this.scale = 1f;
-		config.TryGetInt(GameMain.SettingAKey(), ref this.settingA);
-		config.TryGetInt(Strings47.SettingBKey(), ref this.settingB);
-		config.TryGetFloat(Strings77.ScaleKey(), ref this.scale);
-		config.TryGetVector3(Strings78.CameraOffsetKey(), ref this.cameraOffset);
-		config.ReadFloats(Strings79.ValuesAKey(), this.valuesA);
-		config.TryGetInt(Strings68.SettingCKey(), ref this.settingC);
-		config.TryGetString(Strings80.LabelTextKey(), ref this.labelText);
-		config.TryGetUInt(Strings81.FlagsKey(), ref this.flags);
-		config.TryGetUInt(Strings34.ExtraFlagsKey(), ref this.extraFlags);
-		config.TryGetInt(Strings82.DurationKey(), ref this.durationTicks);
-		config.TryGetInt(Strings83.SettingEKey(), ref this.settingE);
-		config.TryGetInt(Strings84.SettingFKey(), ref this.settingF);
-		config.TryGetInt(Strings85.SettingGKey(), ref this.settingG);
-		config.TryGetInt(Strings86.SettingHKey(), ref this.settingH);
-		config.TryGetInt(Strings68.SettingIKey(), ref this.settingI);
-		config.TryGetInt(Strings87.SettingJKey(), ref this.settingJ);
-		config.TryGetInt(Strings33.SettingKKey(), ref this.settingK);
-		config.TryGetInt(Strings88.SettingLKey(), ref this.settingL);
+		config.ParseInt(凶淬捄尥檞偑襱臈.SettingAKey(), ref this.settingA);
+		config.ParseInt(Strings47.SettingBKey(), ref this.settingB);
+		config.ParseFloat(Strings77.ScaleKey(), ref this.scale);
+		config.Parse(Strings78.CameraOffsetKey(), ref this.cameraOffset);
+		config.FillFloats(Strings79.ValuesAKey(), this.valuesA);
+		config.ParseInt(Strings68.SettingCKey(), ref this.settingC);
+		config.GetValue(Strings80.LabelTextKey(), ref this.labelText);
+		config.ParseUInt(Strings81.FlagsKey(), ref this.flags);
+		config.ParseUInt(Strings34.ExtraFlagsKey(), ref this.extraFlags);
+		config.ParseInt(Strings82.DurationKey(), ref this.durationTicks);
+		config.ParseInt(Strings83.SettingEKey(), ref this.settingE);
+		config.ParseInt(Strings84.SettingFKey(), ref this.settingF);
+		config.ParseInt(Strings85.SettingGKey(), ref this.settingG);
+		config.ParseInt(Strings86.SettingHKey(), ref this.settingH);
+		config.ParseInt(Strings68.SettingIKey(), ref this.settingI);
+		config.ParseInt(Strings87.SettingJKey(), ref this.settingJ);
+		config.ParseInt(Strings33.SettingKKey(), ref this.settingK);
+		config.ParseInt(Strings88.SettingLKey(), ref this.settingL);
 		this.mainSegment = this.LoadSegment(config, SegmentGroup.MainSegmentName(), true, null);
 		this.segmentA = this.LoadSegment(config, Strings71.SegmentAName(), false, null);
 		this.segmentB = this.LoadSegment(config, Strings73.SegmentBName(), false, null);
@@ -823,7 +823,7 @@ public class StageConfig
 			this.groupE.First = this.LoadSegment(config, Strings63.GroupEFirstName(), true, null);
 			this.groupE.Second = this.LoadSegment(config, Strings64.GroupESecondName(), false, null);
 			this.groupE.Third = this.LoadSegment(config, Strings19.GroupEThirdName(), false, null);
-			this.groupE.Fourth = this.LoadSegment(config, GameMain.GroupEFourthName(), false, null);
+			this.groupE.Fourth = this.LoadSegment(config, 凶淬捄尥檞偑襱臈.GroupEFourthName(), false, null);
 			this.groupC.First = this.LoadSegment(config, Strings65.GroupCFirstName(), false, this.baseSegment);
 			this.groupC.Second = this.LoadSegment(config, Strings54.GroupCSecondName(), false, this.baseSegmentB);
 			this.groupC.Third = this.LoadSegment(config, Strings46.GroupCThirdName(), false, this.baseSegment);
@@ -862,7 +862,7 @@ public class StageConfig
 			num++;
 		}
 		string text = "";
-		if (config.TryGetString(Strings90.ExtraSegmentsKey(), ref text))
+		if (config.GetValue(Strings90.ExtraSegmentsKey(), ref text))
 		{
 			string[] array = text.Split(new char[]
 			{
@@ -878,11 +878,11 @@ public class StageConfig
 			}
 		}
 		this.roundCount = 10;
-		config.TryGetInt(PlayerSetup.RoundCountKey(), ref this.roundCount);
+		config.ParseInt(PlayerSetup.RoundCountKey(), ref this.roundCount);
 		long num2 = 300L;
-		config.TryGetLong(Strings91.TickLengthKey(), ref num2);
+		config.ParseLong(Strings91.TickLengthKey(), ref num2);
 		this.tickRate = 1f / ((float)num2 / 60f);
-		int[] array2 = config.GetInts(Strings92.LimitsKey());
+		int[] array2 = config.ColorARGBVal(Strings92.LimitsKey());
 		if (array2 != null)
 		{
 			if (array2.Length != 0)
@@ -928,42 +928,42 @@ public class StageConfig
 		}
 		this.factorA = 1f;
 		this.factorB = 1f;
-		config.TryGetFloat(ConfigFile.FactorAKey(), ref this.factorA);
-		config.TryGetFloat(Strings93.FactorBKey(), ref this.factorB);
+		config.ParseFloat(ConfigParser.FactorAKey(), ref this.factorA);
+		config.ParseFloat(Strings93.FactorBKey(), ref this.factorB);
 		this.viewDistance = 15f;
 		this.viewScaleA = 1f;
 		this.viewScaleB = 1f;
 		this.offsetsC[0].Set(0f, 0.75f, 1f);
-		config.TryGetVector3(Strings94.OffsetsAKey(), ref this.offsetsA[0]);
-		if (!config.TryGetVector3(Strings66.OffsetsA2Key(), ref this.offsetsA[1]))
+		config.Parse(Strings94.OffsetsAKey(), ref this.offsetsA[0]);
+		if (!config.Parse(Strings66.OffsetsA2Key(), ref this.offsetsA[1]))
 		{
 			this.offsetsA[1] = this.offsetsA[0];
 		}
-		config.TryGetFloat(Strings95.ViewDistanceKey(), ref this.viewDistance);
-		config.TryGetFloat(Strings96.ViewScaleAKey(), ref this.viewScaleA);
-		config.TryGetFloat(Strings97.ViewScaleBKey(), ref this.viewScaleB);
-		config.TryGetVector3(Strings98.OffsetsCKey(), ref this.offsetsC[0]);
-		if (!config.TryGetVector3(Strings99.OffsetsC2Key(), ref this.offsetsC[1]))
+		config.ParseFloat(Strings95.ViewDistanceKey(), ref this.viewDistance);
+		config.ParseFloat(Strings96.ViewScaleAKey(), ref this.viewScaleA);
+		config.ParseFloat(Strings97.ViewScaleBKey(), ref this.viewScaleB);
+		config.Parse(Strings98.OffsetsCKey(), ref this.offsetsC[0]);
+		if (!config.Parse(Strings99.OffsetsC2Key(), ref this.offsetsC[1]))
 		{
 			this.offsetsC[1] = this.offsetsC[0];
 		}
 		this.offsetsB[0].Set(0f, 0.75f, -1f);
-		config.TryGetVector3(Strings100.OffsetsBKey(), ref this.offsetsB[0]);
-		if (!config.TryGetVector3(Strings101.OffsetsB2Key(), ref this.offsetsB[1]))
+		config.Parse(Strings100.OffsetsBKey(), ref this.offsetsB[0]);
+		if (!config.Parse(Strings101.OffsetsB2Key(), ref this.offsetsB[1]))
 		{
 			this.offsetsB[1] = this.offsetsB[0];
 		}
 		this.offsetsC[0].x *= -1f;
 		this.offsetsC[1].x *= -1f;
-		config.ReadFloats(Strings102.SignsKey(), this.signs);
-		config.ReadFloats(Strings103.RangeBKey(), this.rangeB);
-		config.ReadFloats(Strings104.RangeAKey(), this.rangeA);
+		config.FillFloats(Strings102.SignsKey(), this.signs);
+		config.FillFloats(Strings103.RangeBKey(), this.rangeB);
+		config.FillFloats(Strings104.RangeAKey(), this.rangeA);
 		this.UpdateTimedSpeed();
 		int num3 = this.GetPlayerCount();
 		for (int i = 0; i < num3; i++)
 		{
 			string playerText = "";
-			if (config.TryGetString(Strings47.PlayerKeyPrefix() + (i + 1), ref playerText))
+			if (config.GetValue(Strings47.PlayerKeyPrefix() + (i + 1), ref playerText))
 			{
 				this.players[i] = new PlayerSetup(playerText);
 			}
@@ -973,13 +973,13 @@ public class StageConfig
 			}
 		}
 		string text2 = "";
-		GameMain.Current.EventIndex = 0;
+		凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.EventIndex = 0;
 		int j = 0;
 		for (;;)
 		{
 			string text3 = "";
 			string text4 = "";
-			if (!config.TryGetLine(j, out text3, out text4))
+			if (!config.GetEntry(j, out text3, out text4))
 			{
 				break;
 			}
@@ -999,7 +999,7 @@ public class StageConfig
 			}
 			else if (text3[0] == '#')
 			{
-				int num5 = Util.ParseInt(text3.Substring(1));
+				int num5 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(text3.Substring(1));
 				string[] array3 = text4.Split(new char[]
 				{
 					' ',
@@ -1012,7 +1012,7 @@ public class StageConfig
 					stageEvent.Type = GameData.Tables.ParseEventType(array3[0]);
 					if (stageEvent.Type == GameData.EventType.None)
 					{
-						GameLog.Error(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
+						壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
 					}
 					else
 					{
@@ -1078,7 +1078,7 @@ public class StageConfig
 						{
 							Segment segment = this.FindSegment(Strings39.NamePrefix() + stageEvent.TargetName);
 							float num6 = (segment != null) ? (0.05f * segment.Speed) : 2f;
-							Util.ClampMin(ref num6, 1f);
+							恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref num6, 1f);
 							int num7 = stageEvent.Position + Mathf.RoundToInt(num6);
 							if (segment != null && num7 >= segment.End)
 							{
@@ -1108,9 +1108,9 @@ public class StageConfig
 		}
 		if ((this.extraFlags & 256U) != 0U)
 		{
-			config.TryGetString(Strings105.FirstSegmentKey(), ref this.firstSegmentName);
-			config.TryGetString(Strings106.FourthSegmentKey(), ref this.fourthSegmentName);
-			config.TryGetString(Strings107.SecondSegmentKey(), ref this.secondSegmentName);
+			config.GetValue(Strings105.FirstSegmentKey(), ref this.firstSegmentName);
+			config.GetValue(Strings106.FourthSegmentKey(), ref this.fourthSegmentName);
+			config.GetValue(Strings107.SecondSegmentKey(), ref this.secondSegmentName);
 		}
 	}
 
@@ -1155,12 +1155,12 @@ public class StageConfig
 	{
 		if ((this.flags & 16U) != 0U)
 		{
-			return this.players[GameMain.Current.GetPlayerIndex()].RoundCount;
+			return this.players[凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetPlayerIndex()].RoundCount;
 		}
 		return this.roundCount;
 	}
 
-	public Segment LoadSlotSegment(ConfigFile config, string name)
+	public Segment LoadSlotSegment(ConfigParser config, string name)
 	{
 		Segment segment = this.LoadSegment(config, name, false, null);
 		if (segment == null)
@@ -1171,10 +1171,10 @@ public class StageConfig
 		{
 			return segment;
 		}
-		segment.HasPositions = (config.ReadFloatList(name + Strings108.PositionsSuffix(), segment.Positions) > 0);
-		segment.HasEndPositions = (config.ReadFloatList(name + Strings08.ChannelSuffix(), segment.EndPositions) > 0);
-		config.ReadFloatList(name + Strings40.CameraPositionsSuffix(), segment.CameraPositions);
-		config.ReadFloatList(name + Strings109.CameraTargetsSuffix(), segment.CameraTargets);
+		segment.HasPositions = (config.FillFloats(name + Strings108.PositionsSuffix(), segment.Positions) > 0);
+		segment.HasEndPositions = (config.FillFloats(name + Strings08.ChannelSuffix(), segment.EndPositions) > 0);
+		config.FillFloats(name + Strings40.CameraPositionsSuffix(), segment.CameraPositions);
+		config.FillFloats(name + Strings109.CameraTargetsSuffix(), segment.CameraTargets);
 		if (segment.Name.IndexOf(Strings09.SlotPrefix()) < 0)
 		{
 			this.InitStates(segment, config);
@@ -1403,7 +1403,7 @@ public class StageConfig
 		Strings58.GroupBFourthName(),
 		Strings63.GroupEFirstName(),
 		Strings64.GroupESecondName(),
-		GameMain.GroupEFourthName(),
+		凶淬捄尥檞偑襱臈.GroupEFourthName(),
 		Strings65.GroupCFirstName(),
 		Strings54.GroupCSecondName(),
 		Strings46.GroupCThirdName(),

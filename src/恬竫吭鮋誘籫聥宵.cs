@@ -251,4 +251,16 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 		return count;
 	}
+
+	public static bool AnyNonZero(float[] values)
+	{
+		foreach (float value in values)
+		{
+			if (value != 0f)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
 }
