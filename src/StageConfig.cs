@@ -12,7 +12,7 @@ public class StageConfig
 
 	public void LogStates()
 	{
-		壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(Strings01.StatesHeader(), 0UL, 0U);
+		壆廒葕彻馑漳搛劔.Print(Strings01.StatesHeader(), 0UL, 0U);
 		foreach (Segment segment in this.segments)
 		{
 			int[] states = segment.States;
@@ -23,7 +23,7 @@ public class StageConfig
 				{
 					text += ((num != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
 				}
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(segment.Name + Strings04.Separator() + text, 0UL, 0U);
+				壆廒葕彻馑漳搛劔.Print(segment.Name + Strings04.Separator() + text, 0UL, 0U);
 			}
 		}
 	}
@@ -1012,7 +1012,7 @@ public class StageConfig
 					stageEvent.Type = GameData.Tables.ParseEventType(array3[0]);
 					if (stageEvent.Type == GameData.EventType.None)
 					{
-						壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
+						壆廒葕彻馑漳搛劔.Print(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
 					}
 					else
 					{
