@@ -8,41 +8,41 @@ using UnityEngine.SceneManagement;
 public partial class Terminal : TerminalBase
 {
     // Commands that may be used while the game is neither in sandbox nor offline.
-    static readonly HashSet<GameTypes.CommandId> commandsAllowedInAnyState = new HashSet<GameTypes.CommandId>
+    static readonly HashSet<蓀蕂煜沪驆疱闬繨.CommandId> commandsAllowedInAnyState = new HashSet<蓀蕂煜沪驆疱闬繨.CommandId>
     {
-        GameTypes.CommandId.Restart,
-        GameTypes.CommandId.Status,
-        GameTypes.CommandId.Objects,
-        GameTypes.CommandId.Hierarchy,
-        GameTypes.CommandId.UnloadAssets,
-        GameTypes.CommandId.Preset,
-        GameTypes.CommandId.Feedback,
-        GameTypes.CommandId.Reload,
-        GameTypes.CommandId.ResetRound,
-        GameTypes.CommandId.LoadAsset,
-        GameTypes.CommandId.NextTurn,
-        GameTypes.CommandId.PrevTurn,
-        GameTypes.CommandId.EndTurn,
-        GameTypes.CommandId.Fullscreen,
-        GameTypes.CommandId.Settings,
-        GameTypes.CommandId.Lobby,
-        GameTypes.CommandId.Website,
-        GameTypes.CommandId.Reconnect,
-        GameTypes.CommandId.Echo,
-        GameTypes.CommandId.Batch,
-        GameTypes.CommandId.Exec,
-        GameTypes.CommandId.Regenerate,
-        GameTypes.CommandId.Help,
-        GameTypes.CommandId.SyncVars,
-        GameTypes.CommandId.Memory,
-        GameTypes.CommandId.History,
-        GameTypes.CommandId.Clear,
-        GameTypes.CommandId.Load,
-        GameTypes.CommandId.Credits,
-        GameTypes.CommandId.Remote,
-        GameTypes.CommandId.Alias,
-        GameTypes.CommandId.Stats,
-        GameTypes.CommandId.Volume
+        蓀蕂煜沪驆疱闬繨.CommandId.Restart,
+        蓀蕂煜沪驆疱闬繨.CommandId.Status,
+        蓀蕂煜沪驆疱闬繨.CommandId.Objects,
+        蓀蕂煜沪驆疱闬繨.CommandId.Hierarchy,
+        蓀蕂煜沪驆疱闬繨.CommandId.UnloadAssets,
+        蓀蕂煜沪驆疱闬繨.CommandId.Preset,
+        蓀蕂煜沪驆疱闬繨.CommandId.Feedback,
+        蓀蕂煜沪驆疱闬繨.CommandId.Reload,
+        蓀蕂煜沪驆疱闬繨.CommandId.ResetRound,
+        蓀蕂煜沪驆疱闬繨.CommandId.LoadAsset,
+        蓀蕂煜沪驆疱闬繨.CommandId.NextTurn,
+        蓀蕂煜沪驆疱闬繨.CommandId.PrevTurn,
+        蓀蕂煜沪驆疱闬繨.CommandId.EndTurn,
+        蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen,
+        蓀蕂煜沪驆疱闬繨.CommandId.Settings,
+        蓀蕂煜沪驆疱闬繨.CommandId.Lobby,
+        蓀蕂煜沪驆疱闬繨.CommandId.Website,
+        蓀蕂煜沪驆疱闬繨.CommandId.Reconnect,
+        蓀蕂煜沪驆疱闬繨.CommandId.Echo,
+        蓀蕂煜沪驆疱闬繨.CommandId.Batch,
+        蓀蕂煜沪驆疱闬繨.CommandId.Exec,
+        蓀蕂煜沪驆疱闬繨.CommandId.Regenerate,
+        蓀蕂煜沪驆疱闬繨.CommandId.Help,
+        蓀蕂煜沪驆疱闬繨.CommandId.SyncVars,
+        蓀蕂煜沪驆疱闬繨.CommandId.Memory,
+        蓀蕂煜沪驆疱闬繨.CommandId.History,
+        蓀蕂煜沪驆疱闬繨.CommandId.Clear,
+        蓀蕂煜沪驆疱闬繨.CommandId.Load,
+        蓀蕂煜沪驆疱闬繨.CommandId.Credits,
+        蓀蕂煜沪驆疱闬繨.CommandId.Remote,
+        蓀蕂煜沪驆疱闬繨.CommandId.Alias,
+        蓀蕂煜沪驆疱闬繨.CommandId.Stats,
+        蓀蕂煜沪驆疱闬繨.CommandId.Volume
     };
 
     /// <summary>
@@ -51,9 +51,9 @@ public partial class Terminal : TerminalBase
     /// nothing. The admin and server checks inside each case are separate from this state gate and
     /// apply on top of it.
     /// </summary>
-    public void ExecuteCommand(壆廒葕彻馑漳搛劔.ParsedCommand parsed, string[] args)
+    public void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry parsed, string[] args)
     {
-        GameTypes.CommandId command = parsed.Id;
+        蓀蕂煜沪驆疱闬繨.CommandId command = parsed.Id;
         // The gate runs before any argument is read, so a refused command never touches args.
         // Adding a command to the set above is enough to make it usable online and in game;
         // removing one limits it to Sandbox and Offline.
@@ -72,7 +72,7 @@ public partial class Terminal : TerminalBase
 
         switch (command)
         {
-            case GameTypes.CommandId.Connections:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Connections:
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.ConnectionsHeader(), 0ul, 0u);
                 for (int i = 0; i < connectedPlayers.Count; i++)
                 {
@@ -80,7 +80,7 @@ public partial class Terminal : TerminalBase
                 }
                 return;
 
-            case GameTypes.CommandId.Teams:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Teams:
                 foreach (Team team in teams)
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.TeamPrefix() + team.Name + ConsoleText.IdOpen() + team.GetLeaderName() + ConsoleText.TeamSuffix(), 0ul, 0u);
@@ -91,7 +91,7 @@ public partial class Terminal : TerminalBase
                 }
                 return;
 
-            case GameTypes.CommandId.Info:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Info:
             {
                 // With a name argument the lookup replaces the selection entirely. An unknown name
                 // prints the not-found message even when a player is selected.
@@ -105,7 +105,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.AddPlayer:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.AddPlayer:
             {
                 if (!ServerAccess.IsGranted())
                 {
@@ -119,7 +119,7 @@ public partial class Terminal : TerminalBase
                 }
                 // The id and name must both be unused before anything is created. Otherwise one of
                 // two players sharing an id or name could no longer be found by lookup.
-                int newId = GameUtil.ParseInt(args[1]);
+                int newId = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
                 string newName = args[2];
                 if (FindPlayerById(newId) != null)
                 {
@@ -159,7 +159,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Stats:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Stats:
             {
                 int totalPoints = 0;
                 int humanPoints = 0;
@@ -216,13 +216,13 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.ResetRound:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.ResetRound:
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.ResettingRound(), 0ul, 0u);
                 game.SetRound(0);
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.RoundReset(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Status:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Status:
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.StatusHeader(), 0ul, 0u);
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.VersionLabel() + TerminalBase.GetVersion(), 0ul, 0u);
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.PlatformLabel() + TerminalBase.GetPlatform(), 0ul, 0u);
@@ -233,7 +233,7 @@ public partial class Terminal : TerminalBase
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.MapLabel() + game.mapName, 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.ToggleOverlay:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.ToggleOverlay:
                 if (!AdminAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -245,7 +245,7 @@ public partial class Terminal : TerminalBase
                 ApplyOptions(true);
                 return;
 
-            case GameTypes.CommandId.ToggleHints:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.ToggleHints:
                 if (!AdminAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -256,18 +256,18 @@ public partial class Terminal : TerminalBase
                 ApplyOptions(true);
                 return;
 
-            case GameTypes.CommandId.Menu:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Menu:
                 壆廒葕彻馑漳搛劔.Hide();
                 ChangeState(GameTypes.GameState.MainMenu, true);
                 return;
 
-            case GameTypes.CommandId.ResetScale:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.ResetScale:
                 // This resets the scale to 2 and prints it.
                 uiScale = 2f;
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.ScalePrefix() + uiScale + ConsoleText.ScaleSuffix(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.ClearCache:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.ClearCache:
                 // The last bundle and texture references are cleared together with the cache list,
                 // so nothing keeps a reference to an entry that has been cleared.
                 AssetCache.lastBundle = null;
@@ -276,17 +276,17 @@ public partial class Terminal : TerminalBase
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.CacheCleared(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Feedback:
-            case GameTypes.CommandId.Replay:
-            case GameTypes.CommandId.Record:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Feedback:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Replay:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Record:
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.NotAvailable(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Ping:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Ping:
                 SendRequest(GameTypes.RequestType.Ping, null, null);
                 return;
 
-            case GameTypes.CommandId.Ready:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Ready:
             {
                 // With no argument the player is marked ready with the Yes value. Any argument is
                 // sent as it stands.
@@ -295,7 +295,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Join:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Join:
                 if (args.Length < 2)
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.JoinUsage(), 0ul, 0u);
@@ -307,7 +307,7 @@ public partial class Terminal : TerminalBase
                 SetState(GameTypes.GameState.Joining, "");
                 return;
 
-            case GameTypes.CommandId.Map:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Map:
                 if (game == null)
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.NoGame(), 0ul, 0u);
@@ -324,11 +324,11 @@ public partial class Terminal : TerminalBase
                 game.LoadMap(args[1]);
                 return;
 
-            case GameTypes.CommandId.Website:
-                GameUtil.OpenUrl(links[0]);
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Website:
+                恬竫吭鮋誘籫聥宵.恞沾彔讝藳隂毕脴(links[0]);
                 return;
 
-            case GameTypes.CommandId.Scene:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Scene:
             {
                 GameTypes.SceneId scene;
                 // Scene names must match the console texts exactly. Anything else prints the usage
@@ -359,7 +359,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Promote:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Promote:
                 if (!AdminAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -375,7 +375,7 @@ public partial class Terminal : TerminalBase
                 SendRequest(GameTypes.RequestType.Promote, new string[] { ConsoleText.PlayerIdKey() }, new string[] { selected.Id.ToString() });
                 return;
 
-            case GameTypes.CommandId.Mute:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Mute:
             {
                 if (!AdminAccess.IsGranted())
                 {
@@ -388,7 +388,7 @@ public partial class Terminal : TerminalBase
                     // a name key in players. A player whose name is all digits can therefore only
                     // be found through the selection.
                     int playerId = -1;
-                    if (GameUtil.TryParseInt(args[1], out playerId))
+                    if (恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(args[1], out playerId))
                     {
                         壆廒葕彻馑漳搛劔.Print(ConsoleText.LookingUpId() + playerId, 0ul, 0u);
                         selected = FindPlayerById(playerId);
@@ -422,8 +422,8 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Lock:
-            case GameTypes.CommandId.Unlock:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Lock:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Unlock:
             {
                 if (!AdminAccess.IsGranted())
                 {
@@ -431,13 +431,13 @@ public partial class Terminal : TerminalBase
                     return;
                 }
                 // Lock and Unlock share one case. The command id picks the request type.
-                GameTypes.RequestType lockRequest = command == GameTypes.CommandId.Lock ? GameTypes.RequestType.LockRoom : GameTypes.RequestType.UnlockRoom;
+                GameTypes.RequestType lockRequest = command == 蓀蕂煜沪驆疱闬繨.CommandId.Lock ? GameTypes.RequestType.LockRoom : GameTypes.RequestType.UnlockRoom;
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.LockRequestSent(), 0ul, 0u);
                 SendRequest(lockRequest, null, null);
                 return;
             }
 
-            case GameTypes.CommandId.Announce:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Announce:
                 if (!AdminAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -451,7 +451,7 @@ public partial class Terminal : TerminalBase
                 SendRequest(GameTypes.RequestType.Announce, new string[] { ConsoleText.MessageKey() }, new string[] { args[1] });
                 return;
 
-            case GameTypes.CommandId.SetInt:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.SetInt:
                 if (!AdminAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -464,17 +464,17 @@ public partial class Terminal : TerminalBase
                 {
                     int intValue;
                     // A value that does not parse leaves the stored preference unchanged.
-                    if (!GameUtil.TryParseInt(args[2], out intValue))
+                    if (!恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(args[2], out intValue))
                     {
                         壆廒葕彻馑漳搛劔.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
                         return;
                     }
-                    GameUtil.SetInt(args[1], intValue);
+                    恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(args[1], intValue);
                 }
-                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + GameUtil.GetInt(args[1], 0), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(args[1], 0), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.SetFloat:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.SetFloat:
                 if (!AdminAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -483,17 +483,17 @@ public partial class Terminal : TerminalBase
                 if (args.Length >= 3)
                 {
                     float floatValue;
-                    if (!GameUtil.TryParseFloat(args[2], out floatValue))
+                    if (!恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(args[2], out floatValue))
                     {
                         壆廒葕彻馑漳搛劔.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
                         return;
                     }
-                    GameUtil.SetFloat(args[1], floatValue);
+                    恬竫吭鮋誘籫聥宵.SetFloatValue(args[1], floatValue);
                 }
-                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + GameUtil.GetFloat(args[1], 0f), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + 恬竫吭鮋誘籫聥宵.GetFloatValue(args[1], 0f), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.SetString:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.SetString:
                 if (!AdminAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -501,31 +501,31 @@ public partial class Terminal : TerminalBase
                 }
                 if (args.Length >= 3)
                 {
-                    GameUtil.SetString(args[1], args[2]);
+                    恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(args[1], args[2]);
                 }
-                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + GameUtil.GetString(args[1], ""), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(args[1], ""), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Filter:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Filter:
                 // No argument sets an empty filter.
                 logFilter = args.Length > 1 ? args[1] : "";
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.FilterPrefix() + logFilter + ConsoleText.FilterSuffix(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Memory:
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.SystemMemory() + GameUtil.FormatNumber(SystemInfo.systemMemorySize) + ConsoleText.Megabytes(), 0ul, 0u);
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Memory:
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.SystemMemory() + 恬竫吭鮋誘籫聥宵.FormatNumber(SystemInfo.systemMemorySize) + ConsoleText.Megabytes(), 0ul, 0u);
                 // The heap size is shown in MB, with bytes divided by 1048576. It is read before
                 // and after a forced full collection so the amount freed can be seen.
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.HeapBefore() + GameUtil.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.HeapBefore() + 恬竫吭鮋誘籫聥宵.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
                 System.GC.Collect();
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.HeapAfter() + GameUtil.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.HeapAfter() + 恬竫吭鮋誘籫聥宵.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Batch:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Batch:
                 TerminalBase.RunBatch(args);
                 return;
 
-            case GameTypes.CommandId.Exec:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Exec:
                 if (args.Length < 2)
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.ExecUsage(), 0ul, 0u);
@@ -534,17 +534,17 @@ public partial class Terminal : TerminalBase
                 TerminalBase.ExecuteFile(args[1], true);
                 return;
 
-            case GameTypes.CommandId.Fullscreen:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen:
                 // Fullscreen turns on only when the argument is exactly Yes. Any other argument,
                 // or none, turns it off.
                 SetFullscreen(args.Length > 1 && args[1] == ConsoleText.Yes());
                 return;
 
-            case GameTypes.CommandId.UnloadAssets:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.UnloadAssets:
                 Resources.UnloadUnusedAssets();
                 return;
 
-            case GameTypes.CommandId.Hierarchy:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Hierarchy:
             {
                 bool recursive = false;
                 for (int i = 1; i < args.Length; i++)
@@ -572,7 +572,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Objects:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Objects:
             {
                 bool listAll = false;
                 // The default type is UnityEngine.Object, so with no type argument every loaded
@@ -634,7 +634,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Play:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Play:
                 if (selectedIndex < 0)
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.NothingSelected(), 0ul, 0u);
@@ -650,14 +650,14 @@ public partial class Terminal : TerminalBase
                 }
                 SaveGame.Instance.Slots.Select(args[1], true);
                 壆廒葕彻馑漳搛劔.Hide();
-                壆廒葕彻馑漳搛劔.Reset();
+                壆廒葕彻馑漳搛劔.ClearAll();
                 // The Practice argument starts a practice session; any other slot argument starts
                 // a ranked one. The slot is selected first so the session starts with it.
                 StartSession(GameTypes.SceneId.Arena, selected.Name, args[1] == ConsoleText.PracticeArg() ? GameTypes.SessionMode.Practice : GameTypes.SessionMode.Ranked, true, false);
                 sessionStarted = true;
                 return;
 
-            case GameTypes.CommandId.Restart:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Restart:
                 if (!AdminAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -681,13 +681,13 @@ public partial class Terminal : TerminalBase
                     // overrides one value in that order.
                     float seed = 123f;
                     if (args.Length > 1)
-                        seed = GameUtil.ParseFloat(args[1]);
+                        seed = 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]);
                     int width = 4;
                     if (args.Length > 2)
-                        width = GameUtil.ParseInt(args[2]);
+                        width = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
                     int height = 5;
                     if (args.Length > 3)
-                        height = GameUtil.ParseInt(args[3]);
+                        height = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[3]);
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.RestartSeed() + seed + ConsoleText.RestartWidth() + width + ConsoleText.RestartHeight() + height, 0ul, 0u);
                     RestartSession(Session.Current.Mode, seed, width, height, true);
                     return;
@@ -695,23 +695,23 @@ public partial class Terminal : TerminalBase
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.RestartUnavailable(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Quit:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Quit:
                 QuitGame();
                 return;
 
-            case GameTypes.CommandId.DebugMode:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.DebugMode:
                 if (args.Length >= 2)
                 {
                     // Any value above 0 turns debug mode on. Zero or a negative value turns it
                     // off.
-                    debugMode = GameUtil.ParseInt(args[1]) > 0;
+                    debugMode = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) > 0;
                     ApplyDebugMode();
                     return;
                 }
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.DebugUsage(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Load:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Load:
             {
                 if (args.Length < 2)
                 {
@@ -724,7 +724,7 @@ public partial class Terminal : TerminalBase
                 // the language suffix and the file extension.
                 if (path[0] == '#')
                 {
-                    string language = GameUtil.GetLanguage();
+                    string language = 恬竫吭鮋誘籫聥宵.GetLanguage();
                     if (language != "")
                         language = ConsoleText.LanguageSeparator() + language;
                     path = ConsoleText.LocalizedFolder() + language + ConsoleText.LocalizedSeparator() + path.Substring(1) + language + ConsoleText.FileExtension();
@@ -741,7 +741,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.LoadAsset:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.LoadAsset:
             {
                 if (args.Length < 2)
                 {
@@ -755,7 +755,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Remote:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Remote:
             {
                 if (!ServerAccess.IsGranted())
                 {
@@ -781,7 +781,7 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Invite:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Invite:
                 if (selected == null)
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.NothingSelected(), 0ul, 0u);
@@ -790,7 +790,7 @@ public partial class Terminal : TerminalBase
                 SendRequest(GameTypes.RequestType.Invite, new string[] { ConsoleText.PlayerIdKey() }, new string[] { selected.Id.ToString() });
                 return;
 
-            case GameTypes.CommandId.RestartServer:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.RestartServer:
                 if (!ServerAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -799,8 +799,8 @@ public partial class Terminal : TerminalBase
                 SendRequest(GameTypes.RequestType.RestartServer, null, null);
                 return;
 
-            case GameTypes.CommandId.Ban:
-            case GameTypes.CommandId.Unban:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Ban:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Unban:
                 if (!ServerAccess.IsGranted())
                 {
                     壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
@@ -818,18 +818,18 @@ public partial class Terminal : TerminalBase
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.BanUsage(), 0ul, 0u);
                     return;
                 }
-                SendRequest(command == GameTypes.CommandId.Ban ? GameTypes.RequestType.Ban : (GameTypes.RequestType)unbanRequestCode, new string[] { ConsoleText.PlayerIdKey() }, new string[] { args[1] });
+                SendRequest(command == 蓀蕂煜沪驆疱闬繨.CommandId.Ban ? GameTypes.RequestType.Ban : (GameTypes.RequestType)unbanRequestCode, new string[] { ConsoleText.PlayerIdKey() }, new string[] { args[1] });
                 return;
 
-            case GameTypes.CommandId.ResetSelection:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.ResetSelection:
                 SelectPlayer(0);
                 return;
 
-            case GameTypes.CommandId.Save:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Save:
                 SavePlayers();
                 return;
 
-            case GameTypes.CommandId.Reload:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Reload:
                 壆廒葕彻馑漳搛劔.Hide();
                 if (game != null)
                 {
@@ -841,23 +841,23 @@ public partial class Terminal : TerminalBase
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.NoGameToReload(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.NextTurn:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.NextTurn:
                 game.NextTurn();
                 return;
 
-            case GameTypes.CommandId.PrevTurn:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.PrevTurn:
                 game.PreviousTurn();
                 return;
 
-            case GameTypes.CommandId.EndTurn:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.EndTurn:
                 game.EndTurn();
                 return;
 
-            case GameTypes.CommandId.Settings:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Settings:
                 SetState(GameTypes.GameState.Settings, "");
                 return;
 
-            case GameTypes.CommandId.Reconnect:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Reconnect:
                 // A disconnect and session clear happen only when the client reports that specific
                 // last error. Reconnect is tried in every case.
                 if (NetworkService.Client.GetLastError() == 1063u)
@@ -868,7 +868,7 @@ public partial class Terminal : TerminalBase
                 Reconnect();
                 return;
 
-            case GameTypes.CommandId.Lobby:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Lobby:
                 if (Features.IsEnabled(256u))
                 {
                     game.OpenLobby();
@@ -882,7 +882,7 @@ public partial class Terminal : TerminalBase
                 SetState(GameTypes.GameState.LobbyBrowser, "");
                 return;
 
-            case GameTypes.CommandId.Host:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Host:
                 serverAddress = args.Length > 1 ? args[1] : "";
                 // The server address is stored even when the state is not Offline and nothing else
                 // happens.
@@ -894,7 +894,7 @@ public partial class Terminal : TerminalBase
                 LocalServer.Open(4877);
                 return;
 
-            case GameTypes.CommandId.ResetPlayer:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.ResetPlayer:
                 if (selected == null)
                     return;
                 selected.Rating = 0d;
@@ -904,7 +904,7 @@ public partial class Terminal : TerminalBase
                 RefreshPlayers();
                 return;
 
-            case GameTypes.CommandId.Match:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Match:
             {
                 if (args.Length < 3)
                 {
@@ -933,23 +933,23 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.LogTraffic:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.LogTraffic:
                 if (args.Length > 1)
-                    Diagnostics.logTraffic = GameUtil.ParseInt(args[1]) != 0;
+                    Diagnostics.logTraffic = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.LogTrafficLabel() + Diagnostics.logTraffic.ToString(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.LogEvents:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.LogEvents:
                 if (args.Length > 1)
-                    Diagnostics.logEvents = GameUtil.ParseInt(args[1]) != 0;
+                    Diagnostics.logEvents = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.LogEventsLabel() + Diagnostics.logEvents.ToString(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.DumpLog:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.DumpLog:
                 Diagnostics.Dump();
                 return;
 
-            case GameTypes.CommandId.Spectate:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Spectate:
                 if (args.Length < 2)
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.SpectateUsage(), 0ul, 0u);
@@ -959,20 +959,20 @@ public partial class Terminal : TerminalBase
                 SendRequest(GameTypes.RequestType.Spectate, new string[] { ConsoleText.RoomKey() }, new string[] { args[1] });
                 return;
 
-            case GameTypes.CommandId.Credits:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Credits:
                 foreach (string credit in new string[] { ConsoleText.Credit1(), ConsoleText.Credit2(), ConsoleText.Credit3() })
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.CreditPrefix() + credit + ConsoleText.CreditSuffix(), 0ul, 0u);
                 }
                 return;
 
-            case GameTypes.CommandId.SyncVars:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.SyncVars:
             {
                 StringBuilder changes = new StringBuilder();
                 int localCount = 0;
-                foreach (KeyValuePair<string, ConsoleVariable> entry in 壆廒葕彻馑漳搛劔.Instance.Variables)
+                foreach (KeyValuePair<string, ConsoleVar> entry in 壆廒葕彻馑漳搛劔.Instance.Vars)
                 {
-                    ConsoleVariable variable = entry.Value;
+                    ConsoleVar variable = entry.Value;
                     // Names starting with $ are local. They are written to the preferences and
                     // read back, and a mismatch prints the value that was kept. All other
                     // variables go into one payload for the host.
@@ -980,9 +980,9 @@ public partial class Terminal : TerminalBase
                     {
                         // Local variables are stored in the preferences instead of being sent.
                         string key = variable.GetName();
-                        string value = variable.GetValue();
-                        GameUtil.SetString(key, value);
-                        string stored = GameUtil.GetString(key, "");
+                        string value = variable.GetValueText();
+                        恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(key, value);
+                        string stored = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(key, "");
                         if (value != stored)
                             壆廒葕彻馑漳搛劔.Print(ConsoleText.VariableRejected() + stored, 0ul, 0u);
                         localCount++;
@@ -990,14 +990,14 @@ public partial class Terminal : TerminalBase
                     else
                     {
                         changes.Append(ConsoleText.VariableOpen());
-                        changes.Append(variable.Serialize());
+                        changes.Append(variable.Describe());
                         changes.Append(ConsoleText.VariableClose());
                     }
                 }
                 // Preferences are saved once, after the loop, and only when at least one local
                 // variable was written.
                 if (localCount > 0)
-                    GameUtil.Save();
+                    恬竫吭鮋誘籫聥宵.畓覲颲茜讜儬囡贾();
 
                 string payload = changes.ToString();
                 // Nothing is sent when there are no shared variables or the game is in offline
@@ -1009,19 +1009,19 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Preset:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Preset:
             {
                 壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetCurrent() + currentPreset, 0ul, 0u);
                 if (args.Length < 2)
                     return;
                 int presetIndex;
-                if (!GameUtil.TryParseInt(args[1], out presetIndex))
+                if (!恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(args[1], out presetIndex))
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetNotNumber(), 0ul, 0u);
                     return;
                 }
                 // Valid preset indexes run from 0 to presets.Length - 1.
-                if (GameUtil.IsOutOfRange(presetIndex, 0, presets.Length - 1))
+                if (恬竫吭鮋誘籫聥宵.瀈杧昚辄撫晄咰毺(presetIndex, 0, presets.Length - 1))
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetOutOfRange(), 0ul, 0u);
                     return;
@@ -1031,20 +1031,20 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case GameTypes.CommandId.Volume:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Volume:
                 if (args.Length > 1)
-                    GameUtil.SetVolume(GameUtil.ParseFloat(args[1]));
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.VolumeLabel() + GameUtil.GetVolume(), 0ul, 0u);
+                    恬竫吭鮋誘籫聥宵.SetVolume(恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]));
+                壆廒葕彻馑漳搛劔.Print(ConsoleText.VolumeLabel() + 恬竫吭鮋誘籫聥宵.GetVolume(), 0ul, 0u);
                 return;
 
-            case GameTypes.CommandId.Regenerate:
+            case 蓀蕂煜沪驆疱闬繨.CommandId.Regenerate:
                 if (args.Length > 1)
                 {
                     if (args[1] == ConsoleText.AllGenerators())
                     {
                         // Every generator gets the same fresh seed, so regenerating all of them
                         // stays consistent.
-                        int seed = GameUtil.Rng.NextSeed();
+                        int seed = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓();
                         for (int i = 0; i < generators.Length; i++)
                         {
                             StartCoroutine(RunGenerator(i, seed, true));
@@ -1052,11 +1052,11 @@ public partial class Terminal : TerminalBase
                         壆廒葕彻馑漳搛劔.Print(ConsoleText.RegeneratingPrefix() + generators.Length + ConsoleText.RegeneratingSuffix(), 0ul, 0u);
                         return;
                     }
-                    StartGeneration(new GenerationRequest(GameUtil.ParseInt(args[1]), 0, false));
+                    StartGeneration(new GenerationRequest(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]), 0, false));
                     return;
                 }
                 // With no argument, generator 0 runs with a new random seed.
-                StartGeneration(new GenerationRequest(0, GameUtil.Rng.NextSeed(), true));
+                StartGeneration(new GenerationRequest(0, 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓(), true));
                 return;
         }
     }

@@ -55,5 +55,12 @@ namespace UnityEngine
         public bool Contains(string name) { return assetNames.Contains(name.ToLowerInvariant()) || assetNames.Contains(name); }
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
         public Object LoadAsset(string name, Type type) { return Contains(name) ? Resources.Placeholder(type, name) : null; }
+
+        /// <summary>A bundle file of the stand-in lists its asset names, one a line; null when there is no such file.</summary>
+        public static AssetBundle LoadFromFile(string path)
+        {
+            if (!System.IO.File.Exists(path)) return null;
+            return new AssetBundle(System.IO.Path.GetFileName(path), System.IO.File.ReadAllLines(path));
+        }
     }
 }

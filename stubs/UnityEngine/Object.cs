@@ -95,6 +95,17 @@ namespace UnityEngine
             }
             return found.ToArray();
         }
+        public static Object[] FindObjectsOfType(Type type)
+        {
+            List<Object> found = new List<Object>();
+            foreach (GameObject g in EngineHost.Objects)
+            {
+                if (!g.activeInHierarchy) continue;
+                if (type.IsInstanceOfType(g)) found.Add(g);
+                foreach (Component c in g.components) if (type.IsInstanceOfType(c) && !c.destroyed) found.Add(c);
+            }
+            return found.ToArray();
+        }
     }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }

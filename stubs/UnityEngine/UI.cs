@@ -135,6 +135,8 @@ namespace UnityEngine
 
     public class AudioListener : Behaviour
     {
+        /// <summary>The master volume of every sound, 0 to 1.</summary>
+        public static float volume = 1f;
     }
 
     public class FlareLayer : Behaviour
