@@ -310,4 +310,5 @@ public class ConfigParser
         ri = 恬竫吭鮋誘籫聥宵.InClamp(恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ri, 0, 255)); v = (byte)ri;
         return true;
     }
+    public static string FactorAKey() { return ""; }
 }

@@ -218,7 +218,7 @@ public class StageConfig
 				segment.Objects = new GameObject[array2.Length];
 				for (int i = 0; i < array2.Length; i++)
 				{
-					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.壑鉷繰玠筜究棘趩(array2[i], 0, false);
+					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetObjectWithName(array2[i], 0, false);
 					if (meshRenderer == null)
 					{
 						Debug.LogWarning(Strings19.MissingObjectPrefix() + array2[i] + Strings20.MissingObjectInfix() + name);
