@@ -125,7 +125,7 @@ namespace UnityEngine
         public float aspect { get { return (float)Screen.width / Screen.height; } }
     }
 
-    public class Renderer : Component
+    public partial class Renderer : Component
     {
         bool shown = true;
 
@@ -139,13 +139,15 @@ namespace UnityEngine
                 EngineHost.Print(value ? "show" : "hide", name);
             }
         }
+
+        public Material[] sharedMaterials = new Material[0];
     }
 
-    public class MeshRenderer : Renderer
+    public partial class MeshRenderer : Renderer
     {
     }
 
-    public class Light : Behaviour
+    public partial class Light : Behaviour
     {
     }
 
