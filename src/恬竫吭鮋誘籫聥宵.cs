@@ -264,4 +264,16 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		return Mathf.Max(a, Mathf.Max(b, c));
 	}
+
+	public static bool AnyNonZero(float[] values)
+	{
+		foreach (float value in values)
+		{
+			if (value != 0f)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
 }
