@@ -169,6 +169,14 @@ public partial class 竂継粧紌聐牠蟊謼
 	{
 		return "";
 	}
+
+	/// <summary>
+	/// The reply body as the server's transport gives it; the replies this build reads come as plain text.
+	/// </summary>
+	public static string 耩慪倢淈拦夞鮻嘌(string body)
+	{
+		return body;
+	}
 }
 
 public partial class 絓跼峑槰债稱葹集
