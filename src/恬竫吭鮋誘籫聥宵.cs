@@ -256,4 +256,9 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		return Mathf.Max(a, Mathf.Max(b, c));
 	}
+
+	public static string 陊鼂蒵渍嚋蝺浨緼(string name)
+	{
+		return name.Trim();
+	}
 }

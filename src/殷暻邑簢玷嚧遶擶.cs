@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 public class 殷暻邑簢玷嚧遶擶
 {
 	public static string 砌哗紥危菃艄唪蚁()
@@ -33,5 +35,43 @@ public class 殷暻邑簢玷嚧遶擶
 	public static string 閻骧浡纤悿芨廄虳()
 	{
 		return "";
+	}
+
+	public static int 绻粑樈堨聘趫錕檉 = 10;
+
+	private 擰揑弲炷颛蒳磸忘 owner;
+
+	private readonly Dictionary<string, 頋忦狧鵱窆詠娆懋> groups = new Dictionary<string, 頋忦狧鵱窆詠娆懋>();
+
+	public void 穢舧嵍垔錽碆庣火(擰揑弲炷颛蒳磸忘 accessory)
+	{
+		owner = accessory;
+	}
+
+	public void 摶諦鷪泍鹣厞嶃蓉()
+	{
+		foreach (頋忦狧鵱窆詠娆懋 group in groups.Values)
+		{
+			group.菟獊狎覦旞痿蜤袚(null, true, true);
+		}
+		groups.Clear();
+		owner = null;
+	}
+
+	public 頋忦狧鵱窆詠娆懋 鴯欿湦唎韅洸趶誅(string name)
+	{
+		頋忦狧鵱窆詠娆懋 group;
+		if (!groups.TryGetValue(name ?? "", out group))
+		{
+			group = new 頋忦狧鵱窆詠娆懋();
+			groups[name ?? ""] = group;
+		}
+		return group;
+	}
+
+	public int 碬嫰婇幇滰昢僮君(string name)
+	{
+		頋忦狧鵱窆詠娆懋 group;
+		return groups.TryGetValue(name ?? "", out group) ? group.nodes.Count : 0;
 	}
 }

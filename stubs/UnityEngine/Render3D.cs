@@ -14,8 +14,38 @@ namespace UnityEngine
 {
     using UnityEngine.Rendering;
 
+    /// <summary>An axis-aligned box.</summary>
+    public struct Bounds
+    {
+        public Vector3 center;
+        public Vector3 size;
+
+        public Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
+
+        public Vector3 extents { get { return size * 0.5f; } }
+        public Vector3 min { get { return center - extents; } }
+        public Vector3 max { get { return center + extents; } }
+
+        public void Encapsulate(Vector3 point)
+        {
+            Vector3 lo = new Vector3(Mathf.Min(min.x, point.x), Mathf.Min(min.y, point.y), Mathf.Min(min.z, point.z));
+            Vector3 hi = new Vector3(Mathf.Max(max.x, point.x), Mathf.Max(max.y, point.y), Mathf.Max(max.z, point.z));
+            center = (lo + hi) * 0.5f;
+            size = hi - lo;
+        }
+    }
+
+    public class MeshFilter : Component
+    {
+        public Mesh sharedMesh;
+        public Mesh mesh { get { return sharedMesh; } set { sharedMesh = value; } }
+    }
+
     public partial class Renderer
     {
+        /// <summary>The stand-in's renderers draw a unit cube under their transform: the box is that cube's.</summary>
+        public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
+
         public ShadowCastingMode shadowCastingMode = ShadowCastingMode.On;
         public bool receiveShadows = true;
         public ReflectionProbeUsage reflectionProbeUsage = ReflectionProbeUsage.BlendProbes;

@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+{
+    public 帀駐沨創猪潠傧簒 帀駐沨創猪潠傧簒 = new 帀駐沨創猪潠傧簒();
+
+    private 帀駐沨創猪潠傧簒 驣钣捋囝鵐堛偡譺()
+    {
+        return 帀駐沨創猪潠傧簒;
+    }
+
+    public 屣閍眵茿垩冾醘蜼 群凰灗踼朱鞲枫瑢;
+
+    public 荄枨图縭餑敹论喒 荄枨图縭餑敹论喒;
+
+    public 轣輾焅暤鶲殓柳妢 嚒吲蹖昮珮枾铔娍 = new 轣輾焅暤鶲殓柳妢(1.0);
+
+    public 轣輾焅暤鶲殓柳妢 欼堒闙竆跲墖忆砆 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 暜娯睡秧炈茂屳瘜 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 抾書凇錐遖臁默牐 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 豀郞煖絽綂洣嗨戢 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 謱脛傕緄廧脸哕唈 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 藐鼁粟僡姒菚竤筀 梥惈咯复実垵媫烗;
+
+    public 藐鼁粟僡姒菚竤筀 楚瓈攱鱈埾蛑竎鏝;
+
+    public 藐鼁粟僡姒菚竤筀 衪瑕闒孲劏隘酢趶;
+
+    public 藐鼁粟僡姒菚竤筀 鎙慅洏颊鰲瓴輳昪;
+
+    public 藐鼁粟僡姒菚竤筀 潅韒聎襺跧棬禁坄;
+
+    public 藐鼁粟僡姒菚竤筀 瑀絸炘鯺撈磿囨鱁;
+
+    public 藐鼁粟僡姒菚竤筀 繵芹顂霈鈳昤糎某;
+
+    public 藐鼁粟僡姒菚竤筀 菪堅耥糷儿滉聀揼;
+
+    public 藐鼁粟僡姒菚竤筀 踸萵籖缆柺庥嚽袠;
+
+    public 藐鼁粟僡姒菚竤筀 喴播漞孋蝾韱竤剅;
+
+    public 藐鼁粟僡姒菚竤筀 鉖缠嚩榠荸峧扸迈;
+
+    public 藐鼁粟僡姒菚竤筀 陿爔点筅骵憈燷舑;
+
+    public 藐鼁粟僡姒菚竤筀 眬顠蹎楚莫褘擽璥;
+
+    public 藐鼁粟僡姒菚竤筀 窡遐差驺罄泾翁餉;
+
+    public 藐鼁粟僡姒菚竤筀 衏岢濺睅孽踋梉蘴;
+
+    public List<嘡趟辋钩紐臫蔓蓙> 楬羻芿脒录毭犋譴 = new List<嘡趟辋钩紐臫蔓蓙>();
+
+    public 希睕洮摶畈蜮躲睎 姦埌摺閹増绵賱氖;
+
+    public 卦馺鷺遱矸椐獼薐 诫聘喫鐽晚呠糪蜔;
+
+    public 嘡趟辋钩紐臫蔓蓙 庤耄嘤笽帓殀迒珚;
+
+    public 嘡趟辋钩紐臫蔓蓙 炐弅狩蠢蓝啺苇腆;
+
+    public 嘡趟辋钩紐臫蔓蓙 涂拲囓鐤胫胤坛謐;
+
+    public 嘡趟辋钩紐臫蔓蓙 貌痦倭蜪铽曗銪舐;
+
+    public 嘡趟辋钩紐臫蔓蓙 閏瞷雤蹾汤颠楬癕;
+
+
+    private void Start()
+    {
+        化瞑鎛岣詑刻玓僎 = GetComponentsInChildren<簍缁杵徱諷皓矁餠>();
+        meshParts = GetComponentsInChildren<朒詽妞埊绖阝帽翘>();
+        Initialise();
+        eventDispatcher = 誮幌咕擹奈鐚擪淠();
+        缜虰虳帝嬺泡粯縰 = true;
+        硺饪卿訽篸讍凼灇 = true;
+    }
+
+    public void 奿橰纍酣悒螤啁斉()
+    {
+        OnGUI2(new Rect(0f, 0f, 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡(), 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂()));
+    }
+
+    public void 蕈肀悼鲸疕懼負鳻(int value)
+    {
+        覺扦气蠣德貸灧噚(value);
+    }
+
+    private void 室膟鏞炿鰁秇鰦麆()
+    {
+        double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+        if (棩荷禕龐攴鵅态愲 > 0.0)
+        {
+            AddTimeSpent((float)(now - 棩荷禕龐攴鵅态愲));
+        }
+        棩荷禕龐攴鵅态愲 = now;
+    }
+
+    private void 銛彫抳斃隠泲康墠()
+    {
+        兖釄竢磩猻駤儲悶 = false;
+        StartCoroutine(鯡偳坌粜琌緕騪芸());
+    }
+
+    private void 晹礮緾烮婂謆鲯窿()
+    {
+        if (曼溦酥拶鈞帑昰脅() != null)
+        {
+            TryStrike();
+        }
+    }
+
+    private void 鱨籍桘鞴迯鹮硕埶()
+    {
+        簍缁杵徱諷皓矁餠 picked = 竬曳犓潾鵹跶歮狍();
+        if (picked != null)
+        {
+            狌赑偀挰飚齺槤呞 = picked.gameObject;
+        }
+    }
+
+    private void 璯甂馫饅勬翦紁飣()
+    {
+        挨峲碞錺奣坃羰蠜();
+    }
+
+    private void 嬢岘搈阠舷豸懪把()
+    {
+        AddTimeSpent(Time.deltaTime);
+    }
+
+    private void 湭腽锓扬咭嶫蛿拘()
+    {
+        鉡缴琺說犡墎櫐稙(弖壨溭鳆鈬毤焒蘨);
+    }
+
+    private void 鮭箒導酅溹膓龗嬋(float deltaTime)
+    {
+        睽鮥僅廇欢矢噖膏.尵蹨蓵襞爅怿昤酼 -= deltaTime;
+    }
+
+    private void 鏵蚕椓摇郟饀嗣泘()
+    {
+        if (戚訰弼婌爖婿击煻.Count > 0 && 閏瞷雤蹾汤颠楬癕 == null)
+        {
+            挨峲碞錺奣坃羰蠜();
+        }
+        else if (戚訰弼婌爖婿击煻.Count == 0 && 庤耄嘤笽帓殀迒珚 != null)
+        {
+            蹙励禊搑蚢广謣文();
+        }
+    }
+
+    private void 戚栈鳻湉笭嚕掁縉(string text)
+    {
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 0UL, 0U);
+    }
+
+    private void 砞藥积枤戲瑤倐酠(觃柮飴鲦愞濃崎擗 owner)
+    {
+        RemoveBreakObjectsFor(owner);
+    }
+
+    private void 贳鸣烬檤澹栦铂灦(string text)
+    {
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 16UL, 0U);
+    }
+
+    private void 暄瘖紊鍽倫硼缺噆(bool show)
+    {
+        洛搗霪啕榀矴膛杲(show);
+    }
+
+    private void 栣神莈紊舣喜軬邑(uint flags)
+    {
+        SetFlagsOnAllParts(flags, true, 4294967295U);
+    }
+
+    private void 畝鑥襍薗倸弔蚼虞(string text, bool print)
+    {
+        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(text, print, 0U, 0U);
+    }
+
+    private void 钣饚怗廌洅扐騃睇(bool show, bool animate)
+    {
+        洛搗霪啕榀矴膛杲(show);
+    }
+
+    private void 斴輿騙恗崇屦繊疻(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 state, string argument)
+    {
+        蹰县艕靡賻暸悅痘 = 0f;
+        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(state.ToString() + argument, 0UL, 0U);
+    }
+
+    private void 貞寂祴媏嬤踙貦溶(嘡趟辋钩紐臫蔓蓙 item, bool release)
+    {
+        if (release)
+        {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(item);
+        }
+    }
+
+    private void 赚媿钵檛熯踿禗鑔(帀駐沨創猪潠傧簒 view, float duration, int partId)
+    {
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.蛑夽虃鎎碤娥梙鎔(view.荝蛔卙驝隒籖癧柯);
+    }
+
+    private void 阿菇挌堸靃梴廰轺(int previous, float value, string label)
+    {
+        壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(previous.ToString(), value.ToString() + label);
+    }
+
+    private void 焸髃邖轝烤痽壳顒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, 捼绮带彊迻颤峸肐 source, bool toggle, string argument)
+    {
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禦暟暡囱跙劯薈麷(id);
+    }
+
+    private void 奬恥獔瞕掕窹絓畕(GameObject target, bool keep, string reason, bool notify, bool release)
+    {
+        if (notify)
+        {
+            畝鑥襍薗倸弔蚼虞(reason + target.name, true);
+        }
+        if (!keep)
+        {
+            臣彰懵艭輻玛陆膥(target, true, 1U, true);
+        }
+        if (target == 狌赑偀挰飚齺槤呞)
+        {
+            狌赑偀挰飚齺槤呞 = null;
+        }
+    }
+
+    private void 跎夑紈豒簣鬤瀂鴧(float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type, 觃柮飴鲦愞濃崎擗 owner, int count, float amount, 播坫匟栚晷雷瘁夵 eventType)
+    {
+        AddBreakObject(type.ToString(), null, 0, (int)(delay * 60f), 0, count, 1f, type, owner, eventType);
+    }
+
+    private int 愤餶軷瞲錿筏讹綏()
+    {
+        return Mathf.Clamp((int)艦磕衍闞褝臨越愴, 0, 癔剱蜽雁颎欋呖塜.召醓烔潁儂韎准馸.Length - 1);
+    }
+
+    private string 啂閟隟僼捤騣鎵瑧()
+    {
+        return 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
+    }
+
+    private GameObject 誑矚搙惖奷娑瞐艵(bool includeHidden, bool partsOnly, int layerMask)
+    {
+        Vector3 mouse = Input.mousePosition;
+        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.濠坃珷泝狀撌鑩擒(mouse.x, mouse.y, layerMask, TargetRule.Instance, false);
+    }
+
+    private MeshRenderer 皢笻烹継劅枹豙繀(string name)
+    {
+        return GetObjectWithName(name, 0, false);
+    }
+
+    private bool 畼錻錜蚜痰岦鐑苶()
+    {
+        return 壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃();
+    }
+
+    private bool 妰县櫟竢溌浶哮搦()
+    {
+        return 癔剱蜽雁颎欋呖塜.诃燞珅櫳紮鍷偠蝘 > 0f;
+    }
+
+    private bool 蔷冰霎祏籞戻狍嵕()
+    {
+        return IsShinyEnabled();
+    }
+
+    private bool 髊稹湄叩硲弊顐峿()
+    {
+        return ShouldRegisterFish();
+    }
+
+    private bool 彄汨鶳捹裗氍锏澲(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type)
+    {
+        return FindBreakObjectByType(type) != null;
+    }
+
+    private bool 鴋陘骖郹譢花焻擵(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type)
+    {
+        白卺嘱灴欕鰬鏸譶 breakObject = FindBreakObjectByType(type);
+        return breakObject != null && !breakObject.stopped;
+    }
+
+    private bool 晑褮秪鏑樗諛期鮔(string name)
+    {
+        return GetObjectWithName(name, 0, false) != null;
+    }
+
+    private void 絣昂爐鄑玴夺镰呣()
+    {
+        挨峲碞錺奣坃羰蠜();
+    }
+
+    private void 縆旮簢镹往湉飰陰()
+    {
+        InitShinyRainbowWorld();
+    }
+
+    private void 潀羿沉靽戦虣砯嫡()
+    {
+        if (芜涒鞧蹰鬉朋暔撏 != null)
+        {
+            RemoveBreakObject(芜涒鞧蹰鬉朋暔撏);
+        }
+    }
+
+    private void 瘘麖碨禥増販偲筌()
+    {
+        騷盌穰胈钯矦蟲蟐();
+    }
+
+    private void 猰觑旈藌鴜坲妄搒()
+    {
+        Camera camera = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.GetComponentInChildren<Camera>();
+        if (camera != null && 玢赟齳囼煴骧瞮鶼 != null)
+        {
+            camera.fieldOfView = 電谷筿鮭駵嶄坾餭;
+        }
+    }
+
+    private void 餻偰尓搞蚒熤噂嵇()
+    {
+        if (羠藵潖蛘嶣嘀倭綑 != 0U)
+        {
+            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(羠藵潖蛘嶣嘀倭綑.ToString(), 0UL, 0U);
+        }
+    }
+
+    private void 胬鼣骱敻詀垆忁橕()
+    {
+        if (欼堒闙竆跲墖忆砆.GetValue() > 0.0)
+        {
+            欼堒闙竆跲墖忆砆.Decrement(Time.deltaTime);
+            if (欼堒闙竆跲墖忆砆.GetValue() <= 0.0)
+            {
+                欼堒闙竆跲墖忆砆.螹耵鏚靘矵抂粂菒(0.0);
+                嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(1.0);
+            }
+        }
+    }
+
+    private bool 缡傧鼬叏階讹鸺獒()
+    {
+        return 嚒吲蹖昮珮枾铔娍.GetValue() <= 0.0;
+    }
+}
