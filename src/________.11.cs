@@ -121,10 +121,10 @@ public class 顓妙隶枇恑毈嫠玗
 
 	public void 禉鐌闝荐襙爖紜馈(铩炆叾郇鞊藠唚栔 entry)
 	{
-		if (this.凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null && this.凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.eulerAngles.x != 0f)
+		if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null && 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.eulerAngles.x != 0f)
 		{
-			Vector3 val = this.凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformPoint(entry.磸鸼澧戡孞鑊种硠);
-			Vector3 val2 = this.凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformDirection(entry.厭溆膭窒蒨窷贑蜓);
+			Vector3 val = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformPoint(entry.磸鸼澧戡孞鑊种硠);
+			Vector3 val2 = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformDirection(entry.厭溆膭窒蒨窷贑蜓);
 			entry.磸鸼澧戡孞鑊种硠 = val;
 			entry.厭溆膭窒蒨窷贑蜓 = val2;
 		}

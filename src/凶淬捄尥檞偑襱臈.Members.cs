@@ -147,18 +147,6 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         睽鮥僅廇欢矢噖膏.尵蹨蓵襞爅怿昤酼 -= deltaTime;
     }
 
-    private void 鏵蚕椓摇郟饀嗣泘()
-    {
-        if (戚訰弼婌爖婿击煻.Count > 0 && 閏瞷雤蹾汤颠楬癕 == null)
-        {
-            挨峲碞錺奣坃羰蠜();
-        }
-        else if (戚訰弼婌爖婿击煻.Count == 0 && 庤耄嘤笽帓殀迒珚 != null)
-        {
-            蹙励禊搑蚢广謣文();
-        }
-    }
-
     private void 戚栈鳻湉笭嚕掁縉(string text)
     {
         壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 0UL, 0U);
@@ -256,8 +244,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private GameObject 誑矚搙惖奷娑瞐艵(bool includeHidden, bool partsOnly, int layerMask)
     {
-        Vector3 mouse = Input.mousePosition;
-        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.濠坃珷泝狀撌鑩擒(mouse.x, mouse.y, layerMask, TargetRule.Instance, false);
+        Vector2 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+        float distance;
+        Vector2 offset;
+        Vector3 hitPoint;
+        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.濠坃珷泝狀撌鑩擒(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
     }
 
     private MeshRenderer 皢笻烹継劅枹豙繀(string name)
@@ -304,6 +295,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     private void 絣昂爐鄑玴夺镰呣()
     {
         挨峲碞錺奣坃羰蠜();
+        EntryRegistry.Instance.Add(new 笺薀暆瑮涱难噹拑(笺薀暆瑮涱难噹拑.鈈甄鴢磞鲩媥脆斚, 笺薀暆瑮涱难噹拑.疼鷿檴繝欯棵儃夠));
     }
 
     private void 縆旮簢镹往湉飰陰()

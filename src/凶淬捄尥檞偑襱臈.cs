@@ -304,6 +304,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return pulse ? 0.5f + 0.5f * Mathf.Sin(弖壨溭鳆鈬毤焒蘨 * 6f) : 1f;
     }
 
+    private void 鏵蚕椓摇郟饀嗣泘()
+    {
+        EntryRegistry.Instance.RemoveFinished();
+    }
+
     private void 铱廸勿鲻尢烺鱈观(string hint)
     {
         親鎀魕虆砀衖枀耆 = hint;

@@ -46,6 +46,13 @@ namespace UnityEngine
         /// <summary>The stand-in's renderers draw a unit cube under their transform: the box is that cube's.</summary>
         public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 
+        Material[] shared;
+
+        /// <summary>The renderer's materials (one blank material until the game sets them).</summary>
+        public Material[] sharedMaterials { get { return shared ?? (shared = new Material[] { new Material(null) }); } set { shared = value; } }
+        public Material[] materials { get { return sharedMaterials; } set { sharedMaterials = value; } }
+        public Material sharedMaterial { get { return sharedMaterials[0]; } set { sharedMaterials[0] = value; } }
+        public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
         public ShadowCastingMode shadowCastingMode = ShadowCastingMode.On;
         public bool receiveShadows = true;
         public ReflectionProbeUsage reflectionProbeUsage = ReflectionProbeUsage.BlendProbes;

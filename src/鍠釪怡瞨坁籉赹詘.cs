@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class 鍠釪怡瞨坁籉赹詘 : MonoBehaviour
+{
+}
