@@ -340,7 +340,7 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
             }
             return;
         }
-        for (int j = (int)from - 1; j >= (int)to; j--)
+        for (int j = (int)Math.Ceiling(from) - 1; j >= (int)to; j--)
         {
             this.ApplyDamageStep(j, partName, false, -1f, true);
         }

@@ -1,0 +1,180 @@
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The game controller's pieces: breakable parts, marker list, pick filter, texture-scroll task, bounds.
+[Collection("engine")]
+public class ControllerTests
+{
+    class Steps : 擰揑弲炷颛蒳磸忘
+    {
+        public readonly List<string> Done = new List<string>();
+
+        public override int ApplyDamageStep(int step, string partName, bool immediate, float direction, bool notify = true)
+        {
+            Done.Add(step + "/" + direction);
+            return 0;
+        }
+    }
+
+    static 凶淬捄尥檞偑襱臈 Controller()
+    {
+        EngineHost.Reset(1, Path.GetTempPath());
+        return new GameObject("controller").AddComponent<凶淬捄尥檞偑襱臈>();
+    }
+
+    static GameObject Part(string name, Transform parent, out 朒詽妞埊绖阝帽翘 part)
+    {
+        GameObject g = new GameObject(name);
+        g.transform.SetParent(parent);
+        g.AddComponent<MeshRenderer>();
+        part = g.AddComponent<朒詽妞埊绖阝帽翘>();
+        part.驚陔操笮襓蒢邚腧 = name;
+        return g;
+    }
+
+    [Fact]
+    public void BreakablePartsLookUpFlagAndDamageGroups()
+    {
+        凶淬捄尥檞偑襱臈 controller = Controller();
+        Assert.Same(controller, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁);
+        GameObject door = Part("Door", controller.transform, out 朒詽妞埊绖阝帽翘 doorPart);
+        Part("door", controller.transform, out 朒詽妞埊绖阝帽翘 secondDoor);
+        GameObject hinge = Part("Hinge", door.transform, out 朒詽妞埊绖阝帽翘 hingePart);
+        controller.meshParts = new[] { doorPart, secondDoor, hingePart };
+        controller.meshRenderers = controller.GetComponentsInChildren<MeshRenderer>();
+
+        // The name lookup ignores case and resumes past the last hit.
+        Assert.Same(door.GetComponent<MeshRenderer>(), controller.GetObjectWithName("DOOR"));
+        Assert.Equal(0, controller.lastFoundIndex);
+        Assert.Equal(2, controller.SetPartsVisible("door", false));
+        Assert.False(door.GetComponent<MeshRenderer>().enabled);
+        Assert.Null(controller.GetObjectWithName("door", 2));
+        Assert.Equal(-1, controller.lastFoundIndex);
+
+        // Renderer-name flags: a prefix unless matching anywhere; the case counts here.
+        Assert.Equal(1, controller.墰憁屿屮竁垨曫框("Do", 4U, true));
+        Assert.Equal(0, controller.墰憁屿屮竁垨曫框("inge", 4U, true));
+        Assert.Equal(1, controller.墰憁屿屮竁垨曫框("inge", 4U, true, true));
+        Assert.True(doorPart.憳慤荍羏麩秣綰谺(4U) && hingePart.憳慤荍羏麩秣綰谺(4U) && !secondDoor.憳慤荍羏麩秣綰谺(4U));
+        controller.SetFlagsOnAllParts(8U, true, 4U);
+        Assert.False(secondDoor.憳慤荍羏麩秣綰谺(8U));
+        Assert.Same(hinge.GetComponent<MeshRenderer>(), controller.GetSubMeshInfo("Door|Hinge"));
+        Assert.Null(controller.GetSubMeshInfo("Door|Wheel"));
+
+        // Damage runs down the hierarchy once per group; bit 2048 stops it below the root.
+        hingePart.偂猱叁殟祘姌异擽(2048U, true, false, 0);
+        controller.裒着藮餴撁旚發僁(5f, new[] { door }, null, "dents");
+        Assert.Equal(0.5f, door.transform.localScale.x, 3);
+        Assert.Equal(1f, hinge.transform.localScale.x, 3);
+        Assert.Equal(999, controller.damageGroups.鴯欿湦唎韅洸趶誅("dents").锯秚齝梈瞔淙剙暵);
+        controller.裒着藮餴撁旚發僁(10f, null, "dents");
+        Assert.Equal(0f, door.transform.localScale.x, 3);
+        controller.裒着藮餴撁旚發僁(2f, new[] { hinge }, null, "dents");
+        Assert.Equal(1f, hinge.transform.localScale.x, 3); // the pass already ran: only the amount is pushed
+        Assert.Equal(0.8f, door.transform.localScale.x, 3);
+        controller.ResetDamageGroup("dents");
+        controller.裒着藮餴撁旚發僁(0f, new[] { door }, null, "dents");
+        Assert.Equal(1f, door.transform.localScale.x, 3);
+        Assert.Equal(0, controller.damageGroups.碬嫰婇幇滰昢僮君("dents"));
+    }
+
+    [Fact]
+    public void DamageStepsVisitEveryWholeStepPastTheStart()
+    {
+        EngineHost.Reset(1, Path.GetTempPath());
+        Steps steps = new GameObject("a").AddComponent<Steps>();
+        steps.ApplyDamageSteps(2.5f, 5f, "");
+        steps.ApplyDamageSteps(5.5f, 2f, "");
+        Assert.Equal(new[] { "3/1", "4/1", "5/1", "5/-1", "4/-1", "3/-1", "2/-1" }, steps.Done);
+    }
+
+    [Fact]
+    public void MarkerListExpiresEnablesAndFollowsATiltedController()
+    {
+        凶淬捄尥檞偑襱臈 controller = Controller();
+        顓妙隶枇恑毈嫠玗 list = new 顓妙隶枇恑毈嫠玗();
+        list.禉鐌闝荐襙爖紜馈(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "hint.a", endTime = 1f });
+        list.禉鐌闝荐襙爖紜馈(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "hint.b", endTime = 3f });
+        controller.transform.eulerAngles = new Vector3(90f, 0f, 0f);
+        list.禉鐌闝荐襙爖紜馈(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = 3f, 厭溆膭窒蒨窷贑蜓 = Vector3.forward });
+        Assert.Equal(-1f, list.釦饲噜蘜曁堌翶逵("tip").厭溆膭窒蒨窷贑蜓.y, 3);
+
+        list.鷧籾幭黕頌筣藬暎("hint", false);
+        Assert.False(list.髵毕鶲綑鎒豧帟雀("hint").揺绶毃旺罫泼挝陛);
+        Assert.True(list.釦饲噜蘜曁堌翶逵("tip").揺绶毃旺罫泼挝陛);
+
+        list.圵梣鵎摥唣罺鷅诨(false, 2f);
+        Assert.Equal(3, list.蚦嶭鐏檭畣僤椘轛.Count);
+        list.圵梣鵎摥唣罺鷅诨(true, 2f);
+        Assert.Null(list.釦饲噜蘜曁堌翶逵("hint.a"));
+        Assert.Equal(2, list.蚦嶭鐏檭畣僤椘轛.Count);
+        list.圵梣鵎摥唣罺鷅诨(true, 3f);
+        Assert.Empty(list.蚦嶭鐏檭畣僤椘轛);
+    }
+
+    [Fact]
+    public void PickFilterOrdersCandidatesAndMapsHitsToOwners()
+    {
+        凶淬捄尥檞偑襱臈 controller = Controller();
+        GameObject root = new GameObject("wall");
+        簍缁杵徱諷皓矁餠 wall = root.AddComponent<簍缁杵徱諷皓矁餠>();
+        wall.篼嘤庥惫搪襵払敗 = wall.鹗染敭咥釉扔鵛湨;
+        GameObject brick = new GameObject("brick");
+        brick.transform.SetParent(root.transform);
+        brick.AddComponent<簍缁杵徱諷皓矁餠>();
+        TargetRule rule = TargetRule.Instance;
+
+        Assert.Same(root, rule.勯粳苞捳褦电愘羼(brick));
+        float score = 4f;
+        Assert.False(rule.斁褐瑺搷潘沧笘愹(brick, brick, ref score)); // not built
+        Assert.True(rule.斁褐瑺搷潘沧笘愹(root, brick, ref score));
+        Assert.Equal(4f, score);
+        controller.狌赑偀挰飚齺槤呞 = root;
+        Assert.True(rule.斁褐瑺搷潘沧笘愹(root, brick, ref score));
+        Assert.Equal(0f, score); // the selected object scores nothing
+
+        var near = new 咇蝛蕛椤欍簀蒂鯕(new RaycastHit(), root, brick, 1f, 0f, 0f, 0f, false);
+        var far = new 咇蝛蕛椤欍簀蒂鯕(new RaycastHit(), root, brick, 5f, 0f, 0f, 0f, true);
+        var close = new 咇蝛蕛椤欍簀蒂鯕(new RaycastHit(), root, brick, 2f, 0f, 0f, 0f, true);
+        var list = new List<咇蝛蕛椤欍簀蒂鯕> { near, far, close };
+        list.Sort(new 盧蒙椋蕽鸃廦漘贓(rule));
+        Assert.Equal(new[] { close, far, near }, list);
+    }
+
+    [Fact]
+    public void TextureScrollRunsInTheRegistryAndHidesWhenDone()
+    {
+        凶淬捄尥檞偑襱臈 controller = Controller();
+        GameObject water = new GameObject("water");
+        controller.顩覔厌姲蒺栖冈泛 = water.AddComponent<MeshRenderer>();
+        EntryRegistry.Instance.Clear();
+        EntryRegistry.Instance.Add(new 笺薀暆瑮涱难噹拑(笺薀暆瑮涱难噹拑.鈈甄鴢磞鲩媥脆斚, 2f));
+
+        controller.弖壨溭鳆鈬毤焒蘨 = 1f;
+        EntryRegistry.Instance.RemoveFinished();
+        Assert.Equal(2.5f, controller.顩覔厌姲蒺栖冈泛.sharedMaterial.mainTextureOffset.x, 3);
+        Assert.NotNull(EntryRegistry.Instance.Find(""));
+
+        controller.弖壨溭鳆鈬毤焒蘨 = 2.5f;
+        EntryRegistry.Instance.RemoveFinished();
+        Assert.Equal(0f, controller.顩覔厌姲蒺栖冈泛.sharedMaterial.mainTextureOffset.x);
+        Assert.False(water.activeSelf);
+        Assert.Null(EntryRegistry.Instance.Find(""));
+    }
+
+    [Fact]
+    public void BoundsGrowAroundPointsAndScale()
+    {
+        棥髿黖嬅畧簫蜿沿 bounds = new 棥髿黖嬅畧簫蜿沿();
+        bounds.Encapsulate(new Vector3(-1f, 0f, -1f));
+        bounds.Encapsulate(new Vector3(3f, 4f, 2f));
+        bounds.蘤瑑菋劧萩輟鞧圁();
+        Assert.Equal(new Vector3(1f, 2f, 0.5f), bounds.鎯锼颌姸禺窑冿鳱);
+        Assert.Equal(0.5f * Mathf.Sqrt(16f + 16f + 9f), bounds.罷辚閲珩疀瀻叇漭, 3);
+        Assert.Equal(2.5f, bounds.插灦肎鹐険責骉寶, 3);
+        bounds.Scale(2f);
+        Assert.Equal(new Vector3(8f, 8f, 6f), bounds.GetNearToFar());
+    }
+}
