@@ -74,7 +74,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     鱨籍桘鞴迯鹮硕埶();
                 }
             }
-            if (衪瑕闒孲劏隘酢趶.诐圥覙啔胹滦熛脤() && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && !艸窟縙邹蘇绷匮躏() && 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.鱔賐耀扭饤潁褨樎() == 0)
+            if (衪瑕闒孲劏隘酢趶.诐圥覙啔胹滦熛脤() && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && !艸窟縙邹蘇绷匮躏() && 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.鱔賐耀扭饤潁褨樎() == 0)
             {
                 GameObject picked = 誑矚搙惖奷娑瞐艵(false, false, 65535);
                 if (picked != null)
@@ -138,7 +138,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     悩洴嫸恈棎蚒莹致 = true;
                     // Keeps the current value when blocking starts, so it can be handed back when
                     // blocking ends. The flag makes this happen only once per blocked stretch.
-                    帀駐沨創猪潠傧簒.暨狆殥毦曞藼姸崯((淪儳躑尙崹捡班笪)邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞);
+                    帀駐沨創猪潠傧簒.暨狆殥毦曞藼姸崯((淪儳躑尙崹捡班笪)邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl);
                 }
             }
             else if (悩洴嫸恈棎蚒莹致)
@@ -148,7 +148,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 悩洴嫸恈棎蚒莹致 = false;
                 if (鎙慅洏颊鰲瓴輳昪.诐圥覙啔胹滦熛脤() && !皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.瀒蔍溔寁圇旐綂钔() && (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖))
                 {
-                    邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.廽驎棪缨猔羞筁竽(帀駐沨創猪潠傧簒);
+                    邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.廽驎棪缨猔羞筁竽(帀駐沨創猪潠傧簒);
                     瘺揩拢襪絠罷纽峾 = 0f;
                 }
             }
@@ -161,7 +161,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 {
                     shake *= 0.5f;
                 }
-                邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.稦囡鶂嬜寏閣咠邙(shake);
+                邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.稦囡鶂嬜寏閣咠邙(shake);
                 瘺揩拢襪絠罷纽峾 *= 0.95f;
             }
             // While this holds, the value is set back to -12 every frame, so decay only starts

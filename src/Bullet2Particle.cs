@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
+public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 {
 	private enum DrawLineModeEnum
 	{
@@ -27,7 +27,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
     private bool reservedFlag;
     private 径捂睘賈琕鯱猫瑲 commandHandler;
     public Light mainLight;
-    public Light secondaryLight;
+    public Light 摵衤邈鎰莮怑絈灃;
 	public static Material MaterialPreview = null;
 	private static float lightPitch = 0f;
 	private static float lightYaw = 0f;
@@ -341,7 +341,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
                 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.奿橰纍酣悒螤啁斉();
             }
 
-            if (Instance != null)
+            if (桡嬥縸饰韫聡薁噩 != null)
 			{
 				if (MaterialPreview != null)
 				{
@@ -363,7 +363,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
 				{
 					IndirectLight();
 				}
-				Instance.cameraControl.鯦怬栢霨鳎鴫聜空();
+				桡嬥縸饰韫聡薁噩.cameraControl.鯦怬栢霨鳎鴫聜空();
 			}
         }
         catch (System.Exception ex)
@@ -494,7 +494,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
     protected override void Start()
     {
         base.Start();
-        Instance = this;
+        桡嬥縸饰韫聡薁噩 = this;
         base.gameObject.AddComponent<AudioSource>();
         base.GetComponent<AudioSource>().volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.籶匛攈撘裰硱儉茴();
         cameraControl = new 鹼莑稝猘倒錻藆紽();
@@ -710,7 +710,7 @@ public class Bullet2Particle : 赐鉩兟髬韕涥艺慚
 
 	public static Material ShaderMaterial = null;
 
-	public static Bullet2Particle Instance = null;
+	public static 邍賱硥鉪肊铌砥穨 桡嬥縸饰韫聡薁噩 = null;
 
 	private static Texture2D shadowTexture = null;
 

@@ -5,3 +5,21 @@ public partial class 畛鷚彪踭禚襛覺馠
         return "";
     }
 }
+
+public partial class 邍賱硥鉪肊铌砥穨
+{
+    public static string 臅夲腿苇撰硲绬闁()
+    {
+        return "";
+    }
+
+    public static string 荒靟嫅皳鏊鏲觷胈()
+    {
+        return "";
+    }
+
+    public static string 邒橺跁衪泒偬抧篭()
+    {
+        return "";
+    }
+}

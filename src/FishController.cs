@@ -268,7 +268,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         // strengthScale is applied after the call with the first entry, so that call does not see
         // it.
         result.罷辚閲珩疀瀻叇漭 *= strengthScale;
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.菟訲譹祋哲渏烣嫴(result.鎯锼颌姸禺窑冿鳱, result.罷辚閲珩疀瀻叇漭, friction, gravities);
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.菟訲譹祋哲渏烣嫴(result.鎯锼颌姸禺窑冿鳱, result.罷辚閲珩疀瀻叇漭, friction, gravities);
         return result;
     }
 

@@ -78,19 +78,19 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             Color color = 恬竫吭鮋誘籫聥宵.村鞱珳毫晿騭轐掚(num);
             // For channel values in 0..1 the square root raises green, e.g. 0.25 becomes 0.5.
             color.g = Mathf.Pow(color.g, 0.5f);
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.囇蕳薌毨嚻總饆恎.color = color;
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = color;
             // Halfway to white lightens each channel, e.g. 0.2 becomes 0.6.
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Color.Lerp(color, Color.white, 0.5f);
         }
         else
         {
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.囇蕳薌毨嚻總饆恎.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4285587455U);
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4285587455U);
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4290310143U);
         }
         float num2 = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.襃羫藙袸巰蹀覇轂.粑訫匯鈕椨挢湌鱿();
         // The second light is always about 2.94 times brighter than the first. With a scale of 1,
         // the intensities are 0.34 and 1.
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.囇蕳薌毨嚻總饆恎.intensity = 0.34f * num2;
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.intensity = 0.34f * num2;
         邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.intensity = 1f * num2;
     }
 

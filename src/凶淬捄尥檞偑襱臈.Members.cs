@@ -198,7 +198,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 赚媿钵檛熯踿禗鑔(帀駐沨創猪潠傧簒 view, float duration, int partId)
     {
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.蛑夽虃鎎碤娥梙鎔(view.荝蛔卙驝隒籖癧柯);
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(view.荝蛔卙驝隒籖癧柯);
     }
 
     private void 阿菇挌堸靃梴廰轺(int previous, float value, string label)
@@ -248,7 +248,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         float distance;
         Vector2 offset;
         Vector3 hitPoint;
-        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.蓝唑瑢转瑰腼湠芞.濠坃珷泝狀撌鑩擒(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
+        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.濠坃珷泝狀撌鑩擒(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
     }
 
     private MeshRenderer 皢笻烹継劅枹豙繀(string name)
