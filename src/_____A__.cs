@@ -41,7 +41,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                         if (successBean.秷蟖绣諂閺魓軲獹.璥窭戜羞鲘槩鏔殿() != null) {
                             噒贇硦咝盲騀挑儉(false, successBean.秷蟖绣諂閺魓軲獹.璥窭戜羞鲘槩鏔殿());
                         }else {
-                            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(蹓鮒訲堎溸卦訢廃.茪浂资姼腷宻櫻禹() + successBean.秷蟖绣諂閺魓軲獹.哇蹐纵落錆軨瓴靑(), 0ul, 0u);
+                            壆廒葕彻馑漳搛劔.Print(蹓鮒訲堎溸卦訢廃.茪浂资姼腷宻櫻禹() + successBean.秷蟖绣諂閺魓軲獹.哇蹐纵落錆軨瓴靑(), 0ul, 0u);
                             bool isNewScene = true;
                             string message = "";
                             // Empty entries are dropped, so "A\n\nB" gives two lines. An empty
@@ -117,7 +117,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                 {
                     // Indexes the list by the selected position. An out-of-range selection throws
                     // before anything is drawn.
-                    褦洭蓋砪噢厇褊項 levelBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.邃箑刵巤諜醢肋膩];
+                    褦洭蓋砪噢厇褊項 levelBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.SelectedItem];
                     bool isImgExist = levelBean.镧揀黠腹媙惮辘柅 != 0;
                     繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.幓箥囸碾砹啁棓鈼(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鍙憅鋟樎秵籰竸潝(), 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(isImgExist ? 唚纚瓀擡鄍噮鷁狉.未嘥陃竩瘄處夺撫() : 痖漐欀湧瞓褯遌尧.蔁明贪昭慴溑忏詐(), false));
                     嘡趟辋钩紐臫蔓蓙 rvRenderer = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.穆縺鰢頯篨謤痥孧);
@@ -168,7 +168,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                     // Only this one index triggers a script switch. Every other index does
                     // nothing.
                     if (levelIndex == 370) {
-                        int levelsId = levelRenderer.歧刓裋柖猧炅慞啱[levelRenderer.邃箑刵巤諜醢肋膩].镧揀黠腹媙惮辘柅;
+                        int levelsId = levelRenderer.歧刓裋柖猧炅慞啱[levelRenderer.SelectedItem].镧揀黠腹媙惮辘柅;
                         澿菲卻晠噭泮缝炘 scriptConfig = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.场畳轔弑瓓鎈茧缹(levelsId);
                         if(scriptConfig != null)
                         {
@@ -255,7 +255,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                         if(code==0){ 鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.緁鬰珖陖彙顫轶鯞(檗冽鼥獶塢鵷麣忾.笿汹筦誯酦楡阂罤());}
                     break;
                     case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.褯曉粛煇顲轪洃斜:
-                        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(韱忠砆哺痺浔躎蕣.慽櫈来暧葜葤氍琠(), 0ul, 0u);
+                        壆廒葕彻馑漳搛劔.Print(韱忠砆哺痺浔躎蕣.慽櫈来暧葜葤氍琠(), 0ul, 0u);
                         鳻樐鶐琎僐嗒竴萳();
                     break;
                     case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鯓秅滧玩兯蔑斞兆:
@@ -271,7 +271,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                     case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.妮釋咷鍑禝揉因嵹:
                         bool hasRemotelySource = true;
                         if(code==0) {
-                            褦洭蓋砪噢厇褊項 selectedBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.邃箑刵巤諜醢肋膩];
+                            褦洭蓋砪噢厇褊項 selectedBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.SelectedItem];
                             if(selectedBean.镧揀黠腹媙惮辘柅 != 0)
                             {
                                 string customResKey;
@@ -312,7 +312,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                                 頊炖銒协掩欇肨晃 gameAction = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.簚踐怇柴絕冱蘦袍(鍲橏儯螂怊鐨箼熔 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.葿粒暮讽絚蠳鱱鎙 ? 翄绯凬幦爬鏡妦橣.鱩紺鄣呖巸劇娂圎() : 瑣惦澏鸒笑茴譍牒.羼絿踑鲬玵甘骋劌(), secretModString, sceneGameType);
                                 if(gameAction == null)
                                 {
-                                    壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(淪儳躑尙崹捡班笪.咯蝅飌陎諾阎闚貃() + secretModString + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + sceneGameType, 0ul, 0u);
+                                    壆廒葕彻馑漳搛劔.Print(淪儳躑尙崹捡班笪.咯蝅飌陎諾阎闚貃() + secretModString + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + sceneGameType, 0ul, 0u);
                                     // Logs and breaks, which skips the trailing call with 1.
                                     break;
                                 }
@@ -367,7 +367,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                             form.AddField(毪靜鶟冋狖紟贕轈.粽杤廝顿准娰抭泊(), token);
                             // The reply is tagged with the same status that the bean-parsing
                             // branch above handles.
-                            拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼.躔緄裵秏漻磣桋饻((滬陟趁魨磄賳祐鴃)抲竟鏠毋頟廳珀媓, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.囏贴埸観銿宝邫姧 + 聀谝恱炆淢餟嶵偅.欣偢藺櫮拍鵕飜樰(), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.單踺齼紐缁祅隑耡, form, (終悝赼駾収誉獇金)null, -1f);
+                            拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼.Send((滬陟趁魨磄賳祐鴃)抲竟鏠毋頟廳珀媓, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.囏贴埸観銿宝邫姧 + 聀谝恱炆淢餟嶵偅.欣偢藺櫮拍鵕飜樰(), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.單踺齼紐缁祅隑耡, form, (終悝赼駾収誉獇金)null, -1f);
                         }else if(code==1 && 鏵郞閔筚峱岍泬褱.稵聰蚋宮閾犘號泭()) {
                             // Saves the index so the case above can restore it.
                             萺飭镚罎娺瑃泼曄 = 雷草羇鄼柺鋖牴稻.妫楑针裃芶轛慚它;

@@ -15,13 +15,8 @@ namespace UnityEngine
     using UnityEngine.Rendering;
 
     /// <summary>An axis-aligned box.</summary>
-    public struct Bounds
+    public partial struct Bounds
     {
-        public Vector3 center;
-        public Vector3 size;
-
-        public Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
-
         public Vector3 extents { get { return size * 0.5f; } }
         public Vector3 min { get { return center - extents; } }
         public Vector3 max { get { return center + extents; } }
@@ -35,10 +30,9 @@ namespace UnityEngine
         }
     }
 
-    public class MeshFilter : Component
+    public partial class MeshFilter
     {
-        public Mesh sharedMesh;
-        public Mesh mesh { get { return sharedMesh; } set { sharedMesh = value; } }
+        public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
     }
 
     public partial class Renderer
@@ -46,12 +40,13 @@ namespace UnityEngine
         /// <summary>The stand-in's renderers draw a unit cube under their transform: the box is that cube's.</summary>
         public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 
-        Material[] shared;
-
-        /// <summary>The renderer's materials (one blank material until the game sets them).</summary>
-        public Material[] sharedMaterials { get { return shared ?? (shared = new Material[] { new Material(null) }); } set { shared = value; } }
-        public Material[] materials { get { return sharedMaterials; } set { sharedMaterials = value; } }
-        public Material sharedMaterial { get { return sharedMaterials[0]; } set { sharedMaterials[0] = value; } }
+        /// <summary>The renderer's materials: one blank material until the game sets them.</summary>
+        public Material[] materials
+        {
+            get { if (sharedMaterials.Length == 0) sharedMaterials = new Material[] { new Material((Shader)null) }; return sharedMaterials; }
+            set { sharedMaterials = value; }
+        }
+        public Material sharedMaterial { get { return materials[0]; } set { materials[0] = value; } }
         public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
         public ShadowCastingMode shadowCastingMode = ShadowCastingMode.On;
         public bool receiveShadows = true;
