@@ -276,4 +276,9 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 		return false;
 	}
+
+	public static string 陊鼂蒵渍嚋蝺浨緼(string name)
+	{
+		return name.Trim();
+	}
 }
