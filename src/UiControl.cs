@@ -540,4 +540,38 @@ public class 嘡趟辋钩紐臫蔓蓙
 	{
 		return Decode("");
 	}
+
+	/// <summary>
+	/// The index of the element's sprite in its atlas 岒芅蠰幇釄熙珍晫.
+	/// </summary>
+	public int 椳庁芡嚒擰蝂牛鷋;
+
+	/// <summary>
+	/// The value the value tween 匛颯黂踢僊墵咉蚙 last gave.
+	/// </summary>
+	public float 纝鬣肃诎鰣襑囏葲;
+
+	/// <summary>
+	/// The line width of a line element.
+	/// </summary>
+	public int 濃欽硛菨貁橌謌鸤;
+
+	/// <summary>
+	/// The draw order inside a batch.
+	/// </summary>
+	public int 駤璩錆鐅祧兲矨撈;
+
+	/// <summary>
+	/// The place of the element among those under the pointer, nearest first; -1 when it is not under it.
+	/// </summary>
+	public int HoverOrder = -1;
+
+	/// <summary>
+	/// How many pixels around its rectangle still count as on the element.
+	/// </summary>
+	public int HitPadding;
+
+	public GUIIcon m_icon;
+
+	public int m_padding;
 }

@@ -214,4 +214,31 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         隳驅隉惠匘磨蹈詺(panel);
         return panel;
     }
+
+    /// <summary>
+    /// The element id of slot 0: a popup's slot is an element's id less this one.
+    /// </summary>
+    public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 firstSlotId;
+
+    /// <summary>
+    /// The pointer position hover was last worked out for.
+    /// </summary>
+    private Vector3 lastMousePosition;
+
+    public bool soundEnabled = true;
+
+    private List<QueuedItem> queuedItems;
+
+    public 嘡趟辋钩紐臫蔓蓙 progressBar;
+
+    public 嘡趟辋钩紐臫蔓蓙 progressLabel;
+
+    public float progressBarWidth;
+
+    /// <summary>
+    /// The command RunPendingCommand runs once.
+    /// </summary>
+    public string pendingCommand = "";
+
+    private float lastVariantTime;
 }

@@ -351,3 +351,17 @@ public class 旴衴剁砉呉夼箋醵 : 卦馺鷺遱矸椐獼薐
 		return "";
 	}
 }
+
+/// <summary>
+/// An icon an element may carry.
+/// </summary>
+public class GUIIcon
+{
+}
+
+/// <summary>
+/// An item waiting in the manager's queue.
+/// </summary>
+public class QueuedItem
+{
+}

@@ -1,5 +1,106 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The sprite atlas: named sprites cut from one texture, each with its size, drawn at a point with a colour and a scale.
+/// </summary>
 public class 軸渭诟原塤嚙闈脣
 {
+	/// <summary>
+	/// An atlas of the texture the name gives; a column or row count below 1 means the texture is not cut into a grid.
+	/// </summary>
+	public 軸渭诟原塤嚙闈脣(string name, int columns, int rows, int width, int height, bool filter)
+	{
+		this.name = name;
+		this.width = width;
+		this.height = height;
+	}
+
+	/// <summary>
+	/// An atlas drawn with the text flags given, its colour and highlight colour and an alpha of 0-255.
+	/// </summary>
+	public 軸渭诟原塤嚙闈脣(ulong flags, string name, Color color, Color highlight, int alpha)
+	{
+		this.name = name;
+		this.flags = flags;
+		this.color = color;
+		this.color.a *= alpha / 255f;
+	}
+
+	/// <summary>
+	/// Adds a sprite cut from the texture at x, y with size w, h under the name given.
+	/// </summary>
+	public void 浍闇蚷鮶巅棿筷鏺(float x, float y, float w, float h, string spriteName, float scale)
+	{
+		餉瞙蒇缏豳翯哾臶 sprite = new 餉瞙蒇缏豳翯哾臶();
+		sprite.須养錎扩圿麽噐罁 = (int)(w * scale);
+		sprite.搏蒳鸮续哃尊觬轄 = (int)(h * scale);
+		sprites.Add(sprite);
+		names.Add(spriteName);
+		rects.Add(new Rect(x, y, w, h));
+	}
+
+	/// <summary>
+	/// The index of the sprite of that name, -1 when there is none.
+	/// </summary>
+	public int 楊蓔鐩驼颾簄狽钟(string spriteName)
+	{
+		return names.IndexOf(spriteName);
+	}
+
+	/// <summary>
+	/// The sprite at the index, null when the index is outside the atlas.
+	/// </summary>
+	public 餉瞙蒇缏豳翯哾臶 鲉驪術靳倪情癃占(int index)
+	{
+		if (index < 0 || index >= sprites.Count)
+		{
+			return null;
+		}
+		return sprites[index];
+	}
+
+	public int 屔鴌菴娢咪珘嘈綰()
+	{
+		return sprites.Count;
+	}
+
+	/// <summary>
+	/// Draws the sprite at the index with its top left corner at x, y, tinted and scaled.
+	/// </summary>
+	public void 練瘥蟳蒏麨憓厬屿(float x, float y, int index, Color tint, float scale, Material material)
+	{
+		餉瞙蒇缏豳翯哾臶 sprite = 鲉驪術靳倪情癃占(index);
+		if (sprite == null)
+		{
+			return;
+		}
+		float w = sprite.須养錎扩圿麽噐罁 * scale;
+		float h = sprite.搏蒳鸮续哃尊觬轄 * scale;
+		GL.Begin(GL.QUADS);
+		GL.Color(tint * color);
+		GL.Vertex3(x, y, 0f);
+		GL.Vertex3(x + w, y, 0f);
+		GL.Vertex3(x + w, y + h, 0f);
+		GL.Vertex3(x, y + h, 0f);
+		GL.End();
+	}
+
+	public string name;
+
+	private ulong flags;
+
+	private Color color = Color.white;
+
+	private int width;
+
+	private int height;
+
+	private List<餉瞙蒇缏豳翯哾臶> sprites = new List<餉瞙蒇缏豳翯哾臶>();
+
+	private List<string> names = new List<string>();
+
+	private List<Rect> rects = new List<Rect>();
 
 	public static string 宣孞綼缹挥繬歆江()
 	{

@@ -55,5 +55,6 @@ namespace UnityEngine
         public bool Contains(string name) { return assetNames.Contains(name.ToLowerInvariant()) || assetNames.Contains(name); }
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
         public Object LoadAsset(string name, Type type) { return Contains(name) ? Resources.Placeholder(type, name) : null; }
+        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
     }
 }

@@ -90,7 +90,12 @@ namespace UnityEngine
         public float volume = 1f;
         public float pitch = 1f;
 
-        public void Play() { if (clip != null) EngineHost.Print("sound", clip.name); }
+        public void Play() { if (clip != null) EngineHost.Print("sound", clip.name); playingFrame = Time.frameCount; }
+        /// <summary>A stand-in clip plays for one frame: it counts as playing until the next frame starts.</summary>
+        public bool isPlaying { get { return playingFrame == Time.frameCount && clip != null; } }
+        public void Stop() { if (clip != null && isPlaying) EngineHost.Print("sound", clip.name + " stop"); playingFrame = -1; }
+        public void PlayOneShot(AudioClip oneShot) { if (oneShot != null) EngineHost.Print("sound", oneShot.name); }
+        private int playingFrame = -1;
     }
 
     public partial class Camera : Behaviour
