@@ -79,113 +79,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return guifont.PrintCentered(rect, text, color, flags);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
-    {
-        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
-        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
-        // A requested height taller than the measured text raises the label height and sets flag
-        // bit 4.
-        if ((float)height > stringSize.y)
-        {
-            stringSize.y = (float)height;
-            flags |= 4UL;
-        }
-        int num = (int)stringSize.x;
-        // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
-        // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
-        switch (halign)
-        {
-            case 0:
-                x -= num / 2;
-                break;
-            case 1:
-                x -= num;
-                break;
-        }
-        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
-        return uilabel;
-    }
-
-    public void 誫塡栃狌繬荛椐寸(float x, float y, 簛鍏鰿阎挱绛奪嗛 texture, Color col, ulong flags = 0UL)
-    {
-        if (texture == null)
-        {
-            return;
-        }
-        // A non-zero colour id on the texture replaces the caller's colour.
-        if (texture.郃媁弌订帚潴鍩焎 != 0U)
-        {
-            col = ColorTable.GetColor(texture.郃媁弌订帚潴鍩焎);
-        }
-        if (texture.data != null)
-        {
-            // The mask clears the low four flag bits before drawing.
-            texture.data.Draw(new Rect(x, y, (float)texture.眇麫裇薻巜椑劸砱, (float)texture.冹蓔轃鏱搖焋潄痟), texture, col, flags & 18446744073709551600UL);
-            return;
-        }
-        // A texture with no quad is drawn as its text instead.
-        this.栳籡极妸桇覝嘷葋(x, y, texture.壢蕔冚讻壽瞪紑碩, col, flags);
-    }
-
     public int 栳籡极妸桇覝嘷葋(float x, float y, string text, Color color, ulong flags = 0UL)
     {
         // The 100x100 rect is a fixed area for the text; the low four flag bits are cleared.
         return this.栳籡极妸桇覝嘷葋(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
-    }
-
-    public void RefreshGroup(uint group_id)
-    {
-        // Matches are collected first so that UpdateElement can change the element list without
-        // disturbing this scan.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
-        for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
-            {
-                list.Add(this.挥棊徇贂墺詸錟艴[i]);
-            }
-        }
-        for (int i = 0; i < list.Count; i++)
-        {
-            this.UpdateElement(list[i]);
-        }
-    }
-
-    public void 髓璓竎廥駑搊慶蝵(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
-    {
-        // A missing icon falls back to a texture fetched on first use and cached.
-        if (icon == null)
-        {
-            if (this.聬棙絣稧河琐帠嬪 == null)
-            {
-                this.聬棙絣稧河琐帠嬪 = this.鷀墊镍膑莀蟰訪鱗(蒎暓箕惠逘怿瞻妬.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
-            }
-            icon = this.聬棙絣稧河琐帠嬪;
-        }
-        Color color = new Color(1f, 1f, 1f, alpha);
-        Color color2 = color;
-        // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
-        // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
-        if (!position.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false)))
-        {
-            color2 *= 0.9f;
-        }
-        else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
-        {
-            color2 *= 1.2f;
-        }
-        this.扸魽圓墂峣鴯雧鷁(position, UIUserInterface.Colors.Shadow * color2);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, ColorTable.GetColor(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
-        this.誫塡栃狌繬荛椐寸(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
-    {
-        // The box goes to the Background id; only the label carries the caller's id and is
-        // returned.
-        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
-        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
     }
 
     public void 臖沾跳揿蔣瀛挊胇(string text)
@@ -196,24 +93,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             return;
         }
         this.騡齦烗徎鰍攵鸭骺.敾煇籠腝箏纤堻银(text);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
-    {
-        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
-        return uilabel;
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 CreateWindow(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
-    {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
-        element.芤駂猛泗賤峲惎葤 = window;
-        // The window and element point at each other; 隳驅隉惠匘磨蹈詺 then calls OnAttached.
-        window.殟虖进迲螸朥聚棑 = element;
-        this.隳驅隉惠匘磨蹈詺(element);
-        return element;
     }
 
     public void SetElementColor(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Color color)
@@ -229,30 +108,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public bool IsInitialized()
     {
         return this.摸蠚麲笋椶殇慣縣;
-    }
-
-    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
-    {
-        int i = 0;
-        int removed = 0;
-        // The index advances only when nothing was removed, because removal shifts the next
-        // element into slot i.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
-            {
-                // Descendants are removed depth-first before their parent. Only direct children
-                // are counted in the return value.
-                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
-                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
-                removed++;
-            }
-            else
-            {
-                i++;
-            }
-        }
-        return removed;
     }
 
     public 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬 GetScreenLayout()
@@ -274,16 +129,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         GL.Vertex3(x1, y1, 0f);
         GL.TexCoord2(uv3.x, uv3.y);
         GL.Vertex3(x0, y1, 0f);
-    }
-
-    public void ReloadColors()
-    {
-        ColorTable.Load(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤());
-    }
-
-    public void ClearTrackedItems()
-    {
-        this.漮珪竴说竝奂邁恫.Clear();
     }
 
     public void 瓇嶸邼渚紇唸渶牭(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, bool enable)
@@ -316,58 +161,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return element;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
-    {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
-        element.芤駂猛泗賤峲惎葤 = window;
-        window.殟虖进迲螸朥聚棑 = element;
-        蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(2185, "");
-        this.隳驅隉惠匘磨蹈詺(element);
-        return element;
-    }
-
-    public void ResetElements()
-    {
-        // The reset is skipped entirely while window 1050 exists.
-        if (this.卜巓露貐綀肂観鰎(1050U) != null)
-        {
-            return;
-        }
-        this.挥棊徇贂墺詸錟艴.Clear();
-        this.笼袙羉甗鮏妄年惺.Clear();
-        this.肂屶醒膒骉膵蔍穤 = 0U;
-        this.鴗礦鴓糠輐郀虹矅 = 0U;
-        this.粆筧臘膚稿翇蹊狝(false);
-    }
-
-    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
-    {
-        int i = 0;
-        // As in RemoveChildren, i advances only when nothing is removed at that index.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
-            {
-                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
-            }
-            else
-            {
-                i++;
-            }
-        }
-        this.鐸底薊鐊扭軔掣霋();
-    }
-
-    private void DetachElement(嘡趟辋钩紐臫蔓蓙 element, string reason)
-    {
-        // A modal element that is being detached has its modal state cleared first.
-        if (this.踦墥媣子陝锎揣怪 != null && (object)this.踦墥媣子陝锎揣怪 == (object)element)
-        {
-            this.藑翖戢洤蔒緋鑒簸(null, false);
-        }
-        this.挥棊徇贂墺詸錟艴.Remove(element);
-    }
-
     public void SetupGrid(int columns, int rows, int cell_width, int cell_height, int spacing, uint flags)
     {
         // Reconfiguring the grid clears its previous contents.
@@ -378,54 +171,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.頹届鬒咥銽蠻礽闢 = cell_height;
         this.瓰蓢謻焞啤怄癇毀 = spacing;
         this.钏剬倇夿葥踝懘鹱 = flags;
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddIcon(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
-    {
-        if (icon == null)
-        {
-            return null;
-        }
-        // The element starts out screen-sized; UpdateElement is then called right after it is
-        // added.
-        嘡趟辋钩紐臫蔓蓙 uipicture = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), "", flags, depth);
-        uipicture.m_icon = icon;
-        uipicture.m_padding = padding;
-        uipicture.咛搧蟆碶啅達聏旯(color);
-        this.隳驅隉惠匘磨蹈詺(uipicture);
-        this.UpdateElement(uipicture);
-        return uipicture;
-    }
-
-    public void 領臩卷堏指楲豖氿(Rect rect, uint sides)
-    {
-        float x = rect.x;
-        float y = rect.y;
-        float width = rect.width - 1f;
-        float height = rect.height - 1f;
-        // Side bits: 1 top, 2 bottom, 4 left, 8 right. Each side draws a one-pixel outer and inner
-        // line. Width and height are reduced by one so the right and bottom lines fall inside the
-        // rect.
-        if ((sides & 4U) != 0U)
-        {
-            this.扸魽圓墂峣鴯雧鷁(x, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
-        }
-        if ((sides & 8U) != 0U)
-        {
-            this.扸魽圓墂峣鴯雧鷁(x + width, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + width - 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
-        }
-        if ((sides & 1U) != 0U)
-        {
-            this.扸魽圓墂峣鴯雧鷁(x, y, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 1f, width - 1f, 1f, UIUserInterface.Colors.HorizontalInner, true);
-        }
-        if ((sides & 2U) != 0U)
-        {
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + height, width - 2f, 1f, UIUserInterface.Colors.HorizontalInner, true);
-            this.扸魽圓墂峣鴯雧鷁(x, y + height - 1f, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
-        }
     }
 
     public 嘡趟辋钩紐臫蔓蓙 GetRootElement()

@@ -32,14 +32,6 @@ public partial class 簛鍏鰿阎挱绛奪嗛
         }
     }
 
-    public void NotifyHandler()
-    {
-        if (handler != null)
-        {
-            handler.媛甖觊环圡従嚰蚞();
-        }
-    }
-
     public const int Const10002 = 10002;
 
     public const int Const3131 = 3131;

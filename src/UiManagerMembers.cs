@@ -5,48 +5,6 @@ using UnityEngine;
 // rest of the missing members are listed in the README ("Files not in the build yet").
 public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 {
-    private void Awake()
-    {
-        矌苁傍朝悩哬畵阭 = this;
-        InitAtlasTable();
-    }
-
-    /// <summary>
-    /// The draw pass, called by the UI camera after it renders: every visible element is painted by its skin in
-    /// its state (pressed, hovered or normal) and then by its control; the dim overlay goes under the focused modal
-    /// element.
-    /// </summary>
-    public void 顖衭悍镟哉籨浻绁()
-    {
-        囻諌蘠萘舠鯒膿汽.況庍鼲蹛淐凭遞绖();
-        List<嘡趟辋钩紐臫蔓蓙> elements = new List<嘡趟辋钩紐臫蔓蓙>(挥棊徇贂墺詸錟艴);
-        foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
-        {
-            if (!element.敳鞏唳菘皧巾崴璁())
-            {
-                continue;
-            }
-            囻諌蘠萘舠鯒膿汽.鞼夁夭蝢劋襨覀忼(element);
-            障畛葊若蔲藵湥笌 state = 障畛葊若蔲藵湥笌.撇劇惥应拖跬恆迕;
-            if ((object)element == (object)穫鸚耼泵閑璽晊薄)
-            {
-                state = 障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛;
-            }
-            else if ((object)element == (object)忁挊獥艵頒窊廭魾)
-            {
-                state = 障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋;
-            }
-            if (element.際刌鎓橖攲若訲跠 != null)
-            {
-                element.際刌鎓橖攲若訲跠.硯屜暱阏掕婝疎寯(state, element);
-            }
-            if (element.芤駂猛泗賤峲惎葤 != null)
-            {
-                element.芤駂猛泗賤峲惎葤.嫬慝薯墇瑜瘥呹半();
-            }
-        }
-        囻諌蘠萘舠鯒膿汽.輘撳鱠煩芧崚怖鼺();
-    }
 
     /// <summary>The element with this id, or null.</summary>
     public 嘡趟辋钩紐臫蔓蓙 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id)
@@ -132,27 +90,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return list;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
-    {
-        嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
-        隳驅隉惠匘磨蹈詺(button);
-        return button;
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
-    {
-        return 嶠睄蕷騦噞刑沈截(elementId, x, y, (int)size.x, (int)size.y, text, flags, group);
-    }
-
-    /// <summary>A plain box of one colour.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
-    {
-        嘡趟辋钩紐臫蔓蓙 box = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
-        box.咛搧蟆碶啅達聏旯(color);
-        隳驅隉惠匘磨蹈詺(box);
-        return box;
-    }
-
     /// <summary>Fills a screen rectangle with a colour; with snap, on whole pixels unless the camera draws sub-pixel.</summary>
     public void 扸魽圓墂峣鴯雧鷁(float x, float y, float width, float height, Color color, bool snap)
     {
@@ -176,22 +113,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         笼袙羉甗鮏妄年惺.Push(new 氧襙翘飣衳僼韵挬(id, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, modal));
     }
 
-    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
-    {
-        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
-        if (index >= 0)
-        {
-            RemoveElementAt(index, "");
-        }
-    }
-
-    /// <summary>The text of a key in the language table, or the key itself.</summary>
-    public string 肢龛缽馺湉蕋濺狒(string text, bool 譃夕賴臙喻沊簓鰒)
-    {
-        bool found;
-        return 鍈谏鶽盒叾姇褴閶(text, 譃夕賴臙喻沊簓鰒, out found);
-    }
-
     /// <summary>The text wrapped to lines no wider than maxWidth in the font of these flags.</summary>
     public string 瓫劉輩閹椧恨颗鶘(ulong flags, string text, float maxWidth, bool wrap)
     {
@@ -204,15 +125,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public AudioClip 樚驅鄽環姃荦犜譽(string name)
     {
         return Resources.Load<AudioClip>(name);
-    }
-
-    /// <summary>A panel drawn in a gradient style.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, 镳譁扙凖樧槮魬麤 style, ulong flags = 0UL, uint group = 0u)
-    {
-        嘡趟辋钩紐臫蔓蓙 panel = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
-        panel.style = style;
-        隳驅隉惠匘磨蹈詺(panel);
-        return panel;
     }
 
     /// <summary>

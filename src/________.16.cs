@@ -33,135 +33,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return !(element == null) && (element.沍醰偻忓蟻垳無枋 & 艤撝杷蝒糶聺迾锆) == 0UL;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 詔殨阶駞緕饭榬禕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
-    {
-        圊恴幹脓粿吙啅樃 content = new 圊恴幹脓粿吙啅樃(lines, entries, flags);
-        return this.硸袞鞤呻轄颣創奖(elementId, x, y, width, height, content, flags, style);
-    }
-
-    public void 鵝娍騖褣湞枀鶸设()
-    {
-        int i;
-        List<嘡趟辋钩紐臫蔓蓙> list = this.娣岸卉堷鵾瓎迟澹(out i);
-        // Steps back one element, wrapping from the first to the last, e.g. index 0 in 5 elements
-        // gives 4. An empty list throws at list[-1].
-        i--;
-        if (i < 0)
-        {
-            i = list.Count - 1;
-        }
-        this.藑翖戢洤蔒緋鑒簸(list[i], false);
-    }
-
-    private void 籎帽摆燃票躹羑椎()
-    {
-        this.龆敜窵纨裟嗔倍绦 = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.種襌氹萯肯滟璴髇.淵斩绋湜鏆淙腌嘫();
-        // The value read first is kept in 翹鏳筸紲銆餰濘槳 and replaced by the default from 駜熭殄玊滿鬅玄椳().
-        // This must happen before the localized path is built from it below.
-        if (this.窿憱艗沘軮霄昷煜(this.龆敜窵纨裟嗔倍绦) && !this.鎳遜檋簭噼用輹砼())
-        {
-            this.翹鏳筸紲銆餰濘槳 = this.龆敜窵纨裟嗔倍绦;
-            this.龆敜窵纨裟嗔倍绦 = 婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳();
-            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.種襌氹萯肯滟璴髇.皏羴艟蓑蕈惰潽螄(this.龆敜窵纨裟嗔倍绦, true);
-        }
-        TextAsset textAsset = Resources.Load<TextAsset>(撃吇浴渜孒矮鉧苛.奮憒墢樖鄯韵樫湮());
-        // If the asset is missing, 馧嶰晛魠轌筒鎻挰 keeps its previous value.
-        if (textAsset != null)
-        {
-            this.馧嶰晛魠轌筒鎻挰 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(textAsset.text);
-        }
-        TextAsset localizedAsset = Resources.Load<TextAsset>(拪鰡榤烂珫谂酎剠.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
-        // With no localized layout text, the fallback call runs and 瀖穐鮹诬摼套豓化 is skipped.
-        if (localizedAsset == null)
-        {
-            this.肋猳畴钪圆絋煙姕(婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳(), "", false, 0U);
-            return;
-        }
-        this.瀖穐鮹诬摼套豓化(localizedAsset);
-    }
-
     public 嘡趟辋钩紐臫蔓蓙 朥柖悞斺陃皋肾秪(int index)
     {
         // The index is an offset from the base id 靰槈剅罴邙舮钫膖, e.g. 2 looks up base + 2.
         return this.涵軎煡糀杷擉槊穊(this.靰槈剅罴邙舮钫膖 + index);
-    }
-
-    public void 幹甞奈谒钪粠泐嗿(int x, int y, string title, string caption, List<string> lines, string[] buttons, int focusX = -1, int focusY = -1)
-    {
-        int minWidth = 266;
-        // If the base dialog is not created, no caption or list is built.
-        if (!this.玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, buttons, 0, 0, 瀆綌刵筊孴嵞飦涉, 0U, minWidth, 0UL, null))
-        {
-            return;
-        }
-        int width = 0;
-        int height = 0;
-        int padding = 4;
-        foreach (string line in lines)
-        {
-            Vector2 size = 矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0UL, line);
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)size.x);
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref height, (int)size.y);
-        }
-        // Width is the measured text width plus padding on both sides, and height is the per-line
-        // height times the line count. For example, 10 lines 180 wide and 16 high give 188 by 160,
-        // before the bounds below apply.
-        width = 2 * padding + width;
-        height = height * lines.Count;
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref width, minWidth - 20, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 40);
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref height, 220, 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - 60);
-        int top = 0;
-        if (caption != "" && caption != null)
-        {
-            嘡趟辋钩紐臫蔓蓙 captionElement = this.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, -1, -1, caption, this.玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 0UL, this.肂屶醒膒骉膵蔍穤);
-            // The caption takes the top 20 px. The list moves down and shrinks by 20 after the 220
-            // bound, so it can end up 200 high.
-            top += 20;
-            height -= 20;
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)captionElement.刱鏇槀幪陘鐤洒祀.width);
-        }
-        // The list is built 4 px larger than the measured text in each direction.
-        嘡趟辋钩紐臫蔓蓙 listElement = this.烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.肂屶醒膒骉膵蔍穤);
-        // The list element's 芤駂猛泗賤峲惎葤 must be a 鋐掴泥桪嶗原珻蒳, or the cast throws InvalidCastException.
-        this.镫杦詇腼酅铝哈屋 = (鋐掴泥桪嶗原珻蒳)listElement.芤駂猛泗賤峲惎葤;
-        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(null, focusX, focusY);
-        this.轥箊戈舽靈曼眽珷();
-    }
-
-    public void 婛籉躍韽筊僌胻栘(string url)
-    {
-        if (this.覫傛綦响阥瞡蠞秺)
-        {
-            return;
-        }
-        // The address is stored even when no download starts, so 潣謅贿联聏計硚烚 can retry with it later.
-        this.蠩縌摶髥堎帐圏餸 = url;
-        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
-        {
-            壆廒葕彻馑漳搛劔.Print(艰竹璭扛罭讕鰖讂.簔溳廘苶絽灝倦饟(), 0UL, 0U);
-        }
-        else
-        {
-            // The flag is set before the request starts, so any later call returns at the top
-            // while it stays true.
-            this.覫傛綦响阥瞡蠞秺 = true;
-            string address = this.蠩縌摶髥堎帐圏餸;
-            int count = 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(脍频骧馮飭硅吖浩.鏂庡遣殽絅涶纠瞿(), 0);
-            if (count > 0)
-            {
-                string marker = 楗覐褌汑叭溫彁襡.懁錞鞼宒啠舒匊鴃();
-                string prefix = 恬竫吭鮋誘籫聥宵.鴉靣蒫韐庿厇柯醌();
-                if (prefix != "")
-                {
-                    marker = 筙貾夑吙睃楨讁泴.幦薆蛔秮燛椡筵藁() + prefix + marker;
-                }
-                // The marker must occur in address: IndexOf gives -1 when it is absent, and Insert
-                // then throws ArgumentOutOfRangeException. The count goes just before the marker,
-                // e.g. "a/X" with marker "/X" and count 3 gives "a3/X".
-                address = address.Insert(address.IndexOf(marker), count.ToString());
-            }
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
-        }
     }
 
     public Texture2D 剏螄肞瀾燷攴鵟縑(Color color)
@@ -179,48 +54,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             this.讘鉔嚡惴鷁誺鱱搊.Add(key, texture2D);
         }
         return texture2D;
-    }
-
-    public void 潣謅贿联聏計硚烚()
-    {
-        if (this.背剜圅僃汱曹梛嘋 == null || this.臑渿龅羖琺弸鈽族 == null)
-        {
-            // With no audio source or no bundle, playback falls back to fetching again from the
-            // last stored address.
-            this.婛籉躍韽筊僌胻栘(this.蠩縌摶髥堎帐圏餸);
-            return;
-        }
-        this.背剜圅僃汱曹梛嘋.Play();
-    }
-
-    public void 破抾沎詢掼箟誉糇(uint groupId)
-    {
-        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
-        // breaking the enumeration.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
-        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
-        {
-            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
-            {
-                list.Add(element);
-            }
-        }
-        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
-        {
-            this.皸呙桁檩閴謕嗤溎(item);
-        }
-        list = null;
-    }
-
-    public static bool 霕抏葪鄇犠竐奚踎(int value)
-    {
-        return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
-    }
-
-    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
-    {
-        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
-        this.轥箊戈舽靈曼眽珷();
     }
 
     public uint 曙迮篿晈鋝鹋彏詋(bool enabled)
@@ -243,8 +76,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public Material 獣接绵胦孖靫濰諧;
 
     public Material 滗甡币憰蔊闹精徇;
-
-    public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
 
     public Color 羮殩巄邍啶瘃舒瓥 = new Color32(126, 172, 220, byte.MaxValue);
 
@@ -285,8 +116,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public static 繂瞁夎躖粢閁昃鳳 矌苁傍朝悩哬畵阭;
 
     public static 滬陟趁魨磄賳祐鴃 凃砟麤娞袪牰眜窇;
-
-    public 邗鳠碭祭泩睞埌塒 嚆读斘婜椝闖螜敺 = new 邗鳠碭祭泩睞埌塒(107, int.MinValue, false, false);
 
     private 嘡趟辋钩紐臫蔓蓙 瀡泎餶檦勆惢登犴;
 
@@ -344,8 +173,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public 卂鏱症嗞嵳蓽澍軫 貧矩疕魧宎劘鵇彎;
 
-    private 銞抂崝桔轞匉臹吥 捝埝鏗睓齄興鴼谷;
-
     public int 梼靚捄闃襉惾蚚豈;
 
     public int 馧嶰晛魠轌筒鎻挰;
@@ -370,13 +197,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     private 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬 緅齎懚粤鍑藷趆藼;
 
-    public 荈緉酺火螟櫠蔶棠 廏吟宥拁攉穓楥嶟;
-
     private 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 靰槈剅罴邙舮钫膖;
-
-    private ConsoleVar 鴎荥鼌獘摀漄揭琖;
-
-    private ConsoleVar 腞貃鹅輣瑦罏瀉卄;
 
     private string 谖锗叵蟅拞歫闁槟 = "";
 

@@ -8,16 +8,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 {
     #region VariableS
     private string 绋櫮聤鄻鴪賞瀹脼 = 祹箶續怴尫蚊鯓詎.谗嶚麓擕堺孻魬就();
-    private List<缄閂傅榇趰噌鴿逆> 漮珪竴说竝奂邁恫 = new List<缄閂傅榇趰噌鴿逆>();
     public Dictionary<uint, Vector2> 腢魾虾錸攗醋浱譆 = new Dictionary<uint, Vector2>();
     private string 龆敜窵纨裟嗔倍绦 = "";
     private string 翹鏳筸紲銆餰濘槳 = "";
     private int 陁苾鶟薍岲瀳媅锵 = -1;
-    private string[] 襯妾喂枑嫀誎躊诌 = {
-        澿菲卻晠噭泮缝炘.拡湅孿饱嫉觠筞覥(),
-        鲂紁枣刊忨岀捁冷.樫瀣虣啻蒍锖费拸(),
-        滬陟趁魨磄賳祐鴃.墽篐溴蜭鈤僡蕱奬()
-    };
     public uint 烍缷甔棖偋蝁紳辈 = 0xffffffff;
     public bool 蒠鑔幂譤筡攕埊夘 = true;
     public bool 鯰琼禪蛅稅祮鷠誈 = true;
@@ -47,10 +41,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public bool 湘鮅絠劼笗蹿剽郗 = true;
     public bool 玴奥咏倓曵呎翼攚 = true;
     public bool 寍饃湖栍盩钦套幷 = true;
-    private string[] 孊氁插磔蜖狵樄崦 = {
-    荈緉酺火螟櫠蔶棠.蔢揦愷炢磙岥淬埗(),
-    埢嫬豩肓簤汳涙恽.熁輸鸏蘹锶群榊胵()
-    };
     private Dictionary<string, string> 癴璢膉浕悶羊椾祈 = new Dictionary<string, string>();
     public uint 祜罝闝左傯晎軵圎 = 65535;
     public uint 竢戧鶦萗藪浿咟眩 = 65535;
@@ -75,83 +65,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     private string 蠩縌摶髥堎帐圏餸 = "";
     public 個鱜沈蠥鐤沊醳蕶 冲鬱薲緼犔揑批愕 = new 個鱜沈蠥鐤沊醳蕶();
     #endregion
-    /// <summary>
-    /// Queues a timed message. Unless the mode is 竭玜剒氆堫颿汈櫉, entries with the same messageId are
-    /// looked up first: 羏屵耍撰龇杲蘱衇 extends the first match and adds nothing, while 蔤撰餙蓄餥掊聲馞 and
-    /// 疠桨鰄聳餤墩拊鉞 remove every match before adding. Any other mode leaves matches in place beside the
-    /// new entry.
-    /// </summary>
-    public void 噤掔魯鳧贋报塳嶕(string text, 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 kind, int x, int y, int fontStyle, ulong flags, float duration = 3, uint messageId = 1053, int fontSize = 16, int spacing = 8, 庡冊簌翀篲餎貌歬 mode = 庡冊簌翀篲餎貌歬.尊涖蓩泹袃嚹瀗灣)
-    {
-        if ((int)皤衹禁嘙蛌埔逭栽.酛榬汶敱甊朮醾藻 <= 1 && kind == 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.摚毮敟踸狘緥鍉艨)
-        {
-            y = 0;
-        }
-        var add = false;
-        if (mode != 庡冊簌翀篲餎貌歬.竭玜剒氆堫颿汈櫉)
-        {
-            // The index advances only when nothing is removed, so RemoveAt does not skip the
-            // element that moves into slot i.
-            for (var i = 0; i < 漮珪竴说竝奂邁恫.Count;)
-            {
-                var p = 漮珪竴说竝奂邁恫[i];
-                if (p.猸董顶嘹绦徘逥癧 == messageId)
-                {
-                    if (mode == 庡冊簌翀篲餎貌歬.羏屵耍撰龇杲蘱衇)
-                    {
-                        p.鏬騕槭鎂媚渾煖頰(duration);
-                        return;
-                    }
-                    else if (mode == 庡冊簌翀篲餎貌歬.蔤撰餙蓄餥掊聲馞 || mode == 庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞)
-                    {
-                        矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(p.猸董顶嘹绦徘逥癧);
-                        漮珪竴说竝奂邁恫.RemoveAt(i);
-                        add = true;
-                    }
-                    else
-                    {
-                        ++i;
-                    }
-                }
-                else
-                {
-                    ++i;
-                }
-            }
-        }
-        bool isNew = true;
-        // A replacement made in 疠桨鰄聳餤墩拊鉞 mode is queued as not new. A fresh message in that mode,
-        // or a replacement in 蔤撰餙蓄餥掊聲馞 mode, is queued as new.
-        if ((mode == 庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞) & add)
-        {
-            isNew = false;
-        }
-        漮珪竴说竝奂邁恫.Add(new 缄閂傅榇趰噌鴿逆(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
-    }
-    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
-    {
-        // Returns null for a missing atlas or an unknown sprite name. A width or height of zero or
-        // less takes the sprite's own size.
-        if (atlas == null) return null;
-        var index = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
-        if (index < 0) return null;
-        var sprite = atlas.鲉驪術靳倪情癃占(index);
-        if (width <= 0) width = sprite.須养錎扩圿麽噐罁;
-        if (height <= 0) height = sprite.搏蒳鸮续哃尊觬轄;
-        return 锃嘖睔賭藭荼蠨淼(layer, x, y, width, height, atlas, index, flags, id, 1f);
-    }
-    public void 樻蟀弥橒饲夼越璞(Rect rect, int thickness, Color color)
-    {
-        樻蟀弥橒饲夼越璞(rect.x, rect.y, rect.width, rect.height, thickness, color);
-    }
-    public 嘡趟辋钩紐臫蔓蓙 矼阯旪偗罫駘霪鱕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
-    {
-        // Text elements always get 馍欸咟嬟座嵕稠鮠 on top of the caller's flags and start white.
-        var item = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
-        item.咛搧蟆碶啅達聏旯(Color.white);
-        隳驅隉惠匘磨蹈詺(item);
-        return item;
-    }
     public void 隍昮幀敾轍東澵鬑(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
     {
         靰槈剅罴邙舮钫膖 = layer;
@@ -214,125 +127,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         }
         return result.ToString();
     }
-    /// <summary>
-    /// The cache is keyed by the lowercased name. An entry is reused only when both soundId and
-    /// variant match; otherwise it is evicted and reloaded.
-    /// </summary>
-    public 簛鍏鰿阎挱绛奪嗛 鷀墊镍膑莀蟰訪鱗(string name, ulong soundId, int variant = 0)
-    {
-        簛鍏鰿阎挱绛奪嗛 result = null;
-        name = name.ToLower();
-        if (垢嶀壚嵾诉嚺茕椆.TryGetValue(name, out result))
-        {
-            if (result.戅庲辻峓禤墧鞂葺 == soundId && result.袋僱篏摴肒賲鑾抪 == variant) return result;
-            垢嶀壚嵾诉嚺茕椆.Remove(name);
-        }
-        // The value read here is written back after the load, even when the load returns null.
-        bool drm = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
-        var path = 肢龛缽馺湉蕋濺狒(name, false);
-        if (variant > 0)
-            path = 瓫劉輩閹椧恨颗鶘(soundId, path, variant, true);
-        result = 篑皽鐡囋瀈粭蛯稘(path, soundId);
-        if (result != null)
-            result.袋僱篏摴肒賲鑾抪 = variant;
-        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(drm);
-        // Failed loads are not cached, so the same name is retried on every call.
-        if (result == null) return null;
-        垢嶀壚嵾诉嚺茕椆.Add(name, result);
-        return result;
-    }
-
-    public void 皘皡獝匕毗惸麼槕()
-    {
-        if (背剜圅僃汱曹梛嘋 != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
-            背剜圅僃汱曹梛嘋.Stop();
-    }
-    public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
-    {
-        var midlist = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
-        if (midlist == null) return;
-        foreach (var p in midlist)
-            p.牶隆吢呡铖鸣鱷甹 = null;
-    }
-    public void 饛墤袤羥箫湼饴砛(string name, bool force = false)
-    {
-        // force bypasses only the setting check. The audio object is still required and is looked
-        // up again on each call until found.
-        if (!force && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
-            return;
-
-        if(齈紛譭寺寺冐踯椹==null)
-        {
-            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
-            if (齈紛譭寺寺冐踯椹 == null)
-                return;
-        }
-        
-        AudioClip clip = null;
-        var cached = false;
-        if(凃砟麤娞袪牰眜窇 != null && 凃砟麤娞袪牰眜窇.敠虺艭暧齆趲褆嗽())
-        {
-            var path = name + 頳妃憋祃憡薃竀襻.紸塁鳡禞櫨胷遬珚();
-            cached = 菊坪秿隐絆窋谞讜.TryGetValue(path, out clip);
-            if(!cached)
-            {
-                clip = 樚驅鄽環姃荦犜譽(path);
-                // A null result is cached too, so a missing suffixed clip is not reloaded. cached
-                // then turns false and the plain name is tried.
-                菊坪秿隐絆窋谞讜.Add(path, clip);
-            }
-            cached = clip != null;
-        }
-        if(!cached)
-            cached = 菊坪秿隐絆窋谞讜.TryGetValue(name, out clip);
-        if (!cached)
-        {
-            clip = 樚驅鄽環姃荦犜譽(name);
-            // The plain-name miss is logged once. The null is then cached, and later calls for
-            // that name return silently.
-            if (clip == null)
-                壆廒葕彻馑漳搛劔.Print(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
-            菊坪秿隐絆窋谞讜.Add(name, clip);
-        }
-        if(clip != null)
-            齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
-    }
     public 嘡趟辋钩紐臫蔓蓙 卜巓露貐綀肂観鰎(uint id)
     {
         foreach (var p in 挥棊徇贂墺詸錟艴)
             if (p.鴎嘢衿钟袏輿爔磎 == id)
                 return p;
         return null;
-    }
-    private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
-    {
-        槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
-        return true;
-    }
-    public void 饛墤袤羥箫湼饴砛(AudioClip clip)
-    {
-        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
-            return;
-        if (齈紛譭寺寺冐踯椹 == null)
-        {
-            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
-            if (齈紛譭寺寺冐踯椹 == null)
-                return;
-        }
-        if (clip == null)
-            return;
-
-        齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
-    }
-    public void 藑翖戢洤蔒緋鑒簸(嘡趟辋钩紐臫蔓蓙 item, bool notify = false)
-    {
-        // Reassigning the same item returns early only when 璉甸倍傅苸竮欩詄() holds. notify fires only
-        // for a non-null item.
-        if (踦墥媣子陝锎揣怪 == item && 璉甸倍傅苸竮欩詄())
-            return;
-        踦墥媣子陝锎揣怪 = item;
-        if (notify && 踦墥媣子陝锎揣怪 != null)
-            词鄳陹烔枴桑峁獛(踦墥媣子陝锎揣怪, "");
     }
     public int 瑮桶娿辀莘岘蝩漬(uint groupId)
     {
@@ -438,12 +238,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         // A blank or whitespace-only line leaves 擩劼掤殟洜螔襆蜹 unchanged.
         if (split.Length == 0) return;
         擩劼掤殟洜螔襆蜹 = split[0];
-    }
-    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
-    {
-        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
-        if (target == null) return;
-        皸呙桁檩閴謕嗤溎(target);
     }
     public void 潨汚釠潼焁髊觬铗(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int value)
     {

@@ -60,8 +60,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private static int reservedIndexB = -1;
 
-	public static 銞抂崝桔轞匉臹吥 嗱圡韠弇澳鈻荓鹑 = null;
-
 	public static bool 元筱宭尅椢谍嗽羛 = false;
 
 	private const float FadeDuration = 0.25f;
@@ -196,36 +194,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private static int nativeHeight = 0;
 
-	public static 蛧嵬氕奎汙茊偬跲 覷豎沖昮绒鉒壗猇 = new 蛧嵬氕奎汙茊偬跲();
-
 	public static Material 曀蠵蝽噉喇僫單焦 = null;
 
 	public static Material 迩轇谷璻銫紵妥趙 = null;
 
 	public static Material 瞜眰曌瓷黍軥獝祹 = null;
-
-	/// <summary>
-	/// Starts a fade to black toward target. A screen that was already pending is sent both of its
-	/// calls before it is replaced, so it is not left half switched. Input is disabled until the
-	/// fade finishes.
-	/// </summary>
-	public void 属蹩櫫腱币旅魦畕(臈袞刂灸嫲饺砗陹 target, bool fadeInAfter = true, bool notify = true)
-	{
-		if (nextScreen != null)
-		{
-			nextScreen.凾糂顋駶递盌倦捨();
-			nextScreen.毨蓲磒醵哤滘嬿瀪();
-		}
-		nextScreen = target;
-		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
-		fadeTime = 0f;
-		autoFadeIn = fadeInAfter;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = false;
-		if (notify)
-		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
-		}
-	}
 
 	public static float 開晿蟀闝倝箦普蓎()
 	{
@@ -333,53 +306,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
-	/// argument other than the off word turns it on.
-	/// </summary>
-	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
-	{
-		switch (command.Id)
-		{
-		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
-			if (args.Length > 1)
-			{
-				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
-			}
-			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟:
-			勲缢鰉詭逞鉵臗絅 = 1;
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈:
-			if (args.Length > 1)
-			{
-				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
-			}
-			壆廒葕彻馑漳搛劔.Print(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
-			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉:
-			if (args.Length > 1)
-			{
-				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
-				// Values below 50 are rejected and only reported. The stored setting stays
-				// unchanged.
-				if (value < 50)
-				{
-					壆廒葕彻馑漳搛劔.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
-				}
-				else
-				{
-					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
-				}
-			}
-			壆廒葕彻馑漳搛劔.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
-			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
-			break;
-		}
-	}
-
 	public static void 偧繷姘备隀滺骢旵(Vector2 uv)
 	{
 		檥粢捾識阸襫儔炩.uvs.Add(uv);
@@ -393,31 +319,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	{
 		檥粢捾識阸襫儔炩 = this;
 		uiScale = 1f;
-	}
-
-	/// <summary>
-	/// Applies any pending resize before drawing and resets the per-frame counters. Exceptions are
-	/// logged and swallowed, so rendering goes on.
-	/// </summary>
-	public void OnPreRender()
-	{
-		try
-		{
-			恬竫吭鮋誘籫聥宵.鮬棂惒颗漭鵺脰蜥();
-			if (showStats)
-			{
-				壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), stats.ToString());
-			}
-			跀颿邬贈借曗坹馑(窖貸樷齾栩翔娏為.頤喺嬀非嵠麪黯庛(), true, false);
-			stats.Reset();
-		}
-		catch (System.Exception ex)
-		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(813, ex.ToString());
-			}
-		}
 	}
 
 	public static int 袡敤峂貂袽蟌釜儞(int value, float minMm)
@@ -452,41 +353,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		{
 			厚翱麼恠絝慌癳抐(vertices.Count - 3, vertices.Count - 2, vertices.Count - 1);
 		}
-	}
-
-	public static 柴奐腘闊呲鷗息渚 瓘旄誵嚛哀徇椋姬(string name)
-	{
-		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
-		柴奐腘闊呲鷗息渚 mesh;
-		if (namedMeshes.TryGetValue(key, out mesh))
-		{
-			return mesh;
-		}
-		return null;
-	}
-
-	public static void 峺竪鏙鉖翃襩蠽邈(int value)
-	{
-		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
-		恬竫吭鮋誘籫聥宵.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
-	}
-
-	/// <summary>
-	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
-	/// added to its name. If that fails, the plain path is used.
-	/// </summary>
-	public static Texture2D 衠藈髥孲軪鵷藔尝(string path, 銞抂崝桔轞匉臹吥 bundle = null)
-	{
-		if (鴱镝粁鉾倢噦属遖() && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
-		{
-			Texture2D texture = 僷整樾蠠搱轁緷睃(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖() + path, bundle);
-			if (texture != null)
-			{
-				((Object)texture).name += 顓妙隶枇恑毈嫠玗.澌熽欕給聿憅盛睮();
-				return texture;
-			}
-		}
-		return 僷整樾蠠搱轁緷睃(path, bundle);
 	}
 
 	public static bool 謚犲騕纴熼愽颉泪()
@@ -534,122 +400,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return Mathf.RoundToInt(mm * dpiY / (25.4f * uiScale));
 	}
 
-	public static string 某欳鼚瓳戼倰簒黗(string name, 柴奐腘闊呲鷗息渚 mesh)
-	{
-		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
-		if (namedMeshes.ContainsKey(key))
-		{
-			namedMeshes.Remove(key);
-		}
-		namedMeshes.Add(key, mesh);
-		return key;
-	}
-
-	/// <summary>
-	/// Two 100 by 100 quads are built. The first runs from the origin and the second is centred on
-	/// it. Callers scale them by size / 100, so a 100-unit quad at scale 1 keeps its size.
-	/// </summary>
-	public void 谧羼笯紒羫阇揉槶()
-	{
-		缮僨掠鏮蝨橿臌妿(null);
-		壱鍟逾炉鮗忟犟鐷(0f, 0f, 100f, 100f, 0f, 0f, 1f, 1f);
-		衝聕穀醿猽旀適傠 = 舔盎诌讚楖嘄滱颊(衸郜菠塭含聾碩扽.黮妏运齦誛酙筋駞());
-		缮僨掠鏮蝨橿臌妿(null);
-		壱鍟逾炉鮗忟犟鐷(-50f, -50f, 100f, 100f, 0f, 0f, 1f, 1f);
-		枑斆茰蔹盯鷾飵埇 = 舔盎诌讚楖嘄滱颊(蓘蘛鮍蒼遭漗榨椧.葷骞铈吼硫庶嬵蠸());
-	}
-
-	/// <summary>
-	/// Reads the screen size and density once and derives the millimetre sizes and the diagonal
-	/// from them. Both densities start from Screen.dpi.
-	/// </summary>
-	public void Awake()
-	{
-		饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
-		艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
-		纪漃嚫遤针祙辭溏 = Screen.dpi;
-		dpiX = 纪漃嚫遤针祙辭溏;
-		dpiY = 纪漃嚫遤针祙辭溏;
-		勺倭圦踐笊鰦彠朼 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
-		鉄逡峍旙嬻聳畔虔 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
-		玤踩浿鉨焸蔤琁祒 = Screen.dpi;
-		Camera camera = 渑娫雈鳎楂缬譣嚝();
-		// The high-density layout needs a screen of at least 960 by 640 pixels.
-		踕綿改埄昽艺埃栱 = 饗蒼冉歖滳炣沊憠 >= 960 && 艑膢搊勴硿諘趇皿 >= 640;
-		// Screen.dpi reports 0 when the density is unknown, so a fixed fallback keeps the
-		// millimetre divisions finite.
-		if (dpiX == 0f)
-		{
-			壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
-			dpiX = 111f;
-		}
-		// As written, dpiY always equals dpiX at this point.
-		if (dpiY == 0f)
-		{
-			dpiY = dpiX;
-		}
-		screenWidthMm = Mathf.RoundToInt(25.4f * (float)饗蒼冉歖滳炣沊憠 / dpiX);
-		screenHeightMm = Mathf.RoundToInt(25.4f * (float)艑膢搊勴硿諘趇皿 / dpiY);
-		// An 80 mm by 60 mm screen gives a 100 mm diagonal, about 3.94 inches.
-		diagonalInches = Mathf.Sqrt(screenWidthMm * screenWidthMm + screenHeightMm * screenHeightMm) / 25.4f;
-		nativeDpi = dpiY;
-		nativeWidth = 饗蒼冉歖滳炣沊憠;
-		nativeHeight = 艑膢搊勴硿諘趇皿;
-		ConsoleVar densitySetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 頊炖銒协掩欇肨晃.咹鷽鳁諜檯澑謮垗());
-		// High density doubles uiScale, which halves the interface size in pixels and doubles the
-		// drawing scale.
-		highDensity = dpiY > densitySetting.GetInt() && 踕綿改埄昽艺埃栱;
-		酛榬汶敱甊朮醾藻 = 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠.桰爜嬾躝譜髂誥紝;
-		if (highDensity)
-		{
-			uiScale = 2f;
-		}
-		else
-		{
-			uiScale = 1f;
-		}
-		纯鼖沩厇嶁総蔂狏 = 0f;
-		((Component)this).transform.position = new Vector3(0f, 0f, -1f);
-		((Component)this).transform.rotation = Quaternion.identity;
-		// Clears nothing and culls every layer. This camera only draws what is issued during its
-		// render callbacks, on top of everything else at depth 100.
-		恬竫吭鮋誘籫聥宵.帏凋椸鯑輟禾逾襾(camera, CameraClearFlags.Nothing);
-		camera.cullingMask = 0;
-		camera.depth = 100f;
-		跀颿邬贈借曗坹馑(勮揝稞瘪恲纍哧枬.忈溤诺墴廈錾匟咓(), false, false);
-		Object.Destroy((Object)((Component)this).GetComponent<FlareLayer>());
-		Object.Destroy((Object)((Component)this).GetComponent<AudioListener>());
-		旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(綾胳騒慇焌玱篖芌.鯻阋偋浜妦睁回茈()));
-		// Builds the unit quads after the default material exists, because the builders fall back
-		// to that material.
-		谧羼笯紒羫阇揉槶();
-		scratchMesh = new 柴奐腘闊呲鷗息渚();
-		scratchMesh.瘼徳钌挚櫌栕漆欏 = new Mesh();
-		((Object)scratchMesh.瘼徳钌挚櫌栕漆欏).name = 玉痥瞔鳫氨薠匓寒.呒栺暦苝貣鄒憒轒();
-		讎礃軬惕櫶幦潾碵 = Resources.Load<Texture2D>(蒎暓箕惠逘怿瞻妬.殟鸨迊賄殡偊蹑鷖());
-		葹柢才詮蟕奮旔寿 = Resources.Load<Texture2D>(蒎暓箕惠逘怿瞻妬.覶瞱幏碓鷧暌蠕鸖());
-		擣冨鲂鲡糃軘蝤鲚 = Resources.Load<Texture2D>(勮揝稞瘪恲纍哧枬.胿磲壚豬渀蹈氭輕());
-		褫郐羫捽隲耤穒藣 = Resources.Load<Texture2D>(劭夙椎贮轆橿禫鮨.孂撠桊鸨鎷朽桊廭());
-		駴顖猗噲堇镥淍喉 = Resources.Load<Texture2D>(徇顩汝搯地獖垻竡.塨楗硄壭飲篟鹱桿());
-		詎鍑昌妠櫑因鐈霏 = Resources.Load<Texture2D>(蛧嵬氕奎汙茊偬跲.豳腢鸔峉箥鉶鎀腮());
-		軆镔鳹嚷潻毬致拃 = new Material(Shader.Find(棥髿黖嬅畧簫蜿沿.骉嚐鼹憚蟾弍闁搑()));
-		箿兢賰蕎槴蛹燾霌 = new Material(Shader.Find(鞪倃弙瑏钩謆具瀓.髣喇骽齾羟秙孺蠫()));
-		鎫骦温煤處踛聭捑 = new Material(Shader.Find(捵嵳罾糨芮鎞飴驐.岥哴阫鳝斁疫袞記()));
-		碙蔹浹骀臈邗洰鑳 = new Material(Shader.Find(窖貸樷齾栩翔娏為.瘰靺剄鯬晃痰康鰆()));
-		曀蠵蝽噉喇僫單焦 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(瓕凑金藠嶗蓚扂彆.肚糣秸爠区鳌枲鯬());
-		迩轇谷璻銫紵妥趙 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(齜葫挠詗癟筫镨裢.矡殠韫儆瘥癭罍櫿());
-		瞜眰曌瓷黍軥獝祹 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(淪儳躑尙崹捡班笪.厍孶聒娝鈅娱姕嬝());
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(柭嵞鹴铱瞅葈敔铃.迱幗嵫鍊纊庙腴喚(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.鲬塳銘紧髑房虺耈);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.壃澆誶鵧餀糿旾罤);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.錢徑嗙誷蕫瞙蹃鳀);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(棥髿黖嬅畧簫蜿沿.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈);
-		懊穔抩禍靰睄铝壂 = 徾醿锸鋷策薅嫸像(0f);
-		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.藍茞輅鶖剐鈅垴捉();
-	}
-
 	public static void 味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥 mode)
 	{
 		檥粢捾識阸襫儔炩.buildMode = mode;
@@ -663,32 +413,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static int 鋃艭轾橌馳櫱牴金()
 	{
 		return Mathf.RoundToInt((float)viewWidth / uiScale);
-	}
-
-	/// <summary>
-	/// Without clipping, the full texture is used. When clipping is active, this delegates to the
-	/// uv-rect overload.
-	/// </summary>
-	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
-	{
-		color = 羏衕検洆齱误倬蜠(color);
-		if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
-		{
-			return;
-		}
-		if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧 != null && 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.均團瞫踡唏娻棵辢())
-		{
-			鵔耦荇嚬礧螦鐋銅(rect, new Rect(0f, 0f, 1f, 1f), material, texture, color);
-			return;
-		}
-		if (material == null)
-		{
-			material = 旕隅桋吇奫婼玹鑧;
-		}
-		material.mainTexture = texture;
-		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
-		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
-		衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
 	}
 
 	/// <summary>
@@ -847,15 +571,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = true;
 	}
 
-	public static Texture2D 檖芽叚礊槯犪眈嘺()
-	{
-		if ((Object)cachedTextureB == (Object)null)
-		{
-			cachedTextureB = Resources.Load<Texture2D>(ConsoleVar.刈驯賜嶨趾炅龛蹪());
-		}
-		return cachedTextureB;
-	}
-
 	public static void 缮僨掠鏮蝨橿臌妿(Material material, Color color, Texture2D texture)
 	{
 		檥粢捾識阸襫儔炩.meshMaterial = material;
@@ -881,28 +596,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		stats.Triangles += triangleCount;
 	}
 
-	/// <summary>
-	/// A bundle path lookup that returns null makes this return null without falling back to
-	/// Resources.
-	/// </summary>
-	public static TextAsset 髐鴚綮提粁璦磿嘩(string path, 銞抂崝桔轞匉臹吥 bundle = null)
-	{
-		if (bundle == null)
-		{
-			bundle = 嗱圡韠弇澳鈻荓鹑;
-		}
-		if (bundle != null)
-		{
-			string assetPath = bundle.陗螊阒珅靮瀣讵豖(bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
-			if (assetPath == null)
-			{
-				return null;
-			}
-			return bundle.搜泶劼粿咱铮髫撹.LoadAsset<TextAsset>(assetPath);
-		}
-		return Resources.Load<TextAsset>(path);
-	}
-
 	public static Vector2 謒沾盁瑓抇嶭宝潩(bool unused = false)
 	{
 		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
@@ -925,145 +618,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 			return 0f;
 		}
 		return camera.aspect;
-	}
-
-	/// <summary>
-	/// Draws a textured quad using a uv sub-rectangle. The normal path clips rect and uvRect
-	/// together and skips the draw if nothing is left. The other path draws with the centred quad,
-	/// so the position passed is the rectangle's centre.
-	/// </summary>
-	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Rect uvRect, Material material, Texture texture, Color color)
-	{
-		color = 羏衕検洆齱误倬蜠(color);
-		if (material == null)
-		{
-			material = 旕隅桋吇奫婼玹鑧;
-		}
-		material.mainTexture = texture;
-		if (!狳褍名疏塉賉鷫棺)
-		{
-			if (!恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.岧搵鹝癰皐弹辊败(ref rect, ref uvRect))
-			{
-				return;
-			}
-			if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
-			{
-				return;
-			}
-			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
-			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
-			Vector3 translate = 嚥襨邮瓇珗骝椒傷(rect.x, rect.y);
-			Vector3 scale = new Vector3(rect.width / 100f, rect.height / 100f, 1f);
-			Matrix4x4 matrix = Matrix4x4.TRS(translate, 襑跱鎁稛骷頮洍饱, scale);
-			衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
-			if (元筱宭尅椢谍嗽羛)
-			{
-				壆廒葕彻馑漳搛劔.Print(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
-			}
-			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
-		}
-		else
-		{
-			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
-			{
-				return;
-			}
-			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
-			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
-			Matrix4x4 centeredMatrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x + rect.width / 2f, rect.y + rect.height / 2f), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
-			枑斆茰蔹盯鷾飵埇.謘嬅鸂萲蜦磦燌竂 = material;
-			枑斆茰蔹盯鷾飵埇.照吜珢涥錉陖砄墄(centeredMatrix, color);
-		}
-		// The shared material's offset and scale are restored on every path that reaches here.
-		material.mainTextureOffset = Vector2.zero;
-		material.mainTextureScale = Vector2.one;
-	}
-
-	/// <summary>
-	/// Builds a ribbon halfWidth wide along the points as a triangle strip, with two vertices per
-	/// point. The inner vertex gets v = 0 and the outer gets v = 1. u moves from uStart to uEnd in
-	/// proportion to the distance walked along the line. Each segment is divided by its own length,
-	/// so consecutive points must differ.
-	/// </summary>
-	public static 柴奐腘闊呲鷗息渚 渞嗦蒩羱躶諣鈿癞(Vector2[] points, float halfWidth, bool closed, float uStart = 0f, float uEnd = 1f)
-	{
-		缮僨掠鏮蝨橿臌妿(旕隅桋吇奫婼玹鑧);
-		味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
-		Vector3 previousDirection = new Vector3(1f, 0f, 0f);
-		Vector3 axis = new Vector3(0f, 0f, 1f);
-		float totalLength = 0f;
-		for (int i = 1; i < points.Length; i++)
-		{
-			Vector2 segment = points[i] - points[i - 1];
-			totalLength += segment.magnitude;
-		}
-		if (closed)
-		{
-			Vector2 closingSegment = points[0] - points[points.Length - 1];
-			float closingLength = closingSegment.magnitude;
-			totalLength += closingLength;
-			previousDirection = closingSegment / closingLength;
-		}
-		float walkedLength = 0f;
-		Vector2 firstInner = Vector2.zero;
-		Vector2 firstOuter = Vector2.zero;
-		for (int j = 0; j < points.Length; j++)
-		{
-			Vector3 current = new Vector3(points[j].x, points[j].y, 0f);
-			float progress = walkedLength / totalLength;
-			Vector3 tangent;
-			if (j < points.Length - 1 || closed)
-			{
-				int nextIndex = (j + 1) % points.Length;
-				Vector3 direction = new Vector3(points[nextIndex].x, points[nextIndex].y, 0f) - current;
-				float segmentLength = direction.magnitude;
-				walkedLength += segmentLength;
-				direction /= segmentLength;
-				// An open line has no incoming segment at its first point, so its own direction is
-				// used there.
-				if (j == 0 && !closed)
-				{
-					previousDirection = direction;
-				}
-				// At a corner the offset direction comes from the average of the incoming and
-				// outgoing directions, so the two adjoining strip edges meet instead of
-				// overlapping.
-				tangent = (direction + previousDirection).normalized;
-				previousDirection = direction;
-			}
-			else
-			{
-				tangent = previousDirection;
-			}
-			Vector3 normal = Vector3.Cross(tangent, axis).normalized;
-			normal *= halfWidth;
-			Vector2 inner = current - normal;
-			Vector2 outer = current + normal;
-			float u = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(uStart, uEnd, progress);
-			偧繷姘备隀滺骢旵(u, 0f);
-			误妌容阖躮啂縨镆(inner.x, inner.y);
-			偧繷姘备隀滺骢旵(u, 1f);
-			误妌容阖躮啂縨镆(outer.x, outer.y);
-			if (j == 0 & closed)
-			{
-				firstInner = inner;
-				firstOuter = outer;
-			}
-		}
-		// A closed ribbon repeats the first pair of vertices with u = uEnd. The strip then closes
-		// up, and the texture runs the full range without wrapping back to uStart mid-triangle.
-		if (closed)
-		{
-			偧繷姘备隀滺骢旵(uEnd, 0f);
-			误妌容阖躮啂縨镆(firstInner.x, firstInner.y);
-			偧繷姘备隀滺骢旵(uEnd, 1f);
-			误妌容阖躮啂縨镆(firstOuter.x, firstOuter.y);
-		}
-		return 舔盎诌讚楖嘄滱颊(鞪倃弙瑏钩謆具瀓.晐攧墨鴎澉屦橽瞐(), null, false);
 	}
 
 	/// <summary>
@@ -1201,38 +755,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Loads from the given bundle, or from the default bundle, or else from Resources. A missing
-	/// texture is reported unless the path already carries the high-density prefix.
-	/// </summary>
-	public static Texture2D 僷整樾蠠搱轁緷睃(string path, 銞抂崝桔轞匉臹吥 bundle = null)
-	{
-		if (bundle == null)
-		{
-			bundle = 嗱圡韠弇澳鈻荓鹑;
-		}
-		Texture2D texture;
-		if (bundle != null)
-		{
-			string fullPath = bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
-			string assetPath = bundle.陗螊阒珅靮瀣讵豖(fullPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏);
-			if (assetPath == null)
-			{
-				return null;
-			}
-			texture = bundle.搜泶劼粿咱铮髫撹.LoadAsset<Texture2D>(assetPath);
-		}
-		else
-		{
-			texture = Resources.Load<Texture2D>(path);
-		}
-		if (texture == null && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
-		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(勮揝稞瘪恲纍哧枬.賮啠韖嫮辬飥眛埿() + path, true, 0u, 0u);
-		}
-		return texture;
-	}
-
-	/// <summary>
 	/// Appends one quad: four vertices, six indices and four uvs. Vertex order is top-left,
 	/// bottom-left, bottom-right, top-right. The uvs use vMax for the top edge, so texture rows run
 	/// upward while screen y runs downward. The index math assumes the vertex and uv buffers stay
@@ -1351,12 +873,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		檥粢捾識阸襫儔炩.uvs.Add(new Vector2(u, v));
 	}
 
-	private void LogTextureSize(Texture2D texture)
-	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
-		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
-	}
-
 	/// <summary>
 	/// Same as the vertical conversion, but uses the horizontal density.
 	/// </summary>
@@ -1368,83 +884,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static Color 羏衕検洆齱误倬蜠(Color color)
 	{
 		return color;
-	}
-
-	/// <summary>
-	/// Picks a default density setting from the diagonal. Under 5 inches gives 320, under 8 gives
-	/// 280, otherwise 240. An unknown diagonal of 0 falls back to 280.
-	/// </summary>
-	public int 煁韞墒酣褱卬涔蜜()
-	{
-		if (diagonalInches == 0f)
-		{
-			壆廒葕彻馑漳搛劔.Print(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
-			return 280;
-		}
-		if (diagonalInches < 5f)
-		{
-			return 320;
-		}
-		if (diagonalInches < 8f)
-		{
-			return 280;
-		}
-		return 240;
-	}
-
-	/// <summary>
-	/// Reapplies camera size only when the screen size changed or force is set. The view is cut to
-	/// even sizes, so 1023 becomes 1022, and orthographicSize is half the height. One world unit
-	/// then equals one pixel, with the origin exactly centred.
-	/// </summary>
-	public void 跀颿邬贈借曗坹馑(string caller, bool refreshScreenSize, bool force)
-	{
-		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(729);
-		if (lastFullScreen != Screen.fullScreen)
-		{
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(731);
-			lastFullScreen = Screen.fullScreen;
-			if (Application.platform == RuntimePlatform.OSXPlayer)
-			{
-				壆廒葕彻馑漳搛劔.Instance.SetFullscreen(lastFullScreen, 烗爛貾莲嘁凍肟蠁.芊糊卅櫎紗埚繊竲(), true);
-			}
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(738);
-		}
-		bool canRefresh = true;
-		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(744);
-		if (refreshScreenSize & canRefresh)
-		{
-			饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
-			艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
-		}
-		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(749);
-		if (force || 饗蒼冉歖滳炣沊憠 != appliedWidth || 艑膢搊勴硿諘趇皿 != appliedHeight)
-		{
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(751);
-			appliedWidth = 饗蒼冉歖滳炣沊憠;
-			appliedHeight = 艑膢搊勴硿諘趇皿;
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(754);
-			Camera camera = ((Component)this).gameObject.GetComponent<Camera>();
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(755);
-			// Integer division rounds odd sizes down before doubling.
-			viewWidth = 2 * (appliedWidth / 2);
-			viewHeight = 2 * (appliedHeight / 2);
-			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewWidth, 2);
-			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewHeight, 2);
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(759);
-			viewRect = new Rect(0f, 0f, viewWidth, viewHeight);
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(760);
-			camera.pixelRect = viewRect;
-			camera.orthographicSize = viewHeight / 2;
-			camera.orthographic = true;
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(763);
-			if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 != null)
-			{
-				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(764);
-				繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.逻珻踅漧汋縱艜茻(true, false);
-			}
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(767);
-		}
 	}
 
 	/// <summary>
@@ -1480,78 +919,6 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static float 錴釐蕗脒惹公壛硊()
 	{
 		return dpiY;
-	}
-
-	private void OnPostRender()
-	{
-		try
-		{
-			if ((Object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null)
-			{
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.顖衭悍镟哉籨浻绁();
-			}
-			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
-			// entered. The fade-in follows automatically, or waits for the call that restarts it.
-			switch (fadeState)
-			{
-			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
-				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
-				if (fadeTime > FadeDuration)
-				{
-					fadeTime = 0f;
-					// fadeTime is reset here, so the fade-in starts at full black.
-					fadeState = (autoFadeIn ? 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉 : 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈);
-					if (nextScreen != null)
-					{
-						// An exception while switching screens is logged here, so the fade state
-						// machine still moves on.
-						try
-						{
-							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(848, "");
-							nextScreen.凾糂顋駶递盌倦捨();
-							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(850, "");
-						}
-						catch (System.Exception ex)
-						{
-							if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-							{
-								簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(854, ex.ToString());
-							}
-						}
-					}
-				}
-				break;
-			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
-				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 1f - 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
-				if (fadeTime > FadeDuration)
-				{
-					if (nextScreen != null)
-					{
-						nextScreen.毨蓲磒醵哤滘嬿瀪();
-					}
-					// Ends the transition, clears the pending screen and turns input back on.
-					滾忴騁癯淵存家儭();
-				}
-				break;
-			case 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯:
-			case 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈:
-				break;
-			}
-		}
-		catch (System.Exception ex)
-		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(874, ex.ToString());
-			}
-		}
-	}
-
-	private void LogTrace(string message)
-	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(620, message);
 	}
 
 	public static int 鞛禌圵熥垩竝翬稔()
@@ -1603,11 +970,5 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static float 跕釦檧绹儶寐蟞坯()
 	{
 		return uiScale;
-	}
-
-	private void LogError(string message)
-	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(615, message);
-		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(愿碽留庤姶劷瀘暄.鵸拍猷折閼闂厣鑤() + message, true, 0u, 0u);
 	}
 }

@@ -32,7 +32,9 @@ namespace Start
             return 0;
         }
 
-        /// <summary>One line a frame: the keys and buttons held in it; an empty line is a frame without input; "wait N" runs N frames.</summary>
+        /// <summary>One line a frame: the keys and buttons held in it; an empty line is a frame without input; "wait N" runs N frames.
+        /// In a line, "at X Y" moves the mouse to X, Y (pixels, from the bottom left), "click X Y" moves it there and holds
+        /// the left button this frame, "wheel N" turns the wheel by N, and "type TEXT" types the rest of the line.</summary>
         public static void Run(TextReader input)
         {
             string line;
@@ -45,11 +47,44 @@ namespace Start
                     EngineHost.Frames(n);
                     continue;
                 }
-                Input.Hold(words);
+                Input.Hold(Pointer(line, words));
                 EngineHost.Frame();
+                Input.inputString = "";
+                Input.mouseScrollDelta = Vector2.zero;
             }
             Input.Hold(new string[0]);
             SceneEnd?.Invoke();
+        }
+
+        /// <summary>Takes the mouse, wheel and typed text of a frame's line into the input; returns the keys held.</summary>
+        static List<string> Pointer(string line, string[] words)
+        {
+            List<string> keys = new List<string>();
+            for (int i = 0; i < words.Length; i++)
+            {
+                string w = words[i];
+                if (w == "type")
+                {
+                    int at = line.IndexOf("type ", StringComparison.Ordinal);
+                    Input.inputString = at >= 0 ? line.Substring(at + 5) : "";
+                    break;
+                }
+                if ((w == "at" || w == "click") && i + 2 < words.Length && float.TryParse(words[i + 1], out float x) && float.TryParse(words[i + 2], out float y))
+                {
+                    Input.mousePosition = new Vector3(x, y, 0f);
+                    if (w == "click") keys.Add("mouse0");
+                    i += 2;
+                    continue;
+                }
+                if (w == "wheel" && i + 1 < words.Length && float.TryParse(words[i + 1], out float n))
+                {
+                    Input.mouseScrollDelta = new Vector2(0f, n);
+                    i++;
+                    continue;
+                }
+                keys.Add(w);
+            }
+            return keys;
         }
 
         /// <summary>What the scene prints when the input ends.</summary>

@@ -1,0 +1,4730 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using ICSharpCode.SharpZipLib.Zip;
+using UnityEngine;
+
+// Members of the UI manager 繂瞁夎躖粢閁昃鳳 (its nine parts, GUIManager.cs, UiManager.cs, UiManagerMembers.cs), the
+// element 嘡趟辋钩紐臫蔓蓙, the UI camera 皤衹禁嘙蛌埔逭栽, the dialog builder, the gradient and the other UI files, moved
+// here unchanged from the file each block names. Each one calls a class or member still out of the build (the console
+// 壆廒葕彻馑漳搛劔 and its variable ConsoleVar, the app 簖袪偠粿遖壞哥県, the game controller 凶淬捄尥檞偑襱臈, the bundle
+// catalogue 銞抂崝桔轞匉臹吥, the widgets' list controls and skins, the settings 繛壉賿嗷霓蹈孆厃, members of CorePending.cs,
+// members of the manager nobody has written yet) or one of the members below. This file comes into the build with
+// them; each member then goes back to the file and class its block names.
+
+// moved unchanged from src/UiControl.cs
+public partial class 嘡趟辋钩紐臫蔓蓙
+{
+
+	public ConsoleVar normalColorSource;
+
+	public ConsoleVar hoverColorSource;
+
+	public ConsoleVar pressedColorSource;
+}
+
+// moved unchanged from src/UiTypes.cs
+public partial class 茑旻瑭庛眐邌藋探
+{
+
+	public ConsoleVar 繭榖鉋鴑蹎蚬藆擁;
+}
+
+// moved unchanged from src/________.16.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public 嘡趟辋钩紐臫蔓蓙 詔殨阶駞緕饭榬禕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
+    {
+        圊恴幹脓粿吙啅樃 content = new 圊恴幹脓粿吙啅樃(lines, entries, flags);
+        return this.硸袞鞤呻轄颣創奖(elementId, x, y, width, height, content, flags, style);
+    }
+
+    public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
+
+    private 銞抂崝桔轞匉臹吥 捝埝鏗睓齄興鴼谷;
+
+    public 荈緉酺火螟櫠蔶棠 廏吟宥拁攉穓楥嶟;
+
+    private ConsoleVar 鴎荥鼌獘摀漄揭琖;
+
+    private ConsoleVar 腞貃鹅輣瑦罏瀉卄;
+}
+
+// moved unchanged from src/_________.2.cs
+public partial class 皤衹禁嘙蛌埔逭栽
+{
+
+	public static 銞抂崝桔轞匉臹吥 嗱圡韠弇澳鈻荓鹑 = null;
+
+	public static 蛧嵬氕奎汙茊偬跲 覷豎沖昮绒鉒壗猇 = new 蛧嵬氕奎汙茊偬跲();
+
+	/// <summary>
+	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
+	/// argument other than the off word turns it on.
+	/// </summary>
+	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
+	{
+		switch (command.Id)
+		{
+		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
+			if (args.Length > 1)
+			{
+				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+			}
+			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟:
+			勲缢鰉詭逞鉵臗絅 = 1;
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈:
+			if (args.Length > 1)
+			{
+				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
+			}
+			壆廒葕彻馑漳搛劔.Print(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉:
+			if (args.Length > 1)
+			{
+				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+				// Values below 50 are rejected and only reported. The stored setting stays
+				// unchanged.
+				if (value < 50)
+				{
+					壆廒葕彻馑漳搛劔.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
+				}
+				else
+				{
+					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+				}
+			}
+			壆廒葕彻馑漳搛劔.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			break;
+		}
+	}
+
+	/// <summary>
+	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
+	/// added to its name. If that fails, the plain path is used.
+	/// </summary>
+	public static Texture2D 衠藈髥孲軪鵷藔尝(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (鴱镝粁鉾倢噦属遖() && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		{
+			Texture2D texture = 僷整樾蠠搱轁緷睃(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖() + path, bundle);
+			if (texture != null)
+			{
+				((Object)texture).name += 顓妙隶枇恑毈嫠玗.澌熽欕給聿憅盛睮();
+				return texture;
+			}
+		}
+		return 僷整樾蠠搱轁緷睃(path, bundle);
+	}
+
+	/// <summary>
+	/// A bundle path lookup that returns null makes this return null without falling back to
+	/// Resources.
+	/// </summary>
+	public static TextAsset 髐鴚綮提粁璦磿嘩(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (bundle == null)
+		{
+			bundle = 嗱圡韠弇澳鈻荓鹑;
+		}
+		if (bundle != null)
+		{
+			string assetPath = bundle.陗螊阒珅靮瀣讵豖(bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+			if (assetPath == null)
+			{
+				return null;
+			}
+			return bundle.搜泶劼粿咱铮髫撹.LoadAsset<TextAsset>(assetPath);
+		}
+		return Resources.Load<TextAsset>(path);
+	}
+
+	/// <summary>
+	/// Loads from the given bundle, or from the default bundle, or else from Resources. A missing
+	/// texture is reported unless the path already carries the high-density prefix.
+	/// </summary>
+	public static Texture2D 僷整樾蠠搱轁緷睃(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (bundle == null)
+		{
+			bundle = 嗱圡韠弇澳鈻荓鹑;
+		}
+		Texture2D texture;
+		if (bundle != null)
+		{
+			string fullPath = bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+			string assetPath = bundle.陗螊阒珅靮瀣讵豖(fullPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏);
+			if (assetPath == null)
+			{
+				return null;
+			}
+			texture = bundle.搜泶劼粿咱铮髫撹.LoadAsset<Texture2D>(assetPath);
+		}
+		else
+		{
+			texture = Resources.Load<Texture2D>(path);
+		}
+		if (texture == null && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(勮揝稞瘪恲纍哧枬.賮啠韖嫮辬飥眛埿() + path, true, 0u, 0u);
+		}
+		return texture;
+	}
+}
+
+// moved unchanged from src/GUIManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public void 誫塡栃狌繬荛椐寸(float x, float y, 簛鍏鰿阎挱绛奪嗛 texture, Color col, ulong flags = 0UL)
+    {
+        if (texture == null)
+        {
+            return;
+        }
+        // A non-zero colour id on the texture replaces the caller's colour.
+        if (texture.郃媁弌订帚潴鍩焎 != 0U)
+        {
+            col = ColorTable.GetColor(texture.郃媁弌订帚潴鍩焎);
+        }
+        if (texture.data != null)
+        {
+            // The mask clears the low four flag bits before drawing.
+            texture.data.Draw(new Rect(x, y, (float)texture.眇麫裇薻巜椑劸砱, (float)texture.冹蓔轃鏱搖焋潄痟), texture, col, flags & 18446744073709551600UL);
+            return;
+        }
+        // A texture with no quad is drawn as its text instead.
+        this.栳籡极妸桇覝嘷葋(x, y, texture.壢蕔冚讻壽瞪紑碩, col, flags);
+    }
+
+    public void RefreshGroup(uint group_id)
+    {
+        // Matches are collected first so that UpdateElement can change the element list without
+        // disturbing this scan.
+        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
+            {
+                list.Add(this.挥棊徇贂墺詸錟艴[i]);
+            }
+        }
+        for (int i = 0; i < list.Count; i++)
+        {
+            this.UpdateElement(list[i]);
+        }
+    }
+
+    public void 髓璓竎廥駑搊慶蝵(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
+    {
+        // A missing icon falls back to a texture fetched on first use and cached.
+        if (icon == null)
+        {
+            if (this.聬棙絣稧河琐帠嬪 == null)
+            {
+                this.聬棙絣稧河琐帠嬪 = this.鷀墊镍膑莀蟰訪鱗(蒎暓箕惠逘怿瞻妬.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
+            }
+            icon = this.聬棙絣稧河琐帠嬪;
+        }
+        Color color = new Color(1f, 1f, 1f, alpha);
+        Color color2 = color;
+        // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
+        // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
+        if (!position.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false)))
+        {
+            color2 *= 0.9f;
+        }
+        else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
+        {
+            color2 *= 1.2f;
+        }
+        this.扸魽圓墂峣鴯雧鷁(position, UIUserInterface.Colors.Shadow * color2);
+        this.鼯覚剉鹒櫲殷戵楳(position, 1f, ColorTable.GetColor(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
+        this.誫塡栃狌繬荛椐寸(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
+    }
+
+    public void ReloadColors()
+    {
+        ColorTable.Load(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤());
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
+        element.芤駂猛泗賤峲惎葤 = window;
+        window.殟虖进迲螸朥聚棑 = element;
+        蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(2185, "");
+        this.隳驅隉惠匘磨蹈詺(element);
+        return element;
+    }
+
+    public void ResetElements()
+    {
+        // The reset is skipped entirely while window 1050 exists.
+        if (this.卜巓露貐綀肂観鰎(1050U) != null)
+        {
+            return;
+        }
+        this.挥棊徇贂墺詸錟艴.Clear();
+        this.笼袙羉甗鮏妄年惺.Clear();
+        this.肂屶醒膒骉膵蔍穤 = 0U;
+        this.鴗礦鴓糠輐郀虹矅 = 0U;
+        this.粆筧臘膚稿翇蹊狝(false);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 AddIcon(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
+    {
+        if (icon == null)
+        {
+            return null;
+        }
+        // The element starts out screen-sized; UpdateElement is then called right after it is
+        // added.
+        嘡趟辋钩紐臫蔓蓙 uipicture = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), "", flags, depth);
+        uipicture.m_icon = icon;
+        uipicture.m_padding = padding;
+        uipicture.咛搧蟆碶啅達聏旯(color);
+        this.隳驅隉惠匘磨蹈詺(uipicture);
+        this.UpdateElement(uipicture);
+        return uipicture;
+    }
+
+    public void 領臩卷堏指楲豖氿(Rect rect, uint sides)
+    {
+        float x = rect.x;
+        float y = rect.y;
+        float width = rect.width - 1f;
+        float height = rect.height - 1f;
+        // Side bits: 1 top, 2 bottom, 4 left, 8 right. Each side draws a one-pixel outer and inner
+        // line. Width and height are reduced by one so the right and bottom lines fall inside the
+        // rect.
+        if ((sides & 4U) != 0U)
+        {
+            this.扸魽圓墂峣鴯雧鷁(x, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
+        }
+        if ((sides & 8U) != 0U)
+        {
+            this.扸魽圓墂峣鴯雧鷁(x + width, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + width - 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
+        }
+        if ((sides & 1U) != 0U)
+        {
+            this.扸魽圓墂峣鴯雧鷁(x, y, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 1f, width - 1f, 1f, UIUserInterface.Colors.HorizontalInner, true);
+        }
+        if ((sides & 2U) != 0U)
+        {
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + height, width - 2f, 1f, UIUserInterface.Colors.HorizontalInner, true);
+            this.扸魽圓墂峣鴯雧鷁(x, y + height - 1f, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
+        }
+    }
+}
+
+// moved unchanged from src/MainMenuUI.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public void 浡藢挀硯皹芡硠妪(int posX, int posY, string title, string[] buttonLabels, int option1, int option2) {
+        // Dialog id 1013 is allowed only once; if it is already open, nothing is built.
+        if (卜巓露貐綀肂観鰎(1013u) != null) {
+            return;
+        }
+        string savedName = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "");
+        string savedToken = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
+        // A stored token that still holds a value after conversion skips the dialog and resumes
+        // the session straight away. If conversion yields empty, the full sign-in dialog is shown
+        // instead.
+        if (savedToken != "") {
+            savedToken = 阗蝠夗齚膮鉱恨犀(savedToken);
+            if (savedToken != "") {
+                if (凃砟麤娞袪牰眜窇 != null) {
+                    凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(savedName, savedToken));
+                }
+                return;
+            }
+        }
+        營銩膯婗軣蓿鸭鄻(posX, posY, title, buttonLabels, 洏幹墼鐛閍遨晙湇, 1013u, 湗歕唤槡閆耏曮潵, 0ul);
+        玈蠬祠幜槑矊粑箎.SetPadding(-1, 15, -1, -1);
+        int row = 0;
+        嘡趟辋钩紐臫蔓蓙 nameLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, row, -1, -1, 蠀蓺晋禔旟街跕激.綆陞惆虆厎腵液懮(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
+        嘡趟辋钩紐臫蔓蓙 tokenLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 邍賱硥鉪肊铌砥穨.邒橺跁衪泒偬抧篭(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
+        // Both fields start 10 px past the wider of the two labels, so they line up whatever
+        // length the localised labels have.
+        int fieldX = 10 + (int)UnityEngine.Mathf.Max(nameLabel.刱鏇槀幪陘鐤洒祀.width, tokenLabel.刱鏇槀幪陘鐤洒祀.width);
+        int fieldWidth = 湗歕唤槡閆耏曮潵 - fieldX;
+        // The row counter is reset so that each field shares a row with its label.
+        row = 0;
+        嘡趟辋钩紐臫蔓蓙 nameField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
+        nameField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        隳驅隉惠匘磨蹈詺(nameField);
+        嘡趟辋钩紐臫蔓蓙 tokenField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥, fieldX, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
+        tokenField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        隳驅隉惠匘磨蹈詺(tokenField);
+        // Focus goes to the token field when a name was saved, otherwise to the name field.
+        藑翖戢洤蔒緋鑒簸(savedName != "" ? tokenField : nameField, false);
+        // The toggle is shifted 4 px left, presumably so its box lines up with the field edge.
+        嘡趟辋钩紐臫蔓蓙 rememberToggle = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, 肂屶醒膒骉膵蔍穤);
+        rememberToggle.媯笤镳斻粍豜掬繸 = true;
+        rememberToggle.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        rememberToggle.際刌鎓橖攲若訲跠 = 冲鬱薲緼犔揑批愕;
+        隳驅隉惠匘磨蹈詺(rememberToggle);
+        艸腌繅蓑沌宒灢忹(null, 0, -1);
+    }
+
+    public void 嬢葋崿焑鮅徶躵祷(int posX, int posY, string title, string message, 犣璼燓穫韉胅翎癇 content, string[] buttonLabels, int defaultButton = -1, int cancelButton = -1, uint dialogId = 0u, int extraWidth = 0) {
+        // Content that fails this check falls back to the plain message dialog; dialogId and
+        // extraWidth are then ignored.
+        if (!content.虸螄桠狅痮魬械疆()) {
+            茂兽沏夦溦徟用牏(posX, posY, title, message, buttonLabels, defaultButton, cancelButton, 0u);
+            return;
+        }
+        int contentWidth = content.渝崊痈樯曕瞆晞倎();
+        int contentHeight = content.靸鎝覇糪瘒祮秀囱();
+        // The dialog is widened by the content width plus extraWidth. Nothing further is built
+        // when the base call declines.
+        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(posX, posY, title, buttonLabels, 0, 0, 瀆綌刵筊孴嵞飦涉, dialogId, 湗歕唤槡閆耏曮潵 + contentWidth + extraWidth, 0ul, content)) {
+            return;
+        }
+        // A 5 px gap is kept between the content and the message text.
+        玈蠬祠幜槑矊粑箎.textOffsetX = contentWidth + 5;
+        int textWidth = 玈蠬祠幜槑矊粑箎.GetMaxDialogWidth() - 玈蠬祠幜槑矊粑箎.textOffsetX;
+        int offset = 玈蠬祠幜槑矊粑箎.dialogWidth - textWidth;
+        恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref offset, contentWidth / 2);
+        玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(message, -offset);
+        content.涠紡吙鞖諯鳳瞡腀(矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+        // The dialog is at least tall enough for the content plus two margins.
+        int minHeight = 2 * 玈蠬祠幜槑矊粑箎.务暲麇吒嶩屶剹嚯() + contentHeight;
+        恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref 玈蠬祠幜槑矊粑箎.昤鶗愆滩玘銽呰戀, minHeight);
+        玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, defaultButton, cancelButton);
+        // The pending button list is cleared after use, so the next dialog does not reuse it.
+        袟頺財狏铋鋩鍡苙 = null;
+        轥箊戈舽靈曼眽珷();
+    }
+
+    public void 櫎遖瞃蓬緙褽擴咎(uint elementId, float duration) {
+        鶘粗狢髍蓃扤艰苲(elementId, 0f, -50f, duration, 46u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
+        鵝褅虪而扳胟袯顷(elementId, new UnityEngine.Color(1f, 1f, 1f, 0f), duration, 554u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
+        settings = new 逴褗祏兝魋鷄滤捨();
+        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
+    }
+
+    public string 鍈谏鶽盒叾姇褴閶(string key, bool fallbackOption, out bool found) {
+        found = false;
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(970);
+        // An empty key is returned unchanged. A null key is reported and a fallback string is
+        // returned instead of throwing.
+        if (key == "") {
+            return key;
+        }
+        if (key == null) {
+            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰((object)鹼莑稝猘倒錻藆紽.篹甚坦泫托憍骯澙());
+            return 椕聹琈洆徖扥徴臅.莁巄鳑脤麭閽锦瓹();
+        }
+        string result = key;
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(977);
+        // Lookup ignores case, because keys are lowercased before the dictionary search.
+        string lowerKey = key.ToLower();
+        if (!found) {
+            found = 癴璢膉浕悶羊椾祈.TryGetValue(lowerKey, out result);
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(983);
+        }
+        if (found) {
+            result = result.Replace(唚纚瓀擡鄍噮鷁狉.統航咁屲竤銎飺峾(), "");
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(986);
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.兵巳情窜檗苕歌灊) {
+                result = 獷餧趲醲敪矪鋈忕(椕聹琈洆徖扥徴臅.钲刼圱滘奴虛谰柩(), 竂継粧紌聐牠蟊謼.萟紒袛眒鋕麴荗贻(), result);
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(989);
+            }
+        } else {
+            // Keys missing from the table fall back to another source, and found stays false.
+            result = 恬竫吭鮋誘籫聥宵.詽蓴啋足沥鑖爊甇(key, fallbackOption);
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(996);
+        }
+        return result;
+    }
+
+    private void 幈盪挼窛櫋梀譀鸸() {
+        // The scale is screen height divided by 1000, so at 1080 px it is 1.08.
+        float scale = 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() / 1000f;
+        WOG.傷禓冔澑钬帢莏炤.練瘥蟳蒏麨憓厬屿(0f, 0f, 溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶, scale, (UnityEngine.Material)null);
+        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆() == 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.椖娝窆顊矔蔗弯痄) {
+            ulong textFlags = 蓀蕂煜沪驆疱闬繨.欫菹剏甥箼氒稊袯();
+            UnityEngine.Vector2 textSize = 矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(textFlags, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.親鎀魕虆砀衖枀耆);
+            // The footer is centred horizontally and placed against the bottom edge, with a
+            // backing box padded 10 px on each side and 2 px above and below.
+            int textX = (int)(皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - textSize.x) / 2;
+            int textY = (int)(皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - textSize.y);
+            扸魽圓墂峣鴯雧鷁(textX - 10, textY - 2, textSize.x + 20f, textSize.y + 4f, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.绵按跴鰖润瞾庭鷲, true);
+            栳籡极妸桇覝嘷葋(textX, textY, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.親鎀魕虆砀衖枀耆, UnityEngine.Color.white, textFlags);
+        }
+    }
+}
+
+// moved unchanged from src/MessageBoxLayout.cs
+public partial class 圀肂嫗铌襔嫸牧渿
+{
+
+	public bool 鴴礛猿建战姅罯鑃(int windowId, int windowArg, string titleKey, string[] buttonKeys, int initialWidth, int initialHeight, ulong styleFlags, uint dialogHandle, int minWidth, ulong options = 0UL, 犣璼燓穫韉胅翎癇 buttonProvider = null)
+	{
+		bool result;
+		if (dialogHandle > 0u && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(dialogHandle) != null)
+		{
+			result = false;
+		}
+		else
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
+			this.buttonProvider = buttonProvider;
+			this.windowId = windowId;
+			this.windowArg = windowArg;
+			this.textOffsetX = 0;
+			this.textOffsetY = 0;
+			this.buttonSpacing = 2;
+			this.sectionSpacing = 2;
+			this.horizontalPadding = 9;
+			this.verticalPadding = 5;
+			this.contentWidth = initialWidth;
+			this.bodyHeight = initialHeight;
+			this.textRuns = null;
+			this.岼瞼虑墶毟鄕塔姚 = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折);
+			this.buttonKinds = null;
+			this.options = options;
+			this.styleFlags = styleFlags;
+			this.title = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(titleKey, false);
+			if (buttonKeys != null)
+			{
+				this.buttonLabels = new string[buttonKeys.Length];
+				for (int i = 0; i < this.buttonLabels.Length; i++)
+				{
+					this.buttonLabels[i] = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(buttonKeys[i], false);
+				}
+			}
+			else
+			{
+				this.buttonLabels = null;
+			}
+			this.titleFontFlags = 528384ul | this.styleFlags;
+			this.bodyFontFlags = 524288ul | this.styleFlags;
+			this.buttonFontFlags = 528384ul | this.styleFlags;
+			this.titleFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.titleFontFlags);
+			this.bodyFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.bodyFontFlags);
+			this.buttonFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.buttonFontFlags);
+			this.titleCharSize = this.titleFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
+			this.bodyLineSize = this.bodyFont.桟欬鈏善羽燊逶曌(礞爉駆辑繷羰鯢癧.蚸缰醁茧躁纩馸欤());
+			this.buttonCharSize = this.buttonFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
+			this.titleSize = this.titleFont.桟欬鈏善羽燊逶曌(this.title);
+			this.titleSize.x = this.titleSize.x + 2f * this.titleCharSize.x;
+			this.buttonsSize = Vector2.zero;
+			this.maxButtonWidth = 0;
+			if (this.buttonLabels != null)
+			{
+				for (int i = 0; i < this.buttonLabels.Length; i++)
+				{
+					Vector2 labelSize = this.buttonFont.桟欬鈏善羽燊逶曌(this.buttonLabels[i]);
+					float width = labelSize.x + 2f * this.buttonCharSize.x + (float)this.buttonSpacing;
+					if (this.buttonProvider != null)
+					{
+						width += this.buttonProvider.蜓磞衠翲蘅棖閙嘩(i);
+					}
+					this.buttonsSize.x = this.buttonsSize.x + width;
+					恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.buttonsSize.y, labelSize.y);
+					恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.maxButtonWidth, Mathf.RoundToInt(width));
+				}
+			}
+			if ((this.options & 1ul) != 0ul)
+			{
+				this.buttonsSize.x = (float)minWidth;
+			}
+			this.minContentWidth = (int)Mathf.Max(this.titleSize.x, this.buttonsSize.x);
+			this.dialogWidth = Mathf.Max(minWidth, this.minContentWidth);
+			this.dialogHeight = 0;
+			this.titleTextHeight = (int)this.titleSize.y;
+			this.buttonTextHeight = (int)this.buttonsSize.y;
+			恬竫吭鮋誘籫聥宵.鳣項葩箶廍狶欳匚(ref this.dialogWidth, this.GetMaxDialogWidth());
+			this.titleBarHeight = this.titleTextHeight + 2 * this.verticalPadding;
+			this.buttonBarHeight = this.buttonTextHeight + 2 * this.verticalPadding;
+			this.SetPadding(-1, -1, -1, -1);
+			繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+			uint handle;
+			if (dialogHandle <= 0u)
+			{
+				handle = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.竢戧鶦萗藪浿咟眩++;
+			}
+			else
+			{
+				handle = dialogHandle;
+			}
+			manager.曙迮篿晈鋝鹋彏詋(handle, true);
+			result = true;
+		}
+		return result;
+	}
+
+	public void 悄嗙篭迤划偊茏峖(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
+	{
+		嘡趟辋钩紐臫蔓蓙[] elements = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涫堖劖貒籱陂員猨(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+		Rect rect = new Rect(0f, 0f, 1f, 1f);
+		if (elements != null)
+		{
+			foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+			{
+				恬竫吭鮋誘籫聥宵.摬鵥褖偹刾斛獞堻(ref rect, element.刱鏇槀幪陘鐤洒祀);
+			}
+			rect.height += (float)(2 * this.verticalPadding);
+			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.contentWidth, (int)rect.width);
+			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.bodyHeight, (int)rect.height);
+		}
+		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogWidth, this.contentWidth + 2 * this.horizontalPadding);
+		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogHeight, this.titleBarHeight + this.sectionSpacing + this.bodyHeight + this.sectionSpacing + this.buttonBarHeight);
+		int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - this.dialogWidth) / 2 + this.offsetX;
+		int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - this.dialogHeight) / 2 + this.offsetY;
+		if ((this.options & 1ul) != 0ul)
+		{
+			top -= 2 * this.buttonBarHeight;
+		}
+		if (top < 0)
+		{
+			top = -(this.titleBarHeight + this.sectionSpacing);
+		}
+		int bodyTop = top + this.titleBarHeight + this.sectionSpacing;
+		int buttonTop = bodyTop + this.bodyHeight + this.sectionSpacing;
+		if (top >= 0)
+		{
+			this.titleBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, top, this.dialogWidth, this.titleBarHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.愷撏閝蘣烄誵豥篴, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			this.titleSize.x = (float)(this.dialogWidth - 2 * this.horizontalPadding);
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.岼瞼虑墶毟鄕塔姚, this.titleFontFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+		}
+		else
+		{
+			this.titleBackground = null;
+		}
+		this.bodyBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, bodyTop, this.dialogWidth, this.bodyHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+		if (this.textRuns != null)
+		{
+			int totalLength = 0;
+			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
+			{
+				if (run.稟擅檰妀椻鍰甌薔 != null)
+				{
+					totalLength += run.稟擅檰妀椻鍰甌薔.Length + 1;
+				}
+			}
+			柭嵞鹴铱瞅葈敔铃 batch = (totalLength > 100) ? new 柭嵞鹴铱瞅葈敔铃() : null;
+			if (batch != null)
+			{
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 0, 0, batch, 0ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			}
+			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
+			{
+				if (run.徱睃嶕史劓穒鍘怞 == 0)
+				{
+					Color color = (run.髾樠瑵痤鄤幆掶碆 > 0u) ? 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(run.髾樠瑵痤鄤幆掶碆) : this.岼瞼虑墶毟鄕塔姚;
+					int x = Mathf.RoundToInt(run.夑蔼蓗嗛揫繆詪斆) + left + this.horizontalPadding + this.textOffsetX;
+					int y = run.狸祷穓如挴腶岸樜 + bodyTop + this.verticalPadding + this.textOffsetY;
+					嘡趟辋钩紐臫蔓蓙 runElement;
+					if (run.媸鳆岂浱嶃兆汫譥 == null)
+					{
+						runElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.喿偑藣摆婕褳礣嘂), run.荏梩嫐脟显黆鑵帻, run.稟擅檰妀椻鍰甌薔, color, run.匔霪埦彍觙盼麬觚 | 2147483648ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+					}
+					else
+					{
+						runElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.稟擅檰妀椻鍰甌薔, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鷧綐萏炀匐鬌趟肅, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.翌砖堮喡熱犯攵慒, run.匔霪埦彍觙盼麬觚 | 2147483648ul | 1073741824ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+						runElement.撒鴝蕶癣軟騍嚫雇 = run.媸鳆岂浱嶃兆汫譥;
+					}
+					if (batch != null)
+					{
+						runElement.駤璩錆鐅祧兲矨撈 = 0;
+						batch.菐鳳鱃瑥煚驀鼌紘.Add(runElement);
+					}
+				}
+			}
+		}
+		if (elements != null)
+		{
+			int elementLeft = left + this.horizontalPadding;
+			int elementTop = bodyTop + this.verticalPadding;
+			foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+			{
+				element.刱鏇槀幪陘鐤洒祀.x += (float)elementLeft;
+				element.刱鏇槀幪陘鐤洒祀.y += (float)elementTop;
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.皸呙桁檩閴謕嗤溎(element);
+			}
+		}
+		if (this.buttonLabels != null && this.buttonLabels.Length > 0)
+		{
+			int evenWidth = this.dialogWidth / this.buttonLabels.Length;
+			int extraWidth = (int)(((float)this.dialogWidth - this.buttonsSize.x) / this.buttonLabels.Length);
+			int buttonLeft = left;
+			for (int k = 0; k < this.buttonLabels.Length; k++)
+			{
+				Vector2 size = this.buttonFont.桟欬鈏善羽燊逶曌(this.buttonLabels[k]);
+				if (this.buttonProvider != null)
+				{
+					size.x += this.buttonProvider.蜓磞衠翲蘅棖閙嘩(k);
+				}
+				if ((this.options & 1ul) != 0ul)
+				{
+					size.x = (float)(this.dialogWidth / 2 - 1);
+				}
+				else if (k < this.buttonLabels.Length - 1)
+				{
+					if (evenWidth > this.maxButtonWidth)
+					{
+						size.x = (float)evenWidth;
+					}
+					else
+					{
+						size.x = size.x + 2f * this.buttonCharSize.x;
+						size.x = size.x + (float)extraWidth;
+					}
+				}
+				else
+				{
+					size.x = (float)(left + this.dialogWidth - buttonLeft);
+				}
+				size.y = (float)this.buttonBarHeight;
+				蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind = (this.buttonKinds != null) ? this.buttonKinds[k] : ((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(-1));
+				嘡趟辋钩紐臫蔓蓙 button = null;
+				if (this.buttonProvider != null)
+				{
+					button = this.buttonProvider.烖垞覼櫉馋軏芼巩(k, kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+				}
+				if (button == null)
+				{
+					button = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+				}
+				if (k == primaryButtonIndex)
+				{
+					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
+				}
+				else if (k == secondaryButtonIndex)
+				{
+					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.幵栜徐齨裄颪鐖蜘;
+				}
+				else
+				{
+					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嵾翈娪鲉栮銪滅稘;
+				}
+				if (k == 0)
+				{
+					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
+				}
+				buttonLeft += (int)size.x + this.buttonSpacing;
+				if ((this.options & 1ul) != 0ul && (k + 1) % 2 == 0)
+				{
+					buttonTop += this.buttonBarHeight + this.sectionSpacing;
+					buttonLeft = left;
+				}
+			}
+			if (this.buttonProvider != null)
+			{
+				this.buttonProvider.鼴婾跫騪撪迠秾奀(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鍙憅鋟樎秵籰竸潝(), this.buttonLabels.Length, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			}
+		}
+		if (listener != null)
+		{
+			listener.戼環芪搫寣槀胛鯒();
+		}
+		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.唲衃岵煁猬詤篬滴)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.櫎遖瞃蓬緙褽擴咎(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔(), 0.25f);
+		}
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.请喹瑨濅夽匵嬢慜(this.windowId, this.windowArg);
+	}
+}
+
+// moved unchanged from src/Theme.cs
+public partial class 镳譁扙凖樧槮魬麤
+{
+    void Apply() {
+        MeshBuilder.Begin(MeshBuilder.DefaultTexture, Color.white);
+        MeshBuilder.SetPrimitive(MeshBuilder.Primitive.QuadStrip);
+
+        for (int i = 0; i < colors.Count; i++) {
+            ColorR tempColor = colors[i];
+            float f2 = tempColor.intensity / 100f * 100f;
+            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cRGB);
+            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(0f, f2);
+            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(0f, tempColor.intensity / 100f);
+            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cMisc);
+            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(100f, f2);
+            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(1f, tempColor.intensity / 100f);
+        }
+        mesh = 皤衹禁嘙蛌埔逭栽.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
+    }
+}
+
+// moved unchanged from src/UiControl.cs
+public partial class 嘡趟辋钩紐臫蔓蓙
+{
+
+	public Color GetHoverColor()
+	{
+		if (hoverColorSource != null)
+		{
+			return hoverColorSource.憪做啠尒缫鞢餛潂();
+		}
+		return 忍露柉厹濽剢騿腼;
+	}
+
+	public 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂 type, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
+	{
+		controlType = type;
+		uint assignedId;
+		if (controlId == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙)
+		{
+			繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+			uint num = manager.祜罝闝左傯晎軵圎 + 1;
+			manager.祜罝闝左傯晎軵圎 = num;
+			assignedId = num;
+		}
+		else
+		{
+			assignedId = (uint)(int)controlId;
+		}
+		琥沓摶狧粓鍨犘簠 = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(int)assignedId;
+		鴎嘢衿钟袏輿爔磎 = extra;
+		normalColor = Color.white;
+		忍露柉厹濽剢騿腼 = Color.white;
+		傲券癨鼠娯荹獇鄺 = Color.white;
+		沍醰偻忓蟻垳無枋 = options;
+		if (controlType != 逽邖龀剾赘儒劁騂.縏讏憁芛蘨綣潫憭 && controlType != 逽邖龀剾赘儒劁騂.玘掗岾圿槺鮊鯵遽 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+		{
+			缩賂壞哑貏遥藩斍 = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(label, 譃夕賴臙喻沊簓鰒: false) : label;
+		}
+		else
+		{
+			缩賂壞哑貏遥藩斍 = label;
+		}
+		if (controlType != 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+		{
+			if ((沍醰偻忓蟻垳無枋 & 0x200) != 0L && width > 0)
+			{
+				int layoutWidth = width;
+				if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+				{
+					layoutWidth -= 25;
+				}
+				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
+			}
+			else
+			{
+				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, 0, 0u);
+			}
+		}
+		if (width < 0)
+		{
+			if (textLayout != null)
+			{
+				width = textLayout.眇麫裇薻巜椑劸砱;
+			}
+			else
+			{
+				width = 10;
+			}
+			if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+			{
+				width += 25;
+			}
+		}
+		if (height < 0)
+		{
+			if (textLayout != null)
+			{
+				height = textLayout.冹蓔轃鏱搖焋潄痟;
+			}
+			else
+			{
+				height = 10;
+			}
+		}
+		刱鏇槀幪陘鐤洒祀 = new Rect(x, y, width, height);
+		if ((沍醰偻忓蟻垳無枋 & 0x1000000) != 0L)
+		{
+			texture = Resources.Load(哺甝桅撓霦胴膈喷.菢膕孌艶迤繃軩屼() + 缩賂壞哑貏遥藩斍, typeof(Texture2D)) as Texture2D;
+		}
+		鬬歆翡鋒蕒崓莮廀 = 繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇;
+		際刌鎓橖攲若訲跠 = ((controlId != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.褜铞购陦楽諤刉鐺(controlId) : null);
+		if (際刌鎓橖攲若訲跠 == null)
+		{
+			際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.冲鬱薲緼犔揑批愕;
+		}
+		if (鬬歆翡鋒蕒崓莮廀 == null)
+		{
+			蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(烗爛貾莲嘁凍肟蠁.埀硗翨貔胵蜉峋凶());
+		}
+		if (controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+		{
+			沍醰偻忓蟻垳無枋 |= 0xC000000;
+		}
+		if (controlType == 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯)
+		{
+			沍醰偻忓蟻垳無枋 |= 0x4000000;
+			芤駂猛泗賤峲惎葤 = new 旴衴剁砉呉夼箋醵();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+		}
+		if (controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
+		{
+			沍醰偻忓蟻垳無枋 |= 0xC000006;
+			芤駂猛泗賤峲惎葤 = new 鏖螻啥儙匿徲沶町();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+		}
+		if (controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞)
+		{
+			沍醰偻忓蟻垳無枋 |= 0x4000000;
+			芤駂猛泗賤峲惎葤 = new 屇干汝騕礨鐒掸禡();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+		}
+	}
+
+	public Color 黊縩矔画蟾徚跮锒()
+	{
+		if (normalColorSource != null)
+		{
+			return normalColorSource.憪做啠尒缫鞢餛潂();
+		}
+		return normalColor;
+	}
+
+	public Color GetPressedColor()
+	{
+		if (pressedColorSource != null)
+		{
+			return pressedColorSource.憪做啠尒缫鞢餛潂();
+		}
+		return 傲券癨鼠娯荹獇鄺;
+	}
+}
+
+// moved unchanged from src/UiLayoutItem.cs
+public partial class 簛鍏鰿阎挱绛奪嗛
+{
+
+    public void NotifyHandler()
+    {
+        if (handler != null)
+        {
+            handler.媛甖觊环圡従嚰蚞();
+        }
+    }
+}
+
+// moved unchanged from src/UiManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+	public void ShowPopupText(嘡趟辋钩紐臫蔓蓙 control, bool playSound, int chrSlotIdx = -1)
+	{
+		string text = 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.PopupText).缩賂壞哑貏遥藩斍;
+		if (chrSlotIdx < 0)
+		{
+			chrSlotIdx = (int)control.琥沓摶狧粓鍨犘簠 - (int)firstSlotId;
+		}
+		// With no popup text and slot 0, nothing is shown.
+		if (text == "" && chrSlotIdx == 0)
+		{
+			return;
+		}
+		CycleVariant(true);
+		嘡趟辋钩紐臫蔓蓙 openControl = null;
+		if (soundEnabled && playSound)
+		{
+			鵝褅虪而扳胟袯顷(肂屶醒膒骉膵蔍穤, new Color(1f, 1f, 1f, 0f), 0.2f, 514u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.FadeOut, 0f);
+			// If the control belongs to the active group, its existing popup is reused and only
+			// retargeted to the new slot, so no new popup is opened.
+			openControl = ((肂屶醒膒骉膵蔍穤 == control.鴎嘢衿钟袏輿爔磎) ? control : null);
+			if (openControl == null)
+			{
+				// The sound plays only when no existing popup is being reused.
+				Sys.PlaySound(PopupSound.Get(), 0uL, 0u);
+			}
+		}
+		if (openControl != null)
+		{
+			openControl.Popup.Style.沍醰偻忓蟻垳無枋 |= 64u;
+			openControl.Popup.Style.Transition = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖;
+			openControl.Popup.Slot = chrSlotIdx;
+			return;
+		}
+		HidePopups();
+		control.PopupHost.Open(PopupKind.缩賂壞哑貏遥藩斍, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.Pop, null, chrSlotIdx, new PopupContent(text));
+	}
+
+	public void 勝鈒阰肅庒姎蜠祇(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
+	{
+		if (!嶒挀腱寬銠左聼吏 && !墆墀髮槃測倊尶杨)
+		{
+			return;
+		}
+		GuiUtil.BeginGL();
+		SetGLTexture(texture);
+		GL.Begin(GL.TRIANGLE_STRIP);
+		GL.Color(color);
+		float sweep = toDegree - fromDegree;
+		// The segment count scales with the sweep. Example: 64 segments over 90 degrees gives 16
+		// steps.
+		int steps = Mathf.RoundToInt(circleSegments * (sweep / 360f));
+		GuiUtil.ClampMin(ref steps, 2);
+		// This scales the texture coordinates so that the inner edge samples a smaller circle of
+		// the same texture. An outerRadius of zero gives a division by zero.
+		float radiusRatio = innerRadius / outerRadius;
+		for (int i = 0; i < steps; i++)
+		{
+			// Dividing by steps - 1 makes the last vertex land exactly on toDegree, which is why
+			// steps is held at a minimum of 2.
+			float angle = Mathf.Deg2Rad * (fromDegree + sweep * i / (steps - 1));
+			float sin = Mathf.Sin(angle);
+			float cos = Mathf.Cos(angle);
+			// Angle zero points up, toward smaller y, and angles grow clockwise on a y-down
+			// screen.
+			float x = posX + sin * innerRadius;
+			float y = posY - cos * innerRadius;
+			GL.Vertex3(x, y, 0f);
+			GL.TexCoord2((sin * radiusRatio + 1f) / 2f, (cos * radiusRatio + 1f) / 2f);
+			float x2 = posX + sin * outerRadius;
+			float y2 = posY - cos * outerRadius;
+			GL.Vertex3(x2, y2, 0f);
+			GL.TexCoord2((sin + 1f) / 2f, (cos + 1f) / 2f);
+		}
+		GL.End();
+		GuiUtil.EndGL();
+	}
+
+	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
+	{
+		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+		if (spriteIndex < 0)
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
+			return null;
+		}
+		return 锃嘖睔賭藭荼蠨淼(controlId, x, y, atlas, spriteIndex, flags, color, alpha);
+	}
+
+	private void 鉗衧酴榅鄀嵔戣蓒()
+	{
+		int index = 0;
+		// Removal happens in place: the index only moves forward when the task is kept, so no
+		// entry is skipped.
+		while (index < runningTasks.Count)
+		{
+			if (!runningTasks[index].Advance())
+			{
+				runningTasks.RemoveAt(index);
+			}
+			else
+			{
+				index++;
+			}
+		}
+	}
+
+	public void 誫塡栃狌繬荛椐寸(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
+	{
+		if (bg != null)
+		{
+			if (bg.data != null)
+			{
+				bg.data.Draw(rect, bg, color, dwFlags);
+			}
+			else
+			{
+				DrawTexture(rect, bg.Texture, color, dwFlags);
+			}
+		}
+	}
+
+	public void RemoveControlsFrom(uint minSeq)
+	{
+		int index = 0;
+		while (index < 挥棊徇贂墺詸錟艴.Count)
+		{
+			// Every control whose Id is at least minSeq is removed. Ids act as a creation sequence
+			// here.
+			if ((uint)挥棊徇贂墺詸錟艴[index].琥沓摶狧粓鍨犘簠 >= minSeq)
+			{
+				RemoveElementAt(index, UiDefs.DefaultRemoveMode());
+			}
+			else
+			{
+				index++;
+			}
+		}
+		鐸底薊鐊扭軔掣霋();
+	}
+
+	private void 暗髼蘙否鋂喰洘嗈()
+	{
+		Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+		// Hover is recomputed only when the mouse moves. 鐸底薊鐊扭軔掣霋 sets the position to zero so
+		// that the next update runs again.
+		if (mousePosition == lastMousePosition)
+		{
+			return;
+		}
+		lastMousePosition = mousePosition;
+		歔褉裴捽刊濞簋檧.Clear();
+		酝攛倐畡鼋鷾饛鏀.韦溺顾賕鯍灕毅诤 = mousePosition;
+		// This walks from the end of the list backwards. The last index is given order 0 in the
+		// 酝攛倐畡鼋鷾饛鏀, which breaks ties.
+		for (int i = 挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+		{
+			嘡趟辋钩紐臫蔓蓙 control = 挥棊徇贂墺詸錟艴[i];
+			control.HoverOrder = -1;
+			if (control.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡)
+			{
+				control.HoverOrder = -1;
+			}
+			if (肂屶醒膒骉膵蔍穤 != 0u && control.鴎嘢衿钟袏輿爔磎 != 肂屶醒膒骉膵蔍穤 && (control.沍醰偻忓蟻垳無枋 & FlagIgnoreGroup) == 0)
+			{
+				continue;
+			}
+			if (!control.敳鞏唳菘皧巾崴璁() || !control.籛貭譯棶忱趞鳃唵())
+			{
+				continue;
+			}
+			bool exclusive = (control.沍醰偻忓蟻垳無枋 & FlagExclusiveHover) != 0;
+			if (!control.IsInteractiveType() && !exclusive)
+			{
+				continue;
+			}
+			float distance;
+			if (control.HitPadding > 0)
+			{
+				distance = GuiUtil.Distance(GuiUtil.Inflate(control.刱鏇槀幪陘鐤洒祀, (float)control.HitPadding, (float)control.HitPadding), mousePosition);
+			}
+			else
+			{
+				distance = GuiUtil.Distance(control.刱鏇槀幪陘鐤洒祀, mousePosition);
+			}
+			if ((control.沍醰偻忓蟻垳無枋 & FlagZeroDistance) != 0)
+			{
+				distance = 0f;
+			}
+			// Written as !(distance > radius), so a NaN distance still counts as within range.
+			if (!(distance > InputUtil.HoverRadius))
+			{
+				// An exclusive control only takes effect when the mouse is directly on it. In that
+				// case it stops the scan, so 挥棊徇贂墺詸錟艴 earlier in the list are never considered,
+				// though candidates already collected are kept.
+				if (exclusive)
+				{
+					if (distance != 0f)
+					{
+						continue;
+					}
+					break;
+				}
+				歔褉裴捽刊濞簋檧.Add(new 酝攛倐畡鼋鷾饛鏀(control, distance, 挥棊徇贂墺詸錟艴.Count - i - 1));
+			}
+		}
+		歔褉裴捽刊濞簋檧.Sort();
+		for (int j = 0; j < 歔褉裴捽刊濞簋檧.Count; j++)
+		{
+			歔褉裴捽刊濞簋檧[j].剑颦渻皒鯤詇玻妮.HoverOrder = j;
+		}
+		忁挊獥艵頒窊廭魾 = ((歔褉裴捽刊濞簋檧.Count > 0) ? 歔褉裴捽刊濞簋檧[0].剑颦渻皒鯤詇玻妮 : null);
+		if (忁挊獥艵頒窊廭魾 != null && DebugFlags.LogHover())
+		{
+			朁郿梨霢蹕碣鋒鮇 atlasRef = 疇葯艻覄雄書柧跍(忁挊獥艵頒窊廭魾.沍醰偻忓蟻垳無枋);
+			string message = 忁挊獥艵頒窊廭魾.琥沓摶狧粓鍨犘簠.ToString();
+			if (atlasRef != null)
+			{
+				message = message + LogSeparator.Get() + atlasRef.name;
+			}
+			message = message + LogSeparator.Get() + 忁挊獥艵頒窊廭魾.刱鏇槀幪陘鐤洒祀.ToString();
+			Sys.Log(HoverLogTag.Get(), message);
+		}
+	}
+
+	public 嘡趟辋钩紐臫蔓蓙[] 缃哚煥抮頑艚酐匉(int x, int y, int widthLimit, int height, int align, string[] labels, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] controlIds, Color color_up, Color color_down, ulong dwFlags, uint textcolor, int dist_between_b = 12)
+	{
+		int count = labels.Length;
+		int[] widths = new int[count];
+		string[] texts = new string[labels.Length];
+		bool hasBrackets = false;
+		for (int i = 0; i < count; i++)
+		{
+			texts[i] = 肢龛缽馺湉蕋濺狒(labels[i], false);
+			// The check is "> 0", so a '(' in the first position does not count, although the
+			// trimming step below would still cut it.
+			if (texts[i].IndexOf('(') > 0)
+			{
+				hasBrackets = true;
+			}
+		}
+		int totalWidth = 0;
+		int textWidth = 0;
+		for (int j = 0; j < count; j++)
+		{
+			widths[j] = (int)鎗鉭鷛為遐馦嘒绕(dwFlags, texts[j]).x;
+			textWidth += widths[j];
+		}
+		// Two passes at most: each pass that still does not fit divides the gap by 3 with integer
+		// division, so the default 12 becomes 4 and then 1.
+		for (int k = 0; k < 2; k++)
+		{
+			// Each button has a gap on both sides, so count - 1 joints cost twice the gap.
+			// Example: widths 40, 50, 60 with gap 12 give 150 + 24 * 2 = 198.
+			totalWidth = textWidth + dist_between_b * 2 * (count - 1);
+			if (totalWidth < widthLimit)
+			{
+				break;
+			}
+			dist_between_b /= 3;
+		}
+		totalWidth = textWidth + dist_between_b * 2 * (count - 1);
+		// If the row is still too wide, the parenthesised part of each label is cut out and the
+		// row is rebuilt from the shortened texts with the reduced gap. Since the shortened texts
+		// have no '(' left, the recursive call cannot take this branch again.
+		if (totalWidth > widthLimit && hasBrackets)
+		{
+			for (int l = 0; l < count; l++)
+			{
+				int open = texts[l].IndexOf('(');
+				if (open >= 0)
+				{
+					int close = texts[l].IndexOf(')');
+					string text = texts[l].Substring(0, open);
+					// A missing ')' (or one placed before '(') drops everything from '(' to the
+					// end of the label.
+					if (close > open)
+					{
+						text += texts[l].Substring(close + 1);
+					}
+					texts[l] = text;
+				}
+			}
+			return 缃哚煥抮頑艚酐匉(x, y, widthLimit, height, align, texts, controlIds, color_up, color_down, dwFlags, textcolor, dist_between_b);
+		}
+		int buttonHeight = (int)鎗鉭鷛為遐馦嘒绕(dwFlags, MeasureSample.Get()).y;
+		if (height > 0)
+		{
+			buttonHeight = height;
+			dwFlags |= 4uL;
+		}
+		// In align, 0 centres the row inside widthLimit and 1 pushes it to the right; any other
+		// value keeps it left-aligned at x.
+		switch (align)
+		{
+		case 0:
+			x += (widthLimit - totalWidth) / 2;
+			break;
+		case 1:
+			x += widthLimit - totalWidth;
+			break;
+		}
+		嘡趟辋钩紐臫蔓蓙[] buttons = new 嘡趟辋钩紐臫蔓蓙[count];
+		for (int m = 0; m < count; m++)
+		{
+			蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId = controlIds != null ? controlIds[m] : 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+			嘡趟辋钩紐臫蔓蓙 button = 觀掽澿嬂鷉訕夲膚(controlId, x, y, widths[m], buttonHeight, texts[m], Color.white, DefaultButtonFlags | dwFlags, textcolor);
+			button.咛搧蟆碶啅達聏旯(color_up);
+			button.傲券癨鼠娯荹獇鄺 = color_down;
+			buttons[m] = button;
+			// The separator sits 2 pixels to the left of the middle of the gap after each button,
+			// and the last button gets none.
+			x += widths[m] + dist_between_b;
+			if (m < count - 1)
+			{
+				嘡趟辋钩紐臫蔓蓙 separator = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
+				separator.咛搧蟆碶啅達聏旯(UiDefs.ColorPreset.Separator);
+				separator.潦鉵涬蟔汬鱮揑灥 = button.琥沓摶狧粓鍨犘簠;
+			}
+			x += dist_between_b;
+		}
+		return buttons;
+	}
+
+	private void InitAtlasTable()
+	{
+		currentLayout = UiDefs.Layout.Default;
+		// Dictionary.Add throws on a duplicate key, so every flag combination must be unique and
+		// this may run only once.
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey1, new 朁郿梨霢蹕碣鋒鮇(AtlasName01.Get()));
+		唙阕珣撨貐澧嫛腛.Add(36992uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName02.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey2, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.Get()));
+		唙阕珣撨貐澧嫛腛.Add(0uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName04.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey3, new 朁郿梨霢蹕碣鋒鮇(AtlasName05.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey4, new 朁郿梨霢蹕碣鋒鮇(AtlasName06.Get()));
+		唙阕珣撨貐澧嫛腛.Add(69760uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName07.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey5, new 朁郿梨霢蹕碣鋒鮇(AtlasName08.Get()));
+		唙阕珣撨貐澧嫛腛.Add(69632uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName09.Get()));
+		唙阕珣撨貐澧嫛腛.Add(4224uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.GetAlt()));
+		唙阕珣撨貐澧嫛腛.Add(135168uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName10.Get()));
+		唙阕珣撨貐澧嫛腛.Add(266240uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName11.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey6, new 朁郿梨霢蹕碣鋒鮇(AtlasName12.Get()));
+		唙阕珣撨貐澧嫛腛.Add(4128uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName13.Get()));
+	}
+
+	public void CycleVariant(bool throttle)
+	{
+		// With throttle set, a variant change happens at most once every 0.75 seconds.
+		if (throttle && Time.time - lastVariantTime < 0.75f)
+		{
+			return;
+		}
+		lastVariantTime = Time.time;
+		// This indexes with the remainder of the random value, so a negative NextInt result would
+		// give a negative index.
+		ApplyVariant(variants[GuiUtil.Rng.NextInt() % variants.Length], false);
+	}
+}
+
+// moved unchanged from src/______.c___.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    private void 捊鬯諗矎鳅謊嘟眐(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
+        // The bundle is stored even when null. The source is created only for a loaded bundle, and
+        // the final call runs in either case.
+        臑渿龅羖琺弸鈽族 = bundle;
+        if (bundle != null) {
+            背剜圅僃汱曹梛嘋 = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
+            背剜圅僃汱曹梛嘋.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
+            壆廒葕彻馑漳搛劔.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
+            if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩()) {
+                壆廒葕彻馑漳搛劔.Print(抯笟銄惓昊鞻饨啵.各嬺踹槁寛唯蟞鏙(), 0ul, 0);
+                背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴());
+                背剜圅僃汱曹梛嘋.Play();
+            }
+            壆廒葕彻馑漳搛劔.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
+        }
+        矌苁傍朝悩哬畵阭.顧釕鏏屪駻蹽瘘咰(1065u);
+    }
+
+    public void 鼯覚剉鹒櫲殷戵楳(UnityEngine.Rect rect, float thickness, UnityEngine.Color color) {
+        鼯覚剉鹒櫲殷戵楳(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height, thickness, color);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 AddImage(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height,
+        圊恴幹脓粿吙啅樃 image, ulong flags = 0, uint layerId = 0) {
+        return 硸袞鞤呻轄颣創奖(id, x, y, width,
+            height, image, flags, layerId);
+    }
+
+    private UnityEngine.TextAsset LoadTextAsset(string path) {
+        UnityEngine.TextAsset asset = null;
+        // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
+        // is used as the fallback. The result is null if both fail.
+        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.摅齧緜頃羽垻秀湭 > 矌苁傍朝悩哬畵阭.馧嶰晛魠轌筒鎻挰) {
+            string asset_path = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.陗螊阒珅靮瀣讵豖(asset_path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+            if (text != null) {
+                asset = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
+                if (asset != null) {
+                    return asset;
+                }
+            }
+        }
+        asset = UnityEngine.Resources.Load<UnityEngine.TextAsset>(path);
+        return asset;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
+        int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
+        嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
+            width, height, out rows, flags, layerId);
+
+        int index = 0;
+        List<int> rowItems = new List<int>();
+        // Greedy packing with 2 px spacing per item. The first item of a row is always taken, even
+        // when wider than width, so every pass advances. Example: width 100 and item widths 40,
+        // 40, 40 give rows of (42+42=84) and (42), because 84+42=126 exceeds 100.
+        while (index < source.屔鴌菴娢咪珘嘈綰()) {
+            rowItems.Add(index);
+            int rowWidth = source.鲉驪術靳倪情癃占(index++).須养錎扩圿麽噐罁 + 2;
+            while (index < source.屔鴌菴娢咪珘嘈綰()) {
+                餉瞙蒇缏豳翯哾臶 item = source.鲉驪術靳倪情癃占(index);
+                if (rowWidth + item.須养錎扩圿麽噐罁 + 2 > width) {
+                    break;
+                }
+                rowWidth += item.須养錎扩圿麽噐罁 + 2;
+                rowItems.Add(index++);
+            }
+
+            rows.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(source, rowItems.ToArray(), 0));
+            // ToArray has already copied the indices, so the buffer can be reused for the next
+            // row.
+            rowItems.Clear();
+        }
+
+        return list;
+    }
+
+    public void 锲腭豾猃麉瑾鵓圚(string message, string subMessage = "", string buttonText = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 buttonId = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool modal = false) {
+        // With a box already open, only the two texts are replaced; the size, the frame and any
+        // button stay as they were.
+        if (鴗礦鴓糠輐郀虹矅 != 0) {
+            臖沾跳揿蔣瀛挊胇(message);
+            隁囩搈鷠枓経唾癀(subMessage);
+            return;
+        }
+        message = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(message, false);
+
+        鴗礦鴓糠輐郀虹矅 = 竢戧鶦萗藪浿咟眩++;
+        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, modal);
+
+        const int boxWidth = 湗歕唤槡閆耏曮潵;
+        int boxHeight = 100;
+        // A button needs both non-empty text and a non-default id.
+        bool hasButton = buttonText != "" && buttonId != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+        if (hasButton) {
+            boxHeight += 40;
+        }
+
+        // Centred on screen. For example, a box height of 140 on a screen 600 high gives boxY =
+        // 230.
+        int boxX = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
+        int boxY = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
+        int innerX = boxX + 4;
+        int innerY = boxY + 4 + 36;
+        int innerWidth = boxWidth - 8;
+        int innerHeight = 30;
+
+        矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, 矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 0ul, 肂屶醒膒骉膵蔍穤);
+        message = 瓫劉輩閹椧恨颗鶘(0, message, boxWidth - 8, true);
+        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, message, 2, 肂屶醒膒骉膵蔍穤));
+        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
+        // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
+        innerX += 4;
+        innerY += 4;
+        innerWidth -= 8;
+        innerHeight -= 8;
+        螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
+        瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
+        劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
+        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, subMessage, 2, 肂屶醒膒骉膵蔍穤));
+        甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
+        if (hasButton) {
+            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(buttonText, false);
+            // The button is twice the text width, capped at the box width. At boxY+98 with height
+            // 25 it fits within the 140 px box.
+            int buttonWidth = 2 * (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0, translatedButtonText).x;
+            if (buttonWidth > boxWidth) {
+                buttonWidth = boxWidth;
+            }
+            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(buttonId, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, buttonText, 0, 肂屶醒膒骉膵蔍穤);
+            wait.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
+        }
+
+        氬簪嗡縑捒泄毥揬 = innerWidth;
+        騠蹿渁闰罓匧祡忞 = false;
+    }
+
+    private void UpdateElementAnimations() {
+        int activeCount = 0;
+        int i = 0;
+        float deltaTime = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+        while (i < 挥棊徇贂墺詸錟艴.Count) {
+            嘡趟辋钩紐臫蔓蓙 element = 挥棊徇贂墺詸錟艴[i];
+
+            if (element.primaryAnimation != null && !element.primaryAnimation.State.Finished) {
+                element.primaryAnimation.Update(deltaTime, false);
+
+                element.刱鏇槀幪陘鐤洒祀.x = element.primaryAnimation.鉩矦詣袏复钪啴擘().x;
+                element.刱鏇槀幪陘鐤洒祀.y = element.primaryAnimation.鉩矦詣袏复钪啴擘().y;
+
+                activeCount++;
+
+                // When this returns true the field is cleared and i is not advanced, so the same
+                // element is visited again and moves on to its next animation.
+                if (弚醝鲫険眚绲铟旅(i, ref element.primaryAnimation)) {
+                    element.primaryAnimation = null;
+                    continue;
+                }
+            }
+
+            if (element.牶隆吢呡铖鸣鱷甹 != null && !element.牶隆吢呡铖鸣鱷甹.State.Finished) {
+                element.牶隆吢呡铖鸣鱷甹.Update(deltaTime, false);
+                element.normalColorSource = null;
+                element.咛搧蟆碶啅達聏旯((UnityEngine.Color)element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
+
+                activeCount++;
+
+                if (弚醝鲫険眚绲铟旅(i, ref element.牶隆吢呡铖鸣鱷甹)) {
+                    element.牶隆吢呡铖鸣鱷甹 = null;
+                    continue;
+                }
+            }
+
+            if (element.匛颯黂踢僊墵咉蚙 != null && !element.匛颯黂踢僊墵咉蚙.State.Finished) {
+                element.匛颯黂踢僊墵咉蚙.Update(deltaTime, false);
+                element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
+
+                activeCount++;
+
+                if (弚醝鲫険眚绲铟旅(i, ref element.匛颯黂踢僊墵咉蚙)) {
+                    element.匛颯黂踢僊墵咉蚙 = null;
+                    continue;
+                }
+            }
+
+            // i only advances once no finished animation has restarted the visit, so the loop
+            // never skips the element that follows.
+            i++;
+        }
+
+        if (activeCount > 0) {
+            鐸底薊鐊扭軔掣霋();
+            肿蘅獈祪掴漩楶舺();
+        }
+    }
+}
+
+// moved unchanged from src/________.16.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    private void 籎帽摆燃票躹羑椎()
+    {
+        this.龆敜窵纨裟嗔倍绦 = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.種襌氹萯肯滟璴髇.淵斩绋湜鏆淙腌嘫();
+        // The value read first is kept in 翹鏳筸紲銆餰濘槳 and replaced by the default from 駜熭殄玊滿鬅玄椳().
+        // This must happen before the localized path is built from it below.
+        if (this.窿憱艗沘軮霄昷煜(this.龆敜窵纨裟嗔倍绦) && !this.鎳遜檋簭噼用輹砼())
+        {
+            this.翹鏳筸紲銆餰濘槳 = this.龆敜窵纨裟嗔倍绦;
+            this.龆敜窵纨裟嗔倍绦 = 婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳();
+            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.種襌氹萯肯滟璴髇.皏羴艟蓑蕈惰潽螄(this.龆敜窵纨裟嗔倍绦, true);
+        }
+        TextAsset textAsset = Resources.Load<TextAsset>(撃吇浴渜孒矮鉧苛.奮憒墢樖鄯韵樫湮());
+        // If the asset is missing, 馧嶰晛魠轌筒鎻挰 keeps its previous value.
+        if (textAsset != null)
+        {
+            this.馧嶰晛魠轌筒鎻挰 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(textAsset.text);
+        }
+        TextAsset localizedAsset = Resources.Load<TextAsset>(拪鰡榤烂珫谂酎剠.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
+        // With no localized layout text, the fallback call runs and 瀖穐鮹诬摼套豓化 is skipped.
+        if (localizedAsset == null)
+        {
+            this.肋猳畴钪圆絋煙姕(婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳(), "", false, 0U);
+            return;
+        }
+        this.瀖穐鮹诬摼套豓化(localizedAsset);
+    }
+
+    public void 幹甞奈谒钪粠泐嗿(int x, int y, string title, string caption, List<string> lines, string[] buttons, int focusX = -1, int focusY = -1)
+    {
+        int minWidth = 266;
+        // If the base dialog is not created, no caption or list is built.
+        if (!this.玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, buttons, 0, 0, 瀆綌刵筊孴嵞飦涉, 0U, minWidth, 0UL, null))
+        {
+            return;
+        }
+        int width = 0;
+        int height = 0;
+        int padding = 4;
+        foreach (string line in lines)
+        {
+            Vector2 size = 矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0UL, line);
+            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)size.x);
+            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref height, (int)size.y);
+        }
+        // Width is the measured text width plus padding on both sides, and height is the per-line
+        // height times the line count. For example, 10 lines 180 wide and 16 high give 188 by 160,
+        // before the bounds below apply.
+        width = 2 * padding + width;
+        height = height * lines.Count;
+        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref width, minWidth - 20, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 40);
+        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref height, 220, 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - 60);
+        int top = 0;
+        if (caption != "" && caption != null)
+        {
+            嘡趟辋钩紐臫蔓蓙 captionElement = this.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, -1, -1, caption, this.玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 0UL, this.肂屶醒膒骉膵蔍穤);
+            // The caption takes the top 20 px. The list moves down and shrinks by 20 after the 220
+            // bound, so it can end up 200 high.
+            top += 20;
+            height -= 20;
+            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)captionElement.刱鏇槀幪陘鐤洒祀.width);
+        }
+        // The list is built 4 px larger than the measured text in each direction.
+        嘡趟辋钩紐臫蔓蓙 listElement = this.烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.肂屶醒膒骉膵蔍穤);
+        // The list element's 芤駂猛泗賤峲惎葤 must be a 鋐掴泥桪嶗原珻蒳, or the cast throws InvalidCastException.
+        this.镫杦詇腼酅铝哈屋 = (鋐掴泥桪嶗原珻蒳)listElement.芤駂猛泗賤峲惎葤;
+        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(null, focusX, focusY);
+        this.轥箊戈舽靈曼眽珷();
+    }
+
+    public void 婛籉躍韽筊僌胻栘(string url)
+    {
+        if (this.覫傛綦响阥瞡蠞秺)
+        {
+            return;
+        }
+        // The address is stored even when no download starts, so 潣謅贿联聏計硚烚 can retry with it later.
+        this.蠩縌摶髥堎帐圏餸 = url;
+        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
+        {
+            壆廒葕彻馑漳搛劔.Print(艰竹璭扛罭讕鰖讂.簔溳廘苶絽灝倦饟(), 0UL, 0U);
+        }
+        else
+        {
+            // The flag is set before the request starts, so any later call returns at the top
+            // while it stays true.
+            this.覫傛綦响阥瞡蠞秺 = true;
+            string address = this.蠩縌摶髥堎帐圏餸;
+            int count = 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(脍频骧馮飭硅吖浩.鏂庡遣殽絅涶纠瞿(), 0);
+            if (count > 0)
+            {
+                string marker = 楗覐褌汑叭溫彁襡.懁錞鞼宒啠舒匊鴃();
+                string prefix = 恬竫吭鮋誘籫聥宵.鴉靣蒫韐庿厇柯醌();
+                if (prefix != "")
+                {
+                    marker = 筙貾夑吙睃楨讁泴.幦薆蛔秮燛椡筵藁() + prefix + marker;
+                }
+                // The marker must occur in address: IndexOf gives -1 when it is absent, and Insert
+                // then throws ArgumentOutOfRangeException. The count goes just before the marker,
+                // e.g. "a/X" with marker "/X" and count 3 gives "a3/X".
+                address = address.Insert(address.IndexOf(marker), count.ToString());
+            }
+            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
+        }
+    }
+
+    public static bool 霕抏葪鄇犠竐奚踎(int value)
+    {
+        return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
+    }
+
+    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
+    {
+        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
+        this.轥箊戈舽靈曼眽珷();
+    }
+
+    public 邗鳠碭祭泩睞埌塒 嚆读斘婜椝闖螜敺 = new 邗鳠碭祭泩睞埌塒(107, int.MinValue, false, false);
+}
+
+// moved unchanged from src/________.17.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    private void Update()
+    {
+        // This call sits outside the try below, so its exceptions are not caught there.
+        if (this.垘憀漺恰阘窳涭撎 != "")
+        {
+            壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(旴衴剁砉呉夼箋醵.狚檅轘嗙疤玊漽妒(), this.垘憀漺恰阘窳涭撎);
+        }
+        try
+        {
+            this.肿蘅獈祪掴漩楶舺();
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4839);
+            this.怂吱嬪篓薓窤墬枴 = 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0);
+            this.憡锆穵聣宅獜卽姢 = 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0);
+            UnityEngine.Vector2 pointerDelta = UnityEngine.Vector2.zero;
+            float pointerDistance = 0f;
+            UnityEngine.Vector2 pointer = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(true);
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4858);
+            // This runs before the held-button block below, so on the press frame the last
+            // position equals the pointer and the delta is zero. The press point 氷駐扽蔃蛪鍰雥廲 then
+            // stays fixed as the anchor for the whole drag.
+            if (this.怂吱嬪篓薓窤墬枴)
+            {
+                this.齰夑窙哳篸经槨辜 = 0f;
+                this.癡纹軫燗蚠訮玼鍬 = 0f;
+                this.胙廣忷笩糚皹飣垸 = 0f;
+                this.瓿淲燉浓暤赨蔩忩 = pointer;
+                this.氷駐扽蔃蛪鍰雥廲 = pointer;
+            }
+            pointerDelta = UnityEngine.Vector2.zero;
+            pointerDistance = 0f;
+            // While button 0 or 1 is held, 齰夑窙哳篸经槨辜 sums path length and 胙廣忷笩糚皹飣垸 is the straight
+            // distance from the press point. Moving from (0,0) to (3,4) and back gives a path of
+            // 10 but a distance of 0.
+            if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(0) || 聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(1))
+            {
+                pointerDelta = pointer - this.瓿淲燉浓暤赨蔩忩;
+                this.瓿淲燉浓暤赨蔩忩 = pointer;
+                pointerDistance = pointerDelta.magnitude;
+                this.齰夑窙哳篸经槨辜 += pointerDistance;
+                this.胙廣忷笩糚皹飣垸 = (this.氷駐扽蔃蛪鍰雥廲 - pointer).magnitude;
+                this.癡纹軫燗蚠訮玼鍬 = 皤衹禁嘙蛌埔逭栽.缟熖筷樌冴匏熣聓(this.胙廣忷笩糚皹飣垸);
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4880);
+            if (this.怂吱嬪篓薓窤墬枴)
+            {
+                this.疽骜醫歬鮑锻禒沸++;
+            }
+            // This is a one-shot skip. Pointer tracking above still runs, but everything below is
+            // skipped for this frame and the flag clears itself.
+            if (this.崇脭瀈鵹銣磥忐宩)
+            {
+                this.崇脭瀈鵹銣磥忐宩 = false;
+                return;
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4889);
+            this.暗髼蘙否鋂喰洘嗈();
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4893);
+            this.秌初貛秲戬宐澑屯();
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4897);
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4917);
+            bool pressed = false;
+            bool released = false;
+            float scroll = 0f;
+            // Presses, releases and scroll are read only in this state. Otherwise they stay false
+            // and zero, and the per-button array keeps its old values.
+            if (!壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && this.蜉瀅椊鰽蘣槑詎掵)
+            {
+                pressed = (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(1));
+                released = (聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0) || 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1));
+                // 洴堼雦缃靱幣稸桾 holds the frame number of the last press read, so a second pass within
+                // the same Time.frameCount drops the press and it is handled only once per frame.
+                if (this.洴堼雦缃靱幣稸桾 == UnityEngine.Time.frameCount)
+                {
+                    pressed = false;
+                }
+                else
+                {
+                    this.洴堼雦缃靱幣稸桾 = UnityEngine.Time.frameCount;
+                }
+                // Releases get the same once-per-frame guard, with their own frame number.
+                if (this.裊硆蝧囡湶摴桰恣 == UnityEngine.Time.frameCount)
+                {
+                    released = false;
+                }
+                else
+                {
+                    this.裊硆蝧囡湶摴桰恣 = UnityEngine.Time.frameCount;
+                }
+                scroll = this.藐迉悟蟹症蚛褃颛(false);
+                // A press wins over a release, and a release over held. The array length decides
+                // how many buttons are polled.
+                for (int i = 0; i < this.朿瞥敛許瑾鱽怊麨.Length; i++)
+                {
+                    if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(i))
+                    {
+                        this.朿瞥敛許瑾鱽怊麨[i] = 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺;
+                    }
+                    else if (聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(i))
+                    {
+                        this.朿瞥敛許瑾鱽怊麨[i] = 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.炓勻塈眂窖妹獔垠;
+                    }
+                    else if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(i))
+                    {
+                        this.朿瞥敛許瑾鱽怊麨[i] = 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.戇痑鱰嗲耲捦兝鬻;
+                    }
+                    else
+                    {
+                        this.朿瞥敛許瑾鱽怊麨[i] = 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.磂延桩崢噓羂儉剽;
+                    }
+                }
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4961);
+            if (pressed)
+            {
+                if (this.忁挊獥艵頒窊廭魾 != null)
+                {
+                    this.圜葶嶜唳陼蝋餥篨 = null;
+                    // Elements are tried in list order, and the scan stops at the first that is
+                    // hit or becomes the drag target. The scan and the reset of 圜葶嶜唳陼蝋餥篨 run only
+                    // when 忁挊獥艵頒窊廭魾 is set.
+                    for (int j = 0; j < this.歔褉裴捽刊濞簋檧.Count; j++)
+                    {
+                        嘡趟辋钩紐臫蔓蓙 element = this.歔褉裴捽刊濞簋檧[j].剑颦渻皒鯤詇玻妮;
+                        if (element.蝽倍澂美翟樜倨鯙())
+                        {
+                            this.圜葶嶜唳陼蝋餥篨 = element;
+                        }
+                        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4973);
+                        if (!this.摸蠚麲笋椶殇慣縣 && element.芤駂猛泗賤峲惎葤 != null && element.芤駂猛泗賤峲惎葤.餳鉑榬鐜坢鲓蟣嫃())
+                        {
+                            // An element can take the drag only if nothing earlier was hit or it
+                            // is itself the hit element, and only while 摸蠚麲笋椶殇慣縣 is false.
+                            if (this.圜葶嶜唳陼蝋餥篨 == null || (object)this.圜葶嶜唳陼蝋餥篨 == (object)element)
+                            {
+                                this.穫鸚耼泵閑璽晊薄 = element;
+                                try
+                                {
+                                    // When 臾塮惾欯瀚厗嵨潶 returns false, the drag target is kept but
+                                    // 摸蠚麲笋椶殇慣縣 is set, so no drag deltas are forwarded until
+                                    // release.
+                                    if (!element.芤駂猛泗賤峲惎葤.臾塮惾欯瀚厗嵨潶())
+                                    {
+                                        this.摸蠚麲笋椶殇慣縣 = (this.穫鸚耼泵閑璽晊薄 != null);
+                                    }
+                                }
+                                catch (System.Exception e)
+                                {
+                                    if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+                                    {
+                                        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(4983, e.ToString());
+                                    }
+                                }
+                            }
+                        }
+                        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4987);
+                        if (this.圜葶嶜唳陼蝋餥篨 != null || this.穫鸚耼泵閑璽晊薄 != null)
+                        {
+                            break;
+                        }
+                    }
+                }
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4993);
+                // A press that hit no element and started no drag is forwarded to 凃砟麤娞袪牰眜窇.
+                if (this.圜葶嶜唳陼蝋餥篨 == null && this.穫鸚耼泵閑璽晊薄 == null && !this.摸蠚麲笋椶殇慣縣 && !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 凃砟麤娞袪牰眜窇 != null)
+                {
+                    凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.氰扴淧鷨黛龝矐夽, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, 0, null);
+                }
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(4999);
+            }
+            else if (released)
+            {
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5001);
+                // The event id sent depends on whether 肂屶醒膒骉膵蔍穤 is zero.
+                if (this.圜葶嶜唳陼蝋餥篨 == null && this.穫鸚耼泵閑璽晊薄 == null && !this.摸蠚麲笋椶殇慣縣 && !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 凃砟麤娞袪牰眜窇 != null)
+                {
+                    凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗((this.肂屶醒膒骉膵蔍穤 == 0u) ? ((播坫匟栚晷雷瘁夵)71) : ((播坫匟栚晷雷瘁夵)76), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, 0, null);
+                }
+                try
+                {
+                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5009);
+                    // A failure while ending the drag is logged, and release handling still goes
+                    // on to the click below.
+                    if (this.穫鸚耼泵閑璽晊薄 != null)
+                    {
+                        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5011);
+                        if (this.穫鸚耼泵閑璽晊薄.芤駂猛泗賤峲惎葤 != null)
+                        {
+                            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5013);
+                            this.穫鸚耼泵閑璽晊薄.芤駂猛泗賤峲惎葤.挳椒槠莟溷紲嗓蝇();
+                            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5015);
+                            this.秙现雾蹡鸭廷鬾毡();
+                            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5017);
+                        }
+                        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5019);
+                    }
+                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5021);
+                }
+                catch (System.Exception e2)
+                {
+                    if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+                    {
+                        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(5024, e2.ToString());
+                    }
+                }
+                // The click goes to the element recorded at press time, not to the one under the
+                // pointer at release.
+                if (this.圜葶嶜唳陼蝋餥篨 != null)
+                {
+                    if (this.圜葶嶜唳陼蝋餥篨.籛貭譯棶忱趞鳃唵() && !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
+                    {
+                        if (this.圜葶嶜唳陼蝋餥篨.撒鴝蕶癣軟騍嚫雇 == null)
+                        {
+                            if (this.圜葶嶜唳陼蝋餥篨.controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+                            {
+                                // With the 贫藉瞡颒惄昪靿殯 bit set, this toggle can only be switched on.
+                                // A click while 媯笤镳斻粍豜掬繸 is already true does nothing.
+                                if ((this.圜葶嶜唳陼蝋餥篨.沍醰偻忓蟻垳無枋 & 贫藉瞡颒惄昪靿殯) == 0ul || !this.圜葶嶜唳陼蝋餥篨.媯笤镳斻粍豜掬繸)
+                                {
+                                    this.圜葶嶜唳陼蝋餥篨.媯笤镳斻粍豜掬繸 = !this.圜葶嶜唳陼蝋餥篨.媯笤镳斻粍豜掬繸;
+                                    this.圜葶嶜唳陼蝋餥篨.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.氞讨涌直鉈廄宻娒, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, (int)this.圜葶嶜唳陼蝋餥篨.琥沓摶狧粓鍨犘簠, null);
+                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5033);
+                                }
+                            }
+                            else
+                            {
+                                // 芤駂猛泗賤峲惎葤, when present, can veto the action by returning false.
+                                bool allowed = true;
+                                if (this.圜葶嶜唳陼蝋餥篨.芤駂猛泗賤峲惎葤 != null)
+                                {
+                                    allowed = this.圜葶嶜唳陼蝋餥篨.芤駂猛泗賤峲惎葤.遦筽旃滺梳鰵魂薌();
+                                }
+                                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5040);
+                                if (allowed && this.圜葶嶜唳陼蝋餥篨.鬬歆翡鋒蕒崓莮廀 != null)
+                                {
+                                    this.圜葶嶜唳陼蝋餥篨.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(this.圜葶嶜唳陼蝋餥篨.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false);
+                                }
+                            }
+                        }
+                        else if (this.圜葶嶜唳陼蝋餥篨.撒鴝蕶癣軟騍嚫雇 != "")
+                        {
+                            // This is reached only for a non-empty 撒鴝蕶癣軟騍嚫雇. An empty one gives no
+                            // action.
+                            this.奣鋖茴鼶麝輜鱫嶇(this.圜葶嶜唳陼蝋餥篨.琥沓摶狧粓鍨犘簠, this.圜葶嶜唳陼蝋餥篨.撒鴝蕶癣軟騍嚫雇);
+                        }
+                    }
+                    this.圜葶嶜唳陼蝋餥篨 = null;
+                }
+                // The drag lock is cleared on every release, even when no drag target was set.
+                this.摸蠚麲笋椶殇慣縣 = false;
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5055);
+            }
+            else if (this.穫鸚耼泵閑璽晊薄 != null)
+            {
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5058);
+                // Deltas are forwarded only on frames where the pointer moved.
+                if (pointerDistance > 0f)
+                {
+                    if (!this.摸蠚麲笋椶殇慣縣)
+                    {
+                        try
+                        {
+                            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5061);
+                            this.穫鸚耼泵閑璽晊薄.芤駂猛泗賤峲惎葤.懑癓糅煺膥检喙溊(pointerDelta);
+                        }
+                        catch (System.Exception e3)
+                        {
+                            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+                            {
+                                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(5065, string.Concat(new object[]
+                                {
+                                    熣圤覌麙昖喟竱翢.豀品忼蔳繰灌聸案(),
+                                    this.穫鸚耼泵閑璽晊薄,
+                                    嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕(),
+                                    e3.ToString()
+                                }));
+                            }
+                        }
+                    }
+                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5068);
+                }
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5069);
+                // This runs on every frame the drag target is held, moved or not, so a matching
+                // element repeats 塹屑褞軈各臬驹眓 for as long as the button stays down.
+                if ((this.穫鸚耼泵閑璽晊薄.沍醰偻忓蟻垳無枋 & 穘埂蚞敥拔荋諈涱) != 0ul && this.穫鸚耼泵閑璽晊薄.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 && this.穫鸚耼泵閑璽晊薄.籛貭譯棶忱趞鳃唵())
+                {
+                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5072);
+                    this.穫鸚耼泵閑璽晊薄.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(this.穫鸚耼泵閑璽晊薄.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.请餙妙桼鐮猄鬛覸, false);
+                }
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5076);
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5080);
+            // Scroll is ignored during a drag. Every matching element gets it, walking the list
+            // from the end, and a 肂屶醒膒骉膵蔍穤 of zero matches all groups. The amount is doubled, so
+            // 0.1 becomes 0.2.
+            if (this.穫鸚耼泵閑璽晊薄 == null && scroll != 0f)
+            {
+                for (int k = this.挥棊徇贂墺詸錟艴.Count - 1; k >= 0; k--)
+                {
+                    嘡趟辋钩紐臫蔓蓙 scrollTarget = this.挥棊徇贂墺詸錟艴[k];
+                    if (scrollTarget.敳鞏唳菘皧巾崴璁() && scrollTarget.籛貭譯棶忱趞鳃唵() && (this.肂屶醒膒骉膵蔍穤 == 0u || scrollTarget.鴎嘢衿钟袏輿爔磎 == this.肂屶醒膒骉膵蔍穤) && scrollTarget.芤駂猛泗賤峲惎葤 != null)
+                    {
+                        scrollTarget.芤駂猛泗賤峲惎葤.漖濹驛委杯邿児聬(scroll * 2f);
+                    }
+                }
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5096);
+            bool pasted = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.V) && (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.LeftControl) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.RightControl));
+            if (pasted && this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+            {
+                string systemCopyBuffer = UnityEngine.GUIUtility.systemCopyBuffer;
+                if ((this.踦墥媣子陝锎揣怪.沍醰偻忓蟻垳無枋 & 盗蔒簍靧檒笣宠川) == 0ul)
+                {
+                    // Without the 盗蔒簍靧檒笣宠川 bit, only the first line is pasted, so "ab\ncd" appends
+                    // "ab".
+                    int lineEnd = systemCopyBuffer.IndexOf('\n');
+                    if (lineEnd >= 0)
+                    {
+                        systemCopyBuffer = systemCopyBuffer.Substring(0, lineEnd);
+                    }
+                }
+                // Pasted text is always appended at the end of the field's text.
+                this.踦墥媣子陝锎揣怪.缩賂壞哑貏遥藩斍 += systemCopyBuffer;
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5110);
+            bool enterPressed = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.Return);
+            bool escapePressed = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.Escape);
+            if ((enterPressed || escapePressed) && !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && !皤衹禁嘙蛌埔逭栽.謚犲騕纴熼愽颉泪() && 卜巓露貐綀肂観鰎(1050u) == null)
+            {
+                List<嘡趟辋钩紐臫蔓蓙> candidates = new System.Collections.Generic.List<嘡趟辋钩紐臫蔓蓙>();
+                foreach (嘡趟辋钩紐臫蔓蓙 candidate in this.挥棊徇贂墺詸錟艴)
+                {
+                    // Unlike scroll, the group must equal 肂屶醒膒骉膵蔍穤 exactly, so zero matches only
+                    // group zero.
+                    if (candidate.鴎嘢衿钟袏輿爔磎 == this.肂屶醒膒骉膵蔍穤)
+                    {
+                        if (candidate.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 || (candidate.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡 && (candidate.沍醰偻忓蟻垳無枋 & 馍欸咟嬟座嵕稠鮠) != 0ul))
+                        {
+                            if ((candidate.沍醰偻忓蟻垳無枋 & 551550976ul) != 0ul)
+                            {
+                                candidates.Add(candidate);
+                            }
+                        }
+                    }
+                }
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5123);
+                // When the first candidate has the 桸脟實鳮褆莆拁袸 bit, Enter skips the buttons. Clearing
+                // the list hands Enter to the text-field branch below.
+                if ((candidates.Count > 0 && (candidates[0].沍醰偻忓蟻垳無枋 & 桸脟實鳮褆莆拁袸) != 0ul) && enterPressed)
+                {
+                    candidates.Clear();
+                }
+                if (candidates.Count > 0)
+                {
+                    嘡趟辋钩紐臫蔓蓙 chosen = candidates[0];
+                    // A lone candidate is used whichever key was pressed. With several, the last
+                    // one carrying the bit for that key wins. If none carries it, 凃砟麤娞袪牰眜窇 gets
+                    // event 91 or 92 instead.
+                    if (candidates.Count > 1)
+                    {
+                        chosen = null;
+                        if (escapePressed)
+                        {
+                            for (int l = candidates.Count - 1; l >= 0; l--)
+                            {
+                                if ((candidates[l].沍醰偻忓蟻垳無枋 & 蕬泱眂喿諃沭隧摝) != 0ul)
+                                {
+                                    chosen = candidates[l];
+                                    break;
+                                }
+                            }
+                        }
+                        else if (enterPressed)
+                        {
+                            for (int m = candidates.Count - 1; m >= 0; m--)
+                            {
+                                if ((candidates[m].沍醰偻忓蟻垳無枋 & 靽棞攽開瑒柍嫎鏌) != 0ul)
+                                {
+                                    chosen = candidates[m];
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5135);
+                    if (chosen != null)
+                    {
+                        // The action runs only when the handler returns 0. The bits are tested in
+                        // this order and the first match decides.
+                        if (chosen.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(escapePressed ? ((播坫匟栚晷雷瘁夵)103) : ((播坫匟栚晷雷瘁夵)104), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, (int)chosen.琥沓摶狧粓鍨犘簠, null) == 0)
+                        {
+                            if ((chosen.沍醰偻忓蟻垳無枋 & 瀆綌刵筊孴嵞飦涉) != 0ul)
+                            {
+                                this.熱硙涜莀蟖専郙岽(chosen, true, -1);
+                            }
+                            else if ((chosen.沍醰偻忓蟻垳無枋 & 桸脟實鳮褆莆拁袸) != 0ul)
+                            {
+                                this.财鄹趇鰦鋴蒣啽苦(chosen, true, -1);
+                            }
+                            else if ((chosen.沍醰偻忓蟻垳無枋 & 嬕鬱鹑粇残恈鳗樹) != 0ul)
+                            {
+                                this.蛊旹浲貲敥摹蜮帧(chosen, true, -1);
+                            }
+                            else if ((chosen.沍醰偻忓蟻垳無枋 & 洏幹墼鐛閍遨晙湇) != 0ul)
+                            {
+                                // For 洏幹墼鐛閍遨晙湇, Escape passes the string from 缝珫拇忐棜踞葢讛 to 桾祮峿眾洩蛎诈撊
+                                // instead of calling 诞汪獍雮浱巽烹浲.
+                                if (enterPressed)
+                                {
+                                    this.诞汪獍雮浱巽烹浲(chosen, true, -1);
+                                }
+                                else
+                                {
+                                    壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(卦馺鷺遱矸椐獼薐.缝珫拇忐棜踞葢讛(), true, 0u, 0u);
+                                }
+                            }
+                            else
+                            {
+                                壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(愰檫緼泬瘫咒驶鹤.韡埨娔钏磕痟写攤() + chosen.琥沓摶狧粓鍨犘簠.ToString() + 鋀褴氉昫戱養逩岚.蝠銜嵐劝貮轞锪砹(), true, 0u, 0u);
+                            }
+                        }
+                    }
+                    else if (凃砟麤娞袪牰眜窇 != null)
+                    {
+                        凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(enterPressed ? ((播坫匟栚晷雷瘁夵)91) : ((播坫匟栚晷雷瘁夵)92), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, 0, null);
+                    }
+                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5153);
+                }
+                else if (this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 && (this.踦墥媣子陝锎揣怪.沍醰偻忓蟻垳無枋 & 盗蔒簍靧檒笣宠川) != 0ul)
+                {
+                    // Escape does nothing here.
+                    if (enterPressed)
+                    {
+                        this.踦墥媣子陝锎揣怪.缩賂壞哑貏遥藩斍 += 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩();
+                    }
+                }
+                else if (凃砟麤娞袪牰眜窇 != null)
+                {
+                    凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(enterPressed ? ((播坫匟栚晷雷瘁夵)91) : ((播坫匟栚晷雷瘁夵)92), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, 0, null);
+                }
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5161);
+            }
+            else if (escapePressed && 壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
+            {
+                壆廒葕彻馑漳搛劔.Hide();
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5165);
+            if (!壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
+            {
+                if (this.踦墥媣子陝锎揣怪 != null && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.Tab))
+                {
+                    if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.RightShift) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.LeftShift))
+                    {
+                        this.鵝娍騖褣湞枀鶸设();
+                    }
+                    else
+                    {
+                        this.蜏订僴槓偖驘縎捰();
+                    }
+                }
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5177);
+                // Typing reaches the focused field only if the field is in group 肂屶醒膒骉膵蔍穤 and is
+                // of kind 志遂漬巋髿蝫啜李 or 鞽豇龁驐做炊煵捞.
+                if (this.踦墥媣子陝锎揣怪 != null && this.踦墥媣子陝锎揣怪.鴎嘢衿钟袏輿爔磎 == this.肂屶醒膒骉膵蔍穤 && (this.踦墥媣子陝锎揣怪.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || this.踦墥媣子陝锎揣怪.controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞))
+                {
+                    string composition;
+                    string typed = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.儾謔繤鲎慻蓴釿馇(out composition);
+                    // Nothing typed is applied on the Ctrl+V frame, so the paste is not followed
+                    // by extra characters.
+                    if (!pasted)
+                    {
+                        if (typed != "")
+                        {
+                            string chars = typed;
+                            for (int n = 0; n < chars.Length; n++)
+                            {
+                                char c = chars[n];
+                                // Characters are applied in order. Control characters and '`' are
+                                // dropped, and '\b' removes one character, so "ab" with input
+                                // "c\b" ends as "ab". Backspace on empty text is ignored.
+                                if (!char.IsControl(c) && c != '`')
+                                {
+                                    this.踦墥媣子陝锎揣怪.缩賂壞哑貏遥藩斍 += c.ToString();
+                                }
+                                if (c == '\b' && this.踦墥媣子陝锎揣怪.缩賂壞哑貏遥藩斍.Length > 0)
+                                {
+                                    this.踦墥媣子陝锎揣怪.缩賂壞哑貏遥藩斍 = this.踦墥媣子陝锎揣怪.缩賂壞哑貏遥藩斍.Substring(0, this.踦墥媣子陝锎揣怪.缩賂壞哑貏遥藩斍.Length - 1);
+                                }
+                            }
+                            // This is sent once per frame with input, even if every character was
+                            // dropped.
+                            if (凃砟麤娞袪牰眜窇 != null)
+                            {
+                                凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.閩媉陊閨龀漸迫摟, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, (int)this.踦墥媣子陝锎揣怪.琥沓摶狧粓鍨犘簠, null);
+                            }
+                        }
+                        if (composition != "" && 凃砟麤娞袪牰眜窇 != null)
+                        {
+                            凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.煂硍鹟陲骵諀薛頁, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, (int)this.踦墥媣子陝锎揣怪.琥沓摶狧粓鍨犘簠, new 蓘蘛鮍蒼遭漗榨椧(composition));
+                        }
+                    }
+                }
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5235);
+            this.鉗衧酴榅鄀嵔戣蓒();
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5237);
+            壆廒葕彻馑漳搛劔.Instance.Update();
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5239);
+        }
+        catch (System.Exception e4)
+        {
+            // Any exception ends this frame's handling where it was thrown and never leaves
+            // Update. It is logged only when 寬宗鱸馓殿鵝湩奻 exists.
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+            {
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(5243, e4.ToString());
+            }
+        }
+    }
+}
+
+// moved unchanged from src/________.18.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+	public static bool 於浭基績稶如邡鉄(KeyCode key)
+	{
+		return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(key);
+	}
+}
+
+// moved unchanged from src/________.19.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    public 茑旻瑭庛眐邌藋探[] 盈幔舥鑫簢艦昻讧(
+        ulong flags,
+        string text,
+        int maxWidth,
+        ref int width,
+        out int height,
+        湝隼角餋喴寭限稿 font = null,
+        bool singlePass = false)
+    {
+        height = 0;
+        int i = 0;
+        bool hasRuby = false;
+
+        // Scans for '.' or ',' followed directly by another character and inserts the helper
+        // string after it. The text grows as it goes, so the loop re-reads `text.Length` on each
+        // step. No insert happens after a space, newline, '.', ',', digit or lowercase letter, or
+        // in the "bH" case.
+        for (i = 0; i < text.Length - 1; i++)
+        {
+            if (text[i] == '.' || text[i] == ',')
+            {
+                if (text[i + 1] != ' ' && text[i + 1] != '\n')
+                {
+                    char next = text[i + 1];
+                    if (next != '.' && next != ',' && !char.IsDigit(next) && !char.IsLower(next))
+                    {
+                        if (next != 'H' || text[i - 1] != 'b')
+                        {
+                            text = text.Insert(i + 1, 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕());
+                        }
+                    }
+                }
+            }
+        }
+
+        List<茑旻瑭庛眐邌藋探> tokens = new List<茑旻瑭庛眐邌藋探>();
+        char[] separators = new char[] { ' ', '\t', '\n', '<' };
+        i = 0;
+        while (i < text.Length)
+        {
+            switch (text[i])
+            {
+                case ' ':
+                    i++;
+                    break;
+                case '\t':
+                    tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.訃啿苊终毛釪頗桾));
+                    i++;
+                    break;
+                case '\n':
+                    tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏));
+                    i++;
+                    break;
+                case '<':
+                    // A doubled "<<" yields one literal token and skips both characters; it is not
+                    // parsed as a tag.
+                    if (text[i + 1] == '<')
+                    {
+                        tokens.Add(new 茑旻瑭庛眐邌藋探(澡籟臇惌己錦祷埑.巾縗桰脃珟权糖爍()));
+                        i += 2;
+                    }
+                    else
+                    {
+                        // Reads up to the closing '>', leaving i on it, so the `i++` below steps
+                        // past the tag.
+                        string tag = 恬竫吭鮋誘籫聥宵.鰩裆涗婔鋦骅羚花(text, '>', ref i);
+                        i++;
+                        tag = tag.Trim(new char[] { '<', '>' });
+                        string[] parts = tag.Split(new char[] { ' ', '\t' });
+                        if (parts.Length != 0)
+                        {
+                            string name = parts[0];
+                            if (name == 鎚惖浯紾綦夗勤躦.殥愴啚榤靑檤诋敕() || name == 葨鸆鞹敃獩鵰煝狌.鉟泫鵕袯騄軫鬃糝())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.鐓玾煔猻婣殧钝胇));
+                            }
+                            else if (name == 珁铊建葓骸嫍宰繑.櫯铵錡側棺挲賎槄() || name == 埢嫬豩肓簤汳涙恽.鞒屲犦鑿竡厲殹痨())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.謢巠羀鋷淍税肠爞));
+                            }
+                            else if (name == 濧縌忿樹茀榵臑渴.碛畵蜓洦熯滝绘罈() || name == 厜柀歛翊圙蠷軟颽.熽鄛挭凴綵鰑恦宎())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.孙濄窊桂鵟宣澜誉));
+                            }
+                            else if (name == 昢囪菬婭迸霝穞嵒.餶疖螂梑給妩幂婏() || name == 煶漟臿沉拼褳膠瘫.娞焍鼦長邊镕靍傟())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.鄪钗鋈欜歅餘庙鰠));
+                            }
+                            else if (name == 齜葫挠詗癟筫镨裢.裒癢畗阙綨手面淥())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.訃啿苊终毛釪頗桾));
+                            }
+                            else if (name == 邍賱硥鉪肊铌砥穨.臅夲腿苇撰硲绬闁())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏));
+                            }
+                            else if (name == 舴颃搂壱觻开垁醧.倌獅曦旣愆攺歔碧())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.枥貋裇菜桓鐑呄閲));
+                            }
+                            else if (name == 嗫匝韃鶓軒少昮帋.钡圞秖礀梙鄣藧檁())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.穹焐桓梎拄簼矂藞));
+                            }
+                            else if (name == 陹诃濍瞓鐦匓謷嫗.凪遴瀑輴奩翬瘊葰())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.驇噢钙鰔癟绞瘓聘));
+                            }
+                            else if (name == 銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.譧秾螮蟆諈荁劋祍));
+                            }
+                            else if (name == 袬翥湵欠沁甅莑毎.霹塚剢沙疕蝄刟穘() || name == 惪蟂婇非騤綬尐夻.酆聤瀋惒崫钧軺寔())
+                            {
+                                // The colour tag needs an argument in `parts[1]`. If it does not
+                                // parse as a number, it is resolved as a named value instead.
+                                茑旻瑭庛眐邌藋探 colorToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.冬哐母鄨岨翟脢踶);
+                                if (!恬竫吭鮋誘籫聥宵.頞梲襟屁婗戼鮗釜(parts[1], out colorToken.髾樠瑵痤鄤幆掶碆))
+                                {
+                                    colorToken.繭榖鉋鴑蹎蚬藆擁 = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(parts[1], 蓀蕂煜沪驆疱闬繨.VariableType.Color, 釟狂族敖纽慚冁滤.麃顄寎嶠罠印爂肆());
+                                }
+                                tokens.Add(colorToken);
+                            }
+                            else if (name == 餉瞙蒇缏豳翯哾臶.馅沏璠澞湘徵鈞欑() || name == 希睕洮摶畈蜮躲睎.僂梩臁匚硄箠婮汖())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.袤踁糊濫蘹榽鮑笻));
+                            }
+                            else if (name == 嵟汈顠傘鱲藿荗嘥.繬蒄痜酉癄綷愫疉())
+                            {
+                                茑旻瑭庛眐邌藋探 styleToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.鉽迈酈眡阮枏贙肫);
+                                // A style tag with no argument stores its own tag name as the
+                                // value.
+                                styleToken.稟擅檰妀椻鍰甌薔 = (parts.Length > 1) ? parts[1] : parts[0];
+                                tokens.Add(styleToken);
+                            }
+                            else if (name == 毪靜鶟冋狖紟贕轈.甭芐豥皝镂鈞肌漄())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.賷蓫羅茂衾鍷鉟埓));
+                            }
+                            else if (name == 悃魢觎约鱊嵎鮖篹.洗飽琐矬嚃篘鲋恌())
+                            {
+                                tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.鑟嵏孥満镩悑厀哣));
+                                hasRuby = true;
+                            }
+                            else if (name == 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃())
+                            {
+                                茑旻瑭庛眐邌藋探 positionToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.椎鉹椶萚蠀挽搐溨);
+                                if (!恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out positionToken.夑蔼蓗嗛揫繆詪斆))
+                                {
+                                    positionToken.夑蔼蓗嗛揫繆詪斆 = 壆廒葕彻馑漳搛劔.AddInt(parts[1], 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴()).GetInt();
+                                }
+                                tokens.Add(positionToken);
+                            }
+                            else if (name == 阭歿譡漋刿檅咼楈.蕄尜攌簄缵睤赈傎())
+                            {
+                                茑旻瑭庛眐邌藋探 iconToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.诛橎贐綽饯澏簷窇);
+                                iconToken.褬趜绤蟀桼竹觳芐 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(parts[1]);
+                                tokens.Add(iconToken);
+                            }
+                        }
+                    }
+                    break;
+                default:
+                    // The 100 and `maxWidth` limits let the reader split a word that has no
+                    // separator.
+                    string word = 恬竫吭鮋誘籫聥宵.鰩裆涗婔鋦骅羚花(text, separators, ref i, 100, maxWidth, flags);
+                    if (word != "")
+                    {
+                        tokens.Add(new 茑旻瑭庛眐邌藋探(word));
+                    }
+                    break;
+            }
+        }
+
+        i = 0;
+        while (i < tokens.Count)
+        {
+            茑旻瑭庛眐邌藋探 token = tokens[i];
+            if (token.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.鑟嵏孥満镩悑厀哣)
+            {
+                // A ruby marker sets bit 1 on every token back to the previous line break, in
+                // either direction. The wrap checks below skip tokens with that bit, so a ruby
+                // line is never broken.
+                for (int j = i - 1; j >= 0 && (tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏 && tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.枥貋裇菜桓鐑呄閲); j--)
+                {
+                    tokens[j].諱唛濺愎铝劫膛鋬 |= 1U;
+                }
+                for (int j = i + 1; j < tokens.Count && (tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏 && tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.枥貋裇菜桓鐑呄閲); j++)
+                {
+                    tokens[j].諱唛濺愎铝劫膛鋬 |= 1U;
+                }
+                i++;
+            }
+            else if (token.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.鉽迈酈眡阮枏贙肫)
+            {
+                // The token right after a style marker must be a word, or layout fails and returns
+                // null. Later words up to the closing marker are joined into that word. Everything
+                // between them is removed. `i += 3` then skips the style marker, the merged word
+                // and the closing marker.
+                茑旻瑭庛眐邌藋探 target = tokens[i + 1];
+                if (target.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
+                {
+                    壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(ConsoleVar.禠儍瞕郵媈耕椽心(), true, 0U, 0U);
+                    return null;
+                }
+                target.媸鳆岂浱嶃兆汫譥 = token.稟擅檰妀椻鍰甌薔;
+                int end = i + 2;
+                for (; end < tokens.Count && tokens[end].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.賷蓫羅茂衾鍷鉟埓; end++)
+                {
+                    if (tokens[end].徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
+                    {
+                        target.稟擅檰妀椻鍰甌薔 = target.稟擅檰妀椻鍰甌薔 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + tokens[end].稟擅檰妀椻鍰甌薔;
+                    }
+                }
+                tokens.RemoveRange(i + 2, end - i - 2);
+                i += 3;
+            }
+            else
+            {
+                i++;
+            }
+        }
+
+        // Font flags and colours nest. Each opening tag saves the current value and each closing
+        // tag restores it. An unmatched colour close is ignored because the pop is guarded.
+        Stack<ulong> fontStack = new Stack<ulong>();
+        Stack<uint> colorStack = new Stack<uint>();
+        ulong currentFlags = flags;
+        uint currentColor = 0U;
+        朁郿梨霢蹕碣鋒鮇 fontData = 疇葯艻覄雄書柧跍(currentFlags);
+        if (fontData == null)
+        {
+            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(鰜姉鷃憗栬枣龘欇.襆嵤嘈曘潁玻跬忍(), true, 0U, 0U);
+            return null;
+        }
+        // Line height comes from measuring a fixed reference string once. It is used for every
+        // line, whatever font changes occur later.
+        int lineHeight = (int)fontData.桟欬鈏善羽燊逶曌(礞爉駆辑繷羰鯢癧.蚸缰醁茧躁纩馸欤()).y;
+        for (i = 0; i < tokens.Count; i++)
+        {
+            茑旻瑭庛眐邌藋探 token = tokens[i];
+            switch (token.徱睃嶕史劓穒鍘怞)
+            {
+                case 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭:
+                    // Widths are measured with the font active at this point in the tag stream.
+                    // The flags and colour are stamped on the token so later passes can compare
+                    // them.
+                    token.喿偑藣摆婕褳礣嘂 = fontData.桟欬鈏善羽燊逶曌(token.稟擅檰妀椻鍰甌薔).x;
+                    token.荏梩嫐脟显黆鑵帻 = lineHeight;
+                    token.匔霪埦彍觙盼麬觚 = currentFlags;
+                    token.髾樠瑵痤鄤幆掶碆 = currentColor;
+                    break;
+                case 戩窔煖坤嘎腢翺耉.鐓玾煔猻婣殧钝胇:
+                case 戩窔煖坤嘎腢翺耉.孙濄窊桂鵟宣澜誉:
+                    fontStack.Push(currentFlags);
+                    // A bold-type tag sets bit 4096 and the other sets 8192. Bits are only OR'd
+                    // in, and the close tag restores the saved flags.
+                    currentFlags |= (token.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.鐓玾煔猻婣殧钝胇) ? 4096UL : 8192UL;
+                    fontData = 疇葯艻覄雄書柧跍(currentFlags);
+                    if (fontData == null)
+                    {
+                        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(殸騅鑉暝払睐驷緈.舸羢瑚叚矓愪涺帅(), true, 0U, 0U);
+                        return null;
+                    }
+                    break;
+                case 戩窔煖坤嘎腢翺耉.謢巠羀鋷淍税肠爞:
+                case 戩窔煖坤嘎腢翺耉.鄪钗鋈欜歅餘庙鰠:
+                    currentFlags = fontStack.Pop();
+                    fontData = 疇葯艻覄雄書柧跍(currentFlags);
+                    if (fontData == null)
+                    {
+                        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(釟狂族敖纽慚冁滤.繣黝涳礚室鵿箫筦(), true, 0U, 0U);
+                        return null;
+                    }
+                    break;
+                case 戩窔煖坤嘎腢翺耉.冬哐母鄨岨翟脢踶:
+                    colorStack.Push(currentColor);
+                    currentColor = (token.繭榖鉋鴑蹎蚬藆擁 != null) ? token.繭榖鉋鴑蹎蚬藆擁.鐺塥裐巇觚熃幙抪() : token.髾樠瑵痤鄤幆掶碆;
+                    break;
+                case 戩窔煖坤嘎腢翺耉.袤踁糊濫蘹榽鮑笻:
+                    if (colorStack.Count > 0)
+                    {
+                        currentColor = colorStack.Pop();
+                    }
+                    break;
+            }
+        }
+
+        // When bit 1 of the caller's flags is set, tabs advance by zero.
+        int tabWidth = ((flags & 1UL) != 0UL) ? 0 : fontData.硇抶鼱郲槮沕吕磨;
+        int rubyWidth = (int)fontData.桟欬鈏善羽燊逶曌(脍频骧馮飭硅吖浩.碮牨鶄鳰颮箖協销()).x;
+        int lineCount = 1;
+        // The first pass wraps at `maxWidth`. If some unbreakable content still makes `width`
+        // exceed it, a second pass wraps at that measured width, so both passes agree on the
+        // limit. `singlePass` stops after the first pass.
+        for (int pass = 0; pass < 2; pass++)
+        {
+            float x = 0f;
+            int y = 0;
+            lineCount = 1;
+            width = 0;
+            bool inTable = false;
+            int column = 0;
+            // Tables support at most 10 columns. A column index of 10 or more runs past these
+            // arrays.
+            int[] columnStarts = new int[10];
+            string line = "";
+            茑旻瑭庛眐邌藋探 previous = null;
+            for (i = 0; i < tokens.Count; i++)
+            {
+                茑旻瑭庛眐邌藋探 token = tokens[i];
+                switch (token.徱睃嶕史劓穒鍘怞)
+                {
+                    case 戩窔煖坤嘎腢翺耉.穹焐桓梎拄簼矂藞:
+                        {
+                            int cellIndex = 0;
+                            int cellWidth = 0;
+                            int[] cellWidths = new int[10];
+                            // Scans ahead to the table end to find each column's widest cell. A
+                            // cell's width adds each word's width plus one spacing per word.
+                            for (int j = i; j < tokens.Count && tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.驇噢钙鰔癟绞瘓聘; j++)
+                            {
+                                戩窔煖坤嘎腢翺耉 cellType = tokens[j].徱睃嶕史劓穒鍘怞;
+                                if (cellType == 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
+                                {
+                                    cellWidth += (int)tokens[j].喿偑藣摆婕褳礣嘂 + fontData.悿尐梇蔺砜憤朄昦;
+                                }
+                                else if (cellType == 戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏 || cellType == 戩窔煖坤嘎腢翺耉.枥貋裇菜桓鐑呄閲)
+                                {
+                                    // A row with no column separators keeps `cellIndex` at 0 and
+                                    // is not counted, so free text inside a table does not widen
+                                    // column 0.
+                                    if (cellIndex > 0)
+                                    {
+                                        cellWidths[cellIndex] = Mathf.Max(cellWidths[cellIndex], cellWidth);
+                                    }
+                                    cellIndex = 0;
+                                    cellWidth = 0;
+                                }
+                                else if (cellType == 戩窔煖坤嘎腢翺耉.譧秾螮蟆諈荁劋祍)
+                                {
+                                    cellWidths[cellIndex] = Mathf.Max(cellWidths[cellIndex], cellWidth);
+                                    cellIndex++;
+                                    cellWidth = 0;
+                                }
+                            }
+                            columnStarts[0] = 0;
+                            for (int j = 1; j < 10; j++)
+                            {
+                                // Each column starts after the previous one plus two spacings. For
+                                // example, with widths 40 and 30 and spacing 4, columns 0, 1 and 2
+                                // start at 0, 48 and 86.
+                                columnStarts[j] = columnStarts[j - 1] + cellWidths[j - 1] + 2 * fontData.悿尐梇蔺砜憤朄昦;
+                            }
+                            inTable = true;
+                            break;
+                        }
+                    case 戩窔煖坤嘎腢翺耉.驇噢钙鰔癟绞瘓聘:
+                        inTable = false;
+                        break;
+                    case 戩窔煖坤嘎腢翺耉.譧秾螮蟆諈荁劋祍:
+                        if (inTable)
+                        {
+                            column++;
+                            // Starts one spacing before the column. The spacing added before the
+                            // next word then lands it exactly on the column start.
+                            x = columnStarts[column] - fontData.悿尐梇蔺砜憤朄昦;
+                        }
+                        break;
+                    case 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭:
+                        {
+                            // Listed single-character tokens are pulled back by one spacing when
+                            // they follow other content on the line.
+                            if (x > 0f && token.稟擅檰妀椻鍰甌薔.Length == 1)
+                            {
+                                if (token.稟擅檰妀椻鍰甌薔 == 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() || token.稟擅檰妀椻鍰甌薔 == 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() || token.稟擅檰妀椻鍰甌薔 == 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() || token.稟擅檰妀椻鍰甌薔 == 銞抂崝桔轞匉臹吥.双輵缎麅癩檝咸繻())
+                                {
+                                    x -= fontData.悿尐梇蔺砜憤朄昦;
+                                }
+                            }
+                            if (font != null)
+                            {
+                                bool firstColumn = column == 0;
+                                if (firstColumn)
+                                {
+                                    // A word counts as first-column only if no column separator
+                                    // follows it before the table end or a line break. Index -1 is
+                                    // passed for such lines.
+                                    for (int j = i + 1; j < tokens.Count; j++)
+                                    {
+                                        戩窔煖坤嘎腢翺耉 nextType = tokens[j].徱睃嶕史劓穒鍘怞;
+                                        if (nextType == 戩窔煖坤嘎腢翺耉.譧秾螮蟆諈荁劋祍)
+                                        {
+                                            firstColumn = false;
+                                            break;
+                                        }
+                                        if (nextType == 戩窔煖坤嘎腢翺耉.驇噢钙鰔癟绞瘓聘 || nextType == 戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏)
+                                        {
+                                            break;
+                                        }
+                                    }
+                                }
+                                ulong oldFlags = token.匔霪埦彍觙盼麬觚;
+                                if (firstColumn)
+                                {
+                                    font.艍钟颫卧銺栿袹蒟(0, -1, ref token.匔霪埦彍觙盼麬觚, ref token.髾樠瑵痤鄤幆掶碆);
+                                }
+                                else
+                                {
+                                    font.艍钟颫卧銺栿袹蒟(0, column, ref token.匔霪埦彍觙盼麬觚, ref token.髾樠瑵痤鄤幆掶碆);
+                                }
+                                // The word is re-measured only when the callback changed its
+                                // flags, to avoid a measure call per word.
+                                if (oldFlags != token.匔霪埦彍觙盼麬觚)
+                                {
+                                    token.喿偑藣摆婕褳礣嘂 = (int)鎗鉭鷛為遐馦嘒绕(token.匔霪埦彍觙盼麬觚, token.稟擅檰妀椻鍰甌薔).x;
+                                }
+                            }
+                            float wordWidth = token.喿偑藣摆婕褳礣嘂;
+                            if (previous != null)
+                            {
+                                if (previous.匔霪埦彍觙盼麬觚 == token.匔霪埦彍觙盼麬觚)
+                                {
+                                    // Neighbours in the same flags get the font's pair-dependent
+                                    // gap. A change of flags uses the plain spacing.
+                                    x += fontData.縄垱霼炻紥兗焰匆(previous.稟擅檰妀椻鍰甌薔, token.稟擅檰妀椻鍰甌薔);
+                                }
+                                else
+                                {
+                                    x += fontData.悿尐梇蔺砜憤朄昦;
+                                }
+                            }
+                            // Wrapping is tested twice. First the summed position is checked, then
+                            // the whole joined line is measured, because summed widths can differ
+                            // from the measured string. Ruby-marked tokens never wrap.
+                            bool wrap = x + wordWidth > maxWidth && (token.諱唛濺愎铝劫膛鋬 & 1U) == 0U;
+                            if (!wrap)
+                            {
+                                if (line != "")
+                                {
+                                    line += 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕();
+                                }
+                                line += token.稟擅檰妀椻鍰甌薔;
+                                if ((int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(token.匔霪埦彍觙盼麬觚, line).x > maxWidth && (token.諱唛濺愎铝劫膛鋬 & 1U) == 0U)
+                                {
+                                    wrap = true;
+                                }
+                            }
+                            if (wrap)
+                            {
+                                x = 0f;
+                                // After a wrap the line string restarts with only this word, so
+                                // the next measurement covers the new line alone.
+                                line = token.稟擅檰妀椻鍰甌薔;
+                                y += lineHeight;
+                                lineCount++;
+                                if (inTable)
+                                {
+                                    x = columnStarts[column];
+                                }
+                            }
+                            previous = token;
+                            token.夑蔼蓗嗛揫繆詪斆 = x;
+                            token.狸祷穓如挴腶岸樜 = y;
+                            x += token.喿偑藣摆婕褳礣嘂;
+                            break;
+                        }
+                    case 戩窔煖坤嘎腢翺耉.诛橎贐綽饯澏簷窇:
+                        // Icons take a fixed 64 units and reset the line string, so measurement
+                        // starts again after them.
+                        token.喿偑藣摆婕褳礣嘂 = 64f;
+                        token.夑蔼蓗嗛揫繆詪斆 = x;
+                        token.狸祷穓如挴腶岸樜 = y;
+                        line = "";
+                        x += token.喿偑藣摆婕褳礣嘂;
+                        break;
+                    case 戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏:
+                        column = 0;
+                        x = 0f;
+                        line = "";
+                        y += lineHeight;
+                        lineCount++;
+                        previous = null;
+                        break;
+                    case 戩窔煖坤嘎腢翺耉.枥貋裇菜桓鐑呄閲:
+                        // This break type keeps the current table column instead of returning to
+                        // 0.
+                        x = columnStarts[column];
+                        line = "";
+                        y += lineHeight;
+                        lineCount++;
+                        previous = null;
+                        break;
+                    case 戩窔煖坤嘎腢翺耉.訃啿苊终毛釪頗桾:
+                        x += tabWidth;
+                        break;
+                    case 戩窔煖坤嘎腢翺耉.椎鉹椶萚蠀挽搐溨:
+                        x = token.夑蔼蓗嗛揫繆詪斆;
+                        line = "";
+                        break;
+                    case 戩窔煖坤嘎腢翺耉.鑟嵏孥満镩悑厀哣:
+                        x += rubyWidth;
+                        line = "";
+                        break;
+                }
+                // `width` grows to the furthest x reached in this pass.
+                恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)x);
+            }
+            if (width <= maxWidth || singlePass)
+            {
+                break;
+            }
+            // The second pass wraps at the measured width.
+            maxWidth = width;
+        }
+
+        // With ruby present and that flag bit set, the block keeps the full `maxWidth` rather than
+        // shrinking to the content.
+        if (hasRuby && width < maxWidth && (flags & 榎駥箙雤瞯捞潏睞) != 0UL)
+        {
+            width = maxWidth;
+        }
+
+        for (i = 0; i < tokens.Count; i++)
+        {
+            if (tokens[i].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.鑟嵏孥満镩悑厀哣)
+            {
+                continue;
+            }
+            int rubyTextWidth = 0;
+            int start = -1;
+            for (int j = i + 1; j < tokens.Count && (tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏 && tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.枥貋裇菜桓鐑呄閲); j++)
+            {
+                if (tokens[j].徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
+                {
+                    rubyTextWidth += (int)tokens[j].喿偑藣摆婕褳礣嘂 + fontData.悿尐梇蔺砜憤朄昦;
+                    if (start < 0)
+                    {
+                        start = (int)tokens[j].夑蔼蓗嗛揫繆詪斆;
+                    }
+                }
+            }
+            rubyTextWidth -= fontData.悿尐梇蔺砜憤朄昦;
+            // Shifts the words on the ruby line so they end at `width`. For example, with width
+            // 200, text width 50 and start 20, the offset is 130, so the text spans 150 to 200.
+            int offset = width - rubyTextWidth - start;
+            for (int j = i + 1; j < tokens.Count && (tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏 && tokens[j].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.枥貋裇菜桓鐑呄閲); j++)
+            {
+                if (tokens[j].徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
+                {
+                    tokens[j].夑蔼蓗嗛揫繆詪斆 += offset;
+                }
+            }
+        }
+
+        i = 0;
+        茑旻瑭庛眐邌藋探 last = null;
+        // Joins runs of adjacent words sharing colour, flags, style value and line into one token,
+        // then re-measures it once. The loop stops one short of the end, so the last run is
+        // re-measured after the loop.
+        while (i < tokens.Count - 1)
+        {
+            last = tokens[i];
+            if (last.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
+            {
+                i++;
+                continue;
+            }
+            int j = i + 1;
+            while (j < tokens.Count)
+            {
+                茑旻瑭庛眐邌藋探 next = tokens[j];
+                if (next.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭 || last.髾樠瑵痤鄤幆掶碆 != next.髾樠瑵痤鄤幆掶碆 ||
+                    last.匔霪埦彍觙盼麬觚 != next.匔霪埦彍觙盼麬觚 || last.媸鳆岂浱嶃兆汫譥 != next.媸鳆岂浱嶃兆汫譥 ||
+                    last.狸祷穓如挴腶岸樜 != next.狸祷穓如挴腶岸樜)
+                {
+                    朁郿梨霢蹕碣鋒鮇 mergedFont = 疇葯艻覄雄書柧跍(last.匔霪埦彍觙盼麬觚);
+                    last.喿偑藣摆婕褳礣嘂 = (int)mergedFont.桟欬鈏善羽燊逶曌(last.稟擅檰妀椻鍰甌薔).x;
+                    break;
+                }
+                last.稟擅檰妀椻鍰甌薔 = last.稟擅檰妀椻鍰甌薔 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + next.稟擅檰妀椻鍰甌薔;
+                // Removing at j moves the next token into j, so j is not advanced.
+                tokens.RemoveAt(j);
+            }
+            i = j;
+        }
+        if (last != null && last.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
+        {
+            朁郿梨霢蹕碣鋒鮇 lastFont = 疇葯艻覄雄書柧跍(last.匔霪埦彍觙盼麬觚);
+            last.喿偑藣摆婕褳礣嘂 = (int)lastFont.桟欬鈏善羽燊逶曌(last.稟擅檰妀椻鍰甌薔).x;
+        }
+
+        if ((flags & 3UL) != 0UL && tokens.Count > 0)
+        {
+            // Bit 2 halves the shift to centre; otherwise the full shift aligns lines to the right
+            // edge. The area is the final `width` or `maxWidth` depending on the flag.
+            int areaWidth = ((flags & 闪忌鄉匟銘鸯錚頿) != 0UL) ? width : maxWidth;
+            i = 0;
+            int lineWidth = 0;
+            int lineStart = 0;
+            int lineY = tokens[0].狸祷穓如挴腶岸樜;
+            int divisor = ((flags & 2UL) != 0UL) ? 2 : 1;
+            bool tableOpen = false;
+            bool lineInTable = false;
+            while (i < tokens.Count)
+            {
+                if (tokens[i].徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.穹焐桓梎拄簼矂藞)
+                {
+                    tableOpen = true;
+                }
+                if (tokens[i].徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.驇噢钙鰔癟绞瘓聘)
+                {
+                    tableOpen = false;
+                }
+                if (tokens[i].徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
+                {
+                    i++;
+                    continue;
+                }
+                // A change of y marks a new line. The finished line is shifted by the gap between
+                // the area and its right edge.
+                if (tokens[i].狸祷穓如挴腶岸樜 != lineY)
+                {
+                    if (lineInTable)
+                    {
+                        // Lines inside a table count as full width, so they are not shifted when
+                        // the area equals `width`.
+                        lineWidth = width;
+                    }
+                    int shift = (areaWidth - lineWidth) / divisor;
+                    for (int j = lineStart; j < i; j++)
+                    {
+                        tokens[j].夑蔼蓗嗛揫繆詪斆 += shift;
+                    }
+                    lineStart = i;
+                    lineY = tokens[i].狸祷穓如挴腶岸樜;
+                    lineWidth = 0;
+                    lineInTable = tableOpen;
+                }
+                // The line's right edge is taken from its last word, not the widest one.
+                lineWidth = (int)(tokens[i].夑蔼蓗嗛揫繆詪斆 + tokens[i].喿偑藣摆婕褳礣嘂);
+                i++;
+            }
+            // The last line has no following y change, so it is shifted here.
+            if (lineWidth > 0)
+            {
+                if (lineInTable)
+                {
+                    lineWidth = width;
+                }
+                int shift = (areaWidth - lineWidth) / divisor;
+                for (int j = lineStart; j < i; j++)
+                {
+                    tokens[j].夑蔼蓗嗛揫繆詪斆 += shift;
+                }
+            }
+        }
+
+        // Height counts every line, including ones with no words.
+        height = lineCount * lineHeight;
+        return tokens.ToArray();
+    }
+
+    public int 賋昇崻焳炿哪荒覻()
+    {
+        if (this.欘瘙蟼烒嬃詖赗涾())
+        {
+            return 皤衹禁嘙蛌埔逭栽.徾醿锸鋷策薅嫸像(3f);
+        }
+        return 0;
+    }
+}
+
+// moved unchanged from src/________.2.2.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    private class 缄閂傅榇趰噌鴿逆 : 滬陟趁魨磄賳祐鴃
+    {
+        public 缄閂傅榇趰噌鴿逆(string text, 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 alignment, int anchorX, int top, int width, ulong flags, float duration, uint id, int fontSize, int style, bool fadeIn)
+        {
+            this.text = text;
+            this.alignment = alignment;
+            this.anchorX = anchorX;
+            this.top = top;
+            this.width = width;
+            this.flags = flags;
+            this.timeLeft = duration;
+            this.猸董顶嘹绦徘逥癧 = id;
+            this.fontSize = fontSize;
+            this.style = style;
+            this.fadeIn = fadeIn;
+            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref this.fontSize, 14);
+            this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending;
+        }
+
+        public void 兌響酉鲇潻噅城辕()
+        {
+            if (this.state != 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending)
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.破抾沎詢掼箟誉糇(this.猸董顶嘹绦徘逥癧);
+            }
+        }
+
+        public void 鏬騕槭鎂媚渾煖頰(float duration)
+        {
+            this.timeLeft = duration;
+            if (this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible)
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                this.墌攼鐁琒毱櫡鱲櫹(false);
+            }
+        }
+
+        public bool 拃囹歠笖矸腃蟗邫()
+        {
+            if (this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending)
+            {
+                if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(this.猸董顶嘹绦徘逥癧) != null)
+                {
+                    return true;
+                }
+                this.墌攼鐁琒毱櫡鱲櫹(this.fadeIn);
+                return true;
+            }
+            else
+            {
+                this.timeLeft -= Time.deltaTime;
+                if (this.timeLeft < 0.25f && this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible)
+                {
+                    this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.FadingOut;
+                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
+                }
+                if (this.timeLeft < 0f)
+                {
+                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                    return false;
+                }
+                return true;
+            }
+        }
+
+        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind, 捼绮带彊迻颤峸肐 source, bool flag = false)
+        {
+            this.timeLeft = ((this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.FadingOut) ? -1f : 0.25f);
+        }
+
+        public void 墌攼鐁琒毱櫡鱲櫹(bool fadeIn)
+        {
+            嘡趟辋钩紐臫蔓蓙 label = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
+            switch (this.alignment)
+            {
+                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺:
+                    if (this.anchorX < 0)
+                    {
+                        this.anchorX = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() / 2;
+                    }
+                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX - label.刱鏇槀幪陘鐤洒祀.width / 2f;
+                    break;
+                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.搑銓榲棇觔逽坈阼:
+                    if (this.anchorX < 0)
+                    {
+                        this.anchorX = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金();
+                    }
+                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX - label.刱鏇槀幪陘鐤洒祀.width;
+                    break;
+                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊:
+                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX;
+                    break;
+            }
+            嘡趟辋钩紐臫蔓蓙 closeButton = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.圾馇蠖煘泸呾倸韴, (int)(label.刱鏇槀幪陘鐤洒祀.x + label.刱鏇槀幪陘鐤洒祀.width - 14f), (int)(label.刱鏇槀幪陘鐤洒祀.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
+            closeButton.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶);
+            closeButton.忍露柉厹濽剢騿腼 = UnityEngine.Color.white;
+            closeButton.傲券癨鼠娯荹獇鄺 = UnityEngine.Color.white;
+            closeButton.鬬歆翡鋒蕒崓莮廀 = this;
+            if (fadeIn)
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
+            }
+            this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible;
+        }
+
+        private string text;
+
+        private 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 alignment;
+
+        private int anchorX;
+
+        private int top;
+
+        private int width;
+
+        private ulong flags;
+
+        private float timeLeft = 3f;
+
+        public uint 猸董顶嘹绦徘逥癧;
+
+        private int fontSize;
+
+        private int style;
+
+        private bool fadeIn;
+
+        private 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State state;
+
+        private const float FadeDuration = 0.25f;
+
+        private enum State
+        {
+            Pending,
+            Visible,
+            FadingOut
+        }
+    }
+}
+
+// moved unchanged from src/________.20.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    private string[] 襯妾喂枑嫀誎躊诌 = {
+        澿菲卻晠噭泮缝炘.拡湅孿饱嫉觠筞覥(),
+        鲂紁枣刊忨岀捁冷.樫瀣虣啻蒍锖费拸(),
+        滬陟趁魨磄賳祐鴃.墽篐溴蜭鈤僡蕱奬()
+    };
+    private string[] 孊氁插磔蜖狵樄崦 = {
+    荈緉酺火螟櫠蔶棠.蔢揦愷炢磙岥淬埗(),
+    埢嫬豩肓簤汳涙恽.熁輸鸏蘹锶群榊胵()
+    };
+    /// <summary>
+    /// Queues a timed message. Unless the mode is 竭玜剒氆堫颿汈櫉, entries with the same messageId are
+    /// looked up first: 羏屵耍撰龇杲蘱衇 extends the first match and adds nothing, while 蔤撰餙蓄餥掊聲馞 and
+    /// 疠桨鰄聳餤墩拊鉞 remove every match before adding. Any other mode leaves matches in place beside the
+    /// new entry.
+    /// </summary>
+    public void 噤掔魯鳧贋报塳嶕(string text, 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 kind, int x, int y, int fontStyle, ulong flags, float duration = 3, uint messageId = 1053, int fontSize = 16, int spacing = 8, 庡冊簌翀篲餎貌歬 mode = 庡冊簌翀篲餎貌歬.尊涖蓩泹袃嚹瀗灣)
+    {
+        if ((int)皤衹禁嘙蛌埔逭栽.酛榬汶敱甊朮醾藻 <= 1 && kind == 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.摚毮敟踸狘緥鍉艨)
+        {
+            y = 0;
+        }
+        var add = false;
+        if (mode != 庡冊簌翀篲餎貌歬.竭玜剒氆堫颿汈櫉)
+        {
+            // The index advances only when nothing is removed, so RemoveAt does not skip the
+            // element that moves into slot i.
+            for (var i = 0; i < 漮珪竴说竝奂邁恫.Count;)
+            {
+                var p = 漮珪竴说竝奂邁恫[i];
+                if (p.猸董顶嘹绦徘逥癧 == messageId)
+                {
+                    if (mode == 庡冊簌翀篲餎貌歬.羏屵耍撰龇杲蘱衇)
+                    {
+                        p.鏬騕槭鎂媚渾煖頰(duration);
+                        return;
+                    }
+                    else if (mode == 庡冊簌翀篲餎貌歬.蔤撰餙蓄餥掊聲馞 || mode == 庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞)
+                    {
+                        矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(p.猸董顶嘹绦徘逥癧);
+                        漮珪竴说竝奂邁恫.RemoveAt(i);
+                        add = true;
+                    }
+                    else
+                    {
+                        ++i;
+                    }
+                }
+                else
+                {
+                    ++i;
+                }
+            }
+        }
+        bool isNew = true;
+        // A replacement made in 疠桨鰄聳餤墩拊鉞 mode is queued as not new. A fresh message in that mode,
+        // or a replacement in 蔤撰餙蓄餥掊聲馞 mode, is queued as new.
+        if ((mode == 庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞) & add)
+        {
+            isNew = false;
+        }
+        漮珪竴说竝奂邁恫.Add(new 缄閂傅榇趰噌鴿逆(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
+    }
+    public void 樻蟀弥橒饲夼越璞(Rect rect, int thickness, Color color)
+    {
+        樻蟀弥橒饲夼越璞(rect.x, rect.y, rect.width, rect.height, thickness, color);
+    }
+
+    public void 皘皡獝匕毗惸麼槕()
+    {
+        if (背剜圅僃汱曹梛嘋 != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
+            背剜圅僃汱曹梛嘋.Stop();
+    }
+    public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
+    {
+        var midlist = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
+        if (midlist == null) return;
+        foreach (var p in midlist)
+            p.牶隆吢呡铖鸣鱷甹 = null;
+    }
+    public void 饛墤袤羥箫湼饴砛(string name, bool force = false)
+    {
+        // force bypasses only the setting check. The audio object is still required and is looked
+        // up again on each call until found.
+        if (!force && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
+            return;
+
+        if(齈紛譭寺寺冐踯椹==null)
+        {
+            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
+            if (齈紛譭寺寺冐踯椹 == null)
+                return;
+        }
+        
+        AudioClip clip = null;
+        var cached = false;
+        if(凃砟麤娞袪牰眜窇 != null && 凃砟麤娞袪牰眜窇.敠虺艭暧齆趲褆嗽())
+        {
+            var path = name + 頳妃憋祃憡薃竀襻.紸塁鳡禞櫨胷遬珚();
+            cached = 菊坪秿隐絆窋谞讜.TryGetValue(path, out clip);
+            if(!cached)
+            {
+                clip = 樚驅鄽環姃荦犜譽(path);
+                // A null result is cached too, so a missing suffixed clip is not reloaded. cached
+                // then turns false and the plain name is tried.
+                菊坪秿隐絆窋谞讜.Add(path, clip);
+            }
+            cached = clip != null;
+        }
+        if(!cached)
+            cached = 菊坪秿隐絆窋谞讜.TryGetValue(name, out clip);
+        if (!cached)
+        {
+            clip = 樚驅鄽環姃荦犜譽(name);
+            // The plain-name miss is logged once. The null is then cached, and later calls for
+            // that name return silently.
+            if (clip == null)
+                壆廒葕彻馑漳搛劔.Print(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
+            菊坪秿隐絆窋谞讜.Add(name, clip);
+        }
+        if(clip != null)
+            齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
+    }
+    public void 饛墤袤羥箫湼饴砛(AudioClip clip)
+    {
+        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
+            return;
+        if (齈紛譭寺寺冐踯椹 == null)
+        {
+            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
+            if (齈紛譭寺寺冐踯椹 == null)
+                return;
+        }
+        if (clip == null)
+            return;
+
+        齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
+    }
+    public void 藑翖戢洤蔒緋鑒簸(嘡趟辋钩紐臫蔓蓙 item, bool notify = false)
+    {
+        // Reassigning the same item returns early only when 璉甸倍傅苸竮欩詄() holds. notify fires only
+        // for a non-null item.
+        if (踦墥媣子陝锎揣怪 == item && 璉甸倍傅苸竮欩詄())
+            return;
+        踦墥媣子陝锎揣怪 = item;
+        if (notify && 踦墥媣子陝锎揣怪 != null)
+            词鄳陹烔枴桑峁獛(踦墥媣子陝锎揣怪, "");
+    }
+}
+
+// moved unchanged from src/_________.2.cs
+public partial class 皤衹禁嘙蛌埔逭栽
+{
+
+	/// <summary>
+	/// Starts a fade to black toward target. A screen that was already pending is sent both of its
+	/// calls before it is replaced, so it is not left half switched. Input is disabled until the
+	/// fade finishes.
+	/// </summary>
+	public void 属蹩櫫腱币旅魦畕(臈袞刂灸嫲饺砗陹 target, bool fadeInAfter = true, bool notify = true)
+	{
+		if (nextScreen != null)
+		{
+			nextScreen.凾糂顋駶递盌倦捨();
+			nextScreen.毨蓲磒醵哤滘嬿瀪();
+		}
+		nextScreen = target;
+		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
+		fadeTime = 0f;
+		autoFadeIn = fadeInAfter;
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = false;
+		if (notify)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
+		}
+	}
+
+	/// <summary>
+	/// Applies any pending resize before drawing and resets the per-frame counters. Exceptions are
+	/// logged and swallowed, so rendering goes on.
+	/// </summary>
+	public void OnPreRender()
+	{
+		try
+		{
+			恬竫吭鮋誘籫聥宵.鮬棂惒颗漭鵺脰蜥();
+			if (showStats)
+			{
+				壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), stats.ToString());
+			}
+			跀颿邬贈借曗坹馑(窖貸樷齾栩翔娏為.頤喺嬀非嵠麪黯庛(), true, false);
+			stats.Reset();
+		}
+		catch (System.Exception ex)
+		{
+			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			{
+				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(813, ex.ToString());
+			}
+		}
+	}
+
+	public static 柴奐腘闊呲鷗息渚 瓘旄誵嚛哀徇椋姬(string name)
+	{
+		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		柴奐腘闊呲鷗息渚 mesh;
+		if (namedMeshes.TryGetValue(key, out mesh))
+		{
+			return mesh;
+		}
+		return null;
+	}
+
+	public static void 峺竪鏙鉖翃襩蠽邈(int value)
+	{
+		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+		恬竫吭鮋誘籫聥宵.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
+	}
+
+	public static string 某欳鼚瓳戼倰簒黗(string name, 柴奐腘闊呲鷗息渚 mesh)
+	{
+		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		if (namedMeshes.ContainsKey(key))
+		{
+			namedMeshes.Remove(key);
+		}
+		namedMeshes.Add(key, mesh);
+		return key;
+	}
+
+	/// <summary>
+	/// Two 100 by 100 quads are built. The first runs from the origin and the second is centred on
+	/// it. Callers scale them by size / 100, so a 100-unit quad at scale 1 keeps its size.
+	/// </summary>
+	public void 谧羼笯紒羫阇揉槶()
+	{
+		缮僨掠鏮蝨橿臌妿(null);
+		壱鍟逾炉鮗忟犟鐷(0f, 0f, 100f, 100f, 0f, 0f, 1f, 1f);
+		衝聕穀醿猽旀適傠 = 舔盎诌讚楖嘄滱颊(衸郜菠塭含聾碩扽.黮妏运齦誛酙筋駞());
+		缮僨掠鏮蝨橿臌妿(null);
+		壱鍟逾炉鮗忟犟鐷(-50f, -50f, 100f, 100f, 0f, 0f, 1f, 1f);
+		枑斆茰蔹盯鷾飵埇 = 舔盎诌讚楖嘄滱颊(蓘蘛鮍蒼遭漗榨椧.葷骞铈吼硫庶嬵蠸());
+	}
+
+	/// <summary>
+	/// Reads the screen size and density once and derives the millimetre sizes and the diagonal
+	/// from them. Both densities start from Screen.dpi.
+	/// </summary>
+	public void Awake()
+	{
+		饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
+		艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		纪漃嚫遤针祙辭溏 = Screen.dpi;
+		dpiX = 纪漃嚫遤针祙辭溏;
+		dpiY = 纪漃嚫遤针祙辭溏;
+		勺倭圦踐笊鰦彠朼 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
+		鉄逡峍旙嬻聳畔虔 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		玤踩浿鉨焸蔤琁祒 = Screen.dpi;
+		Camera camera = 渑娫雈鳎楂缬譣嚝();
+		// The high-density layout needs a screen of at least 960 by 640 pixels.
+		踕綿改埄昽艺埃栱 = 饗蒼冉歖滳炣沊憠 >= 960 && 艑膢搊勴硿諘趇皿 >= 640;
+		// Screen.dpi reports 0 when the density is unknown, so a fixed fallback keeps the
+		// millimetre divisions finite.
+		if (dpiX == 0f)
+		{
+			壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
+			dpiX = 111f;
+		}
+		// As written, dpiY always equals dpiX at this point.
+		if (dpiY == 0f)
+		{
+			dpiY = dpiX;
+		}
+		screenWidthMm = Mathf.RoundToInt(25.4f * (float)饗蒼冉歖滳炣沊憠 / dpiX);
+		screenHeightMm = Mathf.RoundToInt(25.4f * (float)艑膢搊勴硿諘趇皿 / dpiY);
+		// An 80 mm by 60 mm screen gives a 100 mm diagonal, about 3.94 inches.
+		diagonalInches = Mathf.Sqrt(screenWidthMm * screenWidthMm + screenHeightMm * screenHeightMm) / 25.4f;
+		nativeDpi = dpiY;
+		nativeWidth = 饗蒼冉歖滳炣沊憠;
+		nativeHeight = 艑膢搊勴硿諘趇皿;
+		ConsoleVar densitySetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 頊炖銒协掩欇肨晃.咹鷽鳁諜檯澑謮垗());
+		// High density doubles uiScale, which halves the interface size in pixels and doubles the
+		// drawing scale.
+		highDensity = dpiY > densitySetting.GetInt() && 踕綿改埄昽艺埃栱;
+		酛榬汶敱甊朮醾藻 = 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠.桰爜嬾躝譜髂誥紝;
+		if (highDensity)
+		{
+			uiScale = 2f;
+		}
+		else
+		{
+			uiScale = 1f;
+		}
+		纯鼖沩厇嶁総蔂狏 = 0f;
+		((Component)this).transform.position = new Vector3(0f, 0f, -1f);
+		((Component)this).transform.rotation = Quaternion.identity;
+		// Clears nothing and culls every layer. This camera only draws what is issued during its
+		// render callbacks, on top of everything else at depth 100.
+		恬竫吭鮋誘籫聥宵.帏凋椸鯑輟禾逾襾(camera, CameraClearFlags.Nothing);
+		camera.cullingMask = 0;
+		camera.depth = 100f;
+		跀颿邬贈借曗坹馑(勮揝稞瘪恲纍哧枬.忈溤诺墴廈錾匟咓(), false, false);
+		Object.Destroy((Object)((Component)this).GetComponent<FlareLayer>());
+		Object.Destroy((Object)((Component)this).GetComponent<AudioListener>());
+		旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(綾胳騒慇焌玱篖芌.鯻阋偋浜妦睁回茈()));
+		// Builds the unit quads after the default material exists, because the builders fall back
+		// to that material.
+		谧羼笯紒羫阇揉槶();
+		scratchMesh = new 柴奐腘闊呲鷗息渚();
+		scratchMesh.瘼徳钌挚櫌栕漆欏 = new Mesh();
+		((Object)scratchMesh.瘼徳钌挚櫌栕漆欏).name = 玉痥瞔鳫氨薠匓寒.呒栺暦苝貣鄒憒轒();
+		讎礃軬惕櫶幦潾碵 = Resources.Load<Texture2D>(蒎暓箕惠逘怿瞻妬.殟鸨迊賄殡偊蹑鷖());
+		葹柢才詮蟕奮旔寿 = Resources.Load<Texture2D>(蒎暓箕惠逘怿瞻妬.覶瞱幏碓鷧暌蠕鸖());
+		擣冨鲂鲡糃軘蝤鲚 = Resources.Load<Texture2D>(勮揝稞瘪恲纍哧枬.胿磲壚豬渀蹈氭輕());
+		褫郐羫捽隲耤穒藣 = Resources.Load<Texture2D>(劭夙椎贮轆橿禫鮨.孂撠桊鸨鎷朽桊廭());
+		駴顖猗噲堇镥淍喉 = Resources.Load<Texture2D>(徇顩汝搯地獖垻竡.塨楗硄壭飲篟鹱桿());
+		詎鍑昌妠櫑因鐈霏 = Resources.Load<Texture2D>(蛧嵬氕奎汙茊偬跲.豳腢鸔峉箥鉶鎀腮());
+		軆镔鳹嚷潻毬致拃 = new Material(Shader.Find(棥髿黖嬅畧簫蜿沿.骉嚐鼹憚蟾弍闁搑()));
+		箿兢賰蕎槴蛹燾霌 = new Material(Shader.Find(鞪倃弙瑏钩謆具瀓.髣喇骽齾羟秙孺蠫()));
+		鎫骦温煤處踛聭捑 = new Material(Shader.Find(捵嵳罾糨芮鎞飴驐.岥哴阫鳝斁疫袞記()));
+		碙蔹浹骀臈邗洰鑳 = new Material(Shader.Find(窖貸樷齾栩翔娏為.瘰靺剄鯬晃痰康鰆()));
+		曀蠵蝽噉喇僫單焦 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(瓕凑金藠嶗蓚扂彆.肚糣秸爠区鳌枲鯬());
+		迩轇谷璻銫紵妥趙 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(齜葫挠詗癟筫镨裢.矡殠韫儆瘥癭罍櫿());
+		瞜眰曌瓷黍軥獝祹 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(淪儳躑尙崹捡班笪.厍孶聒娝鈅娱姕嬝());
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(柭嵞鹴铱瞅葈敔铃.迱幗嵫鍊纊庙腴喚(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.鲬塳銘紧髑房虺耈);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.壃澆誶鵧餀糿旾罤);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.錢徑嗙誷蕫瞙蹃鳀);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(棥髿黖嬅畧簫蜿沿.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉);
+		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈);
+		懊穔抩禍靰睄铝壂 = 徾醿锸鋷策薅嫸像(0f);
+		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.藍茞輅鶖剐鈅垴捉();
+	}
+
+	/// <summary>
+	/// Without clipping, the full texture is used. When clipping is active, this delegates to the
+	/// uv-rect overload.
+	/// </summary>
+	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
+	{
+		color = 羏衕検洆齱误倬蜠(color);
+		if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		{
+			return;
+		}
+		if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧 != null && 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.均團瞫踡唏娻棵辢())
+		{
+			鵔耦荇嚬礧螦鐋銅(rect, new Rect(0f, 0f, 1f, 1f), material, texture, color);
+			return;
+		}
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = texture;
+		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+		衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+	}
+
+	public static Texture2D 檖芽叚礊槯犪眈嘺()
+	{
+		if ((Object)cachedTextureB == (Object)null)
+		{
+			cachedTextureB = Resources.Load<Texture2D>(ConsoleVar.刈驯賜嶨趾炅龛蹪());
+		}
+		return cachedTextureB;
+	}
+
+	/// <summary>
+	/// Draws a textured quad using a uv sub-rectangle. The normal path clips rect and uvRect
+	/// together and skips the draw if nothing is left. The other path draws with the centred quad,
+	/// so the position passed is the rectangle's centre.
+	/// </summary>
+	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Rect uvRect, Material material, Texture texture, Color color)
+	{
+		color = 羏衕検洆齱误倬蜠(color);
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = texture;
+		if (!狳褍名疏塉賉鷫棺)
+		{
+			if (!恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.岧搵鹝癰皐弹辊败(ref rect, ref uvRect))
+			{
+				return;
+			}
+			if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+			{
+				return;
+			}
+			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
+			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
+			Vector3 translate = 嚥襨邮瓇珗骝椒傷(rect.x, rect.y);
+			Vector3 scale = new Vector3(rect.width / 100f, rect.height / 100f, 1f);
+			Matrix4x4 matrix = Matrix4x4.TRS(translate, 襑跱鎁稛骷頮洍饱, scale);
+			衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+			if (元筱宭尅椢谍嗽羛)
+			{
+				壆廒葕彻馑漳搛劔.Print(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+			}
+			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+		}
+		else
+		{
+			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+			{
+				return;
+			}
+			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
+			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
+			Matrix4x4 centeredMatrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x + rect.width / 2f, rect.y + rect.height / 2f), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+			枑斆茰蔹盯鷾飵埇.謘嬅鸂萲蜦磦燌竂 = material;
+			枑斆茰蔹盯鷾飵埇.照吜珢涥錉陖砄墄(centeredMatrix, color);
+		}
+		// The shared material's offset and scale are restored on every path that reaches here.
+		material.mainTextureOffset = Vector2.zero;
+		material.mainTextureScale = Vector2.one;
+	}
+
+	/// <summary>
+	/// Builds a ribbon halfWidth wide along the points as a triangle strip, with two vertices per
+	/// point. The inner vertex gets v = 0 and the outer gets v = 1. u moves from uStart to uEnd in
+	/// proportion to the distance walked along the line. Each segment is divided by its own length,
+	/// so consecutive points must differ.
+	/// </summary>
+	public static 柴奐腘闊呲鷗息渚 渞嗦蒩羱躶諣鈿癞(Vector2[] points, float halfWidth, bool closed, float uStart = 0f, float uEnd = 1f)
+	{
+		缮僨掠鏮蝨橿臌妿(旕隅桋吇奫婼玹鑧);
+		味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
+		Vector3 previousDirection = new Vector3(1f, 0f, 0f);
+		Vector3 axis = new Vector3(0f, 0f, 1f);
+		float totalLength = 0f;
+		for (int i = 1; i < points.Length; i++)
+		{
+			Vector2 segment = points[i] - points[i - 1];
+			totalLength += segment.magnitude;
+		}
+		if (closed)
+		{
+			Vector2 closingSegment = points[0] - points[points.Length - 1];
+			float closingLength = closingSegment.magnitude;
+			totalLength += closingLength;
+			previousDirection = closingSegment / closingLength;
+		}
+		float walkedLength = 0f;
+		Vector2 firstInner = Vector2.zero;
+		Vector2 firstOuter = Vector2.zero;
+		for (int j = 0; j < points.Length; j++)
+		{
+			Vector3 current = new Vector3(points[j].x, points[j].y, 0f);
+			float progress = walkedLength / totalLength;
+			Vector3 tangent;
+			if (j < points.Length - 1 || closed)
+			{
+				int nextIndex = (j + 1) % points.Length;
+				Vector3 direction = new Vector3(points[nextIndex].x, points[nextIndex].y, 0f) - current;
+				float segmentLength = direction.magnitude;
+				walkedLength += segmentLength;
+				direction /= segmentLength;
+				// An open line has no incoming segment at its first point, so its own direction is
+				// used there.
+				if (j == 0 && !closed)
+				{
+					previousDirection = direction;
+				}
+				// At a corner the offset direction comes from the average of the incoming and
+				// outgoing directions, so the two adjoining strip edges meet instead of
+				// overlapping.
+				tangent = (direction + previousDirection).normalized;
+				previousDirection = direction;
+			}
+			else
+			{
+				tangent = previousDirection;
+			}
+			Vector3 normal = Vector3.Cross(tangent, axis).normalized;
+			normal *= halfWidth;
+			Vector2 inner = current - normal;
+			Vector2 outer = current + normal;
+			float u = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(uStart, uEnd, progress);
+			偧繷姘备隀滺骢旵(u, 0f);
+			误妌容阖躮啂縨镆(inner.x, inner.y);
+			偧繷姘备隀滺骢旵(u, 1f);
+			误妌容阖躮啂縨镆(outer.x, outer.y);
+			if (j == 0 & closed)
+			{
+				firstInner = inner;
+				firstOuter = outer;
+			}
+		}
+		// A closed ribbon repeats the first pair of vertices with u = uEnd. The strip then closes
+		// up, and the texture runs the full range without wrapping back to uStart mid-triangle.
+		if (closed)
+		{
+			偧繷姘备隀滺骢旵(uEnd, 0f);
+			误妌容阖躮啂縨镆(firstInner.x, firstInner.y);
+			偧繷姘备隀滺骢旵(uEnd, 1f);
+			误妌容阖躮啂縨镆(firstOuter.x, firstOuter.y);
+		}
+		return 舔盎诌讚楖嘄滱颊(鞪倃弙瑏钩謆具瀓.晐攧墨鴎澉屦橽瞐(), null, false);
+	}
+
+	private void LogTextureSize(Texture2D texture)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
+	}
+
+	/// <summary>
+	/// Picks a default density setting from the diagonal. Under 5 inches gives 320, under 8 gives
+	/// 280, otherwise 240. An unknown diagonal of 0 falls back to 280.
+	/// </summary>
+	public int 煁韞墒酣褱卬涔蜜()
+	{
+		if (diagonalInches == 0f)
+		{
+			壆廒葕彻馑漳搛劔.Print(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
+			return 280;
+		}
+		if (diagonalInches < 5f)
+		{
+			return 320;
+		}
+		if (diagonalInches < 8f)
+		{
+			return 280;
+		}
+		return 240;
+	}
+
+	/// <summary>
+	/// Reapplies camera size only when the screen size changed or force is set. The view is cut to
+	/// even sizes, so 1023 becomes 1022, and orthographicSize is half the height. One world unit
+	/// then equals one pixel, with the origin exactly centred.
+	/// </summary>
+	public void 跀颿邬贈借曗坹馑(string caller, bool refreshScreenSize, bool force)
+	{
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(729);
+		if (lastFullScreen != Screen.fullScreen)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(731);
+			lastFullScreen = Screen.fullScreen;
+			if (Application.platform == RuntimePlatform.OSXPlayer)
+			{
+				壆廒葕彻馑漳搛劔.Instance.SetFullscreen(lastFullScreen, 烗爛貾莲嘁凍肟蠁.芊糊卅櫎紗埚繊竲(), true);
+			}
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(738);
+		}
+		bool canRefresh = true;
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(744);
+		if (refreshScreenSize & canRefresh)
+		{
+			饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
+			艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		}
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(749);
+		if (force || 饗蒼冉歖滳炣沊憠 != appliedWidth || 艑膢搊勴硿諘趇皿 != appliedHeight)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(751);
+			appliedWidth = 饗蒼冉歖滳炣沊憠;
+			appliedHeight = 艑膢搊勴硿諘趇皿;
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(754);
+			Camera camera = ((Component)this).gameObject.GetComponent<Camera>();
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(755);
+			// Integer division rounds odd sizes down before doubling.
+			viewWidth = 2 * (appliedWidth / 2);
+			viewHeight = 2 * (appliedHeight / 2);
+			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewWidth, 2);
+			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewHeight, 2);
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(759);
+			viewRect = new Rect(0f, 0f, viewWidth, viewHeight);
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(760);
+			camera.pixelRect = viewRect;
+			camera.orthographicSize = viewHeight / 2;
+			camera.orthographic = true;
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(763);
+			if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 != null)
+			{
+				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(764);
+				繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.逻珻踅漧汋縱艜茻(true, false);
+			}
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(767);
+		}
+	}
+
+	private void OnPostRender()
+	{
+		try
+		{
+			if ((Object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null)
+			{
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.顖衭悍镟哉籨浻绁();
+			}
+			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
+			// entered. The fade-in follows automatically, or waits for the call that restarts it.
+			switch (fadeState)
+			{
+			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
+				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				if (fadeTime > FadeDuration)
+				{
+					fadeTime = 0f;
+					// fadeTime is reset here, so the fade-in starts at full black.
+					fadeState = (autoFadeIn ? 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉 : 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈);
+					if (nextScreen != null)
+					{
+						// An exception while switching screens is logged here, so the fade state
+						// machine still moves on.
+						try
+						{
+							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(848, "");
+							nextScreen.凾糂顋駶递盌倦捨();
+							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(850, "");
+						}
+						catch (System.Exception ex)
+						{
+							if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+							{
+								簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(854, ex.ToString());
+							}
+						}
+					}
+				}
+				break;
+			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
+				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 1f - 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				if (fadeTime > FadeDuration)
+				{
+					if (nextScreen != null)
+					{
+						nextScreen.毨蓲磒醵哤滘嬿瀪();
+					}
+					// Ends the transition, clears the pending screen and turns input back on.
+					滾忴騁癯淵存家儭();
+				}
+				break;
+			case 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯:
+			case 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈:
+				break;
+			}
+		}
+		catch (System.Exception ex)
+		{
+			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			{
+				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(874, ex.ToString());
+			}
+		}
+	}
+
+	private void LogTrace(string message)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(620, message);
+	}
+
+	private void LogError(string message)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(615, message);
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(愿碽留庤姶劷瀘暄.鵸拍猷折閼闂厣鑤() + message, true, 0u, 0u);
+	}
+}
+
+// moved unchanged from src/_________.4.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public void 蓬滦受縿庣惏遹鐛(
+        int x, 
+        int y, 
+        string title, 
+        string text, 
+        軸渭诟原塤嚙闈脣 font, 
+        int fontSize,
+        float spacing,
+        UnityEngine.Color color,
+        string[] lines, 
+        int width = -1, 
+        int height = -1,
+        UnityEngine.Material material = null,
+        uint groupId = 0
+        )
+    {
+        嬢葋崿焑鮅徶躵祷(
+            x,
+            y,
+            title,
+            text,
+            new 礞爉駆辑繷羰鯢癧(font, fontSize, spacing, color, material),
+            lines , width, height, groupId, 0);
+    }
+
+    public void 槱巨嫈鲗恻矢邟鴡(string textKey,bool showTimer, 
+        string argument = "",bool blocking = true) {
+        // A non-zero current box id means a message is already showing; it is dismissed first so
+        // only one box exists at a time.
+        if (碽鴺碱楳蹨蓒窙鐵 != 0) {
+            迊粡鉴圗蔿晹蹇曒();
+        }
+        string message = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(textKey, false), argument);
+        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(0ul);
+        UnityEngine.Vector2 charSize = font.桟欬鈏善羽燊逶曌(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
+        int maxWidth = 0;
+        int lineHeight = (int)charSize.y;
+        int lineCount = 0;
+        // calculate box width
+        string[] lines = 臥懽錙蓿傜飤贛钨(font, message, (int)(皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() * 0.9f), ref maxWidth, out lineCount).Split('\n');
+        int boxWidth = maxWidth;
+        int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
+        int paddingX = 40;
+        int paddingY = 10;
+        int textHeight = lineCount * lineHeight;
+        int boxHeight = textHeight;
+        int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
+        // The id is taken from a running counter before registering, so each message gets a fresh
+        // id that the close path can match.
+        碽鴺碱楳蹨蓒窙鐵 = 竢戧鶦萗藪浿咟眩++;
+        曙迮篿晈鋝鹋彏詋(碽鴺碱楳蹨蓒窙鐵, blocking);
+        隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, 肂屶醒膒骉膵蔍穤));
+        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺 != null )
+        {
+            if (陁苾鶟薍岲瀳媅锵 < 0)
+            {
+                // deal performance when first use
+                陁苾鶟薍岲瀳媅锵 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(屘徶潑嶤摌殉鍕帢.雓盾偳餷檮鴩吝袾());
+                魾涚嫩馯塻嗽孤蟉 = 0;
+            }
+            if (showTimer)
+            {
+                矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.u36693鱗崁姽斕數忸镡 ,
+                    left + boxWidth + 6,
+                    top + (lineCount - 1) * 8 - 4 - 4,
+                    -1, -1,
+                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, 
+                    篁常尿晫搙捴藘嵏.蕁焱曁瀉猎墄櫌睮() 
+                    + ((int)魾涚嫩馯塻嗽孤蟉).ToString(), 0, 肂屶醒膒骉膵蔍穤);
+            }
+            else
+            {
+                矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.喚堑蹴薪鷚焊描燆 ,
+                    left + boxWidth + 6 - 10,
+                    top + (lineCount - 1) * 8 - 4 - 4 + 4,
+                    -1, -1,
+                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺,
+                    白卺嘱灴欕鰬鏸譶.戫胋逾泳栽郰糣菩(),
+                    0, 肂屶醒膒骉膵蔍穤);
+            }
+
+        }
+        // The frame uses the same padded rectangle as the background (40 px each side
+        // horizontally, 10 vertically), so the two stay aligned.
+        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX,  top - paddingY, 
+            boxWidth + 2 * paddingX, boxHeight + 2 * paddingY
+            , 2, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鉊綢焔鯭蛼眤鑊誄, 0, 肂屶醒膒骉膵蔍穤);
+        foreach (var line in lines) {
+            // Each line element gets the full text height, but its top advances by one line height
+            // per line, stacking lines from the box top.
+            隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
+                line, 0, 肂屶醒膒骉膵蔍穤));
+            top += lineHeight;
+        }
+    }
+
+    public void 鵝褅虪而扳胟袯顷(uint groupId, UnityEngine.Color color, 
+        float duration, uint flags,
+        蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0) {
+        var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
+        if (elements == null) return;
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2339);
+        foreach (var element in elements) {
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2342);
+            var target = element.黊縩矔画蟾徚跮锒();
+            var newColor = color;
+            // Per-element flags are read from the same value that is mutated below; once bit 64 is
+            // cleared for the first element, later elements see it cleared.
+            if ((flags & 524288) != 0)
+            {
+                element.螆郎醼惒塽釫壍斈(true);
+            }
+            if ((flags & 2097152) != 0)
+            {
+                element.小臘媬殃窂谗掜撏 = target.a;
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2347);
+            element.牶隆吢呡铖鸣鱷甹 = new ValueTween(flags);
+            if ((flags & 64) != 0)
+            {
+                flags &= ~64u;
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2353);
+            // Bit 512 keeps the element's own RGB and scales its alpha by the requested alpha:
+            // requested 0.5 on a target alpha of 0.8 gives 0.4.
+            if ((flags & 512) != 0) // 按照原始颜色变换
+            {
+                newColor.r = target.r;
+                newColor.g = target.g;
+                newColor.b = target.b;
+                newColor.a *= target.a;
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2360);
+            // Bit 1048576 restores the alpha saved under bit 2097152. Only elements that passed
+            // through that save have a meaningful stored value.
+            if ((flags & 1048576) != 0)
+            {
+                newColor.a = element.小臘媬殃窂谗掜撏;
+            }
+            // With a delay the element is immediately set to either the end colour (bit 32) or its
+            // current colour, so it holds a defined colour until the tween starts.
+            if (delay > 0)
+            {
+                element.咛搧蟆碶啅達聏旯((flags & 32) != 0 ? newColor : target);
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2365);
+            element.牶隆吢呡铖鸣鱷甹.叡躴瞐玱辊跡鞬謲(target, newColor, duration, delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
+            element.牶隆吢呡铖鸣鱷甹.State.Channel = mode;
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2368);
+            // With no delay the tween's first value is applied at once, so there is no single
+            // frame at the old colour.
+            if (delay == 0)
+            {
+                element.normalColorSource = null; // to prevent the old frame applied for performance
+                element.咛搧蟆碶啅達聏旯(element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
+            }
+        }
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2374);
+    }
+
+    public bool 肋猳畴钪圆絋煙姕(string name, string path, bool flag, uint groupId)
+    {
+        // An empty source name means nothing to load; the loading flag is left unset and false is
+        // returned.
+        if (擩劼掤殟洜螔襆蜹 == "")
+            return false;
+
+        弞枣瀰澂腭鲙倜啪 = true;
+        var request = new 繂瞁夎躖粢閁昃鳳.滕訒阽溅璲踻胘纑(name, path, flag, groupId);
+        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(擩劼掤殟洜螔襆蜹, 鎡帛紇悌妫累勻銮.勻幞蘹闳猯憋舍栋(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(甂鐌驈嶦噶赊鬍婺), request, new 妛獾桀裠箽鸓鵡蜡.驖叼呮裍楧注璉嚅(蜩芗矛笧谭歠爔贞), true);
+        return true;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 燍岒厭琮頧賱祪鋖(UnityEngine.Color backColor, UnityEngine.Color borderColor,
+        int borderSize, int padding, 
+        蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, 
+        int y, int width, int height,
+        string text, UnityEngine.Color textColor, 湝隼角餋喴寭限稿 alignment,
+            ulong id = 0, uint groupId = 0
+            )
+    {
+        嘡趟辋钩紐臫蔓蓙 image01 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, backColor, 0, groupId);
+        // add text
+        嘡趟辋钩紐臫蔓蓙 text01 = 槵夡撀龏彋唴麓样(layer, x + padding,
+            y, width - 2*padding, height,
+            text, textColor, alignment, id, groupId);
+        // The two border strips sit just above and just below the background rectangle, each
+        // borderSize tall, and cover only top and bottom.
+        嘡趟辋钩紐臫蔓蓙 image02 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y - borderSize, width,
+            borderSize, borderColor, 0, groupId);
+        嘡趟辋钩紐臫蔓蓙 image03 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y + height, width,
+            borderSize, borderColor, 0, groupId);
+        // set sorting layers
+        image01.潦鉵涬蟔汬鱮揑灥 = image02.潦鉵涬蟔汬鱮揑灥 = image03.潦鉵涬蟔汬鱮揑灥 = layer;
+        return text01;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+        int x,
+        int y, int width, int height,
+        System.Collections.Generic.List<string> items, int selectedIndex, ulong id, uint groupId
+        ) {
+        鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
+        return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
+    }
+
+    public void 趉粫炇脌氟坁窊琣()
+    {
+        if (背剜圅僃汱曹梛嘋 == null)
+        {
+            return;
+        }
+        if (臑渿龅羖琺弸鈽族 == null)
+        {
+            return;
+        }
+        // With no current clip, the name from this call is loaded directly. Otherwise the current
+        // clip name is parsed to a number and decremented, so tracks cycle downward by numeric
+        // name.
+        string clipName = 撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴();
+        if (背剜圅僃汱曹梛嘋.clip != null)
+        {
+            int index = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(背剜圅僃汱曹梛嘋.clip.name);
+            // 循环播放
+            index--;
+            clipName = index.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+        }
+        背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(clipName);
+        // When the computed name has no asset (for example after stepping below the lowest track),
+        // it falls back to the last entry of the bundle's asset name list. An empty bundle makes
+        // that index -1 and throws.
+        if (背剜圅僃汱曹梛嘋.clip == null) {
+            // 试试最后一个
+            string[] names = 臑渿龅羖琺弸鈽族.GetAllAssetNames();
+            背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(names[names.Length - 1]);
+        }
+        讀玚钢蒧閬嘇痚鳦 = false;
+        壆廒葕彻馑漳搛劔.Print(纅误豵簥悯怳耭黊.驳枦葅涽劐橞膞肣() + 背剜圅僃汱曹梛嘋.clip.name, 0ul, 0u);
+        背剜圅僃汱曹梛嘋.Play();
+    }
+
+    public void 鳂隦搆滬和磞摞醠(uint groupId, 
+        float target, float duration,
+        uint flags, 
+        蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0
+
+        ) {
+        var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
+        if (elements == null) return;
+        foreach (var element in elements) {
+            element.匛颯黂踢僊墵咉蚙 = new ValueTween(flags);
+            flags &= ~64u;
+            // Bit 4 makes the target relative. Because the target variable is accumulated, each
+            // later element's target adds onto the previous one's, not the original value.
+            if ((flags & 4) != 0)
+            {
+                target += element.纝鬣肃诎鰣襑囏葲;
+            }
+            element.匛颯黂踢僊墵咉蚙.StartFloat(element.纝鬣肃诎鰣襑囏葲,target, duration,delay,
+                蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
+            element.匛颯黂踢僊墵咉蚙.State.Channel = mode;
+            // As with the colour tween, a zero delay applies the starting value immediately.
+            if (delay == 0)
+            {
+                element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
+            }
+        }
+    }
+
+    public static bool 覾脔袋膚湌皨徿嗋(UnityEngine.KeyCode key)
+    {
+        // Keys are ignored while that state check is true or input is disabled, so callers see
+        // false rather than a stale key state.
+        if (壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() || !矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
+            return false;
+        return 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(key);
+    }
+}
+
+// moved unchanged from src/________.20.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    private List<缄閂傅榇趰噌鴿逆> 漮珪竴说竝奂邁恫 = new List<缄閂傅榇趰噌鴿逆>();
+}
+
+// moved unchanged from src/GUIManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public 嘡趟辋钩紐臫蔓蓙 CreateWindow(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
+        element.芤駂猛泗賤峲惎葤 = window;
+        // The window and element point at each other; 隳驅隉惠匘磨蹈詺 then calls OnAttached.
+        window.殟虖进迲螸朥聚棑 = element;
+        this.隳驅隉惠匘磨蹈詺(element);
+        return element;
+    }
+
+    public void ClearTrackedItems()
+    {
+        this.漮珪竴说竝奂邁恫.Clear();
+    }
+
+    private void DetachElement(嘡趟辋钩紐臫蔓蓙 element, string reason)
+    {
+        // A modal element that is being detached has its modal state cleared first.
+        if (this.踦墥媣子陝锎揣怪 != null && (object)this.踦墥媣子陝锎揣怪 == (object)element)
+        {
+            this.藑翖戢洤蔒緋鑒簸(null, false);
+        }
+        this.挥棊徇贂墺詸錟艴.Remove(element);
+    }
+}
+
+// moved unchanged from src/MainMenuUI.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public 嘡趟辋钩紐臫蔓蓙 贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, elementId, posX, posY, width, height, text, flags | 掸躯旜薳摴耭庱蒭, group);
+        element.咛搧蟆碶啅達聏旯(color);
+        隳驅隉惠匘磨蹈詺(element);
+        return element;
+    }
+
+    public bool 戵鰃鸷歿銓憘染否(UnityEngine.Rect area, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL) {
+        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(flags);
+        if (font != null) {
+            return font.绵硿礋鹧逖杖谞再(area, text, color, hoverColor, flags);
+        }
+        UnityEngine.Vector2 textSize = 鎗鉭鷛為遐馦嘒绕(flags, text);
+        UnityEngine.Rect textRect = new UnityEngine.Rect(area.x, area.y, textSize.x, textSize.y);
+        UnityEngine.Color drawColor;
+        // The low two bits select horizontal alignment: 1 is right, 2 is centre, anything else is
+        // left.
+        ulong alignment = flags & 3ul;
+        if (alignment == 1ul) {
+            textRect.x += area.width - textSize.x;
+        } else if (alignment == 2ul) {
+            textRect.x += (area.width - textSize.x) / 2f;
+        }
+        alignment = flags & 儯跺冁傼魝奌観濵;
+        // Vertical alignment uses 4 for centre and 8 for bottom; other values keep the text at the
+        // top.
+        if (alignment != 4ul) {
+            if (alignment == 8ul) {
+                textRect.y += area.height - textSize.y;
+            }
+        } else {
+            textRect.y += (area.height - textSize.y) / 2f;
+        }
+        bool hovered = textRect.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
+        drawColor = hovered ? hoverColor : color;
+        // The low four bits are masked off, so alignment is not applied a second time when
+        // drawing.
+        栳籡极妸桇覝嘷葋(textRect, text, drawColor, flags & 18446744073709551600ul);
+        // A one-pixel underline in the current colour gives the link look.
+        扸魽圓墂峣鴯雧鷁(textRect.x, textRect.y + textRect.height - 1f, textRect.width, 1f, drawColor, true);
+        // The method reports a click only while the pointer is over the text.
+        if (hovered && 霕抏葪鄇犠竐奚踎(0)) {
+            return true;
+        }
+        return false;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, int lineWidth, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.呣捫諄贋罘宥欑皍, elementId, posX, posY, width, height, "", flags, group);
+        隳驅隉惠匘磨蹈詺(element);
+        element.濃欽硛菨貁橌謌鸤 = lineWidth;
+        element.咛搧蟆碶啅達聏旯(color);
+        return element;
+    }
+}
+
+// moved unchanged from src/MessageBoxLayout.cs
+public partial class 圀肂嫗铌襔嫸牧渿
+{
+
+	public Vector2 罡褟蟸梦捒暺櫣譥(string textKey, int extraWidth = 0)
+	{
+		string text = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(textKey, false);
+		this.textHeight = 0;
+		this.textRuns = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.盈幔舥鑫簢艦昻讧(this.bodyFontFlags, text, this.dialogWidth + extraWidth, ref this.contentWidth, out this.textHeight, null, false);
+		Vector2 size = new Vector2((float)this.contentWidth, (float)this.textHeight);
+		this.contentWidth += this.textOffsetX;
+		this.dialogWidth = Mathf.Max(2 * this.horizontalPadding + this.contentWidth, 2 * this.horizontalPadding + this.minContentWidth);
+		this.textOffsetY = 0;
+		if (size.y < 10f * this.bodyLineSize.y)
+		{
+			this.textOffsetY = (int)this.bodyLineSize.y;
+			size.y += 2f * this.bodyLineSize.y;
+		}
+		this.textBlockWidth = (int)size.x;
+		this.textBlockHeight = (int)size.y;
+		this.bodyHeight = 2 * this.verticalPadding + this.textBlockHeight;
+		return size;
+	}
+}
+
+// moved unchanged from src/Theme.cs
+public partial class 镳譁扙凖樧槮魬麤
+{
+    void DrawBorder(Rect rect, float alpha = 1f) {
+        Color tint = new Color(1f, 1f, 1f, alpha);
+        if (borderWidth != 0u && borderColor != 0u) {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(borderColor) * tint);
+        }
+        if (outlineColor != 0u) {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(outlineColor) * tint);
+        }
+    }
+    void DrawMatrix(Matrix4x4 matrix, Color color) {
+        if (mesh == null) {
+            Apply();
+        }
+        mesh.照吜珢涥錉陖砄墄(matrix, color);
+    }
+}
+
+// moved unchanged from src/UiControl.cs
+public partial class 嘡趟辋钩紐臫蔓蓙
+{
+
+	public Color 傶辋繵畟淘蚯巟鏟(Color tint)
+	{
+		Color color = 黊縩矔画蟾徚跮锒();
+		tint.a *= color.a;
+		return tint;
+	}
+
+	public Color GetColorForState(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
+	{
+		switch (state)
+		{
+		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋:
+			return GetHoverColor();
+		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛:
+			return GetPressedColor();
+		default:
+			return 黊縩矔画蟾徚跮锒();
+		}
+	}
+}
+
+// moved unchanged from src/UiManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+	public bool RunPendingCommand()
+	{
+		bool result = 肋猳畴钪圆絋煙姕(pendingCommand, "", false, 0u);
+		// The pending command is cleared after running, whatever the result, so it runs only once.
+		pendingCommand = "";
+		return result;
+	}
+
+	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
+	{
+		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
+	}
+
+	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
+	{
+		if (atlas == null)
+		{
+			return null;
+		}
+		嘡趟辋钩紐臫蔓蓙 control;
+		// A non-positive width or height takes the sprite's own size. If the sprite index is
+		// invalid, the method returns null and adds nothing.
+		if (w <= 0 || h <= 0)
+		{
+			餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
+			if (sprite == null)
+			{
+				return null;
+			}
+			w = sprite.須养錎扩圿麽噐罁;
+			h = sprite.搏蒳鸮续哃尊觬轄;
+		}
+		control = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
+		control.岒芅蠰幇釄熙珍晫 = atlas;
+		control.椳庁芡嚒擰蝂牛鷋 = spriteIndex;
+		if (alpha < 1f)
+		{
+			control.咛搧蟆碶啅達聏旯(new Color(1f, 1f, 1f, alpha));
+		}
+		隳驅隉惠匘磨蹈詺(control);
+		return control;
+	}
+}
+
+// moved unchanged from src/UiManagerMembers.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    private void Awake()
+    {
+        矌苁傍朝悩哬畵阭 = this;
+        InitAtlasTable();
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
+        隳驅隉惠匘磨蹈詺(button);
+        return button;
+    }
+
+    /// <summary>A plain box of one colour.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 box = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        box.咛搧蟆碶啅達聏旯(color);
+        隳驅隉惠匘磨蹈詺(box);
+        return box;
+    }
+
+    /// <summary>The text of a key in the language table, or the key itself.</summary>
+    public string 肢龛缽馺湉蕋濺狒(string text, bool 譃夕賴臙喻沊簓鰒)
+    {
+        bool found;
+        return 鍈谏鶽盒叾姇褴閶(text, 譃夕賴臙喻沊簓鰒, out found);
+    }
+
+    /// <summary>A panel drawn in a gradient style.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, 镳譁扙凖樧槮魬麤 style, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 panel = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        panel.style = style;
+        隳驅隉惠匘磨蹈詺(panel);
+        return panel;
+    }
+}
+
+// moved unchanged from src/UiTypes.cs
+public partial class 個鱜沈蠥鐤沊醳蕶
+{
+	/// <summary>
+	/// Paints one element in the given state. The plain skin draws the element's gradient style, if it has one, and
+	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
+	/// src/________/ButtonRenderer.cs replace it.
+	/// </summary>
+	public virtual void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
+	{
+		if (element.style != null)
+		{
+			element.style.隬渶糑锎赪証阾豈(element.刱鏇槀幪陘鐤洒祀, element.GetColorForState(state));
+		}
+		if (element.textLayout != null)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
+		}
+	}
+}
+
+// moved unchanged from src/______.c___.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string text,
+        UnityEngine.Color color, ulong flags = 0, uint layerId = 0) {
+        if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0) {
+            text = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false);
+        }
+
+        if (width == 0 || (flags & 恲豔鑜駅哨蹂埾漶) != 0) {
+            flags |= 恲豔鑜駅哨蹂埾漶;
+            width = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
+
+            // Low two bits choose the horizontal anchor. With 1, x is the right edge; with 2, it
+            // is the centre. For example, width 60 with 2 moves x by 30.
+            switch (flags & 3ul) {
+                case 1ul: x -= width; break;
+                case 2ul: x -= width / 2; break;
+            }
+        }
+        if (height == 0) {
+            height = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).y;
+
+            // With 4, y is the vertical centre; with 8, it is the bottom edge.
+            switch (flags & 儯跺冁傼魝奌観濵) {
+                case 4ul: y -= height / 2; break;
+                case 8ul: y -= height; break;
+            }
+
+            if ((flags & 鹛鹅峷魨颫絘螫賰) != 0) {
+                height += 2;
+            }
+        }
+
+        嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, id, x,
+            y, width, height, text, flags | 鏵鉣哢鸮椝虽皷殄, layerId);
+
+        label.咛搧蟆碶啅達聏旯(color);
+        隳驅隉惠匘磨蹈詺(label);
+
+        return label;
+    }
+
+    public UnityEngine.Color GetElementColor(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
+        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
+        // Magenta marks an unknown id.
+        return element == null ? UnityEngine.Color.magenta : element.黊縩矔画蟾徚跮锒();
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙[] AddMenuColumn(int x, int y, int width, int height, string[] labels, string[] commands, UnityEngine.Color color, UnityEngine.Color selectedColor, ulong flags, uint layerId) {
+        // i is not advanced after a removal, because the next entry has shifted into slot i.
+        // commands must be at least as long as labels.
+        for (int i = 0; i < labels.Length;) {
+            if (commands[i] == "") {
+                labels = 恬竫吭鮋誘籫聥宵.彚聹趶魁擤焝滻檃(labels, i);
+                commands = 恬竫吭鮋誘籫聥宵.彚聹趶魁擤焝滻檃(commands, i);
+            } else {
+                i++;
+            }
+        }
+
+        if (labels.Length == 0) {
+            return null;
+        }
+
+        嘡趟辋钩紐臫蔓蓙[] items = 缃哚煥抮頑艚酐匉(x, y, width, 0, height, labels, null, color, selectedColor, flags, layerId, 12);
+        for (int i = 0; i < items.Length; i++) {
+            // Commands are matched to items by index, which relies on the filtered labels and
+            // commands staying aligned.
+            items[i].撒鴝蕶癣軟騍嚫雇 = commands[i];
+        }
+
+        return items;
+    }
+
+    private void RemoveElementAt(int index, string reason) {
+        // Focus is cleared before removal so that it never refers to an element that is no longer
+        // in the list.
+        if (踦墥媣子陝锎揣怪 != null && ReferenceEquals(踦墥媣子陝锎揣怪, 挥棊徇贂墺詸錟艴[index])) {
+            藑翖戢洤蔒緋鑒簸(null, false);
+        }
+
+        挥棊徇贂墺詸錟艴.RemoveAt(index);
+    }
+
+    public void 蜏订僴槓偖驘縎捰() {
+        int focusIndex = 0;
+        List<嘡趟辋钩紐臫蔓蓙> focusable = 娣岸卉堷鵾瓎迟澹(out focusIndex);
+        // Wraps from the last focusable element back to the first; for example, index 2 of 3
+        // becomes 0. The list must not be empty, or the modulo divides by zero.
+        focusIndex = (focusIndex + 1) % focusable.Count;
+        藑翖戢洤蔒緋鑒簸(focusable[focusIndex], false);
+    }
+}
+
+// moved unchanged from src/________.16.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public void 鵝娍騖褣湞枀鶸设()
+    {
+        int i;
+        List<嘡趟辋钩紐臫蔓蓙> list = this.娣岸卉堷鵾瓎迟澹(out i);
+        // Steps back one element, wrapping from the first to the last, e.g. index 0 in 5 elements
+        // gives 4. An empty list throws at list[-1].
+        i--;
+        if (i < 0)
+        {
+            i = list.Count - 1;
+        }
+        this.藑翖戢洤蔒緋鑒簸(list[i], false);
+    }
+
+    public void 潣謅贿联聏計硚烚()
+    {
+        if (this.背剜圅僃汱曹梛嘋 == null || this.臑渿龅羖琺弸鈽族 == null)
+        {
+            // With no audio source or no bundle, playback falls back to fetching again from the
+            // last stored address.
+            this.婛籉躍韽筊僌胻栘(this.蠩縌摶髥堎帐圏餸);
+            return;
+        }
+        this.背剜圅僃汱曹梛嘋.Play();
+    }
+}
+
+// moved unchanged from src/________.20.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    public 嘡趟辋钩紐臫蔓蓙 矼阯旪偗罫駘霪鱕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
+    {
+        // Text elements always get 馍欸咟嬟座嵕稠鮠 on top of the caller's flags and start white.
+        var item = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
+        item.咛搧蟆碶啅達聏旯(Color.white);
+        隳驅隉惠匘磨蹈詺(item);
+        return item;
+    }
+    private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
+    {
+        槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
+        return true;
+    }
+}
+
+// moved unchanged from src/_________.4.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    public 嘡趟辋钩紐臫蔓蓙 陳繖闄瓬歞笚濡織(
+        蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+        int x, int y, int width, int height, UnityEngine.Texture2D texture, UnityEngine.Rect uvRect,
+        ulong id = 0, uint groupId = 0
+        ) {
+        嘡趟辋钩紐臫蔓蓙 image = new 嘡趟辋钩紐臫蔓蓙(
+            逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, layer, x, y,
+            width, height, "", id, groupId
+        );
+        image.texture = texture;
+        image.譿競鈂倓瘞滀狣坼 = uvRect;
+        image.沍醰偻忓蟻垳無枋 |= 鳴許烈弸逐駴簭陯;
+        隳驅隉惠匘磨蹈詺(image);
+        return image;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 馎蕨祶凬惌赮牠馀(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+            int x, int y, int width, int height,
+            string text, UnityEngine.Color color, bool wrap,
+        ulong id = 0, uint groupId = 0
+            ) {
+        嘡趟辋钩紐臫蔓蓙 label = 矌苁傍朝悩哬畵阭.隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(
+            逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 
+            layer, x, y, width, height,
+            text, id, groupId
+        ));
+        label.媯笤镳斻粍豜掬繸 = wrap;
+        label.咛搧蟆碶啅達聏旯(color);
+        return label;
+    }
+
+    public bool 營銩膯婗軣蓿鸭鄻(int x, 
+            int y, 
+            string title, 
+            string[] options, 
+            ulong id, uint groupId, 
+            int width = 400,
+            ulong parentId = 0 
+            ) {
+        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, options, 
+                0, 0, id, groupId, width, parentId, null))
+        {
+            return false;
+        }
+        return true;
+    }
+}
+
+// moved unchanged from src/GUIManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
+    {
+        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
+        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
+        // A requested height taller than the measured text raises the label height and sets flag
+        // bit 4.
+        if ((float)height > stringSize.y)
+        {
+            stringSize.y = (float)height;
+            flags |= 4UL;
+        }
+        int num = (int)stringSize.x;
+        // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
+        // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
+        switch (halign)
+        {
+            case 0:
+                x -= num / 2;
+                break;
+            case 1:
+                x -= num;
+                break;
+        }
+        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.忍露柉厹濽剢騿腼 = crop_col;
+        return uilabel;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
+    {
+        // The box goes to the Background id; only the label carries the caller's id and is
+        // returned.
+        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
+        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
+    {
+        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
+        uilabel.忍露柉厹濽剢騿腼 = crop_col;
+        return uilabel;
+    }
+
+    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
+    {
+        int i = 0;
+        int removed = 0;
+        // The index advances only when nothing was removed, because removal shifts the next
+        // element into slot i.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
+            {
+                // Descendants are removed depth-first before their parent. Only direct children
+                // are counted in the return value.
+                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
+                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
+                removed++;
+            }
+            else
+            {
+                i++;
+            }
+        }
+        return removed;
+    }
+
+    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
+    {
+        int i = 0;
+        // As in RemoveChildren, i advances only when nothing is removed at that index.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
+            {
+                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
+            }
+            else
+            {
+                i++;
+            }
+        }
+        this.鐸底薊鐊扭軔掣霋();
+    }
+}
+
+// moved unchanged from src/MainMenuUI.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
+        嘡趟辋钩紐臫蔓蓙 element = 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
+        element.忍露柉厹濽剢騿腼 = hoverColor;
+        return element;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 騡韌蛱舟釲彪吲癝(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, UnityEngine.Color color, UnityEngine.Color hoverColor, UnityEngine.Color pressedColor, ulong flags = 0UL, uint group = 0u) {
+        // A missing atlas or an unknown sprite name yields null, not an element.
+        if (atlas == null) {
+            return null;
+        }
+        int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+        if (spriteIndex < 0) {
+            return null;
+        }
+        // A negative width or height means the sprite's own size is used on that axis.
+        if (width < 0 || height < 0) {
+            餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
+            if (width < 0) {
+                width = sprite.須养錎扩圿麽噐罁;
+            }
+            if (height < 0) {
+                height = sprite.搏蒳鸮续哃尊觬轄;
+            }
+        }
+        嘡趟辋钩紐臫蔓蓙 element = 锃嘖睔賭藭荼蠨淼(elementId, posX, posY, width, height, atlas, spriteIndex, flags, group, 1f);
+        element.咛搧蟆碶啅達聏旯(color);
+        element.忍露柉厹濽剢騿腼 = hoverColor;
+        element.傲券癨鼠娯荹獇鄺 = pressedColor;
+        return element;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, UnityEngine.Rect area, string text, ulong flags = 0UL, uint group = 0u) {
+        return 嶠睄蕷騦噞刑沈截(elementId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, text, flags, group);
+    }
+}
+
+// moved unchanged from src/Theme.cs
+public partial class 镳譁扙凖樧槮魬麤
+{
+    public void 隬渶糑锎赪証阾豈(Rect rect, Color color) {
+        if (isFading) {
+            DrawVertical(rect, color);
+        } else {
+            DrawHorizontal(rect, color);
+        }
+        DrawBorder(rect, color.a);
+    }
+    public void 隬渶糑锎赪証阾豈(float x, float y, float width, float height, Color color) {
+        Rect rect = new Rect(x, y, width, height);
+        if (isFading) {
+            DrawVertical(rect, color);
+        } else {
+            DrawHorizontal(rect, color);
+        }
+        DrawBorder(rect, 1f);
+    }
+    public void DrawHorizontal(Rect rect, Color color) {
+        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
+        DrawMatrix(matrix, color);
+    }
+    public void DrawVertical(Rect rect, Color color) {
+        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+        DrawMatrix(matrix, color);
+    }
+}
+
+// moved unchanged from src/UiManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+	public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
+	{
+		return 螾瘅巹歰蠩賭穥倖(controlId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, color, dwFlags, textColor);
+	}
+}
+
+// moved unchanged from src/UiManagerMembers.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    /// <summary>
+    /// The draw pass, called by the UI camera after it renders: every visible element is painted by its skin in
+    /// its state (pressed, hovered or normal) and then by its control; the dim overlay goes under the focused modal
+    /// element.
+    /// </summary>
+    public void 顖衭悍镟哉籨浻绁()
+    {
+        囻諌蘠萘舠鯒膿汽.況庍鼲蹛淐凭遞绖();
+        List<嘡趟辋钩紐臫蔓蓙> elements = new List<嘡趟辋钩紐臫蔓蓙>(挥棊徇贂墺詸錟艴);
+        foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+        {
+            if (!element.敳鞏唳菘皧巾崴璁())
+            {
+                continue;
+            }
+            囻諌蘠萘舠鯒膿汽.鞼夁夭蝢劋襨覀忼(element);
+            障畛葊若蔲藵湥笌 state = 障畛葊若蔲藵湥笌.撇劇惥应拖跬恆迕;
+            if ((object)element == (object)穫鸚耼泵閑璽晊薄)
+            {
+                state = 障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛;
+            }
+            else if ((object)element == (object)忁挊獥艵頒窊廭魾)
+            {
+                state = 障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋;
+            }
+            if (element.際刌鎓橖攲若訲跠 != null)
+            {
+                element.際刌鎓橖攲若訲跠.硯屜暱阏掕婝疎寯(state, element);
+            }
+            if (element.芤駂猛泗賤峲惎葤 != null)
+            {
+                element.芤駂猛泗賤峲惎葤.嫬慝薯墇瑜瘥呹半();
+            }
+        }
+        囻諌蘠萘舠鯒膿汽.輘撳鱠煩芧崚怖鼺();
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
+    {
+        return 嶠睄蕷騦噞刑沈截(elementId, x, y, (int)size.x, (int)size.y, text, flags, group);
+    }
+
+    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
+    {
+        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
+        if (index >= 0)
+        {
+            RemoveElementAt(index, "");
+        }
+    }
+}
+
+// moved unchanged from src/______.c___.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public void 屢闽疤僴淅礫嶰塇(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] ids, int x, int y, int width, int height, string[] labels, UnityEngine.Color color,
+        ulong flags = 0, uint layerId = 0) {
+        // Rounding each edge rather than each width makes the widths add up exactly to width.
+        // Example: width 100 with 3 ids gives edges 0, 33, 67, 100 and widths 33, 34, 33. labels
+        // needs at least ids.Length entries.
+        float step = (float)width / ids.Length;
+        float position = x;
+        for (int i = 0; i < ids.Length; i++) {
+            int left = UnityEngine.Mathf.RoundToInt(position);
+            矌苁傍朝悩哬畵阭.馎蕨祶凬惌赮牠馀(ids[i], left, y, UnityEngine.Mathf.RoundToInt(position + step) - left, height, labels[i], color, false, (肞蝲株砍腉吪曦猕) | flags, layerId);
+            position += step;
+        }
+    }
+}
+
+// moved unchanged from src/________.20.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
+    {
+        // Returns null for a missing atlas or an unknown sprite name. A width or height of zero or
+        // less takes the sprite's own size.
+        if (atlas == null) return null;
+        var index = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+        if (index < 0) return null;
+        var sprite = atlas.鲉驪術靳倪情癃占(index);
+        if (width <= 0) width = sprite.須养錎扩圿麽噐罁;
+        if (height <= 0) height = sprite.搏蒳鸮续哃尊觬轄;
+        return 锃嘖睔賭藭荼蠨淼(layer, x, y, width, height, atlas, index, flags, id, 1f);
+    }
+    /// <summary>
+    /// The cache is keyed by the lowercased name. An entry is reused only when both soundId and
+    /// variant match; otherwise it is evicted and reloaded.
+    /// </summary>
+    public 簛鍏鰿阎挱绛奪嗛 鷀墊镍膑莀蟰訪鱗(string name, ulong soundId, int variant = 0)
+    {
+        簛鍏鰿阎挱绛奪嗛 result = null;
+        name = name.ToLower();
+        if (垢嶀壚嵾诉嚺茕椆.TryGetValue(name, out result))
+        {
+            if (result.戅庲辻峓禤墧鞂葺 == soundId && result.袋僱篏摴肒賲鑾抪 == variant) return result;
+            垢嶀壚嵾诉嚺茕椆.Remove(name);
+        }
+        // The value read here is written back after the load, even when the load returns null.
+        bool drm = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
+        var path = 肢龛缽馺湉蕋濺狒(name, false);
+        if (variant > 0)
+            path = 瓫劉輩閹椧恨颗鶘(soundId, path, variant, true);
+        result = 篑皽鐡囋瀈粭蛯稘(path, soundId);
+        if (result != null)
+            result.袋僱篏摴肒賲鑾抪 = variant;
+        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(drm);
+        // Failed loads are not cached, so the same name is retried on every call.
+        if (result == null) return null;
+        垢嶀壚嵾诉嚺茕椆.Add(name, result);
+        return result;
+    }
+}
+
+// moved unchanged from src/Theme.cs
+public partial class 镳譁扙凖樧槮魬麤
+{
+    public void DrawHorizontal(float x, float y, float width, float height, Color color) {
+        DrawHorizontal(new Rect(x, y, width, height), color);
+    }
+    public void DrawVertical(float x, float y, float width, float height, Color color) {
+        DrawVertical(new Rect(x, y, width, height), color);
+    }
+}
+
+// moved unchanged from src/________.16.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public void 破抾沎詢掼箟誉糇(uint groupId)
+    {
+        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
+        // breaking the enumeration.
+        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
+        {
+            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
+            {
+                list.Add(element);
+            }
+        }
+        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
+        {
+            this.皸呙桁檩閴謕嗤溎(item);
+        }
+        list = null;
+    }
+}
+
+// moved unchanged from src/________.20.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
+    {
+        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
+        if (target == null) return;
+        皸呙桁檩閴謕嗤溎(target);
+    }
+}
