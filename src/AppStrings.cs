@@ -1473,26 +1473,6 @@ public partial class 铴癔髑駒铵像墜怼
 	}
 }
 
-public partial class 镳譁扙凖樧槮魬麤
-{
-	public static string 堑锸熗兠緥崘謞顝()
-	{
-		return "";
-	}
-
-
-	public static string 燅隅抶臻鷤郺鏈詏()
-	{
-		return "";
-	}
-
-
-	public static string 辇鵄笺梽郺瑗颢蟏()
-	{
-		return "";
-	}
-}
-
 public partial class 阜當岮黸垌籵共楙
 {
 	public static string 頱鉥窈覈稄猍锩譌()
