@@ -4,16 +4,8 @@ using UnityEngine;
 
 public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 {
-    public 帀駐沨創猪潠傧簒 帀駐沨創猪潠傧簒 = new 帀駐沨創猪潠傧簒();
-
-    private 帀駐沨創猪潠傧簒 驣钣捋囝鵐堛偡譺()
-    {
-        return 帀駐沨創猪潠傧簒;
-    }
 
     public 屣閍眵茿垩冾醘蜼 群凰灗踼朱鞲枫瑢;
-
-    public 荄枨图縭餑敹论喒 荄枨图縭餑敹论喒;
 
     public 轣輾焅暤鶲殓柳妢 嚒吲蹖昮珮枾铔娍 = new 轣輾焅暤鶲殓柳妢(1.0);
 

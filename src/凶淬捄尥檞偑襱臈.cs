@@ -23,6 +23,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public 凶淬捄尥檞偑襱臈 捪饆聋祢舉鑐繮哨;
 
+    public 荄枨图縭餑敹论喒 荄枨图縭餑敹论喒;
+
+    public 帀駐沨創猪潠傧簒 帀駐沨創猪潠傧簒 = new 帀駐沨創猪潠傧簒();
+
     public Renderer 顩覔厌姲蒺栖冈泛;
 
     public string 親鎀魕虆砀衖枀耆 = "";
@@ -411,6 +415,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     private 簍缁杵徱諷皓矁餠 籇麑邡蠷幉果嚦吀()
     {
         return 狌赑偀挰飚齺槤呞 != null ? 狌赑偀挰飚齺槤呞.GetComponent<簍缁杵徱諷皓矁餠>() : null;
+    }
+
+    private 帀駐沨創猪潠傧簒 驣钣捋囝鵐堛偡譺()
+    {
+        return 帀駐沨創猪潠傧簒;
     }
 
     private int 椘趯鍭蹯溍鹠院奛(GameObject target)
