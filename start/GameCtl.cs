@@ -1,0 +1,51 @@
+// The game scene's controller part: the viewer camera and the game controller 凶淬捄尥檞偑襱臈 on its object, holding a
+// model of a few parts (a body with a door and its hinge, a wheel) and the texture-scroll effect's renderer.
+using UnityEngine;
+
+namespace Start
+{
+    public static class GameCtl
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Register()
+        {
+            GameScene.Parts.Add((30, Build));
+        }
+
+        static void Build(string[] args)
+        {
+            GameObject viewer = new GameObject("ViewerCamera");
+            viewer.tag = "MainCamera";
+            viewer.AddComponent<Camera>();
+            viewer.transform.position = new Vector3(0f, 3f, -10f);
+
+            GameObject model = new GameObject("Controller");
+            凶淬捄尥檞偑襱臈 controller = model.AddComponent<凶淬捄尥檞偑襱臈>();
+            GameObject body = Part("Body", model.transform, 1, new Vector3(0f, 0.5f, 0f), new Vector3(4f, 1f, 2f));
+            GameObject door = Part("Door", body.transform, 2, new Vector3(1f, 0.5f, 1f), new Vector3(1f, 1f, 0.1f));
+            Part("Hinge", door.transform, 3, new Vector3(1.5f, 0.5f, 1f), new Vector3(0.1f, 1f, 0.1f));
+            Part("Wheel", model.transform, 4, new Vector3(-1.5f, 0f, 1f), new Vector3(0.8f, 0.8f, 0.3f));
+            controller.mainRenderer = body.GetComponent<MeshRenderer>();
+            GameObject water = new GameObject("Water");
+            water.transform.SetParent(model.transform);
+            controller.顩覔厌姲蒺栖冈泛 = water.AddComponent<MeshRenderer>();
+            water.SetActive(false);
+        }
+
+        static GameObject Part(string name, Transform parent, int id, Vector3 position, Vector3 size)
+        {
+            GameObject g = new GameObject(name);
+            g.transform.SetParent(parent);
+            g.transform.position = position;
+            g.transform.localScale = size;
+            g.AddComponent<MeshRenderer>();
+            g.AddComponent<BoxCollider>();
+            朒詽妞埊绖阝帽翘 meshPart = g.AddComponent<朒詽妞埊绖阝帽翘>();
+            meshPart.驚陔操笮襓蒢邚腧 = name;
+            簍缁杵徱諷皓矁餠 part = g.AddComponent<簍缁杵徱諷皓矁餠>();
+            part.烺怃赞翡砗韵茉郧 = id;
+            part.驚陔操笮襓蒢邚腧 = name;
+            return g;
+        }
+    }
+}
