@@ -261,4 +261,9 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		return name.Trim();
 	}
+
+	public static void 謲泿洌潚页蝡窅樈(Texture2D texture, string path)
+	{
+		System.IO.File.WriteAllBytes(path, texture.EncodeToPNG());
+	}
 }

@@ -15,7 +15,7 @@ namespace UnityEngine
     }
 
     /// <summary>A texture whose pixels live in memory; row 0 is the bottom row, as in the engine.</summary>
-    public class Texture2D : Texture
+    public partial class Texture2D : Texture
     {
         Color[] pixels;
 
@@ -67,7 +67,7 @@ namespace UnityEngine
         }
     }
 
-    public static class ImageConversion
+    public static partial class ImageConversion
     {
         /// <summary>Encodes the texture as a baseline JPG, top row first.</summary>
         public static byte[] EncodeToJPG(Texture2D tex, int quality)

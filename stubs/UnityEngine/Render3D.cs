@@ -60,3 +60,117 @@ namespace UnityEngine
         public float intensity = 1f;
     }
 }
+
+namespace UnityEngine
+{
+    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1 }
+
+    /// <summary>A render target: cameras that render into it leave it blank (nothing is drawn).</summary>
+    public class RenderTexture : Texture
+    {
+        public static RenderTexture active;
+
+        public int depth;
+        public RenderTextureFormat format;
+        public bool autoGenerateMips;
+        public bool isPowerOfTwo;
+        public bool useMipMap;
+
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
+        {
+            base.width = width;
+            base.height = height;
+            this.depth = depth;
+            this.format = format;
+        }
+    }
+
+    public partial class Camera
+    {
+        public RenderTexture targetTexture;
+        public Color backgroundColor = Color.black;
+
+        /// <summary>Renders now: with a target texture it stays blank; the frame's draw line counts the render.</summary>
+        public void Render() { DrawLog.Add("renders", 1); }
+    }
+
+    public partial class Texture2D
+    {
+        /// <summary>Reads the active render target into the texture at (x, y): the stand-in's targets are blank, so the
+        /// area reads as the camera's clear colour (black).</summary>
+        public void ReadPixels(Rect source, int destX, int destY)
+        {
+            for (int y = 0; y < (int)source.height; y++)
+                for (int x = 0; x < (int)source.width; x++)
+                    SetPixel(destX + x, destY + y, Color.black);
+        }
+
+        public Color32[] GetPixels32()
+        {
+            Color[] colors = GetPixels();
+            Color32[] result = new Color32[colors.Length];
+            for (int i = 0; i < colors.Length; i++) result[i] = colors[i];
+            return result;
+        }
+
+        public void SetPixels32(Color32[] colors)
+        {
+            for (int i = 0; i < colors.Length && i < width * height; i++) SetPixel(i % width, i / width, colors[i]);
+        }
+    }
+
+    public static partial class ImageConversion
+    {
+        /// <summary>A PNG file of the texture's pixels (8-bit RGBA, rows top first).</summary>
+        public static byte[] EncodeToPNG(this Texture2D tex)
+        {
+            System.IO.MemoryStream raw = new System.IO.MemoryStream();
+            for (int y = tex.height - 1; y >= 0; y--)
+            {
+                raw.WriteByte(0);
+                for (int x = 0; x < tex.width; x++)
+                {
+                    Color32 c = tex.GetPixel(x, y);
+                    raw.WriteByte(c.r); raw.WriteByte(c.g); raw.WriteByte(c.b); raw.WriteByte(c.a);
+                }
+            }
+            System.IO.MemoryStream packed = new System.IO.MemoryStream();
+            using (System.IO.Compression.ZLibStream z = new System.IO.Compression.ZLibStream(packed, System.IO.Compression.CompressionLevel.Optimal, true))
+                raw.WriteTo(z);
+            System.IO.MemoryStream png = new System.IO.MemoryStream();
+            png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
+            byte[] header = new byte[13];
+            BigEndian(header, 0, (uint)tex.width);
+            BigEndian(header, 4, (uint)tex.height);
+            header[8] = 8;
+            header[9] = 6;
+            Chunk(png, "IHDR", header);
+            Chunk(png, "IDAT", packed.ToArray());
+            Chunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+
+        static void Chunk(System.IO.Stream s, string type, byte[] data)
+        {
+            byte[] head = new byte[8];
+            BigEndian(head, 0, (uint)data.Length);
+            for (int i = 0; i < 4; i++) head[4 + i] = (byte)type[i];
+            s.Write(head, 0, 8);
+            s.Write(data, 0, data.Length);
+            uint crc = 0xFFFFFFFFu;
+            for (int i = 4; i < 8 + data.Length; i++)
+            {
+                crc ^= i < 8 ? head[i] : data[i - 8];
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320u ^ (crc >> 1) : crc >> 1;
+            }
+            byte[] tail = new byte[4];
+            BigEndian(tail, 0, crc ^ 0xFFFFFFFFu);
+            s.Write(tail, 0, 4);
+        }
+
+        static void BigEndian(byte[] b, int at, uint v)
+        {
+            b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v;
+        }
+    }
+}
