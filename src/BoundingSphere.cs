@@ -242,8 +242,8 @@ public class BoundingSphere
 									}
 									恬竫吭鮋誘籫聥宵.豙火摼霭罪鉪徨敌(ref minimum, points[writeIndex]);
 									恬竫吭鮋誘籫聥宵.豙火摼霭罪鉪徨敌(ref minimum, points[writeIndex + 1]);
-									恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚Components(ref maximum, points[writeIndex]);
-									恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚Components(ref maximum, points[writeIndex + 1]);
+									恬竫吭鮋誘籫聥宵.楛璗抲澔揨割摩覆(ref maximum, points[writeIndex]);
+									恬竫吭鮋誘籫聥宵.楛璗抲澔揨割摩覆(ref maximum, points[writeIndex + 1]);
 									writeIndex += 2;
 									pointCount += 2;
 									break;

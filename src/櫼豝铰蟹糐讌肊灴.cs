@@ -4,4 +4,9 @@ public static class 櫼豝铰蟹糐讌肊灴
 	{
 		return "";
 	}
+
+	public static string 軧梵溨襵硣鬥噶袯()
+	{
+		return "";
+	}
 }

@@ -9,4 +9,9 @@ public static class 濧縌忿樹茀榵臑渴
 	{
 		return "";
 	}
+
+	public static string 姅曏芞頛鋕罬誌绵()
+	{
+		return "";
+	}
 }

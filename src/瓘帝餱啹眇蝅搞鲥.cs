@@ -1,3 +1,13 @@
 public class 瓘帝餱啹眇蝅搞鲥
 {
+
+    public static string 巯嶗拁鳰戆渠唓腤()
+    {
+        return "";
+    }
+
+    public static string 畃焮虲饘熷鶇髥囎()
+    {
+        return "";
+    }
 }

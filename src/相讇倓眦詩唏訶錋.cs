@@ -4,4 +4,9 @@ public static class 相讇倓眦詩唏訶錋
 	{
 		return "";
 	}
+
+	public static string 鸮境輤刏壃盻鱳燨()
+	{
+		return "";
+	}
 }

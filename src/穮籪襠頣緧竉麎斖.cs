@@ -9,4 +9,9 @@ public static class 穮籪襠頣緧竉麎斖
 	{
 		return "";
 	}
+
+	public static string 狆刻鳶遉炥聙犫諭()
+	{
+		return "";
+	}
 }

@@ -14,4 +14,9 @@ public static class 脍频骧馮飭硅吖浩
 	{
 		return "";
 	}
+
+	public static string 纮狸硽鳸聙锏拼蹀()
+	{
+		return "";
+	}
 }

@@ -9,4 +9,14 @@ public static class 陹诃濍瞓鐦匓謷嫗
 	{
 		return "";
 	}
+
+	public static string 拍莀確椯蒷禙褙笳()
+	{
+		return "";
+	}
+
+	public static string 辔蒛桳豩蠔鴵隩拻()
+	{
+		return "";
+	}
 }
