@@ -10,4 +10,6 @@ public class 瓘帝餱啹眇蝅搞鲥
     {
         return "";
     }
+
+    public uint 窯秎嶻螅餓靝杣穤;
 }

@@ -87,18 +87,15 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
 
     public 簍缁杵徱諷皓矁餠 蠹墹矣詪臱騖鼟焷()
     {
-        簍缁杵徱諷皓矁餠 ancestor = this;
-        Transform parent = base.transform.parent;
-        while (parent != null)
+        for (Transform parent = base.transform.parent; parent != null; parent = parent.parent)
         {
             簍缁杵徱諷皓矁餠 part = parent.GetComponent<簍缁杵徱諷皓矁餠>();
             if (part != null)
             {
-                ancestor = part;
+                return part;
             }
-            parent = parent.parent;
         }
-        return ancestor;
+        return null;
     }
 
     public uint 炁芚蹯蒅遊猘厳禦()
@@ -157,6 +154,14 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
     public static GameObject 諩虱玒諱椰源誱駀(GameObject target)
     {
         簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
-        return part != null ? part.蠹墹矣詪臱騖鼟焷().gameObject : target;
+        if (part == null)
+        {
+            return target;
+        }
+        for (簍缁杵徱諷皓矁餠 ancestor = part.蠹墹矣詪臱騖鼟焷(); ancestor != null; ancestor = ancestor.蠹墹矣詪臱騖鼟焷())
+        {
+            part = ancestor;
+        }
+        return part.gameObject;
     }
 }

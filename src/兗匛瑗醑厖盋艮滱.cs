@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+
+public partial class 兗匛瑗醑厖盋艮滱
+{
+    public int 燥轛蛬桀栋杴锜飑;
+
+    public int index;
+
+    public float size;
+
+    public bool 輖髆韕縢垥磇醇襟;
+
+    public List<int> children = new List<int>();
+
+    public 兗匛瑗醑厖盋艮滱(int side, int index, float size)
+    {
+        燥轛蛬桀栋杴锜飑 = side;
+        this.index = index;
+        this.size = size;
+    }
+
+    public 簍缁杵徱諷皓矁餠 汙噁樦処诣銁緥祐()
+    {
+        凶淬捄尥檞偑襱臈 owner = 燥轛蛬桀栋杴锜飑 == 0 ? 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 : 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.捪饆聋祢舉鑐繮哨;
+        return owner.化瞑鎛岣詑刻玓僎[index];
+    }
+
+    public void 鞷趵婐捆愘鸸倷輏(int childIndex, float childSize)
+    {
+        children.Add(childIndex);
+        size += childSize;
+    }
+}
