@@ -468,7 +468,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
 
         // A span below 2 between the two bounds builds no bar.
-        if (((芜涒鞧蹰鬉朋暔撏.竗騻綋檭餹骦甀溹 - 芜涒鞧蹰鬉朋暔撏.銩趾絥傯膩稉児蛇)
+        if (((芜涒鞧蹰鬉朋暔撏.maxFrame - 芜涒鞧蹰鬉朋暔撏.minFrame)
                     < 2))
         {
             return;

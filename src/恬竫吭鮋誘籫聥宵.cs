@@ -266,4 +266,38 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		System.IO.File.WriteAllBytes(path, texture.EncodeToPNG());
 	}
+
+	/// <summary>The colour of light at a temperature in kelvin (about 1000 to 40000).</summary>
+	public static Color 村鞱珳毫晿騭轐掚(float kelvin)
+	{
+		float t = kelvin / 100f;
+		float r = t <= 66f ? 255f : 329.69873f * Mathf.Pow(t - 60f, -0.13320476f);
+		float g = t <= 66f ? 99.4708f * (float)System.Math.Log(t) - 161.11957f : 288.12216f * Mathf.Pow(t - 60f, -0.075514846f);
+		float b = t >= 66f ? 255f : (t <= 19f ? 0f : 138.51773f * (float)System.Math.Log(t - 10f) - 305.0448f);
+		return new Color(Mathf.Clamp01(r / 255f), Mathf.Clamp01(g / 255f), Mathf.Clamp01(b / 255f), 1f);
+	}
+
+	/// <summary>
+	/// Two touches from their last to their current positions: 512 when neither moved, 4 (swipe) when they moved
+	/// the same way, with delta their mean movement, or 8 (pinch) otherwise, with delta.x the old distance between
+	/// them over the new one.
+	/// </summary>
+	public static uint 酀鴏臾胃崥哔嬅揻(卆鼝宨馬绱鉃廧粳[] last, 卆鼝宨馬绱鉃廧粳[] now, ref Vector2 delta)
+	{
+		Vector2 move0 = now[0].恞鱹蚨贃甸噃兇鞔 - last[0].恞鱹蚨贃甸噃兇鞔;
+		Vector2 move1 = now[1].恞鱹蚨贃甸噃兇鞔 - last[1].恞鱹蚨贃甸噃兇鞔;
+		if (move0 == Vector2.zero && move1 == Vector2.zero)
+		{
+			return 512U;
+		}
+		if (Vector2.Dot(move0, move1) > 0f)
+		{
+			delta = (move0 + move1) * 0.5f;
+			return 4U;
+		}
+		float before = Vector2.Distance(last[0].恞鱹蚨贃甸噃兇鞔, last[1].恞鱹蚨贃甸噃兇鞔);
+		float after = Vector2.Distance(now[0].恞鱹蚨贃甸噃兇鞔, now[1].恞鱹蚨贃甸噃兇鞔);
+		delta = new Vector2(after > 0f ? before / after : 1f, 0f);
+		return 8U;
+	}
 }

@@ -63,6 +63,15 @@ namespace UnityEngine
 
 namespace UnityEngine
 {
+    [System.Flags]
+    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSave = 52, HideAndDontSave = 61 }
+
+    /// <summary>A camera's sky: the stand-in draws none; the material is kept.</summary>
+    public class Skybox : Behaviour
+    {
+        public Material material;
+    }
+
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1 }
 
     /// <summary>A render target: cameras that render into it leave it blank (nothing is drawn).</summary>
@@ -75,6 +84,7 @@ namespace UnityEngine
         public bool autoGenerateMips;
         public bool isPowerOfTwo;
         public bool useMipMap;
+        public HideFlags hideFlags;
 
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
         {
