@@ -392,8 +392,6 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 		return DecodeText("");
 	}
 
-	public int 殯漈溠玳釖埞鯥擸;
-
 	public string 觔譲磹傔枯恔歠雺()
 	{
 		return 馣妾攫镎敛橴胿堈;

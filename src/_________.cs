@@ -312,7 +312,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             return false;
         }
 
-        return (0 < 芜涒鞧蹰鬉朋暔撏.殯漈溠玳釖埞鯥擸);
+        return (0 < 芜涒鞧蹰鬉朋暔撏.pauseCount);
     }
 
     public void 殘矺豺汐部蓭郘瑯()
