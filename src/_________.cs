@@ -312,7 +312,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             return false;
         }
 
-        return (0 < 芜涒鞧蹰鬉朋暔撏.殯漈溠玳釖埞鯥擸);
+        return (0 < 芜涒鞧蹰鬉朋暔撏.pauseCount);
     }
 
     public void 殘矺豺汐部蓭郘瑯()
@@ -468,7 +468,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
 
         // A span below 2 between the two bounds builds no bar.
-        if (((芜涒鞧蹰鬉朋暔撏.竗騻綋檭餹骦甀溹 - 芜涒鞧蹰鬉朋暔撏.銩趾絥傯膩稉児蛇)
+        if (((芜涒鞧蹰鬉朋暔撏.maxFrame - 芜涒鞧蹰鬉朋暔撏.minFrame)
                     < 2))
         {
             return;
