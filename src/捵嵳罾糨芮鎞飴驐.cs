@@ -20,6 +20,11 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
+	public static string 箠顷滬瑽靜覔瘣螷()
+	{
+		return "";
+	}
+
 	public static string 嗯瞘僊鴸辽撙餬負()
 	{
 		return "";
@@ -41,6 +46,11 @@ public static class 捵嵳罾糨芮鎞飴驐
 	}
 
 	public static string 讝擨卮蛯筁蜮鍔逜()
+	{
+		return "";
+	}
+
+	public static string 酛儉捍協冢漛惐秄()
 	{
 		return "";
 	}
