@@ -518,3 +518,4 @@ public partial class 麜及朋薍韓莔言篸
         return "";
     }
 }
+

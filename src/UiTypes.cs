@@ -88,7 +88,7 @@ public class 卦馺鷺遱矸椐獼薐
 	}
 }
 
-public class 檗冽鼥獶塢鵷麣忾
+public partial class 檗冽鼥獶塢鵷麣忾
 {
 	/// <summary>Called when the dialog it listens to has been shown.</summary>
 	public virtual void 戼環芪搫寣槀胛鯒()
