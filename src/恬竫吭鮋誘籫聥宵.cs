@@ -252,9 +252,29 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return count;
 	}
 
+	/// <summary>
+	/// A slider's 0-100 back to an angle of -180...180, the inverse of 蠢蝇粮曅瓙葽璵潴: 50 gives 0.
+	/// </summary>
+	public static float 陡弊茪姍妖啚惛黃(float percent)
+	{
+		return percent * 360 / 100 - 180;
+	}
+
 	public static float Max3(float a, float b, float c)
 	{
 		return Mathf.Max(a, Mathf.Max(b, c));
+	}
+
+	public static bool AnyNonZero(float[] values)
+	{
+		foreach (float value in values)
+		{
+			if (value != 0f)
+			{
+				return true;
+			}
+		}
+		return false;
 	}
 
 	public static string 陊鼂蒵渍嚋蝺浨緼(string name)

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 淪儳躑尙崹捡班笪
+public partial class 淪儳躑尙崹捡班笪
 {
     public Vector3 pivot = Vector3.zero;
 

@@ -164,4 +164,14 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
         }
         return part.gameObject;
     }
+
+    public static string 咬渥慱殇阽搦柧殾()
+    {
+        return "";
+    }
+
+    public static string 犝胔顣駣粏羱陸坤()
+    {
+        return "";
+    }
 }
