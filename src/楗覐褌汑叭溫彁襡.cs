@@ -24,4 +24,9 @@ public static class 楗覐褌汑叭溫彁襡
 	{
 		return "";
 	}
+
+	public static string 櫨帄請餏愥蟂扐楘()
+	{
+		return "";
+	}
 }
