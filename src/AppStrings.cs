@@ -1188,7 +1188,7 @@ public partial class 蔎謤姘半嘅蝯橈噉
 	}
 }
 
-public partial class 藐鼁粟僡姒菚竤筀
+public partial class ConsoleVar
 {
 	public static string 剾媭褅刐抌诖湫殑()
 	{

@@ -3,7 +3,7 @@ using System.Globalization;
 using UnityEngine;
 using static 蓀蕂煜沪驆疱闬繨;
 
-public class ConsoleVar : IComparable<ConsoleVar> {
+public partial class ConsoleVar : IComparable<ConsoleVar> {
     public const int ConstantA = 14348;
 
     public const int ConstantB = 176;

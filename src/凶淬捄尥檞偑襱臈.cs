@@ -165,35 +165,35 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public 轣輾焅暤鶲殓柳妢 謱脛傕緄廧脸哕唈 = new 轣輾焅暤鶲殓柳妢(0.0);
 
-    public 藐鼁粟僡姒菚竤筀 梥惈咯复実垵媫烗;
+    public ConsoleVar 梥惈咯复実垵媫烗;
 
-    public 藐鼁粟僡姒菚竤筀 楚瓈攱鱈埾蛑竎鏝;
+    public ConsoleVar 楚瓈攱鱈埾蛑竎鏝;
 
-    public 藐鼁粟僡姒菚竤筀 衪瑕闒孲劏隘酢趶;
+    public ConsoleVar 衪瑕闒孲劏隘酢趶;
 
-    public 藐鼁粟僡姒菚竤筀 鎙慅洏颊鰲瓴輳昪;
+    public ConsoleVar 鎙慅洏颊鰲瓴輳昪;
 
-    public 藐鼁粟僡姒菚竤筀 潅韒聎襺跧棬禁坄;
+    public ConsoleVar 潅韒聎襺跧棬禁坄;
 
-    public 藐鼁粟僡姒菚竤筀 瑀絸炘鯺撈磿囨鱁;
+    public ConsoleVar 瑀絸炘鯺撈磿囨鱁;
 
-    public 藐鼁粟僡姒菚竤筀 繵芹顂霈鈳昤糎某;
+    public ConsoleVar 繵芹顂霈鈳昤糎某;
 
-    public 藐鼁粟僡姒菚竤筀 菪堅耥糷儿滉聀揼;
+    public ConsoleVar 菪堅耥糷儿滉聀揼;
 
-    public 藐鼁粟僡姒菚竤筀 踸萵籖缆柺庥嚽袠;
+    public ConsoleVar 踸萵籖缆柺庥嚽袠;
 
-    public 藐鼁粟僡姒菚竤筀 喴播漞孋蝾韱竤剅;
+    public ConsoleVar 喴播漞孋蝾韱竤剅;
 
-    public 藐鼁粟僡姒菚竤筀 鉖缠嚩榠荸峧扸迈;
+    public ConsoleVar 鉖缠嚩榠荸峧扸迈;
 
-    public 藐鼁粟僡姒菚竤筀 陿爔点筅骵憈燷舑;
+    public ConsoleVar 陿爔点筅骵憈燷舑;
 
-    public 藐鼁粟僡姒菚竤筀 眬顠蹎楚莫褘擽璥;
+    public ConsoleVar 眬顠蹎楚莫褘擽璥;
 
-    public 藐鼁粟僡姒菚竤筀 窡遐差驺罄泾翁餉;
+    public ConsoleVar 窡遐差驺罄泾翁餉;
 
-    public 藐鼁粟僡姒菚竤筀 衏岢濺睅孽踋梉蘴;
+    public ConsoleVar 衏岢濺睅孽踋梉蘴;
 
     public List<簍缁杵徱諷皓矁餠> 戚訰弼婌爖婿击煻 = new List<簍缁杵徱諷皓矁餠>();
 
@@ -473,7 +473,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 戚栈鳻湉笭嚕掁縉(string text)
     {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 0UL, 0U);
+        壆廒葕彻馑漳搛劔.Print(text, 0UL, 0U);
     }
 
     private void 砞藥积枤戲瑤倐酠(觃柮飴鲦愞濃崎擗 owner)
@@ -499,7 +499,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 贳鸣烬檤澹栦铂灦(string text)
     {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 16UL, 0U);
+        壆廒葕彻馑漳搛劔.Print(text, 16UL, 0U);
     }
 
     private void 暄瘖紊鍽倫硼缺噆(bool show)
@@ -572,7 +572,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     private void 斴輿騙恗崇屦繊疻(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 state, string argument)
     {
         蹰县艕靡賻暸悅痘 = 0f;
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(state.ToString() + argument, 0UL, 0U);
+        壆廒葕彻馑漳搛劔.Print(state.ToString() + argument, 0UL, 0U);
     }
 
     private void 貞寂祴媏嬤踙貦溶(嘡趟辋钩紐臫蔓蓙 item, bool release)
@@ -823,7 +823,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
         if (羠藵潖蛘嶣嘀倭綑 != 0U)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(羠藵潖蛘嶣嘀倭綑.ToString(), 0UL, 0U);
+            壆廒葕彻馑漳搛劔.Print(羠藵潖蛘嶣嘀倭綑.ToString(), 0UL, 0U);
         }
     }
 
