@@ -50,7 +50,7 @@ public partial class 鎡帛紇悌妫累勻銮
 	public static string 拧豣歊潁鵛棈烩備() { return ""; }
 }
 
-public static class 整襤芆罖嗛颔棎姒
+public partial class 整襤芆罖嗛颔棎姒
 {
 	public static string 籭捬蒛騛玾滒喹墔() { return ""; }
 }

@@ -5,6 +5,11 @@ public static class 相讇倓眦詩唏訶錋
 		return "";
 	}
 
+	public static string 鸮境輤刏壃盻鱳燨()
+	{
+		return "";
+	}
+
 	public static string 谌幌楉撜醼獻剅愚()
 	{
 		return "";

@@ -5,6 +5,11 @@ public static class 虭簤锕槄沼譯箑薕
 		return "";
 	}
 
+	public static string 匨掌葴鳙澸摝镆缃()
+	{
+		return "";
+	}
+
 	public static string 鎧助奄耯減要淘鯏()
 	{
 		return "";
