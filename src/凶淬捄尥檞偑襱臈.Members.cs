@@ -141,7 +141,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 戚栈鳻湉笭嚕掁縉(string text)
     {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 0UL, 0U);
+        壆廒葕彻馑漳搛劔.Print(text, 0UL, 0U);
     }
 
     private void 砞藥积枤戲瑤倐酠(觃柮飴鲦愞濃崎擗 owner)
@@ -151,7 +151,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 贳鸣烬檤澹栦铂灦(string text)
     {
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(text, 16UL, 0U);
+        壆廒葕彻馑漳搛劔.Print(text, 16UL, 0U);
     }
 
     private void 暄瘖紊鍽倫硼缺噆(bool show)
@@ -177,7 +177,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     private void 斴輿騙恗崇屦繊疻(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 state, string argument)
     {
         蹰县艕靡賻暸悅痘 = 0f;
-        壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(state.ToString() + argument, 0UL, 0U);
+        壆廒葕彻馑漳搛劔.Print(state.ToString() + argument, 0UL, 0U);
     }
 
     private void 貞寂祴媏嬤踙貦溶(嘡趟辋钩紐臫蔓蓙 item, bool release)
@@ -321,7 +321,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
         if (羠藵潖蛘嶣嘀倭綑 != 0U)
         {
-            壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(羠藵潖蛘嶣嘀倭綑.ToString(), 0UL, 0U);
+            壆廒葕彻馑漳搛劔.Print(羠藵潖蛘嶣嘀倭綑.ToString(), 0UL, 0U);
         }
     }
 
