@@ -35,11 +35,6 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
-	public static string 嗯瞘僊鴸辽撙餬負()
-	{
-		return "";
-	}
-
 	public static string 囘瘽踞榭飗攜諴遁()
 	{
 		return "";
@@ -60,8 +55,4 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
-	public static string 酛儉捍協冢漛惐秄()
-	{
-		return "";
-	}
 }

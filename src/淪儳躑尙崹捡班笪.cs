@@ -145,8 +145,4 @@ public partial class 淪儳躑尙崹捡班笪
         return 鴱氂荩唺蕰繽瞧圯() + Rotation() * new Vector3(0f, 0f, lookDistance);
     }
 
-    public static string 鋪立驐鼼撓鴃鱄豶()
-    {
-        return "";
-    }
 }
