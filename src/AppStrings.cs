@@ -1724,3 +1724,274 @@ public partial class 齜葫挠詗癟筫镨裢
 	}
 }
 
+public partial class 八瀮葧娍骫苦膂剟
+{
+	public static string 赪尒韣韊麙鹉瀭琫()
+	{
+		return "";
+	}
+}
+
+public partial class 凶淬捄尥檞偑襱臈
+{
+	public static string 嘗鮺埨耉槤懞毶羋()
+	{
+		return "";
+	}
+
+	public static string 舻痎品诰澦孾址鲾()
+	{
+		return "";
+	}
+}
+
+public partial class 咇蝛蕛椤欍簀蒂鯕
+{
+	public static string 徣豴力螉崫砺彘臽()
+	{
+		return "";
+	}
+}
+
+public partial class 埢嫬豩肓簤汳涙恽
+{
+	public static string 篂凙偋灭蜮未稹喡()
+	{
+		return "";
+	}
+}
+
+public partial class 塷鎪訫嗲盪銔绣锘
+{
+	public static string 躏潴眉黔郻圥價榴()
+	{
+		return "";
+	}
+}
+
+public partial class 妨顇鐳跢婊籆苭襓
+{
+	public static string 匜鑉妅呾鵣驝訊螜()
+	{
+		return "";
+	}
+}
+
+public partial class 朁郿梨霢蹕碣鋒鮇
+{
+	public static string 埩製礵春楱掷冽囘()
+	{
+		return "";
+	}
+
+	public static string 谀翊戮薅詃嬺缯鋥()
+	{
+		return "";
+	}
+}
+
+public partial class 淈楮霶雞鰑蒞饉琹
+{
+	public static string 岢鮐蝈刋硘卣鈹湛()
+	{
+		return "";
+	}
+}
+
+public partial class 珍夑羥豉唧诖釸発
+{
+	public static string 垸騶譂璜膪籥紭谞()
+	{
+		return "";
+	}
+}
+
+public partial class 皻娂扌鎝胘誵頞逷
+{
+	public static string 訍嗠飕欤茿字弍鮔()
+	{
+		return "";
+	}
+}
+
+public partial class 穧瑾驿阵嶱慲誹漫
+{
+	public static string 繤銢暈姛睛恘怆蓶()
+	{
+		return "";
+	}
+}
+
+public partial class 簛鍏鰿阎挱绛奪嗛
+{
+	public static string 覉憃睚儆鼤拾江麁()
+	{
+		return "";
+	}
+
+	public static string 闃腟蓊褆蜲芣瑥簕()
+	{
+		return "";
+	}
+}
+
+public partial class 臈袞刂灸嫲饺砗陹
+{
+	public static string 霓蕅狑鰾蕒祣鸷壝()
+	{
+		return "";
+	}
+}
+
+public partial class 萟恒廥磲蓟耯弎祒
+{
+	public static string 窏翣弖崙酤岒罆褖()
+	{
+		return "";
+	}
+}
+
+public partial class 蒎暓箕惠逘怿瞻妬
+{
+	public static string 杋騞締棫鏟蝫廙蓰()
+	{
+		return "";
+	}
+}
+
+public partial class 蜐锳単衝忨堜餓欀
+{
+	public static string 襫椊歮鹥爐畓鶫圯()
+	{
+		return "";
+	}
+}
+
+public partial class 趕近眩槢灋誫虽遜
+{
+	public static string 墢譇膔蛯塈挐噐逕()
+	{
+		return "";
+	}
+
+	public static string 荦檖釣鄏阘帛鱑嵺()
+	{
+		return "";
+	}
+}
+
+public partial class 跙飙诔櫋姣鯆釰徲
+{
+	public static string 帝蟋鲌鬟縏羐葫裖()
+	{
+		return "";
+	}
+}
+
+public partial class 鋀褴氉昫戱養逩岚
+{
+	public static string 愧棇灈紻稭烄邢箔()
+	{
+		return "";
+	}
+
+	public static string 鴈祸銟筣禊滺锠璴()
+	{
+		return "";
+	}
+}
+
+public partial class 鋐掴泥桪嶗原珻蒳
+{
+	public static string 蒣鶻媖忤畩裌髎絺()
+	{
+		return "";
+	}
+}
+
+public partial class 镳譁扙凖樧槮魬麤
+{
+	public static string 堑锸熗兠緥崘謞顝()
+	{
+		return "";
+	}
+
+	public static string 燅隅抶臻鷤郺鏈詏()
+	{
+		return "";
+	}
+
+	public static string 辇鵄笺梽郺瑗颢蟏()
+	{
+		return "";
+	}
+}
+
+public partial class 驥惁曅赜偘甈鴤收
+{
+	public static string 壷樞牬痳抿庉趠熨()
+	{
+		return "";
+	}
+}
+
+/// <summary>A settings store: text values under keys, read back with a default where a key has none.</summary>
+public partial class 筙貾夑吙睃楨讁泴
+{
+	public System.Collections.Generic.Dictionary<string, string> 鋷鞜麜綍楙蚏繆鰽 = new System.Collections.Generic.Dictionary<string, string>();
+
+	public string 湦鱔瞰狉聻光僈柦(string key, string defaultValue)
+	{
+		string value;
+		return 鋷鞜麜綍楙蚏繆鰽.TryGetValue(key, out value) ? value : defaultValue;
+	}
+
+	public int 舯龓珓兢猈歎薱縜(string key, int defaultValue)
+	{
+		string value;
+		int result;
+		return 鋷鞜麜綍楙蚏繆鰽.TryGetValue(key, out value) && int.TryParse(value, out result) ? result : defaultValue;
+	}
+}
+
+public partial class ConstantsBrain
+{
+	public static string kNumeFertilityID()
+	{
+		return "";
+	}
+
+	public static string kNumeFertilityWhenMaleID()
+	{
+		return "";
+	}
+
+	public static string kNumeLatentConstructionVariableID()
+	{
+		return "";
+	}
+}
+
+public partial class ConstantsCPP
+{
+	public static string kWeightFromID()
+	{
+		return "";
+	}
+
+	public static string kWeightToID()
+	{
+		return "";
+	}
+}
+
+public partial class 恬竫吭鮋誘籫聥宵
+{
+	/// <summary>The id a request names, 0 for text that is not a number.</summary>
+	public static uint ParseID(string text)
+	{
+		uint id;
+		uint.TryParse(text.Trim(), out id);
+		return id;
+	}
+}

@@ -35,7 +35,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
 
     public const int ConstantH = 1111;
 
-    public string GetString(string key, string defaultValue = "")
+    public string GetValueOrDefault(string key, string defaultValue = "")
     {
         string result;
         if (!Values.TryGetValue(key, out result))
@@ -47,7 +47,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
 
     public int[] GetIntArray(string key, char separator)
     {
-        string[] array = GetString(key, "").Split(new char[]
+        string[] array = GetValueOrDefault(key, "").Split(new char[]
         {
             separator
         }, StringSplitOptions.RemoveEmptyEntries);
@@ -89,7 +89,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
         return Decode("");
     }
 
-    public int GetInt(string key, int defaultValue = 0)
+    public int GetIntValueOrDefault(string key, int defaultValue = 0)
     {
         return (int)GetDouble(key, (double)defaultValue);
     }
@@ -179,7 +179,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
 
     public byte[] GetBytes(string key)
     {
-        string text = GetString(key, "");
+        string text = GetValueOrDefault(key, "");
         if (text == "")
         {
             return null;
@@ -232,7 +232,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
         return Decode("");
     }
 
-    public float GetFloat(string key, float defaultValue = 0f)
+    public float GetFloatValueOrDefault(string key, float defaultValue = 0f)
     {
         return (float)GetDouble(key, (double)defaultValue);
     }

@@ -2069,4 +2069,7 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Age = 0f;
         }
     }
+
+    /// <summary>The verbose print's prefix (a hidden string, blank).</summary>
+    public static string Prefix = "";
 }

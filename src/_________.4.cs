@@ -45,14 +45,14 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         element.椳庁芡嚒擰蝂牛鷋 = element.岒芅蠰幇釄熙珍晫.楊蓔鐩驼颾簄狽钟(key);
     }
 
-    public void 槱巨嫈鲗恻矢邟鴡(string textKey,bool showTimer, 
-        string argument = "",bool blocking = true) {
+    public void 槱巨嫈鲗恻矢邟鴡(string leafName,bool closeWorkBenches, 
+        string cantUseAlreadyString = "",bool leadToTrouble = true) {
         // A non-zero current box id means a message is already showing; it is dismissed first so
         // only one box exists at a time.
         if (碽鴺碱楳蹨蓒窙鐵 != 0) {
             迊粡鉴圗蔿晹蹇曒();
         }
-        string message = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(textKey, false), argument);
+        string message = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(leafName, false), cantUseAlreadyString);
         朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(0ul);
         UnityEngine.Vector2 charSize = font.桟欬鈏善羽燊逶曌(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
         int maxWidth = 0;
@@ -70,7 +70,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         // The id is taken from a running counter before registering, so each message gets a fresh
         // id that the close path can match.
         碽鴺碱楳蹨蓒窙鐵 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(碽鴺碱楳蹨蓒窙鐵, blocking);
+        曙迮篿晈鋝鹋彏詋(碽鴺碱楳蹨蓒窙鐵, leadToTrouble);
         隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, 肂屶醒膒骉膵蔍穤));
         if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺 != null )
         {
@@ -80,7 +80,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
                 陁苾鶟薍岲瀳媅锵 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(屘徶潑嶤摌殉鍕帢.雓盾偳餷檮鴩吝袾());
                 魾涚嫩馯塻嗽孤蟉 = 0;
             }
-            if (showTimer)
+            if (closeWorkBenches)
             {
                 矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.u36693鱗崁姽斕數忸镡 ,
                     left + boxWidth + 6,

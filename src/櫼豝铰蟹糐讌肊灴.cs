@@ -4,4 +4,9 @@ public static class 櫼豝铰蟹糐讌肊灴
 	{
 		return "";
 	}
+
+	public static string 桴滈柘纖軑濚隤韺()
+	{
+		return "";
+	}
 }

@@ -1,3 +1,8 @@
 public class 瓘帝餱啹眇蝅搞鲥
 {
+
+    public static string 闗慅悐癵垐蝟雋粴()
+    {
+        return "";
+    }
 }

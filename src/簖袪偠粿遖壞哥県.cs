@@ -29,6 +29,20 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         }
     }
 
+    /// <summary>
+    /// The app's listener: the dispatcher makes it the UI manager's listener while it opens a dialog, so the
+    /// dialog's buttons report to it; an answer moves the app on to the next state.
+    /// </summary>
+    public class 鼝絻鶹劺鮟漷愿瘭 : 滬陟趁魨磄賳祐鴃
+    {
+        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        {
+            簖袪偠粿遖壞哥県 app = 寬宗鱸馓殿鵝湩奻;
+            app.穗妀僒鱶墣揑烇瑀((蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
+            return 1;
+        }
+    }
+
     /// <summary>Answer handler the reward screen installs on the UI manager's dialog.</summary>
     public class 澢堎荌碢娎眭镑莻 : 檗冽鼥獶塢鵷麣忾
     {
@@ -212,6 +226,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     {
         寬宗鱸馓殿鵝湩奻 = this;
         鉽炵啉鶆鈰顲貦逖 = Time.time;
+        怓疥顿涜搉焍喀辒 = new 鼝絻鶹劺鮟漷愿瘭();
+    }
+
+    /// <summary>The app starts in the state it holds: the first one unless the scene set another.</summary>
+    void Start()
+    {
+        穗妀僒鱶墣揑烇瑀(沠麢匉忽驠幬缏绦, "");
     }
 
     /// <summary>Reports an error: its code goes to the trace log, its text to the error log.</summary>
@@ -497,5 +518,26 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public void 喙殏琒鮏剘鏮郻覃()
     {
+    }
+
+    public GenomeState 梃赍翼碃暒瞟嫎辂;
+
+    /// <summary>Whether the whole genome is written rather than one value.</summary>
+    public bool 蛞姘贡蓖溶唋臑娑;
+
+    public NervousSystem.WriteGenomeResult 讠歰蜹蜿郸籞揓跊;
+
+    public string 韝麭鈳扥懕礢擛貪 = "";
+
+    public void ApplyGenome()
+    {
+    }
+
+    /// <summary>Writes the result of a genome request with its message, as the dialog of 気淶遦罀貴菷锈蜈 shows it.</summary>
+    public void Write(NervousSystem.WriteGenomeResult result, string message)
+    {
+        讠歰蜹蜿郸籞揓跊 = result;
+        韝麭鈳扥懕礢擛貪 = message;
+        穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, message);
     }
 }

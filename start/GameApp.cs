@@ -1,0 +1,33 @@
+// The game scene's app part: the app 簖袪偠粿遖壞哥県 on its object with the detail panel beside it, and the atlases the
+// scene gives it. The app enters its first state when it starts, and its dispatcher opens that state's dialog; an
+// answer clicked in a dialog moves it on to the next state.
+using UnityEngine;
+
+namespace Start
+{
+    public static class GameApp
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Register()
+        {
+            GameScene.Parts.Add((40, Build));
+        }
+
+        static void Build(string[] args)
+        {
+            GameObject holder = new GameObject("App");
+            簖袪偠粿遖壞哥県 app = holder.AddComponent<簖袪偠粿遖壞哥県>();
+            app.跰夡瘡飶衹霆奠胋 = holder.AddComponent<跰夡瘡飶衹霆奠胋>();
+            app.酋厂韕縜褰懻勛飨 = new 軸渭诟原塤嚙闈脣();
+            app.矈朸铠褡队帜圕娺 = new 軸渭诟原塤嚙闈脣();
+            app.穇睞藮兡犦晲耧瘿 = new 軸渭诟原塤嚙闈脣();
+            app.簸圃樊枝肇鎯谔鮿 = new 軸渭诟原塤嚙闈脣();
+            app.慄腓憾琗嗌敼嗻匯 = new 軸渭诟原塤嚙闈脣();
+            app.蛲芧纏珎牜悴車縍 = new 軸渭诟原塤嚙闈脣();
+            app.嘔阢倐翓皶贎眃谗 = new 軸渭诟原塤嚙闈脣();
+            app.汋鉆犮姍茨刄鷘徯 = new 軸渭诟原塤嚙闈脣();
+            app.夃楓鐙灭項鉟禬趔 = new 軸渭诟原塤嚙闈脣();
+            app.鲣矠芢鍁勄綋荪矚 = new 軸渭诟原塤嚙闈脣();
+        }
+    }
+}
