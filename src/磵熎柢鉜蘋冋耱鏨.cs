@@ -4,7 +4,7 @@ using UnityEngine;
 /// One entry of the app's board: its name, key and id, its place, its control, its texts and the reward value
 /// it carries.
 /// </summary>
-public class 磵熎柢鉜蘋冋耱鏨
+public partial class 磵熎柢鉜蘋冋耱鏨
 {
     public enum 蒼坄熋幝礷蔧讲拓
     {
@@ -30,8 +30,6 @@ public class 磵熎柢鉜蘋冋耱鏨
     public float 鬉鰝父嬣隊趠巫讂;
 
     public float 靛彩诓速汢秚徬马;
-
-    public 嘡趟辋钩紐臫蔓蓙 簺叭摐鉎厩耹寄搙;
 
     public string 閡吏謌篜蛆笎蜽斒 = "";
 

@@ -20,15 +20,6 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         炯成镹椚糾埡菞娺
     }
 
-    /// <summary>Picture content of a dialog: a sprite of an atlas at an index, its size, colour and material.</summary>
-    public class 绵慝絨慐嫓僘蛝圱 : 翄绯凬幦爬鏡妦橣
-    {
-        public 绵慝絨慐嫓僘蛝圱(軸渭诟原塤嚙闈脣 expectedPosition, int showPositionInt, int referenceSize, Color color, Material material)
-            : base(expectedPosition, showPositionInt, referenceSize, color, material)
-        {
-        }
-    }
-
     /// <summary>
     /// The app's listener: the dispatcher makes it the UI manager's listener while it opens a dialog, so the
     /// dialog's buttons report to it; an answer moves the app on to the next state.
@@ -41,11 +32,6 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
             app.穗妀僒鱶墣揑烇瑀((蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
             return 1;
         }
-    }
-
-    /// <summary>Answer handler the reward screen installs on the UI manager's dialog.</summary>
-    public class 澢堎荌碢娎眭镑莻 : 檗冽鼥獶塢鵷麣忾
-    {
     }
 
     public static 簖袪偠粿遖壞哥県 寬宗鱸馓殿鵝湩奻;
@@ -83,11 +69,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public int 薁瘱钴躌鱢襨苤庇;
 
-    public 銞抂崝桔轞匉臹吥 挹駚蚕熦晜滒濁觔;
-
     public int 摅齧緜頃羽垻秀湭;
-
-    public 嘡趟辋钩紐臫蔓蓙 藷壀櫞罣釕涒廠鍭;
 
     // Values the dialogs show.
     public string 趢熔楪铏矿珫磺馩 = "";
@@ -357,16 +339,6 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     public string 繡楦榟蝸绢舾栐窮()
     {
         return "";
-    }
-
-    public string 脐悲韯闚跢羙恡曕(string key)
-    {
-        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(key, false);
-    }
-
-    public string 哭袡莅汨迌别汤殄(string key)
-    {
-        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(key, false);
     }
 
     /// <summary>Sends a request of a kind with its keys and values.</summary>

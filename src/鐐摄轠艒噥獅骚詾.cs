@@ -5,15 +5,11 @@ using UnityEngine;
 /// The game's services the app's dispatcher hands work to: the queued actions, the popup it shows last, the
 /// tooltip, the selected control and the skin drawn over buttons.
 /// </summary>
-public static class 鐐摄轠艒噥獅骚詾
+public static partial class 鐐摄轠艒噥獅骚詾
 {
     public static List<魤箓魩躪吓僈淧繊> 紿嵭檪鯜蝞钚縉媢 = new List<魤箓魩躪吓僈淧繊>();
 
-    public static 嘡趟辋钩紐臫蔓蓙 雊鐰姌铜肵獔鳇嵌;
-
     public static object 贑去榉團謐蜙櫆錨;
-
-    public static 個鱜沈蠥鐤沊醳蕶 勢菡赘盶瘉懰鼣韹;
 
     public static string 唟恎挧峉倗假狱閧 = "";
 
@@ -86,11 +82,6 @@ public static class 鐐摄轠艒噥獅骚詾
     public static void 矽顅境红陘鹶厞溷(bool on)
     {
         碜斸獕肬銒絳瑅驔 = on;
-    }
-
-    public static void 雼廒嵹礰耸鲼釸磉(嘡趟辋钩紐臫蔓蓙 control)
-    {
-        雊鐰姌铜肵獔鳇嵌 = control;
     }
 
     public static void 薽谦瓛庝枡崓狍豉(string title, string text, string address)

@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.IO;
+using Start;
+using UnityEngine;
 using Xunit;
 
 namespace AppTests;
@@ -15,5 +19,61 @@ public class RecordTests
         Assert.Equal((5, 0, 9), (single.Major, single.Minor, single.Extra));
         Assert.False(single.IsZero());
         Assert.True(new StageIndex("0-0").IsZero());
+    }
+}
+
+[Collection("engine")]
+public class AppSceneTests
+{
+    static 簖袪偠粿遖壞哥県 StartGame(int frames)
+    {
+        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
+        Program.Scenes["game"](new string[0]);
+        EngineHost.Frames(frames);
+        return 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
+    }
+
+    [Fact]
+    public void AppStartsInItsFirstStateAndSwitchesLater()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame(1);
+        Assert.NotNull(app.跰夡瘡飶衹霆奠胋);
+        Assert.Equal(default(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨), app.嗍焠闶粂暥蚒炟毆());
+        Assert.True(app.樍瀟徃笸鸑鐑辘鵟(default(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)));
+
+        // The reset sequence's delayed switch: 1002 ms, then the previous state is the one it left.
+        app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, "");
+        app.卶涏峝萬欯鴠霭濄(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, 1002);
+        EngineHost.Frames(49);
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.嗍焠闶粂暥蚒炟毆());
+        EngineHost.Frames(3);
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.燴矔窭怞涪墄譼郜());
+    }
+
+    static 磵熎柢鉜蘋冋耱鏨 Entry(float x, float y, bool state)
+    {
+        磵熎柢鉜蘋冋耱鏨 e = new 磵熎柢鉜蘋冋耱鏨();
+        e.鬉鰝父嬣隊趠巫讂 = x;
+        e.靛彩诓速汢秚徬马 = y;
+        e.漚詞貗屡塓襡鷻焴 = state;
+        return e;
+    }
+
+    [Fact]
+    public void FindsTheEntryAtABoardCell()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame(1);
+        磵熎柢鉜蘋冋耱鏨 near = Entry(2.25f, 3.5f, true);
+        磵熎柢鉜蘋冋耱鏨 other = Entry(2.125f, 3.125f, true);
+        磵熎柢鉜蘋冋耱鏨 off = Entry(2f, 3f, false);
+        app.驒贶餠垙緘喞巍泀 = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨> { { "a", near }, { "b", other }, { "c", off } };
+        Assert.Same(near, app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, null, true));
+        // The excluded entry is skipped by reference; the next one in range is found.
+        Assert.Same(other, app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, near, true));
+        Assert.Same(off, app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, null, false));
+        // Exactly half a cell away is outside.
+        Assert.Null(app.衎雡沦壪煫翱鞍譛(2.75f, 3.5f, null, true));
+        Assert.Null(app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, off, false));
     }
 }
