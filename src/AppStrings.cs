@@ -108,19 +108,6 @@ public partial class 咄挲眙玘黊輮剅掼
 	}
 }
 
-public partial class 咇蝛蕛椤欍簀蒂鯕
-{
-	public static string 庑騹砀祑藄褴瞔恰()
-	{
-		return "";
-	}
-
-	public static string 輁咈鋊崄怖氒絁腯()
-	{
-		return "";
-	}
-}
-
 public partial class 唚纚瓀擡鄍噮鷁狉
 {
 	public static string 未嘥陃竩瘄處夺撫()
@@ -404,14 +391,6 @@ public partial class 弾塎禂蕞哂礬驨啤
 	}
 }
 
-public partial class 徇顩汝搯地獖垻竡
-{
-	public static string 欞穫優媆垄皿誫鹖()
-	{
-		return "";
-	}
-}
-
 public partial class 悃魢觎约鱊嵎鮖篹
 {
 	public static string 枨羐絙嗝圂绤携愩()
@@ -595,19 +574,6 @@ public partial class 樧囗艓稘捕癴黳摜
 	}
 }
 
-public partial class 機傩羼糳觢踉掌蘮
-{
-	public static string 堘溛粑緈虷疶创欎()
-	{
-		return "";
-	}
-
-	public static string 鈃嫢埄抎踼痒喻蜪()
-	{
-		return "";
-	}
-}
-
 public partial class 橲儶聋峍鹃梶詚黤
 {
 	public static string 敏媧哺鯑已缧埠苋()
@@ -713,19 +679,6 @@ public partial class 澿菲卻晠噭泮缝炘
 public partial class 濴枤翤奁諼縝鰠韵
 {
 	public static string 茊谫陾篰騮執蟊赾()
-	{
-		return "";
-	}
-}
-
-public partial class 瀷逹禥餇濥焾僊囁
-{
-	public static string 旃舺贬聪涣璮慿鱥()
-	{
-		return "";
-	}
-
-	public static string 蘜擵鹧図灹桻訯觥()
 	{
 		return "";
 	}
@@ -848,14 +801,6 @@ public partial class 疣暫鷓辿髿忞禤獍
 	}
 }
 
-public partial class 痗贌限當鱗巐蔧飈
-{
-	public static string 唘泚袌枻鏺獿洱屁()
-	{
-		return "";
-	}
-}
-
 public partial class 瘍鸐申洱繑氻哸衼
 {
 	public static string 夲裌烎掵憮鰑柌駪()
@@ -898,40 +843,9 @@ public partial class 盀喘螎垂砫勁昱裑
 	}
 }
 
-public partial class 盧蒙椋蕽鸃廦漘贓
-{
-	public static string 拀匵昛顰菠豢赫諺()
-	{
-		return "";
-	}
-
-	public static string 泯襳晿糱葚瀦黓庸()
-	{
-		return "";
-	}
-
-	public static string 碚铬欇黣鱮问瓀礵()
-	{
-		return "";
-	}
-}
-
 public partial class 砙绞蘭祹璹禼縘漠
 {
 	public static string 舟坭湝璸腻嬇朦諀()
-	{
-		return "";
-	}
-}
-
-public partial class 礞爉駆辑繷羰鯢癧
-{
-	public static string 湃凾肌馔蟓鋜稨峛()
-	{
-		return "";
-	}
-
-	public static string 餅屖闦綯馆鞋出祍()
 	{
 		return "";
 	}
@@ -997,13 +911,6 @@ public partial class 簠葬脵夸瀑鳦胷鶩
 	}
 }
 
-public partial class 糛粸苬攏殶蠘霪猅
-{
-	public static string 寒党哂破蓷燧呖澘()
-	{
-		return "";
-	}
-}
 
 public partial class 纄殱秝飛硔蠵樇淬
 {
@@ -1358,22 +1265,6 @@ public partial class 逨敞鏣铧渮辜娊枻
 	}
 }
 
-public partial class 逴褗祏兝魋鷄滤捨
-{
-	public static string 蚇风豥踹瀒恆蛽诅()
-	{
-		return "";
-	}
-}
-
-public partial class 邍賱硥鉪肊铌砥穨
-{
-	public static string 荒靟嫅皳鏊鏲觷胈()
-	{
-		return "";
-	}
-}
-
 public partial class 邗鳠碭祭泩睞埌塒
 {
 	public static string 錒捔詘査腣绛洍邿()
@@ -1432,19 +1323,6 @@ public partial class 鋀褴氉昫戱養逩岚
 	}
 
 	public static string 记遂紲閘椑槒翶镸()
-	{
-		return "";
-	}
-}
-
-public partial class 鋐掴泥桪嶗原珻蒳
-{
-	public static string 殁剟暽釀鐒覚鰧憽()
-	{
-		return "";
-	}
-
-	public static string 顂捏武瑐貇癥兺冹()
 	{
 		return "";
 	}
@@ -1510,14 +1388,6 @@ public partial class 鑨陞圛躛憞霞鈩簍
 	}
 
 	public static string 澡撻碝啳颁鳓峥肮()
-	{
-		return "";
-	}
-}
-
-public partial class 铩炆叾郇鞊藠唚栔
-{
-	public static string 呴郹賟滥玥祗醢祮()
 	{
 		return "";
 	}
@@ -1732,27 +1602,6 @@ public partial class 八瀮葧娍骫苦膂剟
 	}
 }
 
-public partial class 凶淬捄尥檞偑襱臈
-{
-	public static string 嘗鮺埨耉槤懞毶羋()
-	{
-		return "";
-	}
-
-	public static string 舻痎品诰澦孾址鲾()
-	{
-		return "";
-	}
-}
-
-public partial class 咇蝛蕛椤欍簀蒂鯕
-{
-	public static string 徣豴力螉崫砺彘臽()
-	{
-		return "";
-	}
-}
-
 public partial class 埢嫬豩肓簤汳涙恽
 {
 	public static string 篂凙偋灭蜮未稹喡()
@@ -1777,30 +1626,9 @@ public partial class 妨顇鐳跢婊籆苭襓
 	}
 }
 
-public partial class 朁郿梨霢蹕碣鋒鮇
-{
-	public static string 埩製礵春楱掷冽囘()
-	{
-		return "";
-	}
-
-	public static string 谀翊戮薅詃嬺缯鋥()
-	{
-		return "";
-	}
-}
-
 public partial class 淈楮霶雞鰑蒞饉琹
 {
 	public static string 岢鮐蝈刋硘卣鈹湛()
-	{
-		return "";
-	}
-}
-
-public partial class 珍夑羥豉唧诖釸発
-{
-	public static string 垸騶譂璜膪籥紭谞()
 	{
 		return "";
 	}
@@ -1817,19 +1645,6 @@ public partial class 皻娂扌鎝胘誵頞逷
 public partial class 穧瑾驿阵嶱慲誹漫
 {
 	public static string 繤銢暈姛睛恘怆蓶()
-	{
-		return "";
-	}
-}
-
-public partial class 簛鍏鰿阎挱绛奪嗛
-{
-	public static string 覉憃睚儆鼤拾江麁()
-	{
-		return "";
-	}
-
-	public static string 闃腟蓊褆蜲芣瑥簕()
 	{
 		return "";
 	}
@@ -1896,32 +1711,6 @@ public partial class 鋀褴氉昫戱養逩岚
 	}
 
 	public static string 鴈祸銟筣禊滺锠璴()
-	{
-		return "";
-	}
-}
-
-public partial class 鋐掴泥桪嶗原珻蒳
-{
-	public static string 蒣鶻媖忤畩裌髎絺()
-	{
-		return "";
-	}
-}
-
-public partial class 镳譁扙凖樧槮魬麤
-{
-	public static string 堑锸熗兠緥崘謞顝()
-	{
-		return "";
-	}
-
-	public static string 燅隅抶臻鷤郺鏈詏()
-	{
-		return "";
-	}
-
-	public static string 辇鵄笺梽郺瑗颢蟏()
 	{
 		return "";
 	}

@@ -2,12 +2,12 @@
 // for the calls of the game's widget and debris files. Nothing is drawn: mesh draws are counted in the frame's draw line.
 namespace UnityEngine
 {
-    public class MeshFilter : Component
+    public partial class MeshFilter : Component
     {
         public Mesh mesh;
     }
 
-    public struct Bounds
+    public partial struct Bounds
     {
         public Vector3 center;
         public Vector3 size;
