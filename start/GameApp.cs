@@ -18,16 +18,22 @@ namespace Start
             GameObject holder = new GameObject("App");
             簖袪偠粿遖壞哥県 app = holder.AddComponent<簖袪偠粿遖壞哥県>();
             app.跰夡瘡飶衹霆奠胋 = holder.AddComponent<跰夡瘡飶衹霆奠胋>();
-            app.酋厂韕縜褰懻勛飨 = new 軸渭诟原塤嚙闈脣();
-            app.矈朸铠褡队帜圕娺 = new 軸渭诟原塤嚙闈脣();
-            app.穇睞藮兡犦晲耧瘿 = new 軸渭诟原塤嚙闈脣();
-            app.簸圃樊枝肇鎯谔鮿 = new 軸渭诟原塤嚙闈脣();
-            app.慄腓憾琗嗌敼嗻匯 = new 軸渭诟原塤嚙闈脣();
-            app.蛲芧纏珎牜悴車縍 = new 軸渭诟原塤嚙闈脣();
-            app.嘔阢倐翓皶贎眃谗 = new 軸渭诟原塤嚙闈脣();
-            app.汋鉆犮姍茨刄鷘徯 = new 軸渭诟原塤嚙闈脣();
-            app.夃楓鐙灭項鉟禬趔 = new 軸渭诟原塤嚙闈脣();
-            app.鲣矠芢鍁勄綋荪矚 = new 軸渭诟原塤嚙闈脣();
+            app.酋厂韕縜褰懻勛飨 = Atlas();
+            app.矈朸铠褡队帜圕娺 = Atlas();
+            app.穇睞藮兡犦晲耧瘿 = Atlas();
+            app.簸圃樊枝肇鎯谔鮿 = Atlas();
+            app.慄腓憾琗嗌敼嗻匯 = Atlas();
+            app.蛲芧纏珎牜悴車縍 = Atlas();
+            app.嘔阢倐翓皶贎眃谗 = Atlas();
+            app.汋鉆犮姍茨刄鷘徯 = Atlas();
+            app.夃楓鐙灭項鉟禬趔 = Atlas();
+            app.鲣矠芢鍁勄綋荪矚 = Atlas();
+        }
+
+        /// <summary>An atlas of the texture its hidden name gives (blank), not cut into a grid.</summary>
+        static 軸渭诟原塤嚙闈脣 Atlas()
+        {
+            return new 軸渭诟原塤嚙闈脣("", 0, 0, 256, 256, false);
         }
     }
 }
