@@ -31,4 +31,10 @@ public partial class 繂瞁夎躖粢閁昃鳳
     {
         嬢葋崿焑鮅徶躵祷(posX, posY, title, text, null, micCheckPhrase, sayAudioId, dialogId, groupId, 0);
     }
+
+    /// <summary>The number of elements in the group the state's number names.</summary>
+    public int 瑮桶娿辀莘岘蝩漬(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 group)
+    {
+        return 瑮桶娿辀莘岘蝩漬((uint)group);
+    }
 }

@@ -17,8 +17,6 @@ public partial class 簖袪偠粿遖壞哥県
     {
     }
 
-    public 銞抂崝桔轞匉臹吥 挹駚蚕熦晜滒濁觔;
-
     public 嘡趟辋钩紐臫蔓蓙 藷壀櫞罣釕涒廠鍭;
 
     public string 脐悲韯闚跢羙恡曕(string key)
