@@ -20,6 +20,22 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         炯成镹椚糾埡菞娺
     }
 
+    /// <summary>Picture content of a dialog: a sprite of an atlas at an index, its size, colour and material.</summary>
+    public class 绵慝絨慐嫓僘蛝圱 : 翄绯凬幦爬鏡妦橣
+    {
+        public 绵慝絨慐嫓僘蛝圱(軸渭诟原塤嚙闈脣 expectedPosition, int showPositionInt, int referenceSize, Color color, Material material)
+            : base(expectedPosition, showPositionInt, referenceSize, color, material)
+        {
+        }
+    }
+
+    /// <summary>Answer handler the reward screen installs on the UI manager's dialog.</summary>
+    public class 澢堎荌碢娎眭镑莻 : 檗冽鼥獶塢鵷麣忾
+    {
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 藷壀櫞罣釕涒廠鍭;
+
     /// <summary>
     /// The app's listener: the dispatcher makes it the UI manager's listener while it opens a dialog, so the
     /// dialog's buttons report to it; an answer moves the app on to the next state.
