@@ -50,6 +50,27 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		}
 	}
 
+	private void InitAtlasTable()
+	{
+		緅齎懚粤鍑藷趆藼 = 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬.Default;
+		// Dictionary.Add throws on a duplicate key, so every flag combination must be unique and
+		// this may run only once.
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey1, new 朁郿梨霢蹕碣鋒鮇(AtlasName01.Get()));
+		唙阕珣撨貐澧嫛腛.Add(36992uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName02.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey2, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.Get()));
+		唙阕珣撨貐澧嫛腛.Add(0uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName04.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey3, new 朁郿梨霢蹕碣鋒鮇(AtlasName05.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey4, new 朁郿梨霢蹕碣鋒鮇(AtlasName06.Get()));
+		唙阕珣撨貐澧嫛腛.Add(69760uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName07.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey5, new 朁郿梨霢蹕碣鋒鮇(AtlasName08.Get()));
+		唙阕珣撨貐澧嫛腛.Add(69632uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName09.Get()));
+		唙阕珣撨貐澧嫛腛.Add(4224uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.GetAlt()));
+		唙阕珣撨貐澧嫛腛.Add(135168uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName10.Get()));
+		唙阕珣撨貐澧嫛腛.Add(266240uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName11.Get()));
+		唙阕珣撨貐澧嫛腛.Add(AtlasKey6, new 朁郿梨霢蹕碣鋒鮇(AtlasName12.Get()));
+		唙阕珣撨貐澧嫛腛.Add(4128uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName13.Get()));
+	}
+
 	public bool HasKnownPrefix(string text)
 	{
 		if (text.IndexOf(PrefixA.Get()) != 0 && text.IndexOf(PrefixB.Get()) != 0)

@@ -5,6 +5,11 @@ using UnityEngine;
 // rest of the missing members are listed in the README ("Files not in the build yet").
 public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 {
+    private void Awake()
+    {
+        矌苁傍朝悩哬畵阭 = this;
+        InitAtlasTable();
+    }
 
     /// <summary>The element with this id, or null.</summary>
     public 嘡趟辋钩紐臫蔓蓙 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id)
@@ -153,4 +158,21 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public string pendingCommand = "";
 
     private float lastVariantTime;
+
+    /// <summary>
+    /// The font flags of the atlas table's entries that InitAtlasTable names by key: each is one of the single flag
+    /// bits the table's other keys combine (the font lookup takes the entry sharing the most bits with the flags
+    /// asked for).
+    /// </summary>
+    private const ulong AtlasKey1 = 128uL;
+
+    private const ulong AtlasKey2 = 4096uL;
+
+    private const ulong AtlasKey3 = 32uL;
+
+    private const ulong AtlasKey4 = 65536uL;
+
+    private const ulong AtlasKey5 = 131072uL;
+
+    private const ulong AtlasKey6 = 262144uL;
 }

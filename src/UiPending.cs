@@ -14,6 +14,7 @@ using UnityEngine;
 // members of the manager nobody has written yet) or one of the members below. This file comes into the build with
 // them; each member then goes back to the file and class its block names.
 
+
 // moved unchanged from src/UiControl.cs
 public partial class 嘡趟辋钩紐臫蔓蓙
 {
@@ -1246,27 +1247,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 			x += dist_between_b;
 		}
 		return buttons;
-	}
-
-	private void InitAtlasTable()
-	{
-		currentLayout = UiDefs.Layout.Default;
-		// Dictionary.Add throws on a duplicate key, so every flag combination must be unique and
-		// this may run only once.
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey1, new 朁郿梨霢蹕碣鋒鮇(AtlasName01.Get()));
-		唙阕珣撨貐澧嫛腛.Add(36992uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName02.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey2, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.Get()));
-		唙阕珣撨貐澧嫛腛.Add(0uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName04.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey3, new 朁郿梨霢蹕碣鋒鮇(AtlasName05.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey4, new 朁郿梨霢蹕碣鋒鮇(AtlasName06.Get()));
-		唙阕珣撨貐澧嫛腛.Add(69760uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName07.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey5, new 朁郿梨霢蹕碣鋒鮇(AtlasName08.Get()));
-		唙阕珣撨貐澧嫛腛.Add(69632uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName09.Get()));
-		唙阕珣撨貐澧嫛腛.Add(4224uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.GetAlt()));
-		唙阕珣撨貐澧嫛腛.Add(135168uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName10.Get()));
-		唙阕珣撨貐澧嫛腛.Add(266240uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName11.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey6, new 朁郿梨霢蹕碣鋒鮇(AtlasName12.Get()));
-		唙阕珣撨貐澧嫛腛.Add(4128uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName13.Get()));
 	}
 
 	public void CycleVariant(bool throttle)
@@ -4132,11 +4112,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 // moved unchanged from src/UiManagerMembers.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-    private void Awake()
-    {
-        矌苁傍朝悩哬畵阭 = this;
-        InitAtlasTable();
-    }
 
     public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
     {

@@ -1301,6 +1301,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
     }
     public enum 滷偊祒许燮鰯臽胬
     {
+        Default
     }
     public enum 飫凑忐諡歿囷鏕踦
     {
