@@ -14,6 +14,7 @@ using UnityEngine;
 // members of the manager nobody has written yet) or one of the members below. This file comes into the build with
 // them; each member then goes back to the file and class its block names.
 
+
 // moved unchanged from src/UiControl.cs
 public partial class 嘡趟辋钩紐臫蔓蓙
 {
@@ -1248,27 +1249,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 		return buttons;
 	}
 
-	private void InitAtlasTable()
-	{
-		currentLayout = UiDefs.Layout.Default;
-		// Dictionary.Add throws on a duplicate key, so every flag combination must be unique and
-		// this may run only once.
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey1, new 朁郿梨霢蹕碣鋒鮇(AtlasName01.Get()));
-		唙阕珣撨貐澧嫛腛.Add(36992uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName02.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey2, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.Get()));
-		唙阕珣撨貐澧嫛腛.Add(0uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName04.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey3, new 朁郿梨霢蹕碣鋒鮇(AtlasName05.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey4, new 朁郿梨霢蹕碣鋒鮇(AtlasName06.Get()));
-		唙阕珣撨貐澧嫛腛.Add(69760uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName07.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey5, new 朁郿梨霢蹕碣鋒鮇(AtlasName08.Get()));
-		唙阕珣撨貐澧嫛腛.Add(69632uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName09.Get()));
-		唙阕珣撨貐澧嫛腛.Add(4224uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.GetAlt()));
-		唙阕珣撨貐澧嫛腛.Add(135168uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName10.Get()));
-		唙阕珣撨貐澧嫛腛.Add(266240uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName11.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey6, new 朁郿梨霢蹕碣鋒鮇(AtlasName12.Get()));
-		唙阕珣撨貐澧嫛腛.Add(4128uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName13.Get()));
-	}
-
 	public void CycleVariant(bool throttle)
 	{
 		// With throttle set, a variant change happens at most once every 0.75 seconds.
@@ -1363,23 +1343,23 @@ public partial class 繂瞁夎躖粢閁昃鳳
         return list;
     }
 
-    public void 锲腭豾猃麉瑾鵓圚(string message, string subMessage = "", string buttonText = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 buttonId = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool modal = false) {
+    public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
         // With a box already open, only the two texts are replaced; the size, the frame and any
         // button stay as they were.
         if (鴗礦鴓糠輐郀虹矅 != 0) {
-            臖沾跳揿蔣瀛挊胇(message);
-            隁囩搈鷠枓経唾癀(subMessage);
+            臖沾跳揿蔣瀛挊胇(prompt);
+            隁囩搈鷠枓経唾癀(closeClick);
             return;
         }
-        message = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(message, false);
+        prompt = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(prompt, false);
 
         鴗礦鴓糠輐郀虹矅 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, modal);
+        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, throwWorker);
 
         const int boxWidth = 湗歕唤槡閆耏曮潵;
         int boxHeight = 100;
         // A button needs both non-empty text and a non-default id.
-        bool hasButton = buttonText != "" && buttonId != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+        bool hasButton = closeVoice != "" && closeWorkbench != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
         if (hasButton) {
             boxHeight += 40;
         }
@@ -1394,8 +1374,8 @@ public partial class 繂瞁夎躖粢閁昃鳳
         int innerHeight = 30;
 
         矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, 矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 0ul, 肂屶醒膒骉膵蔍穤);
-        message = 瓫劉輩閹椧恨颗鶘(0, message, boxWidth - 8, true);
-        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, message, 2, 肂屶醒膒骉膵蔍穤));
+        prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
+        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, 肂屶醒膒骉膵蔍穤));
         躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
         // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
         innerX += 4;
@@ -1405,17 +1385,17 @@ public partial class 繂瞁夎躖粢閁昃鳳
         螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
         瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
         劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
-        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, subMessage, 2, 肂屶醒膒骉膵蔍穤));
+        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, 肂屶醒膒骉膵蔍穤));
         甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
         if (hasButton) {
-            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(buttonText, false);
+            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(closeVoice, false);
             // The button is twice the text width, capped at the box width. At boxY+98 with height
             // 25 it fits within the 140 px box.
             int buttonWidth = 2 * (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0, translatedButtonText).x;
             if (buttonWidth > boxWidth) {
                 buttonWidth = boxWidth;
             }
-            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(buttonId, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, buttonText, 0, 肂屶醒膒骉膵蔍穤);
+            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
             wait.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
         }
 
@@ -3661,14 +3641,14 @@ public partial class 繂瞁夎躖粢閁昃鳳
             lines , width, height, groupId, 0);
     }
 
-    public void 槱巨嫈鲗恻矢邟鴡(string textKey,bool showTimer, 
-        string argument = "",bool blocking = true) {
+    public void 槱巨嫈鲗恻矢邟鴡(string leafName,bool closeWorkBenches, 
+        string cantUseAlreadyString = "",bool leadToTrouble = true) {
         // A non-zero current box id means a message is already showing; it is dismissed first so
         // only one box exists at a time.
         if (碽鴺碱楳蹨蓒窙鐵 != 0) {
             迊粡鉴圗蔿晹蹇曒();
         }
-        string message = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(textKey, false), argument);
+        string message = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(leafName, false), cantUseAlreadyString);
         朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(0ul);
         UnityEngine.Vector2 charSize = font.桟欬鈏善羽燊逶曌(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
         int maxWidth = 0;
@@ -3686,7 +3666,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
         // The id is taken from a running counter before registering, so each message gets a fresh
         // id that the close path can match.
         碽鴺碱楳蹨蓒窙鐵 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(碽鴺碱楳蹨蓒窙鐵, blocking);
+        曙迮篿晈鋝鹋彏詋(碽鴺碱楳蹨蓒窙鐵, leadToTrouble);
         隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, 肂屶醒膒骉膵蔍穤));
         if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺 != null )
         {
@@ -3696,7 +3676,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
                 陁苾鶟薍岲瀳媅锵 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(屘徶潑嶤摌殉鍕帢.雓盾偳餷檮鴩吝袾());
                 魾涚嫩馯塻嗽孤蟉 = 0;
             }
-            if (showTimer)
+            if (closeWorkBenches)
             {
                 矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.u36693鱗崁姽斕數忸镡 ,
                     left + boxWidth + 6,
@@ -4132,11 +4112,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 // moved unchanged from src/UiManagerMembers.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-    private void Awake()
-    {
-        矌苁傍朝悩哬畵阭 = this;
-        InitAtlasTable();
-    }
 
     public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
     {
