@@ -352,7 +352,6 @@ namespace UnityEngine
         public static int targetFrameRate = -1;
         public static bool isEditor { get { return false; } }
         public static string unityVersion { get { return "stand-in"; } }
-        public static string version { get { return "stand-in"; } }
 
         /// <summary>Set by the host; defaults to a folder under the system's temporary folder.</summary>
         public static string persistentDataPath
