@@ -1217,7 +1217,7 @@ public class StageConfig
 
 	private void SetDefaultEffectNames(int index)
 	{
-		PlayerSetup playerSetup = this.players[index];
+		PlayerSetup playerSetup = this.players[index] = new PlayerSetup("");
 		this.FillDefaultEffectNames(index, ref playerSetup.EffectName, ref playerSetup.EffectColor, ref playerSetup.EffectExtraColor);
 	}
 
