@@ -2069,4 +2069,15 @@ public class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Age = 0f;
         }
     }
+
+    /// <summary>
+    /// The terminal's form: sets the status text, added to the current one when append is set, and prints it too
+    /// when print is set.
+    /// </summary>
+    public void SetStatus(bool append, string text, bool print) {
+        SetStatus(append ? statusText + text : text);
+        if (print) {
+            Print(text);
+        }
+    }
 }

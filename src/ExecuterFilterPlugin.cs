@@ -1,10 +1,10 @@
 public class ExecuterFilterPlugin : 滬陟趁魨磄賳祐鴃
 {
-	public override void HandleCommand(壆廒葕彻馑漳搛劔.藌吸諗荏尅濮釟顡 source, string[] arguments)
+	public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry source, string[] arguments)
 	{
 		if (FiltersExecuter.Instance != null)
 		{
-			FiltersExecuter.Instance.HandleCommand(source, arguments);
+			FiltersExecuter.Instance.ExecuteCommand(source, arguments);
 		}
 	}
 

@@ -331,6 +331,11 @@ public partial class Terminal : TerminalBase
             case 蓀蕂煜沪驆疱闬繨.CommandId.Scene:
             {
                 GameTypes.SceneId scene;
+                if (args.Length < 2)
+                {
+                    壆廒葕彻馑漳搛劔.Print(ConsoleText.SceneUsage(), 0ul, 0u);
+                    return;
+                }
                 // Scene names must match the console texts exactly. Anything else prints the usage
                 // and loads nothing.
                 if (args[1] == ConsoleText.SceneTitleArg())
@@ -811,14 +816,14 @@ public partial class Terminal : TerminalBase
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.BanUsage(), 0ul, 0u);
                     return;
                 }
-                // The name must belong to a known player before the request is sent, but the
-                // request carries the name as typed under the player id key.
+                // The name must belong to a known player before the request is sent; the request
+                // carries that player's id under the player id key.
                 if (FindPlayerByName(args[1]) == null)
                 {
                     壆廒葕彻馑漳搛劔.Print(ConsoleText.BanUsage(), 0ul, 0u);
                     return;
                 }
-                SendRequest(command == 蓀蕂煜沪驆疱闬繨.CommandId.Ban ? GameTypes.RequestType.Ban : (GameTypes.RequestType)unbanRequestCode, new string[] { ConsoleText.PlayerIdKey() }, new string[] { args[1] });
+                SendRequest(command == 蓀蕂煜沪驆疱闬繨.CommandId.Ban ? GameTypes.RequestType.Ban : (GameTypes.RequestType)unbanRequestCode, new string[] { ConsoleText.PlayerIdKey() }, new string[] { FindPlayerByName(args[1]).Id.ToString() });
                 return;
 
             case 蓀蕂煜沪驆疱闬繨.CommandId.ResetSelection:

@@ -1,0 +1,286 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using Id = 蓀蕂煜沪驆疱闬繨.CommandId;
+
+// The terminal's commands, each run the way the console's dispatch runs a typed line: the command's entry hands the
+// arguments (the command word first) to the entry's handler. Every console text is a hidden string, so blank: keys
+// of requests are "", "Yes" is "", and every scene name is "".
+[Collection("engine")]
+public class RestTerminalTests
+{
+    Terminal terminal;
+
+    public RestTerminalTests()
+    {
+        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "rest-terminal"));
+        PlayerDirectory.players.Clear();
+        NetworkService.Client = new NetworkClient();
+        AdminAccess.Granted = ServerAccess.Granted = true;
+        terminal = new GameObject("Terminal").AddComponent<Terminal>();
+    }
+
+    void Run(Id id, params string[] args)
+    {
+        string[] line = new string[args.Length + 1];
+        line[0] = "";
+        args.CopyTo(line, 1);
+        壆廒葕彻馑漳搛劔.CommandEntry entry = new 壆廒葕彻馑漳搛劔.CommandEntry("", terminal.commandHandler, id);
+        entry.Handler.ExecuteCommand(entry, line);
+    }
+
+    static IList Lines()
+    {
+        FieldInfo lines = typeof(壆廒葕彻馑漳搛劔).GetField("lines", BindingFlags.NonPublic | BindingFlags.Instance);
+        return (IList)lines.GetValue(壆廒葕彻馑漳搛劔.Instance);
+    }
+
+    static int Printed()
+    {
+        return Lines().Count;
+    }
+
+    /// <summary>The texts of the lines printed since line first.</summary>
+    static List<string> PrintedSince(int first)
+    {
+        List<string> texts = new List<string>();
+        IList lines = Lines();
+        for (int i = first; i < lines.Count; i++)
+        {
+            object line = lines[i];
+            texts.Add(line as string ?? (string)line.GetType().GetField("text").GetValue(line));
+        }
+        return texts;
+    }
+
+    List<string> Sent { get { return NetworkService.Client.Sent; } }
+
+    [Fact]
+    public void OutsideSandboxAndOfflineOnlyTheAllowListRuns()
+    {
+        terminal.currentState = GameTypes.GameState.Online;
+        Run(Id.Join, "r1");
+        Assert.Empty(Sent);
+        Assert.Equal(GameTypes.GameState.Online, terminal.currentState);
+        Run(Id.Lobby); // allowed: online, it joins the lobby
+        Assert.True(NetworkService.Client.InLobby);
+        terminal.currentState = GameTypes.GameState.Offline;
+        Run(Id.Join, "r1");
+        Assert.Equal(new[] { "JoinRoom =r1" }, Sent);
+        Assert.Equal(GameTypes.GameState.Joining, terminal.currentState);
+    }
+
+    [Fact]
+    public void MissingArgumentsPrintTheUsageAndDoNothing()
+    {
+        int printed = Printed();
+        foreach (Id id in new[] { Id.Join, Id.Announce, Id.Spectate, Id.Exec, Id.Load, Id.LoadAsset, Id.Remote, Id.Ban, Id.DebugMode, Id.Scene })
+        {
+            Run(id);
+        }
+        Run(Id.Match, "a");
+        Run(Id.AddPlayer, "1");
+        Assert.Equal(printed + 12, Printed());
+        Assert.Empty(Sent);
+    }
+
+    [Fact]
+    public void PlayersAreAddedSelectedMutedPromotedBannedAndReset()
+    {
+        Run(Id.AddPlayer, "7", "Ann");
+        Run(Id.AddPlayer, "8", "Bob");
+        Run(Id.AddPlayer, "8", "Cid"); // the id is taken
+        Assert.Equal(2, PlayerDirectory.players.Count);
+        PlayerRecord ann = PlayerDirectory.players["Ann"];
+        Assert.Equal("ANN", ann.Tag); // tag prefix (blank) and the name upper-cased
+        Assert.Same(PlayerDirectory.players["Bob"], terminal.GetSelectedPlayer()); // the last one added
+
+        Run(Id.Mute, "7");
+        Run(Id.Mute, "Bob");
+        terminal.mutedPlayers.Add(8);
+        Run(Id.Mute);
+        Run(Id.Promote);
+        Run(Id.Invite);
+        Run(Id.Ban, "Ann");
+        Run(Id.Unban, "Zed"); // unknown: nothing sent
+        Assert.Equal(new[] { "Mute =7", "Mute =8", "Unmute =8", "Promote =8", "Invite =8", "Ban =7" }, Sent);
+
+        ann.Rating = 5.0;
+        ann.Notes = "n";
+        terminal.SelectPlayer(7);
+        Run(Id.ResetPlayer);
+        Assert.Equal(0.0, ann.Rating);
+        Assert.Null(ann.Notes);
+        Run(Id.ResetSelection);
+        Assert.Null(terminal.GetSelectedPlayer());
+
+        AdminAccess.Granted = false;
+        Run(Id.Promote);
+        Assert.Equal(6, Sent.Count);
+    }
+
+    [Fact]
+    public void StatsAndTeamsCountEachPlayerOnce()
+    {
+        Run(Id.AddPlayer, "1", "Ann");
+        Run(Id.AddPlayer, "2", "Bot");
+        PlayerDirectory.players["Bot"].Flags = PlayerRecord.FlagBot | PlayerRecord.FlagBanned;
+        terminal.teams.Add(new Team { Name = "Red", Members = new List<PlayerRecord> { PlayerDirectory.players["Ann"] } });
+        int printed = Printed();
+        Run(Id.Stats);
+        Run(Id.Teams);
+        Assert.Equal(printed + 7 + 1 + 2, Printed()); // stats lines and a team line; team name and member
+        Assert.Equal("Ann", terminal.teams[0].GetLeaderName());
+    }
+
+    [Fact]
+    public void RequestsGoThroughTheNetworkClientWithTheirKeysAndValues()
+    {
+        Run(Id.Ping);
+        Run(Id.Ready);
+        Run(Id.Ready, "no");
+        Run(Id.Announce, "hi");
+        Run(Id.Spectate, "r2");
+        Run(Id.Remote, "kick", "5");
+        Run(Id.Lock);
+        Run(Id.Unlock);
+        Run(Id.RestartServer);
+        Run(Id.AddPlayer, "1", "Ann");
+        Run(Id.AddPlayer, "2", "Bob");
+        Run(Id.Match, "1", "Bob");
+        Assert.Equal(new[] { "Ping", "SetReady =", "SetReady =no", "Announce =hi", "Spectate =r2", "RemoteCommand =kick 1=5", "LockRoom", "UnlockRoom", "RestartServer", "StartMatch =Ann =Bob" }, Sent);
+        Assert.True(terminal.spectateMatch);
+        Assert.Equal(GameTypes.GameState.MatchSetup, terminal.currentState);
+
+        NetworkService.Client.LastError = 1063u;
+        NetworkService.Client.Connected = true;
+        terminal.sessionName = "s";
+        Run(Id.Reconnect);
+        Assert.Equal("", terminal.sessionName);
+        Assert.True(NetworkService.Client.Connected);
+
+        terminal.currentState = GameTypes.GameState.Offline;
+        Run(Id.Host, "10.0.0.9");
+        Assert.Equal(4877, LocalServer.Port);
+        Assert.Equal("10.0.0.9", terminal.serverAddress);
+    }
+
+    [Fact]
+    public void ScenesMapsAndTurns()
+    {
+        Run(Id.Scene, "");
+        Assert.Equal("Title", SceneManager.LoadedScenes[SceneManager.LoadedScenes.Count - 1]);
+        int loaded = SceneManager.LoadedScenes.Count;
+        Run(Id.Scene, "nowhere");
+        Run(Id.Scene); // once threw; prints the usage now
+        Assert.Equal(loaded, SceneManager.LoadedScenes.Count);
+
+        Run(Id.Map, "m1"); // no game yet
+        Run(Id.Play, "slot"); // nobody selected
+        Assert.Null(Session.Current);
+        Run(Id.AddPlayer, "1", "Ann");
+        Run(Id.Play, "slot");
+        Assert.Equal("slot", SaveGame.Instance.Slots.Selected);
+        Assert.Equal(GameTypes.SessionMode.Ranked, Session.Current.Mode);
+        Assert.Equal("Arena", SceneManager.LoadedScenes[SceneManager.LoadedScenes.Count - 1]);
+        Run(Id.Map, "m1");
+        Assert.Equal("m1", terminal.game.mapName);
+        Run(Id.NextTurn);
+        Run(Id.NextTurn);
+        Run(Id.PrevTurn);
+        Run(Id.EndTurn);
+        Assert.Equal(1, terminal.game.turn);
+        Assert.True(terminal.game.turnEnded);
+        Run(Id.Reload);
+        Assert.Equal(Time.frameCount + 1, terminal.game.scheduledFrame);
+        terminal.game.round = 3;
+        Run(Id.ResetRound);
+        Assert.Equal(0, terminal.game.round);
+        Session.Current = null;
+    }
+
+    [Fact]
+    public void StoredSettingsPresetsVolumeAndSyncVars()
+    {
+        Run(Id.SetInt, "lives", "3");
+        Run(Id.SetFloat, "speed", "1.5");
+        Run(Id.SetString, "who", "me");
+        Run(Id.SetInt, "lives", "x"); // not a number: kept
+        Assert.Equal(3, 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠("lives", 0));
+        Assert.Equal(1.5f, 恬竫吭鮋誘籫聥宵.GetFloatValue("speed", 0f));
+        Assert.Equal("me", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮("who", ""));
+
+        terminal.presets = new[] { "low", "high" };
+        Run(Id.Preset, "1");
+        Run(Id.Preset, "2");
+        Assert.Equal("high", terminal.currentPreset);
+        Run(Id.Volume, "0.25");
+        Assert.Equal(0.25f, AudioListener.volume);
+        Run(Id.ResetScale);
+        Assert.Equal(2f, terminal.uiScale);
+        Run(Id.Filter, "net");
+        Assert.Equal("net", terminal.logFilter);
+    }
+
+    [Fact]
+    public void AssetsLoadUnloadAndClearAndDumpsListObjectsByName()
+    {
+        Directory.CreateDirectory(Application.persistentDataPath);
+        string bundle = Path.Combine(Application.persistentDataPath, "b.bundle");
+        File.WriteAllText(bundle, "tree\nrock\n");
+        Run(Id.LoadAsset, bundle); // the path prefix and default folder are blank, so a path stands as given
+        Assert.Equal(new[] { "tree", "rock" }, AssetCache.lastBundle.GetAllAssetNames());
+        Run(Id.ClearCache);
+        Assert.Null(AssetCache.lastBundle);
+        Assert.Empty(terminal.cachedAssets);
+        string text = Path.Combine(Application.persistentDataPath, "t.txt");
+        File.WriteAllText(text, "hello");
+        Run(Id.Load, text);
+        Assert.Equal("hello", terminal.lastLoadedText);
+
+        new GameObject("b").transform.SetParent(new GameObject("a").transform);
+        int printed = Printed();
+        Run(Id.Hierarchy);
+        Assert.Equal(new[] { "a", "Terminal" }, PrintedSince(printed));
+        printed = Printed();
+        Run(Id.Hierarchy, ""); // the "all" flag is blank
+        Assert.Equal(new[] { "a", "  b", "Terminal" }, PrintedSince(printed));
+        printed = Printed();
+        Run(Id.Objects);
+        Assert.Contains("UnityEngine.GameObject3", PrintedSince(printed)); // counts by type (the count separator is blank)
+        Run(Id.Memory);
+        Run(Id.UnloadAssets);
+    }
+
+    [Fact]
+    public void BatchExecRegenerateAndSyncVars()
+    {
+        int printed = Printed();
+        Run(Id.Batch, "x1", "x2");
+        string script = Path.Combine(Application.persistentDataPath, "run.txt");
+        Directory.CreateDirectory(Application.persistentDataPath);
+        File.WriteAllText(script, "x3\n");
+        Run(Id.Exec, script);
+        Assert.True(Printed() >= printed + 3); // each line ran (and, its name being no command, was reported)
+
+        terminal.generators = new int[2];
+        Run(Id.Regenerate, "1");
+        Run(Id.Regenerate, ""); // the "all" word is blank
+        EngineHost.Frame();
+        Assert.NotEqual(0, terminal.generators[0]);
+        Assert.Equal(terminal.generators[0], terminal.generators[1]);
+
+        壆廒葕彻馑漳搛劔.Instance.Vars.Clear();
+        壆廒葕彻馑漳搛劔.Instance.Vars["$a"] = new ConsoleVar("$a", 蓀蕂煜沪驆疱闬繨.VariableType.String, "1");
+        壆廒葕彻馑漳搛劔.Instance.Vars["b"] = new ConsoleVar("b", 蓀蕂煜沪驆疱闬繨.VariableType.String, "2");
+        Run(Id.SyncVars);
+        Assert.Equal("1", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮("$a", ""));
+        Assert.StartsWith("SyncVariables", Sent[0]);
+        Assert.EndsWith("(reliable)", Sent[0]);
+        Assert.DoesNotContain("$a", Sent[0]);
+    }
+}
