@@ -62,5 +62,6 @@ namespace UnityEngine
             if (!System.IO.File.Exists(path)) return null;
             return new AssetBundle(System.IO.Path.GetFileName(path), System.IO.File.ReadAllLines(path));
         }
+        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
     }
 }
