@@ -391,14 +391,6 @@ public partial class 弾塎禂蕞哂礬驨啤
 	}
 }
 
-public partial class 徇顩汝搯地獖垻竡
-{
-	public static string 欞穫優媆垄皿誫鹖()
-	{
-		return "";
-	}
-}
-
 public partial class 悃魢觎约鱊嵎鮖篹
 {
 	public static string 枨羐絙嗝圂绤携愩()
@@ -582,19 +574,6 @@ public partial class 樧囗艓稘捕癴黳摜
 	}
 }
 
-public partial class 機傩羼糳觢踉掌蘮
-{
-	public static string 堘溛粑緈虷疶创欎()
-	{
-		return "";
-	}
-
-	public static string 鈃嫢埄抎踼痒喻蜪()
-	{
-		return "";
-	}
-}
-
 public partial class 橲儶聋峍鹃梶詚黤
 {
 	public static string 敏媧哺鯑已缧埠苋()
@@ -687,19 +666,6 @@ public partial class 澿菲卻晠噭泮缝炘
 public partial class 濴枤翤奁諼縝鰠韵
 {
 	public static string 茊谫陾篰騮執蟊赾()
-	{
-		return "";
-	}
-}
-
-public partial class 瀷逹禥餇濥焾僊囁
-{
-	public static string 旃舺贬聪涣璮慿鱥()
-	{
-		return "";
-	}
-
-	public static string 蘜擵鹧図灹桻訯觥()
 	{
 		return "";
 	}
@@ -867,19 +833,6 @@ public partial class 盀喘螎垂砫勁昱裑
 public partial class 砙绞蘭祹璹禼縘漠
 {
 	public static string 舟坭湝璸腻嬇朦諀()
-	{
-		return "";
-	}
-}
-
-public partial class 礞爉駆辑繷羰鯢癧
-{
-	public static string 湃凾肌馔蟓鋜稨峛()
-	{
-		return "";
-	}
-
-	public static string 餅屖闦綯馆鞋出祍()
 	{
 		return "";
 	}
@@ -1298,14 +1251,6 @@ public partial class 逨敞鏣铧渮辜娊枻
 	}
 }
 
-public partial class 逴褗祏兝魋鷄滤捨
-{
-	public static string 蚇风豥踹瀒恆蛽诅()
-	{
-		return "";
-	}
-}
-
 public partial class 邗鳠碭祭泩睞埌塒
 {
 	public static string 錒捔詘査腣绛洍邿()
@@ -1364,19 +1309,6 @@ public partial class 鋀褴氉昫戱養逩岚
 	}
 
 	public static string 记遂紲閘椑槒翶镸()
-	{
-		return "";
-	}
-}
-
-public partial class 鋐掴泥桪嶗原珻蒳
-{
-	public static string 殁剟暽釀鐒覚鰧憽()
-	{
-		return "";
-	}
-
-	public static string 顂捏武瑐貇癥兺冹()
 	{
 		return "";
 	}
@@ -1648,3 +1580,269 @@ public partial class 齜葫挠詗癟筫镨裢
 	}
 }
 
+public partial class 八瀮葧娍骫苦膂剟
+{
+	public static string 赪尒韣韊麙鹉瀭琫()
+	{
+		return "";
+	}
+}
+
+public partial class 埢嫬豩肓簤汳涙恽
+{
+	public static string 篂凙偋灭蜮未稹喡()
+	{
+		return "";
+	}
+}
+
+public partial class 塷鎪訫嗲盪銔绣锘
+{
+	public static string 躏潴眉黔郻圥價榴()
+	{
+		return "";
+	}
+}
+
+public partial class 妨顇鐳跢婊籆苭襓
+{
+	public static string 匜鑉妅呾鵣驝訊螜()
+	{
+		return "";
+	}
+}
+
+public partial class 淈楮霶雞鰑蒞饉琹
+{
+	public static string 岢鮐蝈刋硘卣鈹湛()
+	{
+		return "";
+	}
+}
+
+public partial class 皻娂扌鎝胘誵頞逷
+{
+	public static string 訍嗠飕欤茿字弍鮔()
+	{
+		return "";
+	}
+}
+
+public partial class 穧瑾驿阵嶱慲誹漫
+{
+	public static string 繤銢暈姛睛恘怆蓶()
+	{
+		return "";
+	}
+}
+
+public partial class 臈袞刂灸嫲饺砗陹
+{
+	public static string 霓蕅狑鰾蕒祣鸷壝()
+	{
+		return "";
+	}
+}
+
+public partial class 萟恒廥磲蓟耯弎祒
+{
+	public static string 窏翣弖崙酤岒罆褖()
+	{
+		return "";
+	}
+}
+
+public partial class 蒎暓箕惠逘怿瞻妬
+{
+	public static string 杋騞締棫鏟蝫廙蓰()
+	{
+		return "";
+	}
+}
+
+public partial class 蜐锳単衝忨堜餓欀
+{
+	public static string 襫椊歮鹥爐畓鶫圯()
+	{
+		return "";
+	}
+}
+
+public partial class 趕近眩槢灋誫虽遜
+{
+	public static string 墢譇膔蛯塈挐噐逕()
+	{
+		return "";
+	}
+
+	public static string 荦檖釣鄏阘帛鱑嵺()
+	{
+		return "";
+	}
+}
+
+public partial class 跙飙诔櫋姣鯆釰徲
+{
+	public static string 帝蟋鲌鬟縏羐葫裖()
+	{
+		return "";
+	}
+}
+
+public partial class 鋀褴氉昫戱養逩岚
+{
+	public static string 愧棇灈紻稭烄邢箔()
+	{
+		return "";
+	}
+
+	public static string 鴈祸銟筣禊滺锠璴()
+	{
+		return "";
+	}
+}
+
+public partial class 驥惁曅赜偘甈鴤收
+{
+	public static string 壷樞牬痳抿庉趠熨()
+	{
+		return "";
+	}
+}
+
+/// <summary>A settings store: text values under keys, read back with a default where a key has none.</summary>
+public partial class 筙貾夑吙睃楨讁泴
+{
+	public System.Collections.Generic.Dictionary<string, string> 鋷鞜麜綍楙蚏繆鰽 = new System.Collections.Generic.Dictionary<string, string>();
+
+	public string 湦鱔瞰狉聻光僈柦(string key, string defaultValue)
+	{
+		string value;
+		return 鋷鞜麜綍楙蚏繆鰽.TryGetValue(key, out value) ? value : defaultValue;
+	}
+
+	public int 舯龓珓兢猈歎薱縜(string key, int defaultValue)
+	{
+		string value;
+		int result;
+		return 鋷鞜麜綍楙蚏繆鰽.TryGetValue(key, out value) && int.TryParse(value, out result) ? result : defaultValue;
+	}
+}
+
+public partial class ConstantsBrain
+{
+	public static string kNumeFertilityID()
+	{
+		return "";
+	}
+
+	public static string kNumeFertilityWhenMaleID()
+	{
+		return "";
+	}
+
+	public static string kNumeLatentConstructionVariableID()
+	{
+		return "";
+	}
+}
+
+public partial class ConstantsCPP
+{
+	public static string kWeightFromID()
+	{
+		return "";
+	}
+
+	public static string kWeightToID()
+	{
+		return "";
+	}
+}
+
+public partial class 恬竫吭鮋誘籫聥宵
+{
+	/// <summary>The id a request names, 0 for text that is not a number.</summary>
+	public static uint ParseID(string text)
+	{
+		uint id;
+		uint.TryParse(text.Trim(), out id);
+		return id;
+	}
+}
+
+public partial class 徇顩汝搯地獖垻竡
+{
+	public static string 欞穫優媆垄皿誫鹖()
+	{
+		return "";
+	}
+}
+
+public partial class 機傩羼糳觢踉掌蘮
+{
+	public static string 堘溛粑緈虷疶创欎()
+	{
+		return "";
+	}
+
+	public static string 鈃嫢埄抎踼痒喻蜪()
+	{
+		return "";
+	}
+}
+
+public partial class 瀷逹禥餇濥焾僊囁
+{
+	public static string 旃舺贬聪涣璮慿鱥()
+	{
+		return "";
+	}
+
+	public static string 蘜擵鹧図灹桻訯觥()
+	{
+		return "";
+	}
+}
+
+public partial class 礞爉駆辑繷羰鯢癧
+{
+	public static string 湃凾肌馔蟓鋜稨峛()
+	{
+		return "";
+	}
+
+	public static string 餅屖闦綯馆鞋出祍()
+	{
+		return "";
+	}
+}
+
+public partial class 逴褗祏兝魋鷄滤捨
+{
+	public static string 蚇风豥踹瀒恆蛽诅()
+	{
+		return "";
+	}
+}
+
+public partial class 鋐掴泥桪嶗原珻蒳
+{
+	public static string 殁剟暽釀鐒覚鰧憽()
+	{
+		return "";
+	}
+
+	public static string 顂捏武瑐貇癥兺冹()
+	{
+		return "";
+	}
+}
+
+public partial class 鋐掴泥桪嶗原珻蒳
+{
+	public static string 蒣鶻媖忤畩裌髎絺()
+	{
+		return "";
+	}
+}
