@@ -655,19 +655,6 @@ public partial class 淈楮霶雞鰑蒞饉琹
 	}
 }
 
-public partial class 淪儳躑尙崹捡班笪
-{
-	public static string 怃偛熕畝螳诬絁銞()
-	{
-		return "";
-	}
-
-	public static string 鋪立驐鼼撓鴃鱄豶()
-	{
-		return "";
-	}
-}
-
 public partial class 澿菲卻晠噭泮缝炘
 {
 	public static string 驞睰韥旎輵揬呚痹()
@@ -1094,7 +1081,7 @@ public partial class 蔎謤姘半嘅蝯橈噉
 	}
 }
 
-public partial class 藐鼁粟僡姒菚竤筀
+public partial class ConsoleVar
 {
 	public static string 剾媭褅刐抌诖湫殑()
 	{

@@ -116,7 +116,6 @@ namespace UnityEngine
         public RenderingPath renderingPath = RenderingPath.UsePlayerSettings;
         public RenderingPath actualRenderingPath { get { return RenderingPath.Forward; } }
         public int eventMask = -1;
-        public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
         public Rect rect = new Rect(0f, 0f, 1f, 1f);
         public bool allowHDR;
         public float farClipPlane = 1000f;
