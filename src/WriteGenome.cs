@@ -16,7 +16,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 		菀淙漠砏輿縜癭虡 = "";
 		if (groupIDs != null && groupIDs != "") {
 
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(壆廒葕彻馑漳搛劔.Prefix + groupIDs + NervousSystem.kGroupIDsLengthLabel + groupIDs.Length.ToString(), 0ul, 0u);
+			壆廒葕彻馑漳搛劔.Print(壆廒葕彻馑漳搛劔.Prefix + groupIDs + NervousSystem.kGroupIDsLengthLabel + groupIDs.Length.ToString(), 0ul, 0u);
 			var sourceNeuronGroupList = Constants.kSourceGroupListStart;
 	
 			string[] splittedString = groupIDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -45,12 +45,12 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 		// A request that names one gene type but gives no count is treated as a single-gene write.
 		if (geneCount == 0 && rIndices.GetValueOrDefault(Constants.kWriteGenome3, "") != "") {
 			geneCount = 1;
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(Constants.kSingleGeneMessage, 0ul, 0u);
+			壆廒葕彻馑漳搛劔.Print(Constants.kSingleGeneMessage, 0ul, 0u);
 		}
 		// Stops with an error only when there is neither a gene count nor a group list, so a list
 		// alone still proceeds to store and apply.
 		if (geneCount == 0 && 菀淙漠砏輿縜癭虡 == "") {
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(Constants.kWriteGenomeError, 0ul, 0u);
+			壆廒葕彻馑漳搛劔.Print(Constants.kWriteGenomeError, 0ul, 0u);
 			return;
 		}
 
@@ -78,7 +78,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 		int weightTo = rIndices.GetIntValueOrDefault(Constants.kWeightToKey, 0);
 		if (geneCount == 1) {
 	        string targetGeneType = rIndices.GetValueOrDefault(Constants.kWriteGenome3, "").ToUpper();
-			壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(Constants.kGeneTypeMessage + targetGeneType, 0ul, 0u);
+			壆廒葕彻馑漳搛劔.Print(Constants.kGeneTypeMessage + targetGeneType, 0ul, 0u);
 			NervousSystem.NeuronGroup adapter = NervousSystem.GetNeuronGroupByName(targetGeneType);
 			煻嫨鬪鶁渘栩鉰铮 = adapter;
 			if (adapter != null) {
@@ -111,7 +111,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 			return;
 		}
 
-		壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(Constants.kWriteGenomeCountMessage + geneCount.ToString(), 0ul, 0u);
+		壆廒葕彻馑漳搛劔.Print(Constants.kWriteGenomeCountMessage + geneCount.ToString(), 0ul, 0u);
 		煻嫨鬪鶁渘栩鉰铮 = null;
 		string targetNeuronGroupList = Constants.kGroupListOpen;
 		var processedGroups = new List<NervousSystem.NeuronGroup>();
@@ -121,7 +121,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 			// A name with no group yields null; a second unknown name matches that null and is
 			// reported as a duplicate.
 			if (processedGroups.Contains(targetGroup)) {
-				壆廒葕彻馑漳搛劔.阢梬鎴堹碤閳岵徟(geneType + Constants.kDuplicateGeneSuffix, 0ul, 0u);
+				壆廒葕彻馑漳搛劔.Print(geneType + Constants.kDuplicateGeneSuffix, 0ul, 0u);
 			} else {
 				processedGroups.Add(targetGroup);
 				煻嫨鬪鶁渘栩鉰铮 = targetGroup;
