@@ -657,11 +657,6 @@ public partial class 淈楮霶雞鰑蒞饉琹
 
 public partial class 淪儳躑尙崹捡班笪
 {
-	public static string 怃偛熕畝螳诬絁銞()
-	{
-		return "";
-	}
-
 	public static string 鋪立驐鼼撓鴃鱄豶()
 	{
 		return "";
