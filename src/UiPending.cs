@@ -15,6 +15,16 @@ using UnityEngine;
 // them; each member then goes back to the file and class its block names.
 
 
+// moved unchanged from src/MainMenuUI.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
+        settings = new 逴褗祏兝魋鷄滤捨();
+        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
+    }
+}
+
 // moved unchanged from src/UiControl.cs
 public partial class 嘡趟辋钩紐臫蔓蓙
 {
@@ -33,6 +43,42 @@ public partial class 茑旻瑭庛眐邌藋探
 	public ConsoleVar 繭榖鉋鴑蹎蚬藆擁;
 }
 
+// moved unchanged from src/______.c___.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
+        int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
+        嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
+            width, height, out rows, flags, layerId);
+
+        int index = 0;
+        List<int> rowItems = new List<int>();
+        // Greedy packing with 2 px spacing per item. The first item of a row is always taken, even
+        // when wider than width, so every pass advances. Example: width 100 and item widths 40,
+        // 40, 40 give rows of (42+42=84) and (42), because 84+42=126 exceeds 100.
+        while (index < source.屔鴌菴娢咪珘嘈綰()) {
+            rowItems.Add(index);
+            int rowWidth = source.鲉驪術靳倪情癃占(index++).須养錎扩圿麽噐罁 + 2;
+            while (index < source.屔鴌菴娢咪珘嘈綰()) {
+                餉瞙蒇缏豳翯哾臶 item = source.鲉驪術靳倪情癃占(index);
+                if (rowWidth + item.須养錎扩圿麽噐罁 + 2 > width) {
+                    break;
+                }
+                rowWidth += item.須养錎扩圿麽噐罁 + 2;
+                rowItems.Add(index++);
+            }
+
+            rows.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(source, rowItems.ToArray(), 0));
+            // ToArray has already copied the indices, so the buffer can be reused for the next
+            // row.
+            rowItems.Clear();
+        }
+
+        return list;
+    }
+}
+
 // moved unchanged from src/________.16.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -44,6 +90,8 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 
     public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
+
+    public 鋐掴泥桪嶗原珻蒳 镫杦詇腼酅铝哈屋;
 
     private 銞抂崝桔轞匉臹吥 捝埝鏗睓齄興鴼谷;
 
@@ -415,11 +463,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     public void 櫎遖瞃蓬緙褽擴咎(uint elementId, float duration) {
         鶘粗狢髍蓃扤艰苲(elementId, 0f, -50f, duration, 46u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
         鵝褅虪而扳胟袯顷(elementId, new UnityEngine.Color(1f, 1f, 1f, 0f), duration, 554u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
-        settings = new 逴褗祏兝魋鷄滤捨();
-        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
     }
 
     public string 鍈谏鶽盒叾姇褴閶(string key, bool fallbackOption, out bool found) {
