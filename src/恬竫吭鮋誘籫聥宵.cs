@@ -277,11 +277,6 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return false;
 	}
 
-	public static float Max3(float a, float b, float c)
-	{
-		return Mathf.Max(a, Mathf.Max(b, c));
-	}
-
 	public static string 陊鼂蒵渍嚋蝺浨緼(string name)
 	{
 		return name.Trim();

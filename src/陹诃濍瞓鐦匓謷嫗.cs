@@ -11,6 +11,10 @@ public static class 陹诃濍瞓鐦匓謷嫗
 	}
 
 	public static string 喈蟍譽鐵禺琿挚纞()
+	{
+		return "";
+	}
+
 	public static string 簙缚寮嬉裶蠮茷鶂()
 	{
 		return "";
@@ -21,15 +25,8 @@ public static class 陹诃濍瞓鐦匓謷嫗
 		return "";
 	}
 
-	public static string 簙缚寮嬉裶蠮茷鶂()
 	public static string 辔蒛桳豩蠔鴵隩拻()
 	{
 		return "";
 	}
-
-	public static string 辔蒛桳豩蠔鴵隩拻()
-	{
-		return "";
-	}
-
 }
