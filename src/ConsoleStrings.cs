@@ -54,3 +54,18 @@ public partial class 整襤芆罖嗛颔棎姒
 {
 	public static string 籭捬蒛騛玾滒喹墔() { return ""; }
 }
+
+public partial class 翄绯凬幦爬鏡妦橣
+{
+	public static string 鈡牴枡垛駯峽鐽粠() { return ""; }
+}
+
+public partial class 汵鸷斠箆鰘况鰱楠
+{
+	public static string 柊煰憚梱铴琓刖偰() { return ""; }
+}
+
+public partial class 悃魢觎约鱊嵎鮖篹
+{
+	public static string 闋訋魦櫬疌戴宀橝() { return ""; }
+}

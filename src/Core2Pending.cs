@@ -10,10 +10,6 @@ public partial class 滬陟趁魨磄賳祐鴃
 	{
 		return null;
 	}
-
-	public virtual void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] arguments)
-	{
-	}
 }
 
 public partial class 蓽緗頠諃鷪櫥煺頊

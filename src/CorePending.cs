@@ -11,25 +11,12 @@ public partial class 恬竫吭鮋誘籫聥宵
 {
 	private static 轣輾焅暤鶲殓柳妢 艬翔銈錥懕饾啒蠦;
 
-	private static 轣輾焅暤鶲殓柳妢 洷姫秀躪軄咔霉纂;
-
 	private static 饐惢鏃欮毤邖紤劁 帿薊滀謓爣霷榯惫;
 
 	private static 饐惢鏃欮毤邖紤劁 鋊穙蜡煜钻渆厙魤;
 
 	private static List<int> 嬒蝵醼骫錓壶瀯熘 = new List<int>();
 
-	/// <summary>
-	/// The scaled frame time that 鮬棂惒颗漭鵺脰蜥 measured; 0 before its first call.
-	/// </summary>
-	public static float 艔洰豦燿鍧勇慟鱃()
-	{
-		if (洷姫秀躪軄咔霉纂 == null)
-		{
-			return 0f;
-		}
-		return 洷姫秀躪軄咔霉纂.帯焏緼鼏癑酉畋噿();
-	}
 
 	/// <summary>
 	/// Hands the buffered reason codes to the trace log and empties the buffer.
@@ -48,46 +35,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate(path).粳箴薚旝泞脙堝鈀();
 	}
 
-	public static double 煅閭龊鐱薆嶆欙覺(ConsoleVar owner, string key, double defaultValue)
-	{
-		if (!owner.诐圥覙啔胹滦熛脤())
-		{
-			return 0.0;
-		}
-		return 煅閭龊鐱薆嶆欙覺(key, defaultValue);
-	}
 
-	public static Dictionary<string, string> 癶劒黵棹趁灐矧懝(string query)
-	{
-		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		foreach (string entry in query.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-		{
-			int separatorIndex = entry.IndexOf('=');
-			string key = "";
-			string value = "";
-			if (separatorIndex < 0)
-			{
-				// A piece without '=' becomes a key with an empty value and is not trimmed.
-				key = entry;
-			}
-			else
-			{
-				key = entry.Substring(0, separatorIndex).Trim();
-				value = entry.Substring(separatorIndex + 1).Trim();
-			}
-			string existing;
-			// When a key repeats, the first value wins and the repeat is only reported.
-			if (dictionary.TryGetValue(key, out existing))
-			{
-				壆廒葕彻馑漳搛劔.Print(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + 前瑵枚芅舠蘋摼鳇.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
-			}
-			else
-			{
-				dictionary.Add(key, value);
-			}
-		}
-		return dictionary;
-	}
 
 	public static bool 触谫篥蘳顎閔瘱巕(float x, float y, float width, float height)
 	{
@@ -150,28 +98,6 @@ public partial class 恬竫吭鮋誘籫聥宵
         return true;
     }
 
-    public static string 鹻噧柶梉鉭岚捪嶣(string format, params object[] args)
-    {
-        try
-        {
-            for (int i = 0; i < args.Length; i++)
-            {
-                string text = args[i].ToString();
-                if (text != null)
-                {
-                    format = format.Replace(汵鸷斠箆鰘况鰱楠.柊煰憚梱铴琓刖偰() + i + 悃魢觎约鱊嵎鮖篹.闋訋魦櫬疌戴宀橝(), text);
-                }
-            }
-        }
-        catch (Exception ex)
-        {
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-            {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(1110, ex.ToString());
-            }
-        }
-        return format;
-    }
 
     public static void 萄瓭悢怠虋饼譙驌(AssetBundle bundle)
     {
@@ -213,18 +139,6 @@ public partial class 恬竫吭鮋誘籫聥宵
         Application.OpenURL(url);
     }
 
-    /// <summary>
-    /// Logs the managed heap in whole MiB before and after a forced collection, together with
-    /// system memory. The integer division truncates, so a heap under 1 MiB logs as 0.
-    /// </summary>
-    public static void 坎疁孑僩瓱慺巩駭()
-    {
-        long num = GC.GetTotalMemory(false) / 1048576L;
-        GC.Collect();
-        long num2 = GC.GetTotalMemory(false) / 1048576L;
-        long systemMemorySize = (long)SystemInfo.systemMemorySize;
-        壆廒葕彻馑漳搛劔.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(num) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(num2) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
-    }
 
     /// <summary>
     /// Returns the text after the last separator, or the whole path when there is none.
@@ -291,26 +205,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         帿薊滀謓爣霷榯惫.SetValue(current.ToBinary());
     }
 
-	public static bool 騄讂成鵳雔嬹洙嘓(Exception exception)
-	{
-		bool flag = exception.ToString().Contains(蒎暓箕惠逘怿瞻妬.潈鐲熱輄鈒筷劻芉());
-		if (flag)
-		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(趴篕螯桎掤齭癦钽.擇勳籫菔惉錘燍昙(), true, 0u, 0u);
-		}
-		// This always returns false, even when the exception matches.
-		return false;
-	}
 
-	public static void 褛硧湆鍜汈敲軏迷(bool condition)
-	{
-		bool flag = condition;
-		if (!flag)
-		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(翄绯凬幦爬鏡妦橣.鈡牴枡垛駯峽鐽粠(), true, 0u, 0u);
-			壆廒葕彻馑漳搛劔.PrintStackTrace("", 0u, 0u);
-		}
-	}
 
 	public static float 歴藆療篨紎鄛敢胦()
 	{

@@ -38,6 +38,10 @@ public partial class 滬陟趁魨磄賳祐鴃
 	{
 	}
 
+	public virtual void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] arguments)
+	{
+	}
+
 	public const int ReservedValue1 = 654;
 
 	public const int ReservedValue2 = 188;

@@ -67,6 +67,17 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 	}
 
+	public static bool 騄讂成鵳雔嬹洙嘓(Exception exception)
+	{
+		bool flag = exception.ToString().Contains(蒎暓箕惠逘怿瞻妬.潈鐲熱輄鈒筷劻芉());
+		if (flag)
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(趴篕螯桎掤齭癦钽.擇勳籫菔惉錘燍昙(), true, 0u, 0u);
+		}
+		// This always returns false, even when the exception matches.
+		return false;
+	}
+
 	public static string 帷鶝奚笨瓃竣潞塄(string url)
 	{
 		int startIndex = Application.absoluteURL.IndexOf(衸郜菠塭含聾碩扽.棖谒呋巇厹墥騚恶());
@@ -302,6 +313,16 @@ public partial class 恬竫吭鮋誘籫聥宵
 		else
 		{
 			flags &= ~mask;
+		}
+	}
+
+	public static void 褛硧湆鍜汈敲軏迷(bool condition)
+	{
+		bool flag = condition;
+		if (!flag)
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(翄绯凬幦爬鏡妦橣.鈡牴枡垛駯峽鐽粠(), true, 0u, 0u);
+			壆廒葕彻馑漳搛劔.PrintStackTrace("", 0u, 0u);
 		}
 	}
 

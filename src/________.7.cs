@@ -288,6 +288,15 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return true;
 	}
 
+	public static double 煅閭龊鐱薆嶆欙覺(ConsoleVar owner, string key, double defaultValue)
+	{
+		if (!owner.诐圥覙啔胹滦熛脤())
+		{
+			return 0.0;
+		}
+		return 煅閭龊鐱薆嶆欙覺(key, defaultValue);
+	}
+
 	public static void 噚科逭墠腟皐睒葻(string key, int value)
 	{
 		駔箕謣桔蠸娷铌锜(key, value.ToString());
@@ -417,6 +426,38 @@ public partial class 恬竫吭鮋誘籫聥宵
 		int alpha = (int)(a * 255f);
 		硞頪镤絚瞋剸攘衤(ref alpha, 0, 255);
 		return (uint)(alpha << 24 | blue << 16 | green << 8 | red);
+	}
+
+	public static Dictionary<string, string> 癶劒黵棹趁灐矧懝(string query)
+	{
+		Dictionary<string, string> dictionary = new Dictionary<string, string>();
+		foreach (string entry in query.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+		{
+			int separatorIndex = entry.IndexOf('=');
+			string key = "";
+			string value = "";
+			if (separatorIndex < 0)
+			{
+				// A piece without '=' becomes a key with an empty value and is not trimmed.
+				key = entry;
+			}
+			else
+			{
+				key = entry.Substring(0, separatorIndex).Trim();
+				value = entry.Substring(separatorIndex + 1).Trim();
+			}
+			string existing;
+			// When a key repeats, the first value wins and the repeat is only reported.
+			if (dictionary.TryGetValue(key, out existing))
+			{
+				壆廒葕彻馑漳搛劔.Print(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + 前瑵枚芅舠蘋摼鳇.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
+			}
+			else
+			{
+				dictionary.Add(key, value);
+			}
+		}
+		return dictionary;
 	}
 
 	private static string 辡蟤凮杰繝镭嗒鐉(string data)

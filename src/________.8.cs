@@ -160,6 +160,29 @@ public partial class 恬竫吭鮋誘籫聥宵
         return new Vector3(钗羜蘉撾鄌隤授檕(a.x, b.x), 钗羜蘉撾鄌隤授檕(a.y, b.y), 钗羜蘉撾鄌隤授檕(a.z, b.z));
     }
 
+    public static string 鹻噧柶梉鉭岚捪嶣(string format, params object[] args)
+    {
+        try
+        {
+            for (int i = 0; i < args.Length; i++)
+            {
+                string text = args[i].ToString();
+                if (text != null)
+                {
+                    format = format.Replace(汵鸷斠箆鰘况鰱楠.柊煰憚梱铴琓刖偰() + i + 悃魢觎约鱊嵎鮖篹.闋訋魦櫬疌戴宀橝(), text);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+            {
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(1110, ex.ToString());
+            }
+        }
+        return format;
+    }
+
     public static Dictionary<string, object> 稉賉偐漎膯濑踼隔(IDictionary<string, object> dict, string key)
     {
         if (dict == null || !dict.ContainsKey(key))
@@ -326,6 +349,19 @@ public partial class 恬竫吭鮋誘籫聥宵
         rect.y = num2;
         rect.width = num3 - num;
         rect.height = num4 - num2;
+    }
+
+    /// <summary>
+    /// Logs the managed heap in whole MiB before and after a forced collection, together with
+    /// system memory. The integer division truncates, so a heap under 1 MiB logs as 0.
+    /// </summary>
+    public static void 坎疁孑僩瓱慺巩駭()
+    {
+        long num = GC.GetTotalMemory(false) / 1048576L;
+        GC.Collect();
+        long num2 = GC.GetTotalMemory(false) / 1048576L;
+        long systemMemorySize = (long)SystemInfo.systemMemorySize;
+        壆廒葕彻馑漳搛劔.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(num) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(num2) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
     }
 
     public static string 啨勌新鈄牦憶萋斿()

@@ -887,6 +887,61 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Reapplies camera size only when the screen size changed or force is set. The view is cut to
+	/// even sizes, so 1023 becomes 1022, and orthographicSize is half the height. One world unit
+	/// then equals one pixel, with the origin exactly centred.
+	/// </summary>
+	public void 跀颿邬贈借曗坹馑(string caller, bool refreshScreenSize, bool force)
+	{
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(729);
+		if (lastFullScreen != Screen.fullScreen)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(731);
+			lastFullScreen = Screen.fullScreen;
+			if (Application.platform == RuntimePlatform.OSXPlayer)
+			{
+				壆廒葕彻馑漳搛劔.Instance.SetFullscreen(lastFullScreen, 烗爛貾莲嘁凍肟蠁.芊糊卅櫎紗埚繊竲(), true);
+			}
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(738);
+		}
+		bool canRefresh = true;
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(744);
+		if (refreshScreenSize & canRefresh)
+		{
+			饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
+			艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		}
+		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(749);
+		if (force || 饗蒼冉歖滳炣沊憠 != appliedWidth || 艑膢搊勴硿諘趇皿 != appliedHeight)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(751);
+			appliedWidth = 饗蒼冉歖滳炣沊憠;
+			appliedHeight = 艑膢搊勴硿諘趇皿;
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(754);
+			Camera camera = ((Component)this).gameObject.GetComponent<Camera>();
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(755);
+			// Integer division rounds odd sizes down before doubling.
+			viewWidth = 2 * (appliedWidth / 2);
+			viewHeight = 2 * (appliedHeight / 2);
+			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewWidth, 2);
+			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewHeight, 2);
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(759);
+			viewRect = new Rect(0f, 0f, viewWidth, viewHeight);
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(760);
+			camera.pixelRect = viewRect;
+			camera.orthographicSize = viewHeight / 2;
+			camera.orthographic = true;
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(763);
+			if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 != null)
+			{
+				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(764);
+				繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.逻珻踅漧汋縱艜茻(true, false);
+			}
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(767);
+		}
+	}
+
+	/// <summary>
 	/// A null material is skipped rather than set.
 	/// </summary>
 	public static void 貢舾颉儮颚皹鵆覚(Material material, int pass = 0)

@@ -9,6 +9,8 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static int 悂賐瑞窘唑渺璆齲 = 1048576;
 
+	private static 轣輾焅暤鶲殓柳妢 洷姫秀躪軄咔霉纂;
+
 	public Rect 尵州朂奻圿鮍諣靠;
 
 	public bool 悄還妾絁煯閁魥蘢;
@@ -299,5 +301,17 @@ public partial class 恬竫吭鮋誘籫聥宵
 		float after = Vector2.Distance(now[0].恞鱹蚨贃甸噃兇鞔, now[1].恞鱹蚨贃甸噃兇鞔);
 		delta = new Vector2(after > 0f ? before / after : 1f, 0f);
 		return 8U;
+	}
+
+	/// <summary>
+	/// The scaled frame time that 鮬棂惒颗漭鵺脰蜥 measured; 0 before its first call.
+	/// </summary>
+	public static float 艔洰豦燿鍧勇慟鱃()
+	{
+		if (洷姫秀躪軄咔霉纂 == null)
+		{
+			return 0f;
+		}
+		return 洷姫秀躪軄咔霉纂.帯焏緼鼏癑酉畋噿();
 	}
 }
