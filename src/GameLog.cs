@@ -17,6 +17,17 @@ public partial class 蝠砌兙际勺鳉崰癐
 	{
 	}
 
+	public static void 鮎塸觻睩轏設哃妄(int code = -1, string message = "")
+	{
+		娊殯膳貃鬂専粹偛(code);
+		if (code >= 0 && 壆廒葕彻馑漳搛劔.IsDebug())
+		{
+			string report = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + 岔廖鳑埭屚骙曎楃.荦疍晁阬渁繸咃砩() + code + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + message;
+			壆廒葕彻馑漳搛劔.Print(report, 2uL, 2164260608u);
+			Debug.Log(report);
+		}
+	}
+
 	public static void LogError(object message, Object context)
 	{
 		Debug.LogError(message, context);
