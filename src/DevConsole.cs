@@ -1107,13 +1107,13 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         Instance.notifications.Clear();
     }
 
-    public static void 桾祮峿眾洩蛎诈撊(string text, bool justSend = true, uint flags = 0u, uint color = 0u) {
+    public static void 桾祮峿眾洩蛎诈撊(string text, bool print = true, uint flags = 0u, uint color = 0u) {
         if (text.IndexOf('$') == 0) {
             text = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
         }
-        // With justSend set to false and the console hidden, the text appears only as a pop-up
+        // With print set to false and the console hidden, the text appears only as a pop-up
         // notification.
-        if (justSend || Instance.visible) {
+        if (print || Instance.visible) {
             Print(text, (ulong)flags, color);
         }
         // Pop-ups are collected only while the console is hidden, and Show clears them.

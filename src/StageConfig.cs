@@ -50,12 +50,12 @@ public class StageConfig
 		else if ((segment.Name == Strings06.SplitSegmentName() && this.HasEvent(GameData.EventType.SplitStart)) || (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered)))
 		{
 			int num = segment.GetPartCount();
-			Util.ClampMin(ref num, 2);
+			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref num, 2);
 			segment.States = new int[num];
 			segment.States[0] = 2;
 		}
 		segment.ChannelA = (segment.ChannelB = -1);
-		int[] array = config.GetInts(name + Strings08.ChannelSuffix());
+		int[] array = config.ColorARGBVal(name + Strings08.ChannelSuffix());
 		if (array != null)
 		{
 			if (array.Length != 0)
@@ -143,10 +143,10 @@ public class StageConfig
 						}
 						if (segment.States.Length > 1 && segment.Labels != null && !flag)
 						{
-							text = text + Strings17.GroupLabelPrefix() + Localization.Current.Translate(segment.Label, false);
+							text = text + Strings17.GroupLabelPrefix() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(segment.Label, false);
 							flag = true;
 						}
-						GameMain.AppendStatus(ref text, text2, segment.States[i] != 0, flag);
+						凶淬捄尥檞偑襱臈.AppendStatus(ref text, text2, segment.States[i] != 0, flag);
 					}
 				}
 			}
@@ -201,14 +201,14 @@ public class StageConfig
 				' ',
 				'\t'
 			}, StringSplitOptions.RemoveEmptyEntries);
-			segment.Start = Mathf.RoundToInt(0.1f + this.scale * Util.ParseInt(array[0]));
-			segment.End = Mathf.RoundToInt(0.1f + this.scale * Util.ParseInt(array[1]));
+			segment.Start = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[0]));
+			segment.End = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[1]));
 			segment.Margin = 0;
 			if (config.ParseInt(name + Strings18.MarginSuffix(), ref segment.Margin))
 			{
 				segment.Margin = Mathf.RoundToInt(0.1f + this.scale * (float)segment.Margin);
 			}
-			segment.Speed = ((array.Length > 2) ? Util.ParseFloat(array[2]) : 0f);
+			segment.Speed = ((array.Length > 2) ? 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(array[2]) : 0f);
 			if (array.Length > 3)
 			{
 				string[] array2 = array[3].Split(new char[]
@@ -218,7 +218,7 @@ public class StageConfig
 				segment.Objects = new GameObject[array2.Length];
 				for (int i = 0; i < array2.Length; i++)
 				{
-					MeshRenderer meshRenderer = GameMain.Current.FindMeshRenderer(array2[i], 0, false);
+					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetObjectWithName(array2[i], 0, false);
 					if (meshRenderer == null)
 					{
 						Debug.LogWarning(Strings19.MissingObjectPrefix() + array2[i] + Strings20.MissingObjectInfix() + name);
@@ -495,7 +495,7 @@ public class StageConfig
 		{
 			output.AppendLine(prefix + Strings31.DumpPairPrefix() + segment.EndPositions[0] + Strings04.Separator() + segment.EndPositions[1]);
 		}
-		if ((segment.LoopFlags & 64U) != 0U || Util.AnyNonZero(segment.CameraPositions) || Util.AnyNonZero(segment.CameraTargets))
+		if ((segment.LoopFlags & 64U) != 0U || 恬竫吭鮋誘籫聥宵.AnyNonZero(segment.CameraPositions) || 恬竫吭鮋誘籫聥宵.AnyNonZero(segment.CameraTargets))
 		{
 			output.AppendLine(prefix + Strings32.DumpCameraPrefix() + segment.CameraPositions[0] + Strings04.Separator() + segment.CameraPositions[1] + Strings04.Separator() + segment.CameraPositions[2] + Strings04.Separator() + segment.CameraPositions[3] + Strings04.Separator() + segment.CameraPositions[4] + Strings04.Separator() + segment.CameraPositions[5] + Strings04.Separator() + segment.CameraPositions[6] + Strings04.Separator() + segment.CameraPositions[7]);
 			output.AppendLine(prefix + Strings33.DumpCameraTargetPrefix() + segment.CameraTargets[0] + Strings04.Separator() + segment.CameraTargets[1] + Strings04.Separator() + segment.CameraTargets[2] + Strings04.Separator() + segment.CameraTargets[3] + Strings04.Separator() + segment.CameraTargets[4] + Strings04.Separator() + segment.CameraTargets[5] + Strings04.Separator() + segment.CameraTargets[6] + Strings04.Separator() + segment.CameraTargets[7]);
@@ -697,7 +697,7 @@ public class StageConfig
 		{
 			return this.groupE.Third;
 		}
-		if (text == GameMain.GroupEFourthName())
+		if (text == 凶淬捄尥檞偑襱臈.GroupEFourthName())
 		{
 			return this.groupE.Fourth;
 		}
@@ -770,11 +770,11 @@ public class StageConfig
 	{
 		ConfigParser config = new ConfigParser(path, false);
 		this.scale = 1f;
-		config.ParseInt(GameMain.SettingAKey(), ref this.settingA);
+		config.ParseInt(凶淬捄尥檞偑襱臈.SettingAKey(), ref this.settingA);
 		config.ParseInt(Strings47.SettingBKey(), ref this.settingB);
 		config.ParseFloat(Strings77.ScaleKey(), ref this.scale);
 		config.Parse(Strings78.CameraOffsetKey(), ref this.cameraOffset);
-		config.ReadFloats(Strings79.ValuesAKey(), this.valuesA);
+		config.FillFloats(Strings79.ValuesAKey(), this.valuesA);
 		config.ParseInt(Strings68.SettingCKey(), ref this.settingC);
 		config.GetValue(Strings80.LabelTextKey(), ref this.labelText);
 		config.ParseUInt(Strings81.FlagsKey(), ref this.flags);
@@ -823,7 +823,7 @@ public class StageConfig
 			this.groupE.First = this.LoadSegment(config, Strings63.GroupEFirstName(), true, null);
 			this.groupE.Second = this.LoadSegment(config, Strings64.GroupESecondName(), false, null);
 			this.groupE.Third = this.LoadSegment(config, Strings19.GroupEThirdName(), false, null);
-			this.groupE.Fourth = this.LoadSegment(config, GameMain.GroupEFourthName(), false, null);
+			this.groupE.Fourth = this.LoadSegment(config, 凶淬捄尥檞偑襱臈.GroupEFourthName(), false, null);
 			this.groupC.First = this.LoadSegment(config, Strings65.GroupCFirstName(), false, this.baseSegment);
 			this.groupC.Second = this.LoadSegment(config, Strings54.GroupCSecondName(), false, this.baseSegmentB);
 			this.groupC.Third = this.LoadSegment(config, Strings46.GroupCThirdName(), false, this.baseSegment);
@@ -882,7 +882,7 @@ public class StageConfig
 		long num2 = 300L;
 		config.ParseLong(Strings91.TickLengthKey(), ref num2);
 		this.tickRate = 1f / ((float)num2 / 60f);
-		int[] array2 = config.GetInts(Strings92.LimitsKey());
+		int[] array2 = config.ColorARGBVal(Strings92.LimitsKey());
 		if (array2 != null)
 		{
 			if (array2.Length != 0)
@@ -955,9 +955,9 @@ public class StageConfig
 		}
 		this.offsetsC[0].x *= -1f;
 		this.offsetsC[1].x *= -1f;
-		config.ReadFloats(Strings102.SignsKey(), this.signs);
-		config.ReadFloats(Strings103.RangeBKey(), this.rangeB);
-		config.ReadFloats(Strings104.RangeAKey(), this.rangeA);
+		config.FillFloats(Strings102.SignsKey(), this.signs);
+		config.FillFloats(Strings103.RangeBKey(), this.rangeB);
+		config.FillFloats(Strings104.RangeAKey(), this.rangeA);
 		this.UpdateTimedSpeed();
 		int num3 = this.GetPlayerCount();
 		for (int i = 0; i < num3; i++)
@@ -973,7 +973,7 @@ public class StageConfig
 			}
 		}
 		string text2 = "";
-		GameMain.Current.EventIndex = 0;
+		凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.EventIndex = 0;
 		int j = 0;
 		for (;;)
 		{
@@ -999,7 +999,7 @@ public class StageConfig
 			}
 			else if (text3[0] == '#')
 			{
-				int num5 = Util.ParseInt(text3.Substring(1));
+				int num5 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(text3.Substring(1));
 				string[] array3 = text4.Split(new char[]
 				{
 					' ',
@@ -1078,7 +1078,7 @@ public class StageConfig
 						{
 							Segment segment = this.FindSegment(Strings39.NamePrefix() + stageEvent.TargetName);
 							float num6 = (segment != null) ? (0.05f * segment.Speed) : 2f;
-							Util.ClampMin(ref num6, 1f);
+							恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref num6, 1f);
 							int num7 = stageEvent.Position + Mathf.RoundToInt(num6);
 							if (segment != null && num7 >= segment.End)
 							{
@@ -1155,7 +1155,7 @@ public class StageConfig
 	{
 		if ((this.flags & 16U) != 0U)
 		{
-			return this.players[GameMain.Current.GetPlayerIndex()].RoundCount;
+			return this.players[凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetPlayerIndex()].RoundCount;
 		}
 		return this.roundCount;
 	}
@@ -1403,7 +1403,7 @@ public class StageConfig
 		Strings58.GroupBFourthName(),
 		Strings63.GroupEFirstName(),
 		Strings64.GroupESecondName(),
-		GameMain.GroupEFourthName(),
+		凶淬捄尥檞偑襱臈.GroupEFourthName(),
 		Strings65.GroupCFirstName(),
 		Strings54.GroupCSecondName(),
 		Strings46.GroupCThirdName(),

@@ -29,7 +29,7 @@ public class 褦洭蓋砪噢厇褊項
 }
 
 /// <summary>A scrolling list of text rows, one line high each, with the selected row highlighted.</summary>
-public class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
+public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 {
 	public 褦洭蓋砪噢厇褊項[] 歧刓裋柖猧炅慞啱;
 
@@ -82,11 +82,6 @@ public class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
 	}
 
-	public static string 殁剟暽釀鐒覚鰧憽()
-	{
-		return "";
-	}
-
 	public static string 蒣鶻媖忤畩裌髎絺()
 	{
 		return "";
@@ -96,15 +91,10 @@ public class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	{
 		return "";
 	}
-
-	public static string 顂捏武瑐貇癥兺冹()
-	{
-		return "";
-	}
 }
 
 /// <summary>A scrolling list of rows that draw and click themselves; it keeps the id the rows share as selected.</summary>
-public class 逴褗祏兝魋鷄滤捨 : ScrollListWindow
+public partial class 逴褗祏兝魋鷄滤捨 : ScrollListWindow
 {
 	/// <summary>The id the rows mark as selected.</summary>
 	public int 妫楑针裃芶轛慚它 = -1;
@@ -134,11 +124,6 @@ public class 逴褗祏兝魋鷄滤捨 : ScrollListWindow
 	{
 		rows[SelectedItem].唅橓劸奜祗趾阣鞨((Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
 		base.OnSelectionChanged();
-	}
-
-	public static string 蚇风豥踹瀒恆蛽诅()
-	{
-		return "";
 	}
 }
 
@@ -181,7 +166,7 @@ public class 兎衽噾麸爝璔厶狾
 }
 
 /// <summary>What a tab strip sends when a tab is picked: the strip's element and the tab's index.</summary>
-public class 機傩羼糳觢踉掌蘮 : 霸目嚔轤焀騋彜门
+public partial class 機傩羼糳觢踉掌蘮 : 霸目嚔轤焀騋彜门
 {
 	public 嘡趟辋钩紐臫蔓蓙 element;
 
@@ -192,20 +177,10 @@ public class 機傩羼糳觢踉掌蘮 : 霸目嚔轤焀騋彜门
 		this.element = element;
 		this.index = index;
 	}
-
-	public static string 堘溛粑緈虷疶创欎()
-	{
-		return "";
-	}
-
-	public static string 鈃嫢埄抎踼痒喻蜪()
-	{
-		return "";
-	}
 }
 
 /// <summary>A dialog's picture: one sprite of an atlas at a scale, tint and material.</summary>
-public class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
+public partial class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
 {
 	protected 軸渭诟原塤嚙闈脣 atlas;
 
@@ -250,11 +225,6 @@ public class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
 		return (int)(atlas.鲉驪術靳倪情癃占(sprite).搏蒳鸮续哃尊觬轄 * scale);
 	}
 
-	public static string 湃凾肌馔蟓鋜稨峛()
-	{
-		return "";
-	}
-
 	public static string 溭劥枎箃証讚厹县()
 	{
 		return "";
@@ -264,15 +234,10 @@ public class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
 	{
 		return "";
 	}
-
-	public static string 餅屖闦綯馆鞋出祍()
-	{
-		return "";
-	}
 }
 
 /// <summary>The store's list of entries.</summary>
-public class 徇顩汝搯地獖垻竡
+public partial class 徇顩汝搯地獖垻竡
 {
 	public List<懙翟辙靫袋蚵陕片> 燲杇囘嶏排浉釚缳 = new List<懙翟辙靫袋蚵陕片>();
 
@@ -282,11 +247,6 @@ public class 徇顩汝搯地獖垻竡
 	}
 
 	public static string 墽枧繁賐姴麃屯艒()
-	{
-		return "";
-	}
-
-	public static string 欞穫優媆垄皿誫鹖()
 	{
 		return "";
 	}

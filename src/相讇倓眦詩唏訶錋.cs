@@ -5,12 +5,12 @@ public static class 相讇倓眦詩唏訶錋
 		return "";
 	}
 
-	public static string 鸮境輤刏壃盻鱳燨()
+	public static string 谌幌楉撜醼獻剅愚()
 	{
 		return "";
 	}
 
-	public static string 谌幌楉撜醼獻剅愚()
+	public static string 鸮境輤刏壃盻鱳燨()
 	{
 		return "";
 	}

@@ -15,12 +15,12 @@ public static class 脍频骧馮飭硅吖浩
 		return "";
 	}
 
-	public static string 纮狸硽鳸聙锏拼蹀()
+	public static string 逹嗯槑鬽冾苎喵鏆()
 	{
 		return "";
 	}
 
-	public static string 逹嗯槑鬽冾苎喵鏆()
+	public static string 纮狸硽鳸聙锏拼蹀()
 	{
 		return "";
 	}

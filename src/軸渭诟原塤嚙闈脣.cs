@@ -112,6 +112,11 @@ public class 軸渭诟原塤嚙闈脣
 		return "";
 	}
 
+	public static string 幕欥闔阧晉楀楖祗()
+	{
+		return "";
+	}
+
 	public static string 娕岪鉬殤媀铫煿签()
 	{
 		return "";
