@@ -16,20 +16,10 @@ public class 瓘帝餱啹眇蝅搞鲥
 	{
 		return "";
 	}
-    public static string 巯嶗拁鳰戆渠唓腤()
-    {
-        return "";
-    }
-
     public static string 畃焮虲饘熷鶇髥囎()
     {
         return "";
     }
 
-    public uint 窯秎嶻螅餓靝杣穤;
 
-	public static string 闗慅悐癵垐蝟雋粴()
-	{
-		return "";
-	}
 }
