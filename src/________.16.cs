@@ -161,8 +161,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public 簛鍏鰿阎挱绛奪嗛 聬棙絣稧河琐帠嬪;
 
-    public 鋐掴泥桪嶗原珻蒳 镫杦詇腼酅铝哈屋;
-
     public 塷鎪訫嗲盪銔绣锘 鴝髗尓蛈齹菇穐掎;
 
     public 烗爛貾莲嘁凍肟蠁 戾錳鲍疑稖榕禠臓;

@@ -19,4 +19,5 @@ public static class 虭簤锕槄沼譯箑薕
 	{
 		return "";
 	}
+
 }
