@@ -95,6 +95,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.騡齦烗徎鰍攵鸭骺.敾煇籠腝箏纤堻银(text);
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 CreateWindow(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
+        element.芤駂猛泗賤峲惎葤 = window;
+        // The window and element point at each other; 隳驅隉惠匘磨蹈詺 then calls OnAttached.
+        window.殟虖进迲螸朥聚棑 = element;
+        this.隳驅隉惠匘磨蹈詺(element);
+        return element;
+    }
+
     public void SetElementColor(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Color color)
     {
         嘡趟辋钩紐臫蔓蓙 element = this.涵軎煡糀杷擉槊穊(id);

@@ -1,4 +1,4 @@
-public class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
+public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
     private 卆鼝宨馬绱鉃廧粳[] startTouches = new 卆鼝宨馬绱鉃廧粳[8];
     public const int 歏櫮找隥滝眦魫倓=3196;
     public static float 记芎裙颺甍艾輎眯=0;

@@ -34,6 +34,11 @@ public partial class 滬陟趁魨磄賳祐鴃
 		return false;
 	}
 
+	public virtual 個鱜沈蠥鐤沊醳蕶 褜铞购陦楽諤刉鐺(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot)
+	{
+		return null;
+	}
+
 	public virtual void 烬渝嶙薋許籤譐黶()
 	{
 	}

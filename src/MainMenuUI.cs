@@ -10,6 +10,74 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
     public static void 词鄳陹烔枴桑峁獛(嘡趟辋钩紐臫蔓蓙 element, string text = "") {
     }
 
+    public string 鍈谏鶽盒叾姇褴閶(string key, bool fallbackOption, out bool found) {
+        found = false;
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(970);
+        // An empty key is returned unchanged. A null key is reported and a fallback string is
+        // returned instead of throwing.
+        if (key == "") {
+            return key;
+        }
+        if (key == null) {
+            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰((object)鹼莑稝猘倒錻藆紽.篹甚坦泫托憍骯澙());
+            return 椕聹琈洆徖扥徴臅.莁巄鳑脤麭閽锦瓹();
+        }
+        string result = key;
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(977);
+        // Lookup ignores case, because keys are lowercased before the dictionary search.
+        string lowerKey = key.ToLower();
+        if (!found) {
+            found = 癴璢膉浕悶羊椾祈.TryGetValue(lowerKey, out result);
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(983);
+        }
+        if (found) {
+            result = result.Replace(唚纚瓀擡鄍噮鷁狉.統航咁屲竤銎飺峾(), "");
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(986);
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.兵巳情窜檗苕歌灊) {
+                result = 獷餧趲醲敪矪鋈忕(椕聹琈洆徖扥徴臅.钲刼圱滘奴虛谰柩(), 竂継粧紌聐牠蟊謼.萟紒袛眒鋕麴荗贻(), result);
+                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(989);
+            }
+        } else {
+            // Keys missing from the table fall back to another source, and found stays false.
+            result = 恬竫吭鮋誘籫聥宵.詽蓴啋足沥鑖爊甇(key, fallbackOption);
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(996);
+        }
+        return result;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, elementId, posX, posY, width, height, text, flags | 掸躯旜薳摴耭庱蒭, group);
+        element.咛搧蟆碶啅達聏旯(color);
+        隳驅隉惠匘磨蹈詺(element);
+        return element;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 騡韌蛱舟釲彪吲癝(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, UnityEngine.Color color, UnityEngine.Color hoverColor, UnityEngine.Color pressedColor, ulong flags = 0UL, uint group = 0u) {
+        // A missing atlas or an unknown sprite name yields null, not an element.
+        if (atlas == null) {
+            return null;
+        }
+        int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+        if (spriteIndex < 0) {
+            return null;
+        }
+        // A negative width or height means the sprite's own size is used on that axis.
+        if (width < 0 || height < 0) {
+            餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
+            if (width < 0) {
+                width = sprite.須养錎扩圿麽噐罁;
+            }
+            if (height < 0) {
+                height = sprite.搏蒳鸮续哃尊觬轄;
+            }
+        }
+        嘡趟辋钩紐臫蔓蓙 element = 锃嘖睔賭藭荼蠨淼(elementId, posX, posY, width, height, atlas, spriteIndex, flags, group, 1f);
+        element.咛搧蟆碶啅達聏旯(color);
+        element.忍露柉厹濽剢騿腼 = hoverColor;
+        element.傲券癨鼠娯荹獇鄺 = pressedColor;
+        return element;
+    }
+
     public UnityEngine.Vector2 夶咃豕牜膹苂鄐椗(UnityEngine.Rect area, string text, UnityEngine.Color color, ulong flags) {
         int textWidth = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, text).x;
         bool multiLine = text.IndexOf('\n') >= 0;
@@ -50,6 +118,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return new UnityEngine.Vector2(area.x + lastLineSize.x, area.y + lineHeight * (drawnLines - 1));
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, UnityEngine.Rect area, string text, ulong flags = 0UL, uint group = 0u) {
+        return 嶠睄蕷騦噞刑沈截(elementId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, text, flags, group);
+    }
+
     public bool 卸洹妓共焾舥鍜屛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId) {
         嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(elementId);
         if (element == null) {
@@ -60,5 +132,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
     public static bool 諣念疴礏苣囓猯訲() {
         return false;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, int lineWidth, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.呣捫諄贋罘宥欑皍, elementId, posX, posY, width, height, "", flags, group);
+        隳驅隉惠匘磨蹈詺(element);
+        element.濃欽硛菨貁橌謌鸤 = lineWidth;
+        element.咛搧蟆碶啅達聏旯(color);
+        return element;
     }
 }

@@ -313,6 +313,116 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return false;
 	}
 
+	public 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂 type, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
+	{
+		controlType = type;
+		uint assignedId;
+		if (controlId == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙)
+		{
+			繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+			uint num = manager.祜罝闝左傯晎軵圎 + 1;
+			manager.祜罝闝左傯晎軵圎 = num;
+			assignedId = num;
+		}
+		else
+		{
+			assignedId = (uint)(int)controlId;
+		}
+		琥沓摶狧粓鍨犘簠 = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(int)assignedId;
+		鴎嘢衿钟袏輿爔磎 = extra;
+		normalColor = Color.white;
+		忍露柉厹濽剢騿腼 = Color.white;
+		傲券癨鼠娯荹獇鄺 = Color.white;
+		沍醰偻忓蟻垳無枋 = options;
+		if (controlType != 逽邖龀剾赘儒劁騂.縏讏憁芛蘨綣潫憭 && controlType != 逽邖龀剾赘儒劁騂.玘掗岾圿槺鮊鯵遽 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+		{
+			缩賂壞哑貏遥藩斍 = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(label, 譃夕賴臙喻沊簓鰒: false) : label;
+		}
+		else
+		{
+			缩賂壞哑貏遥藩斍 = label;
+		}
+		if (controlType != 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+		{
+			if ((沍醰偻忓蟻垳無枋 & 0x200) != 0L && width > 0)
+			{
+				int layoutWidth = width;
+				if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+				{
+					layoutWidth -= 25;
+				}
+				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
+			}
+			else
+			{
+				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, 0, 0u);
+			}
+		}
+		if (width < 0)
+		{
+			if (textLayout != null)
+			{
+				width = textLayout.眇麫裇薻巜椑劸砱;
+			}
+			else
+			{
+				width = 10;
+			}
+			if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+			{
+				width += 25;
+			}
+		}
+		if (height < 0)
+		{
+			if (textLayout != null)
+			{
+				height = textLayout.冹蓔轃鏱搖焋潄痟;
+			}
+			else
+			{
+				height = 10;
+			}
+		}
+		刱鏇槀幪陘鐤洒祀 = new Rect(x, y, width, height);
+		if ((沍醰偻忓蟻垳無枋 & 0x1000000) != 0L)
+		{
+			texture = Resources.Load(哺甝桅撓霦胴膈喷.菢膕孌艶迤繃軩屼() + 缩賂壞哑貏遥藩斍, typeof(Texture2D)) as Texture2D;
+		}
+		鬬歆翡鋒蕒崓莮廀 = 繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇;
+		際刌鎓橖攲若訲跠 = ((controlId != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.褜铞购陦楽諤刉鐺(controlId) : null);
+		if (際刌鎓橖攲若訲跠 == null)
+		{
+			際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.冲鬱薲緼犔揑批愕;
+		}
+		if (鬬歆翡鋒蕒崓莮廀 == null)
+		{
+			蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(烗爛貾莲嘁凍肟蠁.埀硗翨貔胵蜉峋凶());
+		}
+		if (controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+		{
+			沍醰偻忓蟻垳無枋 |= 0xC000000;
+		}
+		if (controlType == 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯)
+		{
+			沍醰偻忓蟻垳無枋 |= 0x4000000;
+			芤駂猛泗賤峲惎葤 = new 旴衴剁砉呉夼箋醵();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+		}
+		if (controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
+		{
+			沍醰偻忓蟻垳無枋 |= 0xC000006;
+			芤駂猛泗賤峲惎葤 = new 鏖螻啥儙匿徲沶町();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+		}
+		if (controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞)
+		{
+			沍醰偻忓蟻垳無枋 |= 0x4000000;
+			芤駂猛泗賤峲惎葤 = new 屇干汝騕礨鐒掸禡();
+			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+		}
+	}
+
 	public void 螆郎醼惒塽釫壍斈(bool value)
 	{
 		if (琥沓摶狧粓鍨犘簠 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺)

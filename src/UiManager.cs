@@ -38,6 +38,36 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		歔褉裴捽刊濞簋檧.Clear();
 	}
 
+	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
+	{
+		if (atlas == null)
+		{
+			return null;
+		}
+		嘡趟辋钩紐臫蔓蓙 control;
+		// A non-positive width or height takes the sprite's own size. If the sprite index is
+		// invalid, the method returns null and adds nothing.
+		if (w <= 0 || h <= 0)
+		{
+			餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
+			if (sprite == null)
+			{
+				return null;
+			}
+			w = sprite.須养錎扩圿麽噐罁;
+			h = sprite.搏蒳鸮续哃尊觬轄;
+		}
+		control = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
+		control.岒芅蠰幇釄熙珍晫 = atlas;
+		control.椳庁芡嚒擰蝂牛鷋 = spriteIndex;
+		if (alpha < 1f)
+		{
+			control.咛搧蟆碶啅達聏旯(new Color(1f, 1f, 1f, alpha));
+		}
+		隳驅隉惠匘磨蹈詺(control);
+		return control;
+	}
+
 	public void SetProgress(float progress, string text = "")
 	{
 		if (progressBar != null)
@@ -78,5 +108,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 			return text.IndexOf(PrefixC.Get()) == 0;
 		}
 		return true;
+	}
+
+	public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
+	{
+		return 螾瘅巹歰蠩賭穥倖(controlId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, color, dwFlags, textColor);
 	}
 }

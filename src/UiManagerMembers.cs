@@ -95,6 +95,27 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return list;
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
+        隳驅隉惠匘磨蹈詺(button);
+        return button;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
+    {
+        return 嶠睄蕷騦噞刑沈截(elementId, x, y, (int)size.x, (int)size.y, text, flags, group);
+    }
+
+    /// <summary>A plain box of one colour.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 box = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        box.咛搧蟆碶啅達聏旯(color);
+        隳驅隉惠匘磨蹈詺(box);
+        return box;
+    }
+
     /// <summary>Fills a screen rectangle with a colour; with snap, on whole pixels unless the camera draws sub-pixel.</summary>
     public void 扸魽圓墂峣鴯雧鷁(float x, float y, float width, float height, Color color, bool snap)
     {
@@ -118,6 +139,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         笼袙羉甗鮏妄年惺.Push(new 氧襙翘飣衳僼韵挬(id, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, modal));
     }
 
+    /// <summary>The text of a key in the language table, or the key itself.</summary>
+    public string 肢龛缽馺湉蕋濺狒(string text, bool 譃夕賴臙喻沊簓鰒)
+    {
+        bool found;
+        return 鍈谏鶽盒叾姇褴閶(text, 譃夕賴臙喻沊簓鰒, out found);
+    }
+
     /// <summary>The text wrapped to lines no wider than maxWidth in the font of these flags.</summary>
     public string 瓫劉輩閹椧恨颗鶘(ulong flags, string text, float maxWidth, bool wrap)
     {
@@ -130,6 +158,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public AudioClip 樚驅鄽環姃荦犜譽(string name)
     {
         return Resources.Load<AudioClip>(name);
+    }
+
+    /// <summary>A panel drawn in a gradient style.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, 镳譁扙凖樧槮魬麤 style, ulong flags = 0UL, uint group = 0u)
+    {
+        嘡趟辋钩紐臫蔓蓙 panel = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        panel.style = style;
+        隳驅隉惠匘磨蹈詺(panel);
+        return panel;
     }
 
     /// <summary>
@@ -175,4 +212,5 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     private const ulong AtlasKey5 = 131072uL;
 
     private const ulong AtlasKey6 = 262144uL;
+
 }

@@ -43,42 +43,6 @@ public partial class 茑旻瑭庛眐邌藋探
 	public ConsoleVar 繭榖鉋鴑蹎蚬藆擁;
 }
 
-// moved unchanged from src/______.c___.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
-        int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
-        嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
-            width, height, out rows, flags, layerId);
-
-        int index = 0;
-        List<int> rowItems = new List<int>();
-        // Greedy packing with 2 px spacing per item. The first item of a row is always taken, even
-        // when wider than width, so every pass advances. Example: width 100 and item widths 40,
-        // 40, 40 give rows of (42+42=84) and (42), because 84+42=126 exceeds 100.
-        while (index < source.屔鴌菴娢咪珘嘈綰()) {
-            rowItems.Add(index);
-            int rowWidth = source.鲉驪術靳倪情癃占(index++).須养錎扩圿麽噐罁 + 2;
-            while (index < source.屔鴌菴娢咪珘嘈綰()) {
-                餉瞙蒇缏豳翯哾臶 item = source.鲉驪術靳倪情癃占(index);
-                if (rowWidth + item.須养錎扩圿麽噐罁 + 2 > width) {
-                    break;
-                }
-                rowWidth += item.須养錎扩圿麽噐罁 + 2;
-                rowItems.Add(index++);
-            }
-
-            rows.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(source, rowItems.ToArray(), 0));
-            // ToArray has already copied the indices, so the buffer can be reused for the next
-            // row.
-            rowItems.Clear();
-        }
-
-        return list;
-    }
-}
-
 // moved unchanged from src/________.16.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -301,6 +265,46 @@ public partial class 繂瞁夎躖粢閁昃鳳
         this.誫塡栃狌繬荛椐寸(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
+    {
+        // The box goes to the Background id; only the label carries the caller's id and is
+        // returned.
+        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
+        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
+    {
+        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
+        uilabel.忍露柉厹濽剢騿腼 = crop_col;
+        return uilabel;
+    }
+
+    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
+    {
+        int i = 0;
+        int removed = 0;
+        // The index advances only when nothing was removed, because removal shifts the next
+        // element into slot i.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
+            {
+                // Descendants are removed depth-first before their parent. Only direct children
+                // are counted in the return value.
+                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
+                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
+                removed++;
+            }
+            else
+            {
+                i++;
+            }
+        }
+        return removed;
+    }
+
     public void ReloadColors()
     {
         ColorTable.Load(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤());
@@ -328,6 +332,24 @@ public partial class 繂瞁夎躖粢閁昃鳳
         this.肂屶醒膒骉膵蔍穤 = 0U;
         this.鴗礦鴓糠輐郀虹矅 = 0U;
         this.粆筧臘膚稿翇蹊狝(false);
+    }
+
+    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
+    {
+        int i = 0;
+        // As in RemoveChildren, i advances only when nothing is removed at that index.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
+            {
+                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
+            }
+            else
+            {
+                i++;
+            }
+        }
+        this.鐸底薊鐊扭軔掣霋();
     }
 
     public 嘡趟辋钩紐臫蔓蓙 AddIcon(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
@@ -460,44 +482,19 @@ public partial class 繂瞁夎躖粢閁昃鳳
         轥箊戈舽靈曼眽珷();
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
+        嘡趟辋钩紐臫蔓蓙 element = 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
+        element.忍露柉厹濽剢騿腼 = hoverColor;
+        return element;
+    }
+
     public void 櫎遖瞃蓬緙褽擴咎(uint elementId, float duration) {
         鶘粗狢髍蓃扤艰苲(elementId, 0f, -50f, duration, 46u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
         鵝褅虪而扳胟袯顷(elementId, new UnityEngine.Color(1f, 1f, 1f, 0f), duration, 554u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
     }
 
-    public string 鍈谏鶽盒叾姇褴閶(string key, bool fallbackOption, out bool found) {
-        found = false;
-        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(970);
-        // An empty key is returned unchanged. A null key is reported and a fallback string is
-        // returned instead of throwing.
-        if (key == "") {
-            return key;
-        }
-        if (key == null) {
-            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰((object)鹼莑稝猘倒錻藆紽.篹甚坦泫托憍骯澙());
-            return 椕聹琈洆徖扥徴臅.莁巄鳑脤麭閽锦瓹();
-        }
-        string result = key;
-        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(977);
-        // Lookup ignores case, because keys are lowercased before the dictionary search.
-        string lowerKey = key.ToLower();
-        if (!found) {
-            found = 癴璢膉浕悶羊椾祈.TryGetValue(lowerKey, out result);
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(983);
-        }
-        if (found) {
-            result = result.Replace(唚纚瓀擡鄍噮鷁狉.統航咁屲竤銎飺峾(), "");
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(986);
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.兵巳情窜檗苕歌灊) {
-                result = 獷餧趲醲敪矪鋈忕(椕聹琈洆徖扥徴臅.钲刼圱滘奴虛谰柩(), 竂継粧紌聐牠蟊謼.萟紒袛眒鋕麴荗贻(), result);
-                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(989);
-            }
-        } else {
-            // Keys missing from the table fall back to another source, and found stays false.
-            result = 恬竫吭鮋誘籫聥宵.詽蓴啋足沥鑖爊甇(key, fallbackOption);
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(996);
-        }
-        return result;
+    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
     }
 
     private void 幈盪挼窛櫋梀譀鸸() {
@@ -793,6 +790,15 @@ public partial class 圀肂嫗铌襔嫸牧渿
 // moved unchanged from src/Theme.cs
 public partial class 镳譁扙凖樧槮魬麤
 {
+    void DrawBorder(Rect rect, float alpha = 1f) {
+        Color tint = new Color(1f, 1f, 1f, alpha);
+        if (borderWidth != 0u && borderColor != 0u) {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(borderColor) * tint);
+        }
+        if (outlineColor != 0u) {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(outlineColor) * tint);
+        }
+    }
     void Apply() {
         MeshBuilder.Begin(MeshBuilder.DefaultTexture, Color.white);
         MeshBuilder.SetPrimitive(MeshBuilder.Primitive.QuadStrip);
@@ -822,116 +828,6 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 			return hoverColorSource.憪做啠尒缫鞢餛潂();
 		}
 		return 忍露柉厹濽剢騿腼;
-	}
-
-	public 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂 type, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
-	{
-		controlType = type;
-		uint assignedId;
-		if (controlId == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙)
-		{
-			繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
-			uint num = manager.祜罝闝左傯晎軵圎 + 1;
-			manager.祜罝闝左傯晎軵圎 = num;
-			assignedId = num;
-		}
-		else
-		{
-			assignedId = (uint)(int)controlId;
-		}
-		琥沓摶狧粓鍨犘簠 = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(int)assignedId;
-		鴎嘢衿钟袏輿爔磎 = extra;
-		normalColor = Color.white;
-		忍露柉厹濽剢騿腼 = Color.white;
-		傲券癨鼠娯荹獇鄺 = Color.white;
-		沍醰偻忓蟻垳無枋 = options;
-		if (controlType != 逽邖龀剾赘儒劁騂.縏讏憁芛蘨綣潫憭 && controlType != 逽邖龀剾赘儒劁騂.玘掗岾圿槺鮊鯵遽 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
-		{
-			缩賂壞哑貏遥藩斍 = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(label, 譃夕賴臙喻沊簓鰒: false) : label;
-		}
-		else
-		{
-			缩賂壞哑貏遥藩斍 = label;
-		}
-		if (controlType != 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
-		{
-			if ((沍醰偻忓蟻垳無枋 & 0x200) != 0L && width > 0)
-			{
-				int layoutWidth = width;
-				if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
-				{
-					layoutWidth -= 25;
-				}
-				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
-			}
-			else
-			{
-				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, 0, 0u);
-			}
-		}
-		if (width < 0)
-		{
-			if (textLayout != null)
-			{
-				width = textLayout.眇麫裇薻巜椑劸砱;
-			}
-			else
-			{
-				width = 10;
-			}
-			if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
-			{
-				width += 25;
-			}
-		}
-		if (height < 0)
-		{
-			if (textLayout != null)
-			{
-				height = textLayout.冹蓔轃鏱搖焋潄痟;
-			}
-			else
-			{
-				height = 10;
-			}
-		}
-		刱鏇槀幪陘鐤洒祀 = new Rect(x, y, width, height);
-		if ((沍醰偻忓蟻垳無枋 & 0x1000000) != 0L)
-		{
-			texture = Resources.Load(哺甝桅撓霦胴膈喷.菢膕孌艶迤繃軩屼() + 缩賂壞哑貏遥藩斍, typeof(Texture2D)) as Texture2D;
-		}
-		鬬歆翡鋒蕒崓莮廀 = 繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇;
-		際刌鎓橖攲若訲跠 = ((controlId != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.褜铞购陦楽諤刉鐺(controlId) : null);
-		if (際刌鎓橖攲若訲跠 == null)
-		{
-			際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.冲鬱薲緼犔揑批愕;
-		}
-		if (鬬歆翡鋒蕒崓莮廀 == null)
-		{
-			蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(烗爛貾莲嘁凍肟蠁.埀硗翨貔胵蜉峋凶());
-		}
-		if (controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
-		{
-			沍醰偻忓蟻垳無枋 |= 0xC000000;
-		}
-		if (controlType == 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯)
-		{
-			沍醰偻忓蟻垳無枋 |= 0x4000000;
-			芤駂猛泗賤峲惎葤 = new 旴衴剁砉呉夼箋醵();
-			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
-		}
-		if (controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
-		{
-			沍醰偻忓蟻垳無枋 |= 0xC000006;
-			芤駂猛泗賤峲惎葤 = new 鏖螻啥儙匿徲沶町();
-			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
-		}
-		if (controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞)
-		{
-			沍醰偻忓蟻垳無枋 |= 0x4000000;
-			芤駂猛泗賤峲惎葤 = new 屇干汝騕礨鐒掸禡();
-			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
-		}
 	}
 
 	public Color 黊縩矔画蟾徚跮锒()
@@ -1306,171 +1202,16 @@ public partial class 繂瞁夎躖粢閁昃鳳
 	}
 }
 
-// moved unchanged from src/______.c___.cs
+// moved unchanged from src/UiManagerMembers.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-    private void 捊鬯諗矎鳅謊嘟眐(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
-        // The bundle is stored even when null. The source is created only for a loaded bundle, and
-        // the final call runs in either case.
-        臑渿龅羖琺弸鈽族 = bundle;
-        if (bundle != null) {
-            背剜圅僃汱曹梛嘋 = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
-            背剜圅僃汱曹梛嘋.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
-            壆廒葕彻馑漳搛劔.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
-            if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩()) {
-                壆廒葕彻馑漳搛劔.Print(抯笟銄惓昊鞻饨啵.各嬺踹槁寛唯蟞鏙(), 0ul, 0);
-                背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴());
-                背剜圅僃汱曹梛嘋.Play();
-            }
-            壆廒葕彻馑漳搛劔.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
-        }
-        矌苁傍朝悩哬畵阭.顧釕鏏屪駻蹽瘘咰(1065u);
-    }
 
-    public void 鼯覚剉鹒櫲殷戵楳(UnityEngine.Rect rect, float thickness, UnityEngine.Color color) {
-        鼯覚剉鹒櫲殷戵楳(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height, thickness, color);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddImage(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height,
-        圊恴幹脓粿吙啅樃 image, ulong flags = 0, uint layerId = 0) {
-        return 硸袞鞤呻轄颣創奖(id, x, y, width,
-            height, image, flags, layerId);
-    }
-
-    private UnityEngine.TextAsset LoadTextAsset(string path) {
-        UnityEngine.TextAsset asset = null;
-        // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
-        // is used as the fallback. The result is null if both fail.
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.摅齧緜頃羽垻秀湭 > 矌苁傍朝悩哬畵阭.馧嶰晛魠轌筒鎻挰) {
-            string asset_path = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
-            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.陗螊阒珅靮瀣讵豖(asset_path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
-            if (text != null) {
-                asset = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
-                if (asset != null) {
-                    return asset;
-                }
-            }
-        }
-        asset = UnityEngine.Resources.Load<UnityEngine.TextAsset>(path);
-        return asset;
-    }
-
-    public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
-        // With a box already open, only the two texts are replaced; the size, the frame and any
-        // button stay as they were.
-        if (鴗礦鴓糠輐郀虹矅 != 0) {
-            臖沾跳揿蔣瀛挊胇(prompt);
-            隁囩搈鷠枓経唾癀(closeClick);
-            return;
-        }
-        prompt = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(prompt, false);
-
-        鴗礦鴓糠輐郀虹矅 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, throwWorker);
-
-        const int boxWidth = 湗歕唤槡閆耏曮潵;
-        int boxHeight = 100;
-        // A button needs both non-empty text and a non-default id.
-        bool hasButton = closeVoice != "" && closeWorkbench != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
-        if (hasButton) {
-            boxHeight += 40;
-        }
-
-        // Centred on screen. For example, a box height of 140 on a screen 600 high gives boxY =
-        // 230.
-        int boxX = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
-        int boxY = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
-        int innerX = boxX + 4;
-        int innerY = boxY + 4 + 36;
-        int innerWidth = boxWidth - 8;
-        int innerHeight = 30;
-
-        矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, 矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 0ul, 肂屶醒膒骉膵蔍穤);
-        prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
-        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, 肂屶醒膒骉膵蔍穤));
-        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
-        innerX += 4;
-        innerY += 4;
-        innerWidth -= 8;
-        innerHeight -= 8;
-        螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
-        瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
-        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, 肂屶醒膒骉膵蔍穤));
-        甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
-        if (hasButton) {
-            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(closeVoice, false);
-            // The button is twice the text width, capped at the box width. At boxY+98 with height
-            // 25 it fits within the 140 px box.
-            int buttonWidth = 2 * (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0, translatedButtonText).x;
-            if (buttonWidth > boxWidth) {
-                buttonWidth = boxWidth;
-            }
-            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
-            wait.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
-        }
-
-        氬簪嗡縑捒泄毥揬 = innerWidth;
-        騠蹿渁闰罓匧祡忞 = false;
-    }
-
-    private void UpdateElementAnimations() {
-        int activeCount = 0;
-        int i = 0;
-        float deltaTime = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-        while (i < 挥棊徇贂墺詸錟艴.Count) {
-            嘡趟辋钩紐臫蔓蓙 element = 挥棊徇贂墺詸錟艴[i];
-
-            if (element.primaryAnimation != null && !element.primaryAnimation.State.Finished) {
-                element.primaryAnimation.Update(deltaTime, false);
-
-                element.刱鏇槀幪陘鐤洒祀.x = element.primaryAnimation.鉩矦詣袏复钪啴擘().x;
-                element.刱鏇槀幪陘鐤洒祀.y = element.primaryAnimation.鉩矦詣袏复钪啴擘().y;
-
-                activeCount++;
-
-                // When this returns true the field is cleared and i is not advanced, so the same
-                // element is visited again and moves on to its next animation.
-                if (弚醝鲫険眚绲铟旅(i, ref element.primaryAnimation)) {
-                    element.primaryAnimation = null;
-                    continue;
-                }
-            }
-
-            if (element.牶隆吢呡铖鸣鱷甹 != null && !element.牶隆吢呡铖鸣鱷甹.State.Finished) {
-                element.牶隆吢呡铖鸣鱷甹.Update(deltaTime, false);
-                element.normalColorSource = null;
-                element.咛搧蟆碶啅達聏旯((UnityEngine.Color)element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
-
-                activeCount++;
-
-                if (弚醝鲫険眚绲铟旅(i, ref element.牶隆吢呡铖鸣鱷甹)) {
-                    element.牶隆吢呡铖鸣鱷甹 = null;
-                    continue;
-                }
-            }
-
-            if (element.匛颯黂踢僊墵咉蚙 != null && !element.匛颯黂踢僊墵咉蚙.State.Finished) {
-                element.匛颯黂踢僊墵咉蚙.Update(deltaTime, false);
-                element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
-
-                activeCount++;
-
-                if (弚醝鲫険眚绲铟旅(i, ref element.匛颯黂踢僊墵咉蚙)) {
-                    element.匛颯黂踢僊墵咉蚙 = null;
-                    continue;
-                }
-            }
-
-            // i only advances once no finished animation has restarted the visit, so the loop
-            // never skips the element that follows.
-            i++;
-        }
-
-        if (activeCount > 0) {
-            鐸底薊鐊扭軔掣霋();
-            肿蘅獈祪掴漩楶舺();
+    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
+    {
+        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
+        if (index >= 0)
+        {
+            RemoveElementAt(index, "");
         }
     }
 }
@@ -3917,14 +3658,32 @@ public partial class 繂瞁夎躖粢閁昃鳳
 public partial class 繂瞁夎躖粢閁昃鳳
 {
 
-    public 嘡趟辋钩紐臫蔓蓙 CreateWindow(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
     {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
-        element.芤駂猛泗賤峲惎葤 = window;
-        // The window and element point at each other; 隳驅隉惠匘磨蹈詺 then calls OnAttached.
-        window.殟虖进迲螸朥聚棑 = element;
-        this.隳驅隉惠匘磨蹈詺(element);
-        return element;
+        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
+        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
+        // A requested height taller than the measured text raises the label height and sets flag
+        // bit 4.
+        if ((float)height > stringSize.y)
+        {
+            stringSize.y = (float)height;
+            flags |= 4UL;
+        }
+        int num = (int)stringSize.x;
+        // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
+        // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
+        switch (halign)
+        {
+            case 0:
+                x -= num / 2;
+                break;
+            case 1:
+                x -= num;
+                break;
+        }
+        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.忍露柉厹濽剢騿腼 = crop_col;
+        return uilabel;
     }
 
     public void ClearTrackedItems()
@@ -3946,13 +3705,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 // moved unchanged from src/MainMenuUI.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-
-    public 嘡趟辋钩紐臫蔓蓙 贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, elementId, posX, posY, width, height, text, flags | 掸躯旜薳摴耭庱蒭, group);
-        element.咛搧蟆碶啅達聏旯(color);
-        隳驅隉惠匘磨蹈詺(element);
-        return element;
-    }
 
     public bool 戵鰃鸷歿銓憘染否(UnityEngine.Rect area, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL) {
         朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(flags);
@@ -3993,14 +3745,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         }
         return false;
     }
-
-    public 嘡趟辋钩紐臫蔓蓙 躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, int lineWidth, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.呣捫諄贋罘宥欑皍, elementId, posX, posY, width, height, "", flags, group);
-        隳驅隉惠匘磨蹈詺(element);
-        element.濃欽硛菨貁橌謌鸤 = lineWidth;
-        element.咛搧蟆碶啅達聏旯(color);
-        return element;
-    }
 }
 
 // moved unchanged from src/MessageBoxLayout.cs
@@ -4031,14 +3775,22 @@ public partial class 圀肂嫗铌襔嫸牧渿
 // moved unchanged from src/Theme.cs
 public partial class 镳譁扙凖樧槮魬麤
 {
-    void DrawBorder(Rect rect, float alpha = 1f) {
-        Color tint = new Color(1f, 1f, 1f, alpha);
-        if (borderWidth != 0u && borderColor != 0u) {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(borderColor) * tint);
+    public void 隬渶糑锎赪証阾豈(Rect rect, Color color) {
+        if (isFading) {
+            DrawVertical(rect, color);
+        } else {
+            DrawHorizontal(rect, color);
         }
-        if (outlineColor != 0u) {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(outlineColor) * tint);
+        DrawBorder(rect, color.a);
+    }
+    public void 隬渶糑锎赪証阾豈(float x, float y, float width, float height, Color color) {
+        Rect rect = new Rect(x, y, width, height);
+        if (isFading) {
+            DrawVertical(rect, color);
+        } else {
+            DrawHorizontal(rect, color);
         }
+        DrawBorder(rect, 1f);
     }
     void DrawMatrix(Matrix4x4 matrix, Color color) {
         if (mesh == null) {
@@ -4089,73 +3841,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 	{
 		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
 	}
-
-	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
-	{
-		if (atlas == null)
-		{
-			return null;
-		}
-		嘡趟辋钩紐臫蔓蓙 control;
-		// A non-positive width or height takes the sprite's own size. If the sprite index is
-		// invalid, the method returns null and adds nothing.
-		if (w <= 0 || h <= 0)
-		{
-			餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
-			if (sprite == null)
-			{
-				return null;
-			}
-			w = sprite.須养錎扩圿麽噐罁;
-			h = sprite.搏蒳鸮续哃尊觬轄;
-		}
-		control = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
-		control.岒芅蠰幇釄熙珍晫 = atlas;
-		control.椳庁芡嚒擰蝂牛鷋 = spriteIndex;
-		if (alpha < 1f)
-		{
-			control.咛搧蟆碶啅達聏旯(new Color(1f, 1f, 1f, alpha));
-		}
-		隳驅隉惠匘磨蹈詺(control);
-		return control;
-	}
-}
-
-// moved unchanged from src/UiManagerMembers.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
-    {
-        嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
-        隳驅隉惠匘磨蹈詺(button);
-        return button;
-    }
-
-    /// <summary>A plain box of one colour.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
-    {
-        嘡趟辋钩紐臫蔓蓙 box = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
-        box.咛搧蟆碶啅達聏旯(color);
-        隳驅隉惠匘磨蹈詺(box);
-        return box;
-    }
-
-    /// <summary>The text of a key in the language table, or the key itself.</summary>
-    public string 肢龛缽馺湉蕋濺狒(string text, bool 譃夕賴臙喻沊簓鰒)
-    {
-        bool found;
-        return 鍈谏鶽盒叾姇褴閶(text, 譃夕賴臙喻沊簓鰒, out found);
-    }
-
-    /// <summary>A panel drawn in a gradient style.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, 镳譁扙凖樧槮魬麤 style, ulong flags = 0UL, uint group = 0u)
-    {
-        嘡趟辋钩紐臫蔓蓙 panel = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
-        panel.style = style;
-        隳驅隉惠匘磨蹈詺(panel);
-        return panel;
-    }
 }
 
 // moved unchanged from src/UiTypes.cs
@@ -4177,102 +3862,6 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
 		}
 	}
-}
-
-// moved unchanged from src/______.c___.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string text,
-        UnityEngine.Color color, ulong flags = 0, uint layerId = 0) {
-        if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0) {
-            text = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false);
-        }
-
-        if (width == 0 || (flags & 恲豔鑜駅哨蹂埾漶) != 0) {
-            flags |= 恲豔鑜駅哨蹂埾漶;
-            width = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
-
-            // Low two bits choose the horizontal anchor. With 1, x is the right edge; with 2, it
-            // is the centre. For example, width 60 with 2 moves x by 30.
-            switch (flags & 3ul) {
-                case 1ul: x -= width; break;
-                case 2ul: x -= width / 2; break;
-            }
-        }
-        if (height == 0) {
-            height = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).y;
-
-            // With 4, y is the vertical centre; with 8, it is the bottom edge.
-            switch (flags & 儯跺冁傼魝奌観濵) {
-                case 4ul: y -= height / 2; break;
-                case 8ul: y -= height; break;
-            }
-
-            if ((flags & 鹛鹅峷魨颫絘螫賰) != 0) {
-                height += 2;
-            }
-        }
-
-        嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, id, x,
-            y, width, height, text, flags | 鏵鉣哢鸮椝虽皷殄, layerId);
-
-        label.咛搧蟆碶啅達聏旯(color);
-        隳驅隉惠匘磨蹈詺(label);
-
-        return label;
-    }
-
-    public UnityEngine.Color GetElementColor(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
-        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
-        // Magenta marks an unknown id.
-        return element == null ? UnityEngine.Color.magenta : element.黊縩矔画蟾徚跮锒();
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙[] AddMenuColumn(int x, int y, int width, int height, string[] labels, string[] commands, UnityEngine.Color color, UnityEngine.Color selectedColor, ulong flags, uint layerId) {
-        // i is not advanced after a removal, because the next entry has shifted into slot i.
-        // commands must be at least as long as labels.
-        for (int i = 0; i < labels.Length;) {
-            if (commands[i] == "") {
-                labels = 恬竫吭鮋誘籫聥宵.彚聹趶魁擤焝滻檃(labels, i);
-                commands = 恬竫吭鮋誘籫聥宵.彚聹趶魁擤焝滻檃(commands, i);
-            } else {
-                i++;
-            }
-        }
-
-        if (labels.Length == 0) {
-            return null;
-        }
-
-        嘡趟辋钩紐臫蔓蓙[] items = 缃哚煥抮頑艚酐匉(x, y, width, 0, height, labels, null, color, selectedColor, flags, layerId, 12);
-        for (int i = 0; i < items.Length; i++) {
-            // Commands are matched to items by index, which relies on the filtered labels and
-            // commands staying aligned.
-            items[i].撒鴝蕶癣軟騍嚫雇 = commands[i];
-        }
-
-        return items;
-    }
-
-    private void RemoveElementAt(int index, string reason) {
-        // Focus is cleared before removal so that it never refers to an element that is no longer
-        // in the list.
-        if (踦墥媣子陝锎揣怪 != null && ReferenceEquals(踦墥媣子陝锎揣怪, 挥棊徇贂墺詸錟艴[index])) {
-            藑翖戢洤蔒緋鑒簸(null, false);
-        }
-
-        挥棊徇贂墺詸錟艴.RemoveAt(index);
-    }
-
-    public void 蜏订僴槓偖驘縎捰() {
-        int focusIndex = 0;
-        List<嘡趟辋钩紐臫蔓蓙> focusable = 娣岸卉堷鵾瓎迟澹(out focusIndex);
-        // Wraps from the last focusable element back to the first; for example, index 2 of 3
-        // becomes 0. The list must not be empty, or the modulo divides by zero.
-        focusIndex = (focusIndex + 1) % focusable.Count;
-        藑翖戢洤蔒緋鑒簸(focusable[focusIndex], false);
-    }
 }
 
 // moved unchanged from src/________.16.cs
@@ -4304,59 +3893,46 @@ public partial class 繂瞁夎躖粢閁昃鳳
         }
         this.背剜圅僃汱曹梛嘋.Play();
     }
+
+    public void 破抾沎詢掼箟誉糇(uint groupId)
+    {
+        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
+        // breaking the enumeration.
+        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
+        {
+            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
+            {
+                list.Add(element);
+            }
+        }
+        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
+        {
+            this.皸呙桁檩閴謕嗤溎(item);
+        }
+        list = null;
+    }
 }
 
 // moved unchanged from src/________.20.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-    public 嘡趟辋钩紐臫蔓蓙 矼阯旪偗罫駘霪鱕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
-    {
-        // Text elements always get 馍欸咟嬟座嵕稠鮠 on top of the caller's flags and start white.
-        var item = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
-        item.咛搧蟆碶啅達聏旯(Color.white);
-        隳驅隉惠匘磨蹈詺(item);
-        return item;
-    }
     private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
     {
         槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
         return true;
+    }
+    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
+    {
+        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
+        if (target == null) return;
+        皸呙桁檩閴謕嗤溎(target);
     }
 }
 
 // moved unchanged from src/_________.4.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-    public 嘡趟辋钩紐臫蔓蓙 陳繖闄瓬歞笚濡織(
-        蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
-        int x, int y, int width, int height, UnityEngine.Texture2D texture, UnityEngine.Rect uvRect,
-        ulong id = 0, uint groupId = 0
-        ) {
-        嘡趟辋钩紐臫蔓蓙 image = new 嘡趟辋钩紐臫蔓蓙(
-            逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, layer, x, y,
-            width, height, "", id, groupId
-        );
-        image.texture = texture;
-        image.譿競鈂倓瘞滀狣坼 = uvRect;
-        image.沍醰偻忓蟻垳無枋 |= 鳴許烈弸逐駴簭陯;
-        隳驅隉惠匘磨蹈詺(image);
-        return image;
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 馎蕨祶凬惌赮牠馀(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
-            int x, int y, int width, int height,
-            string text, UnityEngine.Color color, bool wrap,
-        ulong id = 0, uint groupId = 0
-            ) {
-        嘡趟辋钩紐臫蔓蓙 label = 矌苁傍朝悩哬畵阭.隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(
-            逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 
-            layer, x, y, width, height,
-            text, id, groupId
-        ));
-        label.媯笤镳斻粍豜掬繸 = wrap;
-        label.咛搧蟆碶啅達聏旯(color);
-        return label;
-    }
 
     public bool 營銩膯婗軣蓿鸭鄻(int x, 
             int y, 
@@ -4375,162 +3951,9 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/GUIManager.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
-    {
-        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
-        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
-        // A requested height taller than the measured text raises the label height and sets flag
-        // bit 4.
-        if ((float)height > stringSize.y)
-        {
-            stringSize.y = (float)height;
-            flags |= 4UL;
-        }
-        int num = (int)stringSize.x;
-        // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
-        // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
-        switch (halign)
-        {
-            case 0:
-                x -= num / 2;
-                break;
-            case 1:
-                x -= num;
-                break;
-        }
-        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
-        return uilabel;
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
-    {
-        // The box goes to the Background id; only the label carries the caller's id and is
-        // returned.
-        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
-        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
-    {
-        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
-        return uilabel;
-    }
-
-    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
-    {
-        int i = 0;
-        int removed = 0;
-        // The index advances only when nothing was removed, because removal shifts the next
-        // element into slot i.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
-            {
-                // Descendants are removed depth-first before their parent. Only direct children
-                // are counted in the return value.
-                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
-                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
-                removed++;
-            }
-            else
-            {
-                i++;
-            }
-        }
-        return removed;
-    }
-
-    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
-    {
-        int i = 0;
-        // As in RemoveChildren, i advances only when nothing is removed at that index.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
-            {
-                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
-            }
-            else
-            {
-                i++;
-            }
-        }
-        this.鐸底薊鐊扭軔掣霋();
-    }
-}
-
-// moved unchanged from src/MainMenuUI.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
-        嘡趟辋钩紐臫蔓蓙 element = 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
-        element.忍露柉厹濽剢騿腼 = hoverColor;
-        return element;
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 騡韌蛱舟釲彪吲癝(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, UnityEngine.Color color, UnityEngine.Color hoverColor, UnityEngine.Color pressedColor, ulong flags = 0UL, uint group = 0u) {
-        // A missing atlas or an unknown sprite name yields null, not an element.
-        if (atlas == null) {
-            return null;
-        }
-        int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
-        if (spriteIndex < 0) {
-            return null;
-        }
-        // A negative width or height means the sprite's own size is used on that axis.
-        if (width < 0 || height < 0) {
-            餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
-            if (width < 0) {
-                width = sprite.須养錎扩圿麽噐罁;
-            }
-            if (height < 0) {
-                height = sprite.搏蒳鸮续哃尊觬轄;
-            }
-        }
-        嘡趟辋钩紐臫蔓蓙 element = 锃嘖睔賭藭荼蠨淼(elementId, posX, posY, width, height, atlas, spriteIndex, flags, group, 1f);
-        element.咛搧蟆碶啅達聏旯(color);
-        element.忍露柉厹濽剢騿腼 = hoverColor;
-        element.傲券癨鼠娯荹獇鄺 = pressedColor;
-        return element;
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, UnityEngine.Rect area, string text, ulong flags = 0UL, uint group = 0u) {
-        return 嶠睄蕷騦噞刑沈截(elementId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, text, flags, group);
-    }
-}
-
 // moved unchanged from src/Theme.cs
 public partial class 镳譁扙凖樧槮魬麤
 {
-    public void 隬渶糑锎赪証阾豈(Rect rect, Color color) {
-        if (isFading) {
-            DrawVertical(rect, color);
-        } else {
-            DrawHorizontal(rect, color);
-        }
-        DrawBorder(rect, color.a);
-    }
-    public void 隬渶糑锎赪証阾豈(float x, float y, float width, float height, Color color) {
-        Rect rect = new Rect(x, y, width, height);
-        if (isFading) {
-            DrawVertical(rect, color);
-        } else {
-            DrawHorizontal(rect, color);
-        }
-        DrawBorder(rect, 1f);
-    }
     public void DrawHorizontal(Rect rect, Color color) {
         Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
         DrawMatrix(matrix, color);
@@ -4539,16 +3962,6 @@ public partial class 镳譁扙凖樧槮魬麤
         Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
         DrawMatrix(matrix, color);
     }
-}
-
-// moved unchanged from src/UiManager.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-	public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
-	{
-		return 螾瘅巹歰蠩賭穥倖(controlId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, color, dwFlags, textColor);
-	}
 }
 
 // moved unchanged from src/UiManagerMembers.cs
@@ -4591,83 +4004,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         }
         囻諌蘠萘舠鯒膿汽.輘撳鱠煩芧崚怖鼺();
     }
-
-    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
-    {
-        return 嶠睄蕷騦噞刑沈截(elementId, x, y, (int)size.x, (int)size.y, text, flags, group);
-    }
-
-    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
-    {
-        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
-        if (index >= 0)
-        {
-            RemoveElementAt(index, "");
-        }
-    }
-}
-
-// moved unchanged from src/______.c___.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 屢闽疤僴淅礫嶰塇(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] ids, int x, int y, int width, int height, string[] labels, UnityEngine.Color color,
-        ulong flags = 0, uint layerId = 0) {
-        // Rounding each edge rather than each width makes the widths add up exactly to width.
-        // Example: width 100 with 3 ids gives edges 0, 33, 67, 100 and widths 33, 34, 33. labels
-        // needs at least ids.Length entries.
-        float step = (float)width / ids.Length;
-        float position = x;
-        for (int i = 0; i < ids.Length; i++) {
-            int left = UnityEngine.Mathf.RoundToInt(position);
-            矌苁傍朝悩哬畵阭.馎蕨祶凬惌赮牠馀(ids[i], left, y, UnityEngine.Mathf.RoundToInt(position + step) - left, height, labels[i], color, false, (肞蝲株砍腉吪曦猕) | flags, layerId);
-            position += step;
-        }
-    }
-}
-
-// moved unchanged from src/________.20.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
-    {
-        // Returns null for a missing atlas or an unknown sprite name. A width or height of zero or
-        // less takes the sprite's own size.
-        if (atlas == null) return null;
-        var index = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
-        if (index < 0) return null;
-        var sprite = atlas.鲉驪術靳倪情癃占(index);
-        if (width <= 0) width = sprite.須养錎扩圿麽噐罁;
-        if (height <= 0) height = sprite.搏蒳鸮续哃尊觬轄;
-        return 锃嘖睔賭藭荼蠨淼(layer, x, y, width, height, atlas, index, flags, id, 1f);
-    }
-    /// <summary>
-    /// The cache is keyed by the lowercased name. An entry is reused only when both soundId and
-    /// variant match; otherwise it is evicted and reloaded.
-    /// </summary>
-    public 簛鍏鰿阎挱绛奪嗛 鷀墊镍膑莀蟰訪鱗(string name, ulong soundId, int variant = 0)
-    {
-        簛鍏鰿阎挱绛奪嗛 result = null;
-        name = name.ToLower();
-        if (垢嶀壚嵾诉嚺茕椆.TryGetValue(name, out result))
-        {
-            if (result.戅庲辻峓禤墧鞂葺 == soundId && result.袋僱篏摴肒賲鑾抪 == variant) return result;
-            垢嶀壚嵾诉嚺茕椆.Remove(name);
-        }
-        // The value read here is written back after the load, even when the load returns null.
-        bool drm = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
-        var path = 肢龛缽馺湉蕋濺狒(name, false);
-        if (variant > 0)
-            path = 瓫劉輩閹椧恨颗鶘(soundId, path, variant, true);
-        result = 篑皽鐡囋瀈粭蛯稘(path, soundId);
-        if (result != null)
-            result.袋僱篏摴肒賲鑾抪 = variant;
-        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(drm);
-        // Failed loads are not cached, so the same name is retried on every call.
-        if (result == null) return null;
-        垢嶀壚嵾诉嚺茕椆.Add(name, result);
-        return result;
-    }
 }
 
 // moved unchanged from src/Theme.cs
@@ -4678,40 +4014,5 @@ public partial class 镳譁扙凖樧槮魬麤
     }
     public void DrawVertical(float x, float y, float width, float height, Color color) {
         DrawVertical(new Rect(x, y, width, height), color);
-    }
-}
-
-// moved unchanged from src/________.16.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 破抾沎詢掼箟誉糇(uint groupId)
-    {
-        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
-        // breaking the enumeration.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
-        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
-        {
-            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
-            {
-                list.Add(element);
-            }
-        }
-        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
-        {
-            this.皸呙桁檩閴謕嗤溎(item);
-        }
-        list = null;
-    }
-}
-
-// moved unchanged from src/________.20.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
-    {
-        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
-        if (target == null) return;
-        皸呙桁檩閴謕嗤溎(target);
     }
 }

@@ -65,6 +65,26 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     private string 蠩縌摶髥堎帐圏餸 = "";
     public 個鱜沈蠥鐤沊醳蕶 冲鬱薲緼犔揑批愕 = new 個鱜沈蠥鐤沊醳蕶();
     #endregion
+    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
+    {
+        // Returns null for a missing atlas or an unknown sprite name. A width or height of zero or
+        // less takes the sprite's own size.
+        if (atlas == null) return null;
+        var index = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+        if (index < 0) return null;
+        var sprite = atlas.鲉驪術靳倪情癃占(index);
+        if (width <= 0) width = sprite.須养錎扩圿麽噐罁;
+        if (height <= 0) height = sprite.搏蒳鸮续哃尊觬轄;
+        return 锃嘖睔賭藭荼蠨淼(layer, x, y, width, height, atlas, index, flags, id, 1f);
+    }
+    public 嘡趟辋钩紐臫蔓蓙 矼阯旪偗罫駘霪鱕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
+    {
+        // Text elements always get 馍欸咟嬟座嵕稠鮠 on top of the caller's flags and start white.
+        var item = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
+        item.咛搧蟆碶啅達聏旯(Color.white);
+        隳驅隉惠匘磨蹈詺(item);
+        return item;
+    }
     public void 隍昮幀敾轍東澵鬑(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
     {
         靰槈剅罴邙舮钫膖 = layer;
@@ -126,6 +146,33 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             }
         }
         return result.ToString();
+    }
+    /// <summary>
+    /// The cache is keyed by the lowercased name. An entry is reused only when both soundId and
+    /// variant match; otherwise it is evicted and reloaded.
+    /// </summary>
+    public 簛鍏鰿阎挱绛奪嗛 鷀墊镍膑莀蟰訪鱗(string name, ulong soundId, int variant = 0)
+    {
+        簛鍏鰿阎挱绛奪嗛 result = null;
+        name = name.ToLower();
+        if (垢嶀壚嵾诉嚺茕椆.TryGetValue(name, out result))
+        {
+            if (result.戅庲辻峓禤墧鞂葺 == soundId && result.袋僱篏摴肒賲鑾抪 == variant) return result;
+            垢嶀壚嵾诉嚺茕椆.Remove(name);
+        }
+        // The value read here is written back after the load, even when the load returns null.
+        bool drm = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
+        var path = 肢龛缽馺湉蕋濺狒(name, false);
+        if (variant > 0)
+            path = 瓫劉輩閹椧恨颗鶘(soundId, path, variant, true);
+        result = 篑皽鐡囋瀈粭蛯稘(path, soundId);
+        if (result != null)
+            result.袋僱篏摴肒賲鑾抪 = variant;
+        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(drm);
+        // Failed loads are not cached, so the same name is retried on every call.
+        if (result == null) return null;
+        垢嶀壚嵾诉嚺茕椆.Add(name, result);
+        return result;
     }
     public 嘡趟辋钩紐臫蔓蓙 卜巓露貐綀肂観鰎(uint id)
     {

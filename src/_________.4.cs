@@ -19,6 +19,36 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             return;
         element.椳庁芡嚒擰蝂牛鷋 = element.岒芅蠰幇釄熙珍晫.楊蓔鐩驼颾簄狽钟(key);
     }
+    public 嘡趟辋钩紐臫蔓蓙 陳繖闄瓬歞笚濡織(
+        蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+        int x, int y, int width, int height, UnityEngine.Texture2D texture, UnityEngine.Rect uvRect,
+        ulong id = 0, uint groupId = 0
+        ) {
+        嘡趟辋钩紐臫蔓蓙 image = new 嘡趟辋钩紐臫蔓蓙(
+            逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, layer, x, y,
+            width, height, "", id, groupId
+        );
+        image.texture = texture;
+        image.譿競鈂倓瘞滀狣坼 = uvRect;
+        image.沍醰偻忓蟻垳無枋 |= 鳴許烈弸逐駴簭陯;
+        隳驅隉惠匘磨蹈詺(image);
+        return image;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 馎蕨祶凬惌赮牠馀(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+            int x, int y, int width, int height,
+            string text, UnityEngine.Color color, bool wrap,
+        ulong id = 0, uint groupId = 0
+            ) {
+        嘡趟辋钩紐臫蔓蓙 label = 矌苁傍朝悩哬畵阭.隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(
+            逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 
+            layer, x, y, width, height,
+            text, id, groupId
+        ));
+        label.媯笤镳斻粍豜掬繸 = wrap;
+        label.咛搧蟆碶啅達聏旯(color);
+        return label;
+    }
 
     public void 僘腦鷏栃鍁爛旜篹(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, float x, float y, float width, float height)
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
+public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 {
 	public static string 閚塈街滍搰隘沦抪()
 	{

@@ -1,0 +1,74 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The UI manager as the game scene builds it (start/GameUi.cs): the manager, the UI camera and the WOG object.
+[Collection("engine")]
+public class UiTests
+{
+    static 繂瞁夎躖粢閁昃鳳 Scene()
+    {
+        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "ui-tests"));
+        Start.GameUi.Build();
+        return Start.GameUi.Manager;
+    }
+
+    [Fact]
+    public void SceneBuildsTheManagerAsTheSharedInstanceAndRunsFrames()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Assert.Same(manager, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭);
+        Assert.NotNull(Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>());
+        EngineHost.Frames(3);
+    }
+
+    [Fact]
+    public void FontByFlagsTakesTheEntrySharingMostBitsAndMeasures()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        朁郿梨霢蹕碣鋒鮇 exact = manager.疇葯艻覄雄書柧跍(36992uL);
+        Assert.NotNull(exact);
+        // 36992 | 1: no entry has bit 1, so the 36992 entry (four bits) wins over 128 (one bit).
+        Assert.Same(exact, manager.疇葯艻覄雄書柧跍(36993uL));
+        Assert.NotSame(exact, manager.疇葯艻覄雄書柧跍(128uL));
+        Assert.Equal(new Vector2(24f, 16f), manager.鎗鉭鷛為遐馦嘒绕(36992uL, "abc"));
+    }
+
+    [Fact]
+    public void WordWrapBreaksAtTheWidthAndCountsLines()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        朁郿梨霢蹕碣鋒鮇 font = manager.疇葯艻覄雄書柧跍(0uL);
+        int widest = 0;
+        int lines;
+        // 8 px a letter: "aaa" and "bbb" fit in 50 px (48), "ccc" goes to a second line. The word and line separators
+        // are hidden strings, blank here, so the words run together.
+        string text = manager.臥懽錙蓿傜飤贛钨(font, "aaa bbb ccc", 50, ref widest, out lines);
+        Assert.Equal("aaabbbccc", text);
+        Assert.Equal(2, lines);
+        Assert.Equal(48, widest);
+        // An empty segment between two newlines still counts as a line.
+        manager.臥懽錙蓿傜飤贛钨(font, "a\n\nb", 50, ref widest, out lines);
+        Assert.Equal(3, lines);
+    }
+
+    [Fact]
+    public void ElementsAreFoundByIdAndGroupEditedAndDisabled()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        var id = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4001;
+        嘡趟辋钩紐臫蔓蓙 box = manager.螾瘅巹歰蠩賭穥倖(id, 10, 20, 80, 30, Color.red, 0uL, 7u);
+        manager.螾瘅巹歰蠩賭穥倖((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4002, 0, 0, 5, 5, Color.red, 0uL, 7u);
+        Assert.Same(box, manager.涵軎煡糀杷擉槊穊(id));
+        Assert.Null(manager.涵軎煡糀杷擉槊穊((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4003));
+        Assert.Equal(2, manager.瑮桶娿辀莘岘蝩漬(7u));
+        Assert.Same(box, manager.卜巓露貐綀肂観鰎(7u));
+        manager.幓箥囸碾砹啁棓鈼(id, "hello");
+        Assert.Equal("hello", manager.GetControlText(id));
+        Assert.Equal(40f, box.textLayout.眇麫裇薻巜椑劸砱);
+        manager.瓇嶸邼渚紇唸渶牭(id, true);
+        Assert.True(manager.IsElementEnabled(id));
+        manager.瓇嶸邼渚紇唸渶牭(id, false);
+        Assert.False(manager.IsElementEnabled(id));
+    }
+}
