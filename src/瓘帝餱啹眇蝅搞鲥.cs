@@ -22,4 +22,8 @@ public class 瓘帝餱啹眇蝅搞鲥
     }
 
 
+	public static string 畃焮虲饘熷鶇髥囎()
+	{
+		return "";
+	}
 }
