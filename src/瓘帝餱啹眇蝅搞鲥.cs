@@ -22,8 +22,4 @@ public class 瓘帝餱啹眇蝅搞鲥
     }
 
 
-	public static string 畃焮虲饘熷鶇髥囎()
-	{
-		return "";
-	}
 }
