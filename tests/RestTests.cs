@@ -37,4 +37,32 @@ public class RestSmallTests
         list.Sort(new EntryComparer());
         Assert.Equal(new[] { "c", "a", "b" }, list.ConvertAll(e => e.蓫瞛八讷凍艚沅蔭));
     }
+
+    [Fact]
+    public void EntriesSortByNameThenNumberThenLabel()
+    {
+        鞪倃弙瑏钩謆具瀓 Entry(string name, int number, int id)
+        {
+            return new 鞪倃弙瑏钩謆具瀓 { 脞遲蝰蝇震靧湌崸 = name, 鄴餵懟鐈绫洤鷰枷 = number, 槲砨慃酃軎邵遃暝 = id };
+        }
+        List<鞪倃弙瑏钩謆具瀓> list = new List<鞪倃弙瑏钩謆具瀓> { Entry("b", 0, 0), Entry("a", 2, 0), Entry("a", 1, 9), Entry("a", 1, 3) };
+        list.Sort(new EntryComparer());
+        Assert.Equal(new[] { "a1 3", "a1 9", "a2 0", "b0 0" }, list.ConvertAll(e => e.脞遲蝰蝇震靧湌崸 + e.鄴餵懟鐈绫洤鷰枷 + " " + e.槲砨慃酃軎邵遃暝));
+    }
+
+    [Fact]
+    public void BoardEntriesSortByIdKeyOrSortKey()
+    {
+        磵熎柢鉜蘋冋耱鏨 Entry(string id, string key, int sortKey)
+        {
+            return new 磵熎柢鉜蘋冋耱鏨 { 闇咝蔘鸴鄄齠霬醪 = id, 哩懩峁檿羣拕襴鸐 = key, 稩鬑瘣糽槬銢豨獏 = sortKey };
+        }
+        List<磵熎柢鉜蘋冋耱鏨> list = new List<磵熎柢鉜蘋冋耱鏨> { Entry("y", "k2", 5), Entry("x", "k3", 9), Entry("z", "k1", 1) };
+        list.Sort(new EntryComparer());
+        Assert.Equal("xyz", string.Concat(list.ConvertAll(e => e.闇咝蔘鸴鄄齠霬醪)));
+        list.Sort(new KeyComparer());
+        Assert.Equal("zyx", string.Concat(list.ConvertAll(e => e.闇咝蔘鸴鄄齠霬醪)));
+        list.Sort(new SortKeyComparer());
+        Assert.Equal(new[] { 1, 5, 9 }, list.ConvertAll(e => e.稩鬑瘣糽槬銢豨獏));
+    }
 }
