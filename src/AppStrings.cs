@@ -655,6 +655,10 @@ public partial class 淈楮霶雞鰑蒞饉琹
 	}
 }
 
+public partial class 淪儳躑尙崹捡班笪
+{
+}
+
 public partial class 澿菲卻晠噭泮缝炘
 {
 	public static string 驞睰韥旎輵揬呚痹()

@@ -15,17 +15,22 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
+	public static string 縦聀鋞浬趟鍩睠筯()
+	{
+		return "";
+	}
+
 	public static string 箠顷滬瑽靜覔瘣螷()
 	{
 		return "";
 	}
 
-	public static string 酛儉捍協冢漛惐秄()
+	public static string 嗯瞘僊鴸辽撙餬負()
 	{
 		return "";
 	}
 
-	public static string 嗯瞘僊鴸辽撙餬負()
+	public static string 酛儉捍協冢漛惐秄()
 	{
 		return "";
 	}
@@ -49,4 +54,5 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
+
 }

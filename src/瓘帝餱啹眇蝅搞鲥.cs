@@ -9,7 +9,10 @@ public class 瓘帝餱啹眇蝅搞鲥
 	{
 		return "";
 	}
-
+	public static string 欃阤蚹廟悽鮡溤鵪()
+	{
+		return "";
+	}
 	public static string 畃焮虲饘熷鶇髥囎()
 	{
 		return "";

@@ -10,7 +10,17 @@ public static class 陹诃濍瞓鐦匓謷嫗
 		return "";
 	}
 
+	public static string 喈蟍譽鐵禺琿挚纞()
+	{
+		return "";
+	}
+
 	public static string 拍莀確椯蒷禙褙笳()
+	{
+		return "";
+	}
+
+	public static string 簙缚寮嬉裶蠮茷鶂()
 	{
 		return "";
 	}
@@ -20,8 +30,4 @@ public static class 陹诃濍瞓鐦匓謷嫗
 		return "";
 	}
 
-	public static string 簙缚寮嬉裶蠮茷鶂()
-	{
-		return "";
-	}
 }
