@@ -820,7 +820,7 @@ public partial class Terminal
 		commandHandler.owner = this;
 		foreach (KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId> command in Commands)
 		{
-			壆廒葕彻馑漳搛劔.RegisterCommand(command.Key, commandHandler, command.Value);
+			壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(command.Key, commandHandler, command.Value);
 		}
 	}
 }

@@ -52,7 +52,7 @@ public class RestTerminalTests
         for (int i = first; i < lines.Count; i++)
         {
             object line = lines[i];
-            texts.Add(line as string ?? (string)line.GetType().GetField("text").GetValue(line));
+            texts.Add(((簛鍏鰿阎挱绛奪嗛)line).壢蕔冚讻壽瞪紑碩);
         }
         return texts;
     }
