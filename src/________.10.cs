@@ -62,6 +62,14 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return result;
 	}
 
+	/// <summary>
+	/// Whether the rectangle overlaps the one at x, y of the given size.
+	/// </summary>
+	public static bool 蒇螏嫇瞽帾艙緌缷(Rect first, float x, float y, float width, float height)
+	{
+		return 蒇螏嫇瞽帾艙緌缷(first, new Rect(x, y, width, height));
+	}
+
 	public static bool 瓁讣綕制緗鹞躽僇(string text, out double value)
 	{
 		return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);

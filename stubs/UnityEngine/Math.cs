@@ -436,5 +436,7 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Rect r && this == r; }
         public override int GetHashCode() { return HashCode.Combine(x, y, width, height); }
         public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
+        public Rect(Rect source) : this(source.x, source.y, source.width, source.height) { }
+        public void Set(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
     }
 }
