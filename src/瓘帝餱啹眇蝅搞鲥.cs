@@ -5,4 +5,8 @@ public class 瓘帝餱啹眇蝅搞鲥
 	{
 		return "";
 	}
+    public static string 闗慅悐癵垐蝟雋粴()
+    {
+        return "";
+    }
 }
