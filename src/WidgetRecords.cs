@@ -131,3 +131,131 @@ public partial class 痗贌限當鱗巐蔧飈
 		return "";
 	}
 }
+
+public partial class 淀顷獠恚褟瀉勓护
+{
+	public static string 謄怓鹂詖肶焍值嘵()
+	{
+		return "";
+	}
+}
+
+public partial class 嚒芗帎尀跰偭后髢
+{
+	public static string 朧洜緡阸諉碨蟣情()
+	{
+		return "";
+	}
+}
+
+public partial class 愰檫緼泬瘫咒驶鹤
+{
+	public static string 苯堶蚳輜鏢荑軙厏()
+	{
+		return "";
+	}
+
+	public static string 邩啵弟樧楿髉迷飛()
+	{
+		return "";
+	}
+}
+
+public partial class 珁铊建葓骸嫍宰繑
+{
+	public static string 奠閔罰蟞塼癟鞿将()
+	{
+		return "";
+	}
+}
+
+public partial class 八瀮葧娍骫苦膂剟
+{
+	public static string 縡飥櫛悭硣兹蜈钀()
+	{
+		return "";
+	}
+}
+
+public partial class 熣圤覌麙昖喟竱翢
+{
+	public static string 藲姘漳鑬鰯褱有砸()
+	{
+		return "";
+	}
+}
+
+public partial class 蒎暓箕惠逘怿瞻妬
+{
+	public static string 糇瞨飙膿岄騣喀懏()
+	{
+		return "";
+	}
+}
+
+public partial class 頊炖銒协掩欇肨晃
+{
+	public static string 蛽爕訕閝擅狴璐暐()
+	{
+		return "";
+	}
+}
+
+public partial class 驥惁曅赜偘甈鴤收
+{
+	public static string 棠呝彚蹅兿媿帞繿()
+	{
+		return "";
+	}
+}
+
+public partial class 曤覚錫婉唢讏尪殺
+{
+	public static string 蟼魦剚鷔竚鄖翶詬()
+	{
+		return "";
+	}
+}
+
+public partial class 埢嫬豩肓簤汳涙恽
+{
+	/// <summary>Picks which of two icons the platform button shows.</summary>
+	public static bool 瑙葑襚墼鼹儘誴銪;
+
+	public static string 葭鰓递稾厘悠霻踔()
+	{
+		return "";
+	}
+}
+
+public partial class 抯笟銄惓昊鞻饨啵
+{
+	public static string 斣匶磶欴龋鶶覺粝()
+	{
+		return "";
+	}
+}
+
+public partial class 鰳妯巟癚舛嬭岉靿
+{
+	public static string 绻嵲莂酺溱搠緛雬()
+	{
+		return "";
+	}
+}
+
+public partial class 铴癔髑駒铵像墜怼
+{
+	public static string 坎肇裑橅羽奷噘鯦()
+	{
+		return "";
+	}
+}
+
+public partial class 呥櫟豝蠶煻詄篬涶
+{
+	public static string 菦邩訪窫睼烂櫝眉()
+	{
+		return "";
+	}
+}

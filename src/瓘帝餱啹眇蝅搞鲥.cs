@@ -9,4 +9,9 @@ public class 瓘帝餱啹眇蝅搞鲥
     {
         return "";
     }
+
+	public static string 蔏崎埏弲弰衍稗蹛()
+	{
+		return "";
+	}
 }

@@ -19,4 +19,9 @@ public static class 陹诃濍瞓鐦匓謷嫗
 	{
 		return "";
 	}
+
+	public static string 犆偅巧辖贤蔌遢茂()
+	{
+		return "";
+	}
 }
