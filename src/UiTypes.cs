@@ -35,7 +35,7 @@ public class 個鱜沈蠥鐤沊醳蕶
 	}
 }
 
-public class 卦馺鷺遱矸椐獼薐
+public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
 {
 	/// <summary>The element this control belongs to; the element sets it when it creates the control.</summary>
 	public 嘡趟辋钩紐臫蔓蓙 殟虖进迲螸朥聚棑;
@@ -143,6 +143,12 @@ public class 茑旻瑭庛眐邌藋探
 	public uint 諱唛濺愎铝劫膛鋬;
 
 	public int 褬趜绤蟀桼竹觳芐;
+
+	/// <summary>The word's text laid out, kept by the view that draws it.</summary>
+	public 簛鍏鰿阎挱绛奪嗛 杙窖鹯毴齔醣怱績;
+
+	/// <summary>The manager's press count when the pointer went down over the word.</summary>
+	public int 袗骆褳詷盝琧耺娋;
 
 	public 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉 kind)
 	{

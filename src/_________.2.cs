@@ -903,7 +903,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return Resources.Load<TextAsset>(path);
 	}
 
-	public static Vector2 謒沾盁瑓抇嶭宝潩(bool unused = false)
+	public static Vector2 謒沾盁瑓抇嶭宝潩(bool seeScreenCoordinate = false)
 	{
 		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
 		{
