@@ -63,9 +63,9 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 		rect.y += 1f;
 		rect.width -= (float)(4 + ScrollbarWidth);
 		rect.height -= 2f;
-		if (MathUtil.IsOutOfRange(index, 0, TitleManager.Instance.GetTitleCount() - 1))
+		if (恬竫吭鮋誘籫聥宵.瀈杧昚辄撫晄咰毺(index, 0, TitleManager.Instance.GetTitleCount() - 1))
 		{
-			MathUtil.SetValid(false);
+			恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(false);
 			return;
 		}
 		DrawItemBackground(index, rect);
@@ -85,19 +85,19 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 			color = UIStyle.Colors.Highlight;
 			color2 = UIStyle.Colors.HighlightDescription;
 		}
-		FontRenderer.Instance.DrawLabel(titleData.Label, rect.x, rect.y + 2f, 12f, Color.white, FontRenderer.Anchor.MiddleLeft);
-		TextCache.Instance.Prepare(ref titleData.NameText, titleData.Name, 528384UL, 0);
-		TextCache.Instance.Prepare(ref titleData.ConditionText, titleData.Condition, 528385UL, 0);
-		TextCache.Instance.Prepare(ref titleData.DescriptionText, titleData.Description, 524288UL, 0);
-		TextCache.Instance.Prepare(ref titleData.EffectText, titleData.Effect, 524289UL, 0);
+		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(titleData.Label, rect.x, rect.y + 2f, 12f, Color.white, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.MiddleLeft);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.NameText, titleData.Name, 528384UL, 0);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.ConditionText, titleData.Condition, 528385UL, 0);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.DescriptionText, titleData.Description, 524288UL, 0);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.EffectText, titleData.Effect, 524289UL, 0);
 		ulong key = 528384UL;
 		Color color4 = color;
 		if (titleData.Tooltip != null)
 		{
-			Vector2 vector = InputHelper.GetMousePosition(false);
+			Vector2 vector = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
 			vector.x -= 20f + rect.x + (float)iconColumnWidth;
 			vector.y -= rect.y;
-			bool flag2 = MathUtil.InRange(vector.x, 0f, (float)titleData.NameText.Width) && MathUtil.InRange(vector.y, 0f, (float)(titleData.NameText.Height + 3));
+			bool flag2 = 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(vector.x, 0f, (float)titleData.NameText.Width) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(vector.y, 0f, (float)(titleData.NameText.Height + 3));
 			if (flag2)
 			{
 				TooltipText = titleData.Tooltip;
@@ -107,12 +107,12 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 				color4 = (flag2 ? UIStyle.Colors.LinkHover : UIStyle.Colors.Link);
 			}
 		}
-		TextCache.Instance.Draw((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, color4, key);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, color4, key);
 		if (titleData.IconIndex >= 0)
 		{
 			TitleManager.Instance.TitleIcons.Draw(rect.x + 20f, rect.y + 2f, titleData.IconIndex, UIStyle.Colors.Icon, 1f, null);
 		}
-		TextCache.Instance.Draw(rect, titleData.ConditionText, color, 528385UL);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.ConditionText, color, 528385UL);
 		int num = (int)(rect.x + rect.width - 80f);
 		if (showPrimaryMark && titleData.HasPrimaryMark)
 		{
@@ -125,8 +125,8 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 			num -= 20;
 		}
 		rect.y += (float)LineHeight;
-		TextCache.Instance.Draw(rect, titleData.DescriptionText, color2, 524288UL);
-		TextCache.Instance.Draw(rect, titleData.EffectText, color2, 524289UL);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.DescriptionText, color2, 524288UL);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.EffectText, color2, 524289UL);
 	}
 
     public static string GetText12()
@@ -145,7 +145,7 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 			TitleData titleData = TitleManager.Instance.GetTitle(num);
 			if (titleData.IconIndex >= 0)
 			{
-				MathUtil.UpdateMax(ref iconColumnWidth, TitleManager.Instance.TitleIcons.GetSprite(titleData.IconIndex).Width);
+				恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref iconColumnWidth, TitleManager.Instance.TitleIcons.GetSprite(titleData.IconIndex).Width);
 			}
 		}
 		iconColumnWidth++;
