@@ -38,7 +38,7 @@ public static class 鐐摄轠艒噥獅骚詾
 
     public static string 鱯鏋缊蜲韽荤嗑嫟 = "";
 
-    public static 簛鍏鰿阎挱绛奪嗛 縂搙揼錣懓磈濸絹;
+    public static string 縂搙揼錣懓磈濸絹 = "";
 
     public static bool 碜斸獕肬銒絳瑅驔;
 
@@ -55,11 +55,11 @@ public static class 鐐摄轠艒噥獅骚詾
         Debug.Log(title + " " + text + " " + line);
     }
 
-    /// <summary>Shows a tooltip text with its layout.</summary>
-    public static void 匂譀擀霙租燉盎鲐(string text, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel, 簛鍏鰿阎挱绛奪嗛 layout)
+    /// <summary>Takes the address of a picture to show (the store entry's icon and screenshots) and its title.</summary>
+    public static void 匂譀擀霙租燉盎鲐(string text, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel, string title)
     {
         鱯鏋缊蜲韽荤嗑嫟 = text;
-        縂搙揼錣懓磈濸絹 = layout;
+        縂搙揼錣懓磈濸絹 = title;
     }
 
     /// <summary>The first queued action, or null when none waits.</summary>
