@@ -3,7 +3,6 @@
 
 public partial class 闆峱黃筃霷居诲摿
 {
-
 	public static string 詃卅繠瑝惖舏噼忢()
 	{
 		return "";
@@ -125,7 +124,6 @@ public class 憎夲葪畮吓镠场跉 : 霸目嚔轤焀騋彜门
 
 public partial class 痗贌限當鱗巐蔧飈
 {
-
 	public static string 詢惮楉詣苩潌扼頧()
 	{
 		return "";
@@ -151,11 +149,6 @@ public partial class 嚒芗帎尀跰偭后髢
 public partial class 愰檫緼泬瘫咒驶鹤
 {
 	public static string 苯堶蚳輜鏢荑軙厏()
-	{
-		return "";
-	}
-
-	public static string 邩啵弟樧楿髉迷飛()
 	{
 		return "";
 	}
@@ -209,23 +202,10 @@ public partial class 驥惁曅赜偘甈鴤收
 	}
 }
 
-public partial class 曤覚錫婉唢讏尪殺
-{
-	public static string 蟼魦剚鷔竚鄖翶詬()
-	{
-		return "";
-	}
-}
-
 public partial class 埢嫬豩肓簤汳涙恽
 {
 	/// <summary>Picks which of two icons the platform button shows.</summary>
 	public static bool 瑙葑襚墼鼹儘誴銪;
-
-	public static string 葭鰓递稾厘悠霻踔()
-	{
-		return "";
-	}
 }
 
 public partial class 抯笟銄惓昊鞻饨啵
