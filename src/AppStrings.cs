@@ -188,7 +188,6 @@ public partial class 噣纐泐蔊彯楱群翪
 
 public partial class 嚒芗帎尀跰偭后髢
 {
-
 	public static string 摫謃餴浦鉖兹毋榍()
 	{
 		return "";
@@ -1777,19 +1776,6 @@ public partial class 妨顇鐳跢婊籆苭襓
 	}
 }
 
-public partial class 朁郿梨霢蹕碣鋒鮇
-{
-	public static string 埩製礵春楱掷冽囘()
-	{
-		return "";
-	}
-
-	public static string 谀翊戮薅詃嬺缯鋥()
-	{
-		return "";
-	}
-}
-
 public partial class 淈楮霶雞鰑蒞饉琹
 {
 	public static string 岢鮐蝈刋硘卣鈹湛()
@@ -1809,19 +1795,6 @@ public partial class 皻娂扌鎝胘誵頞逷
 public partial class 穧瑾驿阵嶱慲誹漫
 {
 	public static string 繤銢暈姛睛恘怆蓶()
-	{
-		return "";
-	}
-}
-
-public partial class 簛鍏鰿阎挱绛奪嗛
-{
-	public static string 覉憃睚儆鼤拾江麁()
-	{
-		return "";
-	}
-
-	public static string 闃腟蓊褆蜲芣瑥簕()
 	{
 		return "";
 	}
@@ -1896,24 +1869,6 @@ public partial class 鋀褴氉昫戱養逩岚
 public partial class 鋐掴泥桪嶗原珻蒳
 {
 	public static string 蒣鶻媖忤畩裌髎絺()
-	{
-		return "";
-	}
-}
-
-public partial class 镳譁扙凖樧槮魬麤
-{
-	public static string 堑锸熗兠緥崘謞顝()
-	{
-		return "";
-	}
-
-	public static string 燅隅抶臻鷤郺鏈詏()
-	{
-		return "";
-	}
-
-	public static string 辇鵄笺梽郺瑗颢蟏()
 	{
 		return "";
 	}
