@@ -239,3 +239,13 @@ public partial class 呥櫟豝蠶煻詄篬涶
 		return "";
 	}
 }
+
+/// <summary>The skin of a dialog's primary button; it draws as the plain skin does.</summary>
+public partial class 塷鎪訫嗲盪銔绣锘 : 個鱜沈蠥鐤沊醳蕶
+{
+}
+
+/// <summary>The skin of a dialog's secondary button; it draws as the plain skin does.</summary>
+public partial class 萰嗘癱瀣覦嶋飰轐 : 個鱜沈蠥鐤沊醳蕶
+{
+}
