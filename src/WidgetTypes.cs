@@ -82,11 +82,6 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
 	}
 
-	public static string 蒣鶻媖忤畩裌髎絺()
-	{
-		return "";
-	}
-
 	public static string 靡谺忛傡愘排閗瓛()
 	{
 		return "";
