@@ -108,19 +108,6 @@ public partial class 咄挲眙玘黊輮剅掼
 	}
 }
 
-public partial class 咇蝛蕛椤欍簀蒂鯕
-{
-	public static string 庑騹砀祑藄褴瞔恰()
-	{
-		return "";
-	}
-
-	public static string 輁咈鋊崄怖氒絁腯()
-	{
-		return "";
-	}
-}
-
 public partial class 唚纚瓀擡鄍噮鷁狉
 {
 	public static string 未嘥陃竩瘄處夺撫()
@@ -690,11 +677,6 @@ public partial class 淈楮霶雞鰑蒞饉琹
 
 public partial class 淪儳躑尙崹捡班笪
 {
-	public static string 怃偛熕畝螳诬絁銞()
-	{
-		return "";
-	}
-
 	public static string 鋪立驐鼼撓鴃鱄豶()
 	{
 		return "";
@@ -897,24 +879,6 @@ public partial class 盀喘螎垂砫勁昱裑
 	}
 }
 
-public partial class 盧蒙椋蕽鸃廦漘贓
-{
-	public static string 拀匵昛顰菠豢赫諺()
-	{
-		return "";
-	}
-
-	public static string 泯襳晿糱葚瀦黓庸()
-	{
-		return "";
-	}
-
-	public static string 碚铬欇黣鱮问瓀礵()
-	{
-		return "";
-	}
-}
-
 public partial class 砙绞蘭祹璹禼縘漠
 {
 	public static string 舟坭湝璸腻嬇朦諀()
@@ -991,14 +955,6 @@ public partial class 篁常尿晫搙捴藘嵏
 public partial class 簠葬脵夸瀑鳦胷鶩
 {
 	public static string 諧竃鲅鐦邚鄚譱渨()
-	{
-		return "";
-	}
-}
-
-public partial class 糛粸苬攏殶蠘霪猅
-{
-	public static string 寒党哂破蓷燧呖澘()
 	{
 		return "";
 	}
@@ -1365,14 +1321,6 @@ public partial class 逴褗祏兝魋鷄滤捨
 	}
 }
 
-public partial class 邍賱硥鉪肊铌砥穨
-{
-	public static string 荒靟嫅皳鏊鏲觷胈()
-	{
-		return "";
-	}
-}
-
 public partial class 邗鳠碭祭泩睞埌塒
 {
 	public static string 錒捔詘査腣绛洍邿()
@@ -1509,14 +1457,6 @@ public partial class 鑨陞圛躛憞霞鈩簍
 	}
 
 	public static string 澡撻碝啳颁鳓峥肮()
-	{
-		return "";
-	}
-}
-
-public partial class 铩炆叾郇鞊藠唚栔
-{
-	public static string 呴郹賟滥玥祗醢祮()
 	{
 		return "";
 	}
@@ -1726,27 +1666,6 @@ public partial class 齜葫挠詗癟筫镨裢
 public partial class 八瀮葧娍骫苦膂剟
 {
 	public static string 赪尒韣韊麙鹉瀭琫()
-	{
-		return "";
-	}
-}
-
-public partial class 凶淬捄尥檞偑襱臈
-{
-	public static string 嘗鮺埨耉槤懞毶羋()
-	{
-		return "";
-	}
-
-	public static string 舻痎品诰澦孾址鲾()
-	{
-		return "";
-	}
-}
-
-public partial class 咇蝛蕛椤欍簀蒂鯕
-{
-	public static string 徣豴力螉崫砺彘臽()
 	{
 		return "";
 	}
