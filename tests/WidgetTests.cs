@@ -31,4 +31,17 @@ public class WidgetTests
         }
         finally { EngineHost.Out = System.Console.Out; }
     }
+
+    [Fact]
+    public void PalettesFillFourGradientPairsEndingInTheSharedGrey()
+    {
+        foreach (前瑵枚芅舠蘋摼鳇 palette in new 前瑵枚芅舠蘋摼鳇[] { new PaletteTheme(), new DarkColorTheme(), new CyanColorPalette(), new Favor() })
+        {
+            Assert.Equal(4, palette.colorPairs.Length);
+            Assert.True(palette.colorPairs[3].TryMatchColor(0f, out Color top, out _));
+            Assert.True(palette.colorPairs[3].TryMatchColor(100f, out Color bottom, out _));
+            Assert.Equal(恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(0xEE505050u), top);
+            Assert.Equal(恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(0xEE202020u), bottom);
+        }
+    }
 }
