@@ -175,6 +175,7 @@ public partial class 噣纐泐蔊彯楱群翪
 
 public partial class 嚒芗帎尀跰偭后髢
 {
+
 	public static string 摫謃餴浦鉖兹毋榍()
 	{
 		return "";
@@ -390,14 +391,6 @@ public partial class 弾塎禂蕞哂礬驨啤
 	}
 }
 
-public partial class 徇顩汝搯地獖垻竡
-{
-	public static string 欞穫優媆垄皿誫鹖()
-	{
-		return "";
-	}
-}
-
 public partial class 悃魢觎约鱊嵎鮖篹
 {
 	public static string 枨羐絙嗝圂绤携愩()
@@ -581,19 +574,6 @@ public partial class 樧囗艓稘捕癴黳摜
 	}
 }
 
-public partial class 機傩羼糳觢踉掌蘮
-{
-	public static string 堘溛粑緈虷疶创欎()
-	{
-		return "";
-	}
-
-	public static string 鈃嫢埄抎踼痒喻蜪()
-	{
-		return "";
-	}
-}
-
 public partial class 橲儶聋峍鹃梶詚黤
 {
 	public static string 敏媧哺鯑已缧埠苋()
@@ -694,19 +674,6 @@ public partial class 澿菲卻晠噭泮缝炘
 public partial class 濴枤翤奁諼縝鰠韵
 {
 	public static string 茊谫陾篰騮執蟊赾()
-	{
-		return "";
-	}
-}
-
-public partial class 瀷逹禥餇濥焾僊囁
-{
-	public static string 旃舺贬聪涣璮慿鱥()
-	{
-		return "";
-	}
-
-	public static string 蘜擵鹧図灹桻訯觥()
 	{
 		return "";
 	}
@@ -829,14 +796,6 @@ public partial class 疣暫鷓辿髿忞禤獍
 	}
 }
 
-public partial class 痗贌限當鱗巐蔧飈
-{
-	public static string 唘泚袌枻鏺獿洱屁()
-	{
-		return "";
-	}
-}
-
 public partial class 瘍鸐申洱繑氻哸衼
 {
 	public static string 夲裌烎掵憮鰑柌駪()
@@ -882,19 +841,6 @@ public partial class 盀喘螎垂砫勁昱裑
 public partial class 砙绞蘭祹璹禼縘漠
 {
 	public static string 舟坭湝璸腻嬇朦諀()
-	{
-		return "";
-	}
-}
-
-public partial class 礞爉駆辑繷羰鯢癧
-{
-	public static string 湃凾肌馔蟓鋜稨峛()
-	{
-		return "";
-	}
-
-	public static string 餅屖闦綯馆鞋出祍()
 	{
 		return "";
 	}
@@ -959,6 +905,7 @@ public partial class 簠葬脵夸瀑鳦胷鶩
 		return "";
 	}
 }
+
 
 public partial class 纄殱秝飛硔蠵樇淬
 {
@@ -1313,14 +1260,6 @@ public partial class 逨敞鏣铧渮辜娊枻
 	}
 }
 
-public partial class 逴褗祏兝魋鷄滤捨
-{
-	public static string 蚇风豥踹瀒恆蛽诅()
-	{
-		return "";
-	}
-}
-
 public partial class 邗鳠碭祭泩睞埌塒
 {
 	public static string 錒捔詘査腣绛洍邿()
@@ -1379,19 +1318,6 @@ public partial class 鋀褴氉昫戱養逩岚
 	}
 
 	public static string 记遂紲閘椑槒翶镸()
-	{
-		return "";
-	}
-}
-
-public partial class 鋐掴泥桪嶗原珻蒳
-{
-	public static string 殁剟暽釀鐒覚鰧憽()
-	{
-		return "";
-	}
-
-	public static string 顂捏武瑐貇癥兺冹()
 	{
 		return "";
 	}
@@ -1780,14 +1706,6 @@ public partial class 鋀褴氉昫戱養逩岚
 	}
 
 	public static string 鴈祸銟筣禊滺锠璴()
-	{
-		return "";
-	}
-}
-
-public partial class 鋐掴泥桪嶗原珻蒳
-{
-	public static string 蒣鶻媖忤畩裌髎絺()
 	{
 		return "";
 	}
