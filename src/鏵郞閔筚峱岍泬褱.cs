@@ -1,5 +1,8 @@
+using System.Collections.Generic;
+
 /// <summary>
-/// The session: the signed-in user (null when nobody is signed in) and the user's current episode and item.
+/// The session: the signed-in user (null when nobody is signed in), what the user holds, and the user's current
+/// episode and item.
 /// </summary>
 public partial class 鏵郞閔筚峱岍泬褱
 {
@@ -9,9 +12,13 @@ public partial class 鏵郞閔筚峱岍泬褱
 
 	public string 憤笃歳脰嵡烇豒蔞 = "";
 
+	public uint flags;
+
 	public string episode = "";
 
 	public int item;
+
+	public List<string> granted = new List<string>();
 
 	public static string 懝搛勒剡賳藮甀怀()
 	{
@@ -21,6 +28,16 @@ public partial class 鏵郞閔筚峱岍泬褱
 	public static bool 稵聰蚋宮閾犘號泭()
 	{
 		return 髃嘃綒浨駊轰喖抎 != null;
+	}
+
+	public static bool 鐁傖数膐澪轜鏚犰(string key)
+	{
+		return 髃嘃綒浨駊轰喖抎 != null && 髃嘃綒浨駊轰喖抎.granted.Contains(key);
+	}
+
+	public static bool 雹岄禝埝譏鬣蚽靱(uint flag)
+	{
+		return 髃嘃綒浨駊轰喖抎 != null && (髃嘃綒浨駊轰喖抎.flags & flag) != 0;
 	}
 
 	public static string 葁惰熓榭燎斎謡險()
@@ -34,10 +51,10 @@ public partial class 鏵郞閔筚峱岍泬褱
 	}
 
 	/// <summary>
-	/// Switches on for the session the feature the key names.
+	/// Grants the user what the key names.
 	/// </summary>
 	public void 緁鬰珖陖彙顫轶鯞(string key)
 	{
-		篺鞬蒢膒崤凛蓃鎫.Add(key);
+		granted.Add(key);
 	}
 }
