@@ -185,12 +185,12 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 		return "";
 	}
 
-	public static string 翤煂鮇甲鲾粢輤椪()
+	public static string 聣趌趡籅玢鐵蜹礖()
 	{
 		return "";
 	}
 
-	public static string 聣趌趡籅玢鐵蜹礖()
+	public static string 翤煂鮇甲鲾粢輤椪()
 	{
 		return "";
 	}

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public class 盧蒙椋蕽鸃廦漘贓 : IComparer<咇蝛蕛椤欍簀蒂鯕>
+public partial class 盧蒙椋蕽鸃廦漘贓 : IComparer<咇蝛蕛椤欍簀蒂鯕>
 {
     private readonly 糛粸苬攏殶蠘霪猅 filter;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public abstract class 糛粸苬攏殶蠘霪猅
+public abstract partial class 糛粸苬攏殶蠘霪猅
 {
     public static string 寒党哂破蓷燧呖澘()
     {
