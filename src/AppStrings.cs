@@ -1840,70 +1840,26 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 public partial class 徇顩汝搯地獖垻竡
 {
-	public static string 欞穫優媆垄皿誫鹖()
-	{
-		return "";
-	}
 }
 
 public partial class 機傩羼糳觢踉掌蘮
 {
-	public static string 堘溛粑緈虷疶创欎()
-	{
-		return "";
-	}
-
-	public static string 鈃嫢埄抎踼痒喻蜪()
-	{
-		return "";
-	}
 }
 
 public partial class 瀷逹禥餇濥焾僊囁
 {
-	public static string 旃舺贬聪涣璮慿鱥()
-	{
-		return "";
-	}
-
-	public static string 蘜擵鹧図灹桻訯觥()
-	{
-		return "";
-	}
 }
 
 public partial class 礞爉駆辑繷羰鯢癧
 {
-	public static string 湃凾肌馔蟓鋜稨峛()
-	{
-		return "";
-	}
-
-	public static string 餅屖闦綯馆鞋出祍()
-	{
-		return "";
-	}
 }
 
 public partial class 逴褗祏兝魋鷄滤捨
 {
-	public static string 蚇风豥踹瀒恆蛽诅()
-	{
-		return "";
-	}
 }
 
 public partial class 鋐掴泥桪嶗原珻蒳
 {
-	public static string 殁剟暽釀鐒覚鰧憽()
-	{
-		return "";
-	}
-
-	public static string 顂捏武瑐貇癥兺冹()
-	{
-		return "";
-	}
 }
 
 public partial class 鋐掴泥桪嶗原珻蒳

@@ -1,7 +1,6 @@
 public class ExecuterFilterPlugin : 滬陟趁魨磄賳祐鴃
 {
 	public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry source, string[] arguments)
-	public override void HandleCommand(壆廒葕彻馑漳搛劔.CommandEntry source, string[] arguments)
 	{
 		if (FiltersExecuter.Instance != null)
 		{

@@ -54,14 +54,4 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
-
-	public static string 箠顷滬瑽靜覔瘣螷()
-	{
-		return "";
-	}
-
-	public static string 酛儉捍協冢漛惐秄()
-	{
-		return "";
-	}
 }

@@ -11,10 +11,6 @@ public class 瓘帝餱啹眇蝅搞鲥
 	{
 		return "";
 	}
-    public static string 闗慅悐癵垐蝟雋粴()
-    {
-        return "";
-    }
 
 	public static string 蔏崎埏弲弰衍稗蹛()
 	{
@@ -25,15 +21,9 @@ public class 瓘帝餱啹眇蝅搞鲥
 	{
 		return "";
 	}
-    public static string 畃焮虲饘熷鶇髥囎()
-    {
-        return "";
-    }
-
 
 	public static string 畃焮虲饘熷鶇髥囎()
 	{
 		return "";
 	}
-    public uint 窯秎嶻螅餓靝杣穤;
 }

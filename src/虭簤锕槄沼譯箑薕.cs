@@ -19,5 +19,4 @@ public static class 虭簤锕槄沼譯箑薕
 	{
 		return "";
 	}
-
 }
