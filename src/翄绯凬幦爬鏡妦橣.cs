@@ -32,4 +32,14 @@ public partial class 翄绯凬幦爬鏡妦橣 : 犣璼燓穫韉胅翎癇
     {
         return 橣嗕嘴皒夋湢鄰鈐;
     }
+
+    public static string 鱩紺鄣呖巸劇娂圎()
+    {
+        return "";
+    }
+
+    public static string 鈡牴枡垛駯峽鐽粠()
+    {
+        return "";
+    }
 }
