@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
+public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 {
 	public override void 挳椒槠莟溷紲嗓蝇()
 	{

@@ -15,12 +15,12 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
-	public static string 箠顷滬瑽靜覔瘣螷()
+	public static string 縦聀鋞浬趟鍩睠筯()
 	{
 		return "";
 	}
 
-	public static string 酛儉捍協冢漛惐秄()
+	public static string 箠顷滬瑽靜覔瘣螷()
 	{
 		return "";
 	}
@@ -46,6 +46,11 @@ public static class 捵嵳罾糨芮鎞飴驐
 	}
 
 	public static string 讝擨卮蛯筁蜮鍔逜()
+	{
+		return "";
+	}
+
+	public static string 酛儉捍協冢漛惐秄()
 	{
 		return "";
 	}

@@ -1,6 +1,10 @@
 public class 瓘帝餱啹眇蝅搞鲥
 {
 
+	public static string 欃阤蚹廟悽鮡溤鵪()
+	{
+		return "";
+	}
     public static string 巯嶗拁鳰戆渠唓腤()
     {
         return "";

@@ -10,6 +10,11 @@ public static class 陹诃濍瞓鐦匓謷嫗
 		return "";
 	}
 
+	public static string 喈蟍譽鐵禺琿挚纞()
+	{
+		return "";
+	}
+
 	public static string 拍莀確椯蒷禙褙笳()
 	{
 		return "";
