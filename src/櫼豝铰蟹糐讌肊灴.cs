@@ -5,6 +5,11 @@ public static class 櫼豝铰蟹糐讌肊灴
 		return "";
 	}
 
+	public static string 桴滈柘纖軑濚隤韺()
+	{
+		return "";
+	}
+
 	public static string 軧梵溨襵硣鬥噶袯()
 	{
 		return "";

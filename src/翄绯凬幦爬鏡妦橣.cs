@@ -34,8 +34,4 @@ public partial class 翄绯凬幦爬鏡妦橣 : 犣璼燓穫韉胅翎癇
     }
 
 
-    public static string 鈡牴枡垛駯峽鐽粠()
-    {
-        return "";
-    }
 }
