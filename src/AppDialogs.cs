@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The UI manager's dialog forms the app's dispatcher calls by its own parameter names: a message dialog with an
-/// atlas corner and a sprite named by its area, with answers (and a text size and colour), and the voice dialogs
-/// that answer with spoken phrases. All open the manager's dialog 嬢葋崿焑鮅徶躵祷 with the sprite as its picture.
+/// atlas corner and a sprite named by its area, with answers (and a text size and colour), opened as the manager's
+/// message dialog with the sprite as its picture; a label placed by a rectangle; the element count of a group
+/// named by a state's number.
 /// </summary>
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -22,19 +23,14 @@ public partial class 繂瞁夎躖粢閁昃鳳
         蓬滦受縿庣惏遹鐛(posX, posY, title, text, clickedCorner, area, textsize, textcolor, micCheckPhrase, sayAudioId, soundId, material, (uint)groupId);
     }
 
-    public void 茂兽沏夦溦徟用牏(int posX, int posY, string title, string text, string[] micCheckPhrase, int sayAudioId = -1, int dialogId = -1, uint groupId = 0u)
-    {
-        嬢葋崿焑鮅徶躵祷(posX, posY, title, text, null, micCheckPhrase, sayAudioId, dialogId, groupId, 0);
-    }
-
-    public void 埨琺豀鏕迟蕾碨匬(int posX, int posY, string title, string text, string[] micCheckPhrase, int sayAudioId = -1, int dialogId = -1, uint groupId = 0u)
-    {
-        嬢葋崿焑鮅徶躵祷(posX, posY, title, text, null, micCheckPhrase, sayAudioId, dialogId, groupId, 0);
-    }
-
     /// <summary>The number of elements in the group the state's number names.</summary>
     public int 瑮桶娿辀莘岘蝩漬(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 group)
     {
         return 瑮桶娿辀莘岘蝩漬((uint)group);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Rect rect, string text, Color color, ulong renderLayerList = 0UL)
+    {
+        return 觀掽澿嬂鷉訕夲膚(id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, text, color, renderLayerList);
     }
 }

@@ -1846,3 +1846,77 @@ public partial class 鋐掴泥桪嶗原珻蒳
 		return "";
 	}
 }
+
+public partial class 嘡趟辋钩紐臫蔓蓙
+{
+	public static string 枫麇呡抈韋圩觃銝()
+	{
+		return "";
+	}
+
+
+	public static string 麍曬谨正忬譇鎩慿()
+	{
+		return "";
+	}
+}
+
+public partial class 擰揑弲炷颛蒳磸忘
+{
+	public static string 痭戅鍫谽幨韟娞熌()
+	{
+		return "";
+	}
+}
+
+public partial class 檗冽鼥獶塢鵷麣忾
+{
+	public static string 氯霢麟缷鳄溺祙鮹()
+	{
+		return "";
+	}
+
+
+	public static string 澧磕檕垺钖邇嫦奌()
+	{
+		return "";
+	}
+}
+
+public partial class 毪靜鶟冋狖紟贕轈
+{
+	public static string 粏嬻罋琹宁暋鎬苣()
+	{
+		return "";
+	}
+}
+
+public partial class 痗贌限當鱗巐蔧飈
+{
+	public static string 唘泚袌枻鏺獿洱屁()
+	{
+		return "";
+	}
+}
+
+public partial class 闆峱黃筃霷居诲摿
+{
+	public static string 凔騰獷偗詡娱竟岪()
+	{
+		return "";
+	}
+
+
+	public static string 覤阐麔碛釅貅鷊閄()
+	{
+		return "";
+	}
+}
+
+public partial class ConsoleVar
+{
+	public static string 剾媭褅刐抌诖湫殑()
+	{
+		return "";
+	}
+}

@@ -382,18 +382,18 @@ public partial class 繂瞁夎躖粢閁昃鳳
         艸腌繅蓑沌宒灢忹(null, 0, -1);
     }
 
-    public void 嬢葋崿焑鮅徶躵祷(int posX, int posY, string title, string message, 犣璼燓穫韉胅翎癇 content, string[] buttonLabels, int defaultButton = -1, int cancelButton = -1, uint dialogId = 0u, int extraWidth = 0) {
-        // Content that fails this check falls back to the plain message dialog; dialogId and
-        // extraWidth are then ignored.
-        if (!content.虸螄桠狅痮魬械疆()) {
-            茂兽沏夦溦徟用牏(posX, posY, title, message, buttonLabels, defaultButton, cancelButton, 0u);
+    public void 嬢葋崿焑鮅徶躵祷(int posX, int posY, string clickTarget, string targetSprite, 犣璼燓穫韉胅翎癇 showTargetSprite, string[] answers, int dialogId = -1, int groupId = -1, uint renderLayerList = 0u, int parentModel = 0) {
+        // Content that fails this check falls back to the plain message dialog; renderLayerList and
+        // parentModel are then ignored.
+        if (!showTargetSprite.虸螄桠狅痮魬械疆()) {
+            茂兽沏夦溦徟用牏(posX, posY, clickTarget, targetSprite, answers, dialogId, groupId, 0u);
             return;
         }
-        int contentWidth = content.渝崊痈樯曕瞆晞倎();
-        int contentHeight = content.靸鎝覇糪瘒祮秀囱();
-        // The dialog is widened by the content width plus extraWidth. Nothing further is built
+        int contentWidth = showTargetSprite.渝崊痈樯曕瞆晞倎();
+        int contentHeight = showTargetSprite.靸鎝覇糪瘒祮秀囱();
+        // The dialog is widened by the showTargetSprite width plus parentModel. Nothing further is built
         // when the base call declines.
-        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(posX, posY, title, buttonLabels, 0, 0, 瀆綌刵筊孴嵞飦涉, dialogId, 湗歕唤槡閆耏曮潵 + contentWidth + extraWidth, 0ul, content)) {
+        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(posX, posY, clickTarget, answers, 0, 0, 瀆綌刵筊孴嵞飦涉, renderLayerList, 湗歕唤槡閆耏曮潵 + contentWidth + parentModel, 0ul, showTargetSprite)) {
             return;
         }
         // A 5 px gap is kept between the content and the message text.
@@ -401,12 +401,12 @@ public partial class 繂瞁夎躖粢閁昃鳳
         int textWidth = 玈蠬祠幜槑矊粑箎.GetMaxDialogWidth() - 玈蠬祠幜槑矊粑箎.textOffsetX;
         int offset = 玈蠬祠幜槑矊粑箎.dialogWidth - textWidth;
         恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref offset, contentWidth / 2);
-        玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(message, -offset);
-        content.涠紡吙鞖諯鳳瞡腀(矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-        // The dialog is at least tall enough for the content plus two margins.
+        玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(targetSprite, -offset);
+        showTargetSprite.涠紡吙鞖諯鳳瞡腀(矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+        // The dialog is at least tall enough for the showTargetSprite plus two margins.
         int minHeight = 2 * 玈蠬祠幜槑矊粑箎.务暲麇吒嶩屶剹嚯() + contentHeight;
         恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref 玈蠬祠幜槑矊粑箎.昤鶗愆滩玘銽呰戀, minHeight);
-        玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, defaultButton, cancelButton);
+        玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, dialogId, groupId);
         // The pending button list is cleared after use, so the next dialog does not reuse it.
         袟頺財狏铋鋩鍡苙 = null;
         轥箊戈舽靈曼眽珷();
