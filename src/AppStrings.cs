@@ -1854,7 +1854,6 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return "";
 	}
 
-
 	public static string 麍曬谨正忬譇鎩慿()
 	{
 		return "";
@@ -1875,7 +1874,6 @@ public partial class 檗冽鼥獶塢鵷麣忾
 	{
 		return "";
 	}
-
 
 	public static string 澧磕檕垺钖邇嫦奌()
 	{
@@ -1905,7 +1903,6 @@ public partial class 闆峱黃筃霷居诲摿
 	{
 		return "";
 	}
-
 
 	public static string 覤阐麔碛釅貅鷊閄()
 	{

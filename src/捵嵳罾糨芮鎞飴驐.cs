@@ -15,16 +15,6 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
-	public static string 縦聀鋞浬趟鍩睠筯()
-	{
-		return "";
-	}
-
-	public static string 箠顷滬瑽靜覔瘣螷()
-	{
-		return "";
-	}
-
 	public static string 嗯瞘僊鴸辽撙餬負()
 	{
 		return "";
@@ -46,6 +36,11 @@ public static class 捵嵳罾糨芮鎞飴驐
 	}
 
 	public static string 讝擨卮蛯筁蜮鍔逜()
+	{
+		return "";
+	}
+
+	public static string 箠顷滬瑽靜覔瘣螷()
 	{
 		return "";
 	}

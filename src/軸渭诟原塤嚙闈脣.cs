@@ -7,6 +7,13 @@ using UnityEngine;
 public class 軸渭诟原塤嚙闈脣
 {
 	/// <summary>
+	/// An empty atlas with no texture, as the scene hands one to a component whose asset is not there.
+	/// </summary>
+	public 軸渭诟原塤嚙闈脣() : this("", -1, -1, 0, 0, false)
+	{
+	}
+
+	/// <summary>
 	/// An atlas of the texture the name gives; a column or row count below 1 means the texture is not cut into a grid.
 	/// </summary>
 	public 軸渭诟原塤嚙闈脣(string name, int columns, int rows, int width, int height, bool filter)
