@@ -99,7 +99,7 @@ public class 轣輾焅暤鶲殓柳妢
 		double roundTrip = BitConverter.Int64BitsToDouble(bits);
 		if (roundTrip != value)
 		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(屘徶潑嶤摌殉鍕帢.豤癆暼慪嶖翔邾灚() + value.ToString() + 欅蒟橢姤杦漏寺羼.材鷅娍笿揯輀蕲勀() + roundTrip.ToString(), justSend: true);
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(屘徶潑嶤摌殉鍕帢.豤癆暼慪嶖翔邾灚() + value.ToString() + 欅蒟橢姤杦漏寺羼.材鷅娍笿揯輀蕲勀() + roundTrip.ToString(), print: true);
 		}
 		encryptedValue = (long)((ulong)bits ^ (ulong)cryptoKey);
 		return value;

@@ -15,6 +15,11 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
+	public static string 縦聀鋞浬趟鍩睠筯()
+	{
+		return "";
+	}
+
 	public static string 嗯瞘僊鴸辽撙餬負()
 	{
 		return "";
@@ -49,4 +54,5 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
+
 }
