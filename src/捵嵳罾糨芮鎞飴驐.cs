@@ -20,17 +20,7 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
-	public static string 箠顷滬瑽靜覔瘣螷()
-	{
-		return "";
-	}
-
 	public static string 嗯瞘僊鴸辽撙餬負()
-	{
-		return "";
-	}
-
-	public static string 酛儉捍協冢漛惐秄()
 	{
 		return "";
 	}
@@ -54,4 +44,15 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
+
+	public static string 箠顷滬瑽靜覔瘣螷()
+	{
+		return "";
+	}
+
+	public static string 酛儉捍協冢漛惐秄()
+	{
+		return "";
+	}
+
 }
