@@ -1935,8 +1935,4 @@ public partial class 闆峱黃筃霷居诲摿
 
 public partial class ConsoleVar
 {
-	public static string 剾媭褅刐抌诖湫殑()
-	{
-		return "";
-	}
 }
