@@ -171,6 +171,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return element;
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
+        element.芤駂猛泗賤峲惎葤 = window;
+        window.殟虖进迲螸朥聚棑 = element;
+        蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(2185, "");
+        this.隳驅隉惠匘磨蹈詺(element);
+        return element;
+    }
+
     public void SetupGrid(int columns, int rows, int cell_width, int cell_height, int spacing, uint flags)
     {
         // Reconfiguring the grid clears its previous contents.

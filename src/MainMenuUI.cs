@@ -78,6 +78,46 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return element;
     }
 
+    public bool 戵鰃鸷歿銓憘染否(UnityEngine.Rect area, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL) {
+        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(flags);
+        if (font != null) {
+            return font.绵硿礋鹧逖杖谞再(area, text, color, hoverColor, flags);
+        }
+        UnityEngine.Vector2 textSize = 鎗鉭鷛為遐馦嘒绕(flags, text);
+        UnityEngine.Rect textRect = new UnityEngine.Rect(area.x, area.y, textSize.x, textSize.y);
+        UnityEngine.Color drawColor;
+        // The low two bits select horizontal alignment: 1 is right, 2 is centre, anything else is
+        // left.
+        ulong alignment = flags & 3ul;
+        if (alignment == 1ul) {
+            textRect.x += area.width - textSize.x;
+        } else if (alignment == 2ul) {
+            textRect.x += (area.width - textSize.x) / 2f;
+        }
+        alignment = flags & 儯跺冁傼魝奌観濵;
+        // Vertical alignment uses 4 for centre and 8 for bottom; other values keep the text at the
+        // top.
+        if (alignment != 4ul) {
+            if (alignment == 8ul) {
+                textRect.y += area.height - textSize.y;
+            }
+        } else {
+            textRect.y += (area.height - textSize.y) / 2f;
+        }
+        bool hovered = textRect.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
+        drawColor = hovered ? hoverColor : color;
+        // The low four bits are masked off, so alignment is not applied a second time when
+        // drawing.
+        栳籡极妸桇覝嘷葋(textRect, text, drawColor, flags & 18446744073709551600ul);
+        // A one-pixel underline in the current colour gives the link look.
+        扸魽圓墂峣鴯雧鷁(textRect.x, textRect.y + textRect.height - 1f, textRect.width, 1f, drawColor, true);
+        // The method reports a click only while the pointer is over the text.
+        if (hovered && 霕抏葪鄇犠竐奚踎(0)) {
+            return true;
+        }
+        return false;
+    }
+
     public UnityEngine.Vector2 夶咃豕牜膹苂鄐椗(UnityEngine.Rect area, string text, UnityEngine.Color color, ulong flags) {
         int textWidth = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, text).x;
         bool multiLine = text.IndexOf('\n') >= 0;

@@ -66,6 +66,12 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public const int ReservedValueG = 402;
 
+	public ConsoleVar normalColorSource;
+
+	public ConsoleVar hoverColorSource;
+
+	public ConsoleVar pressedColorSource;
+
 	public float textSize;
 
 	public const int ReservedValueH = 16;
@@ -266,6 +272,13 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
+	public Color 傶辋繵畟淘蚯巟鏟(Color tint)
+	{
+		Color color = 黊縩矔画蟾徚跮锒();
+		tint.a *= color.a;
+		return tint;
+	}
+
 	public static string GetString15()
 	{
 		return Decode("");
@@ -276,9 +289,31 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
+	public Color GetColorForState(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
+	{
+		switch (state)
+		{
+		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋:
+			return GetHoverColor();
+		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛:
+			return GetPressedColor();
+		default:
+			return 黊縩矔画蟾徚跮锒();
+		}
+	}
+
 	public bool 敳鞏唳菘皧巾崴璁()
 	{
 		return (沍醰偻忓蟻垳無枋 & 0x2000000) == 0;
+	}
+
+	public Color GetHoverColor()
+	{
+		if (hoverColorSource != null)
+		{
+			return hoverColorSource.憪做啠尒缫鞢餛潂();
+		}
+		return 忍露柉厹濽剢騿腼;
 	}
 
 	public static string GetString17()
@@ -423,6 +458,15 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		}
 	}
 
+	public Color 黊縩矔画蟾徚跮锒()
+	{
+		if (normalColorSource != null)
+		{
+			return normalColorSource.憪做啠尒缫鞢餛潂();
+		}
+		return normalColor;
+	}
+
 	public void 螆郎醼惒塽釫壍斈(bool value)
 	{
 		if (琥沓摶狧粓鍨犘簠 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺)
@@ -441,6 +485,15 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	public static string GetString20()
 	{
 		return Decode("");
+	}
+
+	public Color GetPressedColor()
+	{
+		if (pressedColorSource != null)
+		{
+			return pressedColorSource.憪做啠尒缫鞢餛潂();
+		}
+		return 傲券癨鼠娯荹獇鄺;
 	}
 
 	public virtual bool IsInteractiveType()

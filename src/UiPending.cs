@@ -15,34 +15,6 @@ using UnityEngine;
 // them; each member then goes back to the file and class its block names.
 
 
-// moved unchanged from src/MainMenuUI.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
-        settings = new 逴褗祏兝魋鷄滤捨();
-        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
-    }
-}
-
-// moved unchanged from src/UiControl.cs
-public partial class 嘡趟辋钩紐臫蔓蓙
-{
-
-	public ConsoleVar normalColorSource;
-
-	public ConsoleVar hoverColorSource;
-
-	public ConsoleVar pressedColorSource;
-}
-
-// moved unchanged from src/UiTypes.cs
-public partial class 茑旻瑭庛眐邌藋探
-{
-
-	public ConsoleVar 繭榖鉋鴑蹎蚬藆擁;
-}
-
 // moved unchanged from src/________.16.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -55,15 +27,9 @@ public partial class 繂瞁夎躖粢閁昃鳳
 
     public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
 
-    public 鋐掴泥桪嶗原珻蒳 镫杦詇腼酅铝哈屋;
-
     private 銞抂崝桔轞匉臹吥 捝埝鏗睓齄興鴼谷;
 
     public 荈緉酺火螟櫠蔶棠 廏吟宥拁攉穓楥嶟;
-
-    private ConsoleVar 鴎荥鼌獘摀漄揭琖;
-
-    private ConsoleVar 腞貃鹅輣瑦罏瀉卄;
 }
 
 // moved unchanged from src/_________.2.cs
@@ -73,53 +39,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 	public static 銞抂崝桔轞匉臹吥 嗱圡韠弇澳鈻荓鹑 = null;
 
 	public static 蛧嵬氕奎汙茊偬跲 覷豎沖昮绒鉒壗猇 = new 蛧嵬氕奎汙茊偬跲();
-
-	/// <summary>
-	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
-	/// argument other than the off word turns it on.
-	/// </summary>
-	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
-	{
-		switch (command.Id)
-		{
-		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
-			if (args.Length > 1)
-			{
-				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
-			}
-			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟:
-			勲缢鰉詭逞鉵臗絅 = 1;
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈:
-			if (args.Length > 1)
-			{
-				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
-			}
-			壆廒葕彻馑漳搛劔.Print(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
-			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉:
-			if (args.Length > 1)
-			{
-				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
-				// Values below 50 are rejected and only reported. The stored setting stays
-				// unchanged.
-				if (value < 50)
-				{
-					壆廒葕彻馑漳搛劔.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
-				}
-				else
-				{
-					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
-				}
-			}
-			壆廒葕彻馑漳搛劔.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
-			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
-			break;
-		}
-	}
 
 	/// <summary>
 	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
@@ -310,16 +229,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         ColorTable.Load(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤());
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
-    {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
-        element.芤駂猛泗賤峲惎葤 = window;
-        window.殟虖进迲螸朥聚棑 = element;
-        蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(2185, "");
-        this.隳驅隉惠匘磨蹈詺(element);
-        return element;
-    }
-
     public void ResetElements()
     {
         // The reset is skipped entirely while window 1050 exists.
@@ -495,6 +404,11 @@ public partial class 繂瞁夎躖粢閁昃鳳
 
     public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
         return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
+        settings = new 逴褗祏兝魋鷄滤捨();
+        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
     }
 
     private void 幈盪挼窛櫋梀譀鸸() {
@@ -815,38 +729,6 @@ public partial class 镳譁扙凖樧槮魬麤
         }
         mesh = 皤衹禁嘙蛌埔逭栽.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
     }
-}
-
-// moved unchanged from src/UiControl.cs
-public partial class 嘡趟辋钩紐臫蔓蓙
-{
-
-	public Color GetHoverColor()
-	{
-		if (hoverColorSource != null)
-		{
-			return hoverColorSource.憪做啠尒缫鞢餛潂();
-		}
-		return 忍露柉厹濽剢騿腼;
-	}
-
-	public Color 黊縩矔画蟾徚跮锒()
-	{
-		if (normalColorSource != null)
-		{
-			return normalColorSource.憪做啠尒缫鞢餛潂();
-		}
-		return normalColor;
-	}
-
-	public Color GetPressedColor()
-	{
-		if (pressedColorSource != null)
-		{
-			return pressedColorSource.憪做啠尒缫鞢餛潂();
-		}
-		return 傲券癨鼠娯荹獇鄺;
-	}
 }
 
 // moved unchanged from src/UiLayoutItem.cs
@@ -1216,6 +1098,70 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
+// moved unchanged from src/______.c___.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
+        // With a box already open, only the two texts are replaced; the size, the frame and any
+        // button stay as they were.
+        if (鴗礦鴓糠輐郀虹矅 != 0) {
+            臖沾跳揿蔣瀛挊胇(prompt);
+            隁囩搈鷠枓経唾癀(closeClick);
+            return;
+        }
+        prompt = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(prompt, false);
+
+        鴗礦鴓糠輐郀虹矅 = 竢戧鶦萗藪浿咟眩++;
+        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, throwWorker);
+
+        const int boxWidth = 湗歕唤槡閆耏曮潵;
+        int boxHeight = 100;
+        // A button needs both non-empty text and a non-default id.
+        bool hasButton = closeVoice != "" && closeWorkbench != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+        if (hasButton) {
+            boxHeight += 40;
+        }
+
+        // Centred on screen. For example, a box height of 140 on a screen 600 high gives boxY =
+        // 230.
+        int boxX = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
+        int boxY = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
+        int innerX = boxX + 4;
+        int innerY = boxY + 4 + 36;
+        int innerWidth = boxWidth - 8;
+        int innerHeight = 30;
+
+        矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, 矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 0ul, 肂屶醒膒骉膵蔍穤);
+        prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
+        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, 肂屶醒膒骉膵蔍穤));
+        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
+        // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
+        innerX += 4;
+        innerY += 4;
+        innerWidth -= 8;
+        innerHeight -= 8;
+        螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
+        瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
+        劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
+        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, 肂屶醒膒骉膵蔍穤));
+        甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
+        if (hasButton) {
+            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(closeVoice, false);
+            // The button is twice the text width, capped at the box width. At boxY+98 with height
+            // 25 it fits within the 140 px box.
+            int buttonWidth = 2 * (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0, translatedButtonText).x;
+            if (buttonWidth > boxWidth) {
+                buttonWidth = boxWidth;
+            }
+            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
+            wait.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
+        }
+
+        氬簪嗡縑捒泄毥揬 = innerWidth;
+        騠蹿渁闰罓匧祡忞 = false;
+    }
+}
+
 // moved unchanged from src/________.16.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -1323,11 +1269,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             }
             簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
         }
-    }
-
-    public static bool 霕抏葪鄇犠竐奚踎(int value)
-    {
-        return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
     }
 
     public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
@@ -1860,16 +1801,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             }
         }
     }
-}
-
-// moved unchanged from src/________.18.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-	public static bool 於浭基績稶如邡鉄(KeyCode key)
-	{
-		return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(key);
-	}
 }
 
 // moved unchanged from src/________.19.cs
@@ -2872,6 +2803,53 @@ public partial class 皤衹禁嘙蛌埔逭栽
 	}
 
 	/// <summary>
+	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
+	/// argument other than the off word turns it on.
+	/// </summary>
+	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
+	{
+		switch (command.Id)
+		{
+		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
+			if (args.Length > 1)
+			{
+				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+			}
+			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟:
+			勲缢鰉詭逞鉵臗絅 = 1;
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈:
+			if (args.Length > 1)
+			{
+				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
+			}
+			壆廒葕彻馑漳搛劔.Print(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉:
+			if (args.Length > 1)
+			{
+				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+				// Values below 50 are rejected and only reported. The stored setting stays
+				// unchanged.
+				if (value < 50)
+				{
+					壆廒葕彻馑漳搛劔.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
+				}
+				else
+				{
+					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+				}
+			}
+			壆廒葕彻馑漳搛劔.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			break;
+		}
+	}
+
+	/// <summary>
 	/// Applies any pending resize before drawing and resets the per-frame counters. Exceptions are
 	/// logged and swallowed, so rendering goes on.
 	/// </summary>
@@ -3202,113 +3180,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 		}
 		return 舔盎诌讚楖嘄滱颊(鞪倃弙瑏钩謆具瀓.晐攧墨鴎澉屦橽瞐(), null, false);
 	}
-
-	private void LogTextureSize(Texture2D texture)
-	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
-		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
-	}
-
-	/// <summary>
-	/// Picks a default density setting from the diagonal. Under 5 inches gives 320, under 8 gives
-	/// 280, otherwise 240. An unknown diagonal of 0 falls back to 280.
-	/// </summary>
-	public int 煁韞墒酣褱卬涔蜜()
-	{
-		if (diagonalInches == 0f)
-		{
-			壆廒葕彻馑漳搛劔.Print(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
-			return 280;
-		}
-		if (diagonalInches < 5f)
-		{
-			return 320;
-		}
-		if (diagonalInches < 8f)
-		{
-			return 280;
-		}
-		return 240;
-	}
-
-
-	private void OnPostRender()
-	{
-		try
-		{
-			if ((Object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null)
-			{
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.顖衭悍镟哉籨浻绁();
-			}
-			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
-			// entered. The fade-in follows automatically, or waits for the call that restarts it.
-			switch (fadeState)
-			{
-			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
-				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
-				if (fadeTime > FadeDuration)
-				{
-					fadeTime = 0f;
-					// fadeTime is reset here, so the fade-in starts at full black.
-					fadeState = (autoFadeIn ? 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉 : 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈);
-					if (nextScreen != null)
-					{
-						// An exception while switching screens is logged here, so the fade state
-						// machine still moves on.
-						try
-						{
-							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(848, "");
-							nextScreen.凾糂顋駶递盌倦捨();
-							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(850, "");
-						}
-						catch (System.Exception ex)
-						{
-							if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-							{
-								簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(854, ex.ToString());
-							}
-						}
-					}
-				}
-				break;
-			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
-				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 1f - 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
-				if (fadeTime > FadeDuration)
-				{
-					if (nextScreen != null)
-					{
-						nextScreen.毨蓲磒醵哤滘嬿瀪();
-					}
-					// Ends the transition, clears the pending screen and turns input back on.
-					滾忴騁癯淵存家儭();
-				}
-				break;
-			case 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯:
-			case 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈:
-				break;
-			}
-		}
-		catch (System.Exception ex)
-		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(874, ex.ToString());
-			}
-		}
-	}
-
-	private void LogTrace(string message)
-	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(620, message);
-	}
-
-	private void LogError(string message)
-	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(615, message);
-		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(愿碽留庤姶劷瀘暄.鵸拍猷折閼闂厣鑤() + message, true, 0u, 0u);
-	}
 }
 
 // moved unchanged from src/_________.4.cs
@@ -3521,41 +3392,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
     }
 
-    public void 趉粫炇脌氟坁窊琣()
-    {
-        if (背剜圅僃汱曹梛嘋 == null)
-        {
-            return;
-        }
-        if (臑渿龅羖琺弸鈽族 == null)
-        {
-            return;
-        }
-        // With no current clip, the name from this call is loaded directly. Otherwise the current
-        // clip name is parsed to a number and decremented, so tracks cycle downward by numeric
-        // name.
-        string clipName = 撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴();
-        if (背剜圅僃汱曹梛嘋.clip != null)
-        {
-            int index = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(背剜圅僃汱曹梛嘋.clip.name);
-            // 循环播放
-            index--;
-            clipName = index.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
-        }
-        背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(clipName);
-        // When the computed name has no asset (for example after stepping below the lowest track),
-        // it falls back to the last entry of the bundle's asset name list. An empty bundle makes
-        // that index -1 and throws.
-        if (背剜圅僃汱曹梛嘋.clip == null) {
-            // 试试最后一个
-            string[] names = 臑渿龅羖琺弸鈽族.GetAllAssetNames();
-            背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(names[names.Length - 1]);
-        }
-        讀玚钢蒧閬嘇痚鳦 = false;
-        壆廒葕彻馑漳搛劔.Print(纅误豵簥悯怳耭黊.驳枦葅涽劐橞膞肣() + 背剜圅僃汱曹梛嘋.clip.name, 0ul, 0u);
-        背剜圅僃汱曹梛嘋.Play();
-    }
-
     public void 鳂隦搆滬和磞摞醠(uint groupId, 
         float target, float duration,
         uint flags, 
@@ -3582,15 +3418,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
                 element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
             }
         }
-    }
-
-    public static bool 覾脔袋膚湌皨徿嗋(UnityEngine.KeyCode key)
-    {
-        // Keys are ignored while that state check is true or input is disabled, so callers see
-        // false rather than a stale key state.
-        if (壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() || !矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
-            return false;
-        return 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(key);
     }
 }
 
@@ -3648,51 +3475,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/MainMenuUI.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public bool 戵鰃鸷歿銓憘染否(UnityEngine.Rect area, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL) {
-        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(flags);
-        if (font != null) {
-            return font.绵硿礋鹧逖杖谞再(area, text, color, hoverColor, flags);
-        }
-        UnityEngine.Vector2 textSize = 鎗鉭鷛為遐馦嘒绕(flags, text);
-        UnityEngine.Rect textRect = new UnityEngine.Rect(area.x, area.y, textSize.x, textSize.y);
-        UnityEngine.Color drawColor;
-        // The low two bits select horizontal alignment: 1 is right, 2 is centre, anything else is
-        // left.
-        ulong alignment = flags & 3ul;
-        if (alignment == 1ul) {
-            textRect.x += area.width - textSize.x;
-        } else if (alignment == 2ul) {
-            textRect.x += (area.width - textSize.x) / 2f;
-        }
-        alignment = flags & 儯跺冁傼魝奌観濵;
-        // Vertical alignment uses 4 for centre and 8 for bottom; other values keep the text at the
-        // top.
-        if (alignment != 4ul) {
-            if (alignment == 8ul) {
-                textRect.y += area.height - textSize.y;
-            }
-        } else {
-            textRect.y += (area.height - textSize.y) / 2f;
-        }
-        bool hovered = textRect.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
-        drawColor = hovered ? hoverColor : color;
-        // The low four bits are masked off, so alignment is not applied a second time when
-        // drawing.
-        栳籡极妸桇覝嘷葋(textRect, text, drawColor, flags & 18446744073709551600ul);
-        // A one-pixel underline in the current colour gives the link look.
-        扸魽圓墂峣鴯雧鷁(textRect.x, textRect.y + textRect.height - 1f, textRect.width, 1f, drawColor, true);
-        // The method reports a click only while the pointer is over the text.
-        if (hovered && 霕抏葪鄇犠竐奚踎(0)) {
-            return true;
-        }
-        return false;
-    }
-}
-
 // moved unchanged from src/MessageBoxLayout.cs
 public partial class 圀肂嫗铌襔嫸牧渿
 {
@@ -3744,31 +3526,6 @@ public partial class 镳譁扙凖樧槮魬麤
         }
         mesh.照吜珢涥錉陖砄墄(matrix, color);
     }
-}
-
-// moved unchanged from src/UiControl.cs
-public partial class 嘡趟辋钩紐臫蔓蓙
-{
-
-	public Color 傶辋繵畟淘蚯巟鏟(Color tint)
-	{
-		Color color = 黊縩矔画蟾徚跮锒();
-		tint.a *= color.a;
-		return tint;
-	}
-
-	public Color GetColorForState(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
-	{
-		switch (state)
-		{
-		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋:
-			return GetHoverColor();
-		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛:
-			return GetPressedColor();
-		default:
-			return 黊縩矔画蟾徚跮锒();
-		}
-	}
 }
 
 // moved unchanged from src/UiManager.cs
@@ -3963,66 +3720,75 @@ public partial class 镳譁扙凖樧槮魬麤
     }
 }
 
-// moved unchanged from src/______.c___.cs
-public partial class 繂瞁夎躖粢閁昃鳳
+// moved unchanged from src/_________.2.cs
+public partial class 皤衹禁嘙蛌埔逭栽
 {
-    public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
-        // With a box already open, only the two texts are replaced; the size, the frame and any
-        // button stay as they were.
-        if (鴗礦鴓糠輐郀虹矅 != 0) {
-            臖沾跳揿蔣瀛挊胇(prompt);
-            隁囩搈鷠枓経唾癀(closeClick);
-            return;
-        }
-        prompt = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(prompt, false);
 
-        鴗礦鴓糠輐郀虹矅 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, throwWorker);
 
-        const int boxWidth = 湗歕唤槡閆耏曮潵;
-        int boxHeight = 100;
-        // A button needs both non-empty text and a non-default id.
-        bool hasButton = closeVoice != "" && closeWorkbench != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
-        if (hasButton) {
-            boxHeight += 40;
-        }
-
-        // Centred on screen. For example, a box height of 140 on a screen 600 high gives boxY =
-        // 230.
-        int boxX = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
-        int boxY = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
-        int innerX = boxX + 4;
-        int innerY = boxY + 4 + 36;
-        int innerWidth = boxWidth - 8;
-        int innerHeight = 30;
-
-        矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, 矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 0ul, 肂屶醒膒骉膵蔍穤);
-        prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
-        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, 肂屶醒膒骉膵蔍穤));
-        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
-        innerX += 4;
-        innerY += 4;
-        innerWidth -= 8;
-        innerHeight -= 8;
-        螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
-        瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
-        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, 肂屶醒膒骉膵蔍穤));
-        甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
-        if (hasButton) {
-            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(closeVoice, false);
-            // The button is twice the text width, capped at the box width. At boxY+98 with height
-            // 25 it fits within the 140 px box.
-            int buttonWidth = 2 * (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0, translatedButtonText).x;
-            if (buttonWidth > boxWidth) {
-                buttonWidth = boxWidth;
-            }
-            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
-            wait.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
-        }
-
-        氬簪嗡縑捒泄毥揬 = innerWidth;
-        騠蹿渁闰罓匧祡忞 = false;
-    }
+	private void OnPostRender()
+	{
+		try
+		{
+			if ((Object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null)
+			{
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.顖衭悍镟哉籨浻绁();
+			}
+			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
+			// entered. The fade-in follows automatically, or waits for the call that restarts it.
+			switch (fadeState)
+			{
+			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
+				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				if (fadeTime > FadeDuration)
+				{
+					fadeTime = 0f;
+					// fadeTime is reset here, so the fade-in starts at full black.
+					fadeState = (autoFadeIn ? 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉 : 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈);
+					if (nextScreen != null)
+					{
+						// An exception while switching screens is logged here, so the fade state
+						// machine still moves on.
+						try
+						{
+							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(848, "");
+							nextScreen.凾糂顋駶递盌倦捨();
+							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(850, "");
+						}
+						catch (System.Exception ex)
+						{
+							if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+							{
+								簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(854, ex.ToString());
+							}
+						}
+					}
+				}
+				break;
+			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
+				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 1f - 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				if (fadeTime > FadeDuration)
+				{
+					if (nextScreen != null)
+					{
+						nextScreen.毨蓲磒醵哤滘嬿瀪();
+					}
+					// Ends the transition, clears the pending screen and turns input back on.
+					滾忴騁癯淵存家儭();
+				}
+				break;
+			case 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯:
+			case 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈:
+				break;
+			}
+		}
+		catch (System.Exception ex)
+		{
+			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			{
+				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(874, ex.ToString());
+			}
+		}
+	}
 }

@@ -120,6 +120,8 @@ public partial class 茑旻瑭庛眐邌藋探
 
 	public uint 髾樠瑵痤鄤幆掶碆;
 
+	public ConsoleVar 繭榖鉋鴑蹎蚬藆擁;
+
 	public string 媸鳆岂浱嶃兆汫譥;
 
 	public uint 諱唛濺愎铝劫膛鋬;

@@ -56,6 +56,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return texture2D;
     }
 
+    public static bool 霕抏葪鄇犠竐奚踎(int value)
+    {
+        return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
+    }
+
     public uint 曙迮篿晈鋝鹋彏詋(bool enabled)
     {
         // Post-increment hands out the current counter value and advances it, so each call gets
@@ -161,6 +166,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public 簛鍏鰿阎挱绛奪嗛 聬棙絣稧河琐帠嬪;
 
+    public 鋐掴泥桪嶗原珻蒳 镫杦詇腼酅铝哈屋;
+
     public 塷鎪訫嗲盪銔绣锘 鴝髗尓蛈齹菇穐掎;
 
     public 烗爛貾莲嘁凍肟蠁 戾錳鲍疑稖榕禠臓;
@@ -196,6 +203,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     private 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬 緅齎懚粤鍑藷趆藼;
 
     private 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 靰槈剅罴邙舮钫膖;
+
+    private ConsoleVar 鴎荥鼌獘摀漄揭琖;
+
+    private ConsoleVar 腞貃鹅輣瑦罏瀉卄;
 
     private string 谖锗叵蟅拞歫闁槟 = "";
 

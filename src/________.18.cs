@@ -17,4 +17,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		this.栳籡极妸桇覝嘷葋(rect, text, textColor, flags | 4UL | 2UL);
 		return rect;
 	}
+
+	public static bool 於浭基績稶如邡鉄(KeyCode key)
+	{
+		return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(key);
+	}
 }

@@ -873,6 +873,12 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		檥粢捾識阸襫儔炩.uvs.Add(new Vector2(u, v));
 	}
 
+	private void LogTextureSize(Texture2D texture)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
+	}
+
 	/// <summary>
 	/// Same as the vertical conversion, but uses the horizontal density.
 	/// </summary>
@@ -884,6 +890,28 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static Color 羏衕検洆齱误倬蜠(Color color)
 	{
 		return color;
+	}
+
+	/// <summary>
+	/// Picks a default density setting from the diagonal. Under 5 inches gives 320, under 8 gives
+	/// 280, otherwise 240. An unknown diagonal of 0 falls back to 280.
+	/// </summary>
+	public int 煁韞墒酣褱卬涔蜜()
+	{
+		if (diagonalInches == 0f)
+		{
+			壆廒葕彻馑漳搛劔.Print(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
+			return 280;
+		}
+		if (diagonalInches < 5f)
+		{
+			return 320;
+		}
+		if (diagonalInches < 8f)
+		{
+			return 280;
+		}
+		return 240;
 	}
 
 	/// <summary>
@@ -976,6 +1004,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return dpiY;
 	}
 
+	private void LogTrace(string message)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(620, message);
+	}
+
 	public static int 鞛禌圵熥垩竝翬稔()
 	{
 		return Mathf.RoundToInt((float)viewHeight / uiScale);
@@ -1025,5 +1058,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static float 跕釦檧绹儶寐蟞坯()
 	{
 		return uiScale;
+	}
+
+	private void LogError(string message)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(615, message);
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(愿碽留庤姶劷瀘暄.鵸拍猷折閼闂厣鑤() + message, true, 0u, 0u);
 	}
 }

@@ -105,6 +105,41 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return true;
     }
 
+    public void 趉粫炇脌氟坁窊琣()
+    {
+        if (背剜圅僃汱曹梛嘋 == null)
+        {
+            return;
+        }
+        if (臑渿龅羖琺弸鈽族 == null)
+        {
+            return;
+        }
+        // With no current clip, the name from this call is loaded directly. Otherwise the current
+        // clip name is parsed to a number and decremented, so tracks cycle downward by numeric
+        // name.
+        string clipName = 撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴();
+        if (背剜圅僃汱曹梛嘋.clip != null)
+        {
+            int index = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(背剜圅僃汱曹梛嘋.clip.name);
+            // 循环播放
+            index--;
+            clipName = index.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+        }
+        背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(clipName);
+        // When the computed name has no asset (for example after stepping below the lowest track),
+        // it falls back to the last entry of the bundle's asset name list. An empty bundle makes
+        // that index -1 and throws.
+        if (背剜圅僃汱曹梛嘋.clip == null) {
+            // 试试最后一个
+            string[] names = 臑渿龅羖琺弸鈽族.GetAllAssetNames();
+            背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(names[names.Length - 1]);
+        }
+        讀玚钢蒧閬嘇痚鳦 = false;
+        壆廒葕彻馑漳搛劔.Print(纅误豵簥悯怳耭黊.驳枦葅涽劐橞膞肣() + 背剜圅僃汱曹梛嘋.clip.name, 0ul, 0u);
+        背剜圅僃汱曹梛嘋.Play();
+    }
+
     public void 塏荔鏦茷婫統紛边(ref 簛鍏鰿阎挱绛奪嗛 animation, string motionName, ulong ownerId, int argument = 0)
     {
         // The animation restarts only when missing, owned by someone else, or when a different
@@ -129,6 +164,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             if (animation != null)
                 animation.袋僱篏摴肒賲鑾抪 = argument;
         }
+    }
+
+    public static bool 覾脔袋膚湌皨徿嗋(UnityEngine.KeyCode key)
+    {
+        // Keys are ignored while that state check is true or input is disabled, so callers see
+        // false rather than a stale key state.
+        if (壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() || !矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
+            return false;
+        return 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(key);
     }
 
     /// <summary>
