@@ -120,6 +120,17 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 	}
 
+
+
+	public static float 歴藆療篨紎鄛敢胦()
+	{
+		if (艬翔銈錥懕饾啒蠦 == null)
+		{
+			return 1f;
+		}
+		return 艬翔銈錥懕饾啒蠦.帯焏緼鼏癑酉畋噿();
+	}
+
 	public static ulong 銯枮嘻笓訙篕柊垣(string text)
 	{
 		ulong result = 0UL;
@@ -649,9 +660,28 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return path.Substring(startIndex, endIndex - startIndex);
 	}
 
+	public static string 櫑瞽吴咓屄徎楆迫(string text)
+	{
+		byte[] hash = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(text));
+		StringBuilder stringBuilder = new StringBuilder();
+		for (int i = 0; i < hash.Length; i++)
+		{
+			stringBuilder.Append(hash[i].ToString(牚蟹谦鐠欄彩煖齰.蘩摘痊跼阇儁碼秋()));
+		}
+		return stringBuilder.ToString();
+	}
+
 	public static Vector3 磚醌绣頴銕烠鲎槼(Vector3 first, Vector3 second)
 	{
 		return new Vector3(榞眝竿橜粤晒藣憨(first.x, second.x), 榞眝竿橜粤晒藣憨(first.y, second.y), 榞眝竿橜粤晒藣憨(first.z, second.z));
+	}
+
+
+
+	public static bool 触谫篥蘳顎閔瘱巕(float x, float y, float width, float height)
+	{
+		Vector3 pointer = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+		return 午咯閑掼鰱頱殜氌(pointer.x, x, x + width) && 午咯閑掼鰱頱殜氌(pointer.y, y, y + height);
 	}
 
 }

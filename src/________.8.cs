@@ -144,6 +144,62 @@ public partial class 恬竫吭鮋誘籫聥宵
     }
 
     /// <summary>
+    /// Clips the edges in place to the stored clip rect. Returns 0 when clipping is inactive, -1
+    /// when there is no overlap (the edges are then left unchanged), and otherwise the number of
+    /// edges moved (0 to 4). A return of 0 is therefore also what a rect fully inside the clip
+    /// gives.
+    /// </summary>
+    public int 议鈑睃再腳諺庲鴺(ref float left, ref float top, ref float right, ref float bottom)
+    {
+
+        if (!均團瞫踡唏娻棵辢())
+        {
+            return 0;
+        }
+
+        // 计算重叠区域
+        if (bottom < 尵州朂奻圿鮍諣靠.y || right < 尵州朂奻圿鮍諣靠.x || top > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height || left > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width)
+        {
+            return -1;
+        }
+
+        // 截至越界内容
+        var idx = 0;
+
+        // 左
+        if (left < 尵州朂奻圿鮍諣靠.x)
+        {
+            left = 尵州朂奻圿鮍諣靠.x;
+
+            idx += 1;
+        }
+        // 右
+        if (right > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width)
+        {
+            right = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
+
+            idx += 1;
+        }
+
+        // 上
+        if (top < 尵州朂奻圿鮍諣靠.y)
+        {
+            top = 尵州朂奻圿鮍諣靠.y;
+
+            idx += 1;
+        }
+        // 下
+        if (bottom > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height)
+        {
+            bottom = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
+
+            idx += 1;
+        }
+
+        return idx;
+    }
+
+    /// <summary>
     /// XORs in place with the key repeated cyclically, so applying it twice with the same key
     /// restores the data.
     /// </summary>
@@ -181,6 +237,30 @@ public partial class 恬竫吭鮋誘籫聥宵
             }
         }
         return format;
+    }
+
+    /// <summary>
+    /// A speed of exactly 1 drops the speed object entirely. Any other speed creates it on first
+    /// use and then updates it.
+    /// </summary>
+    public static void 阉踅娓贶惶犀墛舺(float speed)
+    {
+        if (speed == 1f)
+        {
+            if (艬翔銈錥懕饾啒蠦 != null)
+            {
+                艬翔銈錥懕饾啒蠦 = null;
+                return;
+            }
+        }
+        else
+        {
+            if (艬翔銈錥懕饾啒蠦 == null)
+            {
+                艬翔銈錥懕饾啒蠦 = new 轣輾焅暤鶲殓柳妢(1.0);
+            }
+            艬翔銈錥懕饾啒蠦.螹耵鏚靘矵抂粂菒(speed);
+        }
     }
 
     public static Dictionary<string, object> 稉賉偐漎膯濑踼隔(IDictionary<string, object> dict, string key)
@@ -225,6 +305,33 @@ public partial class 恬竫吭鮋誘籫聥宵
             return;
         }
         flags = (flags | mask);
+    }
+
+
+    public static void 萄瓭悢怠虋饼譙驌(AssetBundle bundle)
+    {
+        壆廒葕彻馑漳搛劔.Print(鎡帛紇悌妫累勻銮.拧豣歊潁鵛棈烩備() + (bundle != null ? bundle.name : null) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳(), 0u, 0u);
+        if (bundle == null)
+        {
+            壆廒葕彻馑漳搛劔.Print(揆猒蕙趄弶穏峦澭.笂倗呡掗烥馾癮埴(), 0u, 0u);
+            return;
+        }
+        壆廒葕彻馑漳搛劔.Print(倏躲兜覺砙蜑硽崿.蒁燝垊枠刨脝諼藚(), 0u, 0u);
+        string[] allAssetNames = bundle.GetAllAssetNames();
+        int num = 0;
+        foreach (string arg in allAssetNames)
+        {
+            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg, 0u, 0u);
+            num++;
+        }
+        壆廒葕彻馑漳搛劔.Print(昢囪菬婭迸霝穞嵒.櫻欆鱋霚弭窡瑦条(), 0u, 0u);
+        string[] allScenePaths = bundle.GetAllScenePaths();
+        num = 0;
+        foreach (string arg2 in allScenePaths)
+        {
+            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg2, 0u, 0u);
+            num++;
+        }
     }
 
     public static bool 缉巏憅徃酗椔恃楾(string text, out long value)
@@ -307,6 +414,14 @@ public partial class 恬竫吭鮋誘籫聥宵
         return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
     }
 
+    /// <summary>
+    /// Clipping applies only when it is enabled here and the global flag also allows it.
+    /// </summary>
+    public bool 均團瞫踡唏娻棵辢()
+    {
+        return 悄還妾絁煯閁魥蘢 && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.湘鮅絠劼笗蹿剽郗;
+    }
+
     public long 蠚菓悪隀橔訛韈鯶()
     {
         long num = 燲濜儸吶輌廀昩脓();
@@ -375,6 +490,28 @@ public partial class 恬竫吭鮋誘籫聥宵
         {
             value = max;
         }
+    }
+
+    public static bool 触谫篥蘳顎閔瘱巕(Rect rect)
+    {
+        Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+        return rect.Contains(mousePosition);
+    }
+
+    /// <summary>
+    /// Returns value unchanged when the range is near zero, which also avoids dividing by it below.
+    /// </summary>
+    public static float 姆梒隱楪馃轆展凈(float value, float min, float max)
+    {
+        var num = max - min;
+        if (痜蒅讘否患僙憝鍶(num, 1E-06f))
+        {
+            return value;
+        }
+        褛硧湆鍜汈敲軏迷(午咯閑掼鰱頱殜氌(value, min, max));
+        float normalized = (value - min) / num;
+        value = min + 紕憎氠哪巽辑梐趄(normalized) * num;
+        return value;
     }
 
     public static void 螯蜖疕篷籒昰裎建(ref int value, int max)

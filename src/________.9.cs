@@ -51,6 +51,20 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         return ret;
     }
 
+    public bool NeedsClipping(float absX, float absY, float screenWidth, float screenHeight) {
+
+        if (!均團瞫踡唏娻棵辢()) return false;
+
+        // 检查是否完全在区域内
+        if (absX >= 尵州朂奻圿鮍諣靠.x
+            && absX + screenWidth <= 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width
+            && absY >= 尵州朂奻圿鮍諣靠.y
+            && absY + screenHeight <= 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) return false;
+
+        // 进行碰撞检测
+        return true;
+    }
+
     public static void 帏凋椸鯑輟禾逾襾(Camera camera, CameraClearFlags clearFlags) {
         camera.clearFlags = clearFlags;
     }
@@ -306,6 +320,48 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         }
 
         return segments.ToArray();
+    }
+
+    /// <summary>
+    /// 返回被裁剪的边数；与区域不相交时返回-1，无需处理时返回0
+    /// </summary>
+    public int ClipRects(ref float refRectMinX0, ref float refRectMinY0, ref float refRectMaxX0, ref float refRectMaxY0, ref float refRectMinX1, ref float refRectMinY1, ref float refRectMaxX1, ref float refRectMaxY1) {
+        if (!均團瞫踡唏娻棵辢()) return 0;
+
+        // 完全在区域外部
+        if (refRectMaxY0 < 尵州朂奻圿鮍諣靠.y ||
+            refRectMaxX0 < 尵州朂奻圿鮍諣靠.x ||
+            refRectMinY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height ||
+            refRectMinX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) return -1;
+
+        int clipCount = 0;
+
+        // 从左侧碰撞
+        if (refRectMinX0 < 尵州朂奻圿鮍諣靠.x) {
+            refRectMinX1 = 竵狀穃僃辻呯膭儦(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
+            refRectMinX0 = 尵州朂奻圿鮍諣靠.x;
+            ++clipCount;
+        }
+        // 从右侧碰撞
+        if (refRectMaxX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) {
+            refRectMaxX1 = 竵狀穃僃辻呯膭儦(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
+            refRectMaxX0 = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
+            ++clipCount;
+        }
+        // 从顶部碰撞
+        if (refRectMinY0 < 尵州朂奻圿鮍諣靠.y) {
+            refRectMaxY1 = 竵狀穃僃辻呯膭儦(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
+            refRectMinY0 = 尵州朂奻圿鮍諣靠.y;
+            ++clipCount;
+        }
+        // 从底部碰撞
+        if (refRectMaxY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) {
+            refRectMinY1 = 竵狀穃僃辻呯膭儦(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
+            refRectMaxY0 = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
+            ++clipCount;
+        }
+
+        return clipCount;
     }
 
     public static float 嫴贷翽翏鯂帆痖蛨(Rect rect, Vector3 point) {

@@ -334,4 +334,51 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 		return 洷姫秀躪軄咔霉纂.帯焏緼鼏癑酉畋噿();
 	}
+	private static 轣輾焅暤鶲殓柳妢 艬翔銈錥懕饾啒蠦;
+
+	private static 饐惢鏃欮毤邖紤劁 帿薊滀謓爣霷榯惫;
+
+	private static 饐惢鏃欮毤邖紤劁 鋊穙蜡煜钻渆厙魤;
+
+	public static Material 畈吚頉噏繢涼椙湫(string path)
+	{
+		return ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate(path).粳箴薚旝泞脙堝鈀();
+	}
+
+    public bool 岧搵鹝癰皐弹辊败(ref Rect rect0, ref Rect rect1) {
+
+        float xMin0 = rect0.xMin;
+        float yMin0 = rect0.yMin;
+        float xMax0 = rect0.xMax;
+        float yMax0 = rect0.yMax;
+
+        float xMin1 = rect1.xMin;
+        float yMin1 = rect1.yMin;
+        float xMax1 = rect1.xMax;
+        float yMax1 = rect1.yMax;
+
+        int updateType = ClipRects(
+            ref xMin0, ref yMin0, ref xMax0, ref yMax0,
+            ref xMin1, ref yMin1, ref xMax1, ref yMax1
+        );
+
+        if (updateType < 0) {
+            return false;
+        } else if (updateType == 0) {
+            return true;
+        }
+
+        // 将两个 AABB 还原为 Rect
+        rect0.x = xMin0;
+        rect0.y = yMin0;
+        rect0.width = xMax0 - xMin0;
+        rect0.height = yMax0 - yMin0;
+
+        rect1.x = xMin1;
+        rect1.y = yMin1;
+        rect1.width = xMax1 - xMin1;
+        rect1.height = yMax1 - yMin1;
+
+        return true;
+    }
 }
