@@ -2874,32 +2874,10 @@ public partial class 皤衹禁嘙蛌埔逭栽
 		}
 	}
 
-	public static 柴奐腘闊呲鷗息渚 瓘旄誵嚛哀徇椋姬(string name)
-	{
-		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
-		柴奐腘闊呲鷗息渚 mesh;
-		if (namedMeshes.TryGetValue(key, out mesh))
-		{
-			return mesh;
-		}
-		return null;
-	}
-
 	public static void 峺竪鏙鉖翃襩蠽邈(int value)
 	{
 		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
 		恬竫吭鮋誘籫聥宵.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
-	}
-
-	public static string 某欳鼚瓳戼倰簒黗(string name, 柴奐腘闊呲鷗息渚 mesh)
-	{
-		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
-		if (namedMeshes.ContainsKey(key))
-		{
-			namedMeshes.Remove(key);
-		}
-		namedMeshes.Add(key, mesh);
-		return key;
 	}
 
 	/// <summary>
@@ -3005,32 +2983,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈);
 		懊穔抩禍靰睄铝壂 = 徾醿锸鋷策薅嫸像(0f);
 		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.藍茞輅鶖剐鈅垴捉();
-	}
-
-	/// <summary>
-	/// Without clipping, the full texture is used. When clipping is active, this delegates to the
-	/// uv-rect overload.
-	/// </summary>
-	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
-	{
-		color = 羏衕検洆齱误倬蜠(color);
-		if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
-		{
-			return;
-		}
-		if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧 != null && 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.均團瞫踡唏娻棵辢())
-		{
-			鵔耦荇嚬礧螦鐋銅(rect, new Rect(0f, 0f, 1f, 1f), material, texture, color);
-			return;
-		}
-		if (material == null)
-		{
-			material = 旕隅桋吇奫婼玹鑧;
-		}
-		material.mainTexture = texture;
-		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
-		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
-		衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
 	}
 
 	public static Texture2D 檖芽叚礊槯犪眈嘺()
@@ -3631,6 +3583,37 @@ public partial class 繂瞁夎躖粢閁昃鳳
         if (target == null) return;
         皸呙桁檩閴謕嗤溎(target);
     }
+}
+
+// moved unchanged from src/_________.2.cs
+public partial class 皤衹禁嘙蛌埔逭栽
+{
+
+	/// <summary>
+	/// Without clipping, the full texture is used. When clipping is active, this delegates to the
+	/// uv-rect overload.
+	/// </summary>
+	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
+	{
+		color = 羏衕検洆齱误倬蜠(color);
+		if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		{
+			return;
+		}
+		if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧 != null && 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.均團瞫踡唏娻棵辢())
+		{
+			鵔耦荇嚬礧螦鐋銅(rect, new Rect(0f, 0f, 1f, 1f), material, texture, color);
+			return;
+		}
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = texture;
+		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+		衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+	}
 }
 
 // moved unchanged from src/_________.4.cs

@@ -355,6 +355,17 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		}
 	}
 
+	public static 柴奐腘闊呲鷗息渚 瓘旄誵嚛哀徇椋姬(string name)
+	{
+		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		柴奐腘闊呲鷗息渚 mesh;
+		if (namedMeshes.TryGetValue(key, out mesh))
+		{
+			return mesh;
+		}
+		return null;
+	}
+
 	public static bool 謚犲騕纴熼愽颉泪()
 	{
 		return 檥粢捾識阸襫儔炩.nextScreen != null;
@@ -398,6 +409,17 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static int 徾醿锸鋷策薅嫸像(float mm)
 	{
 		return Mathf.RoundToInt(mm * dpiY / (25.4f * uiScale));
+	}
+
+	public static string 某欳鼚瓳戼倰簒黗(string name, 柴奐腘闊呲鷗息渚 mesh)
+	{
+		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		if (namedMeshes.ContainsKey(key))
+		{
+			namedMeshes.Remove(key);
+		}
+		namedMeshes.Add(key, mesh);
+		return key;
 	}
 
 	public static void 味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥 mode)
