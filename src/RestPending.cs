@@ -5,8 +5,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine;
 
 // The command terminal's own classes and the filter executer, written from their callers. They print through the
-// console 壆廒葕彻馑漳搛劔 and the terminal is a console command handler, so this file comes into the build with the
-// console (src/DevConsole.cs); its classes may then go to files of their own.
+// console 壆廒葕彻馑漳搛劔 and the terminal is a console command handler, so this file is in the build with the console
+// (src/DevConsole.cs) and the terminal (src/Terminal_Commands.cs).
 
 /// <summary>
 /// A player known to the terminal: name, id, tags, points and rating, state flags (banned, suspended, deleted, bot)
