@@ -8,6 +8,9 @@ using UnityEngine;
 // of a file still out (牚蟹谦鐠欄彩煖齰, 銞抂崝桔轞匉臹吥, the masked double 轣輾焅暤鶲殓柳妢, the material registry)
 // or one of the members below. This file comes into the build with them; its members may then go back to their parts.
 
+// A member of 蝠砌兙际勺鳉崰癐 moved here, unchanged, from src/GameLog.cs: it reads a string of 哺甝桅撓霦胴膈喷
+// (src/start_mc.gg_________.cs, a scroll view).
+
 
 // moved unchanged from src/恬竫吭鮋誘籫聥宵.cs
 public partial class 恬竫吭鮋誘籫聥宵
@@ -16,8 +19,6 @@ public partial class 恬竫吭鮋誘籫聥宵
 	private static List<int> 嬒蝵醼骫錓壶瀯熘 = new List<int>();
 }
 
-// A member of 蝠砌兙际勺鳉崰癐 moved here, unchanged, from src/GameLog.cs: it reads a string of 哺甝桅撓霦胴膈喷
-// (src/start_mc.gg_________.cs, a scroll view).
 // moved unchanged from src/GameLog.cs
 public partial class 蝠砌兙际勺鳉崰癐
 {
@@ -104,20 +105,6 @@ public partial class 恬竫吭鮋誘籫聥宵
     {
         壆廒葕彻馑漳搛劔.Print(刕紱车欥韎鄷従峭.禚骣悚鋰沏嬸燡迎() + url + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
         Application.OpenURL(url);
-    }
-
-
-    /// <summary>
-    /// Returns the text after the last separator, or the whole path when there is none.
-    /// </summary>
-    public static string 骄饒膝屉萢刀灟旮(string path)
-    {
-        int num = path.LastIndexOf(銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒());
-        if (num < 0)
-        {
-            return path;
-        }
-        return path.Substring(num + 1);
     }
 }
 

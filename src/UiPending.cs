@@ -27,8 +27,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 
     public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
 
-    private 銞抂崝桔轞匉臹吥 捝埝鏗睓齄興鴼谷;
-
     public 荈緉酺火螟櫠蔶棠 廏吟宥拁攉穓楥嶟;
 }
 
@@ -36,81 +34,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 public partial class 皤衹禁嘙蛌埔逭栽
 {
 
-	public static 銞抂崝桔轞匉臹吥 嗱圡韠弇澳鈻荓鹑 = null;
-
 	public static 蛧嵬氕奎汙茊偬跲 覷豎沖昮绒鉒壗猇 = new 蛧嵬氕奎汙茊偬跲();
-
-	/// <summary>
-	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
-	/// added to its name. If that fails, the plain path is used.
-	/// </summary>
-	public static Texture2D 衠藈髥孲軪鵷藔尝(string path, 銞抂崝桔轞匉臹吥 bundle = null)
-	{
-		if (鴱镝粁鉾倢噦属遖() && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
-		{
-			Texture2D texture = 僷整樾蠠搱轁緷睃(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖() + path, bundle);
-			if (texture != null)
-			{
-				((Object)texture).name += 顓妙隶枇恑毈嫠玗.澌熽欕給聿憅盛睮();
-				return texture;
-			}
-		}
-		return 僷整樾蠠搱轁緷睃(path, bundle);
-	}
-
-	/// <summary>
-	/// A bundle path lookup that returns null makes this return null without falling back to
-	/// Resources.
-	/// </summary>
-	public static TextAsset 髐鴚綮提粁璦磿嘩(string path, 銞抂崝桔轞匉臹吥 bundle = null)
-	{
-		if (bundle == null)
-		{
-			bundle = 嗱圡韠弇澳鈻荓鹑;
-		}
-		if (bundle != null)
-		{
-			string assetPath = bundle.陗螊阒珅靮瀣讵豖(bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
-			if (assetPath == null)
-			{
-				return null;
-			}
-			return bundle.搜泶劼粿咱铮髫撹.LoadAsset<TextAsset>(assetPath);
-		}
-		return Resources.Load<TextAsset>(path);
-	}
-
-	/// <summary>
-	/// Loads from the given bundle, or from the default bundle, or else from Resources. A missing
-	/// texture is reported unless the path already carries the high-density prefix.
-	/// </summary>
-	public static Texture2D 僷整樾蠠搱轁緷睃(string path, 銞抂崝桔轞匉臹吥 bundle = null)
-	{
-		if (bundle == null)
-		{
-			bundle = 嗱圡韠弇澳鈻荓鹑;
-		}
-		Texture2D texture;
-		if (bundle != null)
-		{
-			string fullPath = bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
-			string assetPath = bundle.陗螊阒珅靮瀣讵豖(fullPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏);
-			if (assetPath == null)
-			{
-				return null;
-			}
-			texture = bundle.搜泶劼粿咱铮髫撹.LoadAsset<Texture2D>(assetPath);
-		}
-		else
-		{
-			texture = Resources.Load<Texture2D>(path);
-		}
-		if (texture == null && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
-		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(勮揝稞瘪恲纍哧枬.賮啠韖嫮辬飥眛埿() + path, true, 0u, 0u);
-		}
-		return texture;
-	}
 }
 
 // moved unchanged from src/GUIManager.cs
@@ -2849,31 +2773,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 		}
 	}
 
-	/// <summary>
-	/// Applies any pending resize before drawing and resets the per-frame counters. Exceptions are
-	/// logged and swallowed, so rendering goes on.
-	/// </summary>
-	public void OnPreRender()
-	{
-		try
-		{
-			恬竫吭鮋誘籫聥宵.鮬棂惒颗漭鵺脰蜥();
-			if (showStats)
-			{
-				壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), stats.ToString());
-			}
-			跀颿邬贈借曗坹馑(窖貸樷齾栩翔娏為.頤喺嬀非嵠麪黯庛(), true, false);
-			stats.Reset();
-		}
-		catch (System.Exception ex)
-		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(813, ex.ToString());
-			}
-		}
-	}
-
 	public static void 峺竪鏙鉖翃襩蠽邈(int value)
 	{
 		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
@@ -3588,6 +3487,31 @@ public partial class 繂瞁夎躖粢閁昃鳳
 // moved unchanged from src/_________.2.cs
 public partial class 皤衹禁嘙蛌埔逭栽
 {
+
+	/// <summary>
+	/// Applies any pending resize before drawing and resets the per-frame counters. Exceptions are
+	/// logged and swallowed, so rendering goes on.
+	/// </summary>
+	public void OnPreRender()
+	{
+		try
+		{
+			恬竫吭鮋誘籫聥宵.鮬棂惒颗漭鵺脰蜥();
+			if (showStats)
+			{
+				壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), stats.ToString());
+			}
+			跀颿邬贈借曗坹馑(窖貸樷齾栩翔娏為.頤喺嬀非嵠麪黯庛(), true, false);
+			stats.Reset();
+		}
+		catch (System.Exception ex)
+		{
+			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			{
+				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(813, ex.ToString());
+			}
+		}
+	}
 
 	/// <summary>
 	/// Without clipping, the full texture is used. When clipping is active, this delegates to the

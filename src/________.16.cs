@@ -178,6 +178,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public 卂鏱症嗞嵳蓽澍軫 貧矩疕魧宎劘鵇彎;
 
+    private 銞抂崝桔轞匉臹吥 捝埝鏗睓齄興鴼谷;
+
     public int 梼靚捄闃襉惾蚚豈;
 
     public int 馧嶰晛魠轌筒鎻挰;

@@ -492,6 +492,20 @@ public partial class 恬竫吭鮋誘籫聥宵
         }
     }
 
+
+    /// <summary>
+    /// Returns the text after the last separator, or the whole path when there is none.
+    /// </summary>
+    public static string 骄饒膝屉萢刀灟旮(string path)
+    {
+        int num = path.LastIndexOf(銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒());
+        if (num < 0)
+        {
+            return path;
+        }
+        return path.Substring(num + 1);
+    }
+
     public static bool 触谫篥蘳顎閔瘱巕(Rect rect)
     {
         Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);

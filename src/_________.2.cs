@@ -60,6 +60,8 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private static int reservedIndexB = -1;
 
+	public static 銞抂崝桔轞匉臹吥 嗱圡韠弇澳鈻荓鹑 = null;
+
 	public static bool 元筱宭尅椢谍嗽羛 = false;
 
 	private const float FadeDuration = 0.25f;
@@ -366,6 +368,24 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return null;
 	}
 
+	/// <summary>
+	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
+	/// added to its name. If that fails, the plain path is used.
+	/// </summary>
+	public static Texture2D 衠藈髥孲軪鵷藔尝(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (鴱镝粁鉾倢噦属遖() && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		{
+			Texture2D texture = 僷整樾蠠搱轁緷睃(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖() + path, bundle);
+			if (texture != null)
+			{
+				((Object)texture).name += 顓妙隶枇恑毈嫠玗.澌熽欕給聿憅盛睮();
+				return texture;
+			}
+		}
+		return 僷整樾蠠搱轁緷睃(path, bundle);
+	}
+
 	public static bool 謚犲騕纴熼愽颉泪()
 	{
 		return 檥粢捾識阸襫儔炩.nextScreen != null;
@@ -618,6 +638,28 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		stats.Triangles += triangleCount;
 	}
 
+	/// <summary>
+	/// A bundle path lookup that returns null makes this return null without falling back to
+	/// Resources.
+	/// </summary>
+	public static TextAsset 髐鴚綮提粁璦磿嘩(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (bundle == null)
+		{
+			bundle = 嗱圡韠弇澳鈻荓鹑;
+		}
+		if (bundle != null)
+		{
+			string assetPath = bundle.陗螊阒珅靮瀣讵豖(bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+			if (assetPath == null)
+			{
+				return null;
+			}
+			return bundle.搜泶劼粿咱铮髫撹.LoadAsset<TextAsset>(assetPath);
+		}
+		return Resources.Load<TextAsset>(path);
+	}
+
 	public static Vector2 謒沾盁瑓抇嶭宝潩(bool seeScreenCoordinate = false)
 	{
 		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
@@ -774,6 +816,38 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		// The shared material is restored, so later users do not inherit a quarter-texture offset.
 		material.mainTextureOffset = Vector2.zero;
 		material.mainTextureScale = Vector2.one;
+	}
+
+	/// <summary>
+	/// Loads from the given bundle, or from the default bundle, or else from Resources. A missing
+	/// texture is reported unless the path already carries the high-density prefix.
+	/// </summary>
+	public static Texture2D 僷整樾蠠搱轁緷睃(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (bundle == null)
+		{
+			bundle = 嗱圡韠弇澳鈻荓鹑;
+		}
+		Texture2D texture;
+		if (bundle != null)
+		{
+			string fullPath = bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+			string assetPath = bundle.陗螊阒珅靮瀣讵豖(fullPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏);
+			if (assetPath == null)
+			{
+				return null;
+			}
+			texture = bundle.搜泶劼粿咱铮髫撹.LoadAsset<Texture2D>(assetPath);
+		}
+		else
+		{
+			texture = Resources.Load<Texture2D>(path);
+		}
+		if (texture == null && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(勮揝稞瘪恲纍哧枬.賮啠韖嫮辬飥眛埿() + path, true, 0u, 0u);
+		}
+		return texture;
 	}
 
 	/// <summary>
