@@ -12,13 +12,6 @@ using UnityEngine;
 // (src/start_mc.gg_________.cs, a scroll view).
 
 
-// moved unchanged from src/恬竫吭鮋誘籫聥宵.cs
-public partial class 恬竫吭鮋誘籫聥宵
-{
-
-	private static List<int> 嬒蝵醼骫錓壶瀯熘 = new List<int>();
-}
-
 // moved unchanged from src/GameLog.cs
 public partial class 蝠砌兙际勺鳉崰癐
 {
@@ -45,21 +38,6 @@ public partial class 蝠砌兙际勺鳉崰癐
 // moved unchanged from src/________.8.cs
 public partial class 恬竫吭鮋誘籫聥宵
 {
-
-    /// <summary>
-    /// Reasons are buffered and only flushed once 20 have been collected.
-    /// </summary>
-    public static void 笆迃鉸嘘窤馭嚙懑(蓀蕂煜沪驆疱闬繨.谓瞭墝鵁妬歺缿閫 reason) {
-        // While the guard below reports true, the reason is dropped rather than queued.
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.练貛楦羡嚠帥湥糩()) {
-            return;
-        }
-        嬒蝵醼骫錓壶瀯熘.Add((int)reason);
-        if (嬒蝵醼骫錓壶瀯熘.Count < 20) {
-            return;
-        }
-        蚧昫迀馕囪鐤棈迸();
-    }
 
     /// <summary>
     /// Rescales the window so that matchSize becomes fitSize while keeping the aspect ratio. For
@@ -125,54 +103,5 @@ public partial class 恬竫吭鮋誘籫聥宵
         壆廒葕彻馑漳搛劔.Print($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
         if (index < 0) return "";
         return all[index];
-    }
-}
-
-// moved unchanged from src/恬竫吭鮋誘籫聥宵.cs
-public partial class 恬竫吭鮋誘籫聥宵
-{
-
-
-	/// <summary>
-	/// Hands the buffered reason codes to the trace log and empties the buffer.
-	/// </summary>
-	public static void 蚧昫迀馕囪鐤棈迸()
-	{
-		foreach (int code in 嬒蝵醼骫錓壶瀯熘)
-		{
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(code);
-		}
-		嬒蝵醼骫錓壶瀯熘.Clear();
-	}
-
-    public static void 鮬棂惒颗漭鵺脰蜥()
-    {
-        DateTime now;
-        if (洷姫秀躪軄咔霉纂 == null) {
-            now = DateTime.UtcNow;
-            帿薊滀謓爣霷榯惫 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
-            now = DateTime.UtcNow;
-            鋊穙蜡煜钻渆厙魤 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
-            洷姫秀躪軄咔霉纂 = new 轣輾焅暤鶲殓柳妢(0d);
-            return;
-        }
-        DateTime current = DateTime.UtcNow;
-        DateTime last = DateTime.FromBinary(帿薊滀謓爣霷榯惫.GetValue());
-        double deltaSeconds = (current - last).TotalMilliseconds * 0.001;
-        float delta;
-        if (deltaSeconds < 0) {
-            // 时间倒退时上报
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
-                string extra = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.曠鈱妌晎袺鍥爓颮(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.曠榐畚趌卼铐勨地) : "";
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.头魽灕堗蓓榕嵱暊(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆()), extra});
-            }
-
-            deltaSeconds = 0.25;
-        }
-        deltaSeconds *= 歴藆療篨紎鄛敢胦();
-
-        delta = (float)deltaSeconds;
-        洷姫秀躪軄咔霉纂.螹耵鏚靘矵抂粂菒(delta);
-        帿薊滀謓爣霷榯惫.SetValue(current.ToBinary());
     }
 }

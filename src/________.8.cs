@@ -15,6 +15,21 @@ public partial class 恬竫吭鮋誘籫聥宵
     }
 
     /// <summary>
+    /// Reasons are buffered and only flushed once 20 have been collected.
+    /// </summary>
+    public static void 笆迃鉸嘘窤馭嚙懑(蓀蕂煜沪驆疱闬繨.谓瞭墝鵁妬歺缿閫 reason) {
+        // While the guard below reports true, the reason is dropped rather than queued.
+        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.练貛楦羡嚠帥湥糩()) {
+            return;
+        }
+        嬒蝵醼骫錓壶瀯熘.Add((int)reason);
+        if (嬒蝵醼骫錓壶瀯熘.Count < 20) {
+            return;
+        }
+        蚧昫迀馕囪鐤棈迸();
+    }
+
+    /// <summary>
     /// Maps an angle in -180..180 to a percentage. For example, -180 maps to 0, 0 to 50 and 180 to
     /// 100.
     /// </summary>

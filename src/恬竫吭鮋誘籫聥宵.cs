@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 public partial class 恬竫吭鮋誘籫聥宵
@@ -380,5 +381,51 @@ public partial class 恬竫吭鮋誘籫聥宵
         rect1.height = yMax1 - yMin1;
 
         return true;
+    }
+
+	private static List<int> 嬒蝵醼骫錓壶瀯熘 = new List<int>();
+
+
+	/// <summary>
+	/// Hands the buffered reason codes to the trace log and empties the buffer.
+	/// </summary>
+	public static void 蚧昫迀馕囪鐤棈迸()
+	{
+		foreach (int code in 嬒蝵醼骫錓壶瀯熘)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(code);
+		}
+		嬒蝵醼骫錓壶瀯熘.Clear();
+	}
+
+    public static void 鮬棂惒颗漭鵺脰蜥()
+    {
+        DateTime now;
+        if (洷姫秀躪軄咔霉纂 == null) {
+            now = DateTime.UtcNow;
+            帿薊滀謓爣霷榯惫 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
+            now = DateTime.UtcNow;
+            鋊穙蜡煜钻渆厙魤 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
+            洷姫秀躪軄咔霉纂 = new 轣輾焅暤鶲殓柳妢(0d);
+            return;
+        }
+        DateTime current = DateTime.UtcNow;
+        DateTime last = DateTime.FromBinary(帿薊滀謓爣霷榯惫.GetValue());
+        double deltaSeconds = (current - last).TotalMilliseconds * 0.001;
+        float delta;
+        if (deltaSeconds < 0) {
+            // 时间倒退时上报
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
+                string extra = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.曠鈱妌晎袺鍥爓颮(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.曠榐畚趌卼铐勨地) : "";
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.头魽灕堗蓓榕嵱暊(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆()), extra});
+            }
+
+            deltaSeconds = 0.25;
+        }
+        deltaSeconds *= 歴藆療篨紎鄛敢胦();
+
+        delta = (float)deltaSeconds;
+        洷姫秀躪軄咔霉纂.螹耵鏚靘矵抂粂菒(delta);
+        帿薊滀謓爣霷榯惫.SetValue(current.ToBinary());
     }
 }

@@ -19,4 +19,9 @@ public static class 虭簤锕槄沼譯箑薕
 	{
 		return "";
 	}
+
+	public static string 郱珃錒塚膫焸禿璈()
+	{
+		return "";
+	}
 }

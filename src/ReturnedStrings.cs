@@ -1,4 +1,5 @@
-// Hidden-string getters the bundle catalogue 銞抂崝桔轞匉臹吥 (src/________.14.cs) calls and no piece had, blank.
+// Hidden-string getters that files and members brought back into the build call and no piece had, blank: the bundle
+// catalogue 銞抂崝桔轞匉臹吥 (src/________.14.cs) and the utility class's per-frame clock 鮬棂惒颗漭鵺脰蜥.
 public partial class 勮揝稞瘪恲纍哧枬
 {
 	public static string 籼成韁鶻欯旞晌杍()
@@ -42,6 +43,22 @@ public partial class 麜及朋薍韓莔言篸
 public partial class 哺甝桅撓霦胴膈喷
 {
 	public static string 埞熤懒僰蒃瓹箺袔()
+	{
+		return "";
+	}
+}
+
+public partial class 瑣惦澏鸒笑茴譍牒
+{
+	public static string 秏凹翾僳昝扼塲酖()
+	{
+		return "";
+	}
+}
+
+public partial class 褅醚镕赇窾胂骱棠
+{
+	public static string 疯鷫袁樟瘄鳭嵞谧()
 	{
 		return "";
 	}
