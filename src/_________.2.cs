@@ -323,6 +323,31 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		uiScale = 1f;
 	}
 
+	/// <summary>
+	/// Applies any pending resize before drawing and resets the per-frame counters. Exceptions are
+	/// logged and swallowed, so rendering goes on.
+	/// </summary>
+	public void OnPreRender()
+	{
+		try
+		{
+			恬竫吭鮋誘籫聥宵.鮬棂惒颗漭鵺脰蜥();
+			if (showStats)
+			{
+				壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), stats.ToString());
+			}
+			跀颿邬贈借曗坹馑(窖貸樷齾栩翔娏為.頤喺嬀非嵠麪黯庛(), true, false);
+			stats.Reset();
+		}
+		catch (System.Exception ex)
+		{
+			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			{
+				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(813, ex.ToString());
+			}
+		}
+	}
+
 	public static int 袡敤峂貂袽蟌釜儞(int value, float minMm)
 	{
 		int min = 徾醿锸鋷策薅嫸像(minMm);
