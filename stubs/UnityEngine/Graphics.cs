@@ -98,7 +98,7 @@ namespace UnityEngine
         public static Shader Find(string name) { return new Shader { name = name }; }
     }
 
-    public class Material : Object
+    public partial class Material : Object
     {
         public Shader shader;
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }

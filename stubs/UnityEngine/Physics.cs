@@ -159,7 +159,7 @@ namespace UnityEngine
         public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
-    public static class Physics
+    public static partial class Physics
     {
         public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
 

@@ -184,3 +184,88 @@ namespace UnityEngine
         }
     }
 }
+
+namespace UnityEngine
+{
+    public struct Ray
+    {
+        public Vector3 origin;
+        public Vector3 direction;
+
+        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+
+        public Vector3 GetPoint(float distance) { return origin + direction * distance; }
+    }
+
+    public enum PrimitiveType { Sphere = 0, Capsule = 1, Cylinder = 2, Cube = 3, Plane = 4, Quad = 5 }
+
+    public partial class GameObject
+    {
+        /// <summary>An object with a renderer and a box collider of unit size (every primitive is a cube here).</summary>
+        public static GameObject CreatePrimitive(PrimitiveType type)
+        {
+            GameObject g = new GameObject(type.ToString());
+            g.AddComponent<MeshFilter>();
+            g.AddComponent<MeshRenderer>();
+            g.AddComponent<BoxCollider>();
+            return g;
+        }
+    }
+
+    public static partial class Physics
+    {
+        /// <summary>The stand-in's objects have no layers: the mask is not applied.</summary>
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            return Raycast(ray.origin, ray.direction, out hitInfo, maxDistance);
+        }
+    }
+
+    public partial class Camera
+    {
+        public HideFlags hideFlags;
+
+        /// <summary>A world point in pixels from the bottom left, z its distance in front of the camera.</summary>
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float half = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            float z = local.z != 0f ? local.z : 1e-6f;
+            float x = (local.x / (z * half * aspect) + 1f) * 0.5f * Screen.width;
+            float y = (local.y / (z * half) + 1f) * 0.5f * Screen.height;
+            return new Vector3(x, y, local.z);
+        }
+
+        /// <summary>The ray from the camera through a pixel (from the bottom left).</summary>
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            float half = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            float x = (position.x / Screen.width * 2f - 1f) * half * aspect;
+            float y = (position.y / Screen.height * 2f - 1f) * half;
+            return new Ray(transform.position, transform.rotation * new Vector3(x, y, 1f));
+        }
+    }
+
+    public static partial class GL
+    {
+        public static void MultMatrix(Matrix4x4 m) { current = current * m; }
+    }
+
+    public partial class Mesh
+    {
+        public int vertexCount { get { return vertices.Length; } }
+    }
+
+    public partial class Material
+    {
+        readonly System.Collections.Generic.Dictionary<string, Color> colors = new System.Collections.Generic.Dictionary<string, Color>();
+
+        public void SetColor(string name, Color value) { colors[name] = value; }
+        public Color GetColor(string name) { return colors.TryGetValue(name, out Color c) ? c : Color.clear; }
+    }
+
+    public partial class Texture2D
+    {
+        public Color32[] GetPixels32(int miplevel) { return GetPixels32(); }
+    }
+}

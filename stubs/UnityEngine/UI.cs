@@ -6,7 +6,7 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public class Mesh : Object
+    public partial class Mesh : Object
     {
         public Vector3[] vertices = new Vector3[0];
         public Vector2[] uv = new Vector2[0];
