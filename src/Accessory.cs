@@ -458,4 +458,9 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     public List<白卺嘱灴欕鰬鏸譶> breakObjects;
 
     public int lastFoundIndex = -1;
+
+    public static string 痭戅鍫谽幨韟娞熌()
+    {
+        return "";
+    }
 }

@@ -13,11 +13,6 @@ public partial class 邍賱硥鉪肊铌砥穨
         return "";
     }
 
-    public static string 荒靟嫅皳鏊鏲觷胈()
-    {
-        return "";
-    }
-
     public static string 邒橺跁衪泒偬抧篭()
     {
         return "";
@@ -207,14 +202,6 @@ public partial class 棜珴腏麎鏜槣溨讑
 public partial class 棥髿黖嬅畧簫蜿沿
 {
     public static string 諱幤霝廯澘運瑺愳()
-    {
-        return "";
-    }
-}
-
-public partial class 檗冽鼥獶塢鵷麣忾
-{
-    public static string 翌殉恔牗胋帨馥饼()
     {
         return "";
     }

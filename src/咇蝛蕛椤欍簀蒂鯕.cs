@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 咇蝛蕛椤欍簀蒂鯕
+public partial class 咇蝛蕛椤欍簀蒂鯕
 {
     public RaycastHit 黾澖憒冈饔禽鹺蔣;
 
@@ -23,17 +23,7 @@ public class 咇蝛蕛椤欍簀蒂鯕
         return "";
     }
 
-    public static string 庑騹砀祑藄褴瞔恰()
-    {
-        return "";
-    }
-
     public static string 廇湉谪蘹莎蘱茌纁()
-    {
-        return "";
-    }
-
-    public static string 輁咈鋊崄怖氒絁腯()
     {
         return "";
     }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 淪儳躑尙崹捡班笪
+public partial class 淪儳躑尙崹捡班笪
 {
     public Vector3 pivot = Vector3.zero;
 
@@ -22,11 +22,6 @@ public class 淪儳躑尙崹捡班笪
     }
 
     public static string 咯蝅飌陎諾阎闚貃()
-    {
-        return "";
-    }
-
-    public static string 怃偛熕畝螳诬絁銞()
     {
         return "";
     }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 铩炆叾郇鞊藠唚栔
+public partial class 铩炆叾郇鞊藠唚栔
 {
     public string 嚕滜眱阺庛踼鞍浆 = "";
 
@@ -15,11 +15,6 @@ public class 铩炆叾郇鞊藠唚栔
     public float lastTime;
 
     public static string 涞忘軯竱墦鈈喯毵()
-    {
-        return "";
-    }
-
-    public static string 呴郹賟滥玥祗醢祮()
     {
         return "";
     }
