@@ -177,4 +177,32 @@ public class ControllerTests
         bounds.Scale(2f);
         Assert.Equal(new Vector3(8f, 8f, 6f), bounds.GetNearToFar());
     }
+
+    [Fact]
+    public void CameraOrbitsPansZoomsAndRestoresASnapshot()
+    {
+        EngineHost.Reset(1, Path.GetTempPath());
+        淪儳躑尙崹捡班笪 camera = new 淪儳躑尙崹捡班笪();
+        帀駐沨創猪潠傧簒 saved = new 帀駐沨創猪潠傧簒();
+        saved.暨狆殥毦曞藼姸崯(camera);
+
+        camera.騙阡雸熇鳵朾泽璿(90f, 100f);
+        Assert.Equal(89f, camera.pitch); // the pitch stops short of the pole
+        camera.镺饩功孶蛡眢袋鵤(1000f);
+        Assert.Equal(camera.maxDistance, camera.抋葿倐藍債寓購藹());
+        camera.这縳维硉弅嬑梪恣(4f);
+        camera.獅缮毜遲赥镺擂獚(0f, 0f, 2f); // forward along the yaw only
+        Assert.Equal(2f, camera.pivot.x, 3);
+
+        Transform view = new GameObject("view").transform;
+        camera.pitch = 0f;
+        camera.忉嗞贓含扸绻薽謊(view);
+        Assert.Equal(-2f, view.position.x, 3);
+        Assert.Equal(0f, view.position.z, 3);
+        Assert.Equal(6f, camera.憊龓升扖韯茨欚沍(8f).x, 3);
+
+        camera.廽驎棪缨猔羞筁竽(saved);
+        Assert.Equal(10f, camera.抋葿倐藍債寓購藹());
+        Assert.Equal(Vector3.zero, camera.pivot);
+    }
 }
