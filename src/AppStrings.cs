@@ -108,19 +108,6 @@ public partial class 咄挲眙玘黊輮剅掼
 	}
 }
 
-public partial class 咇蝛蕛椤欍簀蒂鯕
-{
-	public static string 庑騹砀祑藄褴瞔恰()
-	{
-		return "";
-	}
-
-	public static string 輁咈鋊崄怖氒絁腯()
-	{
-		return "";
-	}
-}
-
 public partial class 唚纚瓀擡鄍噮鷁狉
 {
 	public static string 未嘥陃竩瘄處夺撫()
@@ -689,19 +676,6 @@ public partial class 淈楮霶雞鰑蒞饉琹
 	}
 }
 
-public partial class 淪儳躑尙崹捡班笪
-{
-	public static string 怃偛熕畝螳诬絁銞()
-	{
-		return "";
-	}
-
-	public static string 鋪立驐鼼撓鴃鱄豶()
-	{
-		return "";
-	}
-}
-
 public partial class 澿菲卻晠噭泮缝炘
 {
 	public static string 驞睰韥旎輵揬呚痹()
@@ -848,10 +822,6 @@ public partial class 疣暫鷓辿髿忞禤獍
 	}
 }
 
-public partial class 痗贌限當鱗巐蔧飈
-{
-}
-
 public partial class 瘍鸐申洱繑氻哸衼
 {
 	public static string 夲裌烎掵憮鰑柌駪()
@@ -889,24 +859,6 @@ public partial class 皻娂扌鎝胘誵頞逷
 public partial class 盀喘螎垂砫勁昱裑
 {
 	public static string 柂滈境棊曎黅軲姷()
-	{
-		return "";
-	}
-}
-
-public partial class 盧蒙椋蕽鸃廦漘贓
-{
-	public static string 拀匵昛顰菠豢赫諺()
-	{
-		return "";
-	}
-
-	public static string 泯襳晿糱葚瀦黓庸()
-	{
-		return "";
-	}
-
-	public static string 碚铬欇黣鱮问瓀礵()
 	{
 		return "";
 	}
@@ -988,14 +940,6 @@ public partial class 篁常尿晫搙捴藘嵏
 public partial class 簠葬脵夸瀑鳦胷鶩
 {
 	public static string 諧竃鲅鐦邚鄚譱渨()
-	{
-		return "";
-	}
-}
-
-public partial class 糛粸苬攏殶蠘霪猅
-{
-	public static string 寒党哂破蓷燧呖澘()
 	{
 		return "";
 	}
@@ -1184,7 +1128,7 @@ public partial class 蔎謤姘半嘅蝯橈噉
 	}
 }
 
-public partial class 藐鼁粟僡姒菚竤筀
+public partial class ConsoleVar
 {
 	public static string 剾媭褅刐抌诖湫殑()
 	{
@@ -1362,14 +1306,6 @@ public partial class 逴褗祏兝魋鷄滤捨
 	}
 }
 
-public partial class 邍賱硥鉪肊铌砥穨
-{
-	public static string 荒靟嫅皳鏊鏲觷胈()
-	{
-		return "";
-	}
-}
-
 public partial class 邗鳠碭祭泩睞埌塒
 {
 	public static string 錒捔詘査腣绛洍邿()
@@ -1506,14 +1442,6 @@ public partial class 鑨陞圛躛憞霞鈩簍
 	}
 
 	public static string 澡撻碝啳颁鳓峥肮()
-	{
-		return "";
-	}
-}
-
-public partial class 铩炆叾郇鞊藠唚栔
-{
-	public static string 呴郹賟滥玥祗醢祮()
 	{
 		return "";
 	}

@@ -3,15 +3,6 @@
 
 public partial class 闆峱黃筃霷居诲摿
 {
-	public static string 凔騰獷偗詡娱竟岪()
-	{
-		return "";
-	}
-
-	public static string 覤阐麔碛釅貅鷊閄()
-	{
-		return "";
-	}
 
 	public static string 詃卅繠瑝惖舏噼忢()
 	{
@@ -43,7 +34,7 @@ public partial class 前瑵枚芅舠蘋摼鳇
 }
 
 /// <summary>Smooths a stream of moves: each new move gives back the mean of the last few.</summary>
-public class 毪靜鶟冋狖紟贕轈
+public partial class 毪靜鶟冋狖紟贕轈
 {
 	private UnityEngine.Vector2[] samples;
 
@@ -105,11 +96,6 @@ public class 毪靜鶟冋狖紟贕轈
 		return "";
 	}
 
-	public static string 粏嬻罋琹宁暋鎬苣()
-	{
-		return "";
-	}
-
 	public static string 粽杤廝顿准娰抭泊()
 	{
 		return "";
@@ -139,10 +125,6 @@ public class 憎夲葪畮吓镠场跉 : 霸目嚔轤焀騋彜门
 
 public partial class 痗贌限當鱗巐蔧飈
 {
-	public static string 唘泚袌枻鏺獿洱屁()
-	{
-		return "";
-	}
 
 	public static string 詢惮楉詣苩潌扼頧()
 	{

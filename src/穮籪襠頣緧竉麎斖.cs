@@ -10,6 +10,11 @@ public static class 穮籪襠頣緧竉麎斖
 		return "";
 	}
 
+	public static string 尀铆豘骖擉臷泎竰()
+	{
+		return "";
+	}
+
 	public static string 狆刻鳶遉炥聙犫諭()
 	{
 		return "";
