@@ -98,6 +98,7 @@ namespace UnityEngine
     public partial class Camera
     {
         public RenderTexture targetTexture;
+        public Color backgroundColor = Color.black;
 
         /// <summary>Renders now: with a target texture it stays blank; the frame's draw line counts the render.</summary>
         public void Render() { DrawLog.Add("renders", 1); }
