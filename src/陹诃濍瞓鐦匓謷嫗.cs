@@ -15,12 +15,12 @@ public static class 陹诃濍瞓鐦匓謷嫗
 		return "";
 	}
 
-	public static string 拍莀確椯蒷禙褙笳()
+	public static string 簙缚寮嬉裶蠮茷鶂()
 	{
 		return "";
 	}
 
-	public static string 簙缚寮嬉裶蠮茷鶂()
+	public static string 拍莀確椯蒷禙褙笳()
 	{
 		return "";
 	}

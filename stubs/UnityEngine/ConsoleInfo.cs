@@ -116,6 +116,7 @@ namespace UnityEngine
         public RenderingPath renderingPath = RenderingPath.UsePlayerSettings;
         public RenderingPath actualRenderingPath { get { return RenderingPath.Forward; } }
         public int eventMask = -1;
+        public Color backgroundColor = Color.black;
         public Rect rect = new Rect(0f, 0f, 1f, 1f);
         public bool allowHDR;
         public float farClipPlane = 1000f;
