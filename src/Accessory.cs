@@ -43,6 +43,23 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         meshParts = null;
         eventDispatcher = null;
     }
+    /// <summary>
+    /// Must run after the child renderers exist; the name lookups use meshRenderers when meshParts
+    /// is null, and 墰憁屿屮竁垨曫框 and GetRendererByPartId always use it.
+    /// </summary>
+    public void Initialise()
+    {
+        damageGroups.穢舧嵍垔錽碆庣火(this);
+        handle = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
+        meshRenderers = base.GetComponentsInChildren<MeshRenderer>();
+        foreach (MeshRenderer meshRenderer in meshRenderers)
+        {
+            meshRenderer.shadowCastingMode = ShadowCastingMode.Off;
+            meshRenderer.receiveShadows = false;
+            meshRenderer.reflectionProbeUsage = ReflectionProbeUsage.Off;
+            meshRenderer.lightProbeUsage = LightProbeUsage.Off;
+        }
+    }
     public virtual bool IsBreakingSuspended()
     {
         return false;
@@ -456,6 +473,10 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     public 殷暻邑簢玷嚧遶擶 damageGroups;
 
     public List<白卺嘱灴欕鰬鏸譶> breakObjects;
+
+    public ConsoleVar handle;
+
+    public ConsoleVar secondaryHandle;
 
     public int lastFoundIndex = -1;
 }

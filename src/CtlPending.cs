@@ -1,27 +1,9 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Rendering;
 
 public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
 {
-    /// <summary>
-    /// Must run after the child renderers exist; the name lookups use meshRenderers when meshParts
-    /// is null, and 墰憁屿屮竁垨曫框 and GetRendererByPartId always use it.
-    /// </summary>
-    public void Initialise()
-    {
-        damageGroups.穢舧嵍垔錽碆庣火(this);
-        handle = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
-        meshRenderers = base.GetComponentsInChildren<MeshRenderer>();
-        foreach (MeshRenderer meshRenderer in meshRenderers)
-        {
-            meshRenderer.shadowCastingMode = ShadowCastingMode.Off;
-            meshRenderer.receiveShadows = false;
-            meshRenderer.reflectionProbeUsage = ReflectionProbeUsage.Off;
-            meshRenderer.lightProbeUsage = LightProbeUsage.Off;
-        }
-    }
     private void TickBreakObjects(float deltaTime)
     {
         if (breakObjects.Count == 0)
@@ -95,6 +77,4 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         }
         this.TickBreakObjects(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.宒背瑝塡儶翽猸崥());
     }
-    public ConsoleVar handle;
-    public ConsoleVar secondaryHandle;
 }

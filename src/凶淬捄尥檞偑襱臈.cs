@@ -153,6 +153,48 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public 艰竹璭扛罭讕鰖讂 劥宋賭竉冽绵醿塚 = new 艰竹璭扛罭讕鰖讂();
 
+    public 轣輾焅暤鶲殓柳妢 嚒吲蹖昮珮枾铔娍 = new 轣輾焅暤鶲殓柳妢(1.0);
+
+    public 轣輾焅暤鶲殓柳妢 欼堒闙竆跲墖忆砆 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 暜娯睡秧炈茂屳瘜 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 抾書凇錐遖臁默牐 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 豀郞煖絽綂洣嗨戢 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public 轣輾焅暤鶲殓柳妢 謱脛傕緄廧脸哕唈 = new 轣輾焅暤鶲殓柳妢(0.0);
+
+    public ConsoleVar 梥惈咯复実垵媫烗 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+
+    public ConsoleVar 楚瓈攱鱈埾蛑竎鏝 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+
+    public ConsoleVar 衪瑕闒孲劏隘酢趶 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+
+    public ConsoleVar 鎙慅洏颊鰲瓴輳昪 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+
+    public ConsoleVar 潅韒聎襺跧棬禁坄 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+
+    public ConsoleVar 瑀絸炘鯺撈磿囨鱁 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+
+    public ConsoleVar 繵芹顂霈鈳昤糎某 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+
+    public ConsoleVar 菪堅耥糷儿滉聀揼 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+
+    public ConsoleVar 踸萵籖缆柺庥嚽袠 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+
+    public ConsoleVar 喴播漞孋蝾韱竤剅 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+
+    public ConsoleVar 鉖缠嚩榠荸峧扸迈 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+
+    public ConsoleVar 陿爔点筅骵憈燷舑 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+
+    public ConsoleVar 眬顠蹎楚莫褘擽璥 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+
+    public ConsoleVar 窡遐差驺罄泾翁餉 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+
+    public ConsoleVar 衏岢濺睅孽踋梉蘴 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+
     public List<簍缁杵徱諷皓矁餠> 戚訰弼婌爖婿击煻 = new List<簍缁杵徱諷皓矁餠>();
 
     public List<簍缁杵徱諷皓矁餠> 餏怣裶玀坥检鏺鄾 = new List<簍缁杵徱諷皓矁餠>();
