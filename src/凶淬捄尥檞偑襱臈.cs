@@ -165,35 +165,35 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public 轣輾焅暤鶲殓柳妢 謱脛傕緄廧脸哕唈 = new 轣輾焅暤鶲殓柳妢(0.0);
 
-    public ConsoleVar 梥惈咯复実垵媫烗 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+    public ConsoleVar 梥惈咯复実垵媫烗;
 
-    public ConsoleVar 楚瓈攱鱈埾蛑竎鏝 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+    public ConsoleVar 楚瓈攱鱈埾蛑竎鏝;
 
-    public ConsoleVar 衪瑕闒孲劏隘酢趶 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+    public ConsoleVar 衪瑕闒孲劏隘酢趶;
 
-    public ConsoleVar 鎙慅洏颊鰲瓴輳昪 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+    public ConsoleVar 鎙慅洏颊鰲瓴輳昪;
 
-    public ConsoleVar 潅韒聎襺跧棬禁坄 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+    public ConsoleVar 潅韒聎襺跧棬禁坄;
 
-    public ConsoleVar 瑀絸炘鯺撈磿囨鱁 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+    public ConsoleVar 瑀絸炘鯺撈磿囨鱁;
 
-    public ConsoleVar 繵芹顂霈鈳昤糎某 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+    public ConsoleVar 繵芹顂霈鈳昤糎某;
 
-    public ConsoleVar 菪堅耥糷儿滉聀揼 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+    public ConsoleVar 菪堅耥糷儿滉聀揼;
 
-    public ConsoleVar 踸萵籖缆柺庥嚽袠 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+    public ConsoleVar 踸萵籖缆柺庥嚽袠;
 
-    public ConsoleVar 喴播漞孋蝾韱竤剅 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+    public ConsoleVar 喴播漞孋蝾韱竤剅;
 
-    public ConsoleVar 鉖缠嚩榠荸峧扸迈 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+    public ConsoleVar 鉖缠嚩榠荸峧扸迈;
 
-    public ConsoleVar 陿爔点筅骵憈燷舑 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+    public ConsoleVar 陿爔点筅骵憈燷舑;
 
-    public ConsoleVar 眬顠蹎楚莫褘擽璥 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+    public ConsoleVar 眬顠蹎楚莫褘擽璥;
 
-    public ConsoleVar 窡遐差驺罄泾翁餉 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+    public ConsoleVar 窡遐差驺罄泾翁餉;
 
-    public ConsoleVar 衏岢濺睅孽踋梉蘴 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+    public ConsoleVar 衏岢濺睅孽踋梉蘴;
 
     public List<簍缁杵徱諷皓矁餠> 戚訰弼婌爖婿击煻 = new List<簍缁杵徱諷皓矁餠>();
 
@@ -266,6 +266,21 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     private void Awake()
     {
         寞燋瘽挞萻杙悔腁 = this;
+        梥惈咯复実垵媫烗 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+        楚瓈攱鱈埾蛑竎鏝 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+        衪瑕闒孲劏隘酢趶 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+        鎙慅洏颊鰲瓴輳昪 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+        潅韒聎襺跧棬禁坄 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+        瑀絸炘鯺撈磿囨鱁 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+        繵芹顂霈鈳昤糎某 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+        菪堅耥糷儿滉聀揼 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+        踸萵籖缆柺庥嚽袠 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+        喴播漞孋蝾韱竤剅 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+        鉖缠嚩榠荸峧扸迈 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+        陿爔点筅骵憈燷舑 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
+        眬顠蹎楚莫褘擽璥 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+        窡遐差驺罄泾翁餉 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+        衏岢濺睅孽踋梉蘴 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
     }
 
     public static string 癴縭匹荕碮儚緘孻(string text)
