@@ -77,7 +77,7 @@ public class BoundingSphere
 				{
 					direction /= distance;
 					points[index] = this.Center - this.Radius * direction;
-					points[index + 1] = this.Center + other.Radius * direction;
+					points[index + 1] = other.Center + other.Radius * direction;
 					result = 0;
 				}
 			}

@@ -205,4 +205,28 @@ public class ControllerTests
         Assert.Equal(10f, camera.抋葿倐藍債寓購藹());
         Assert.Equal(Vector3.zero, camera.pivot);
     }
+
+    [Fact]
+    public void SpheresEncloseSpheresPointsAndEachOther()
+    {
+        BoundingSphere a = new BoundingSphere(Vector3.zero, 1f);
+        BoundingSphere b = new BoundingSphere(new Vector3(10f, 0f, 0f), 1f);
+        BoundingSphere all = new BoundingSphere();
+        all.SetFromSpheres(new[] { a, b });
+        Assert.Equal(5f, all.Center.x, 3);
+        Assert.Equal(6f, all.Radius, 3);
+        Assert.True(all.Contains(b));
+
+        BoundingSphere merged = new BoundingSphere();
+        merged.Reset();
+        merged.Merge(a);
+        merged.Merge(b);
+        Assert.Equal(5f, merged.Center.x, 3);
+        Assert.Equal(6f, merged.Radius, 3);
+
+        BoundingSphere tri = new BoundingSphere();
+        tri.SetFromPoints(Vector3.zero, new Vector3(4f, 0f, 0f), new Vector3(0f, 3f, 0f));
+        Assert.Equal(2.5f, tri.Radius, 3);
+        Assert.Equal(new Vector3(2f, 1.5f, 0f), tri.Center);
+    }
 }
