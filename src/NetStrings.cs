@@ -339,3 +339,35 @@ public partial class 齜葫挠詗癟筫镨裢
 		return "";
 	}
 }
+
+public partial class 嘡趟辋钩紐臫蔓蓙
+{
+	public static string 定讑靈騊鉥馨蔪鹡()
+	{
+		return "";
+	}
+}
+
+public partial class 檗冽鼥獶塢鵷麣忾
+{
+	public static string 笿汹筦誯酦楡阂罤()
+	{
+		return "";
+	}
+}
+
+public partial class 蒎暓箕惠逘怿瞻妬
+{
+	public static string 硠凳欼蹱僉挬馜玩()
+	{
+		return "";
+	}
+}
+
+public partial class 鞪倃弙瑏钩謆具瀓
+{
+	public static string 鐩肰招柧鲣曳蕳駲()
+	{
+		return "";
+	}
+}
