@@ -8,6 +8,6 @@ public partial class 繛壉賿嗷霓蹈孆厃
 	/// <summary>Web requests go through UnityWebRequest when set, else through the older WWW.</summary>
 	public ConsoleVar 醆镪単溘辋梿屃昧 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "1");
 
-	/// <summary>The level page's toggle button is down when set.</summary>
+	/// <summary>The corner toggle of the panel's third settings tab is down when set.</summary>
 	public ConsoleVar 植祳袶瑲際瞞嵰嵵 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "0");
 }
