@@ -676,14 +676,6 @@ public partial class 淈楮霶雞鰑蒞饉琹
 	}
 }
 
-public partial class 淪儳躑尙崹捡班笪
-{
-	public static string 鋪立驐鼼撓鴃鱄豶()
-	{
-		return "";
-	}
-}
-
 public partial class 澿菲卻晠噭泮缝炘
 {
 	public static string 驞睰韥旎輵揬呚痹()

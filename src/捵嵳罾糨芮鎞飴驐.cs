@@ -35,11 +35,6 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
-	public static string 嗯瞘僊鴸辽撙餬負()
-	{
-		return "";
-	}
-
 	public static string 囘瘽踞榭飗攜諴遁()
 	{
 		return "";
@@ -56,11 +51,6 @@ public static class 捵嵳罾糨芮鎞飴驐
 	}
 
 	public static string 讝擨卮蛯筁蜮鍔逜()
-	{
-		return "";
-	}
-
-	public static string 酛儉捍協冢漛惐秄()
 	{
 		return "";
 	}

@@ -19,9 +19,4 @@ public static class 虭簤锕槄沼譯箑薕
 	{
 		return "";
 	}
-
-	public static string 匨掌葴鳙澸摝镆缃()
-	{
-		return "";
-	}
 }

@@ -29,9 +29,4 @@ public static class 陹诃濍瞓鐦匓謷嫗
 	{
 		return "";
 	}
-
-	public static string 簙缚寮嬉裶蠮茷鶂()
-	{
-		return "";
-	}
 }
