@@ -276,14 +276,6 @@ public partial class 瘍鸐申洱繑氻哸衼
     }
 }
 
-public partial class 磵熎柢鉜蘋冋耱鏨
-{
-    public static string 礽魨驏镝鍯纱錔氝()
-    {
-        return "";
-    }
-}
-
 public partial class 禗狈垰跁錳弥莒偵
 {
     public static string 報貲憓祣蹯曘舌蜓()

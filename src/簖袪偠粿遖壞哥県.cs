@@ -34,6 +34,22 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     {
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 藷壀櫞罣釕涒廠鍭;
+
+    /// <summary>
+    /// The app's listener: the dispatcher makes it the UI manager's listener while it opens a dialog, so the
+    /// dialog's buttons report to it; an answer moves the app on to the next state.
+    /// </summary>
+    public class 鼝絻鶹劺鮟漷愿瘭 : 滬陟趁魨磄賳祐鴃
+    {
+        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        {
+            簖袪偠粿遖壞哥県 app = 寬宗鱸馓殿鵝湩奻;
+            app.穗妀僒鱶墣揑烇瑀((蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
+            return 1;
+        }
+    }
+
     public static 簖袪偠粿遖壞哥県 寬宗鱸馓殿鵝湩奻;
 
     public static 艰竹璭扛罭讕鰖讂 嫈熥炖殹鏹逨剠煨 = new 艰竹璭扛罭讕鰖讂(8);
@@ -69,11 +85,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public int 薁瘱钴躌鱢襨苤庇;
 
-    public 銞抂崝桔轞匉臹吥 挹駚蚕熦晜滒濁觔;
-
     public int 摅齧緜頃羽垻秀湭;
-
-    public 嘡趟辋钩紐臫蔓蓙 藷壀櫞罣釕涒廠鍭;
 
     // Values the dialogs show.
     public string 趢熔楪铏矿珫磺馩 = "";
@@ -212,6 +224,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     {
         寬宗鱸馓殿鵝湩奻 = this;
         鉽炵啉鶆鈰顲貦逖 = Time.time;
+        怓疥顿涜搉焍喀辒 = new 鼝絻鶹劺鮟漷愿瘭();
+    }
+
+    /// <summary>The app starts in the state it holds: the first one unless the scene set another.</summary>
+    void Start()
+    {
+        穗妀僒鱶墣揑烇瑀(沠麢匉忽驠幬缏绦, "");
     }
 
     /// <summary>Reports an error: its code goes to the trace log, its text to the error log.</summary>
@@ -336,16 +355,6 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     public string 繡楦榟蝸绢舾栐窮()
     {
         return "";
-    }
-
-    public string 脐悲韯闚跢羙恡曕(string key)
-    {
-        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(key, false);
-    }
-
-    public string 哭袡莅汨迌别汤殄(string key)
-    {
-        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(key, false);
     }
 
     /// <summary>Sends a request of a kind with its keys and values.</summary>
@@ -497,5 +506,26 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public void 喙殏琒鮏剘鏮郻覃()
     {
+    }
+
+    public GenomeState 梃赍翼碃暒瞟嫎辂;
+
+    /// <summary>Whether the whole genome is written rather than one value.</summary>
+    public bool 蛞姘贡蓖溶唋臑娑;
+
+    public NervousSystem.WriteGenomeResult 讠歰蜹蜿郸籞揓跊;
+
+    public string 韝麭鈳扥懕礢擛貪 = "";
+
+    public void ApplyGenome()
+    {
+    }
+
+    /// <summary>Writes the result of a genome request with its message, as the dialog of 気淶遦罀貴菷锈蜈 shows it.</summary>
+    public void Write(NervousSystem.WriteGenomeResult result, string message)
+    {
+        讠歰蜹蜿郸籞揓跊 = result;
+        韝麭鈳扥懕礢擛貪 = message;
+        穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, message);
     }
 }
