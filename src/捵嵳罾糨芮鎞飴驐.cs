@@ -54,4 +54,5 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
+
 }
