@@ -25,6 +25,10 @@ public partial class 蓽緗頠諃鷪櫥煺頊
 
 	public const int Constant7758 = 7758;
 
+	public void KillCurrentTimer(){
+恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(this.currentTimerId != 0U);
+KillTimer(this.currentTimerId);}
+
 	public static string GetText01(){
 return DecodeText("");}
 

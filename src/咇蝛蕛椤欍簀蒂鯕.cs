@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 咇蝛蕛椤欍簀蒂鯕
+public partial class 咇蝛蕛椤欍簀蒂鯕
 {
     public RaycastHit 黾澖憒冈饔禽鹺蔣;
 

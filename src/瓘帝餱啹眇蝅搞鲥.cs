@@ -12,14 +12,18 @@ public class 瓘帝餱啹眇蝅搞鲥
 		return "";
 	}
 
+	public static string 蔏崎埏弲弰衍稗蹛()
+	{
+		return "";
+	}
+
 	public static string 巯嶗拁鳰戆渠唓腤()
 	{
 		return "";
 	}
-    public static string 畃焮虲饘熷鶇髥囎()
-    {
-        return "";
-    }
 
-
+	public static string 畃焮虲饘熷鶇髥囎()
+	{
+		return "";
+	}
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 铩炆叾郇鞊藠唚栔
+public partial class 铩炆叾郇鞊藠唚栔
 {
     public string 嚕滜眱阺庛踼鞍浆 = "";
 

@@ -20,6 +20,11 @@ public static class 陹诃濍瞓鐦匓謷嫗
 		return "";
 	}
 
+	public static string 犆偅巧辖贤蔌遢茂()
+	{
+		return "";
+	}
+
 	public static string 拍莀確椯蒷禙褙笳()
 	{
 		return "";
