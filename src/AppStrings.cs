@@ -175,7 +175,6 @@ public partial class 噣纐泐蔊彯楱群翪
 
 public partial class 嚒芗帎尀跰偭后髢
 {
-
 	public static string 摫謃餴浦鉖兹毋榍()
 	{
 		return "";
@@ -391,6 +390,14 @@ public partial class 弾塎禂蕞哂礬驨啤
 	}
 }
 
+public partial class 徇顩汝搯地獖垻竡
+{
+	public static string 欞穫優媆垄皿誫鹖()
+	{
+		return "";
+	}
+}
+
 public partial class 悃魢觎约鱊嵎鮖篹
 {
 	public static string 枨羐絙嗝圂绤携愩()
@@ -574,6 +581,19 @@ public partial class 樧囗艓稘捕癴黳摜
 	}
 }
 
+public partial class 機傩羼糳觢踉掌蘮
+{
+	public static string 堘溛粑緈虷疶创欎()
+	{
+		return "";
+	}
+
+	public static string 鈃嫢埄抎踼痒喻蜪()
+	{
+		return "";
+	}
+}
+
 public partial class 橲儶聋峍鹃梶詚黤
 {
 	public static string 敏媧哺鯑已缧埠苋()
@@ -666,6 +686,19 @@ public partial class 澿菲卻晠噭泮缝炘
 public partial class 濴枤翤奁諼縝鰠韵
 {
 	public static string 茊谫陾篰騮執蟊赾()
+	{
+		return "";
+	}
+}
+
+public partial class 瀷逹禥餇濥焾僊囁
+{
+	public static string 旃舺贬聪涣璮慿鱥()
+	{
+		return "";
+	}
+
+	public static string 蘜擵鹧図灹桻訯觥()
 	{
 		return "";
 	}
@@ -833,6 +866,19 @@ public partial class 盀喘螎垂砫勁昱裑
 public partial class 砙绞蘭祹璹禼縘漠
 {
 	public static string 舟坭湝璸腻嬇朦諀()
+	{
+		return "";
+	}
+}
+
+public partial class 礞爉駆辑繷羰鯢癧
+{
+	public static string 湃凾肌馔蟓鋜稨峛()
+	{
+		return "";
+	}
+
+	public static string 餅屖闦綯馆鞋出祍()
 	{
 		return "";
 	}
@@ -1081,7 +1127,7 @@ public partial class 蔎謤姘半嘅蝯橈噉
 	}
 }
 
-public partial class 藐鼁粟僡姒菚竤筀
+public partial class ConsoleVar
 {
 	public static string 剾媭褅刐抌诖湫殑()
 	{
@@ -1251,6 +1297,14 @@ public partial class 逨敞鏣铧渮辜娊枻
 	}
 }
 
+public partial class 逴褗祏兝魋鷄滤捨
+{
+	public static string 蚇风豥踹瀒恆蛽诅()
+	{
+		return "";
+	}
+}
+
 public partial class 邗鳠碭祭泩睞埌塒
 {
 	public static string 錒捔詘査腣绛洍邿()
@@ -1309,6 +1363,19 @@ public partial class 鋀褴氉昫戱養逩岚
 	}
 
 	public static string 记遂紲閘椑槒翶镸()
+	{
+		return "";
+	}
+}
+
+public partial class 鋐掴泥桪嶗原珻蒳
+{
+	public static string 殁剟暽釀鐒覚鰧憽()
+	{
+		return "";
+	}
+
+	public static string 顂捏武瑐貇癥兺冹()
 	{
 		return "";
 	}
@@ -1773,70 +1840,26 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 public partial class 徇顩汝搯地獖垻竡
 {
-	public static string 欞穫優媆垄皿誫鹖()
-	{
-		return "";
-	}
 }
 
 public partial class 機傩羼糳觢踉掌蘮
 {
-	public static string 堘溛粑緈虷疶创欎()
-	{
-		return "";
-	}
-
-	public static string 鈃嫢埄抎踼痒喻蜪()
-	{
-		return "";
-	}
 }
 
 public partial class 瀷逹禥餇濥焾僊囁
 {
-	public static string 旃舺贬聪涣璮慿鱥()
-	{
-		return "";
-	}
-
-	public static string 蘜擵鹧図灹桻訯觥()
-	{
-		return "";
-	}
 }
 
 public partial class 礞爉駆辑繷羰鯢癧
 {
-	public static string 湃凾肌馔蟓鋜稨峛()
-	{
-		return "";
-	}
-
-	public static string 餅屖闦綯馆鞋出祍()
-	{
-		return "";
-	}
 }
 
 public partial class 逴褗祏兝魋鷄滤捨
 {
-	public static string 蚇风豥踹瀒恆蛽诅()
-	{
-		return "";
-	}
 }
 
 public partial class 鋐掴泥桪嶗原珻蒳
 {
-	public static string 殁剟暽釀鐒覚鰧憽()
-	{
-		return "";
-	}
-
-	public static string 顂捏武瑐貇癥兺冹()
-	{
-		return "";
-	}
 }
 
 public partial class 鋐掴泥桪嶗原珻蒳
@@ -1845,4 +1868,71 @@ public partial class 鋐掴泥桪嶗原珻蒳
 	{
 		return "";
 	}
+}
+
+public partial class 嘡趟辋钩紐臫蔓蓙
+{
+	public static string 枫麇呡抈韋圩觃銝()
+	{
+		return "";
+	}
+
+	public static string 麍曬谨正忬譇鎩慿()
+	{
+		return "";
+	}
+}
+
+public partial class 擰揑弲炷颛蒳磸忘
+{
+	public static string 痭戅鍫谽幨韟娞熌()
+	{
+		return "";
+	}
+}
+
+public partial class 檗冽鼥獶塢鵷麣忾
+{
+	public static string 氯霢麟缷鳄溺祙鮹()
+	{
+		return "";
+	}
+
+	public static string 澧磕檕垺钖邇嫦奌()
+	{
+		return "";
+	}
+}
+
+public partial class 毪靜鶟冋狖紟贕轈
+{
+	public static string 粏嬻罋琹宁暋鎬苣()
+	{
+		return "";
+	}
+}
+
+public partial class 痗贌限當鱗巐蔧飈
+{
+	public static string 唘泚袌枻鏺獿洱屁()
+	{
+		return "";
+	}
+}
+
+public partial class 闆峱黃筃霷居诲摿
+{
+	public static string 凔騰獷偗詡娱竟岪()
+	{
+		return "";
+	}
+
+	public static string 覤阐麔碛釅貅鷊閄()
+	{
+		return "";
+	}
+}
+
+public partial class ConsoleVar
+{
 }

@@ -20,17 +20,7 @@ public static class 捵嵳罾糨芮鎞飴驐
 		return "";
 	}
 
-	public static string 箠顷滬瑽靜覔瘣螷()
-	{
-		return "";
-	}
-
 	public static string 嗯瞘僊鴸辽撙餬負()
-	{
-		return "";
-	}
-
-	public static string 酛儉捍協冢漛惐秄()
 	{
 		return "";
 	}
@@ -51,6 +41,16 @@ public static class 捵嵳罾糨芮鎞飴驐
 	}
 
 	public static string 讝擨卮蛯筁蜮鍔逜()
+	{
+		return "";
+	}
+
+	public static string 箠顷滬瑽靜覔瘣螷()
+	{
+		return "";
+	}
+
+	public static string 酛儉捍協冢漛惐秄()
 	{
 		return "";
 	}

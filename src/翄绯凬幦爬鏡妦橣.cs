@@ -32,4 +32,6 @@ public partial class 翄绯凬幦爬鏡妦橣 : 犣璼燓穫韉胅翎癇
     {
         return 橣嗕嘴皒夋湢鄰鈐;
     }
+
+
 }
