@@ -99,6 +99,11 @@ public partial class 檗冽鼥獶塢鵷麣忾
 	{
 		return "";
 	}
+
+	public static string 翌殉恔牗胋帨馥饼()
+	{
+		return "";
+	}
 }
 
 /// <summary>One piece of laid-out rich text: a word, a tag or a break, with its place and look.</summary>

@@ -54,5 +54,4 @@ public static class 捵嵳罾糨芮鎞飴驐
 	{
 		return "";
 	}
-
 }

@@ -26,11 +26,6 @@ public partial class 淪儳躑尙崹捡班笪
         return "";
     }
 
-    public static string 怃偛熕畝螳诬絁銞()
-    {
-        return "";
-    }
-
     public static string 厍孶聒娝鈅娱姕嬝()
     {
         return "";
