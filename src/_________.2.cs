@@ -60,6 +60,8 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private static int reservedIndexB = -1;
 
+	public static 銞抂崝桔轞匉臹吥 嗱圡韠弇澳鈻荓鹑 = null;
+
 	public static bool 元筱宭尅椢谍嗽羛 = false;
 
 	private const float FadeDuration = 0.25f;
@@ -355,6 +357,35 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		}
 	}
 
+	public static 柴奐腘闊呲鷗息渚 瓘旄誵嚛哀徇椋姬(string name)
+	{
+		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		柴奐腘闊呲鷗息渚 mesh;
+		if (namedMeshes.TryGetValue(key, out mesh))
+		{
+			return mesh;
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
+	/// added to its name. If that fails, the plain path is used.
+	/// </summary>
+	public static Texture2D 衠藈髥孲軪鵷藔尝(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (鴱镝粁鉾倢噦属遖() && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		{
+			Texture2D texture = 僷整樾蠠搱轁緷睃(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖() + path, bundle);
+			if (texture != null)
+			{
+				((Object)texture).name += 顓妙隶枇恑毈嫠玗.澌熽欕給聿憅盛睮();
+				return texture;
+			}
+		}
+		return 僷整樾蠠搱轁緷睃(path, bundle);
+	}
+
 	public static bool 謚犲騕纴熼愽颉泪()
 	{
 		return 檥粢捾識阸襫儔炩.nextScreen != null;
@@ -398,6 +429,17 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static int 徾醿锸鋷策薅嫸像(float mm)
 	{
 		return Mathf.RoundToInt(mm * dpiY / (25.4f * uiScale));
+	}
+
+	public static string 某欳鼚瓳戼倰簒黗(string name, 柴奐腘闊呲鷗息渚 mesh)
+	{
+		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		if (namedMeshes.ContainsKey(key))
+		{
+			namedMeshes.Remove(key);
+		}
+		namedMeshes.Add(key, mesh);
+		return key;
 	}
 
 	public static void 味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥 mode)
@@ -596,6 +638,28 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		stats.Triangles += triangleCount;
 	}
 
+	/// <summary>
+	/// A bundle path lookup that returns null makes this return null without falling back to
+	/// Resources.
+	/// </summary>
+	public static TextAsset 髐鴚綮提粁璦磿嘩(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (bundle == null)
+		{
+			bundle = 嗱圡韠弇澳鈻荓鹑;
+		}
+		if (bundle != null)
+		{
+			string assetPath = bundle.陗螊阒珅靮瀣讵豖(bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+			if (assetPath == null)
+			{
+				return null;
+			}
+			return bundle.搜泶劼粿咱铮髫撹.LoadAsset<TextAsset>(assetPath);
+		}
+		return Resources.Load<TextAsset>(path);
+	}
+
 	public static Vector2 謒沾盁瑓抇嶭宝潩(bool seeScreenCoordinate = false)
 	{
 		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
@@ -755,6 +819,38 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Loads from the given bundle, or from the default bundle, or else from Resources. A missing
+	/// texture is reported unless the path already carries the high-density prefix.
+	/// </summary>
+	public static Texture2D 僷整樾蠠搱轁緷睃(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	{
+		if (bundle == null)
+		{
+			bundle = 嗱圡韠弇澳鈻荓鹑;
+		}
+		Texture2D texture;
+		if (bundle != null)
+		{
+			string fullPath = bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+			string assetPath = bundle.陗螊阒珅靮瀣讵豖(fullPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏);
+			if (assetPath == null)
+			{
+				return null;
+			}
+			texture = bundle.搜泶劼粿咱铮髫撹.LoadAsset<Texture2D>(assetPath);
+		}
+		else
+		{
+			texture = Resources.Load<Texture2D>(path);
+		}
+		if (texture == null && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(勮揝稞瘪恲纍哧枬.賮啠韖嫮辬飥眛埿() + path, true, 0u, 0u);
+		}
+		return texture;
+	}
+
+	/// <summary>
 	/// Appends one quad: four vertices, six indices and four uvs. Vertex order is top-left,
 	/// bottom-left, bottom-right, top-right. The uvs use vMax for the top edge, so texture rows run
 	/// upward while screen y runs downward. The index math assumes the vertex and uv buffers stay
@@ -873,6 +969,12 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		檥粢捾識阸襫儔炩.uvs.Add(new Vector2(u, v));
 	}
 
+	private void LogTextureSize(Texture2D texture)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
+	}
+
 	/// <summary>
 	/// Same as the vertical conversion, but uses the horizontal density.
 	/// </summary>
@@ -884,6 +986,28 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static Color 羏衕検洆齱误倬蜠(Color color)
 	{
 		return color;
+	}
+
+	/// <summary>
+	/// Picks a default density setting from the diagonal. Under 5 inches gives 320, under 8 gives
+	/// 280, otherwise 240. An unknown diagonal of 0 falls back to 280.
+	/// </summary>
+	public int 煁韞墒酣褱卬涔蜜()
+	{
+		if (diagonalInches == 0f)
+		{
+			壆廒葕彻馑漳搛劔.Print(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
+			return 280;
+		}
+		if (diagonalInches < 5f)
+		{
+			return 320;
+		}
+		if (diagonalInches < 8f)
+		{
+			return 280;
+		}
+		return 240;
 	}
 
 	/// <summary>
@@ -976,6 +1100,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return dpiY;
 	}
 
+	private void LogTrace(string message)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(620, message);
+	}
+
 	public static int 鞛禌圵熥垩竝翬稔()
 	{
 		return Mathf.RoundToInt((float)viewHeight / uiScale);
@@ -1025,5 +1154,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static float 跕釦檧绹儶寐蟞坯()
 	{
 		return uiScale;
+	}
+
+	private void LogError(string message)
+	{
+		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(615, message);
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(愿碽留庤姶劷瀘暄.鵸拍猷折閼闂厣鑤() + message, true, 0u, 0u);
 	}
 }

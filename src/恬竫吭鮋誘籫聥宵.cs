@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 public partial class 恬竫吭鮋誘籫聥宵
@@ -334,4 +335,97 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 		return 洷姫秀躪軄咔霉纂.帯焏緼鼏癑酉畋噿();
 	}
+	private static 轣輾焅暤鶲殓柳妢 艬翔銈錥懕饾啒蠦;
+
+	private static 饐惢鏃欮毤邖紤劁 帿薊滀謓爣霷榯惫;
+
+	private static 饐惢鏃欮毤邖紤劁 鋊穙蜡煜钻渆厙魤;
+
+	public static Material 畈吚頉噏繢涼椙湫(string path)
+	{
+		return ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate(path).粳箴薚旝泞脙堝鈀();
+	}
+
+    public bool 岧搵鹝癰皐弹辊败(ref Rect rect0, ref Rect rect1) {
+
+        float xMin0 = rect0.xMin;
+        float yMin0 = rect0.yMin;
+        float xMax0 = rect0.xMax;
+        float yMax0 = rect0.yMax;
+
+        float xMin1 = rect1.xMin;
+        float yMin1 = rect1.yMin;
+        float xMax1 = rect1.xMax;
+        float yMax1 = rect1.yMax;
+
+        int updateType = ClipRects(
+            ref xMin0, ref yMin0, ref xMax0, ref yMax0,
+            ref xMin1, ref yMin1, ref xMax1, ref yMax1
+        );
+
+        if (updateType < 0) {
+            return false;
+        } else if (updateType == 0) {
+            return true;
+        }
+
+        // 将两个 AABB 还原为 Rect
+        rect0.x = xMin0;
+        rect0.y = yMin0;
+        rect0.width = xMax0 - xMin0;
+        rect0.height = yMax0 - yMin0;
+
+        rect1.x = xMin1;
+        rect1.y = yMin1;
+        rect1.width = xMax1 - xMin1;
+        rect1.height = yMax1 - yMin1;
+
+        return true;
+    }
+
+	private static List<int> 嬒蝵醼骫錓壶瀯熘 = new List<int>();
+
+
+	/// <summary>
+	/// Hands the buffered reason codes to the trace log and empties the buffer.
+	/// </summary>
+	public static void 蚧昫迀馕囪鐤棈迸()
+	{
+		foreach (int code in 嬒蝵醼骫錓壶瀯熘)
+		{
+			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(code);
+		}
+		嬒蝵醼骫錓壶瀯熘.Clear();
+	}
+
+    public static void 鮬棂惒颗漭鵺脰蜥()
+    {
+        DateTime now;
+        if (洷姫秀躪軄咔霉纂 == null) {
+            now = DateTime.UtcNow;
+            帿薊滀謓爣霷榯惫 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
+            now = DateTime.UtcNow;
+            鋊穙蜡煜钻渆厙魤 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
+            洷姫秀躪軄咔霉纂 = new 轣輾焅暤鶲殓柳妢(0d);
+            return;
+        }
+        DateTime current = DateTime.UtcNow;
+        DateTime last = DateTime.FromBinary(帿薊滀謓爣霷榯惫.GetValue());
+        double deltaSeconds = (current - last).TotalMilliseconds * 0.001;
+        float delta;
+        if (deltaSeconds < 0) {
+            // 时间倒退时上报
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
+                string extra = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.曠鈱妌晎袺鍥爓颮(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.曠榐畚趌卼铐勨地) : "";
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.头魽灕堗蓓榕嵱暊(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆()), extra});
+            }
+
+            deltaSeconds = 0.25;
+        }
+        deltaSeconds *= 歴藆療篨紎鄛敢胦();
+
+        delta = (float)deltaSeconds;
+        洷姫秀躪軄咔霉纂.螹耵鏚靘矵抂粂菒(delta);
+        帿薊滀謓爣霷榯惫.SetValue(current.ToBinary());
+    }
 }
