@@ -2,10 +2,6 @@ using UnityEngine;
 
 public abstract partial class 糛粸苬攏殶蠘霪猅
 {
-    public static string 寒党哂破蓷燧呖澘()
-    {
-        return "";
-    }
 
     public static string 晗聺袕鼕圝友漧缍()
     {

@@ -19,11 +19,6 @@ public partial class 铩炆叾郇鞊藠唚栔
         return "";
     }
 
-    public static string 呴郹賟滥玥祗醢祮()
-    {
-        return "";
-    }
-
     public bool 淡矞篿莟釷鶤辵设(float time)
     {
         lastTime = time;
