@@ -213,4 +213,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     private const ulong AtlasKey6 = 262144uL;
 
+    /// <summary>Clears the screen: every element the manager holds is removed.</summary>
+    public void 軛唕員蹙朙鋥撦锵()
+    {
+        挥棊徇贂墺詸錟艴.Clear();
+    }
 }

@@ -77,3 +77,25 @@ public class AppSceneTests
         Assert.Null(app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, off, false));
     }
 }
+
+[Collection("engine")]
+public class StateHandlerTests
+{
+    [Fact]
+    public void LeavingTheScreenClearsTheUiAndSwitchesTheApp()
+    {
+        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
+        Program.Scenes["game"](new string[0]);
+        EngineHost.Frames(1);
+        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        ui.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 10, 10, "");
+        Assert.NotEmpty(ui.挥棊徇贂墺詸錟艴);
+        StateHandler.IsPending = true;
+        new StateHandler().凾糂顋駶递盌倦捨();
+        Assert.Empty(ui.挥棊徇贂墺詸錟艴);
+        Assert.False(StateHandler.IsPending);
+        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.燴矔窭怞涪墄譼郜());
+    }
+}
