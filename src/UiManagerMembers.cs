@@ -218,4 +218,29 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         挥棊徇贂墺詸錟艴.Clear();
     }
+
+    /// <summary>Ends the dialog being built: elements made after it no longer join its group.</summary>
+    public void 轥箊戈舽靈曼眽珷()
+    {
+        肂屶醒膒骉膵蔍穤 = 0U;
+    }
+
+    /// <summary>Dismisses the wait box: its elements and its modal entry go, and no box is showing.</summary>
+    public void 迊粡鉴圗蔿晹蹇曒()
+    {
+        uint id = 碽鴺碱楳蹨蓒窙鐵;
+        挥棊徇贂墺詸錟艴.RemoveAll(element => element.鴎嘢衿钟袏輿爔磎 == id);
+        if (笼袙羉甗鮏妄年惺.Count > 0 && ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 == id)
+        {
+            笼袙羉甗鮏妄年惺.Pop();
+        }
+        碽鴺碱楳蹨蓒窙鐵 = 0U;
+    }
+
+    /// <summary>The elements of the group, in list order, or null when it has none.</summary>
+    public List<嘡趟辋钩紐臫蔓蓙> 塠毺惀冦玩遒儬楠(uint groupId, uint flags)
+    {
+        List<嘡趟辋钩紐臫蔓蓙> elements = 挥棊徇贂墺詸錟艴.FindAll(element => element.鴎嘢衿钟袏輿爔磎 == groupId);
+        return elements.Count > 0 ? elements : null;
+    }
 }
