@@ -1195,12 +1195,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         }
     }
 
-    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
-    {
-        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
-        this.轥箊戈舽靈曼眽珷();
-    }
-
     public 邗鳠碭祭泩睞埌塒 嚆读斘婜椝闖螜敺 = new 邗鳠碭祭泩睞埌塒(107, int.MinValue, false, false);
 }
 
@@ -2622,13 +2616,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         if (背剜圅僃汱曹梛嘋 != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
             背剜圅僃汱曹梛嘋.Stop();
     }
-    public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
-    {
-        var midlist = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
-        if (midlist == null) return;
-        foreach (var p in midlist)
-            p.牶隆吢呡铖鸣鱷甹 = null;
-    }
     public void 饛墤袤羥箫湼饴砛(string name, bool force = false)
     {
         // force bypasses only the setting check. The audio object is still required and is looked
@@ -3062,77 +3049,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             lines , width, height, groupId, 0);
     }
 
-    public void 槱巨嫈鲗恻矢邟鴡(string leafName,bool closeWorkBenches, 
-        string cantUseAlreadyString = "",bool leadToTrouble = true) {
-        // A non-zero current box id means a message is already showing; it is dismissed first so
-        // only one box exists at a time.
-        if (碽鴺碱楳蹨蓒窙鐵 != 0) {
-            迊粡鉴圗蔿晹蹇曒();
-        }
-        string message = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(leafName, false), cantUseAlreadyString);
-        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(0ul);
-        UnityEngine.Vector2 charSize = font.桟欬鈏善羽燊逶曌(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
-        int maxWidth = 0;
-        int lineHeight = (int)charSize.y;
-        int lineCount = 0;
-        // calculate box width
-        string[] lines = 臥懽錙蓿傜飤贛钨(font, message, (int)(皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() * 0.9f), ref maxWidth, out lineCount).Split('\n');
-        int boxWidth = maxWidth;
-        int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
-        int paddingX = 40;
-        int paddingY = 10;
-        int textHeight = lineCount * lineHeight;
-        int boxHeight = textHeight;
-        int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
-        // The id is taken from a running counter before registering, so each message gets a fresh
-        // id that the close path can match.
-        碽鴺碱楳蹨蓒窙鐵 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(碽鴺碱楳蹨蓒窙鐵, leadToTrouble);
-        隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, 肂屶醒膒骉膵蔍穤));
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺 != null )
-        {
-            if (陁苾鶟薍岲瀳媅锵 < 0)
-            {
-                // deal performance when first use
-                陁苾鶟薍岲瀳媅锵 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(屘徶潑嶤摌殉鍕帢.雓盾偳餷檮鴩吝袾());
-                魾涚嫩馯塻嗽孤蟉 = 0;
-            }
-            if (closeWorkBenches)
-            {
-                矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.u36693鱗崁姽斕數忸镡 ,
-                    left + boxWidth + 6,
-                    top + (lineCount - 1) * 8 - 4 - 4,
-                    -1, -1,
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, 
-                    篁常尿晫搙捴藘嵏.蕁焱曁瀉猎墄櫌睮() 
-                    + ((int)魾涚嫩馯塻嗽孤蟉).ToString(), 0, 肂屶醒膒骉膵蔍穤);
-            }
-            else
-            {
-                矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.喚堑蹴薪鷚焊描燆 ,
-                    left + boxWidth + 6 - 10,
-                    top + (lineCount - 1) * 8 - 4 - 4 + 4,
-                    -1, -1,
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺,
-                    白卺嘱灴欕鰬鏸譶.戫胋逾泳栽郰糣菩(),
-                    0, 肂屶醒膒骉膵蔍穤);
-            }
-
-        }
-        // The frame uses the same padded rectangle as the background (40 px each side
-        // horizontally, 10 vertically), so the two stay aligned.
-        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX,  top - paddingY, 
-            boxWidth + 2 * paddingX, boxHeight + 2 * paddingY
-            , 2, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鉊綢焔鯭蛼眤鑊誄, 0, 肂屶醒膒骉膵蔍穤);
-        foreach (var line in lines) {
-            // Each line element gets the full text height, but its top advances by one line height
-            // per line, stacking lines from the box top.
-            隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
-                line, 0, 肂屶醒膒骉膵蔍穤));
-            top += lineHeight;
-        }
-    }
-
     public void 鵝褅虪而扳胟袯顷(uint groupId, UnityEngine.Color color, 
         float duration, uint flags,
         蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0) {
@@ -3241,34 +3157,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         ) {
         鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
         return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
-    }
-
-    public void 鳂隦搆滬和磞摞醠(uint groupId, 
-        float target, float duration,
-        uint flags, 
-        蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0
-
-        ) {
-        var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
-        if (elements == null) return;
-        foreach (var element in elements) {
-            element.匛颯黂踢僊墵咉蚙 = new ValueTween(flags);
-            flags &= ~64u;
-            // Bit 4 makes the target relative. Because the target variable is accumulated, each
-            // later element's target adds onto the previous one's, not the original value.
-            if ((flags & 4) != 0)
-            {
-                target += element.纝鬣肃诎鰣襑囏葲;
-            }
-            element.匛颯黂踢僊墵咉蚙.StartFloat(element.纝鬣肃诎鰣襑囏葲,target, duration,delay,
-                蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
-            element.匛颯黂踢僊墵咉蚙.State.Channel = mode;
-            // As with the colour tween, a zero delay applies the starting value immediately.
-            if (delay == 0)
-            {
-                element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
-            }
-        }
     }
 }
 
@@ -3466,16 +3354,17 @@ public partial class 繂瞁夎躖粢閁昃鳳
         }
         list = null;
     }
+
+    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
+    {
+        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
+        this.轥箊戈舽靈曼眽珷();
+    }
 }
 
 // moved unchanged from src/________.20.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-    private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
-    {
-        槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
-        return true;
-    }
     public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
     {
         嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);

@@ -174,12 +174,24 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         垢嶀壚嵾诉嚺茕椆.Add(name, result);
         return result;
     }
+    public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
+    {
+        var midlist = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
+        if (midlist == null) return;
+        foreach (var p in midlist)
+            p.牶隆吢呡铖鸣鱷甹 = null;
+    }
     public 嘡趟辋钩紐臫蔓蓙 卜巓露貐綀肂観鰎(uint id)
     {
         foreach (var p in 挥棊徇贂墺詸錟艴)
             if (p.鴎嘢衿钟袏輿爔磎 == id)
                 return p;
         return null;
+    }
+    private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
+    {
+        槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
+        return true;
     }
     public int 瑮桶娿辀莘岘蝩漬(uint groupId)
     {
