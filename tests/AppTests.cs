@@ -98,4 +98,22 @@ public class StateHandlerTests
         Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
         Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.燴矔窭怞涪墄譼郜());
     }
+
+    [Fact]
+    public void WaitBoxShowsOneBoxAtATimeAndIsDismissed()
+    {
+        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
+        Program.Scenes["game"](new string[0]);
+        EngineHost.Frames(1);
+        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        ui.軛唕員蹙朙鋥撦锵();
+        ui.槱巨嫈鲗恻矢邟鴡("", false);
+        int shown = ui.挥棊徇贂墺詸錟艴.Count;
+        Assert.True(shown >= 2);
+        // A second box replaces the first rather than stacking on it.
+        ui.槱巨嫈鲗恻矢邟鴡("", false);
+        Assert.Equal(shown, ui.挥棊徇贂墺詸錟艴.Count);
+        ui.迊粡鉴圗蔿晹蹇曒();
+        Assert.Empty(ui.挥棊徇贂墺詸錟艴);
+    }
 }
