@@ -79,10 +79,46 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return guifont.PrintCentered(rect, text, color, flags);
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
+    {
+        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
+        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
+        // A requested height taller than the measured text raises the label height and sets flag
+        // bit 4.
+        if ((float)height > stringSize.y)
+        {
+            stringSize.y = (float)height;
+            flags |= 4UL;
+        }
+        int num = (int)stringSize.x;
+        // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
+        // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
+        switch (halign)
+        {
+            case 0:
+                x -= num / 2;
+                break;
+            case 1:
+                x -= num;
+                break;
+        }
+        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.忍露柉厹濽剢騿腼 = crop_col;
+        return uilabel;
+    }
+
     public int 栳籡极妸桇覝嘷葋(float x, float y, string text, Color color, ulong flags = 0UL)
     {
         // The 100x100 rect is a fixed area for the text; the low four flag bits are cleared.
         return this.栳籡极妸桇覝嘷葋(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
+    {
+        // The box goes to the Background id; only the label carries the caller's id and is
+        // returned.
+        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
+        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
     }
 
     public void 臖沾跳揿蔣瀛挊胇(string text)
@@ -93,6 +129,14 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             return;
         }
         this.騡齦烗徎鰍攵鸭骺.敾煇籠腝箏纤堻银(text);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
+    {
+        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
+        uilabel.忍露柉厹濽剢騿腼 = crop_col;
+        return uilabel;
     }
 
     public 嘡趟辋钩紐臫蔓蓙 CreateWindow(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)

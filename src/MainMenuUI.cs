@@ -1,5 +1,11 @@
 public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
+    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
+        嘡趟辋钩紐臫蔓蓙 element = 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
+        element.忍露柉厹濽剢騿腼 = hoverColor;
+        return element;
+    }
+
     public string 誧鉿堥饝菘级綳并() {
         if (鴗礦鴓糠輐郀虹矅 <= 0u) {
             return "";
@@ -8,6 +14,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
     }
 
     public static void 词鄳陹烔枴桑峁獛(嘡趟辋钩紐臫蔓蓙 element, string text = "") {
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
     }
 
     public string 鍈谏鶽盒叾姇褴閶(string key, bool fallbackOption, out bool found) {

@@ -108,22 +108,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         this.誫塡栃狌繬荛椐寸(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
-    {
-        // The box goes to the Background id; only the label carries the caller's id and is
-        // returned.
-        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
-        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
-    {
-        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
-        return uilabel;
-    }
-
     private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
     {
         int i = 0;
@@ -315,19 +299,9 @@ public partial class 繂瞁夎躖粢閁昃鳳
         轥箊戈舽靈曼眽珷();
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
-        嘡趟辋钩紐臫蔓蓙 element = 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
-        element.忍露柉厹濽剢騿腼 = hoverColor;
-        return element;
-    }
-
     public void 櫎遖瞃蓬緙褽擴咎(uint elementId, float duration) {
         鶘粗狢髍蓃扤艰苲(elementId, 0f, -50f, duration, 46u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
         鵝褅虪而扳胟袯顷(elementId, new UnityEngine.Color(1f, 1f, 1f, 0f), duration, 554u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
     }
 
     public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
@@ -1019,70 +993,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         {
             RemoveElementAt(index, "");
         }
-    }
-}
-
-// moved unchanged from src/______.c___.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-    public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
-        // With a box already open, only the two texts are replaced; the size, the frame and any
-        // button stay as they were.
-        if (鴗礦鴓糠輐郀虹矅 != 0) {
-            臖沾跳揿蔣瀛挊胇(prompt);
-            隁囩搈鷠枓経唾癀(closeClick);
-            return;
-        }
-        prompt = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(prompt, false);
-
-        鴗礦鴓糠輐郀虹矅 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, throwWorker);
-
-        const int boxWidth = 湗歕唤槡閆耏曮潵;
-        int boxHeight = 100;
-        // A button needs both non-empty text and a non-default id.
-        bool hasButton = closeVoice != "" && closeWorkbench != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
-        if (hasButton) {
-            boxHeight += 40;
-        }
-
-        // Centred on screen. For example, a box height of 140 on a screen 600 high gives boxY =
-        // 230.
-        int boxX = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
-        int boxY = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
-        int innerX = boxX + 4;
-        int innerY = boxY + 4 + 36;
-        int innerWidth = boxWidth - 8;
-        int innerHeight = 30;
-
-        矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, 矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 0ul, 肂屶醒膒骉膵蔍穤);
-        prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
-        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, 肂屶醒膒骉膵蔍穤));
-        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
-        innerX += 4;
-        innerY += 4;
-        innerWidth -= 8;
-        innerHeight -= 8;
-        螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
-        瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
-        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, 肂屶醒膒骉膵蔍穤));
-        甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
-        if (hasButton) {
-            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(closeVoice, false);
-            // The button is twice the text width, capped at the box width. At boxY+98 with height
-            // 25 it fits within the 140 px box.
-            int buttonWidth = 2 * (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0, translatedButtonText).x;
-            if (buttonWidth > boxWidth) {
-                buttonWidth = boxWidth;
-            }
-            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
-            wait.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
-        }
-
-        氬簪嗡縑捒泄毥揬 = innerWidth;
-        騠蹿渁闰罓匧祡忞 = false;
     }
 }
 
@@ -3169,34 +3079,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 // moved unchanged from src/GUIManager.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
-    {
-        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
-        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
-        // A requested height taller than the measured text raises the label height and sets flag
-        // bit 4.
-        if ((float)height > stringSize.y)
-        {
-            stringSize.y = (float)height;
-            flags |= 4UL;
-        }
-        int num = (int)stringSize.x;
-        // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
-        // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
-        switch (halign)
-        {
-            case 0:
-                x -= num / 2;
-                break;
-            case 1:
-                x -= num;
-                break;
-        }
-        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
-        return uilabel;
-    }
 
     public void ClearTrackedItems()
     {
