@@ -116,4 +116,19 @@ public class StateHandlerTests
         ui.迊粡鉴圗蔿晹蹇曒();
         Assert.Empty(ui.挥棊徇贂墺詸錟艴);
     }
+
+    [Fact]
+    public void PromptBoxOpensOnceAndThenOnlyChangesItsTexts()
+    {
+        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
+        Program.Scenes["game"](new string[0]);
+        EngineHost.Frames(1);
+        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        ui.軛唕員蹙朙鋥撦锵();
+        ui.锲腭豾猃麉瑾鵓圚("");
+        int shown = ui.挥棊徇贂墺詸錟艴.Count;
+        Assert.True(shown >= 5);
+        ui.锲腭豾猃麉瑾鵓圚("", "");
+        Assert.Equal(shown, ui.挥棊徇贂墺詸錟艴.Count);
+    }
 }
