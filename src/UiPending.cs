@@ -108,22 +108,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         this.誫塡栃狌繬荛椐寸(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
-    {
-        // The box goes to the Background id; only the label carries the caller's id and is
-        // returned.
-        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
-        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
-    {
-        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
-        return uilabel;
-    }
-
     private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
     {
         int i = 0;
@@ -315,19 +299,9 @@ public partial class 繂瞁夎躖粢閁昃鳳
         轥箊戈舽靈曼眽珷();
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
-        嘡趟辋钩紐臫蔓蓙 element = 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
-        element.忍露柉厹濽剢騿腼 = hoverColor;
-        return element;
-    }
-
     public void 櫎遖瞃蓬緙褽擴咎(uint elementId, float duration) {
         鶘粗狢髍蓃扤艰苲(elementId, 0f, -50f, duration, 46u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
         鵝褅虪而扳胟袯顷(elementId, new UnityEngine.Color(1f, 1f, 1f, 0f), duration, 554u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
     }
 
     public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
@@ -1022,70 +996,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/______.c___.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-    public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
-        // With a box already open, only the two texts are replaced; the size, the frame and any
-        // button stay as they were.
-        if (鴗礦鴓糠輐郀虹矅 != 0) {
-            臖沾跳揿蔣瀛挊胇(prompt);
-            隁囩搈鷠枓経唾癀(closeClick);
-            return;
-        }
-        prompt = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(prompt, false);
-
-        鴗礦鴓糠輐郀虹矅 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, throwWorker);
-
-        const int boxWidth = 湗歕唤槡閆耏曮潵;
-        int boxHeight = 100;
-        // A button needs both non-empty text and a non-default id.
-        bool hasButton = closeVoice != "" && closeWorkbench != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
-        if (hasButton) {
-            boxHeight += 40;
-        }
-
-        // Centred on screen. For example, a box height of 140 on a screen 600 high gives boxY =
-        // 230.
-        int boxX = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
-        int boxY = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
-        int innerX = boxX + 4;
-        int innerY = boxY + 4 + 36;
-        int innerWidth = boxWidth - 8;
-        int innerHeight = 30;
-
-        矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, 矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 0ul, 肂屶醒膒骉膵蔍穤);
-        prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
-        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, 肂屶醒膒骉膵蔍穤));
-        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
-        innerX += 4;
-        innerY += 4;
-        innerWidth -= 8;
-        innerHeight -= 8;
-        螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
-        瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
-        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, 肂屶醒膒骉膵蔍穤));
-        甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
-        if (hasButton) {
-            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(closeVoice, false);
-            // The button is twice the text width, capped at the box width. At boxY+98 with height
-            // 25 it fits within the 140 px box.
-            int buttonWidth = 2 * (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0, translatedButtonText).x;
-            if (buttonWidth > boxWidth) {
-                buttonWidth = boxWidth;
-            }
-            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
-            wait.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
-        }
-
-        氬簪嗡縑捒泄毥揬 = innerWidth;
-        騠蹿渁闰罓匧祡忞 = false;
-    }
-}
-
 // moved unchanged from src/________.16.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -1193,12 +1103,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             }
             簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
         }
-    }
-
-    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
-    {
-        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
-        this.轥箊戈舽靈曼眽珷();
     }
 
     public 邗鳠碭祭泩睞埌塒 嚆读斘婜椝闖螜敺 = new 邗鳠碭祭泩睞埌塒(107, int.MinValue, false, false);
@@ -2622,13 +2526,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         if (背剜圅僃汱曹梛嘋 != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
             背剜圅僃汱曹梛嘋.Stop();
     }
-    public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
-    {
-        var midlist = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
-        if (midlist == null) return;
-        foreach (var p in midlist)
-            p.牶隆吢呡铖鸣鱷甹 = null;
-    }
     public void 饛墤袤羥箫湼饴砛(string name, bool force = false)
     {
         // force bypasses only the setting check. The audio object is still required and is looked
@@ -3062,77 +2959,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             lines , width, height, groupId, 0);
     }
 
-    public void 槱巨嫈鲗恻矢邟鴡(string leafName,bool closeWorkBenches, 
-        string cantUseAlreadyString = "",bool leadToTrouble = true) {
-        // A non-zero current box id means a message is already showing; it is dismissed first so
-        // only one box exists at a time.
-        if (碽鴺碱楳蹨蓒窙鐵 != 0) {
-            迊粡鉴圗蔿晹蹇曒();
-        }
-        string message = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(leafName, false), cantUseAlreadyString);
-        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(0ul);
-        UnityEngine.Vector2 charSize = font.桟欬鈏善羽燊逶曌(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
-        int maxWidth = 0;
-        int lineHeight = (int)charSize.y;
-        int lineCount = 0;
-        // calculate box width
-        string[] lines = 臥懽錙蓿傜飤贛钨(font, message, (int)(皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() * 0.9f), ref maxWidth, out lineCount).Split('\n');
-        int boxWidth = maxWidth;
-        int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
-        int paddingX = 40;
-        int paddingY = 10;
-        int textHeight = lineCount * lineHeight;
-        int boxHeight = textHeight;
-        int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
-        // The id is taken from a running counter before registering, so each message gets a fresh
-        // id that the close path can match.
-        碽鴺碱楳蹨蓒窙鐵 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(碽鴺碱楳蹨蓒窙鐵, leadToTrouble);
-        隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, 肂屶醒膒骉膵蔍穤));
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺 != null )
-        {
-            if (陁苾鶟薍岲瀳媅锵 < 0)
-            {
-                // deal performance when first use
-                陁苾鶟薍岲瀳媅锵 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(屘徶潑嶤摌殉鍕帢.雓盾偳餷檮鴩吝袾());
-                魾涚嫩馯塻嗽孤蟉 = 0;
-            }
-            if (closeWorkBenches)
-            {
-                矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.u36693鱗崁姽斕數忸镡 ,
-                    left + boxWidth + 6,
-                    top + (lineCount - 1) * 8 - 4 - 4,
-                    -1, -1,
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, 
-                    篁常尿晫搙捴藘嵏.蕁焱曁瀉猎墄櫌睮() 
-                    + ((int)魾涚嫩馯塻嗽孤蟉).ToString(), 0, 肂屶醒膒骉膵蔍穤);
-            }
-            else
-            {
-                矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.喚堑蹴薪鷚焊描燆 ,
-                    left + boxWidth + 6 - 10,
-                    top + (lineCount - 1) * 8 - 4 - 4 + 4,
-                    -1, -1,
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺,
-                    白卺嘱灴欕鰬鏸譶.戫胋逾泳栽郰糣菩(),
-                    0, 肂屶醒膒骉膵蔍穤);
-            }
-
-        }
-        // The frame uses the same padded rectangle as the background (40 px each side
-        // horizontally, 10 vertically), so the two stay aligned.
-        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX,  top - paddingY, 
-            boxWidth + 2 * paddingX, boxHeight + 2 * paddingY
-            , 2, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鉊綢焔鯭蛼眤鑊誄, 0, 肂屶醒膒骉膵蔍穤);
-        foreach (var line in lines) {
-            // Each line element gets the full text height, but its top advances by one line height
-            // per line, stacking lines from the box top.
-            隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
-                line, 0, 肂屶醒膒骉膵蔍穤));
-            top += lineHeight;
-        }
-    }
-
     public void 鵝褅虪而扳胟袯顷(uint groupId, UnityEngine.Color color, 
         float duration, uint flags,
         蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0) {
@@ -3242,34 +3068,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
         return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
     }
-
-    public void 鳂隦搆滬和磞摞醠(uint groupId, 
-        float target, float duration,
-        uint flags, 
-        蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0
-
-        ) {
-        var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
-        if (elements == null) return;
-        foreach (var element in elements) {
-            element.匛颯黂踢僊墵咉蚙 = new ValueTween(flags);
-            flags &= ~64u;
-            // Bit 4 makes the target relative. Because the target variable is accumulated, each
-            // later element's target adds onto the previous one's, not the original value.
-            if ((flags & 4) != 0)
-            {
-                target += element.纝鬣肃诎鰣襑囏葲;
-            }
-            element.匛颯黂踢僊墵咉蚙.StartFloat(element.纝鬣肃诎鰣襑囏葲,target, duration,delay,
-                蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
-            element.匛颯黂踢僊墵咉蚙.State.Channel = mode;
-            // As with the colour tween, a zero delay applies the starting value immediately.
-            if (delay == 0)
-            {
-                element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
-            }
-        }
-    }
 }
 
 // moved unchanged from src/________.20.cs
@@ -3281,34 +3079,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 // moved unchanged from src/GUIManager.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
-    {
-        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
-        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
-        // A requested height taller than the measured text raises the label height and sets flag
-        // bit 4.
-        if ((float)height > stringSize.y)
-        {
-            stringSize.y = (float)height;
-            flags |= 4UL;
-        }
-        int num = (int)stringSize.x;
-        // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
-        // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
-        switch (halign)
-        {
-            case 0:
-                x -= num / 2;
-                break;
-            case 1:
-                x -= num;
-                break;
-        }
-        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
-        return uilabel;
-    }
 
     public void ClearTrackedItems()
     {
@@ -3466,16 +3236,17 @@ public partial class 繂瞁夎躖粢閁昃鳳
         }
         list = null;
     }
+
+    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
+    {
+        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
+        this.轥箊戈舽靈曼眽珷();
+    }
 }
 
 // moved unchanged from src/________.20.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-    private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
-    {
-        槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
-        return true;
-    }
     public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
     {
         嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
