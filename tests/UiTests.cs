@@ -72,3 +72,22 @@ public class UiTests
         Assert.False(manager.IsElementEnabled(id));
     }
 }
+
+[Collection("engine")]
+public class RenderHookTests
+{
+    [Fact]
+    public void HookOnAnObjectWithAChildCameraRunsItsHandlerAroundEachRender()
+    {
+        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "ui-tests"));
+        GameObject holder = new GameObject("hook");
+        GameObject child = new GameObject("eye");
+        child.AddComponent<Camera>();
+        child.transform.SetParent(holder.transform, false);
+        珍夑羥豉唧诖釸発 handler = new 珍夑羥豉唧诖釸発();
+        holder.AddComponent<赐鉩兟髬韕涥艺慚>().RenderHandler = handler;
+        EngineHost.Frames(2);
+        Assert.True(handler.renderedFrames >= 1);
+        Assert.True(handler.done);
+    }
+}
