@@ -86,14 +86,7 @@ namespace UnityEngine
         }
         public static T[] FindObjectsOfType<T>() where T : Object
         {
-            List<T> found = new List<T>();
-            foreach (GameObject g in EngineHost.Objects)
-            {
-                if (!g.activeInHierarchy) continue;
-                if (g is T gt) found.Add(gt);
-                foreach (Component c in g.components) if (c is T ct && !c.destroyed) found.Add(ct);
-            }
-            return found.ToArray();
+            return Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o);
         }
         public static Object[] FindObjectsOfType(Type type)
         {
