@@ -2,38 +2,10 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-// Members of 恬竫吭鮋誘籫聥宵 moved here, unchanged apart from joined names, from src/________.7.cs-.10.cs, and the
-// members it lacked that need the same classes. Each calls the console (壆廒葕彻馑漳搛劔), the app (簖袪偠粿遖壞哥県),
-// the game controller (凶淬捄尥檞偑襱臈), the UI manager (繂瞁夎躖粢閁昃鳳), the UI camera (皤衹禁嘙蛌埔逭栽), a class
-// of a file still out (牚蟹谦鐠欄彩煖齰, 銞抂崝桔轞匉臹吥, the masked double 轣輾焅暤鶲殓柳妢, the material registry)
-// or one of the members below. This file comes into the build with them; its members may then go back to their parts.
-
-// A member of 蝠砌兙际勺鳉崰癐 moved here, unchanged, from src/GameLog.cs: it reads a string of 哺甝桅撓霦胴膈喷
-// (src/start_mc.gg_________.cs, a scroll view).
-
-
-// moved unchanged from src/GameLog.cs
-public partial class 蝠砌兙际勺鳉崰癐
-{
-	public static string 欥臩勰爂飵棠蛤囸()
-	{
-		string text = "";
-		for (int i = 1; i <= 10; i++)
-		{
-			int num = nextCodeIndex - i;
-			if (num < 0)
-			{
-				num += 10;
-			}
-			if (i > 1)
-			{
-				text += 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
-			}
-			text += recentCodes[num];
-		}
-		return text;
-	}
-}
+// Members of 恬竫吭鮋誘籫聥宵 moved here unchanged from src/________.8.cs and src/________.9.cs. They read a hidden
+// string of a class of a widget file still out: the window fit 哺勿庫彣噴頇刽獦 that of the row 蹓鮒訲堎溸卦訢廃
+// (src/hud_element_palette_selector.cs), the device variant text the list-box row 褦洭蓋砪噢厇褊項 (src/WidgetTypes.cs).
+// They go back to their parts when those files come in.
 
 // moved unchanged from src/________.8.cs
 public partial class 恬竫吭鮋誘籫聥宵
@@ -77,12 +49,6 @@ public partial class 恬竫吭鮋誘籫聥宵
         {
         }
         return true;
-    }
-
-    public static void 瞭祝蕞烤锵獲菁秢(string url, uint options)
-    {
-        壆廒葕彻馑漳搛劔.Print(刕紱车欥韎鄷従峭.禚骣悚鋰沏嬸燡迎() + url + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
-        Application.OpenURL(url);
     }
 }
 

@@ -68,4 +68,23 @@ public partial class 蝠砌兙际勺鳉崰癐
 	{
 		return "";
 	}
+
+	public static string 欥臩勰爂飵棠蛤囸()
+	{
+		string text = "";
+		for (int i = 1; i <= 10; i++)
+		{
+			int num = nextCodeIndex - i;
+			if (num < 0)
+			{
+				num += 10;
+			}
+			if (i > 1)
+			{
+				text += 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
+			}
+			text += recentCodes[num];
+		}
+		return text;
+	}
 }

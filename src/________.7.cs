@@ -318,6 +318,11 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return PlayerPrefs.HasKey(黨艭袅畏壭槂妐槕(key));
 	}
 
+	public static void 鋓爴躟珍宝螆黆馟(string key)
+	{
+		PlayerPrefs.DeleteKey(黨艭袅畏壭槂妐槕(key));
+	}
+
 	public static long 鰞鶆栈狦窫嶆杈履(int high, int low)
 	{
 		// Casting low to uint stops a negative low half from sign-extending over the high bits.

@@ -443,6 +443,12 @@ public partial class 恬竫吭鮋誘籫聥宵
         return num << 32 | 燲濜儸吶輌廀昩脓();
     }
 
+    public static void 瞭祝蕞烤锵獲菁秢(string url, uint options)
+    {
+        壆廒葕彻馑漳搛劔.Print(刕紱车欥韎鄷従峭.禚骣悚鋰沏嬸燡迎() + url + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
+        Application.OpenURL(url);
+    }
+
     /// <summary>
     /// Encodes before opening the file, so a texture that fails to encode leaves any existing file
     /// at the path untouched. FileMode.Create truncates an existing file at the path.

@@ -19,4 +19,9 @@ public static class 穮籪襠頣緧竉麎斖
 	{
 		return "";
 	}
+
+	public static string 霻钪蠤湖迿毰湻办()
+	{
+		return "";
+	}
 }

@@ -24,4 +24,9 @@ public static class 脍频骧馮飭硅吖浩
 	{
 		return "";
 	}
+
+	public static string 葝敥曻糅闟提旟刈()
+	{
+		return "";
+	}
 }
