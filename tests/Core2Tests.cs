@@ -232,4 +232,17 @@ public class Core2Tests
         Assert.Same(c, cache.馧胫失吹隧院輕苨("c"));
         Assert.Same(b, cache.馧胫失吹隧院輕苨("b"));
     }
+
+    [Fact]
+    public void BundleCatalogueFindsTexturesAndTextsByName()
+    {
+        // The kind marks and the folder prefix are hidden strings, so blank: "rose" is the one texture extension
+        // left, an empty extension marks a text, and every name loses its first seven characters ("assets/").
+        var bundle = new AssetBundle("b", new[] { "assets/ui/logo.rose", "assets/ui/readme." });
+        var catalogue = new 銞抂崝桔轞匉臹吥("ui/", bundle);
+        Assert.Equal("assets/ui/logo.rose", catalogue.粆垉吁憮吨小销偟("Logo").name);
+        Assert.Equal("assets/ui/readme.", catalogue.骯餪憸耦流坳鐰栭("readme").name);
+        Assert.Null(catalogue.粆垉吁憮吨小销偟("readme"));
+        Assert.Null(catalogue.骯餪憸耦流坳鐰栭("missing"));
+    }
 }

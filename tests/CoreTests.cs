@@ -151,4 +151,12 @@ public class CoreTests
         for (int n = 0; n < 20; n++) wide |= 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶() > 32767L;
         Assert.True(wide);
     }
+
+    [Fact]
+    public void TraceReportListsTheLastTenCodesNewestFirst()
+    {
+        for (int code = 1; code <= 12; code++) 蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(code);
+        // The separator is a hidden string, so blank: the codes run together.
+        Assert.Equal("1211109876543", 蝠砌兙际勺鳉崰癐.欥臩勰爂飵棠蛤囸());
+    }
 }
