@@ -314,5 +314,24 @@ public partial class 蓀蕂煜沪驆疱闬繨
             Color32 c = color;
             return c.a.ToString("X2") + c.r.ToString("X2") + c.g.ToString("X2") + c.b.ToString("X2");
         }
+
+        /// <summary>Colours of the title list (TitleListBox): text, highlighted text, links, icons, marks.</summary>
+        public static Color DescriptionText = new Color(0.75f, 0.75f, 0.75f, 1f);
+
+        public static Color HighlightDescription = new Color(1f, 1f, 0.75f, 1f);
+
+        public static Color Link = Color.cyan;
+
+        public static Color LinkHover = Color.white;
+
+        public static Color Icon = Color.white;
+
+        public static Color Mark = Color.white;
+    }
+
+    /// <summary>What the title list marks: the acquired titles (otherwise the equipped one).</summary>
+    public enum ListMode
+    {
+        Acquired
     }
 }

@@ -63,27 +63,27 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 		rect.y += 1f;
 		rect.width -= (float)(4 + ScrollbarWidth);
 		rect.height -= 2f;
-		if (恬竫吭鮋誘籫聥宵.瀈杧昚辄撫晄咰毺(index, 0, TitleManager.Instance.GetTitleCount() - 1))
+		if (恬竫吭鮋誘籫聥宵.瀈杧昚辄撫晄咰毺(index, 0, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.GetTitleCount() - 1))
 		{
 			恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(false);
 			return;
 		}
 		DrawItemBackground(index, rect);
-		TitleData titleData = TitleManager.Instance.GetTitle(index);
+		TitleData titleData = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.GetTitle(index);
 		Color color = Color.white;
-		Color color2 = UIStyle.Colors.DescriptionText;
-		if (TitleManager.Instance.DisplayMode == UIStyle.ListMode.Acquired)
+		Color color2 = 蓀蕂煜沪驆疱闬繨.Colors.DescriptionText;
+		if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.DisplayMode == 蓀蕂煜沪驆疱闬繨.ListMode.Acquired)
 		{
 			if (titleData.IsActive)
 			{
-				color = UIStyle.Colors.Highlight;
-				color2 = UIStyle.Colors.HighlightDescription;
+				color = 蓀蕂煜沪驆疱闬繨.Colors.Highlight;
+				color2 = 蓀蕂煜沪驆疱闬繨.Colors.HighlightDescription;
 			}
 		}
 		else if (titleData.IsEquipped)
 		{
-			color = UIStyle.Colors.Highlight;
-			color2 = UIStyle.Colors.HighlightDescription;
+			color = 蓀蕂煜沪驆疱闬繨.Colors.Highlight;
+			color2 = 蓀蕂煜沪驆疱闬繨.Colors.HighlightDescription;
 		}
 		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(titleData.Label, rect.x, rect.y + 2f, 12f, Color.white, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.MiddleLeft);
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.NameText, titleData.Name, 528384UL, 0);
@@ -97,31 +97,31 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 			Vector2 vector = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
 			vector.x -= 20f + rect.x + (float)iconColumnWidth;
 			vector.y -= rect.y;
-			bool flag2 = 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(vector.x, 0f, (float)titleData.NameText.Width) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(vector.y, 0f, (float)(titleData.NameText.Height + 3));
+			bool flag2 = 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(vector.x, 0f, (float)titleData.NameText.眇麫裇薻巜椑劸砱) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(vector.y, 0f, (float)(titleData.NameText.冹蓔轃鏱搖焋潄痟 + 3));
 			if (flag2)
 			{
 				TooltipText = titleData.Tooltip;
 			}
 			if (!titleData.IsEquipped)
 			{
-				color4 = (flag2 ? UIStyle.Colors.LinkHover : UIStyle.Colors.Link);
+				color4 = (flag2 ? 蓀蕂煜沪驆疱闬繨.Colors.LinkHover : 蓀蕂煜沪驆疱闬繨.Colors.Link);
 			}
 		}
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, color4, key);
 		if (titleData.IconIndex >= 0)
 		{
-			TitleManager.Instance.TitleIcons.Draw(rect.x + 20f, rect.y + 2f, titleData.IconIndex, UIStyle.Colors.Icon, 1f, null);
+			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TitleIcons.練瘥蟳蒏麨憓厬屿(rect.x + 20f, rect.y + 2f, titleData.IconIndex, 蓀蕂煜沪驆疱闬繨.Colors.Icon, 1f, null);
 		}
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.ConditionText, color, 528385UL);
 		int num = (int)(rect.x + rect.width - 80f);
 		if (showPrimaryMark && titleData.HasPrimaryMark)
 		{
-			TitleManager.Instance.MarkIcons.Draw((float)num, (float)((int)rect.y), PrimaryMark.GetSprite(), UIStyle.Colors.Mark, 0.75f, null);
+			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿((float)num, (float)((int)rect.y), PrimaryMark.GetSprite(), 蓀蕂煜沪驆疱闬繨.Colors.Mark, 0.75f, null);
 			num -= 20;
 		}
 		if (showSecondaryMark && titleData.HasSecondaryMark)
 		{
-			TitleManager.Instance.MarkIcons.Draw((float)num, (float)((int)rect.y), SecondaryMark.GetSprite(), UIStyle.Colors.Mark, 0.75f, null);
+			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿((float)num, (float)((int)rect.y), SecondaryMark.GetSprite(), 蓀蕂煜沪驆疱闬繨.Colors.Mark, 0.75f, null);
 			num -= 20;
 		}
 		rect.y += (float)LineHeight;
@@ -136,16 +136,16 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 
     public TitleListBox(bool primaryMark, bool secondaryMark)
 	{
-        ItemCount = TitleManager.Instance.GetTitleCount();
+        ItemCount = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.GetTitleCount();
 		showPrimaryMark = primaryMark;
 		showSecondaryMark = secondaryMark;
 		iconColumnWidth = 0;
 		for (int num = 0; num < ItemCount; num++)
 		{
-			TitleData titleData = TitleManager.Instance.GetTitle(num);
+			TitleData titleData = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.GetTitle(num);
 			if (titleData.IconIndex >= 0)
 			{
-				恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref iconColumnWidth, TitleManager.Instance.TitleIcons.GetSprite(titleData.IconIndex).Width);
+				恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref iconColumnWidth, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TitleIcons.鲉驪術靳倪情癃占(titleData.IconIndex).須养錎扩圿麽噐罁);
 			}
 		}
 		iconColumnWidth++;
