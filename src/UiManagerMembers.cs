@@ -243,13 +243,4 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         List<嘡趟辋钩紐臫蔓蓙> elements = 挥棊徇贂墺詸錟艴.FindAll(element => element.鴎嘢衿钟袏輿爔磎 == groupId);
         return elements.Count > 0 ? elements : null;
     }
-
-    /// <summary>A text label in one colour.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, Color color, ulong flags = 0UL, uint group = 0u)
-    {
-        嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, elementId, x, y, width, height, text, flags, group);
-        label.咛搧蟆碶啅達聏旯(color);
-        隳驅隉惠匘磨蹈詺(label);
-        return label;
-    }
 }

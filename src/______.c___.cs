@@ -12,8 +12,58 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return 入撫墓灾帆陃垦餻;
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string text,
+        UnityEngine.Color color, ulong flags = 0, uint layerId = 0) {
+        if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0) {
+            text = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false);
+        }
+
+        if (width == 0 || (flags & 恲豔鑜駅哨蹂埾漶) != 0) {
+            flags |= 恲豔鑜駅哨蹂埾漶;
+            width = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
+
+            // Low two bits choose the horizontal anchor. With 1, x is the right edge; with 2, it
+            // is the centre. For example, width 60 with 2 moves x by 30.
+            switch (flags & 3ul) {
+                case 1ul: x -= width; break;
+                case 2ul: x -= width / 2; break;
+            }
+        }
+        if (height == 0) {
+            height = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).y;
+
+            // With 4, y is the vertical centre; with 8, it is the bottom edge.
+            switch (flags & 儯跺冁傼魝奌観濵) {
+                case 4ul: y -= height / 2; break;
+                case 8ul: y -= height; break;
+            }
+
+            if ((flags & 鹛鹅峷魨颫絘螫賰) != 0) {
+                height += 2;
+            }
+        }
+
+        嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, id, x,
+            y, width, height, text, flags | 鏵鉣哢鸮椝虽皷殄, layerId);
+
+        label.咛搧蟆碶啅達聏旯(color);
+        隳驅隉惠匘磨蹈詺(label);
+
+        return label;
+    }
+
+    public UnityEngine.Color GetElementColor(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
+        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
+        // Magenta marks an unknown id.
+        return element == null ? UnityEngine.Color.magenta : element.黊縩矔画蟾徚跮锒();
+    }
+
     public uint 徿辧鳅褨窯鶛碝莔() {
         return 肂屶醒膒骉膵蔍穤;
+    }
+
+    public void 鼯覚剉鹒櫲殷戵楳(UnityEngine.Rect rect, float thickness, UnityEngine.Color color) {
+        鼯覚剉鹒櫲殷戵楳(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height, thickness, color);
     }
 
     public int GetElementTextWidth(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
@@ -93,6 +143,20 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return element != null && element.媯笤镳斻粍豜掬繸;
     }
 
+    public void 屢闽疤僴淅礫嶰塇(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] ids, int x, int y, int width, int height, string[] labels, UnityEngine.Color color,
+        ulong flags = 0, uint layerId = 0) {
+        // Rounding each edge rather than each width makes the widths add up exactly to width.
+        // Example: width 100 with 3 ids gives edges 0, 33, 67, 100 and widths 33, 34, 33. labels
+        // needs at least ids.Length entries.
+        float step = (float)width / ids.Length;
+        float position = x;
+        for (int i = 0; i < ids.Length; i++) {
+            int left = UnityEngine.Mathf.RoundToInt(position);
+            矌苁傍朝悩哬畵阭.馎蕨祶凬惌赮牠馀(ids[i], left, y, UnityEngine.Mathf.RoundToInt(position + step) - left, height, labels[i], color, false, (肞蝲株砍腉吪曦猕) | flags, layerId);
+            position += step;
+        }
+    }
+
     public 簛鍏鰿阎挱绛奪嗛 篑皽鐡囋瀈粭蛯稘(string text, ulong flags, int maxWidth = 0, uint tag = 0) {
         // Null or empty text gives no layout.
         if (text == null || text == "") {
@@ -138,5 +202,64 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         }
 
         return layout;
+    }
+
+    private void UpdateElementAnimations() {
+        int activeCount = 0;
+        int i = 0;
+        float deltaTime = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+        while (i < 挥棊徇贂墺詸錟艴.Count) {
+            嘡趟辋钩紐臫蔓蓙 element = 挥棊徇贂墺詸錟艴[i];
+
+            if (element.primaryAnimation != null && !element.primaryAnimation.State.Finished) {
+                element.primaryAnimation.Update(deltaTime, false);
+
+                element.刱鏇槀幪陘鐤洒祀.x = element.primaryAnimation.鉩矦詣袏复钪啴擘().x;
+                element.刱鏇槀幪陘鐤洒祀.y = element.primaryAnimation.鉩矦詣袏复钪啴擘().y;
+
+                activeCount++;
+
+                // When this returns true the field is cleared and i is not advanced, so the same
+                // element is visited again and moves on to its next animation.
+                if (弚醝鲫険眚绲铟旅(i, ref element.primaryAnimation)) {
+                    element.primaryAnimation = null;
+                    continue;
+                }
+            }
+
+            if (element.牶隆吢呡铖鸣鱷甹 != null && !element.牶隆吢呡铖鸣鱷甹.State.Finished) {
+                element.牶隆吢呡铖鸣鱷甹.Update(deltaTime, false);
+                element.normalColorSource = null;
+                element.咛搧蟆碶啅達聏旯((UnityEngine.Color)element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
+
+                activeCount++;
+
+                if (弚醝鲫険眚绲铟旅(i, ref element.牶隆吢呡铖鸣鱷甹)) {
+                    element.牶隆吢呡铖鸣鱷甹 = null;
+                    continue;
+                }
+            }
+
+            if (element.匛颯黂踢僊墵咉蚙 != null && !element.匛颯黂踢僊墵咉蚙.State.Finished) {
+                element.匛颯黂踢僊墵咉蚙.Update(deltaTime, false);
+                element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
+
+                activeCount++;
+
+                if (弚醝鲫険眚绲铟旅(i, ref element.匛颯黂踢僊墵咉蚙)) {
+                    element.匛颯黂踢僊墵咉蚙 = null;
+                    continue;
+                }
+            }
+
+            // i only advances once no finished animation has restarted the visit, so the loop
+            // never skips the element that follows.
+            i++;
+        }
+
+        if (activeCount > 0) {
+            鐸底薊鐊扭軔掣霋();
+            肿蘅獈祪掴漩楶舺();
+        }
     }
 }

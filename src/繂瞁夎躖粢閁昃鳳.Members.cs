@@ -1,0 +1,232 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+// Members of the UI manager that its callers use and none of its parts declares, written from those callers (the
+// app's dispatcher, the tab panel, the controller, the widgets and the manager's own parts).
+public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+{
+    /// <summary>Where the next entry of the button column 雱惗摢柊鉄騏環割 starts goes.</summary>
+    private int columnX;
+
+    private int columnY;
+
+    private int columnHeight;
+
+    private int columnStep;
+
+    private int columnDirection;
+
+    private uint columnGroup;
+
+    /// <summary>The path the pointer has travelled since it was pressed.</summary>
+    public float 剥籜屵铣延痡藳艓()
+    {
+        return 齰夑窙哳篸经槨辜;
+    }
+
+    /// <summary>Whether the status message box is open.</summary>
+    public bool 鋝鍇拃辥蝮婕怠棍()
+    {
+        return 鴗礦鴓糠輐郀虹矅 != 0U;
+    }
+
+    /// <summary>The dialog group of the status message box (0 when it is not open).</summary>
+    public uint 圣彮靦噺株荘煺膍()
+    {
+        return 鴗礦鴓糠輐郀虹矅;
+    }
+
+    /// <summary>Runs the command an element carries (a menu entry, a text link) as a console script.</summary>
+    public void 奣鋖茴鼶麝輜鱫嶇(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, string command)
+    {
+        壆廒葕彻馑漳搛劔.Instance.ExecuteScript(command);
+    }
+
+    /// <summary>The element under the pointer that a press would take, or null.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 遫鬠漉栚砈馈笃哹()
+    {
+        return 忁挊獥艵頒窊廭魾;
+    }
+
+    /// <summary>
+    /// Whether a screen point lies on a shown, active element of the current dialog group (of any group when none
+    /// is open); with onlyInput, only elements that take input count.
+    /// </summary>
+    public bool 縴栳郕旮鼯泝梠鬏(float x, float y, bool onlyInput)
+    {
+        Vector2 point = new Vector2(x, y);
+        foreach (嘡趟辋钩紐臫蔓蓙 element in 挥棊徇贂墺詸錟艴)
+        {
+            if (肂屶醒膒骉膵蔍穤 != 0U && element.鴎嘢衿钟袏輿爔磎 != 肂屶醒膒骉膵蔍穤)
+            {
+                continue;
+            }
+            if (!element.敳鞏唳菘皧巾崴璁() || !element.籛貭譯棶忱趞鳃唵())
+            {
+                continue;
+            }
+            if (onlyInput && !element.IsInteractiveType())
+            {
+                continue;
+            }
+            if (element.刱鏇槀幪陘鐤洒祀.Contains(point))
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>Whether the screen is a touch screen (hit areas then grow).</summary>
+    public bool 欘瘙蟼烒嬃詖赗涾()
+    {
+        return 皤衹禁嘙蛌埔逭栽.鮰喜楌猍緉骃挄膜();
+    }
+
+    /// <summary>Whether giving focus to the element that already has it is a no-op (on a touch screen it
+    /// notifies again, to bring the keyboard back).</summary>
+    public bool 璉甸倍傅苸竮欩詄()
+    {
+        return !欘瘙蟼烒嬃詖赗涾();
+    }
+
+    /// <summary>
+    /// Starts a column of buttons whose right edges sit at x, from y down (direction 1) or up (-1), each height
+    /// high and step apart, in the group.
+    /// </summary>
+    public void 雱惗摢柊鉄騏環割(int x, int y, int height, int step, int direction, uint group)
+    {
+        columnX = x;
+        columnY = y;
+        columnHeight = height;
+        columnStep = step;
+        columnDirection = direction;
+        columnGroup = group;
+    }
+
+    /// <summary>The next button of the column: as wide as its translated text, right-aligned at the column's x.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, string text, ulong flags)
+    {
+        text = 肢龛缽馺湉蕋濺狒(text, false);
+        int width = (int)鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
+        嘡趟辋钩紐臫蔓蓙 button = 嶠睄蕷騦噞刑沈截(elementId, columnX - width, columnY, width, columnHeight, text, flags | 鏵鉣哢鸮椝虽皷殄, columnGroup);
+        columnY += columnStep * columnDirection;
+        return button;
+    }
+
+    /// <summary>Ends the column: the next one starts offset by (x, y) from where this one ended.</summary>
+    public void 耥呵騟滛糘硋誉嶚(int x, int y)
+    {
+        columnX += x;
+        columnY += y;
+    }
+
+    /// <summary>A rectangle's outline, thickness wide, inside the rectangle.</summary>
+    public void 樻蟀弥橒饲夼越璞(float x, float y, float width, float height, float thickness, Color color)
+    {
+        扸魽圓墂峣鴯雧鷁(x, y, width, thickness, color, true);
+        扸魽圓墂峣鴯雧鷁(x, y + height - thickness, width, thickness, color, true);
+        扸魽圓墂峣鴯雧鷁(x, y + thickness, thickness, height - 2f * thickness, color, true);
+        扸魽圓墂峣鴯雧鷁(x + width - thickness, y + thickness, thickness, height - 2f * thickness, color, true);
+    }
+
+    /// <summary>A frame between two corners, thickness wide, drawn outside the corners' rectangle.</summary>
+    public void 鼯覚剉鹒櫲殷戵楳(float x0, float y0, float x1, float y1, float thickness, Color color)
+    {
+        樻蟀弥橒饲夼越璞(x0 - thickness, y0 - thickness, x1 - x0 + 2f * thickness, y1 - y0 + 2f * thickness, thickness, color);
+    }
+
+    /// <summary>A dark backing behind a window's rectangle, at the alpha given.</summary>
+    public void 痈叭耄荣锶岰籃鼺(Rect rect, float alpha)
+    {
+        扸魽圓墂峣鴯雧鷁(rect, new Color(0f, 0f, 0f, alpha));
+    }
+
+    /// <summary>
+    /// A label of text wrapped to width (translated unless the flags say not); with fitWidth the label is as wide
+    /// as its widest line, otherwise width wide; its height is that of the wrapped text.
+    /// </summary>
+    public 嘡趟辋钩紐臫蔓蓙 焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, string text, int x, int y, int width, Color color, ulong flags, uint group, int fontSize, int style, bool fitWidth, bool wrap)
+    {
+        if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0UL)
+        {
+            text = 肢龛缽馺湉蕋濺狒(text, false);
+        }
+        if (wrap)
+        {
+            text = 瓫劉輩閹椧恨颗鶘(flags, text, width, true);
+        }
+        Vector2 size = 鎗鉭鷛為遐馦嘒绕(flags, text);
+        嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, elementId, x, y, fitWidth ? (int)size.x : width, (int)size.y, text, flags | 鏵鉣哢鸮椝虽皷殄, group);
+        label.咛搧蟆碶啅達聏旯(color);
+        隳驅隉惠匘磨蹈詺(label);
+        return label;
+    }
+
+    /// <summary>
+    /// A bar element filled to percent of its width, in the low colour, the middle colour from half way, the full
+    /// colour at 100.
+    /// </summary>
+    public 嘡趟辋钩紐臫蔓蓙 狞栛栵曛悮酨営才(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Color low, Color middle, Color full, float percent, ulong flags, uint group, int segments, int gap)
+    {
+        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref percent, 0f, 100f);
+        Color color = (percent >= 100f) ? full : ((percent >= 50f) ? middle : low);
+        return 螾瘅巹歰蠩賭穥倖(elementId, x, y, (int)(width * percent / 100f), height, color, flags, group);
+    }
+
+    /// <summary>An image element showing the whole of a texture.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 鄨解铫螠礿礰媷達(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Texture2D texture, ulong flags, uint group)
+    {
+        return 陳繖闄瓬歞笚濡織(elementId, x, y, width, height, texture, new Rect(0f, 0f, 1f, 1f), flags, group);
+    }
+
+    /// <summary>A button showing a sprite of an atlas by index at its own size.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
+    {
+        return 锃嘖睔賭藭荼蠨淼(controlId, x, y, -1, -1, atlas, spriteIndex, flags, group, alpha);
+    }
+
+    /// <summary>A button showing a sprite of an atlas by index, sized to the sprite times scale.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, float scale, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
+    {
+        if (atlas == null)
+        {
+            return null;
+        }
+        餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
+        if (sprite == null)
+        {
+            return null;
+        }
+        return 锃嘖睔賭藭荼蠨淼(controlId, x, y, (int)(sprite.須养錎扩圿麽噐罁 * scale), (int)(sprite.搏蒳鸮续哃尊觬轄 * scale), atlas, spriteIndex, flags, group, alpha);
+    }
+
+    /// <summary>Whether a finished tween leaves its element's slot: the element is visited again for its next one.</summary>
+    private bool 弚醝鲫険眚绲铟旅(int index, ref ValueTween tween)
+    {
+        return tween.State.Finished;
+    }
+
+    /// <summary>
+    /// Keeps the focus on an element that can take it: focus left on an element that has gone from the list, is
+    /// hidden or inactive is dropped. Runs at the start of each frame and after tweens have moved elements.
+    /// </summary>
+    public void 肿蘅獈祪掴漩楶舺()
+    {
+        if (踦墥媣子陝锎揣怪 == null)
+        {
+            return;
+        }
+        if (!挥棊徇贂墺詸錟艴.Contains(踦墥媣子陝锎揣怪) || !踦墥媣子陝锎揣怪.敳鞏唳菘皧巾崴璁() || !踦墥媣子陝锎揣怪.籛貭譯棶忱趞鳃唵())
+        {
+            踦墥媣子陝锎揣怪 = null;
+        }
+    }
+
+    /// <summary>After a drag has ended: no element is the drag target any more, and hover is worked out anew.</summary>
+    public void 秙现雾蹡鸭廷鬾毡()
+    {
+        穫鸚耼泵閑璽晊薄 = null;
+        鐸底薊鐊扭軔掣霋();
+    }
+}
