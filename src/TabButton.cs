@@ -1,52 +1,52 @@
 using UnityEngine;
 
-public class TabButton : GuiButton {
-    public override void Draw() {
-        Rect rect = this.Element.Bounds;
-        int val = ((int)this.Element.Bounds.width);
-        rect.y = this.Element.Bounds.y + (this.Element.Bounds.height - val) / 2f;
+public class TabButton : 卦馺鷺遱矸椐獼薐 {
+    public override void 嫬慝薯墇瑜瘥呹半() {
+        Rect rect = this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀;
+        int val = ((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
+        rect.y = this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + (this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height - val) / 2f;
         rect.height = ((float)val);
-        RegistrationHook res = null;
-        RegistrationHook res2 = null;
-        Color rap = Defs.Colors.TabNormal;
-        Color color = Defs.Colors.TabExpiring;
+        簛鍏鰿阎挱绛奪嗛 res = null;
+        簛鍏鰿阎挱绛奪嗛 res2 = null;
+        Color rap = 蓀蕂煜沪驆疱闬繨.Colors.TabNormal;
+        Color color = 蓀蕂煜沪驆疱闬繨.Colors.TabExpiring;
         bool phs = false;
         ulong num = 0UL;
         string str = "";
         int num2 = -1;
-        this.SelectTab(Main.Client.SelectedTab);
+        this.SelectTab(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.SelectedTab);
         RegisteredTab registeredTab = null;
 
         if (this.tabIndex == 0) {
-            if (Main.Client.OpenContainerId < 0) {
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId < 0) {
                 rap = Color.white;
                 num |= 4096UL;
             }
-            UiRenderer.Current.LoadIcon(ref Main.Client.Bag.MainIcon, (Main.Client.Bag.MainIconName), num, val);
-            res = Main.Client.Bag.MainIcon;
-            UiRenderer.Current.LoadIcon(ref Main.Client.Bag.MainOverlay, Main.Client.Bag.GetOverlayName(), num, 0);
-            res2        = Main.Client.Bag.MainOverlay;
-            str         = Main.Client.Bag.MainCaption;
-            num2        = Main.Client.Bag.MainBadge;
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIcon, (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIconName), num, val);
+            res = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIcon;
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainOverlay, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.GetOverlayName(), num, 0);
+            res2        = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainOverlay;
+            str         = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainCaption;
+            num2        = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainBadge;
         }
-        else if (this.tabIndex <= Main.Client.Bag.Tabs.Count) {
-            registeredTab = Main.Client.Bag.Tabs[this.tabIndex - 1];
-            if (Main.Client.OpenContainerId == registeredTab.ContainerId && registeredTab.OwnedIndex >= 0) {
+        else if (this.tabIndex <= 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count) {
+            registeredTab = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs[this.tabIndex - 1];
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId == registeredTab.ContainerId && registeredTab.OwnedIndex >= 0) {
                 rap = Color.white;
                 num |= 4096UL;
             }
-            UiRenderer.Current.LoadIcon(ref registeredTab.Icon, registeredTab.IconName, num, val);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref registeredTab.Icon, registeredTab.IconName, num, val);
             res         = registeredTab.Icon;
             str         = registeredTab.Caption;
             num2        = registeredTab.Badge;
             phs         = (registeredTab.SecondsLeft < 3600);
             if (registeredTab.OwnedIndex >= 0) {
-                UiRenderer.Current.LoadIcon(ref registeredTab.Overlay, registeredTab.OverlayName, num, 0);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref registeredTab.Overlay, registeredTab.OverlayName, num, 0);
                 res2 = registeredTab.Overlay;
             }
             else {
                 if (!Features.IsEnabled(512U)) {
-                    res2 = UiRenderer.Current.GetIcon(IconNames.Lock(), num, 0);
+                    res2 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鷀墊镍膑莀蟰訪鱗(IconNames.Lock(), num, 0);
                 }
                 else {
                     res2 = null;
@@ -54,37 +54,37 @@ public class TabButton : GuiButton {
                 phs = false;
             }
         }
-        bool flag = UiRenderer.Current.GetModalCount() <= 0U && this.Element.IsHovered();
-        bool flag2 = ReferenceEquals(UiRenderer.Current.FocusedControl, this.Element);
+        bool flag = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.笼袙羉甗鮏妄年惺.Count <= 0U && this.殟虖进迲螸朥聚棑.IsHovered();
+        bool flag2 = ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.踦墥媣子陝锎揣怪, this.殟虖进迲螸朥聚棑);
 
-        if (flag && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > Main.Client.Bag.Tabs.Count)) {
+        if (flag && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count)) {
             flag = false;
             flag2 = false;
         }
         if (flag) {
             rap.a *= 1.5f;
         }
-        Texts.DrawTooltip(this.label, rect, Main.Client.TooltipFont, rap);
+        Texts.DrawTooltip(this.label, rect, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TooltipFont, rap);
         if (num2 >= 0) {
-            int num3 = Main.Client.Sprites.FindIndex(BadgeSpriteText.Prefix() + num2);
-            SpriteFrame spriteFrame = Main.Client.Sprites.GetFrame(num3);
-            Color col = Defs.Colors.Badge;
+            int num3 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Sprites.楊蓔鐩驼颾簄狽钟(BadgeSpriteText.Prefix() + num2);
+            餉瞙蒇缏豳翯哾臶 spriteFrame = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Sprites.鲉驪術靳倪情癃占(num3);
+            Color col = 蓀蕂煜沪驆疱闬繨.Colors.Badge;
 
             col.a *= rap.a;
-            Main.Client.Sprites.Draw(rect.x + rect.width - spriteFrame.Width, rect.y + rect.height - spriteFrame.Height, num3, col, 1f, null);
+            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Sprites.練瘥蟳蒏麨憓厬屿(rect.x + rect.width - spriteFrame.須养錎扩圿麽噐罁, rect.y + rect.height - spriteFrame.搏蒳鸮续哃尊觬轄, num3, col, 1f, null);
         }
         if (str != "") {
-            Fonts.Small.DrawText(str, rect.x, rect.y + (float)val - Fonts.Small.LineHeight, Fonts.Small.LineHeight, rap, Fonts.Alignment.Left);
+            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(str, rect.x, rect.y + (float)val - 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, rap, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.Left);
         }
         if (res != null) {
             Color col2 = (phs ? color : rap);
             if (flag | flag2) {
-                col2 = Util.ColorFromUint(4278231295U);
+                col2 = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4278231295U);
             }
-            UiRenderer.Current.DrawIcon((float)((int)this.Element.Bounds.x), (float)((int)this.Element.Bounds.y - 1), res, col2, num);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x), (float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y - 1), res, col2, num);
             rect.y += (float)val;
             if (res2 != null) {
-                UiRenderer.Current.DrawIcon(rect, res2, col2, num | 1UL);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, res2, col2, num | 1UL);
             }
         }
     }//Draw
@@ -96,13 +96,13 @@ public class TabButton : GuiButton {
         this.selectedTab = selected;
         this.tabIndex = this.tabOffset + this.selectedTab;
         if (this.tabIndex == 0) {
-            this.label = Texts.Get(Main.Client.Bag.MainLabelKey);
+            this.label = Texts.Get(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainLabelKey);
             return;
         }
-        if (this.tabIndex <= Main.Client.Bag.Tabs.Count) {
-            string text = Main.Client.Bag.Tabs[this.tabIndex - 1].LabelKey;
-            this.label = Texts.Translate(text, false);
-            Log.Write(336, (LogPrefixText.Get() + this.label) + LogSeparatorText.Get() + text);
+        if (this.tabIndex <= 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count) {
+            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs[this.tabIndex - 1].LabelKey;
+            this.label = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false);
+            蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(336, (LogPrefixText.Get() + this.label) + LogSeparatorText.Get() + text);
             return;
         }
         this.label = null;
@@ -112,23 +112,23 @@ public class TabButton : GuiButton {
         this.tabOffset = tabOffset;
     }
 
-    public override bool OnClick() {
-        if (!Main.Client.IsActionAllowed(ActionNames.BagTab())) {
+    public override bool 遦筽旃滺梳鰵魂薌() {
+        if (!簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.IsActionAllowed(ActionNames.BagTab())) {
             return true;
         }
-        int index = this.tabOffset + Main.Client.SelectedTab;
+        int index = this.tabOffset + 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.SelectedTab;
 
         if (index == 0) {
-            if (Main.Client.OpenContainerId > 0) {
-                Main.Client.OpenContainer(null);
+            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId > 0) {
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainer(null);
             }
         }
-        else if (index <= Main.Client.Bag.Tabs.Count) {
-            RegisteredTab tab = Main.Client.Bag.Tabs[index - 1];
+        else if (index <= 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count) {
+            RegisteredTab tab = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs[index - 1];
             if (tab.OwnedIndex >= 0) {
-                if (Main.Client.OpenContainerId != tab.ContainerId) {
-                    Main.Client.ShowMessage(Defs.Messages.OpeningContainer, "");
-                    Main.Client.SendRequest(Defs.Requests.OpenContainer, new string[] { ContainerParam.Name(), KindParam.Name() }, new string[] { tab.ContainerId.ToString(), tab.Kind.ToString() });
+                if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId != tab.ContainerId) {
+                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.ShowMessage(蓀蕂煜沪驆疱闬繨.Messages.OpeningContainer, "");
+                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.OpenContainer, new string[] { ContainerParam.Name(), KindParam.Name() }, new string[] { tab.ContainerId.ToString(), tab.Kind.ToString() });
                 }
             }
             else {
@@ -136,7 +136,7 @@ public class TabButton : GuiButton {
             }
         }
         else {
-            Main.Client.ShowMessage(Defs.Messages.TabUnavailable, "");
+            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.ShowMessage(蓀蕂煜沪驆疱闬繨.Messages.TabUnavailable, "");
         }
         return true;
     }//OnClick
