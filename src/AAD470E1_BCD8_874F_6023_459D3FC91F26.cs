@@ -2013,7 +2013,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     // Drawn only when 圈業啿峼绕飿逅龂 is set, tinted mid grey at full opacity.
                     繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.喻崸橲駥净梷淗蟖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 圈業啿峼绕飿逅龂, 0, new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1), renderLayerList: 137438953472ul);
                 }
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 0.5f, WOG.傷禓冔澑钬帢莏炤, WOG.傷禓冔澑钬帢莏炤.楊蓔鐩驼颾簄狽钟(溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙()))
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 0.5f, WOG.canvas, WOG.canvas.楊蓔鐩驼颾簄狽钟(溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙()))
                     .咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.塙潗呝陁靱縞鋸载);
                 if (Keyword != null) {
                     // The first line spans the full width from 鋃艭轾橌馳櫱牴金() at the top, 60 high. The

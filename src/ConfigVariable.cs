@@ -246,7 +246,7 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
         return DecodeText("*O_{}\'7ehq\r");
     }
 
-    public uint GetPackedColor() {
+    public uint 鐺塥裐巇觚熃幙抪() {
         恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Color);
         return packedColor;
     }

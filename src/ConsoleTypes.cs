@@ -301,6 +301,18 @@ public partial class 蓀蕂煜沪驆疱闬繨
 
         public static Color Scrollbar = new Color(1f, 1f, 0f, 0.5f);
 
+        public static Color Shadow = new Color(0f, 0f, 0f, 0.5f);
+
+        public static Color VerticalOuter = new Color(0f, 0f, 0f, 0.6f);
+
+        public static Color VerticalInner = new Color(1f, 1f, 1f, 0.2f);
+
+        public static Color HorizontalOuter = new Color(0f, 0f, 0f, 0.6f);
+
+        public static Color HorizontalInner = new Color(1f, 1f, 1f, 0.2f);
+
+        public static Color Separator = new Color(1f, 1f, 1f, 0.3f);
+
         /// <summary>RRGGBBAA.</summary>
         public static string ToHex(Color color)
         {

@@ -107,6 +107,27 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return uilabel;
     }
 
+    public void 誫塡栃狌繬荛椐寸(float x, float y, 簛鍏鰿阎挱绛奪嗛 texture, Color col, ulong flags = 0UL)
+    {
+        if (texture == null)
+        {
+            return;
+        }
+        // A non-zero colour id on the texture replaces the caller's colour.
+        if (texture.郃媁弌订帚潴鍩焎 != 0U)
+        {
+            col = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(texture.郃媁弌订帚潴鍩焎);
+        }
+        if (texture.data != null)
+        {
+            // The mask clears the low four flag bits before drawing.
+            texture.data.Draw(new Rect(x, y, (float)texture.眇麫裇薻巜椑劸砱, (float)texture.冹蓔轃鏱搖焋潄痟), texture, col, flags & 18446744073709551600UL);
+            return;
+        }
+        // A texture with no quad is drawn as its text instead.
+        this.栳籡极妸桇覝嘷葋(x, y, texture.壢蕔冚讻壽瞪紑碩, col, flags);
+    }
+
     public int 栳籡极妸桇覝嘷葋(float x, float y, string text, Color color, ulong flags = 0UL)
     {
         // The 100x100 rect is a fixed area for the text; the low four flag bits are cleared.
@@ -235,6 +256,37 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.頹届鬒咥銽蠻礽闢 = cell_height;
         this.瓰蓢謻焞啤怄癇毀 = spacing;
         this.钏剬倇夿葥踝懘鹱 = flags;
+    }
+
+    public void 領臩卷堏指楲豖氿(Rect rect, uint sides)
+    {
+        float x = rect.x;
+        float y = rect.y;
+        float width = rect.width - 1f;
+        float height = rect.height - 1f;
+        // Side bits: 1 top, 2 bottom, 4 left, 8 right. Each side draws a one-pixel outer and inner
+        // line. Width and height are reduced by one so the right and bottom lines fall inside the
+        // rect.
+        if ((sides & 4U) != 0U)
+        {
+            this.扸魽圓墂峣鴯雧鷁(x, y, 1f, height, 蓀蕂煜沪驆疱闬繨.Colors.VerticalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 2f, 1f, height - 2f, 蓀蕂煜沪驆疱闬繨.Colors.VerticalInner, true);
+        }
+        if ((sides & 8U) != 0U)
+        {
+            this.扸魽圓墂峣鴯雧鷁(x + width, y, 1f, height, 蓀蕂煜沪驆疱闬繨.Colors.VerticalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + width - 1f, y + 2f, 1f, height - 2f, 蓀蕂煜沪驆疱闬繨.Colors.VerticalInner, true);
+        }
+        if ((sides & 1U) != 0U)
+        {
+            this.扸魽圓墂峣鴯雧鷁(x, y, width, 1f, 蓀蕂煜沪驆疱闬繨.Colors.HorizontalOuter, true);
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 1f, width - 1f, 1f, 蓀蕂煜沪驆疱闬繨.Colors.HorizontalInner, true);
+        }
+        if ((sides & 2U) != 0U)
+        {
+            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + height, width - 2f, 1f, 蓀蕂煜沪驆疱闬繨.Colors.HorizontalInner, true);
+            this.扸魽圓墂峣鴯雧鷁(x, y + height - 1f, width, 1f, 蓀蕂煜沪驆疱闬繨.Colors.HorizontalOuter, true);
+        }
     }
 
     public 嘡趟辋钩紐臫蔓蓙 GetRootElement()

@@ -29,7 +29,7 @@ public partial class 滬陟趁魨磄賳祐鴃
 	{
 	}
 
-	public virtual bool IsLocked()
+	public virtual bool 敠虺艭暧齆趲褆嗽()
 	{
 		return false;
 	}

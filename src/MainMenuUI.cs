@@ -180,6 +180,22 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return element.敳鞏唳菘皧巾崴璁();
     }
 
+    private void 幈盪挼窛櫋梀譀鸸() {
+        // The scale is screen height divided by 1000, so at 1080 px it is 1.08.
+        float scale = 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() / 1000f;
+        WOG.canvas.練瘥蟳蒏麨憓厬屿(0f, 0f, 溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶, scale, (UnityEngine.Material)null);
+        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆() == 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.椖娝窆顊矔蔗弯痄) {
+            ulong textFlags = 蓀蕂煜沪驆疱闬繨.欫菹剏甥箼氒稊袯();
+            UnityEngine.Vector2 textSize = 矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(textFlags, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.親鎀魕虆砀衖枀耆);
+            // The footer is centred horizontally and placed against the bottom edge, with a
+            // backing box padded 10 px on each side and 2 px above and below.
+            int textX = (int)(皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - textSize.x) / 2;
+            int textY = (int)(皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - textSize.y);
+            扸魽圓墂峣鴯雧鷁(textX - 10, textY - 2, textSize.x + 20f, textSize.y + 4f, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.绵按跴鰖润瞾庭鷲, true);
+            栳籡极妸桇覝嘷葋(textX, textY, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.親鎀魕虆砀衖枀耆, UnityEngine.Color.white, textFlags);
+        }
+    }
+
     public static bool 諣念疴礏苣囓猯訲() {
         return false;
     }

@@ -81,6 +81,26 @@ public partial class 镳譁扙凖樧槮魬麤 {
         }
         return oldIntensity;
     }
+    public void DrawHorizontal(Rect rect, Color color) {
+        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
+        DrawMatrix(matrix, color);
+    }
+    public void DrawHorizontal(float x, float y, float width, float height, Color color) {
+        DrawHorizontal(new Rect(x, y, width, height), color);
+    }
+    public void DrawVertical(Rect rect, Color color) {
+        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+        DrawMatrix(matrix, color);
+    }
+    public void DrawVertical(float x, float y, float width, float height, Color color) {
+        DrawVertical(new Rect(x, y, width, height), color);
+    }
+    void DrawMatrix(Matrix4x4 matrix, Color color) {
+        if (mesh == null) {
+            Apply();
+        }
+        mesh.照吜珢涥錉陖砄墄(matrix, color);
+    }
     class ColorR : System.IComparable<ColorR> {
         public float intensity;
         public Color cRGB;
@@ -101,6 +121,22 @@ public partial class 镳譁扙凖樧槮魬麤 {
         }
     }
     List<ColorR> colors;
+    void Apply() {
+        皤衹禁嘙蛌埔逭栽.缮僨掠鏮蝨橿臌妿(皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧, Color.white);
+        皤衹禁嘙蛌埔逭栽.味韚髳兘踆敓鞮匫(皤衹禁嘙蛌埔逭栽.穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
+
+        for (int i = 0; i < colors.Count; i++) {
+            ColorR tempColor = colors[i];
+            float f2 = tempColor.intensity / 100f * 100f;
+            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cRGB);
+            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(0f, f2);
+            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(0f, tempColor.intensity / 100f);
+            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cMisc);
+            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(100f, f2);
+            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(1f, tempColor.intensity / 100f);
+        }
+        mesh = 皤衹禁嘙蛌埔逭栽.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
+    }
     public float InsertColorAt(float intensity, Color color) {
         foreach(var col in colors) {
             if (col.intensity == intensity) {

@@ -574,4 +574,56 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	public GUIIcon m_icon;
 
 	public int m_padding;
+
+	/// <summary>
+	/// Whether a press lands on the element: a visible, active element of a kind that takes clicks.
+	/// </summary>
+	public bool 蝽倍澂美翟樜倨鯙()
+	{
+		return 敳鞏唳菘皧巾崴璁() && 籛貭譯棶忱趞鳃唵() && IsInteractiveType();
+	}
+
+	/// <summary>
+	/// The alpha a colour fade saved (flag 2097152) for a later fade that restores it (flag 1048576).
+	/// </summary>
+	public float 小臘媬殃窂谗掜撏;
+
+	/// <summary>
+	/// The value of a slider element, 0 to 100.
+	/// </summary>
+	public float 啾膺雚逤槰罄更譁;
+
+	/// <summary>
+	/// The width of a slider element's knob.
+	/// </summary>
+	public int 齆感瓧脜恡燝驫芸;
+
+	/// <summary>
+	/// The height of a slider element's knob.
+	/// </summary>
+	public int 馐薄霈韡禐斌弧晝;
+
+	/// <summary>
+	/// Bits the button skin reads: 1 and 2 mark the button, 4 swaps its look.
+	/// </summary>
+	public uint 奂麺嬈傚姡黛嫞褫;
+
+	/// <summary>
+	/// The popup shown for the element: its style and the slot it shows.
+	/// </summary>
+	public PopupState Popup = new PopupState();
+
+	public class PopupState
+	{
+		public PopupStyle Style = new PopupStyle();
+
+		public int Slot;
+	}
+
+	public class PopupStyle
+	{
+		public ulong 沍醰偻忓蟻垳無枋;
+
+		public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 Transition;
+	}
 }

@@ -32,6 +32,14 @@ public partial class 簛鍏鰿阎挱绛奪嗛
         }
     }
 
+    public void NotifyHandler()
+    {
+        if (handler != null)
+        {
+            handler.媛甖觊环圡従嚰蚞();
+        }
+    }
+
     public const int Const10002 = 10002;
 
     public const int Const3131 = 3131;
@@ -57,6 +65,9 @@ public partial class 簛鍏鰿阎挱绛奪嗛
     public 朁郿梨霢蹕碣鋒鮇 data;
 
     public 柴奐腘闊呲鷗息渚 handler;
+
+    /// <summary>The texture of a layout drawn as a picture rather than text.</summary>
+    public Texture Texture;
 
     public int 袋僱篏摴肒賲鑾抪;
 

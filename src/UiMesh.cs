@@ -21,6 +21,17 @@ public class 柴奐腘闊呲鷗息渚
 		餝箏苝慀幮懕獫猲 = 0;
 	}
 
+	/// <summary>Releases the engine mesh; the next build makes a new one.</summary>
+	public void 媛甖觊环圡従嚰蚞()
+	{
+		if (瘼徳钌挚櫌栕漆欏 != null)
+		{
+			Object.Destroy(瘼徳钌挚櫌栕漆欏);
+			瘼徳钌挚櫌栕漆欏 = null;
+		}
+		餝箏苝慀幮懕獫猲 = 0;
+	}
+
 	public void 涸批謿隱讈愡鎏齾(Color color)
 	{
 		meshColor = color;

@@ -19,15 +19,7 @@ using UnityEngine;
 public partial class 繂瞁夎躖粢閁昃鳳
 {
 
-    public 嘡趟辋钩紐臫蔓蓙 詔殨阶駞緕饭榬禕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
-    {
-        圊恴幹脓粿吙啅樃 content = new 圊恴幹脓粿吙啅樃(lines, entries, flags);
-        return this.硸袞鞤呻轄颣創奖(elementId, x, y, width, height, content, flags, style);
-    }
-
     public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
-
-    public 荈緉酺火螟櫠蔶棠 廏吟宥拁攉穓楥嶟;
 }
 
 // moved unchanged from src/_________.2.cs
@@ -40,27 +32,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 // moved unchanged from src/GUIManager.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-
-    public void 誫塡栃狌繬荛椐寸(float x, float y, 簛鍏鰿阎挱绛奪嗛 texture, Color col, ulong flags = 0UL)
-    {
-        if (texture == null)
-        {
-            return;
-        }
-        // A non-zero colour id on the texture replaces the caller's colour.
-        if (texture.郃媁弌订帚潴鍩焎 != 0U)
-        {
-            col = ColorTable.GetColor(texture.郃媁弌订帚潴鍩焎);
-        }
-        if (texture.data != null)
-        {
-            // The mask clears the low four flag bits before drawing.
-            texture.data.Draw(new Rect(x, y, (float)texture.眇麫裇薻巜椑劸砱, (float)texture.冹蓔轃鏱搖焋潄痟), texture, col, flags & 18446744073709551600UL);
-            return;
-        }
-        // A texture with no quad is drawn as its text instead.
-        this.栳籡极妸桇覝嘷葋(x, y, texture.壢蕔冚讻壽瞪紑碩, col, flags);
-    }
 
     public void RefreshGroup(uint group_id)
     {
@@ -103,33 +74,9 @@ public partial class 繂瞁夎躖粢閁昃鳳
         {
             color2 *= 1.2f;
         }
-        this.扸魽圓墂峣鴯雧鷁(position, UIUserInterface.Colors.Shadow * color2);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, ColorTable.GetColor(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
-        this.誫塡栃狌繬荛椐寸(position, icon, ColorTable.GetColor(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
-    }
-
-    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
-    {
-        int i = 0;
-        int removed = 0;
-        // The index advances only when nothing was removed, because removal shifts the next
-        // element into slot i.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
-            {
-                // Descendants are removed depth-first before their parent. Only direct children
-                // are counted in the return value.
-                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
-                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
-                removed++;
-            }
-            else
-            {
-                i++;
-            }
-        }
-        return removed;
+        this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * color2);
+        this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
+        this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
     }
 
     public void ReloadColors()
@@ -151,24 +98,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         this.粆筧臘膚稿翇蹊狝(false);
     }
 
-    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
-    {
-        int i = 0;
-        // As in RemoveChildren, i advances only when nothing is removed at that index.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
-            {
-                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
-            }
-            else
-            {
-                i++;
-            }
-        }
-        this.鐸底薊鐊扭軔掣霋();
-    }
-
     public 嘡趟辋钩紐臫蔓蓙 AddIcon(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
     {
         if (icon == null)
@@ -184,37 +113,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         this.隳驅隉惠匘磨蹈詺(uipicture);
         this.UpdateElement(uipicture);
         return uipicture;
-    }
-
-    public void 領臩卷堏指楲豖氿(Rect rect, uint sides)
-    {
-        float x = rect.x;
-        float y = rect.y;
-        float width = rect.width - 1f;
-        float height = rect.height - 1f;
-        // Side bits: 1 top, 2 bottom, 4 left, 8 right. Each side draws a one-pixel outer and inner
-        // line. Width and height are reduced by one so the right and bottom lines fall inside the
-        // rect.
-        if ((sides & 4U) != 0U)
-        {
-            this.扸魽圓墂峣鴯雧鷁(x, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
-        }
-        if ((sides & 8U) != 0U)
-        {
-            this.扸魽圓墂峣鴯雧鷁(x + width, y, 1f, height, UIUserInterface.Colors.VerticalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + width - 1f, y + 2f, 1f, height - 2f, UIUserInterface.Colors.VerticalInner, true);
-        }
-        if ((sides & 1U) != 0U)
-        {
-            this.扸魽圓墂峣鴯雧鷁(x, y, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 1f, width - 1f, 1f, UIUserInterface.Colors.HorizontalInner, true);
-        }
-        if ((sides & 2U) != 0U)
-        {
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + height, width - 2f, 1f, UIUserInterface.Colors.HorizontalInner, true);
-            this.扸魽圓墂峣鴯雧鷁(x, y + height - 1f, width, 1f, UIUserInterface.Colors.HorizontalOuter, true);
-        }
     }
 }
 
@@ -292,7 +190,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
         showTargetSprite.涠紡吙鞖諯鳳瞡腀(矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
         // The dialog is at least tall enough for the showTargetSprite plus two margins.
         int minHeight = 2 * 玈蠬祠幜槑矊粑箎.务暲麇吒嶩屶剹嚯() + contentHeight;
-        恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref 玈蠬祠幜槑矊粑箎.昤鶗愆滩玘銽呰戀, minHeight);
+        恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref 玈蠬祠幜槑矊粑箎.bodyHeight, minHeight);
         玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, dialogId, groupId);
         // The pending button list is cleared after use, so the next dialog does not reuse it.
         袟頺財狏铋鋩鍡苙 = null;
@@ -307,22 +205,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
         settings = new 逴褗祏兝魋鷄滤捨();
         return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
-    }
-
-    private void 幈盪挼窛櫋梀譀鸸() {
-        // The scale is screen height divided by 1000, so at 1080 px it is 1.08.
-        float scale = 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() / 1000f;
-        WOG.傷禓冔澑钬帢莏炤.練瘥蟳蒏麨憓厬屿(0f, 0f, 溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶, scale, (UnityEngine.Material)null);
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆() == 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.椖娝窆顊矔蔗弯痄) {
-            ulong textFlags = 蓀蕂煜沪驆疱闬繨.欫菹剏甥箼氒稊袯();
-            UnityEngine.Vector2 textSize = 矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(textFlags, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.親鎀魕虆砀衖枀耆);
-            // The footer is centred horizontally and placed against the bottom edge, with a
-            // backing box padded 10 px on each side and 2 px above and below.
-            int textX = (int)(皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - textSize.x) / 2;
-            int textY = (int)(皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - textSize.y);
-            扸魽圓墂峣鴯雧鷁(textX - 10, textY - 2, textSize.x + 20f, textSize.y + 4f, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.绵按跴鰖润瞾庭鷲, true);
-            栳籡极妸桇覝嘷葋(textX, textY, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.親鎀魕虆砀衖枀耆, UnityEngine.Color.white, textFlags);
-        }
     }
 }
 
@@ -611,35 +493,6 @@ public partial class 镳譁扙凖樧槮魬麤
             繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(outlineColor) * tint);
         }
     }
-    void Apply() {
-        MeshBuilder.Begin(MeshBuilder.DefaultTexture, Color.white);
-        MeshBuilder.SetPrimitive(MeshBuilder.Primitive.QuadStrip);
-
-        for (int i = 0; i < colors.Count; i++) {
-            ColorR tempColor = colors[i];
-            float f2 = tempColor.intensity / 100f * 100f;
-            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cRGB);
-            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(0f, f2);
-            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(0f, tempColor.intensity / 100f);
-            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cMisc);
-            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(100f, f2);
-            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(1f, tempColor.intensity / 100f);
-        }
-        mesh = 皤衹禁嘙蛌埔逭栽.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
-    }
-}
-
-// moved unchanged from src/UiLayoutItem.cs
-public partial class 簛鍏鰿阎挱绛奪嗛
-{
-
-    public void NotifyHandler()
-    {
-        if (handler != null)
-        {
-            handler.媛甖觊环圡従嚰蚞();
-        }
-    }
 }
 
 // moved unchanged from src/UiManager.cs
@@ -668,7 +521,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 			if (openControl == null)
 			{
 				// The sound plays only when no existing popup is being reused.
-				Sys.PlaySound(PopupSound.Get(), 0uL, 0u);
+				壆廒葕彻馑漳搛劔.PlaySound(PopupSound.Get(), 0uL, 0u);
 			}
 		}
 		if (openControl != null)
@@ -679,7 +532,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 			return;
 		}
 		HidePopups();
-		control.PopupHost.Open(PopupKind.缩賂壞哑貏遥藩斍, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.Pop, null, chrSlotIdx, new PopupContent(text));
+		control.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.Text, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.Pop, null, chrSlotIdx, new PopupContent(text));
 	}
 
 	public void 勝鈒阰肅庒姎蜠祇(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
@@ -688,7 +541,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 		{
 			return;
 		}
-		GuiUtil.BeginGL();
+		恬竫吭鮋誘籫聥宵.BeginGL();
 		SetGLTexture(texture);
 		GL.Begin(GL.TRIANGLE_STRIP);
 		GL.Color(color);
@@ -696,7 +549,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 		// The segment count scales with the sweep. Example: 64 segments over 90 degrees gives 16
 		// steps.
 		int steps = Mathf.RoundToInt(circleSegments * (sweep / 360f));
-		GuiUtil.ClampMin(ref steps, 2);
+		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref steps, 2);
 		// This scales the texture coordinates so that the inner edge samples a smaller circle of
 		// the same texture. An outerRadius of zero gives a division by zero.
 		float radiusRatio = innerRadius / outerRadius;
@@ -719,7 +572,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 			GL.TexCoord2((sin + 1f) / 2f, (cos + 1f) / 2f);
 		}
 		GL.End();
-		GuiUtil.EndGL();
+		恬竫吭鮋誘籫聥宵.硦錓太脳嘦癔塲皭();
 	}
 
 	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
@@ -766,25 +619,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 		}
 	}
 
-	public void RemoveControlsFrom(uint minSeq)
-	{
-		int index = 0;
-		while (index < 挥棊徇贂墺詸錟艴.Count)
-		{
-			// Every control whose Id is at least minSeq is removed. Ids act as a creation sequence
-			// here.
-			if ((uint)挥棊徇贂墺詸錟艴[index].琥沓摶狧粓鍨犘簠 >= minSeq)
-			{
-				RemoveElementAt(index, UiDefs.DefaultRemoveMode());
-			}
-			else
-			{
-				index++;
-			}
-		}
-		鐸底薊鐊扭軔掣霋();
-	}
-
 	private void 暗髼蘙否鋂喰洘嗈()
 	{
 		Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
@@ -823,18 +657,18 @@ public partial class 繂瞁夎躖粢閁昃鳳
 			float distance;
 			if (control.HitPadding > 0)
 			{
-				distance = GuiUtil.Distance(GuiUtil.Inflate(control.刱鏇槀幪陘鐤洒祀, (float)control.HitPadding, (float)control.HitPadding), mousePosition);
+				distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(恬竫吭鮋誘籫聥宵.恭懌橦駚熨钻礴堊(control.刱鏇槀幪陘鐤洒祀, (float)control.HitPadding, (float)control.HitPadding), mousePosition);
 			}
 			else
 			{
-				distance = GuiUtil.Distance(control.刱鏇槀幪陘鐤洒祀, mousePosition);
+				distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(control.刱鏇槀幪陘鐤洒祀, mousePosition);
 			}
 			if ((control.沍醰偻忓蟻垳無枋 & FlagZeroDistance) != 0)
 			{
 				distance = 0f;
 			}
 			// Written as !(distance > radius), so a NaN distance still counts as within range.
-			if (!(distance > InputUtil.HoverRadius))
+			if (!(distance > 皤衹禁嘙蛌埔逭栽.HoverRadius))
 			{
 				// An exclusive control only takes effect when the mouse is directly on it. In that
 				// case it stops the scan, so 挥棊徇贂墺詸錟艴 earlier in the list are never considered,
@@ -865,7 +699,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 				message = message + LogSeparator.Get() + atlasRef.name;
 			}
 			message = message + LogSeparator.Get() + 忁挊獥艵頒窊廭魾.刱鏇槀幪陘鐤洒祀.ToString();
-			Sys.Log(HoverLogTag.Get(), message);
+			壆廒葕彻馑漳搛劔.Log(HoverLogTag.Get(), message);
 		}
 	}
 
@@ -960,7 +794,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 			if (m < count - 1)
 			{
 				嘡趟辋钩紐臫蔓蓙 separator = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
-				separator.咛搧蟆碶啅達聏旯(UiDefs.ColorPreset.Separator);
+				separator.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.Colors.Separator);
 				separator.潦鉵涬蟔汬鱮揑灥 = button.琥沓摶狧粓鍨犘簠;
 			}
 			x += dist_between_b;
@@ -978,22 +812,8 @@ public partial class 繂瞁夎躖粢閁昃鳳
 		lastVariantTime = Time.time;
 		// This indexes with the remainder of the random value, so a negative NextInt result would
 		// give a negative index.
-		ApplyVariant(variants[GuiUtil.Rng.NextInt() % variants.Length], false);
+		ApplyVariant(variants[恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓() % variants.Length], false);
 	}
-}
-
-// moved unchanged from src/UiManagerMembers.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
-    {
-        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
-        if (index >= 0)
-        {
-            RemoveElementAt(index, "");
-        }
-    }
 }
 
 // moved unchanged from src/________.16.cs
@@ -1104,8 +924,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
         }
     }
-
-    public 邗鳠碭祭泩睞埌塒 嚆读斘婜椝闖螜敺 = new 邗鳠碭祭泩睞埌塒(107, int.MinValue, false, false);
 }
 
 // moved unchanged from src/________.17.cs
@@ -1199,7 +1017,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
                 {
                     this.裊硆蝧囡湶摴桰恣 = UnityEngine.Time.frameCount;
                 }
-                scroll = this.藐迉悟蟹症蚛褃颛(false);
+                scroll = 藐迉悟蟹症蚛褃颛(false);
                 // A press wins over a release, and a release over held. The array length decides
                 // how many buttons are polled.
                 for (int i = 0; i < this.朿瞥敛許瑾鱽怊麨.Length; i++)
@@ -2454,15 +2272,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 // moved unchanged from src/________.20.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-    private string[] 襯妾喂枑嫀誎躊诌 = {
-        澿菲卻晠噭泮缝炘.拡湅孿饱嫉觠筞覥(),
-        鲂紁枣刊忨岀捁冷.樫瀣虣啻蒍锖费拸(),
-        滬陟趁魨磄賳祐鴃.墽篐溴蜭鈤僡蕱奬()
-    };
-    private string[] 孊氁插磔蜖狵樄崦 = {
-    荈緉酺火螟櫠蔶棠.蔢揦愷炢磙岥淬埗(),
-    埢嫬豩肓簤汳涙恽.熁輸鸏蘹锶群榊胵()
-    };
     /// <summary>
     /// Queues a timed message. Unless the mode is 竭玜剒氆堫颿汈櫉, entries with the same messageId are
     /// looked up first: 羏屵耍撰龇杲蘱衇 extends the first match and adds nothing, while 蔤撰餙蓄餥掊聲馞 and
@@ -2670,26 +2479,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 		}
 	}
 
-	public static void 峺竪鏙鉖翃襩蠽邈(int value)
-	{
-		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
-		恬竫吭鮋誘籫聥宵.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
-	}
-
-	/// <summary>
-	/// Two 100 by 100 quads are built. The first runs from the origin and the second is centred on
-	/// it. Callers scale them by size / 100, so a 100-unit quad at scale 1 keeps its size.
-	/// </summary>
-	public void 谧羼笯紒羫阇揉槶()
-	{
-		缮僨掠鏮蝨橿臌妿(null);
-		壱鍟逾炉鮗忟犟鐷(0f, 0f, 100f, 100f, 0f, 0f, 1f, 1f);
-		衝聕穀醿猽旀適傠 = 舔盎诌讚楖嘄滱颊(衸郜菠塭含聾碩扽.黮妏运齦誛酙筋駞());
-		缮僨掠鏮蝨橿臌妿(null);
-		壱鍟逾炉鮗忟犟鐷(-50f, -50f, 100f, 100f, 0f, 0f, 1f, 1f);
-		枑斆茰蔹盯鷾飵埇 = 舔盎诌讚楖嘄滱颊(蓘蘛鮍蒼遭漗榨椧.葷骞铈吼硫庶嬵蠸());
-	}
-
 	/// <summary>
 	/// Reads the screen size and density once and derives the millimetre sizes and the diagonal
 	/// from them. Both densities start from Screen.dpi.
@@ -2780,154 +2569,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 		懊穔抩禍靰睄铝壂 = 徾醿锸鋷策薅嫸像(0f);
 		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.藍茞輅鶖剐鈅垴捉();
 	}
-
-	public static Texture2D 檖芽叚礊槯犪眈嘺()
-	{
-		if ((Object)cachedTextureB == (Object)null)
-		{
-			cachedTextureB = Resources.Load<Texture2D>(ConsoleVar.刈驯賜嶨趾炅龛蹪());
-		}
-		return cachedTextureB;
-	}
-
-	/// <summary>
-	/// Draws a textured quad using a uv sub-rectangle. The normal path clips rect and uvRect
-	/// together and skips the draw if nothing is left. The other path draws with the centred quad,
-	/// so the position passed is the rectangle's centre.
-	/// </summary>
-	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Rect uvRect, Material material, Texture texture, Color color)
-	{
-		color = 羏衕検洆齱误倬蜠(color);
-		if (material == null)
-		{
-			material = 旕隅桋吇奫婼玹鑧;
-		}
-		material.mainTexture = texture;
-		if (!狳褍名疏塉賉鷫棺)
-		{
-			if (!恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.岧搵鹝癰皐弹辊败(ref rect, ref uvRect))
-			{
-				return;
-			}
-			if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
-			{
-				return;
-			}
-			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
-			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
-			Vector3 translate = 嚥襨邮瓇珗骝椒傷(rect.x, rect.y);
-			Vector3 scale = new Vector3(rect.width / 100f, rect.height / 100f, 1f);
-			Matrix4x4 matrix = Matrix4x4.TRS(translate, 襑跱鎁稛骷頮洍饱, scale);
-			衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
-			if (元筱宭尅椢谍嗽羛)
-			{
-				壆廒葕彻馑漳搛劔.Print(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
-			}
-			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
-		}
-		else
-		{
-			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
-			{
-				return;
-			}
-			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
-			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
-			Matrix4x4 centeredMatrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x + rect.width / 2f, rect.y + rect.height / 2f), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
-			枑斆茰蔹盯鷾飵埇.謘嬅鸂萲蜦磦燌竂 = material;
-			枑斆茰蔹盯鷾飵埇.照吜珢涥錉陖砄墄(centeredMatrix, color);
-		}
-		// The shared material's offset and scale are restored on every path that reaches here.
-		material.mainTextureOffset = Vector2.zero;
-		material.mainTextureScale = Vector2.one;
-	}
-
-	/// <summary>
-	/// Builds a ribbon halfWidth wide along the points as a triangle strip, with two vertices per
-	/// point. The inner vertex gets v = 0 and the outer gets v = 1. u moves from uStart to uEnd in
-	/// proportion to the distance walked along the line. Each segment is divided by its own length,
-	/// so consecutive points must differ.
-	/// </summary>
-	public static 柴奐腘闊呲鷗息渚 渞嗦蒩羱躶諣鈿癞(Vector2[] points, float halfWidth, bool closed, float uStart = 0f, float uEnd = 1f)
-	{
-		缮僨掠鏮蝨橿臌妿(旕隅桋吇奫婼玹鑧);
-		味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
-		Vector3 previousDirection = new Vector3(1f, 0f, 0f);
-		Vector3 axis = new Vector3(0f, 0f, 1f);
-		float totalLength = 0f;
-		for (int i = 1; i < points.Length; i++)
-		{
-			Vector2 segment = points[i] - points[i - 1];
-			totalLength += segment.magnitude;
-		}
-		if (closed)
-		{
-			Vector2 closingSegment = points[0] - points[points.Length - 1];
-			float closingLength = closingSegment.magnitude;
-			totalLength += closingLength;
-			previousDirection = closingSegment / closingLength;
-		}
-		float walkedLength = 0f;
-		Vector2 firstInner = Vector2.zero;
-		Vector2 firstOuter = Vector2.zero;
-		for (int j = 0; j < points.Length; j++)
-		{
-			Vector3 current = new Vector3(points[j].x, points[j].y, 0f);
-			float progress = walkedLength / totalLength;
-			Vector3 tangent;
-			if (j < points.Length - 1 || closed)
-			{
-				int nextIndex = (j + 1) % points.Length;
-				Vector3 direction = new Vector3(points[nextIndex].x, points[nextIndex].y, 0f) - current;
-				float segmentLength = direction.magnitude;
-				walkedLength += segmentLength;
-				direction /= segmentLength;
-				// An open line has no incoming segment at its first point, so its own direction is
-				// used there.
-				if (j == 0 && !closed)
-				{
-					previousDirection = direction;
-				}
-				// At a corner the offset direction comes from the average of the incoming and
-				// outgoing directions, so the two adjoining strip edges meet instead of
-				// overlapping.
-				tangent = (direction + previousDirection).normalized;
-				previousDirection = direction;
-			}
-			else
-			{
-				tangent = previousDirection;
-			}
-			Vector3 normal = Vector3.Cross(tangent, axis).normalized;
-			normal *= halfWidth;
-			Vector2 inner = current - normal;
-			Vector2 outer = current + normal;
-			float u = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(uStart, uEnd, progress);
-			偧繷姘备隀滺骢旵(u, 0f);
-			误妌容阖躮啂縨镆(inner.x, inner.y);
-			偧繷姘备隀滺骢旵(u, 1f);
-			误妌容阖躮啂縨镆(outer.x, outer.y);
-			if (j == 0 & closed)
-			{
-				firstInner = inner;
-				firstOuter = outer;
-			}
-		}
-		// A closed ribbon repeats the first pair of vertices with u = uEnd. The strip then closes
-		// up, and the texture runs the full range without wrapping back to uStart mid-triangle.
-		if (closed)
-		{
-			偧繷姘备隀滺骢旵(uEnd, 0f);
-			误妌容阖躮啂縨镆(firstInner.x, firstInner.y);
-			偧繷姘备隀滺骢旵(uEnd, 1f);
-			误妌容阖躮啂縨镆(firstOuter.x, firstOuter.y);
-		}
-		return 舔盎诌讚楖嘄滱颊(鞪倃弙瑏钩謆具瀓.晐攧墨鴎澉屦橽瞐(), null, false);
-	}
 }
 
 // moved unchanged from src/_________.4.cs
@@ -2957,70 +2598,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             text,
             new 礞爉駆辑繷羰鯢癧(font, fontSize, spacing, color, material),
             lines , width, height, groupId, 0);
-    }
-
-    public void 鵝褅虪而扳胟袯顷(uint groupId, UnityEngine.Color color, 
-        float duration, uint flags,
-        蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0) {
-        var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
-        if (elements == null) return;
-        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2339);
-        foreach (var element in elements) {
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2342);
-            var target = element.黊縩矔画蟾徚跮锒();
-            var newColor = color;
-            // Per-element flags are read from the same value that is mutated below; once bit 64 is
-            // cleared for the first element, later elements see it cleared.
-            if ((flags & 524288) != 0)
-            {
-                element.螆郎醼惒塽釫壍斈(true);
-            }
-            if ((flags & 2097152) != 0)
-            {
-                element.小臘媬殃窂谗掜撏 = target.a;
-            }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2347);
-            element.牶隆吢呡铖鸣鱷甹 = new ValueTween(flags);
-            if ((flags & 64) != 0)
-            {
-                flags &= ~64u;
-            }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2353);
-            // Bit 512 keeps the element's own RGB and scales its alpha by the requested alpha:
-            // requested 0.5 on a target alpha of 0.8 gives 0.4.
-            if ((flags & 512) != 0) // 按照原始颜色变换
-            {
-                newColor.r = target.r;
-                newColor.g = target.g;
-                newColor.b = target.b;
-                newColor.a *= target.a;
-            }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2360);
-            // Bit 1048576 restores the alpha saved under bit 2097152. Only elements that passed
-            // through that save have a meaningful stored value.
-            if ((flags & 1048576) != 0)
-            {
-                newColor.a = element.小臘媬殃窂谗掜撏;
-            }
-            // With a delay the element is immediately set to either the end colour (bit 32) or its
-            // current colour, so it holds a defined colour until the tween starts.
-            if (delay > 0)
-            {
-                element.咛搧蟆碶啅達聏旯((flags & 32) != 0 ? newColor : target);
-            }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2365);
-            element.牶隆吢呡铖鸣鱷甹.叡躴瞐玱辊跡鞬謲(target, newColor, duration, delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
-            element.牶隆吢呡铖鸣鱷甹.State.Channel = mode;
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2368);
-            // With no delay the tween's first value is applied at once, so there is no single
-            // frame at the old colour.
-            if (delay == 0)
-            {
-                element.normalColorSource = null; // to prevent the old frame applied for performance
-                element.咛搧蟆碶啅達聏旯(element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
-            }
-        }
-        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2374);
     }
 
     public bool 肋猳畴钪圆絋煙姕(string name, string path, bool flag, uint groupId)
@@ -3141,12 +2718,6 @@ public partial class 镳譁扙凖樧槮魬麤
         }
         DrawBorder(rect, 1f);
     }
-    void DrawMatrix(Matrix4x4 matrix, Color color) {
-        if (mesh == null) {
-            Apply();
-        }
-        mesh.照吜珢涥錉陖砄墄(matrix, color);
-    }
 }
 
 // moved unchanged from src/UiManager.cs
@@ -3168,24 +2739,28 @@ public partial class 繂瞁夎躖粢閁昃鳳
 }
 
 // moved unchanged from src/UiTypes.cs
-public partial class 個鱜沈蠥鐤沊醳蕶
+public partial class 壆廒葕彻馑漳搛劔
 {
-	/// <summary>
-	/// Paints one element in the given state. The plain skin draws the element's gradient style, if it has one, and
-	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
-	/// src/________/ButtonRenderer.cs replace it.
-	/// </summary>
-	public virtual void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
+	/// <summary>Plays the UI sound of that name.</summary>
+	public static void PlaySound(string name, ulong flags, uint color)
 	{
-		if (element.style != null)
-		{
-			element.style.隬渶糑锎赪証阾豈(element.刱鏇槀幪陘鐤洒祀, element.GetColorForState(state));
-		}
-		if (element.textLayout != null)
-		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
-		}
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.饛墤袤羥箫湼饴砛(name, false);
 	}
+}
+
+// moved unchanged from src/______.c___.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    private void RemoveElementAt(int index, string reason) {
+        // Focus is cleared before removal so that it never refers to an element that is no longer
+        // in the list.
+        if (踦墥媣子陝锎揣怪 != null && ReferenceEquals(踦墥媣子陝锎揣怪, 挥棊徇贂墺詸錟艴[index])) {
+            藑翖戢洤蔒緋鑒簸(null, false);
+        }
+
+        挥棊徇贂墺詸錟艴.RemoveAt(index);
+    }
 }
 
 // moved unchanged from src/________.16.cs
@@ -3218,72 +2793,11 @@ public partial class 繂瞁夎躖粢閁昃鳳
         this.背剜圅僃汱曹梛嘋.Play();
     }
 
-    public void 破抾沎詢掼箟誉糇(uint groupId)
-    {
-        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
-        // breaking the enumeration.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
-        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
-        {
-            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
-            {
-                list.Add(element);
-            }
-        }
-        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
-        {
-            this.皸呙桁檩閴謕嗤溎(item);
-        }
-        list = null;
-    }
-
     public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
     {
         this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
         this.轥箊戈舽靈曼眽珷();
     }
-}
-
-// moved unchanged from src/________.20.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
-    {
-        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
-        if (target == null) return;
-        皸呙桁檩閴謕嗤溎(target);
-    }
-}
-
-// moved unchanged from src/_________.2.cs
-public partial class 皤衹禁嘙蛌埔逭栽
-{
-
-	/// <summary>
-	/// Without clipping, the full texture is used. When clipping is active, this delegates to the
-	/// uv-rect overload.
-	/// </summary>
-	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
-	{
-		color = 羏衕検洆齱误倬蜠(color);
-		if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
-		{
-			return;
-		}
-		if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧 != null && 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.均團瞫踡唏娻棵辢())
-		{
-			鵔耦荇嚬礧螦鐋銅(rect, new Rect(0f, 0f, 1f, 1f), material, texture, color);
-			return;
-		}
-		if (material == null)
-		{
-			material = 旕隅桋吇奫婼玹鑧;
-		}
-		material.mainTexture = texture;
-		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
-		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
-		衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
-	}
 }
 
 // moved unchanged from src/_________.4.cs
@@ -3307,17 +2821,110 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/Theme.cs
-public partial class 镳譁扙凖樧槮魬麤
+// moved unchanged from src/GUIManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
 {
-    public void DrawHorizontal(Rect rect, Color color) {
-        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
-        DrawMatrix(matrix, color);
+
+    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
+    {
+        int i = 0;
+        int removed = 0;
+        // The index advances only when nothing was removed, because removal shifts the next
+        // element into slot i.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
+            {
+                // Descendants are removed depth-first before their parent. Only direct children
+                // are counted in the return value.
+                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
+                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
+                removed++;
+            }
+            else
+            {
+                i++;
+            }
+        }
+        return removed;
     }
-    public void DrawVertical(Rect rect, Color color) {
-        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
-        DrawMatrix(matrix, color);
+
+    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
+    {
+        int i = 0;
+        // As in RemoveChildren, i advances only when nothing is removed at that index.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
+            {
+                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
+            }
+            else
+            {
+                i++;
+            }
+        }
+        this.鐸底薊鐊扭軔掣霋();
     }
+}
+
+// moved unchanged from src/UiManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+	public void RemoveControlsFrom(uint minSeq)
+	{
+		int index = 0;
+		while (index < 挥棊徇贂墺詸錟艴.Count)
+		{
+			// Every control whose Id is at least minSeq is removed. Ids act as a creation sequence
+			// here.
+			if ((uint)挥棊徇贂墺詸錟艴[index].琥沓摶狧粓鍨犘簠 >= minSeq)
+			{
+				RemoveElementAt(index, 蓀蕂煜沪驆疱闬繨.DefaultRemoveMode());
+			}
+			else
+			{
+				index++;
+			}
+		}
+		鐸底薊鐊扭軔掣霋();
+	}
+}
+
+// moved unchanged from src/UiManagerMembers.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
+    {
+        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
+        if (index >= 0)
+        {
+            RemoveElementAt(index, "");
+        }
+    }
+}
+
+// moved unchanged from src/UiTypes.cs
+public partial class 個鱜沈蠥鐤沊醳蕶
+{
+	/// <summary>
+	/// Paints one element in the given state. The plain skin draws the element's gradient style, if it has one, and
+	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
+	/// src/________/ButtonRenderer.cs replace it.
+	/// </summary>
+	public virtual void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
+	{
+		if (element.style != null)
+		{
+			element.style.隬渶糑锎赪証阾豈(element.刱鏇槀幪陘鐤洒祀, element.GetColorForState(state));
+		}
+		if (element.textLayout != null)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
+		}
+	}
 }
 
 // moved unchanged from src/UiManagerMembers.cs
@@ -3362,14 +2969,38 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/Theme.cs
-public partial class 镳譁扙凖樧槮魬麤
+// moved unchanged from src/________.16.cs
+public partial class 繂瞁夎躖粢閁昃鳳
 {
-    public void DrawHorizontal(float x, float y, float width, float height, Color color) {
-        DrawHorizontal(new Rect(x, y, width, height), color);
+
+    public void 破抾沎詢掼箟誉糇(uint groupId)
+    {
+        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
+        // breaking the enumeration.
+        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
+        {
+            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
+            {
+                list.Add(element);
+            }
+        }
+        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
+        {
+            this.皸呙桁檩閴謕嗤溎(item);
+        }
+        list = null;
     }
-    public void DrawVertical(float x, float y, float width, float height, Color color) {
-        DrawVertical(new Rect(x, y, width, height), color);
+}
+
+// moved unchanged from src/________.20.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
+    {
+        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
+        if (target == null) return;
+        皸呙桁檩閴謕嗤溎(target);
     }
 }
 

@@ -804,3 +804,140 @@ public partial class 哺甝桅撓霦胴膈喷
 		return "";
 	}
 }
+
+public partial class 蒎暓箕惠逘怿瞻妬
+{
+	public static string 熐鋳氧戏嵒矗妢訒()
+	{
+		return "";
+	}
+
+	public static string 殟鸨迊賄殡偊蹑鷖()
+	{
+		return "";
+	}
+
+	public static string 覶瞱幏碓鷧暌蠕鸖()
+	{
+		return "";
+	}
+}
+
+public partial class 厜柀歛翊圙蠷軟颽
+{
+	public static string 熽鄛挭凴綵鰑恦宎()
+	{
+		return "";
+	}
+}
+
+public partial class 希睕洮摶畈蜮躲睎
+{
+	public static string 僂梩臁匚硄箠婮汖()
+	{
+		return "";
+	}
+}
+
+public partial class 嵟汈顠傘鱲藿荗嘥
+{
+	public static string 繬蒄痜酉癄綷愫疉()
+	{
+		return "";
+	}
+}
+
+public partial class 鞪倃弙瑏钩謆具瀓
+{
+	public static string 勠闛豘熦秘阤桍絯()
+	{
+		return "";
+	}
+
+	public static string 髣喇骽齾羟秙孺蠫()
+	{
+		return "";
+	}
+
+	public static string 晐攧墨鴎澉屦橽瞐()
+	{
+		return "";
+	}
+}
+
+public partial class 澿菲卻晠噭泮缝炘
+{
+	public static string 拡湅孿饱嫉觠筞覥()
+	{
+		return "";
+	}
+}
+
+public partial class 蓘蘛鮍蒼遭漗榨椧
+{
+	public static string 葷骞铈吼硫庶嬵蠸()
+	{
+		return "";
+	}
+}
+
+public partial class 頊炖銒协掩欇肨晃
+{
+	public static string 咹鷽鳁諜檯澑謮垗()
+	{
+		return "";
+	}
+}
+
+public partial class 柭嵞鹴铱瞅葈敔铃
+{
+	public static string 迱幗嵫鍊纊庙腴喚()
+	{
+		return "";
+	}
+}
+
+public partial class 塷鎪訫嗲盪銔绣锘
+{
+	public static string 鮩梴燥骈蘉椿檶唘()
+	{
+		return "";
+	}
+}
+
+public partial class 聆淥臻窔榅韼梭虷
+{
+	public static string 恋鹍绞垒琷飛食瑭()
+	{
+		return "";
+	}
+}
+
+public partial class ConsoleVar
+{
+	public static string 禠儍瞕郵媈耕椽心()
+	{
+		return "";
+	}
+
+	public static string 刈驯賜嶨趾炅龛蹪()
+	{
+		return "";
+	}
+}
+
+public static partial class ShaderLibrary
+{
+	public static string GetDefault()
+	{
+		return "";
+	}
+}
+
+public partial class 蓀蕂煜沪驆疱闬繨
+{
+	public static string DefaultRemoveMode()
+	{
+		return "";
+	}
+}

@@ -360,3 +360,88 @@ public class GUIIcon
 public class QueuedItem
 {
 }
+
+/// <summary>A control that lists text lines and entries inside its element.</summary>
+public partial class 圊恴幹脓粿吙啅樃 : 卦馺鷺遱矸椐獼薐
+{
+	public List<string> 鸄凙蔍賨駆鯪鍏嶤;
+
+	public List<諃扵瓻塽捩炠珜聱> 嚮蒮繾鐍儏畢鴩輭;
+
+	public ulong 糂毮譭銕覿戊鴆劣;
+
+	public 圊恴幹脓粿吙啅樃(List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags)
+	{
+		鸄凙蔍賨駆鯪鍏嶤 = lines;
+		嚮蒮繾鐍儏畢鴩輭 = entries;
+		糂毮譭銕覿戊鴆劣 = flags;
+	}
+}
+
+/// <summary>An entry of that list.</summary>
+public class 諃扵瓻塽捩炠珜聱
+{
+}
+
+public partial class 荈緉酺火螟櫠蔶棠
+{
+	public static string 蔢揦愷炢磙岥淬埗()
+	{
+		return "";
+	}
+}
+
+/// <summary>A control that holds the word elements of a long dialog text, drawn as one batch.</summary>
+public partial class 柭嵞鹴铱瞅葈敔铃 : 卦馺鷺遱矸椐獼薐
+{
+	public List<嘡趟辋钩紐臫蔓蓙> 菐鳳鱃瑥煚驀鼌紘 = new List<嘡趟辋钩紐臫蔓蓙>();
+}
+
+/// <summary>A payload the UI manager keeps: a value, an index and two switches.</summary>
+public partial class 邗鳠碭祭泩睞埌塒 : 霸目嚔轤焀騋彜门
+{
+	public int 絏駐莖鼻蕿撣蟿睹;
+
+	public bool 鏤塁焀薌耹畯楚蔬;
+
+	public bool 餍縨瀂悷蘡鰗尳僼;
+
+	public 邗鳠碭祭泩睞埌塒(int value, int index, bool first, bool second) : base(value)
+	{
+		絏駐莖鼻蕿撣蟿睹 = index;
+		鏤塁焀薌耹畯楚蔬 = first;
+		餍縨瀂悷蘡鰗尳僼 = second;
+	}
+}
+
+/// <summary>The payload of a popup opened on an element's owner: the popup's text.</summary>
+public class PopupContent : 霸目嚔轤焀騋彜门
+{
+	public string text;
+
+	public PopupContent(string text)
+	{
+		this.text = text;
+	}
+}
+
+/// <summary>Switches of the UI's debug logging, off unless set.</summary>
+public static class DebugFlags
+{
+	public static bool Hover;
+
+	public static bool LogHover()
+	{
+		return Hover;
+	}
+}
+
+public partial class 壆廒葕彻馑漳搛劔
+{
+
+	/// <summary>Prints the message after its tag.</summary>
+	public static void Log(string tag, string message)
+	{
+		Print(tag + message, 0UL, 0u);
+	}
+}

@@ -5,7 +5,7 @@ using Object = UnityEngine.Object;
 
 public struct CanvasBar
 {
-	public void Set(PixelCanvas canvas, int index, Color tint, float scale)
+	public void Set(軸渭诟原塤嚙闈脣 canvas, int index, Color tint, float scale)
 	{
 		this.Canvas = canvas;
 		this.Index = index;
@@ -16,10 +16,10 @@ public struct CanvasBar
 	public int GetScaledSize()
 	{
 		// The cast truncates toward zero: size 10 at scale 0.55 gives 5.
-		return (int)(this.Canvas.GetEntry(this.Index).Size * this.Scale);
+		return (int)(this.Canvas.鲉驪術靳倪情癃占(this.Index).須养錎扩圿麽噐罁 * this.Scale);
 	}
 
-	public PixelCanvas Canvas;
+	public 軸渭诟原塤嚙闈脣 Canvas;
 
 	public int Index;
 
@@ -45,13 +45,13 @@ public class WOG : MonoBehaviour
 		StartupTrace.Step(53, "");
 		Eu.AddComponent<CameraRig>();
 		StartupTrace.Step(54, "");
-		WOG.canvas = new PixelCanvas( CanvasArgSource.Value(), WOG.CanvasSize, WOG.CanvasSize, false );
+		WOG.canvas = new 軸渭诟原塤嚙闈脣( CanvasArgSource.Value(), WOG.CanvasSize, WOG.CanvasSize, false );
 		StartupTrace.Step(55, "");
-		// Paints rows 0 to 179 with the background, then rows 182 to 191 with the bar; rows 180,
-		// 181 and 192 to 255 stay unpainted.
-		WOG.canvas.FillRect(0f, 0f, 256f, 180f, BackgroundColorSource.Value(), 1f);
+		// Adds the background region (rows 0 to 179) and the bar region (rows 182 to 191); rows 180,
+		// 181 and 192 to 255 belong to neither.
+		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 256f, 180f, BackgroundColorSource.Value(), 1f);
 		StartupTrace.Step(56, "");
-		WOG.canvas.FillRect(0f, 182f, 256f, 10f, BarColorSource.Value(), 1f);
+		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 182f, 256f, 10f, BarColorSource.Value(), 1f);
 		StartupTrace.Step(57, "");
 		GameObject LigG = GameObject.Find(LightRootNameSource.Value());
 		StartupTrace.Step(59, "");
@@ -84,7 +84,7 @@ public class WOG : MonoBehaviour
 
 	public static WOG instance;
 
-	public static PixelCanvas canvas;
+	public static 軸渭诟原塤嚙闈脣 canvas;
 
 	private enum GameState
 	{

@@ -33,6 +33,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return !(element == null) && (element.沍醰偻忓蟻垳無枋 & 艤撝杷蝒糶聺迾锆) == 0UL;
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 詔殨阶駞緕饭榬禕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
+    {
+        圊恴幹脓粿吙啅樃 content = new 圊恴幹脓粿吙啅樃(lines, entries, flags);
+        return this.硸袞鞤呻轄颣創奖(elementId, x, y, width, height, content, flags, style);
+    }
+
     public 嘡趟辋钩紐臫蔓蓙 朥柖悞斺陃皋肾秪(int index)
     {
         // The index is an offset from the base id 靰槈剅罴邙舮钫膖, e.g. 2 looks up base + 2.
@@ -122,6 +128,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public static 滬陟趁魨磄賳祐鴃 凃砟麤娞袪牰眜窇;
 
+    public 邗鳠碭祭泩睞埌塒 嚆读斘婜椝闖螜敺 = new 邗鳠碭祭泩睞埌塒(107, int.MinValue, false, false);
+
     private 嘡趟辋钩紐臫蔓蓙 瀡泎餶檦勆惢登犴;
 
     private 嘡趟辋钩紐臫蔓蓙 劗杍鼇服寈宧瘎鈖;
@@ -203,6 +211,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     private const int 豟狑垑翄票茭怯黴 = 5;
 
     private 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬 緅齎懚粤鍑藷趆藼;
+
+    public 荈緉酺火螟櫠蔶棠 廏吟宥拁攉穓楥嶟;
 
     private 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 靰槈剅罴邙舮钫膖;
 

@@ -12,6 +12,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     private string 龆敜窵纨裟嗔倍绦 = "";
     private string 翹鏳筸紲銆餰濘槳 = "";
     private int 陁苾鶟薍岲瀳媅锵 = -1;
+    private string[] 襯妾喂枑嫀誎躊诌 = {
+        澿菲卻晠噭泮缝炘.拡湅孿饱嫉觠筞覥(),
+        鲂紁枣刊忨岀捁冷.樫瀣虣啻蒍锖费拸(),
+        滬陟趁魨磄賳祐鴃.墽篐溴蜭鈤僡蕱奬()
+    };
     public uint 烍缷甔棖偋蝁紳辈 = 0xffffffff;
     public bool 蒠鑔幂譤筡攕埊夘 = true;
     public bool 鯰琼禪蛅稅祮鷠誈 = true;
@@ -41,6 +46,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public bool 湘鮅絠劼笗蹿剽郗 = true;
     public bool 玴奥咏倓曵呎翼攚 = true;
     public bool 寍饃湖栍盩钦套幷 = true;
+    private string[] 孊氁插磔蜖狵樄崦 = {
+    荈緉酺火螟櫠蔶棠.蔢揦愷炢磙岥淬埗(),
+    埢嫬豩肓簤汳涙恽.熁輸鸏蘹锶群榊胵()
+    };
     private Dictionary<string, string> 癴璢膉浕悶羊椾祈 = new Dictionary<string, string>();
     public uint 祜罝闝左傯晎軵圎 = 65535;
     public uint 竢戧鶦萗藪浿咟眩 = 65535;

@@ -887,6 +887,8 @@ public partial class 蓀蕂煜沪驆疱闬繨
         瑗荗葼饵桶炐胙稏,
         甔膳鷙唙庲鶰憜牍,
         庭葫墊蚽錮狤嶉锐,
+        PopupText,
+        Separator,
     }
     public enum 皰雃帿蹱嵊婿奭曨
     {
@@ -1134,6 +1136,8 @@ public partial class 蓀蕂煜沪驆疱闬繨
         庖勽貥駵陮崲勱與,
         崿磚葰搅馮籷鼉岶,
         嵇愠髶汅鯏櫽腁兝,
+        FadeOut,
+        Pop,
     }
     public enum 婸莌瞥鉝莊抑扜沋
     {

@@ -196,6 +196,9 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private static int nativeHeight = 0;
 
+	/// <summary>How far from an element the pointer still hovers it, in pixels; 0 is on the element only.</summary>
+	public static float HoverRadius = 0f;
+
 	public static Material 曀蠵蝽噉喇僫單焦 = null;
 
 	public static Material 迩轇谷璻銫紵妥趙 = null;
@@ -393,6 +396,12 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return null;
 	}
 
+	public static void 峺竪鏙鉖翃襩蠽邈(int value)
+	{
+		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+		恬竫吭鮋誘籫聥宵.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
+	}
+
 	/// <summary>
 	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
 	/// added to its name. If that fails, the plain path is used.
@@ -467,6 +476,20 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return key;
 	}
 
+	/// <summary>
+	/// Two 100 by 100 quads are built. The first runs from the origin and the second is centred on
+	/// it. Callers scale them by size / 100, so a 100-unit quad at scale 1 keeps its size.
+	/// </summary>
+	public void 谧羼笯紒羫阇揉槶()
+	{
+		缮僨掠鏮蝨橿臌妿(null);
+		壱鍟逾炉鮗忟犟鐷(0f, 0f, 100f, 100f, 0f, 0f, 1f, 1f);
+		衝聕穀醿猽旀適傠 = 舔盎诌讚楖嘄滱颊(衸郜菠塭含聾碩扽.黮妏运齦誛酙筋駞());
+		缮僨掠鏮蝨橿臌妿(null);
+		壱鍟逾炉鮗忟犟鐷(-50f, -50f, 100f, 100f, 0f, 0f, 1f, 1f);
+		枑斆茰蔹盯鷾飵埇 = 舔盎诌讚楖嘄滱颊(蓘蘛鮍蒼遭漗榨椧.葷骞铈吼硫庶嬵蠸());
+	}
+
 	public static void 味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥 mode)
 	{
 		檥粢捾識阸襫儔炩.buildMode = mode;
@@ -480,6 +503,32 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static int 鋃艭轾橌馳櫱牴金()
 	{
 		return Mathf.RoundToInt((float)viewWidth / uiScale);
+	}
+
+	/// <summary>
+	/// Without clipping, the full texture is used. When clipping is active, this delegates to the
+	/// uv-rect overload.
+	/// </summary>
+	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
+	{
+		color = 羏衕検洆齱误倬蜠(color);
+		if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		{
+			return;
+		}
+		if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧 != null && 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.均團瞫踡唏娻棵辢())
+		{
+			鵔耦荇嚬礧螦鐋銅(rect, new Rect(0f, 0f, 1f, 1f), material, texture, color);
+			return;
+		}
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = texture;
+		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+		衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
 	}
 
 	/// <summary>
@@ -638,6 +687,15 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = true;
 	}
 
+	public static Texture2D 檖芽叚礊槯犪眈嘺()
+	{
+		if ((Object)cachedTextureB == (Object)null)
+		{
+			cachedTextureB = Resources.Load<Texture2D>(ConsoleVar.刈驯賜嶨趾炅龛蹪());
+		}
+		return cachedTextureB;
+	}
+
 	public static void 缮僨掠鏮蝨橿臌妿(Material material, Color color, Texture2D texture)
 	{
 		檥粢捾識阸襫儔炩.meshMaterial = material;
@@ -707,6 +765,145 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 			return 0f;
 		}
 		return camera.aspect;
+	}
+
+	/// <summary>
+	/// Draws a textured quad using a uv sub-rectangle. The normal path clips rect and uvRect
+	/// together and skips the draw if nothing is left. The other path draws with the centred quad,
+	/// so the position passed is the rectangle's centre.
+	/// </summary>
+	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Rect uvRect, Material material, Texture texture, Color color)
+	{
+		color = 羏衕検洆齱误倬蜠(color);
+		if (material == null)
+		{
+			material = 旕隅桋吇奫婼玹鑧;
+		}
+		material.mainTexture = texture;
+		if (!狳褍名疏塉賉鷫棺)
+		{
+			if (!恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.岧搵鹝癰皐弹辊败(ref rect, ref uvRect))
+			{
+				return;
+			}
+			if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+			{
+				return;
+			}
+			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
+			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
+			Vector3 translate = 嚥襨邮瓇珗骝椒傷(rect.x, rect.y);
+			Vector3 scale = new Vector3(rect.width / 100f, rect.height / 100f, 1f);
+			Matrix4x4 matrix = Matrix4x4.TRS(translate, 襑跱鎁稛骷頮洍饱, scale);
+			衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+			if (元筱宭尅椢谍嗽羛)
+			{
+				壆廒葕彻馑漳搛劔.Print(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+				壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+			}
+			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+		}
+		else
+		{
+			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+			{
+				return;
+			}
+			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
+			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
+			Matrix4x4 centeredMatrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x + rect.width / 2f, rect.y + rect.height / 2f), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+			枑斆茰蔹盯鷾飵埇.謘嬅鸂萲蜦磦燌竂 = material;
+			枑斆茰蔹盯鷾飵埇.照吜珢涥錉陖砄墄(centeredMatrix, color);
+		}
+		// The shared material's offset and scale are restored on every path that reaches here.
+		material.mainTextureOffset = Vector2.zero;
+		material.mainTextureScale = Vector2.one;
+	}
+
+	/// <summary>
+	/// Builds a ribbon halfWidth wide along the points as a triangle strip, with two vertices per
+	/// point. The inner vertex gets v = 0 and the outer gets v = 1. u moves from uStart to uEnd in
+	/// proportion to the distance walked along the line. Each segment is divided by its own length,
+	/// so consecutive points must differ.
+	/// </summary>
+	public static 柴奐腘闊呲鷗息渚 渞嗦蒩羱躶諣鈿癞(Vector2[] points, float halfWidth, bool closed, float uStart = 0f, float uEnd = 1f)
+	{
+		缮僨掠鏮蝨橿臌妿(旕隅桋吇奫婼玹鑧);
+		味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
+		Vector3 previousDirection = new Vector3(1f, 0f, 0f);
+		Vector3 axis = new Vector3(0f, 0f, 1f);
+		float totalLength = 0f;
+		for (int i = 1; i < points.Length; i++)
+		{
+			Vector2 segment = points[i] - points[i - 1];
+			totalLength += segment.magnitude;
+		}
+		if (closed)
+		{
+			Vector2 closingSegment = points[0] - points[points.Length - 1];
+			float closingLength = closingSegment.magnitude;
+			totalLength += closingLength;
+			previousDirection = closingSegment / closingLength;
+		}
+		float walkedLength = 0f;
+		Vector2 firstInner = Vector2.zero;
+		Vector2 firstOuter = Vector2.zero;
+		for (int j = 0; j < points.Length; j++)
+		{
+			Vector3 current = new Vector3(points[j].x, points[j].y, 0f);
+			float progress = walkedLength / totalLength;
+			Vector3 tangent;
+			if (j < points.Length - 1 || closed)
+			{
+				int nextIndex = (j + 1) % points.Length;
+				Vector3 direction = new Vector3(points[nextIndex].x, points[nextIndex].y, 0f) - current;
+				float segmentLength = direction.magnitude;
+				walkedLength += segmentLength;
+				direction /= segmentLength;
+				// An open line has no incoming segment at its first point, so its own direction is
+				// used there.
+				if (j == 0 && !closed)
+				{
+					previousDirection = direction;
+				}
+				// At a corner the offset direction comes from the average of the incoming and
+				// outgoing directions, so the two adjoining strip edges meet instead of
+				// overlapping.
+				tangent = (direction + previousDirection).normalized;
+				previousDirection = direction;
+			}
+			else
+			{
+				tangent = previousDirection;
+			}
+			Vector3 normal = Vector3.Cross(tangent, axis).normalized;
+			normal *= halfWidth;
+			Vector2 inner = current - normal;
+			Vector2 outer = current + normal;
+			float u = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(uStart, uEnd, progress);
+			偧繷姘备隀滺骢旵(u, 0f);
+			误妌容阖躮啂縨镆(inner.x, inner.y);
+			偧繷姘备隀滺骢旵(u, 1f);
+			误妌容阖躮啂縨镆(outer.x, outer.y);
+			if (j == 0 & closed)
+			{
+				firstInner = inner;
+				firstOuter = outer;
+			}
+		}
+		// A closed ribbon repeats the first pair of vertices with u = uEnd. The strip then closes
+		// up, and the texture runs the full range without wrapping back to uStart mid-triangle.
+		if (closed)
+		{
+			偧繷姘备隀滺骢旵(uEnd, 0f);
+			误妌容阖躮啂縨镆(firstInner.x, firstInner.y);
+			偧繷姘备隀滺骢旵(uEnd, 1f);
+			误妌容阖躮啂縨镆(firstOuter.x, firstOuter.y);
+		}
+		return 舔盎诌讚楖嘄滱颊(鞪倃弙瑏钩謆具瀓.晐攧墨鴎澉屦橽瞐(), null, false);
 	}
 
 	/// <summary>

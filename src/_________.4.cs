@@ -90,6 +90,70 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             top += lineHeight;
         }
     }
+
+    public void 鵝褅虪而扳胟袯顷(uint groupId, UnityEngine.Color color, 
+        float duration, uint flags,
+        蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0) {
+        var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
+        if (elements == null) return;
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2339);
+        foreach (var element in elements) {
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2342);
+            var target = element.黊縩矔画蟾徚跮锒();
+            var newColor = color;
+            // Per-element flags are read from the same value that is mutated below; once bit 64 is
+            // cleared for the first element, later elements see it cleared.
+            if ((flags & 524288) != 0)
+            {
+                element.螆郎醼惒塽釫壍斈(true);
+            }
+            if ((flags & 2097152) != 0)
+            {
+                element.小臘媬殃窂谗掜撏 = target.a;
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2347);
+            element.牶隆吢呡铖鸣鱷甹 = new ValueTween(flags);
+            if ((flags & 64) != 0)
+            {
+                flags &= ~64u;
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2353);
+            // Bit 512 keeps the element's own RGB and scales its alpha by the requested alpha:
+            // requested 0.5 on a target alpha of 0.8 gives 0.4.
+            if ((flags & 512) != 0) // 按照原始颜色变换
+            {
+                newColor.r = target.r;
+                newColor.g = target.g;
+                newColor.b = target.b;
+                newColor.a *= target.a;
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2360);
+            // Bit 1048576 restores the alpha saved under bit 2097152. Only elements that passed
+            // through that save have a meaningful stored value.
+            if ((flags & 1048576) != 0)
+            {
+                newColor.a = element.小臘媬殃窂谗掜撏;
+            }
+            // With a delay the element is immediately set to either the end colour (bit 32) or its
+            // current colour, so it holds a defined colour until the tween starts.
+            if (delay > 0)
+            {
+                element.咛搧蟆碶啅達聏旯((flags & 32) != 0 ? newColor : target);
+            }
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2365);
+            element.牶隆吢呡铖鸣鱷甹.叡躴瞐玱辊跡鞬謲(target, newColor, duration, delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
+            element.牶隆吢呡铖鸣鱷甹.State.Channel = mode;
+            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2368);
+            // With no delay the tween's first value is applied at once, so there is no single
+            // frame at the old colour.
+            if (delay == 0)
+            {
+                element.normalColorSource = null; // to prevent the old frame applied for performance
+                element.咛搧蟆碶啅達聏旯(element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
+            }
+        }
+        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2374);
+    }
     public 嘡趟辋钩紐臫蔓蓙 陳繖闄瓬歞笚濡織(
         蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
         int x, int y, int width, int height, UnityEngine.Texture2D texture, UnityEngine.Rect uvRect,

@@ -46,4 +46,41 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		恞沾彔讝藳隂毕脴(url, false);
 	}
+
+	/// <summary>
+	/// Pushes the GL matrix and records the push, so the pop in 硦錓太脳嘦癔塲皭 stays paired with it.
+	/// </summary>
+	public static void BeginGL()
+	{
+		GL.PushMatrix();
+		麲癳錘淟踸嵸餟钧.鯻犎媫隥繓鼃垢蕶 = true;
+	}
+
+	/// <summary>
+	/// Reads from index up to the first of the separators, at most maxLength characters and, when maxWidth is above
+	/// zero, no wider than maxWidth in the font of the flags, so a word with no separator is split there; index is
+	/// left on the character that stopped it.
+	/// </summary>
+	public static string 鰩裆涗婔鋦骅羚花(string text, char[] separators, ref int index, int maxLength, int maxWidth, ulong flags)
+	{
+		System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+		int num = index;
+		while (num < text.Length && System.Array.IndexOf(separators, text[num]) < 0 && stringBuilder.Length < maxLength)
+		{
+			if (maxWidth > 0 && stringBuilder.Length > 0 && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, stringBuilder.ToString() + text[num]).x > (float)maxWidth)
+			{
+				break;
+			}
+			stringBuilder.Append(text[num]);
+			num++;
+		}
+		index = num;
+		return stringBuilder.ToString();
+	}
+
+	/// <summary>Tells the player the text, as the console's notice.</summary>
+	public static void 鋓爴躟珍宝螆黆馟(string text)
+	{
+		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(text, true, 0u, 0u);
+	}
 }

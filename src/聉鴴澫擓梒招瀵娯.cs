@@ -26,4 +26,10 @@ public static class 聉鴴澫擓梒招瀵娯
 	{
 		return Input.GetMouseButton(button);
 	}
+
+	/// <summary>The mouse wheel's turn this frame.</summary>
+	public static float 羬讷貂苉荋绥欝懳()
+	{
+		return Input.mouseScrollDelta.y;
+	}
 }

@@ -21,6 +21,14 @@ public class 軸渭诟原塤嚙闈脣
 		this.name = name;
 		this.width = width;
 		this.height = height;
+		火蒡謉激猣騍肏茭 = new Texture2D[] { Resources.Load<Texture2D>(name) };
+	}
+
+	/// <summary>
+	/// An atlas of the texture the name gives, of that size, not cut into a grid.
+	/// </summary>
+	public 軸渭诟原塤嚙闈脣(string name, int width, int height, bool filter) : this(name, -1, -1, width, height, filter)
+	{
 	}
 
 	/// <summary>
@@ -75,7 +83,7 @@ public class 軸渭诟原塤嚙闈脣
 	/// <summary>
 	/// Draws the sprite at the index with its top left corner at x, y, tinted and scaled.
 	/// </summary>
-	public void 練瘥蟳蒏麨憓厬屿(float x, float y, int index, Color tint, float scale, Material material)
+	public void 練瘥蟳蒏麨憓厬屿(float x, float y, int index, Color tint, float scale = 1f, Material material = null)
 	{
 		餉瞙蒇缏豳翯哾臶 sprite = 鲉驪術靳倪情癃占(index);
 		if (sprite == null)
@@ -93,7 +101,56 @@ public class 軸渭诟原塤嚙闈脣
 		GL.End();
 	}
 
+	/// <summary>
+	/// Draws the sprite of that name with its top left corner at x, y, tinted and scaled.
+	/// </summary>
+	public void 練瘥蟳蒏麨憓厬屿(float x, float y, string spriteName, Color tint, float scale = 1f, Material material = null)
+	{
+		練瘥蟳蒏麨憓厬屿(x, y, 楊蓔鐩驼颾簄狽钟(spriteName), tint, scale, material);
+	}
+
+	/// <summary>
+	/// Draws the sprite at the index stretched over the rectangle, tinted.
+	/// </summary>
+	public void 凟棼眙镭噚宸垬昑(Rect rect, int index, Color tint)
+	{
+		凟棼眙镭噚宸垬昑(rect.x, rect.y, rect.width, rect.height, index, tint, null);
+	}
+
+	/// <summary>
+	/// Draws the sprite at the index stretched over x, y, w, h, tinted.
+	/// </summary>
+	public void 凟棼眙镭噚宸垬昑(float x, float y, float w, float h, int index, Color tint, Material material)
+	{
+		if (鲉驪術靳倪情癃占(index) == null)
+		{
+			return;
+		}
+		GL.Begin(GL.QUADS);
+		GL.Color(tint * color);
+		GL.Vertex3(x, y, 0f);
+		GL.Vertex3(x + w, y, 0f);
+		GL.Vertex3(x + w, y + h, 0f);
+		GL.Vertex3(x, y + h, 0f);
+		GL.End();
+	}
+
+	/// <summary>
+	/// The size of the sprite at the index; 0 by 0 when there is none.
+	/// </summary>
+	public void 鮉潴豓偹迀际毥龔(int index, out int w, out int h)
+	{
+		餉瞙蒇缏豳翯哾臶 sprite = 鲉驪術靳倪情癃占(index);
+		w = sprite != null ? sprite.須养錎扩圿麽噐罁 : 0;
+		h = sprite != null ? sprite.搏蒳鸮续哃尊觬轄 : 0;
+	}
+
 	public string name;
+
+	/// <summary>
+	/// The textures the sprites are cut from.
+	/// </summary>
+	public Texture2D[] 火蒡謉激猣騍肏茭 = new Texture2D[0];
 
 	private ulong flags;
 
