@@ -229,4 +229,155 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         穫鸚耼泵閑璽晊薄 = null;
         鐸底薊鐊扭軔掣霋();
     }
+
+    /// <summary>
+    /// With skip set, the input handling of the coming frame is skipped once (a dialog or screen that has just
+    /// opened does not take the click that opened it); unset, the skip is dropped.
+    /// </summary>
+    public void 粆筧臘膚稿翇蹊狝(bool skip)
+    {
+        崇脭瀈鵹銣磥忐宩 = skip;
+    }
+
+    /// <summary>Whether texts can be fetched remotely: a source address has been given.</summary>
+    public bool 鎳遜檋簭噼用輹砼()
+    {
+        return 擩劼掤殟洜螔襆蜹 != "";
+    }
+
+    /// <summary>
+    /// The inverse of the encoder 羟尲屷摹聭鍓虀硶: the text is read as numbers of the width its number format
+    /// writes, each XOR'ed with the key character in turn.
+    /// </summary>
+    public string 阗蝠夗齚膮鉱恨犀(string text)
+    {
+        string format = 牚蟹谦鐠欄彩煖齰.蘩摘痊跼阇儁碼秋();
+        int width = 0.ToString(format).Length;
+        System.Globalization.NumberStyles style = format.StartsWith("X", System.StringComparison.OrdinalIgnoreCase) ? System.Globalization.NumberStyles.HexNumber : System.Globalization.NumberStyles.Integer;
+        System.Text.StringBuilder builder = new System.Text.StringBuilder();
+        for (int i = 0; i + width <= text.Length; i += width)
+        {
+            int keyChar = 绋櫮聤鄻鴪賞瀹脼[builder.Length % 绋櫮聤鄻鴪賞瀹脼.Length];
+            int value;
+            if (!int.TryParse(text.Substring(i, width), style, System.Globalization.CultureInfo.InvariantCulture, out value))
+            {
+                return "";
+            }
+            builder.Append((char)(value ^ keyChar));
+        }
+        return builder.ToString();
+    }
+
+    /// <summary>
+    /// Moves the elements of a group to (x, y) over duration, after delay: a position tween on each element, as the
+    /// colour and value tweens do (bit 4 makes the target relative to each element's own place).
+    /// </summary>
+    public void 鶘粗狢髍蓃扤艰苲(uint groupId, float x, float y, float duration, uint flags, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0)
+    {
+        List<嘡趟辋钩紐臫蔓蓙> elements = 塠毺惀冦玩遒儬楠(groupId, flags);
+        if (elements == null)
+        {
+            return;
+        }
+        foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+        {
+            element.primaryAnimation = new ValueTween(flags);
+            flags &= ~64u;
+            Vector2 from = new Vector2(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y);
+            Vector2 to = new Vector2(x, y);
+            if ((flags & 4) != 0)
+            {
+                to += from;
+            }
+            element.primaryAnimation.StartVector2(from, to, duration, delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
+            element.primaryAnimation.State.Channel = mode;
+            if (delay == 0)
+            {
+                element.刱鏇槀幪陘鐤洒祀.x = element.primaryAnimation.鉩矦詣袏复钪啴擘().x;
+                element.刱鏇槀幪陘鐤洒祀.y = element.primaryAnimation.鉩矦詣袏复钪啴擘().y;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Draws laid-out rich-text tokens (from 盈幔舥鑫簢艦昻讧) in a rectangle: each word at its place, in its own
+    /// colour when it has one.
+    /// </summary>
+    public void 贕霡矹锯雿鼸綕鵱(Rect rect, 茑旻瑭庛眐邌藋探[] tokens, Color color, ulong flags)
+    {
+        if (tokens == null)
+        {
+            return;
+        }
+        foreach (茑旻瑭庛眐邌藋探 token in tokens)
+        {
+            if (token.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭 || token.稟擅檰妀椻鍰甌薔 == null)
+            {
+                continue;
+            }
+            Color tokenColor = color;
+            if (token.髾樠瑵痤鄤幆掶碆 != 0u)
+            {
+                tokenColor = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(token.髾樠瑵痤鄤幆掶碆);
+                tokenColor.a *= color.a;
+            }
+            栳籡极妸桇覝嘷葋(rect.x + token.夑蔼蓗嗛揫繆詪斆, rect.y + token.狸祷穓如挴腶岸樜, token.稟擅檰妀椻鍰甌薔, tokenColor, token.匔霪埦彍觙盼麬觚 | flags);
+        }
+    }
+
+    /// <summary>A picture over the whole screen from a texture, tinted.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 喻崸橲駥净梷淗蟖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, Texture2D texture, uint group, Color color, ulong renderLayerList = 0UL)
+    {
+        嘡趟辋钩紐臫蔓蓙 image = 陳繖闄瓬歞笚濡織(elementId, 0, 0, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), texture, new Rect(0f, 0f, 1f, 1f), renderLayerList, group);
+        image.咛搧蟆碶啅達聏旯(color);
+        return image;
+    }
+
+    /// <summary>The status message box with a second line under the message.</summary>
+    public void 唝攢殏浳阩酛枭疾(string text, string subText)
+    {
+        锲腭豾猃麉瑾鵓圚(text);
+        隁囩搈鷠枓経唾癀(subText);
+    }
+
+    /// <summary>Shows or hides the progress bar (and its text) inside the status message box.</summary>
+    public void 橱轃鸕煃阆塊鸕緕(bool show)
+    {
+        if (鴗礦鴓糠輐郀虹矅 == 0U)
+        {
+            return;
+        }
+        瀡泎餶檦勆惢登犴.SetHidden(!show);
+        劗杍鼇服寈宧瘎鈖.SetHidden(!show);
+    }
+
+    /// <summary>Lays an element's text out again from its text, flags and (for wrapped text) width.</summary>
+    public void UpdateElement(嘡趟辋钩紐臫蔓蓙 element)
+    {
+        if (element.controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 || element.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+        {
+            return;
+        }
+        int width = ((element.沍醰偻忓蟻垳無枋 & 0x200) != 0UL) ? (int)element.刱鏇槀幪陘鐤洒祀.width : 0;
+        element.textLayout = 篑皽鐡囋瀈粭蛯稘(element.缩賂壞哑貏遥藩斍, element.沍醰偻忓蟻垳無枋, width, 0u);
+    }
+
+    /// <summary>
+    /// A text fetched by 肋猳畴钪圆絋煙姕 has arrived: loading is over, and the text asset the request names, when
+    /// the bundle holds it, becomes the language table.
+    /// </summary>
+    private void 甂鐌驈嶦噶赊鬍婺(string bundleName, AssetBundle bundle, object userData, string error)
+    {
+        弞枣瀰澂腭鲙倜啪 = false;
+        滕訒阽溅璲踻胘纑 request = userData as 滕訒阽溅璲踻胘纑;
+        if (bundle == null || request == null)
+        {
+            return;
+        }
+        TextAsset asset = bundle.LoadAsset<TextAsset>(request.灩助檑捷顣幵材軃);
+        if (asset != null)
+        {
+            瀖穐鮹诬摼套豓化(asset);
+        }
+    }
 }
