@@ -4,10 +4,10 @@ using System.Globalization;
 using System.IO;
 using UnityEngine;
 
-// Members of the console 壆廒葕彻馑漳搛劔 moved here unchanged from src/DevConsole.cs, and the UI camera's command
-// handler from src/ConsoleUiMembers.cs. They call members of the UI manager and the UI camera that still wait in
-// src/UiPending.cs (the download 肋猳畴钪圆絋煙姕, the layout draw 誫塡栃狌繬荛椐寸, the camera's command handler
-// 銫媒熖康司韞馪蝬), or one of the members below. This file comes into the build with them; its members then go back.
+// The console's command handler, moved here unchanged from src/DevConsole.cs, and the UI camera's command handler
+// from src/ConsoleUiMembers.cs. They call members of the UI manager and the UI camera that still wait in
+// src/UiPending.cs (the download 肋猳畴钪圆絋煙姕, the camera's command handler 銫媒熖康司韞馪蝬). This file comes into
+// the build with them; its members then go back.
 public partial class 壆廒葕彻馑漳搛劔
 {
     public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry entry, string[] args) {
@@ -487,129 +487,6 @@ public partial class 壆廒葕彻馑漳搛劔
             StartServer(args.Length > 1 ? args[1] : null);
             break;
         }
-    }
-
-    private void DrawPanel(Rect area) {
-        try {
-            Color textColor = new Color(1f, 1f, 0f, 0.75f);
-            int height = (int)area.height;
-            int visibleLines = GetVisibleLineCount();
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area, new Color(0.25f, 0f, 0f, 0.85f));
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
-            double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
-            // The cursor blinks by toggling every 0.35 s while the panel is drawn.
-            if (now - lastBlink > 0.35f) {
-                lastBlink = now;
-                cursorVisible = !cursorVisible;
-            }
-            string prompt = currentNamespace + ConsoleText.PromptSeparator() + (cursorVisible ? input + ConsoleText.Cursor() : input);
-            if (completion != "") {
-                // The completion is drawn at the prompt's position, and the prompt is then drawn
-                // over it. Only the untyped rest of the completion stays visible, faded.
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
-            }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
-            if (statusText != "") {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x + area.width - statusLine.眇麫裇薻巜椑劸砱, area.y + area.height + 1f, statusLine, textColor, 0ul);
-            }
-            // Lines are drawn from the bottom of the panel upward, starting scroll lines above the
-            // newest one.
-            int index = lines.Count - 1 - (int)GetScroll();
-            int drawn = 0;
-            int offset = height - LineHeight;
-            while (index >= 0 && drawn < visibleLines) {
-                if (index >= 0 && index < lines.Count) {
-                    簛鍏鰿阎挱绛奪嗛 line = lines[index];
-                    if (line != null) {
-                        // Lines that were added before the engine existed have no layout yet. They
-                        // are laid out here at the panel width and swapped into the same slot.
-                        if (line.handler == null) {
-                            line = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(line.壢蕔冚讻壽瞪紑碩, 0ul, (int)area.width, 0u);
-                            lines.RemoveAt(index);
-                            lines.Insert(index, line);
-                        }
-                        float y = area.y + offset + 1f;
-                        if (searchText != "" && line.壢蕔冚讻壽瞪紑碩.ToLower().Contains(searchText.ToLower())) {
-                            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area.x, y, area.width - 20f, 18f, 蓀蕂煜沪驆疱闬繨.Colors.Highlight, true);
-                        }
-                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x, y, line, textColor, 0ul);
-                    }
-                }
-                index--;
-                drawn++;
-                offset -= LineHeight;
-            }
-            if (lines.Count > visibleLines) {
-                // 13 px at each end of the track is left for the arrows. The thumb size is the
-                // visible share of the log: a 514 px track, 30 visible lines and 300 lines give a
-                // 51.4 px thumb.
-                float trackHeight = height - 26;
-                float thumbHeight = trackHeight * visibleLines / lines.Count;
-                float thumbOffset = trackHeight * GetScroll() / lines.Count;
-                // The thumb top is measured from the top, while scroll counts from the bottom, so
-                // the offset is subtracted. At scroll 0 the thumb sits at the foot of the track.
-                float thumbTop = trackHeight - thumbHeight - thumbOffset;
-                恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref thumbTop, 0f);
-                float barX = area.x + area.width - 10f;
-                float barWidth = 6f;
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar, true);
-                float arrowLeft = barX - 1f;
-                float arrowRight = barX + barWidth + 1f;
-                float arrowMiddle = barX + barWidth / 2f;
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar);
-                if (searchHits != null) {
-                    foreach (float hit in searchHits) {
-                        // Hit fractions count from the oldest line, which is drawn at the top, so
-                        // they map straight onto the track below the 13 px arrow area.
-                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
-                    }
-                }
-            }
-            // The crosshair is drawn only when both coordinates are positive.
-            if (CrosshairX.GetInt() > 0 && CrosshairY.GetInt() > 0) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁((float)CrosshairX.GetInt(), 0f, 2f, (float)皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), Color.yellow, true);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(0f, (float)CrosshairY.GetInt(), (float)皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 2f, Color.yellow, true);
-            }
-        } catch (Exception e) {
-            Debug.LogError(ConsoleText.PanelDrawError());
-            Debug.LogError(e.ToString());
-        }
-    }
-
-    /// <summary>
-    /// Every exception is caught inside the try, so InConsoleDraw is always cleared again at the
-    /// end.
-    /// </summary>
-    private void Draw() {
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.InConsoleDraw = true;
-        try {
-            int top;
-            if (魧无鱌匢恸杢铚邃()) {
-                int lineCount = GetVisibleLineCount();
-                DrawPanel(new Rect(0f, 0f, (float)皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), (float)(lineCount * LineHeight)));
-            }
-            top = 0;
-            DrawWatches(ref top);
-            DrawNotifications(ref top);
-            if (FpsMode > 0) {
-                // The FPS box sits 70 px from the right edge. Its background is 2 px larger on
-                // each side than the text area.
-                int x = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 70;
-                int y = 2;
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁((float)(x - 2), (float)(y - 2), 72f, 20f, 蓀蕂煜沪驆疱闬繨.Colors.FpsBackground, true);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋((float)x, (float)y, Fps.Text, 蓀蕂煜沪驆疱闬繨.Colors.FpsText, 528384ul);
-            }
-        } catch (Exception e) {
-            Debug.LogError(ConsoleText.DrawError());
-            Debug.LogError(e.ToString());
-        }
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.InConsoleDraw = false;
-    }
-
-    public static void DrawConsole() {
-        Instance.Draw();
     }
 }
 
