@@ -32,7 +32,7 @@ public partial class 拪鰡榤烂珫谂酎剠
 			}
 			else if (request.Timeout > 0f && Time.time - request.StartTime > request.Timeout)
 			{
-				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(NameColorPicker.GetRequestTimeoutText() + request.瓍胁膉鮋歉蠣緯籞(), justSend: true, 0u, 0u);
+				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(NameColorPicker.GetRequestTimeoutText() + request.瓍胁膉鮋歉蠣緯籞(), print: true, 0u, 0u);
 				if (request.峷齡癛榃馒喊奔擌 != null)
 				{
 					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
