@@ -5,8 +5,6 @@ using UnityEngine;
 public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 {
 
-    public 屣閍眵茿垩冾醘蜼 群凰灗踼朱鞲枫瑢;
-
     public List<嘡趟辋钩紐臫蔓蓙> 楬羻芿脒录毭犋譴 = new List<嘡趟辋钩紐臫蔓蓙>();
 
     public 希睕洮摶畈蜮躲睎 姦埌摺閹増绵賱氖;

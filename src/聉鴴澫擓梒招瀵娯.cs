@@ -26,4 +26,9 @@ public static class 聉鴴澫擓梒招瀵娯
 	{
 		return Input.GetMouseButton(button);
 	}
+
+	public static float 羬讷貂苉荋绥欝懳()
+	{
+		return Input.mouseScrollDelta.y;
+	}
 }
