@@ -134,6 +134,24 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return this.栳籡极妸桇覝嘷葋(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
     }
 
+    public void RefreshGroup(uint group_id)
+    {
+        // Matches are collected first so that UpdateElement can change the element list without
+        // disturbing this scan.
+        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
+            {
+                list.Add(this.挥棊徇贂墺詸錟艴[i]);
+            }
+        }
+        for (int i = 0; i < list.Count; i++)
+        {
+            this.UpdateElement(list[i]);
+        }
+    }
+
     public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
     {
         // The box goes to the Background id; only the label carries the caller's id and is
@@ -183,6 +201,30 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public bool IsInitialized()
     {
         return this.摸蠚麲笋椶殇慣縣;
+    }
+
+    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
+    {
+        int i = 0;
+        int removed = 0;
+        // The index advances only when nothing was removed, because removal shifts the next
+        // element into slot i.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
+            {
+                // Descendants are removed depth-first before their parent. Only direct children
+                // are counted in the return value.
+                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
+                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
+                removed++;
+            }
+            else
+            {
+                i++;
+            }
+        }
+        return removed;
     }
 
     public 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬 GetScreenLayout()
@@ -246,6 +288,48 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return element;
     }
 
+    public void ResetElements()
+    {
+        // The reset is skipped entirely while window 1050 exists.
+        if (this.卜巓露貐綀肂観鰎(1050U) != null)
+        {
+            return;
+        }
+        this.挥棊徇贂墺詸錟艴.Clear();
+        this.笼袙羉甗鮏妄年惺.Clear();
+        this.肂屶醒膒骉膵蔍穤 = 0U;
+        this.鴗礦鴓糠輐郀虹矅 = 0U;
+        this.粆筧臘膚稿翇蹊狝(false);
+    }
+
+    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
+    {
+        int i = 0;
+        // As in RemoveChildren, i advances only when nothing is removed at that index.
+        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
+            {
+                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
+            }
+            else
+            {
+                i++;
+            }
+        }
+        this.鐸底薊鐊扭軔掣霋();
+    }
+
+    private void DetachElement(嘡趟辋钩紐臫蔓蓙 element, string reason)
+    {
+        // A modal element that is being detached has its modal state cleared first.
+        if (this.踦墥媣子陝锎揣怪 != null && (object)this.踦墥媣子陝锎揣怪 == (object)element)
+        {
+            this.藑翖戢洤蔒緋鑒簸(null, false);
+        }
+        this.挥棊徇贂墺詸錟艴.Remove(element);
+    }
+
     public void SetupGrid(int columns, int rows, int cell_width, int cell_height, int spacing, uint flags)
     {
         // Reconfiguring the grid clears its previous contents.
@@ -256,6 +340,23 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.頹届鬒咥銽蠻礽闢 = cell_height;
         this.瓰蓢謻焞啤怄癇毀 = spacing;
         this.钏剬倇夿葥踝懘鹱 = flags;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 AddIcon(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
+    {
+        if (icon == null)
+        {
+            return null;
+        }
+        // The element starts out screen-sized; UpdateElement is then called right after it is
+        // added.
+        嘡趟辋钩紐臫蔓蓙 uipicture = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), "", flags, depth);
+        uipicture.m_icon = icon;
+        uipicture.m_padding = padding;
+        uipicture.咛搧蟆碶啅達聏旯(color);
+        this.隳驅隉惠匘磨蹈詺(uipicture);
+        this.UpdateElement(uipicture);
+        return uipicture;
     }
 
     public void 領臩卷堏指楲豖氿(Rect rect, uint sides)

@@ -13,6 +13,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return 騡齦烗徎鰍攵鸭骺.缩賂壞哑貏遥藩斍;
     }
 
+    public void 櫎遖瞃蓬緙褽擴咎(uint elementId, float duration) {
+        鶘粗狢髍蓃扤艰苲(elementId, 0f, -50f, duration, 46u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
+        鵝褅虪而扳胟袯顷(elementId, new UnityEngine.Color(1f, 1f, 1f, 0f), duration, 554u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
+    }
+
     public static void 词鄳陹烔枴桑峁獛(嘡趟辋钩紐臫蔓蓙 element, string text = "") {
     }
 

@@ -81,6 +81,23 @@ public partial class 镳譁扙凖樧槮魬麤 {
         }
         return oldIntensity;
     }
+    public void 隬渶糑锎赪証阾豈(Rect rect, Color color) {
+        if (isFading) {
+            DrawVertical(rect, color);
+        } else {
+            DrawHorizontal(rect, color);
+        }
+        DrawBorder(rect, color.a);
+    }
+    public void 隬渶糑锎赪証阾豈(float x, float y, float width, float height, Color color) {
+        Rect rect = new Rect(x, y, width, height);
+        if (isFading) {
+            DrawVertical(rect, color);
+        } else {
+            DrawHorizontal(rect, color);
+        }
+        DrawBorder(rect, 1f);
+    }
     public void DrawHorizontal(Rect rect, Color color) {
         Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
         DrawMatrix(matrix, color);
@@ -94,6 +111,15 @@ public partial class 镳譁扙凖樧槮魬麤 {
     }
     public void DrawVertical(float x, float y, float width, float height, Color color) {
         DrawVertical(new Rect(x, y, width, height), color);
+    }
+    void DrawBorder(Rect rect, float alpha = 1f) {
+        Color tint = new Color(1f, 1f, 1f, alpha);
+        if (borderWidth != 0u && borderColor != 0u) {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(borderColor) * tint);
+        }
+        if (outlineColor != 0u) {
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(outlineColor) * tint);
+        }
     }
     void DrawMatrix(Matrix4x4 matrix, Color color) {
         if (mesh == null) {

@@ -3,9 +3,47 @@ using UnityEngine;
 public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 {
 
+	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
+	{
+		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+		if (spriteIndex < 0)
+		{
+			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
+			return null;
+		}
+		return 锃嘖睔賭藭荼蠨淼(controlId, x, y, atlas, spriteIndex, flags, color, alpha);
+	}
+
 	public void 扸魽圓墂峣鴯雧鷁(Rect rect, Color color)
 	{
 		扸魽圓墂峣鴯雧鷁(rect.x, rect.y, rect.width, rect.height, color, true);
+	}
+
+	public bool RunPendingCommand()
+	{
+		bool result = 肋猳畴钪圆絋煙姕(pendingCommand, "", false, 0u);
+		// The pending command is cleared after running, whatever the result, so it runs only once.
+		pendingCommand = "";
+		return result;
+	}
+
+	public void RemoveControlsFrom(uint minSeq)
+	{
+		int index = 0;
+		while (index < 挥棊徇贂墺詸錟艴.Count)
+		{
+			// Every control whose Id is at least minSeq is removed. Ids act as a creation sequence
+			// here.
+			if ((uint)挥棊徇贂墺詸錟艴[index].琥沓摶狧粓鍨犘簠 >= minSeq)
+			{
+				RemoveElementAt(index, 蓀蕂煜沪驆疱闬繨.DefaultRemoveMode());
+			}
+			else
+			{
+				index++;
+			}
+		}
+		鐸底薊鐊扭軔掣霋();
 	}
 
 	public string GetControlText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId)

@@ -11,6 +11,43 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         InitAtlasTable();
     }
 
+    /// <summary>
+    /// The draw pass, called by the UI camera after it renders: every visible element is painted by its skin in
+    /// its state (pressed, hovered or normal) and then by its control; the dim overlay goes under the focused modal
+    /// element.
+    /// </summary>
+    public void 顖衭悍镟哉籨浻绁()
+    {
+        囻諌蘠萘舠鯒膿汽.況庍鼲蹛淐凭遞绖();
+        List<嘡趟辋钩紐臫蔓蓙> elements = new List<嘡趟辋钩紐臫蔓蓙>(挥棊徇贂墺詸錟艴);
+        foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+        {
+            if (!element.敳鞏唳菘皧巾崴璁())
+            {
+                continue;
+            }
+            囻諌蘠萘舠鯒膿汽.鞼夁夭蝢劋襨覀忼(element);
+            障畛葊若蔲藵湥笌 state = 障畛葊若蔲藵湥笌.撇劇惥应拖跬恆迕;
+            if ((object)element == (object)穫鸚耼泵閑璽晊薄)
+            {
+                state = 障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛;
+            }
+            else if ((object)element == (object)忁挊獥艵頒窊廭魾)
+            {
+                state = 障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋;
+            }
+            if (element.際刌鎓橖攲若訲跠 != null)
+            {
+                element.際刌鎓橖攲若訲跠.硯屜暱阏掕婝疎寯(state, element);
+            }
+            if (element.芤駂猛泗賤峲惎葤 != null)
+            {
+                element.芤駂猛泗賤峲惎葤.嫬慝薯墇瑜瘥呹半();
+            }
+        }
+        囻諌蘠萘舠鯒膿汽.輘撳鱠煩芧崚怖鼺();
+    }
+
     /// <summary>The element with this id, or null.</summary>
     public 嘡趟辋钩紐臫蔓蓙 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id)
     {
@@ -137,6 +174,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         肂屶醒膒骉膵蔍穤 = id;
         笼袙羉甗鮏妄年惺.Push(new 氧襙翘飣衳僼韵挬(id, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, modal));
+    }
+
+    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
+    {
+        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
+        if (index >= 0)
+        {
+            RemoveElementAt(index, "");
+        }
     }
 
     /// <summary>The text of a key in the language table, or the key itself.</summary>

@@ -33,24 +33,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 public partial class 繂瞁夎躖粢閁昃鳳
 {
 
-    public void RefreshGroup(uint group_id)
-    {
-        // Matches are collected first so that UpdateElement can change the element list without
-        // disturbing this scan.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
-        for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
-            {
-                list.Add(this.挥棊徇贂墺詸錟艴[i]);
-            }
-        }
-        for (int i = 0; i < list.Count; i++)
-        {
-            this.UpdateElement(list[i]);
-        }
-    }
-
     public void 髓璓竎廥駑搊慶蝵(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
     {
         // A missing icon falls back to a texture fetched on first use and cached.
@@ -83,89 +65,11 @@ public partial class 繂瞁夎躖粢閁昃鳳
     {
         ColorTable.Load(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤());
     }
-
-    public void ResetElements()
-    {
-        // The reset is skipped entirely while window 1050 exists.
-        if (this.卜巓露貐綀肂観鰎(1050U) != null)
-        {
-            return;
-        }
-        this.挥棊徇贂墺詸錟艴.Clear();
-        this.笼袙羉甗鮏妄年惺.Clear();
-        this.肂屶醒膒骉膵蔍穤 = 0U;
-        this.鴗礦鴓糠輐郀虹矅 = 0U;
-        this.粆筧臘膚稿翇蹊狝(false);
-    }
-
-    public 嘡趟辋钩紐臫蔓蓙 AddIcon(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
-    {
-        if (icon == null)
-        {
-            return null;
-        }
-        // The element starts out screen-sized; UpdateElement is then called right after it is
-        // added.
-        嘡趟辋钩紐臫蔓蓙 uipicture = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), "", flags, depth);
-        uipicture.m_icon = icon;
-        uipicture.m_padding = padding;
-        uipicture.咛搧蟆碶啅達聏旯(color);
-        this.隳驅隉惠匘磨蹈詺(uipicture);
-        this.UpdateElement(uipicture);
-        return uipicture;
-    }
 }
 
 // moved unchanged from src/MainMenuUI.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-
-    public void 浡藢挀硯皹芡硠妪(int posX, int posY, string title, string[] buttonLabels, int option1, int option2) {
-        // Dialog id 1013 is allowed only once; if it is already open, nothing is built.
-        if (卜巓露貐綀肂観鰎(1013u) != null) {
-            return;
-        }
-        string savedName = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "");
-        string savedToken = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
-        // A stored token that still holds a value after conversion skips the dialog and resumes
-        // the session straight away. If conversion yields empty, the full sign-in dialog is shown
-        // instead.
-        if (savedToken != "") {
-            savedToken = 阗蝠夗齚膮鉱恨犀(savedToken);
-            if (savedToken != "") {
-                if (凃砟麤娞袪牰眜窇 != null) {
-                    凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(savedName, savedToken));
-                }
-                return;
-            }
-        }
-        營銩膯婗軣蓿鸭鄻(posX, posY, title, buttonLabels, 洏幹墼鐛閍遨晙湇, 1013u, 湗歕唤槡閆耏曮潵, 0ul);
-        玈蠬祠幜槑矊粑箎.SetPadding(-1, 15, -1, -1);
-        int row = 0;
-        嘡趟辋钩紐臫蔓蓙 nameLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, row, -1, -1, 蠀蓺晋禔旟街跕激.綆陞惆虆厎腵液懮(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
-        嘡趟辋钩紐臫蔓蓙 tokenLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 邍賱硥鉪肊铌砥穨.邒橺跁衪泒偬抧篭(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
-        // Both fields start 10 px past the wider of the two labels, so they line up whatever
-        // length the localised labels have.
-        int fieldX = 10 + (int)UnityEngine.Mathf.Max(nameLabel.刱鏇槀幪陘鐤洒祀.width, tokenLabel.刱鏇槀幪陘鐤洒祀.width);
-        int fieldWidth = 湗歕唤槡閆耏曮潵 - fieldX;
-        // The row counter is reset so that each field shares a row with its label.
-        row = 0;
-        嘡趟辋钩紐臫蔓蓙 nameField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
-        nameField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
-        隳驅隉惠匘磨蹈詺(nameField);
-        嘡趟辋钩紐臫蔓蓙 tokenField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥, fieldX, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
-        tokenField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
-        隳驅隉惠匘磨蹈詺(tokenField);
-        // Focus goes to the token field when a name was saved, otherwise to the name field.
-        藑翖戢洤蔒緋鑒簸(savedName != "" ? tokenField : nameField, false);
-        // The toggle is shifted 4 px left, presumably so its box lines up with the field edge.
-        嘡趟辋钩紐臫蔓蓙 rememberToggle = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, 肂屶醒膒骉膵蔍穤);
-        rememberToggle.媯笤镳斻粍豜掬繸 = true;
-        rememberToggle.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
-        rememberToggle.際刌鎓橖攲若訲跠 = 冲鬱薲緼犔揑批愕;
-        隳驅隉惠匘磨蹈詺(rememberToggle);
-        艸腌繅蓑沌宒灢忹(null, 0, -1);
-    }
 
     public void 嬢葋崿焑鮅徶躵祷(int posX, int posY, string clickTarget, string targetSprite, 犣璼燓穫韉胅翎癇 showTargetSprite, string[] answers, int dialogId = -1, int groupId = -1, uint renderLayerList = 0u, int parentModel = 0) {
         // Content that fails this check falls back to the plain message dialog; renderLayerList and
@@ -195,11 +99,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         // The pending button list is cleared after use, so the next dialog does not reuse it.
         袟頺財狏铋鋩鍡苙 = null;
         轥箊戈舽靈曼眽珷();
-    }
-
-    public void 櫎遖瞃蓬緙褽擴咎(uint elementId, float duration) {
-        鶘粗狢髍蓃扤艰苲(elementId, 0f, -50f, duration, 46u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
-        鵝褅虪而扳胟袯顷(elementId, new UnityEngine.Color(1f, 1f, 1f, 0f), duration, 554u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
     }
 
     public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
@@ -481,20 +380,6 @@ public partial class 圀肂嫗铌襔嫸牧渿
 	}
 }
 
-// moved unchanged from src/Theme.cs
-public partial class 镳譁扙凖樧槮魬麤
-{
-    void DrawBorder(Rect rect, float alpha = 1f) {
-        Color tint = new Color(1f, 1f, 1f, alpha);
-        if (borderWidth != 0u && borderColor != 0u) {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(borderColor) * tint);
-        }
-        if (outlineColor != 0u) {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(outlineColor) * tint);
-        }
-    }
-}
-
 // moved unchanged from src/UiManager.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -573,17 +458,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 		}
 		GL.End();
 		恬竫吭鮋誘籫聥宵.硦錓太脳嘦癔塲皭();
-	}
-
-	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
-	{
-		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
-		if (spriteIndex < 0)
-		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
-			return null;
-		}
-		return 锃嘖睔賭藭荼蠨淼(controlId, x, y, atlas, spriteIndex, flags, color, alpha);
 	}
 
 	private void 鉗衧酴榅鄀嵔戣蓒()
@@ -2114,15 +1988,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         height = lineCount * lineHeight;
         return tokens.ToArray();
     }
-
-    public int 賋昇崻焳炿哪荒覻()
-    {
-        if (this.欘瘙蟼烒嬃詖赗涾())
-        {
-            return 皤衹禁嘙蛌埔逭栽.徾醿锸鋷策薅嫸像(3f);
-        }
-        return 0;
-    }
 }
 
 // moved unchanged from src/________.2.2.cs
@@ -2325,10 +2190,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         }
         漮珪竴说竝奂邁恫.Add(new 缄閂傅榇趰噌鴿逆(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
     }
-    public void 樻蟀弥橒饲夼越璞(Rect rect, int thickness, Color color)
-    {
-        樻蟀弥橒饲夼越璞(rect.x, rect.y, rect.width, rect.height, thickness, color);
-    }
 
     public void 皘皡獝匕毗惸麼槕()
     {
@@ -2393,44 +2254,11 @@ public partial class 繂瞁夎躖粢閁昃鳳
 
         齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
     }
-    public void 藑翖戢洤蔒緋鑒簸(嘡趟辋钩紐臫蔓蓙 item, bool notify = false)
-    {
-        // Reassigning the same item returns early only when 璉甸倍傅苸竮欩詄() holds. notify fires only
-        // for a non-null item.
-        if (踦墥媣子陝锎揣怪 == item && 璉甸倍傅苸竮欩詄())
-            return;
-        踦墥媣子陝锎揣怪 = item;
-        if (notify && 踦墥媣子陝锎揣怪 != null)
-            词鄳陹烔枴桑峁獛(踦墥媣子陝锎揣怪, "");
-    }
 }
 
 // moved unchanged from src/_________.2.cs
 public partial class 皤衹禁嘙蛌埔逭栽
 {
-
-	/// <summary>
-	/// Starts a fade to black toward target. A screen that was already pending is sent both of its
-	/// calls before it is replaced, so it is not left half switched. Input is disabled until the
-	/// fade finishes.
-	/// </summary>
-	public void 属蹩櫫腱币旅魦畕(臈袞刂灸嫲饺砗陹 target, bool fadeInAfter = true, bool notify = true)
-	{
-		if (nextScreen != null)
-		{
-			nextScreen.凾糂顋駶递盌倦捨();
-			nextScreen.毨蓲磒醵哤滘嬿瀪();
-		}
-		nextScreen = target;
-		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
-		fadeTime = 0f;
-		autoFadeIn = fadeInAfter;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = false;
-		if (notify)
-		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
-		}
-	}
 
 	/// <summary>
 	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
@@ -2600,19 +2428,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             lines , width, height, groupId, 0);
     }
 
-    public bool 肋猳畴钪圆絋煙姕(string name, string path, bool flag, uint groupId)
-    {
-        // An empty source name means nothing to load; the loading flag is left unset and false is
-        // returned.
-        if (擩劼掤殟洜螔襆蜹 == "")
-            return false;
-
-        弞枣瀰澂腭鲙倜啪 = true;
-        var request = new 繂瞁夎躖粢閁昃鳳.滕訒阽溅璲踻胘纑(name, path, flag, groupId);
-        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(擩劼掤殟洜螔襆蜹, 鎡帛紇悌妫累勻銮.勻幞蘹闳猯憋舍栋(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(甂鐌驈嶦噶赊鬍婺), request, new 妛獾桀裠箽鸓鵡蜡.驖叼呮裍楧注璉嚅(蜩芗矛笧谭歠爔贞), true);
-        return true;
-    }
-
     public 嘡趟辋钩紐臫蔓蓙 燍岒厭琮頧賱祪鋖(UnityEngine.Color backColor, UnityEngine.Color borderColor,
         int borderSize, int padding, 
         蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, 
@@ -2661,16 +2476,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     {
         this.漮珪竴说竝奂邁恫.Clear();
     }
-
-    private void DetachElement(嘡趟辋钩紐臫蔓蓙 element, string reason)
-    {
-        // A modal element that is being detached has its modal state cleared first.
-        if (this.踦墥媣子陝锎揣怪 != null && (object)this.踦墥媣子陝锎揣怪 == (object)element)
-        {
-            this.藑翖戢洤蔒緋鑒簸(null, false);
-        }
-        this.挥棊徇贂墺詸錟艴.Remove(element);
-    }
 }
 
 // moved unchanged from src/MessageBoxLayout.cs
@@ -2698,39 +2503,9 @@ public partial class 圀肂嫗铌襔嫸牧渿
 	}
 }
 
-// moved unchanged from src/Theme.cs
-public partial class 镳譁扙凖樧槮魬麤
-{
-    public void 隬渶糑锎赪証阾豈(Rect rect, Color color) {
-        if (isFading) {
-            DrawVertical(rect, color);
-        } else {
-            DrawHorizontal(rect, color);
-        }
-        DrawBorder(rect, color.a);
-    }
-    public void 隬渶糑锎赪証阾豈(float x, float y, float width, float height, Color color) {
-        Rect rect = new Rect(x, y, width, height);
-        if (isFading) {
-            DrawVertical(rect, color);
-        } else {
-            DrawHorizontal(rect, color);
-        }
-        DrawBorder(rect, 1f);
-    }
-}
-
 // moved unchanged from src/UiManager.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-
-	public bool RunPendingCommand()
-	{
-		bool result = 肋猳畴钪圆絋煙姕(pendingCommand, "", false, 0u);
-		// The pending command is cleared after running, whatever the result, so it runs only once.
-		pendingCommand = "";
-		return result;
-	}
 
 	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
 	{
@@ -2748,38 +2523,9 @@ public partial class 壆廒葕彻馑漳搛劔
 	}
 }
 
-// moved unchanged from src/______.c___.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    private void RemoveElementAt(int index, string reason) {
-        // Focus is cleared before removal so that it never refers to an element that is no longer
-        // in the list.
-        if (踦墥媣子陝锎揣怪 != null && ReferenceEquals(踦墥媣子陝锎揣怪, 挥棊徇贂墺詸錟艴[index])) {
-            藑翖戢洤蔒緋鑒簸(null, false);
-        }
-
-        挥棊徇贂墺詸錟艴.RemoveAt(index);
-    }
-}
-
 // moved unchanged from src/________.16.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-
-    public void 鵝娍騖褣湞枀鶸设()
-    {
-        int i;
-        List<嘡趟辋钩紐臫蔓蓙> list = this.娣岸卉堷鵾瓎迟澹(out i);
-        // Steps back one element, wrapping from the first to the last, e.g. index 0 in 5 elements
-        // gives 4. An empty list throws at list[-1].
-        i--;
-        if (i < 0)
-        {
-            i = list.Count - 1;
-        }
-        this.藑翖戢洤蔒緋鑒簸(list[i], false);
-    }
 
     public void 潣謅贿联聏計硚烚()
     {
@@ -2821,258 +2567,54 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/GUIManager.cs
+// moved unchanged from src/MainMenuUI.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
 
-    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
-    {
-        int i = 0;
-        int removed = 0;
-        // The index advances only when nothing was removed, because removal shifts the next
-        // element into slot i.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
-            {
-                // Descendants are removed depth-first before their parent. Only direct children
-                // are counted in the return value.
-                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
-                this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
-                removed++;
-            }
-            else
-            {
-                i++;
+    public void 浡藢挀硯皹芡硠妪(int posX, int posY, string title, string[] buttonLabels, int option1, int option2) {
+        // Dialog id 1013 is allowed only once; if it is already open, nothing is built.
+        if (卜巓露貐綀肂観鰎(1013u) != null) {
+            return;
+        }
+        string savedName = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "");
+        string savedToken = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
+        // A stored token that still holds a value after conversion skips the dialog and resumes
+        // the session straight away. If conversion yields empty, the full sign-in dialog is shown
+        // instead.
+        if (savedToken != "") {
+            savedToken = 阗蝠夗齚膮鉱恨犀(savedToken);
+            if (savedToken != "") {
+                if (凃砟麤娞袪牰眜窇 != null) {
+                    凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(savedName, savedToken));
+                }
+                return;
             }
         }
-        return removed;
+        營銩膯婗軣蓿鸭鄻(posX, posY, title, buttonLabels, 洏幹墼鐛閍遨晙湇, 1013u, 湗歕唤槡閆耏曮潵, 0ul);
+        玈蠬祠幜槑矊粑箎.SetPadding(-1, 15, -1, -1);
+        int row = 0;
+        嘡趟辋钩紐臫蔓蓙 nameLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, row, -1, -1, 蠀蓺晋禔旟街跕激.綆陞惆虆厎腵液懮(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
+        嘡趟辋钩紐臫蔓蓙 tokenLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 邍賱硥鉪肊铌砥穨.邒橺跁衪泒偬抧篭(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
+        // Both fields start 10 px past the wider of the two labels, so they line up whatever
+        // length the localised labels have.
+        int fieldX = 10 + (int)UnityEngine.Mathf.Max(nameLabel.刱鏇槀幪陘鐤洒祀.width, tokenLabel.刱鏇槀幪陘鐤洒祀.width);
+        int fieldWidth = 湗歕唤槡閆耏曮潵 - fieldX;
+        // The row counter is reset so that each field shares a row with its label.
+        row = 0;
+        嘡趟辋钩紐臫蔓蓙 nameField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
+        nameField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        隳驅隉惠匘磨蹈詺(nameField);
+        嘡趟辋钩紐臫蔓蓙 tokenField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥, fieldX, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
+        tokenField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        隳驅隉惠匘磨蹈詺(tokenField);
+        // Focus goes to the token field when a name was saved, otherwise to the name field.
+        藑翖戢洤蔒緋鑒簸(savedName != "" ? tokenField : nameField, false);
+        // The toggle is shifted 4 px left, presumably so its box lines up with the field edge.
+        嘡趟辋钩紐臫蔓蓙 rememberToggle = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, 肂屶醒膒骉膵蔍穤);
+        rememberToggle.媯笤镳斻粍豜掬繸 = true;
+        rememberToggle.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        rememberToggle.際刌鎓橖攲若訲跠 = 冲鬱薲緼犔揑批愕;
+        隳驅隉惠匘磨蹈詺(rememberToggle);
+        艸腌繅蓑沌宒灢忹(null, 0, -1);
     }
-
-    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
-    {
-        int i = 0;
-        // As in RemoveChildren, i advances only when nothing is removed at that index.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
-            {
-                this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
-            }
-            else
-            {
-                i++;
-            }
-        }
-        this.鐸底薊鐊扭軔掣霋();
-    }
-}
-
-// moved unchanged from src/UiManager.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-	public void RemoveControlsFrom(uint minSeq)
-	{
-		int index = 0;
-		while (index < 挥棊徇贂墺詸錟艴.Count)
-		{
-			// Every control whose Id is at least minSeq is removed. Ids act as a creation sequence
-			// here.
-			if ((uint)挥棊徇贂墺詸錟艴[index].琥沓摶狧粓鍨犘簠 >= minSeq)
-			{
-				RemoveElementAt(index, 蓀蕂煜沪驆疱闬繨.DefaultRemoveMode());
-			}
-			else
-			{
-				index++;
-			}
-		}
-		鐸底薊鐊扭軔掣霋();
-	}
-}
-
-// moved unchanged from src/UiManagerMembers.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
-    {
-        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
-        if (index >= 0)
-        {
-            RemoveElementAt(index, "");
-        }
-    }
-}
-
-// moved unchanged from src/UiTypes.cs
-public partial class 個鱜沈蠥鐤沊醳蕶
-{
-	/// <summary>
-	/// Paints one element in the given state. The plain skin draws the element's gradient style, if it has one, and
-	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
-	/// src/________/ButtonRenderer.cs replace it.
-	/// </summary>
-	public virtual void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
-	{
-		if (element.style != null)
-		{
-			element.style.隬渶糑锎赪証阾豈(element.刱鏇槀幪陘鐤洒祀, element.GetColorForState(state));
-		}
-		if (element.textLayout != null)
-		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
-		}
-	}
-}
-
-// moved unchanged from src/UiManagerMembers.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    /// <summary>
-    /// The draw pass, called by the UI camera after it renders: every visible element is painted by its skin in
-    /// its state (pressed, hovered or normal) and then by its control; the dim overlay goes under the focused modal
-    /// element.
-    /// </summary>
-    public void 顖衭悍镟哉籨浻绁()
-    {
-        囻諌蘠萘舠鯒膿汽.況庍鼲蹛淐凭遞绖();
-        List<嘡趟辋钩紐臫蔓蓙> elements = new List<嘡趟辋钩紐臫蔓蓙>(挥棊徇贂墺詸錟艴);
-        foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
-        {
-            if (!element.敳鞏唳菘皧巾崴璁())
-            {
-                continue;
-            }
-            囻諌蘠萘舠鯒膿汽.鞼夁夭蝢劋襨覀忼(element);
-            障畛葊若蔲藵湥笌 state = 障畛葊若蔲藵湥笌.撇劇惥应拖跬恆迕;
-            if ((object)element == (object)穫鸚耼泵閑璽晊薄)
-            {
-                state = 障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛;
-            }
-            else if ((object)element == (object)忁挊獥艵頒窊廭魾)
-            {
-                state = 障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋;
-            }
-            if (element.際刌鎓橖攲若訲跠 != null)
-            {
-                element.際刌鎓橖攲若訲跠.硯屜暱阏掕婝疎寯(state, element);
-            }
-            if (element.芤駂猛泗賤峲惎葤 != null)
-            {
-                element.芤駂猛泗賤峲惎葤.嫬慝薯墇瑜瘥呹半();
-            }
-        }
-        囻諌蘠萘舠鯒膿汽.輘撳鱠煩芧崚怖鼺();
-    }
-}
-
-// moved unchanged from src/________.16.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 破抾沎詢掼箟誉糇(uint groupId)
-    {
-        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
-        // breaking the enumeration.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
-        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
-        {
-            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
-            {
-                list.Add(element);
-            }
-        }
-        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
-        {
-            this.皸呙桁檩閴謕嗤溎(item);
-        }
-        list = null;
-    }
-}
-
-// moved unchanged from src/________.20.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
-    {
-        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
-        if (target == null) return;
-        皸呙桁檩閴謕嗤溎(target);
-    }
-}
-
-// moved unchanged from src/_________.2.cs
-public partial class 皤衹禁嘙蛌埔逭栽
-{
-
-
-	private void OnPostRender()
-	{
-		try
-		{
-			if ((Object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null)
-			{
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.顖衭悍镟哉籨浻绁();
-			}
-			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
-			// entered. The fade-in follows automatically, or waits for the call that restarts it.
-			switch (fadeState)
-			{
-			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
-				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
-				if (fadeTime > FadeDuration)
-				{
-					fadeTime = 0f;
-					// fadeTime is reset here, so the fade-in starts at full black.
-					fadeState = (autoFadeIn ? 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉 : 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈);
-					if (nextScreen != null)
-					{
-						// An exception while switching screens is logged here, so the fade state
-						// machine still moves on.
-						try
-						{
-							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(848, "");
-							nextScreen.凾糂顋駶递盌倦捨();
-							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(850, "");
-						}
-						catch (System.Exception ex)
-						{
-							if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-							{
-								簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(854, ex.ToString());
-							}
-						}
-					}
-				}
-				break;
-			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
-				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 1f - 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
-				if (fadeTime > FadeDuration)
-				{
-					if (nextScreen != null)
-					{
-						nextScreen.毨蓲磒醵哤滘嬿瀪();
-					}
-					// Ends the transition, clears the pending screen and turns input back on.
-					滾忴騁癯淵存家儭();
-				}
-				break;
-			case 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯:
-			case 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈:
-				break;
-			}
-		}
-		catch (System.Exception ex)
-		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
-			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(874, ex.ToString());
-			}
-		}
-	}
 }

@@ -7,6 +7,22 @@ using UnityEngine;
 
 public partial class 個鱜沈蠥鐤沊醳蕶
 {
+	/// <summary>
+	/// Paints one element in the given state. The plain skin draws the element's gradient style, if it has one, and
+	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
+	/// src/________/ButtonRenderer.cs replace it.
+	/// </summary>
+	public virtual void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
+	{
+		if (element.style != null)
+		{
+			element.style.隬渶糑锎赪証阾豈(element.刱鏇槀幪陘鐤洒祀, element.GetColorForState(state));
+		}
+		if (element.textLayout != null)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
+		}
+	}
 
 	public static string 綪軫恅瞮瀙漃緃鰟()
 	{

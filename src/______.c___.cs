@@ -138,6 +138,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         element.敾煇籠腝箏纤堻银(text);
     }
 
+    private void RemoveElementAt(int index, string reason) {
+        // Focus is cleared before removal so that it never refers to an element that is no longer
+        // in the list.
+        if (踦墥媣子陝锎揣怪 != null && ReferenceEquals(踦墥媣子陝锎揣怪, 挥棊徇贂墺詸錟艴[index])) {
+            藑翖戢洤蔒緋鑒簸(null, false);
+        }
+
+        挥棊徇贂墺詸錟艴.RemoveAt(index);
+    }
+
     public bool IsElementEnabled(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
         嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
         return element != null && element.媯笤镳斻粍豜掬繸;

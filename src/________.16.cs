@@ -39,6 +39,20 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return this.硸袞鞤呻轄颣創奖(elementId, x, y, width, height, content, flags, style);
     }
 
+    public void 鵝娍騖褣湞枀鶸设()
+    {
+        int i;
+        List<嘡趟辋钩紐臫蔓蓙> list = this.娣岸卉堷鵾瓎迟澹(out i);
+        // Steps back one element, wrapping from the first to the last, e.g. index 0 in 5 elements
+        // gives 4. An empty list throws at list[-1].
+        i--;
+        if (i < 0)
+        {
+            i = list.Count - 1;
+        }
+        this.藑翖戢洤蔒緋鑒簸(list[i], false);
+    }
+
     public 嘡趟辋钩紐臫蔓蓙 朥柖悞斺陃皋肾秪(int index)
     {
         // The index is an offset from the base id 靰槈剅罴邙舮钫膖, e.g. 2 looks up base + 2.
@@ -60,6 +74,25 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             this.讘鉔嚡惴鷁誺鱱搊.Add(key, texture2D);
         }
         return texture2D;
+    }
+
+    public void 破抾沎詢掼箟誉糇(uint groupId)
+    {
+        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
+        // breaking the enumeration.
+        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
+        {
+            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
+            {
+                list.Add(element);
+            }
+        }
+        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
+        {
+            this.皸呙桁檩閴謕嗤溎(item);
+        }
+        list = null;
     }
 
     public static bool 霕抏葪鄇犠竐奚踎(int value)

@@ -86,6 +86,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         if (height <= 0) height = sprite.搏蒳鸮续哃尊觬轄;
         return 锃嘖睔賭藭荼蠨淼(layer, x, y, width, height, atlas, index, flags, id, 1f);
     }
+    public void 樻蟀弥橒饲夼越璞(Rect rect, int thickness, Color color)
+    {
+        樻蟀弥橒饲夼越璞(rect.x, rect.y, rect.width, rect.height, thickness, color);
+    }
     public 嘡趟辋钩紐臫蔓蓙 矼阯旪偗罫駘霪鱕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
     {
         // Text elements always get 馍欸咟嬟座嵕稠鮠 on top of the caller's flags and start white.
@@ -202,6 +206,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
         return true;
     }
+    public void 藑翖戢洤蔒緋鑒簸(嘡趟辋钩紐臫蔓蓙 item, bool notify = false)
+    {
+        // Reassigning the same item returns early only when 璉甸倍傅苸竮欩詄() holds. notify fires only
+        // for a non-null item.
+        if (踦墥媣子陝锎揣怪 == item && 璉甸倍傅苸竮欩詄())
+            return;
+        踦墥媣子陝锎揣怪 = item;
+        if (notify && 踦墥媣子陝锎揣怪 != null)
+            词鄳陹烔枴桑峁獛(踦墥媣子陝锎揣怪, "");
+    }
     public int 瑮桶娿辀莘岘蝩漬(uint groupId)
     {
         var count = 0;
@@ -306,6 +320,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         // A blank or whitespace-only line leaves 擩劼掤殟洜螔襆蜹 unchanged.
         if (split.Length == 0) return;
         擩劼掤殟洜螔襆蜹 = split[0];
+    }
+    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
+    {
+        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
+        if (target == null) return;
+        皸呙桁檩閴謕嗤溎(target);
     }
     public void 潨汚釠潼焁髊觬铗(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int value)
     {

@@ -205,6 +205,29 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static Material 瞜眰曌瓷黍軥獝祹 = null;
 
+	/// <summary>
+	/// Starts a fade to black toward target. A screen that was already pending is sent both of its
+	/// calls before it is replaced, so it is not left half switched. Input is disabled until the
+	/// fade finishes.
+	/// </summary>
+	public void 属蹩櫫腱币旅魦畕(臈袞刂灸嫲饺砗陹 target, bool fadeInAfter = true, bool notify = true)
+	{
+		if (nextScreen != null)
+		{
+			nextScreen.凾糂顋駶递盌倦捨();
+			nextScreen.毨蓲磒醵哤滘嬿瀪();
+		}
+		nextScreen = target;
+		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
+		fadeTime = 0f;
+		autoFadeIn = fadeInAfter;
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = false;
+		if (notify)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
+		}
+	}
+
 	public static float 開晿蟀闝倝箦普蓎()
 	{
 		return dpiX;
@@ -1320,6 +1343,74 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static float 錴釐蕗脒惹公壛硊()
 	{
 		return dpiY;
+	}
+
+
+	private void OnPostRender()
+	{
+		try
+		{
+			if ((Object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null)
+			{
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.顖衭悍镟哉籨浻绁();
+			}
+			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
+			// entered. The fade-in follows automatically, or waits for the call that restarts it.
+			switch (fadeState)
+			{
+			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
+				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				if (fadeTime > FadeDuration)
+				{
+					fadeTime = 0f;
+					// fadeTime is reset here, so the fade-in starts at full black.
+					fadeState = (autoFadeIn ? 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉 : 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈);
+					if (nextScreen != null)
+					{
+						// An exception while switching screens is logged here, so the fade state
+						// machine still moves on.
+						try
+						{
+							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(848, "");
+							nextScreen.凾糂顋駶递盌倦捨();
+							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(850, "");
+						}
+						catch (System.Exception ex)
+						{
+							if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+							{
+								簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(854, ex.ToString());
+							}
+						}
+					}
+				}
+				break;
+			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
+				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 1f - 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				if (fadeTime > FadeDuration)
+				{
+					if (nextScreen != null)
+					{
+						nextScreen.毨蓲磒醵哤滘嬿瀪();
+					}
+					// Ends the transition, clears the pending screen and turns input back on.
+					滾忴騁癯淵存家儭();
+				}
+				break;
+			case 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯:
+			case 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈:
+				break;
+			}
+		}
+		catch (System.Exception ex)
+		{
+			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			{
+				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(874, ex.ToString());
+			}
+		}
 	}
 
 	private void LogTrace(string message)

@@ -185,6 +185,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return label;
     }
 
+    public bool 肋猳畴钪圆絋煙姕(string name, string path, bool flag, uint groupId)
+    {
+        // An empty source name means nothing to load; the loading flag is left unset and false is
+        // returned.
+        if (擩劼掤殟洜螔襆蜹 == "")
+            return false;
+
+        弞枣瀰澂腭鲙倜啪 = true;
+        var request = new 繂瞁夎躖粢閁昃鳳.滕訒阽溅璲踻胘纑(name, path, flag, groupId);
+        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(擩劼掤殟洜螔襆蜹, 鎡帛紇悌妫累勻銮.勻幞蘹闳猯憋舍栋(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(甂鐌驈嶦噶赊鬍婺), request, new 妛獾桀裠箽鸓鵡蜡.驖叼呮裍楧注璉嚅(蜩芗矛笧谭歠爔贞), true);
+        return true;
+    }
+
     public void 僘腦鷏栃鍁爛旜篹(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, float x, float y, float width, float height)
     {
         嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(layer);
