@@ -2190,70 +2190,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         }
         漮珪竴说竝奂邁恫.Add(new 缄閂傅榇趰噌鴿逆(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
     }
-
-    public void 皘皡獝匕毗惸麼槕()
-    {
-        if (背剜圅僃汱曹梛嘋 != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
-            背剜圅僃汱曹梛嘋.Stop();
-    }
-    public void 饛墤袤羥箫湼饴砛(string name, bool force = false)
-    {
-        // force bypasses only the setting check. The audio object is still required and is looked
-        // up again on each call until found.
-        if (!force && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
-            return;
-
-        if(齈紛譭寺寺冐踯椹==null)
-        {
-            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
-            if (齈紛譭寺寺冐踯椹 == null)
-                return;
-        }
-        
-        AudioClip clip = null;
-        var cached = false;
-        if(凃砟麤娞袪牰眜窇 != null && 凃砟麤娞袪牰眜窇.敠虺艭暧齆趲褆嗽())
-        {
-            var path = name + 頳妃憋祃憡薃竀襻.紸塁鳡禞櫨胷遬珚();
-            cached = 菊坪秿隐絆窋谞讜.TryGetValue(path, out clip);
-            if(!cached)
-            {
-                clip = 樚驅鄽環姃荦犜譽(path);
-                // A null result is cached too, so a missing suffixed clip is not reloaded. cached
-                // then turns false and the plain name is tried.
-                菊坪秿隐絆窋谞讜.Add(path, clip);
-            }
-            cached = clip != null;
-        }
-        if(!cached)
-            cached = 菊坪秿隐絆窋谞讜.TryGetValue(name, out clip);
-        if (!cached)
-        {
-            clip = 樚驅鄽環姃荦犜譽(name);
-            // The plain-name miss is logged once. The null is then cached, and later calls for
-            // that name return silently.
-            if (clip == null)
-                壆廒葕彻馑漳搛劔.Print(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
-            菊坪秿隐絆窋谞讜.Add(name, clip);
-        }
-        if(clip != null)
-            齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
-    }
-    public void 饛墤袤羥箫湼饴砛(AudioClip clip)
-    {
-        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
-            return;
-        if (齈紛譭寺寺冐踯椹 == null)
-        {
-            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
-            if (齈紛譭寺寺冐踯椹 == null)
-                return;
-        }
-        if (clip == null)
-            return;
-
-        齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
-    }
 }
 
 // moved unchanged from src/_________.2.cs
@@ -2510,16 +2446,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
 	{
 		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
-	}
-}
-
-// moved unchanged from src/UiTypes.cs
-public partial class 壆廒葕彻馑漳搛劔
-{
-	/// <summary>Plays the UI sound of that name.</summary>
-	public static void PlaySound(string name, ulong flags, uint color)
-	{
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.饛墤袤羥箫湼饴砛(name, false);
 	}
 }
 

@@ -460,4 +460,9 @@ public partial class 壆廒葕彻馑漳搛劔
 	{
 		Print(tag + message, 0UL, 0u);
 	}
+	/// <summary>Plays the UI sound of that name.</summary>
+	public static void PlaySound(string name, ulong flags, uint color)
+	{
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.饛墤袤羥箫湼饴砛(name, false);
+	}
 }

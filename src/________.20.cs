@@ -187,12 +187,61 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         垢嶀壚嵾诉嚺茕椆.Add(name, result);
         return result;
     }
+
+    public void 皘皡獝匕毗惸麼槕()
+    {
+        if (背剜圅僃汱曹梛嘋 != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
+            背剜圅僃汱曹梛嘋.Stop();
+    }
     public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
     {
         var midlist = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
         if (midlist == null) return;
         foreach (var p in midlist)
             p.牶隆吢呡铖鸣鱷甹 = null;
+    }
+    public void 饛墤袤羥箫湼饴砛(string name, bool force = false)
+    {
+        // force bypasses only the setting check. The audio object is still required and is looked
+        // up again on each call until found.
+        if (!force && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
+            return;
+
+        if(齈紛譭寺寺冐踯椹==null)
+        {
+            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
+            if (齈紛譭寺寺冐踯椹 == null)
+                return;
+        }
+        
+        AudioClip clip = null;
+        var cached = false;
+        if(凃砟麤娞袪牰眜窇 != null && 凃砟麤娞袪牰眜窇.敠虺艭暧齆趲褆嗽())
+        {
+            var path = name + 頳妃憋祃憡薃竀襻.紸塁鳡禞櫨胷遬珚();
+            cached = 菊坪秿隐絆窋谞讜.TryGetValue(path, out clip);
+            if(!cached)
+            {
+                clip = 樚驅鄽環姃荦犜譽(path);
+                // A null result is cached too, so a missing suffixed clip is not reloaded. cached
+                // then turns false and the plain name is tried.
+                菊坪秿隐絆窋谞讜.Add(path, clip);
+            }
+            cached = clip != null;
+        }
+        if(!cached)
+            cached = 菊坪秿隐絆窋谞讜.TryGetValue(name, out clip);
+        if (!cached)
+        {
+            clip = 樚驅鄽環姃荦犜譽(name);
+            // The plain-name miss is logged once. The null is then cached, and later calls for
+            // that name return silently.
+            if (clip == null)
+                壆廒葕彻馑漳搛劔.Print(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
+            菊坪秿隐絆窋谞讜.Add(name, clip);
+        }
+        if(clip != null)
+            齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
     }
     public 嘡趟辋钩紐臫蔓蓙 卜巓露貐綀肂観鰎(uint id)
     {
@@ -205,6 +254,21 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
         return true;
+    }
+    public void 饛墤袤羥箫湼饴砛(AudioClip clip)
+    {
+        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
+            return;
+        if (齈紛譭寺寺冐踯椹 == null)
+        {
+            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
+            if (齈紛譭寺寺冐踯椹 == null)
+                return;
+        }
+        if (clip == null)
+            return;
+
+        齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
     }
     public void 藑翖戢洤蔒緋鑒簸(嘡趟辋钩紐臫蔓蓙 item, bool notify = false)
     {
