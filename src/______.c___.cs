@@ -66,10 +66,34 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         鼯覚剉鹒櫲殷戵楳(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height, thickness, color);
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 AddImage(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height,
+        圊恴幹脓粿吙啅樃 image, ulong flags = 0, uint layerId = 0) {
+        return 硸袞鞤呻轄颣創奖(id, x, y, width,
+            height, image, flags, layerId);
+    }
+
     public int GetElementTextWidth(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
         嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
         return element == null ? 0 : (int)鎗鉭鷛為遐馦嘒绕(element.沍醰偻忓蟻垳無枋, element.缩賂壞哑貏遥藩斍).x;
     }
+    private UnityEngine.TextAsset LoadTextAsset(string path) {
+        UnityEngine.TextAsset asset = null;
+        // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
+        // is used as the fallback. The result is null if both fail.
+        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.摅齧緜頃羽垻秀湭 > 矌苁傍朝悩哬畵阭.馧嶰晛魠轌筒鎻挰) {
+            string asset_path = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.陗螊阒珅靮瀣讵豖(asset_path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+            if (text != null) {
+                asset = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
+                if (asset != null) {
+                    return asset;
+                }
+            }
+        }
+        asset = UnityEngine.Resources.Load<UnityEngine.TextAsset>(path);
+        return asset;
+    }
+
     public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
         // With a box already open, only the two texts are replaced; the size, the frame and any
         // button stay as they were.
@@ -212,6 +236,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         }
 
         return layout;
+    }
+
+    public void 蜏订僴槓偖驘縎捰() {
+        int focusIndex = 0;
+        List<嘡趟辋钩紐臫蔓蓙> focusable = 娣岸卉堷鵾瓎迟澹(out focusIndex);
+        // Wraps from the last focusable element back to the first; for example, index 2 of 3
+        // becomes 0. The list must not be empty, or the modulo divides by zero.
+        focusIndex = (focusIndex + 1) % focusable.Count;
+        藑翖戢洤蔒緋鑒簸(focusable[focusIndex], false);
     }
 
     private void UpdateElementAnimations() {

@@ -380,4 +380,157 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             瀖穐鮹诬摼套豓化(asset);
         }
     }
+
+    /// <summary>
+    /// Removes the elements of a group at once (a toast's label and close button, a panel's content before it is
+    /// built again); when the group is the dialog being built or on top of the modal stack, that ends too.
+    /// </summary>
+    public void 其攀壹綕钄痏钢跏(uint groupId)
+    {
+        for (int i = 挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        {
+            if (挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == groupId)
+            {
+                RemoveElementAt(i, "");
+            }
+        }
+        if (笼袙羉甗鮏妄年惺.Count > 0 && ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 == groupId)
+        {
+            笼袙羉甗鮏妄年惺.Pop();
+        }
+        if (肂屶醒膒骉膵蔍穤 == groupId)
+        {
+            轥箊戈舽靈曼眽珷();
+        }
+    }
+
+    /// <summary>The group numbered by an element id.</summary>
+    public void 其攀壹綕钄痏钢跏(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 groupId)
+    {
+        其攀壹綕钄痏钢跏((uint)groupId);
+    }
+
+    /// <summary>Removes every element with this id.</summary>
+    public void 禦暟暡囱跙劯薈麷(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id)
+    {
+        for (int i = 挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        {
+            if (挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠 == id)
+            {
+                RemoveElementAt(i, "");
+            }
+        }
+    }
+
+    /// <summary>
+    /// Releases an element: it leaves the list, and the manager no longer holds it as pressed, dragged or hovered.
+    /// </summary>
+    public void 凞雋澣卾旹墲刽齾(嘡趟辋钩紐臫蔓蓙 element)
+    {
+        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
+        if (index < 0)
+        {
+            return;
+        }
+        RemoveElementAt(index, "");
+        if ((object)圜葶嶜唳陼蝋餥篨 == (object)element)
+        {
+            圜葶嶜唳陼蝋餥篨 = null;
+        }
+        if ((object)穫鸚耼泵閑璽晊薄 == (object)element)
+        {
+            穫鸚耼泵閑璽晊薄 = null;
+        }
+        if ((object)忁挊獥艵頒窊廭魾 == (object)element)
+        {
+            鐸底薊鐊扭軔掣霋();
+            忁挊獥艵頒窊廭魾 = null;
+        }
+    }
+
+    /// <summary>Closes the dialog being shown: its group goes.</summary>
+    public void 炤鷦矂諗毦纍賸撜()
+    {
+        其攀壹綕钄痏钢跏(肂屶醒膒骉膵蔍穤);
+    }
+
+    /// <summary>
+    /// The message dialog's chosen button, as if clicked: its handler gets the click; with close, the dialog
+    /// (the button's group) goes.
+    /// </summary>
+    public void 熱硙涜莀蟖専郙岽(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
+    {
+        if (button.鬬歆翡鋒蕒崓莮廀 != null)
+        {
+            button.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(button.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false);
+        }
+        if (transferOwn)
+        {
+            其攀壹綕钄痏钢跏(button.鴎嘢衿钟袏輿爔磎);
+        }
+    }
+
+    /// <summary>The chosen button of a dialog whose Enter goes to its text field, as if clicked (see 熱硙涜莀蟖専郙岽).</summary>
+    public void 财鄹趇鰦鋴蒣啽苦(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
+    {
+        if (button.鬬歆翡鋒蕒崓莮廀 != null)
+        {
+            button.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(button.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false);
+        }
+        if (transferOwn)
+        {
+            其攀壹綕钄痏钢跏(button.鴎嘢衿钟袏輿爔磎);
+        }
+    }
+
+    /// <summary>The chosen button of the third dialog kind, as if clicked (see 熱硙涜莀蟖専郙岽).</summary>
+    public void 蛊旹浲貲敥摹蜮帧(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
+    {
+        if (button.鬬歆翡鋒蕒崓莮廀 != null)
+        {
+            button.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(button.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false);
+        }
+        if (transferOwn)
+        {
+            其攀壹綕钄痏钢跏(button.鴎嘢衿钟袏輿爔磎);
+        }
+    }
+
+    /// <summary>
+    /// Signs in from the sign-in dialog: the name and token fields go to the screen handler; with the remember
+    /// toggle on, the name and the encoded token are kept for next time, otherwise they are cleared; with close,
+    /// the dialog goes.
+    /// </summary>
+    public void 诞汪獍雮浱巽烹浲(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
+    {
+        嘡趟辋钩紐臫蔓蓙 nameField = 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟);
+        嘡趟辋钩紐臫蔓蓙 tokenField = 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥);
+        嘡趟辋钩紐臫蔓蓙 remember = 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞);
+        string name = (nameField != null) ? nameField.缩賂壞哑貏遥藩斍 : "";
+        string token = (tokenField != null) ? tokenField.缩賂壞哑貏遥藩斍 : "";
+        if (凃砟麤娞袪牰眜窇 != null)
+        {
+            凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(name, token));
+        }
+        if (remember != null && remember.媯笤镳斻粍豜掬繸)
+        {
+            恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), name);
+            恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), 羟尲屷摹聭鍓虀硶(token));
+        }
+        else
+        {
+            恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "");
+            恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
+        }
+        if (transferOwn)
+        {
+            其攀壹綕钄痏钢跏(1013u);
+        }
+    }
+
+    /// <summary>Whether the language has no text table built in.</summary>
+    public bool 窿憱艗沘軮霄昷煜(string language)
+    {
+        return Resources.Load<TextAsset>(拪鰡榤烂珫谂酎剠.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(language)) == null;
+    }
 }

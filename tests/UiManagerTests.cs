@@ -94,4 +94,77 @@ public class UiManagerTests
         Assert.Equal(200f, full.刱鏇槀幪陘鐤洒祀.width);
         Assert.Equal(Color.green, full.黊縩矔画蟾徚跮锒());
     }
+
+    class Handler : 滬陟趁魨磄賳祐鴃
+    {
+        public 播坫匟栚晷雷瘁夵 Event;
+        public 霸目嚔轤焀騋彜门 Payload;
+        public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 Clicked = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(-1);
+
+        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        {
+            Event = target;
+            Payload = context;
+            return 0;
+        }
+
+        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        {
+            Clicked = slot;
+        }
+    }
+
+    [Fact]
+    public void GroupRemovalEndsItsDialogAndElementsGoByIdOrByRelease()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        manager.曙迮篿晈鋝鹋彏詋(1043u, true);
+        manager.螾瘅巹歰蠩賭穥倖(Id(4601), 0, 0, 5, 5, Color.red, 0uL, 1043u);
+        manager.螾瘅巹歰蠩賭穥倖(Id(4602), 0, 0, 5, 5, Color.red, 0uL, 1043u);
+        manager.炤鷦矂諗毦纍賸撜();
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1043u));
+        Assert.Equal(0u, manager.徿辧鳅褨窯鶛碝莔());
+        Assert.Empty(manager.笼袙羉甗鮏妄年惺);
+        manager.螾瘅巹歰蠩賭穥倖(Id(4603), 0, 0, 5, 5, Color.red, 0uL, 0u);
+        manager.螾瘅巹歰蠩賭穥倖(Id(4603), 9, 9, 5, 5, Color.red, 0uL, 0u);
+        嘡趟辋钩紐臫蔓蓙 kept = manager.螾瘅巹歰蠩賭穥倖(Id(4604), 0, 0, 5, 5, Color.red, 0uL, 0u);
+        manager.禦暟暡囱跙劯薈麷(Id(4603));
+        Assert.Null(manager.涵軎煡糀杷擉槊穊(Id(4603)));
+        manager.凞雋澣卾旹墲刽齾(kept);
+        Assert.Null(manager.涵軎煡糀杷擉槊穊(Id(4604)));
+    }
+
+    [Fact]
+    public void SignInSubmitSendsTheFieldsAndForgetsThemWhenNotRemembered()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Handler handler = new Handler();
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = handler;
+        manager.曙迮篿晈鋝鹋彏詋(1013u, true);
+        manager.贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟, 0, 0, 100, 18, "ann", Color.white, 0uL, 1013u);
+        manager.贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥, 0, 20, 100, 18, "t0k", Color.white, 0uL, 1013u);
+        嘡趟辋钩紐臫蔓蓙 ok = manager.嶠睄蕷騦噞刑沈截(Id(4701), 0, 40, 50, 20, "ok", 繂瞁夎躖粢閁昃鳳.洏幹墼鐛閍遨晙湇, 1013u);
+        manager.诞汪獍雮浱巽烹浲(ok, true, -1);
+        Assert.Equal(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, handler.Event);
+        蠀蓺晋禔旟街跕激 sent = Assert.IsType<蠀蓺晋禔旟街跕激>(handler.Payload);
+        Assert.Equal("ann", sent.First);
+        Assert.Equal("t0k", sent.Second);
+        Assert.Equal("", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "x"));
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1013u));
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+    }
+
+    [Fact]
+    public void ChosenDialogButtonIsClickedOnItsHandlerAndItsDialogCloses()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Handler handler = new Handler();
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = handler;
+        manager.曙迮篿晈鋝鹋彏詋(88u, true);
+        嘡趟辋钩紐臫蔓蓙 yes = manager.嶠睄蕷騦噞刑沈截(Id(4801), 0, 0, 50, 20, "yes", 繂瞁夎躖粢閁昃鳳.瀆綌刵筊孴嵞飦涉, 88u);
+        manager.熱硙涜莀蟖専郙岽(yes, true, -1);
+        Assert.Equal(Id(4801), handler.Clicked);
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(88u));
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+    }
 }
