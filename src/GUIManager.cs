@@ -134,7 +134,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return this.栳籡极妸桇覝嘷葋(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
     }
 
-    public void RefreshGroup(uint group_id)
+    public void 顧釕鏏屪駻蹽瘘咰(uint group_id)
     {
         // Matches are collected first so that UpdateElement can change the element list without
         // disturbing this scan.
