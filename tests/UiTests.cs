@@ -1,4 +1,7 @@
+using DateTime = System.DateTime;
+using TimeSpan = System.TimeSpan;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -70,6 +73,57 @@ public class UiTests
         Assert.True(manager.IsElementEnabled(id));
         manager.瓇嶸邼渚紇唸渶牭(id, false);
         Assert.False(manager.IsElementEnabled(id));
+    }
+
+    class TestScreen : 臈袞刂灸嫲饺砗陹
+    {
+        public int entered;
+        public int handedOver;
+
+        public override void 凾糂顋駶递盌倦捨() { entered++; }
+
+        public override void 毨蓲磒醵哤滘嬿瀪() { handedOver++; }
+    }
+
+    [Fact(Skip = "the fade draws with the UI camera's quad and material, made in its Awake after it registers a console variable; the console's type initializer throws while its command names are blank, so they are never made")]
+    public void ScreenSwitchFadesOutEntersTheScreenFadesInAndGivesInputBack()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        皤衹禁嘙蛌埔逭栽 camera = Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>();
+        TestScreen screen = new TestScreen();
+        camera.属蹩櫫腱币旅魦畕(screen);
+        Assert.False(manager.蜉瀅椊鰽蘣槑詎掵);
+        // The fade runs on the wall-clock frame time, 0.25 s each way: the screen is entered once the screen is black,
+        // handed over once it is clear again, and only then does input come back.
+        DateTime start = DateTime.UtcNow;
+        while (screen.entered == 0 && DateTime.UtcNow - start < TimeSpan.FromSeconds(5))
+        {
+            EngineHost.Frame();
+            Thread.Sleep(10);
+        }
+        Assert.True(DateTime.UtcNow - start >= TimeSpan.FromSeconds(0.25));
+        Assert.Equal(1, screen.entered);
+        Assert.Equal(0, screen.handedOver);
+        Assert.False(manager.蜉瀅椊鰽蘣槑詎掵);
+        while (screen.handedOver == 0 && DateTime.UtcNow - start < TimeSpan.FromSeconds(5))
+        {
+            EngineHost.Frame();
+            Thread.Sleep(10);
+        }
+        Assert.Equal(1, screen.handedOver);
+        Assert.True(manager.蜉瀅椊鰽蘣槑詎掵);
+    }
+
+    [Fact]
+    public void WogCanvasIsTheSceneSpriteAtlasOfItsTwoRegions()
+    {
+        Scene();
+        int width;
+        int height;
+        WOG.canvas.鮉潴豓偹迀际毥龔(1, out width, out height);
+        Assert.Equal(2, WOG.canvas.屔鴌菴娢咪珘嘈綰());
+        Assert.Equal(256, width);
+        Assert.Equal(10, height);
     }
 }
 
