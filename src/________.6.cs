@@ -1381,7 +1381,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
     public enum 礓裊筀孛壨娜癇燡
     {
     }
-    public class 茏歉狔夷嚩偰浌秝
+    public partial class 茏歉狔夷嚩偰浌秝
     {
         public string key;
     }

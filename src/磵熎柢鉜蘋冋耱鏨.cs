@@ -114,6 +114,11 @@ public partial class 磵熎柢鉜蘋冋耱鏨
         return "";
     }
 
+    public static string 礽魨驏镝鍯纱錔氝()
+    {
+        return "";
+    }
+
 }
 
 public partial class 嚒芗帎尀跰偭后髢

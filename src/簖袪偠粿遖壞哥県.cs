@@ -432,6 +432,27 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         return System.IO.Path.Combine(Application.persistentDataPath, name);
     }
 
+    /// <summary>What an item slot of the button row holds: the key of the resource its picture shows.</summary>
+    public class ItemSlot
+    {
+        public string 阗垩馭羘橭鯃碐籍 = "";
+    }
+
+    /// <summary>The six item slots, shown by the buttons 162 to 167.</summary>
+    public ItemSlot[] 瞙閉酒観狒幅銐轱 = new ItemSlot[6];
+
+    /// <summary>Points at a place on the screen with the marker sprite.</summary>
+    public void 婢玏毸洢解鏴拼铲(float x, float y)
+    {
+        矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(x, y, 摅齧緜頃羽垻秀湭, Color.white, 1f, null);
+    }
+
+    /// <summary>The laid-out text of a key in the player's language.</summary>
+    public 簛鍏鰿阎挱绛奪嗛 量釡禂鲖縘袨柗苒(string key, int flags, int maxWidth)
+    {
+        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(脐悲韯闚跢羙恡曕(key), (ulong)flags, maxWidth);
+    }
+
     public void 搷哞鯱釽茕蓭噺獬()
     {
     }
