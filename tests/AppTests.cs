@@ -20,6 +20,14 @@ public class RecordTests
         Assert.False(single.IsZero());
         Assert.True(new StageIndex("0-0").IsZero());
     }
+
+    [Fact]
+    public void DataEntryReadsItsLine()
+    {
+        DataEntry entry = new DataEntry("cup props cup.png 12 -3 1aF");
+        Assert.Equal(("cup", "props", "cup.png", 12, -3, 0x1afu), (entry.Name, entry.Group, entry.File, entry.ValueX, entry.ValueY, entry.Hash));
+        Assert.Equal(0u, new DataEntry("cup props cup.png 12 -3 zz").Hash);
+    }
 }
 
 [Collection("engine")]
