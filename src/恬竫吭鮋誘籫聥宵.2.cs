@@ -77,10 +77,4 @@ public partial class 恬竫吭鮋誘籫聥宵
 		index = num;
 		return stringBuilder.ToString();
 	}
-
-	/// <summary>Tells the player the text, as the console's notice.</summary>
-	public static void 鋓爴躟珍宝螆黆馟(string text)
-	{
-		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(text, true, 0u, 0u);
-	}
 }
