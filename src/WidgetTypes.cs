@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 // The widgets' own classes that callers use and no file declares, written from those callers: the list box and its
-// item, the wrapped list with its row base, the tab, the tab payload, the dialog picture and the store list. They come
+// item, the wrapped list with its row base, the tab, the tab payload and the dialog picture (the store list is in src/StoreList.cs). They come
 // into the build with the UI manager 繂瞁夎躖粢閁昃鳳, which they call.
 
 /// <summary>One row of a list box: its label and a number the owner attaches (a mark, a level id).</summary>
@@ -226,22 +226,6 @@ public partial class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
 	}
 
 	public static string 蚸缰醁茧躁纩馸欤()
-	{
-		return "";
-	}
-}
-
-/// <summary>The store's list of entries.</summary>
-public partial class 徇顩汝搯地獖垻竡
-{
-	public List<懙翟辙靫袋蚵陕片> 燲杇囘嶏排浉釚缳 = new List<懙翟辙靫袋蚵陕片>();
-
-	public static string 塨楗硄壭飲篟鹱桿()
-	{
-		return "";
-	}
-
-	public static string 墽枧繁賐姴麃屯艒()
 	{
 		return "";
 	}

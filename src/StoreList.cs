@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+// The store's list, written from its callers (src/________.3.cs): it comes into the build with the store entry.
+
+/// <summary>The store's list of entries.</summary>
+public partial class 徇顩汝搯地獖垻竡
+{
+	public List<懙翟辙靫袋蚵陕片> 燲杇囘嶏排浉釚缳 = new List<懙翟辙靫袋蚵陕片>();
+
+	public static string 塨楗硄壭飲篟鹱桿()
+	{
+		return "";
+	}
+
+	public static string 墽枧繁賐姴麃屯艒()
+	{
+		return "";
+	}
+}
