@@ -1,0 +1,154 @@
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The widgets of issue 6, each on an element the UI manager creates (start/GameUi.cs builds the scene), driven by the
+// callbacks the manager's input routing calls: press, drag, release, click, wheel, paint.
+[Collection("engine")]
+public class WidgetJobTests
+{
+    /// <summary>Records what an element tells its listener.</summary>
+    class Listener : 滬陟趁魨磄賳祐鴃
+    {
+        public List<播坫匟栚晷雷瘁夵> Events = new List<播坫匟栚晷雷瘁夵>();
+        public List<float> Values = new List<float>();
+
+        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        {
+            Events.Add(target);
+            if (context is 憎夲葪畮吓镠场跉 value)
+            {
+                Values.Add(value.櫳報臉茺躢咨襶駠);
+            }
+            return 0;
+        }
+    }
+
+    static 繂瞁夎躖粢閁昃鳳 Scene()
+    {
+        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "widget-job-tests"));
+        Start.GameUi.Build();
+        return Start.GameUi.Manager;
+    }
+
+    static 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 Id(int value)
+    {
+        return (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)value;
+    }
+
+    /// <summary>An element carrying the control, added as the manager's 硸袞鞤呻轄颣創奖 adds it, less that method's trace
+    /// report: the report asks the console, whose type initialiser throws while its command names are blank.</summary>
+    static 嘡趟辋钩紐臫蔓蓙 Add(繂瞁夎躖粢閁昃鳳 manager, int id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 control, ulong flags = 0uL)
+    {
+        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, Id(id), x, y, width, height, "", flags, 0u);
+        element.芤駂猛泗賤峲惎葤 = control;
+        control.殟虖进迲螸朥聚棑 = element;
+        return manager.隳驅隉惠匘磨蹈詺(element);
+    }
+
+    /// <summary>Puts the pointer at a point of the UI (its y runs down from the top).</summary>
+    static void Point(float x, float y)
+    {
+        Vector2 origin = 皤衹禁嘙蛌埔逭栽.帬勭挋隠噅糛跡吙(Vector2.zero);
+        Input.mousePosition = new Vector3(x, origin.y - y, 0f);
+        Assert.Equal(new Vector2(x, y), 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
+    }
+
+    [Fact]
+    public void SliderMapsThePointerToAPercentSnapsToFiftyAndReportsPressChangeRelease()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        PercentSlider slider = new PercentSlider();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4501, 100, 50, 220, 20, slider, 34359738368uL);
+        element.齆感瓧脜恡燝驫芸 = 20;
+        Listener listener = new Listener();
+        element.鬬歆翡鋒蕒崓莮廀 = listener;
+        // The knob's centre runs from x 110 to 310: 160 is a quarter of the way.
+        Point(160f, 60f);
+        Assert.True(slider.臾塮惾欯瀚厗嵨潶());
+        Assert.Equal(25f, element.啾膺雚逤槰罄更譁);
+        Point(212f, 60f);
+        slider.懑癓糅煺膥检喙溊(Vector2.zero);
+        Assert.Equal(50f, element.啾膺雚逤槰罄更譁);
+        Point(400f, 60f);
+        slider.懑癓糅煺膥检喙溊(Vector2.zero);
+        Assert.Equal(100f, element.啾膺雚逤槰罄更譁);
+        Assert.Equal(50f, PercentSlider.LastChange);
+        slider.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(new[] { 播坫匟栚晷雷瘁夵.鏔嬘抮義扡鉷踑忾, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁 }, listener.Events);
+        Assert.Equal(new[] { 0f, 25f, 50f, 100f, 100f }, listener.Values);
+    }
+
+    [Fact]
+    public void ColourPickerTakesThePalettePixelUnderThePointerAndSkipsTransparentOnes()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        軸渭诟原塤嚙闈脣 palette = new 軸渭诟原塤嚙闈脣();
+        Texture2D texture = new Texture2D(512, 512);
+        // The picker reads row 511 - y: pointer (30, 40) in a 320 px high picker is pixel (30, 471).
+        texture.SetPixel(30, 471, new Color(1f, 0.5f, 0.25f, 0.5f));
+        palette.火蒡謉激猣騍肏茭 = new Texture2D[] { texture };
+        manager.入撫墓灾帆陃垦餻 = palette;
+        嘡趟辋钩紐臫蔓蓙 target = manager.螾瘅巹歰蠩賭穥倖(Id(4602), 0, 0, 10, 10, Color.black, 0uL, 0u);
+        NameColorPicker picker = new NameColorPicker { target = target };
+        Add(manager, 4601, 0, 0, 337, 320, picker);
+        Point(30f, 40f);
+        Assert.True(picker.遦筽旃滺梳鰵魂薌());
+        Assert.Equal(new Color(1f, 0.5f, 0.25f, 1f), target.黊縩矔画蟾徚跮锒());
+        Assert.Equal(1f, manager.匓觲繓寙繊根薣逞.r);
+        Assert.Contains(new Vector2(30f, 40f), manager.腢魾虾錸攗醋浱譆.Values);
+        // A transparent pixel leaves the colour as it was.
+        Point(31f, 40f);
+        picker.懑癓糅煺膥检喙溊(Vector2.zero);
+        Assert.Equal(31, picker.pickX);
+        Assert.Equal(new Color(1f, 0.5f, 0.25f, 1f), target.黊縩矔画蟾徚跮锒());
+    }
+
+    /// <summary>A list of rows 20 px high.</summary>
+    class Rows : ScrollListWindow
+    {
+        public int Holds;
+
+        public override int GetCellHeight(int index)
+        {
+            return 20;
+        }
+
+        public override void OnHold(int value)
+        {
+            Holds++;
+        }
+    }
+
+    [Fact]
+    public void ListSelectsTheRowUnderAClickCentresASelectionAndReportsADoubleClick()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        // The short-press distance is a definition nothing in the first commit sets; a scene sets it as the
+        // definitions' loader would.
+        蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 = 10f;
+        Rows list = new Rows { ItemCount = 30 };
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4701, 0, 0, 100, 106, list);
+        Listener listener = new Listener();
+        element.鬬歆翡鋒蕒崓莮廀 = listener;
+        // The view starts 3 px in: y 50 is in row 2 (43 to 63). Half a second on, a release is not a second click.
+        EngineHost.Frames(30);
+        Point(50f, 50f);
+        list.臾塮惾欯瀚厗嵨潶();
+        list.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(2, list.SelectedItem);
+        Assert.Equal(new[] { 播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁 }, listener.Events);
+        Assert.Equal(0, list.Holds);
+        // A second release at once is a double click.
+        list.臾塮惾欯瀚厗嵨潶();
+        list.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(1, list.Holds);
+        // Selecting row 10 centres it: its top (200) less half the view without the row ((100 - 20) / 2).
+        list.Select(10);
+        Assert.Equal(160f, list.ScrollPosition);
+        list.MoveSelection(-20);
+        Assert.Equal(0, list.SelectedItem);
+        Assert.Equal(0f, list.ScrollPosition);
+    }
+}
