@@ -27,6 +27,21 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		return result;
 	}
 
+	public void 誫塡栃狌繬荛椐寸(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
+	{
+		if (bg != null)
+		{
+			if (bg.data != null)
+			{
+				bg.data.Draw(rect, bg, color, dwFlags);
+			}
+			else
+			{
+				DrawTexture(rect, bg.Texture, color, dwFlags);
+			}
+		}
+	}
+
 	public void RemoveControlsFrom(uint minSeq)
 	{
 		int index = 0;

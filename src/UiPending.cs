@@ -15,13 +15,6 @@ using UnityEngine;
 // them; each member then goes back to the file and class its block names.
 
 
-// moved unchanged from src/________.16.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
-}
-
 // moved unchanged from src/_________.2.cs
 public partial class 皤衹禁嘙蛌埔逭栽
 {
@@ -474,21 +467,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 			else
 			{
 				index++;
-			}
-		}
-	}
-
-	public void 誫塡栃狌繬荛椐寸(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
-	{
-		if (bg != null)
-		{
-			if (bg.data != null)
-			{
-				bg.data.Draw(rect, bg, color, dwFlags);
-			}
-			else
-			{
-				DrawTexture(rect, bg.Texture, color, dwFlags);
 			}
 		}
 	}

@@ -121,6 +121,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public Material 滗甡币憰蔊闹精徇;
 
+    public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
+
     public Color 羮殩巄邍啶瘃舒瓥 = new Color32(126, 172, 220, byte.MaxValue);
 
     public 镳譁扙凖樧槮魬麤 愷撏閝蘣烄誵豥篴;
