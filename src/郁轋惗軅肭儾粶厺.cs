@@ -5,7 +5,7 @@ using UnityEngine;
 /// Remote images by URL: the first ask sends a texture request through the HTTP queue, the reply fills the cache,
 /// and later asks get the texture (null until it is in, or when the download failed).
 /// </summary>
-public partial class 郁轋惗軅肭儾粶厺 : 滬陟趁魨磄賳祐鴃
+public class 郁轋惗軅肭儾粶厺 : 滬陟趁魨磄賳祐鴃
 {
 	public static 郁轋惗軅肭儾粶厺 队挿譬堵鬝溬鰚贱 = new 郁轋惗軅肭儾粶厺();
 
@@ -52,5 +52,14 @@ public partial class 郁轋惗軅肭儾粶厺 : 滬陟趁魨磄賳祐鴃
 			队挿譬堵鬝溬鰚贱.桜藎担墆驥祠富崿(path);
 		}
 		return path;
+	}
+
+	/// <summary>
+	/// Draws the image of that id in rect, or the placeholder while it is not in.
+	/// </summary>
+	public static void 抂鰵温瘦闈鏠疐栵(string id, Rect rect, Texture2D placeholder, Color color)
+	{
+		Texture2D texture = 队挿譬堵鬝溬鰚贱.桜藎担墆驥祠富崿(id);
+		皤衹禁嘙蛌埔逭栽.鵔耦荇嚬礧螦鐋銅(rect, null, texture != null ? texture : placeholder, color);
 	}
 }
