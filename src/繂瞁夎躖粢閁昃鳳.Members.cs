@@ -104,10 +104,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         columnGroup = group;
     }
 
-    /// <summary>The next button of the column: as wide as its translated text, right-aligned at the column's x.</summary>
+    /// <summary>The next button of the column: as wide as its (translated) text, right-aligned at the column's x.</summary>
     public 嘡趟辋钩紐臫蔓蓙 擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, string text, ulong flags)
     {
-        text = 肢龛缽馺湉蕋濺狒(text, false);
+        if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0UL)
+        {
+            text = 肢龛缽馺湉蕋濺狒(text, false);
+        }
         int width = (int)鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
         嘡趟辋钩紐臫蔓蓙 button = 嶠睄蕷騦噞刑沈截(elementId, columnX - width, columnY, width, columnHeight, text, flags | 鏵鉣哢鸮椝虽皷殄, columnGroup);
         columnY += columnStep * columnDirection;
