@@ -248,6 +248,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         GL.Vertex3(x0, y1, 0f);
     }
 
+    public void ClearTrackedItems()
+    {
+        this.漮珪竴说竝奂邁恫.Clear();
+    }
+
     public void 瓇嶸邼渚紇唸渶牭(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, bool enable)
     {
         嘡趟辋钩紐臫蔓蓙 element = this.涵軎煡糀杷擉槊穊(id);

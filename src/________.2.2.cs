@@ -231,6 +231,145 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         private static bool useCurrentFocus = false;
     }
 
+    private class 缄閂傅榇趰噌鴿逆 : 滬陟趁魨磄賳祐鴃
+    {
+        public 缄閂傅榇趰噌鴿逆(string text, 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 alignment, int anchorX, int top, int width, ulong flags, float duration, uint id, int fontSize, int style, bool fadeIn)
+        {
+            this.text = text;
+            this.alignment = alignment;
+            this.anchorX = anchorX;
+            this.top = top;
+            this.width = width;
+            this.flags = flags;
+            this.timeLeft = duration;
+            this.猸董顶嘹绦徘逥癧 = id;
+            this.fontSize = fontSize;
+            this.style = style;
+            this.fadeIn = fadeIn;
+            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref this.fontSize, 14);
+            this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending;
+        }
+
+        public void 兌響酉鲇潻噅城辕()
+        {
+            if (this.state != 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending)
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.破抾沎詢掼箟誉糇(this.猸董顶嘹绦徘逥癧);
+            }
+        }
+
+        public void 鏬騕槭鎂媚渾煖頰(float duration)
+        {
+            this.timeLeft = duration;
+            if (this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible)
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                this.墌攼鐁琒毱櫡鱲櫹(false);
+            }
+        }
+
+        public bool 拃囹歠笖矸腃蟗邫()
+        {
+            if (this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending)
+            {
+                if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(this.猸董顶嘹绦徘逥癧) != null)
+                {
+                    return true;
+                }
+                this.墌攼鐁琒毱櫡鱲櫹(this.fadeIn);
+                return true;
+            }
+            else
+            {
+                this.timeLeft -= Time.deltaTime;
+                if (this.timeLeft < 0.25f && this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible)
+                {
+                    this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.FadingOut;
+                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
+                }
+                if (this.timeLeft < 0f)
+                {
+                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                    return false;
+                }
+                return true;
+            }
+        }
+
+        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind, 捼绮带彊迻颤峸肐 source, bool flag = false)
+        {
+            this.timeLeft = ((this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.FadingOut) ? -1f : 0.25f);
+        }
+
+        public void 墌攼鐁琒毱櫡鱲櫹(bool fadeIn)
+        {
+            嘡趟辋钩紐臫蔓蓙 label = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
+            switch (this.alignment)
+            {
+                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺:
+                    if (this.anchorX < 0)
+                    {
+                        this.anchorX = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() / 2;
+                    }
+                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX - label.刱鏇槀幪陘鐤洒祀.width / 2f;
+                    break;
+                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.搑銓榲棇觔逽坈阼:
+                    if (this.anchorX < 0)
+                    {
+                        this.anchorX = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金();
+                    }
+                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX - label.刱鏇槀幪陘鐤洒祀.width;
+                    break;
+                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊:
+                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX;
+                    break;
+            }
+            嘡趟辋钩紐臫蔓蓙 closeButton = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.圾馇蠖煘泸呾倸韴, (int)(label.刱鏇槀幪陘鐤洒祀.x + label.刱鏇槀幪陘鐤洒祀.width - 14f), (int)(label.刱鏇槀幪陘鐤洒祀.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
+            closeButton.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶);
+            closeButton.忍露柉厹濽剢騿腼 = UnityEngine.Color.white;
+            closeButton.傲券癨鼠娯荹獇鄺 = UnityEngine.Color.white;
+            closeButton.鬬歆翡鋒蕒崓莮廀 = this;
+            if (fadeIn)
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
+            }
+            this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible;
+        }
+
+        private string text;
+
+        private 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 alignment;
+
+        private int anchorX;
+
+        private int top;
+
+        private int width;
+
+        private ulong flags;
+
+        private float timeLeft = 3f;
+
+        public uint 猸董顶嘹绦徘逥癧;
+
+        private int fontSize;
+
+        private int style;
+
+        private bool fadeIn;
+
+        private 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State state;
+
+        private const float FadeDuration = 0.25f;
+
+        private enum State
+        {
+            Pending,
+            Visible,
+            FadingOut
+        }
+    }
+
     private class 坲报帖绬慻屣幵湥
     {
         public 坲报帖绬慻屣幵湥(int target)

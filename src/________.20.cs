@@ -8,6 +8,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 {
     #region VariableS
     private string 绋櫮聤鄻鴪賞瀹脼 = 祹箶續怴尫蚊鯓詎.谗嶚麓擕堺孻魬就();
+    private List<缄閂傅榇趰噌鴿逆> 漮珪竴说竝奂邁恫 = new List<缄閂傅榇趰噌鴿逆>();
     public Dictionary<uint, Vector2> 腢魾虾錸攗醋浱譆 = new Dictionary<uint, Vector2>();
     private string 龆敜窵纨裟嗔倍绦 = "";
     private string 翹鏳筸紲銆餰濘槳 = "";
@@ -73,6 +74,59 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public int 疽骜醫歬鮑锻禒沸 = 1;
     private string 蠩縌摶髥堎帐圏餸 = "";
     public 個鱜沈蠥鐤沊醳蕶 冲鬱薲緼犔揑批愕 = new 個鱜沈蠥鐤沊醳蕶();
+    /// <summary>
+    /// Queues a timed message. Unless the mode is 竭玜剒氆堫颿汈櫉, entries with the same messageId are
+    /// looked up first: 羏屵耍撰龇杲蘱衇 extends the first match and adds nothing, while 蔤撰餙蓄餥掊聲馞 and
+    /// 疠桨鰄聳餤墩拊鉞 remove every match before adding. Any other mode leaves matches in place beside the
+    /// new entry.
+    /// </summary>
+    public void 噤掔魯鳧贋报塳嶕(string text, 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 kind, int x, int y, int fontStyle, ulong flags, float duration = 3, uint messageId = 1053, int fontSize = 16, int spacing = 8, 庡冊簌翀篲餎貌歬 mode = 庡冊簌翀篲餎貌歬.尊涖蓩泹袃嚹瀗灣)
+    {
+        if ((int)皤衹禁嘙蛌埔逭栽.酛榬汶敱甊朮醾藻 <= 1 && kind == 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.摚毮敟踸狘緥鍉艨)
+        {
+            y = 0;
+        }
+        var add = false;
+        if (mode != 庡冊簌翀篲餎貌歬.竭玜剒氆堫颿汈櫉)
+        {
+            // The index advances only when nothing is removed, so RemoveAt does not skip the
+            // element that moves into slot i.
+            for (var i = 0; i < 漮珪竴说竝奂邁恫.Count;)
+            {
+                var p = 漮珪竴说竝奂邁恫[i];
+                if (p.猸董顶嘹绦徘逥癧 == messageId)
+                {
+                    if (mode == 庡冊簌翀篲餎貌歬.羏屵耍撰龇杲蘱衇)
+                    {
+                        p.鏬騕槭鎂媚渾煖頰(duration);
+                        return;
+                    }
+                    else if (mode == 庡冊簌翀篲餎貌歬.蔤撰餙蓄餥掊聲馞 || mode == 庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞)
+                    {
+                        矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(p.猸董顶嘹绦徘逥癧);
+                        漮珪竴说竝奂邁恫.RemoveAt(i);
+                        add = true;
+                    }
+                    else
+                    {
+                        ++i;
+                    }
+                }
+                else
+                {
+                    ++i;
+                }
+            }
+        }
+        bool isNew = true;
+        // A replacement made in 疠桨鰄聳餤墩拊鉞 mode is queued as not new. A fresh message in that mode,
+        // or a replacement in 蔤撰餙蓄餥掊聲馞 mode, is queued as new.
+        if ((mode == 庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞) & add)
+        {
+            isNew = false;
+        }
+        漮珪竴说竝奂邁恫.Add(new 缄閂傅榇趰噌鴿逆(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
+    }
     #endregion
     public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
     {
