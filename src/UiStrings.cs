@@ -784,19 +784,6 @@ public static class SeparatorAtlas
 	}
 }
 
-public partial class 鹼莑稝猘倒錻藆紽
-{
-	public static string 篹甚坦泫托憍骯澙()
-	{
-		return "";
-	}
-
-	public static string 鲤妉媒変酤鯊曬钠()
-	{
-		return "";
-	}
-}
-
 public partial class 哺甝桅撓霦胴膈喷
 {
 	public static string 菢膕孌艶迤繃軩屼()

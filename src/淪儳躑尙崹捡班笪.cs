@@ -53,8 +53,7 @@ public partial class 淪儳躑尙崹捡班笪
 
     public void 漼潍獘駡泖穝銬陴(Vector2 delta)
     {
-        Quaternion rotation = Rotation();
-        pivot += rotation * new Vector3(delta.x, delta.y, 0f) * (distance / 500f);
+        騙阡雸熇鳵朾泽璿(delta.x, delta.y);
     }
 
     public void 獅缮毜遲赥镺擂獚(float x, float y, float z)
