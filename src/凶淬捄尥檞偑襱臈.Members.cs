@@ -80,6 +80,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         挨峲碞錺奣坃羰蠜();
     }
 
+    private void 拴黂蚥鰼洣迩斳逪()
+    {
+        挨峲碞錺奣坃羰蠜();
+    }
+
     private void 嬢岘搈阠舷豸懪把()
     {
         AddTimeSpent(Time.deltaTime);

@@ -266,11 +266,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     private void Awake()
     {
         寞燋瘽挞萻杙悔腁 = this;
-        梥惈咯复実垵媫烗 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
-        楚瓈攱鱈埾蛑竎鏝 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
-        衪瑕闒孲劏隘酢趶 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
-        鎙慅洏颊鰲瓴輳昪 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
-        潅韒聎襺跧棬禁坄 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Bool, "");
+        梥惈咯复実垵媫烗 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+        楚瓈攱鱈埾蛑竎鏝 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+        衪瑕闒孲劏隘酢趶 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+        鎙慅洏颊鰲瓴輳昪 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+        潅韒聎襺跧棬禁坄 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
         瑀絸炘鯺撈磿囨鱁 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
         繵芹顂霈鈳昤糎某 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
         菪堅耥糷儿滉聀揼 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
@@ -417,7 +417,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
         if (part != null && !戚訰弼婌爖婿击煻.Contains(part))
         {
-            part.揎咁蟘窒到肙糷怓 = direction;
+            籰訜洢讻竌曇胶攘 = direction;
             戚訰弼婌爖婿击煻.Add(part);
         }
     }
@@ -523,11 +523,6 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             }
         }
         return false;
-    }
-
-    private void 拴黂蚥鰼洣迩斳逪()
-    {
-        搎夊挹必能輘汶璇.獅恂齣毘詤赲悗髀(1);
     }
 
     private void 玄闇墜歱恳辤蒆覊()

@@ -59,4 +59,50 @@ public class ControllerGameTests
         view.庬茬瘆翷釈荽裷妴();
         Assert.Null(view.徖鉛紏愥嬜籋烆鋫);
     }
+
+    static 凶淬捄尥檞偑襱臈 Game(int frames = 2)
+    {
+        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "ctl-game-tests"));
+        Start.GameScene.Build(new string[0]);
+        EngineHost.Frames(frames);
+        return Start.GameCtl.Controller;
+    }
+
+    static 簍缁杵徱諷皓矁餠 Part(凶淬捄尥檞偑襱臈 controller, string name)
+    {
+        return controller.GetObjectWithName(name).GetComponent<簍缁杵徱諷皓矁餠>();
+    }
+
+    [Fact]
+    public void TheViewerCameraTicksTheControllerEachFrame()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        Assert.Same(controller, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁);
+        Assert.Equal(4, controller.化瞑鎛岣詑刻玓僎.Length);
+        float before = controller.弖壨溭鳆鈬毤焒蘨;
+        顓妙隶枇恑毈嫠玗.鞷潼龛幆砒蓙遛蒪.禉鐌闝荐襙爖紜馈(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = before + 0.01f });
+        EngineHost.Frames(3);
+        Assert.True(controller.弖壨溭鳆鈬毤焒蘨 > before);
+        Assert.Null(顓妙隶枇恑毈嫠玗.鞷潼龛幆砒蓙遛蒪.釦饲噜蘜曁堌翶逵("tip")); // the tick expires the marker list
+    }
+
+    [Fact]
+    public void RemovingTheSelectedPartRunsItsBarDownThenQueuesTheAllRemovedEvent()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        簍缁杵徱諷皓矁餠 door = Part(controller, "Door");
+        door.鹗染敭咥釉扔鵛湨 = 5f;
+        door.篼嘤庥惫搪襵払敗 = 5f;
+        door.榔貃碱嵝羏匪褞泙 = 3u;
+        controller.搎夊挹必能輘汶璇.SetValue(1); // the model counts one unit to remove
+        controller.狌赑偀挰飚齺槤呞 = door.gameObject;
+        controller.煉噣撠托缾蔐耎镆();
+        Assert.Equal(2u, door.榔貃碱嵝羏匪褞泙); // bit 0 cleared
+        Assert.Contains(door, controller.戚訰弼婌爖婿击煻);
+        EngineHost.Frames(30);
+        Assert.Equal(0f, door.篼嘤庥惫搪襵払敗);
+        Assert.Empty(controller.戚訰弼婌爖婿击煻);
+        // Every part is down: the "all removed" event is queued.
+        Assert.NotNull(controller.FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝));
+    }
 }
