@@ -392,8 +392,9 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 		return DecodeText("");
 	}
 
-	public string 觔譲磹傔枯恔歠雺()
+	/// <summary>How far the counter has run, in percent of its span.</summary>
+	public float 觔譲磹傔枯恔歠雺()
 	{
-		return 馣妾攫镎敛橴胿堈;
+		return (current - minFrame) * 100f / (maxFrame - minFrame);
 	}
 }
