@@ -288,14 +288,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 胬鼣骱敻詀垆忁橕()
     {
-        if (欼堒闙竆跲墖忆砆.GetValue() > 0.0)
+        // The bars run the miss penalty down; once it is over, the slowed scale goes back to 1.
+        if (欼堒闙竆跲墖忆砆.GetValue() <= 0.0 && 嚒吲蹖昮珮枾铔娍.GetValue() < 1.0)
         {
-            欼堒闙竆跲墖忆砆.Decrement(Time.deltaTime);
-            if (欼堒闙竆跲墖忆砆.GetValue() <= 0.0)
-            {
-                欼堒闙竆跲墖忆砆.螹耵鏚靘矵抂粂菒(0.0);
-                嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(1.0);
-            }
+            欼堒闙竆跲墖忆砆.螹耵鏚靘矵抂粂菒(0.0);
+            嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(1.0);
         }
     }
 

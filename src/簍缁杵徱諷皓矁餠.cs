@@ -128,10 +128,10 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
         鹥礥耳轫飙哮髖譾 = active ? (鹥礥耳轫飙哮髖譾 | 2U) : (鹥礥耳轫飙哮髖譾 & ~2U);
     }
 
+    /// <summary>Before a bar starts: the shown value is the current one and the ring's fade starts over.</summary>
     public void 羼嗃斮買瘑毨硎屘()
     {
-        篼嘤庥惫搪襵払敗 = 餾抙搧鲌魝勒孓剓;
-        塋寭筚赛鄟裘嚻旹 = (int)餾抙搧鲌魝勒孓剓;
+        塋寭筚赛鄟裘嚻旹 = (int)篼嘤庥惫搪襵払敗;
         灲絴濁蕔妀当鵸齠 = -1f;
     }
 

@@ -99,10 +99,92 @@ public class ControllerGameTests
         controller.煉噣撠托缾蔐耎镆();
         Assert.Equal(2u, door.榔貃碱嵝羏匪褞泙); // bit 0 cleared
         Assert.Contains(door, controller.戚訰弼婌爖婿击煻);
+        EngineHost.Frame();
+        Assert.InRange(door.篼嘤庥惫搪襵払敗, 4f, 4.9f);
         EngineHost.Frames(30);
         Assert.Equal(0f, door.篼嘤庥惫搪襵払敗);
         Assert.Empty(controller.戚訰弼婌爖婿击煻);
         // Every part is down: the "all removed" event is queued.
         Assert.NotNull(controller.FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝));
+    }
+
+    static void Click()
+    {
+        Input.Hold(new[] { "mouse0" });
+        EngineHost.Frame();
+        Input.Hold(new string[0]);
+    }
+
+    [Fact]
+    public void AStrikeOutsideTheRingsZoneMissesAndInsideItHits()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        controller.艦磕衍闞褝臨越愴 = 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽;
+        controller.姦埌摺閹増绵賱氖 = new 希睕洮摶畈蜮躲睎();
+        簍缁杵徱諷皓矁餠 door = Part(controller, "Door");
+        door.鹗染敭咥釉扔鵛湨 = 10f;
+        door.篼嘤庥惫搪襵払敗 = 10f; // the zone is 5 +- 1
+        controller.狌赑偀挰飚齺槤呞 = door.gameObject;
+        controller.煉噣撠托缾蔐耎镆();
+
+        Click();
+        Assert.Equal(1, controller.裭隮傟壧巓鮎埉袥.钛彈鐁竏莕僘藊緔());
+        Assert.Equal(0.9f, controller.嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿(), 3);
+        float frozen = door.篼嘤庥惫搪襵払敗;
+        EngineHost.Frame();
+        Assert.Equal(frozen, door.篼嘤庥惫搪襵払敗); // the miss penalty holds the bar
+
+        for (int i = 0; i < 300 && door.篼嘤庥惫搪襵払敗 > 5.5f; i++) EngineHost.Frame();
+        Click();
+        Assert.Equal(1, controller.湿磗謿懻眛鎍鶪刧.钛彈鐁竏莕僘藊緔());
+        Assert.Equal(3f, controller.嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿(), 3);
+    }
+
+    [Fact]
+    public void PartGroupsTakeTheSameRandomColoursOnEveryRunAndFlaggedPartsTheirParents()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        System.Random shared = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華;
+        朒詽妞埊绖阝帽翘 hinge = controller.GetObjectWithName("Hinge").GetComponent<朒詽妞埊绖阝帽翘>();
+        hinge.偂猱叁殟祘姌异擽(1u << 26, true, false, 0);
+        controller.InitShinyRainbowWorld();
+        Color[] first = System.Array.ConvertAll(controller.meshParts, p => p.娽勩漠葍塃罯籦驿);
+        Assert.DoesNotContain(Color.clear, first);
+        Assert.Equal(hinge.耨规斘备訮迌捇歐().娽勩漠葍塃罯籦驿, hinge.娽勩漠葍塃罯籦驿);
+        Assert.Same(shared, 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華);
+
+        controller.InitShinyRainbowWorld(); // once only
+        foreach (朒詽妞埊绖阝帽翘 part in controller.meshParts) part.娽勩漠葍塃罯籦驿 = Color.clear;
+        controller.忳淎黚講鰔噐碶刅 = false;
+        controller.InitShinyRainbowWorld();
+        Assert.Equal(first, System.Array.ConvertAll(controller.meshParts, p => p.娽勩漠葍塃罯籦驿));
+    }
+
+    [Fact]
+    public void FinishingTheSelectedObjectScoresThirtyUnlessABarRuns()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        controller.艦磕衍闞褝臨越愴 = 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅;
+        簍缁杵徱諷皓矁餠 wheel = Part(controller, "Wheel");
+        controller.戚訰弼婌爖婿击煻.Add(wheel);
+        controller.狌赑偀挰飚齺槤呞 = wheel.gameObject;
+        Assert.False(controller.E_SuccessFishRegister(false));
+        controller.戚訰弼婌爖婿击煻.Clear();
+        double before = controller.豀郞煖絽綂洣嗨戢.GetValue(); // the tick adds the time played to it
+        Assert.True(controller.E_SuccessFishRegister(false));
+        Assert.Equal(30.0, controller.豀郞煖絽綂洣嗨戢.GetValue() - before, 3);
+        Assert.Equal(1, controller.輮详礽擒榧羘刷關.钛彈鐁竏莕僘藊緔());
+        Assert.Null(controller.狌赑偀挰飚齺槤呞); // handed on and deselected
+    }
+
+    [Fact]
+    public void ATextureSwapsToTheSameKeyOfTheOtherSet()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        Texture2D plain = new Texture2D(1, 1), worn = new Texture2D(1, 1);
+        controller.textureSets[(猇戧饡曖體琾鷗慿)0] = new Dictionary<string, Texture2D> { { "hull", plain } };
+        controller.textureSets[(猇戧饡曖體琾鷗慿)1] = new Dictionary<string, Texture2D> { { "hull", worn } };
+        Assert.Same(worn, controller.雬杞垧旅瘪魷焤郋(plain, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
+        Assert.Null(controller.雬杞垧旅瘪魷焤郋(worn, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
     }
 }
