@@ -81,6 +81,46 @@ public partial class 恬竫吭鮋誘籫聥宵
         return result;
     }
 
+    /// <summary>
+    /// Rescales the window so that matchSize becomes fitSize while keeping the aspect ratio. For
+    /// example, 1920x1080 with matchSize 1000 and fitSize 800 gives height 864, width 1536, and
+    /// scale multiplied by 0.8. It returns false and only logs when matchSize is already no larger
+    /// than fitSize.
+    /// </summary>
+    public static bool 哺勿庫彣噴頇刽獦(ref int width, ref int height, ref float scale, ref float matchSize, float fitSize, bool isFull = false)
+    {
+        if (matchSize <= fitSize)
+        {
+            壆廒葕彻馑漳搛劔.Print(壦呖椭挴呫鶸悒耉.菶瓗煨夸矣嘈涝恔() + matchSize + 蹓鮒訲堎溸卦訢廃.棹睥鱙犵蠒鐝矏溃() + fitSize + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉(), 0u, 0u);
+            return false;
+        }
+
+        float ratio = (float)width / (float)height;
+        int newHeight = (int)System.Math.Round((double)(height * fitSize / matchSize));
+        int newWidth = (int)System.Math.Round(ratio * newHeight);
+        float newScale = scale * newWidth / width;
+
+        try
+        {
+            //如果出现屏幕设置为全屏，退出全屏界面没有变回原来的大小这时判断下isFull是否true
+            if (!isFull)
+            {
+                Screen.SetResolution(newWidth, newHeight, true);
+            }
+
+            // The ref values are updated only if SetResolution did not throw. Either way the
+            // method reports true once it gets past the size check.
+            width = newWidth;
+            height = newHeight;
+            scale = newScale;
+            matchSize = fitSize;
+        }
+        catch (System.Exception)
+        {
+        }
+        return true;
+    }
+
     public static int 钗羜蘉撾鄌隤授檕(int a, int b)
     {
         if (a > b)

@@ -181,6 +181,21 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         return Application.persistentDataPath;
     }
 
+    public static string GetDeviceVariantText() { 
+        string[] all = new string[] {脍频骧馮飭硅吖浩.葝敥曻糅闟提旟刈(), 咇蝛蕛椤欍簀蒂鯕.廇湉谪蘹莎蘱茌纁(), 唐潤愬釾骶岉巨箱.稢戝怞笝婍某晵陱(), 簛鍏鰿阎挱绛奪嗛.禷無秠坥奤穏种鳗(), 穮籪襠頣緧竉麎斖.霻钪蠤湖迿毰湻办() , 褦洭蓋砪噢厇褊項.諛鴪鉏醬劯掵鼽貜()};
+        // 获取设备信息
+        string deviceModel = UnityEngine.SystemInfo.deviceModel.ToLower();
+        int index = -1;
+        if (deviceModel.Contains(泥蹒變毫羠槟蝤爱.讳栘繣譪戵算瑺緍())) index = 0;
+        else if (deviceModel.Contains(軤犗贖萙垼糣痃騲.褻匬遍鎟盕艈舄唛())) index = 1;
+        else if (deviceModel.Contains(聀谝恱炆淢餟嶵偅.欿炈鱕衻鐴濄鞁牗())) index = 2;
+        else if (deviceModel.Contains(簠葬脵夸瀑鳦胷鶩.剤沦熷钣怐僁詙郦())) index = 3;
+        else if (deviceModel.Contains(艰竹璭扛罭讕鰖讂.鷮白鮣僡吘麹榘渁())) index = 5;
+        壆廒葕彻馑漳搛劔.Print($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
+        if (index < 0) return "";
+        return all[index];
+    }
+
     public static void SetLocalFromWorld(ref Vector3 refLocalPos, ref Vector3 refLocalScale, Matrix4x4 world2LocalMatrix, Vector3 worldPosition, Vector3 worldScale) {
         鶺渹莇霳阻鎡握贙(out var localPos, out var localScale, world2LocalMatrix, worldPosition, worldScale);
         豙火摼霭罪鉪徨敌(ref  refLocalPos, localPos);
