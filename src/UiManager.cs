@@ -3,6 +3,46 @@ using UnityEngine;
 public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 {
 
+	public void 勝鈒阰肅庒姎蜠祇(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
+	{
+		if (!嶒挀腱寬銠左聼吏 && !墆墀髮槃測倊尶杨)
+		{
+			return;
+		}
+		恬竫吭鮋誘籫聥宵.BeginGL();
+		SetGLTexture(texture);
+		GL.Begin(GL.TRIANGLE_STRIP);
+		GL.Color(color);
+		float sweep = toDegree - fromDegree;
+		// The segment count scales with the sweep. Example: 64 segments over 90 degrees gives 16
+		// steps.
+		int steps = Mathf.RoundToInt(circleSegments * (sweep / 360f));
+		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref steps, 2);
+		// This scales the texture coordinates so that the inner edge samples a smaller circle of
+		// the same texture. An outerRadius of zero gives a division by zero.
+		float radiusRatio = innerRadius / outerRadius;
+		for (int i = 0; i < steps; i++)
+		{
+			// Dividing by steps - 1 makes the last vertex land exactly on toDegree, which is why
+			// steps is held at a minimum of 2.
+			float angle = Mathf.Deg2Rad * (fromDegree + sweep * i / (steps - 1));
+			float sin = Mathf.Sin(angle);
+			float cos = Mathf.Cos(angle);
+			// Angle zero points up, toward smaller y, and angles grow clockwise on a y-down
+			// screen.
+			float x = posX + sin * innerRadius;
+			float y = posY - cos * innerRadius;
+			GL.Vertex3(x, y, 0f);
+			GL.TexCoord2((sin * radiusRatio + 1f) / 2f, (cos * radiusRatio + 1f) / 2f);
+			float x2 = posX + sin * outerRadius;
+			float y2 = posY - cos * outerRadius;
+			GL.Vertex3(x2, y2, 0f);
+			GL.TexCoord2((sin + 1f) / 2f, (cos + 1f) / 2f);
+		}
+		GL.End();
+		恬竫吭鮋誘籫聥宵.硦錓太脳嘦癔塲皭();
+	}
+
 	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
 	{
 		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
@@ -19,12 +59,45 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		扸魽圓墂峣鴯雧鷁(rect.x, rect.y, rect.width, rect.height, color, true);
 	}
 
+	private void 鉗衧酴榅鄀嵔戣蓒()
+	{
+		int index = 0;
+		// Removal happens in place: the index only moves forward when the task is kept, so no
+		// entry is skipped.
+		while (index < runningTasks.Count)
+		{
+			if (!runningTasks[index].蓬蛗瀅辒秀垔縿璙())
+			{
+				runningTasks.RemoveAt(index);
+			}
+			else
+			{
+				index++;
+			}
+		}
+	}
+
 	public bool RunPendingCommand()
 	{
 		bool result = 肋猳畴钪圆絋煙姕(pendingCommand, "", false, 0u);
 		// The pending command is cleared after running, whatever the result, so it runs only once.
 		pendingCommand = "";
 		return result;
+	}
+
+	public void 誫塡栃狌繬荛椐寸(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
+	{
+		if (bg != null)
+		{
+			if (bg.data != null)
+			{
+				bg.data.Draw(rect, bg, color, dwFlags);
+			}
+			else
+			{
+				DrawTexture(rect, bg.Texture, color, dwFlags);
+			}
+		}
 	}
 
 	public void RemoveControlsFrom(uint minSeq)
@@ -46,6 +119,90 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		鐸底薊鐊扭軔掣霋();
 	}
 
+	private void 暗髼蘙否鋂喰洘嗈()
+	{
+		Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+		// Hover is recomputed only when the mouse moves. 鐸底薊鐊扭軔掣霋 sets the position to zero so
+		// that the next update runs again.
+		if (mousePosition == lastMousePosition)
+		{
+			return;
+		}
+		lastMousePosition = mousePosition;
+		歔褉裴捽刊濞簋檧.Clear();
+		酝攛倐畡鼋鷾饛鏀.韦溺顾賕鯍灕毅诤 = mousePosition;
+		// This walks from the end of the list backwards. The last index is given order 0 in the
+		// 酝攛倐畡鼋鷾饛鏀, which breaks ties.
+		for (int i = 挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+		{
+			嘡趟辋钩紐臫蔓蓙 control = 挥棊徇贂墺詸錟艴[i];
+			control.HoverOrder = -1;
+			if (control.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡)
+			{
+				control.HoverOrder = -1;
+			}
+			if (肂屶醒膒骉膵蔍穤 != 0u && control.鴎嘢衿钟袏輿爔磎 != 肂屶醒膒骉膵蔍穤 && (control.沍醰偻忓蟻垳無枋 & FlagIgnoreGroup) == 0)
+			{
+				continue;
+			}
+			if (!control.敳鞏唳菘皧巾崴璁() || !control.籛貭譯棶忱趞鳃唵())
+			{
+				continue;
+			}
+			bool exclusive = (control.沍醰偻忓蟻垳無枋 & FlagExclusiveHover) != 0;
+			if (!control.IsInteractiveType() && !exclusive)
+			{
+				continue;
+			}
+			float distance;
+			if (control.HitPadding > 0)
+			{
+				distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(恬竫吭鮋誘籫聥宵.恭懌橦駚熨钻礴堊(control.刱鏇槀幪陘鐤洒祀, (float)control.HitPadding, (float)control.HitPadding), mousePosition);
+			}
+			else
+			{
+				distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(control.刱鏇槀幪陘鐤洒祀, mousePosition);
+			}
+			if ((control.沍醰偻忓蟻垳無枋 & FlagZeroDistance) != 0)
+			{
+				distance = 0f;
+			}
+			// Written as !(distance > radius), so a NaN distance still counts as within range.
+			if (!(distance > 皤衹禁嘙蛌埔逭栽.HoverRadius))
+			{
+				// An exclusive control only takes effect when the mouse is directly on it. In that
+				// case it stops the scan, so 挥棊徇贂墺詸錟艴 earlier in the list are never considered,
+				// though candidates already collected are kept.
+				if (exclusive)
+				{
+					if (distance != 0f)
+					{
+						continue;
+					}
+					break;
+				}
+				歔褉裴捽刊濞簋檧.Add(new 酝攛倐畡鼋鷾饛鏀(control, distance, 挥棊徇贂墺詸錟艴.Count - i - 1));
+			}
+		}
+		歔褉裴捽刊濞簋檧.Sort();
+		for (int j = 0; j < 歔褉裴捽刊濞簋檧.Count; j++)
+		{
+			歔褉裴捽刊濞簋檧[j].剑颦渻皒鯤詇玻妮.HoverOrder = j;
+		}
+		忁挊獥艵頒窊廭魾 = ((歔褉裴捽刊濞簋檧.Count > 0) ? 歔褉裴捽刊濞簋檧[0].剑颦渻皒鯤詇玻妮 : null);
+		if (忁挊獥艵頒窊廭魾 != null && DebugFlags.LogHover())
+		{
+			朁郿梨霢蹕碣鋒鮇 atlasRef = 疇葯艻覄雄書柧跍(忁挊獥艵頒窊廭魾.沍醰偻忓蟻垳無枋);
+			string message = 忁挊獥艵頒窊廭魾.琥沓摶狧粓鍨犘簠.ToString();
+			if (atlasRef != null)
+			{
+				message = message + LogSeparator.Get() + atlasRef.name;
+			}
+			message = message + LogSeparator.Get() + 忁挊獥艵頒窊廭魾.刱鏇槀幪陘鐤洒祀.ToString();
+			壆廒葕彻馑漳搛劔.Log(HoverLogTag.Get(), message);
+		}
+	}
+
 	public string GetControlText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId)
 	{
 		嘡趟辋钩紐臫蔓蓙 control = 涵軎煡糀杷擉槊穊(controlId);
@@ -63,6 +220,105 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 			return null;
 		}
 		return queuedItems.ToArray();
+	}
+
+	public 嘡趟辋钩紐臫蔓蓙[] 缃哚煥抮頑艚酐匉(int x, int y, int widthLimit, int height, int align, string[] labels, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] controlIds, Color color_up, Color color_down, ulong dwFlags, uint textcolor, int dist_between_b = 12)
+	{
+		int count = labels.Length;
+		int[] widths = new int[count];
+		string[] texts = new string[labels.Length];
+		bool hasBrackets = false;
+		for (int i = 0; i < count; i++)
+		{
+			texts[i] = 肢龛缽馺湉蕋濺狒(labels[i], false);
+			// The check is "> 0", so a '(' in the first position does not count, although the
+			// trimming step below would still cut it.
+			if (texts[i].IndexOf('(') > 0)
+			{
+				hasBrackets = true;
+			}
+		}
+		int totalWidth = 0;
+		int textWidth = 0;
+		for (int j = 0; j < count; j++)
+		{
+			widths[j] = (int)鎗鉭鷛為遐馦嘒绕(dwFlags, texts[j]).x;
+			textWidth += widths[j];
+		}
+		// Two passes at most: each pass that still does not fit divides the gap by 3 with integer
+		// division, so the default 12 becomes 4 and then 1.
+		for (int k = 0; k < 2; k++)
+		{
+			// Each button has a gap on both sides, so count - 1 joints cost twice the gap.
+			// Example: widths 40, 50, 60 with gap 12 give 150 + 24 * 2 = 198.
+			totalWidth = textWidth + dist_between_b * 2 * (count - 1);
+			if (totalWidth < widthLimit)
+			{
+				break;
+			}
+			dist_between_b /= 3;
+		}
+		totalWidth = textWidth + dist_between_b * 2 * (count - 1);
+		// If the row is still too wide, the parenthesised part of each label is cut out and the
+		// row is rebuilt from the shortened texts with the reduced gap. Since the shortened texts
+		// have no '(' left, the recursive call cannot take this branch again.
+		if (totalWidth > widthLimit && hasBrackets)
+		{
+			for (int l = 0; l < count; l++)
+			{
+				int open = texts[l].IndexOf('(');
+				if (open >= 0)
+				{
+					int close = texts[l].IndexOf(')');
+					string text = texts[l].Substring(0, open);
+					// A missing ')' (or one placed before '(') drops everything from '(' to the
+					// end of the label.
+					if (close > open)
+					{
+						text += texts[l].Substring(close + 1);
+					}
+					texts[l] = text;
+				}
+			}
+			return 缃哚煥抮頑艚酐匉(x, y, widthLimit, height, align, texts, controlIds, color_up, color_down, dwFlags, textcolor, dist_between_b);
+		}
+		int buttonHeight = (int)鎗鉭鷛為遐馦嘒绕(dwFlags, MeasureSample.Get()).y;
+		if (height > 0)
+		{
+			buttonHeight = height;
+			dwFlags |= 4uL;
+		}
+		// In align, 0 centres the row inside widthLimit and 1 pushes it to the right; any other
+		// value keeps it left-aligned at x.
+		switch (align)
+		{
+		case 0:
+			x += (widthLimit - totalWidth) / 2;
+			break;
+		case 1:
+			x += widthLimit - totalWidth;
+			break;
+		}
+		嘡趟辋钩紐臫蔓蓙[] buttons = new 嘡趟辋钩紐臫蔓蓙[count];
+		for (int m = 0; m < count; m++)
+		{
+			蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId = controlIds != null ? controlIds[m] : 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+			嘡趟辋钩紐臫蔓蓙 button = 觀掽澿嬂鷉訕夲膚(controlId, x, y, widths[m], buttonHeight, texts[m], Color.white, 肞蝲株砍腉吪曦猕 | dwFlags, textcolor);
+			button.咛搧蟆碶啅達聏旯(color_up);
+			button.傲券癨鼠娯荹獇鄺 = color_down;
+			buttons[m] = button;
+			// The separator sits 2 pixels to the left of the middle of the gap after each button,
+			// and the last button gets none.
+			x += widths[m] + dist_between_b;
+			if (m < count - 1)
+			{
+				嘡趟辋钩紐臫蔓蓙 separator = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
+				separator.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.Colors.Separator);
+				separator.潦鉵涬蟔汬鱮揑灥 = button.琥沓摶狧粓鍨犘簠;
+			}
+			x += dist_between_b;
+		}
+		return buttons;
 	}
 
 	public static bool IsTouchDevice()

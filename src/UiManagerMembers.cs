@@ -259,6 +259,33 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     private const ulong AtlasKey6 = 262144uL;
 
+    /// <summary>
+    /// Hover flags of an element: one shown whatever dialog group is open, one that stops the hover scan when the
+    /// pointer is on it (the backing of a dialog, 崘饃炭絜眞鍍薙鄀, so nothing under the dialog is hovered) and one
+    /// that counts as under the pointer wherever it is. The first and last take the two bits no other flag uses.
+    /// </summary>
+    private const ulong FlagIgnoreGroup = 1024uL;
+
+    private const ulong FlagExclusiveHover = 崘饃炭絜眞鍍薙鄀;
+
+    private const ulong FlagZeroDistance = 2048uL;
+
+    /// <summary>The timed tasks the manager advances each frame until one reports it is done.</summary>
+    private List<揆猒蕙趄弶穏峦澭> runningTasks = new List<揆猒蕙趄弶穏峦澭>();
+
+    /// <summary>Sets the texture the GL calls that follow draw with, on the UI camera's default material.</summary>
+    private void SetGLTexture(Texture texture)
+    {
+        皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.mainTexture = texture;
+        皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.SetPass(0);
+    }
+
+    /// <summary>Draws the texture over the rectangle, tinted; the flags are the caller's text flags.</summary>
+    public void DrawTexture(Rect rect, Texture texture, Color color, ulong flags)
+    {
+        皤衹禁嘙蛌埔逭栽.鵔耦荇嚬礧螦鐋銅(rect, null, texture, color);
+    }
+
     /// <summary>Clears the screen: every element the manager holds is removed.</summary>
     public void 軛唕員蹙朙鋥撦锵()
     {

@@ -53,6 +53,33 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.藑翖戢洤蔒緋鑒簸(list[i], false);
     }
 
+    private void 籎帽摆燃票躹羑椎()
+    {
+        this.龆敜窵纨裟嗔倍绦 = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.種襌氹萯肯滟璴髇.GetString();
+        // The value read first is kept in 翹鏳筸紲銆餰濘槳 and replaced by the default from 駜熭殄玊滿鬅玄椳().
+        // This must happen before the localized path is built from it below.
+        if (this.窿憱艗沘軮霄昷煜(this.龆敜窵纨裟嗔倍绦) && !this.鎳遜檋簭噼用輹砼())
+        {
+            this.翹鏳筸紲銆餰濘槳 = this.龆敜窵纨裟嗔倍绦;
+            this.龆敜窵纨裟嗔倍绦 = 婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳();
+            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.種襌氹萯肯滟璴髇.SetValueIfEditable(this.龆敜窵纨裟嗔倍绦, true);
+        }
+        TextAsset textAsset = Resources.Load<TextAsset>(撃吇浴渜孒矮鉧苛.奮憒墢樖鄯韵樫湮());
+        // If the asset is missing, 馧嶰晛魠轌筒鎻挰 keeps its previous value.
+        if (textAsset != null)
+        {
+            this.馧嶰晛魠轌筒鎻挰 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(textAsset.text);
+        }
+        TextAsset localizedAsset = Resources.Load<TextAsset>(拪鰡榤烂珫谂酎剠.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
+        // With no localized layout text, the fallback call runs and 瀖穐鮹诬摼套豓化 is skipped.
+        if (localizedAsset == null)
+        {
+            this.肋猳畴钪圆絋煙姕(婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳(), "", false, 0U);
+            return;
+        }
+        this.瀖穐鮹诬摼套豓化(localizedAsset);
+    }
+
     public 嘡趟辋钩紐臫蔓蓙 朥柖悞斺陃皋肾秪(int index)
     {
         // The index is an offset from the base id 靰槈剅罴邙舮钫膖, e.g. 2 looks up base + 2.
