@@ -76,6 +76,32 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
         return element == null ? 0 : (int)鎗鉭鷛為遐馦嘒绕(element.沍醰偻忓蟻垳無枋, element.缩賂壞哑貏遥藩斍).x;
     }
+    public 嘡趟辋钩紐臫蔓蓙[] AddMenuColumn(int x, int y, int width, int height, string[] labels, string[] commands, UnityEngine.Color color, UnityEngine.Color selectedColor, ulong flags, uint layerId) {
+        // i is not advanced after a removal, because the next entry has shifted into slot i.
+        // commands must be at least as long as labels.
+        for (int i = 0; i < labels.Length;) {
+            if (commands[i] == "") {
+                labels = 恬竫吭鮋誘籫聥宵.彚聹趶魁擤焝滻檃(labels, i);
+                commands = 恬竫吭鮋誘籫聥宵.彚聹趶魁擤焝滻檃(commands, i);
+            } else {
+                i++;
+            }
+        }
+
+        if (labels.Length == 0) {
+            return null;
+        }
+
+        嘡趟辋钩紐臫蔓蓙[] items = 缃哚煥抮頑艚酐匉(x, y, width, 0, height, labels, null, color, selectedColor, flags, layerId, 12);
+        for (int i = 0; i < items.Length; i++) {
+            // Commands are matched to items by index, which relies on the filtered labels and
+            // commands staying aligned.
+            items[i].撒鴝蕶癣軟騍嚫雇 = commands[i];
+        }
+
+        return items;
+    }
+
     private UnityEngine.TextAsset LoadTextAsset(string path) {
         UnityEngine.TextAsset asset = null;
         // Every link in the chain must be present; otherwise, or when the lookup fails, Resources

@@ -167,4 +167,22 @@ public class UiManagerTests
         Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(88u));
         繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
     }
+
+    [Fact]
+    public void FrameTickCarriesAGroupToItsTargetOrByAnOffset()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        嘡趟辋钩紐臫蔓蓙 moved = manager.螾瘅巹歰蠩賭穥倖(Id(4901), 0, 0, 10, 10, Color.red, 0uL, 5u);
+        嘡趟辋钩紐臫蔓蓙 shifted = manager.螾瘅巹歰蠩賭穥倖(Id(4902), 20, 30, 10, 10, Color.red, 0uL, 6u);
+        manager.鶘粗狢髍蓃扤艰苲(5u, 100f, 50f, 0.1f, 0u);
+        manager.鶘粗狢髍蓃扤艰苲(6u, 5f, -10f, 0.1f, 4u);
+        for (int i = 0; i < 30; i++)
+        {
+            EngineHost.Frame();
+            manager.秌初貛秲戬宐澑屯();
+        }
+        Assert.Equal(new Vector2(100f, 50f), moved.刱鏇槀幪陘鐤洒祀.position);
+        Assert.Equal(new Vector2(25f, 20f), shifted.刱鏇槀幪陘鐤洒祀.position);
+        Assert.Null(moved.primaryAnimation);
+    }
 }
