@@ -218,7 +218,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// The cache is keyed by the lowercased name. An entry is reused only when both soundId and
     /// variant match; otherwise it is evicted and reloaded.
     /// </summary>
-    public 簛鍏鰿阎挱绛奪嗛 鷀墊镍膑莀蟰訪鱗(string name, ulong soundId, int variant = 0)
+    public 簛鍏鰿阎挱绛奪嗛 鷀墊镍膑莀蟰訪鱗(string name, ulong soundId, int variant = 0, uint tag = 0)
     {
         簛鍏鰿阎挱绛奪嗛 result = null;
         name = name.ToLower();
@@ -232,7 +232,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         var path = 肢龛缽馺湉蕋濺狒(name, false);
         if (variant > 0)
             path = 瓫劉輩閹椧恨颗鶘(soundId, path, variant, true);
-        result = 篑皽鐡囋瀈粭蛯稘(path, soundId);
+        result = 篑皽鐡囋瀈粭蛯稘(path, soundId, 0, tag);
         if (result != null)
             result.袋僱篏摴肒賲鑾抪 = variant;
         恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(drm);
