@@ -197,7 +197,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private GameObject 誑矚搙惖奷娑瞐艵(bool includeHidden, bool partsOnly, int layerMask)
     {
-        Vector2 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+        Vector3 mouse = Input.mousePosition; // screen pixels, as the camera's rays take them
         float distance;
         Vector2 offset;
         Vector3 hitPoint;

@@ -71,9 +71,11 @@ public class 朒詽妞埊绖阝帽翘 : MonoBehaviour
         return part != null ? part.flags : 0U;
     }
 
+    /// <summary>True for a hidden part: the ray picker passes over it.</summary>
     public static bool 崪鴡燒彄啱鸱痒煔(GameObject target)
     {
-        return target.GetComponent<朒詽妞埊绖阝帽翘>() != null;
+        朒詽妞埊绖阝帽翘 part = target.GetComponent<朒詽妞埊绖阝帽翘>();
+        return part != null && part.hiddenFlags != 0U;
     }
 
     public 朒詽妞埊绖阝帽翘 耨规斘备訮迌捇歐()

@@ -187,4 +187,22 @@ public class ControllerGameTests
         Assert.Same(worn, controller.雬杞垧旅瘪魷焤郋(plain, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
         Assert.Null(controller.雬杞垧旅瘪魷焤郋(worn, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
     }
+
+    [Fact]
+    public void AltClickPicksThePartUnderTheMouseByItsOwner()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        GameObject door = controller.GetObjectWithName("Door").gameObject;
+        Input.mousePosition = Camera.main.WorldToScreenPoint(door.transform.position);
+        Input.Hold(new[] { "mouse0" });
+        EngineHost.Frame();
+        Input.Hold(new string[0]);
+        EngineHost.Frame();
+        Assert.Null(controller.狌赑偀挰飚齺槤呞); // without Alt nothing is picked
+        Input.Hold(new[] { "mouse0", "LeftAlt" });
+        EngineHost.Frame();
+        Input.Hold(new[] { "LeftAlt" });
+        EngineHost.Frame();
+        Assert.Same(door.transform.parent.gameObject, controller.狌赑偀挰飚齺槤呞); // the door belongs to the body
+    }
 }
