@@ -1,0 +1,170 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The UI manager's members written from their callers, through the manager as the game scene builds it
+// (start/GameUi.cs). The test font is 8 px a letter, 16 px a line.
+[Collection("engine")]
+public class UiManagerTests
+{
+    static 繂瞁夎躖粢閁昃鳳 Scene()
+    {
+        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "uim-tests"));
+        Start.GameUi.Build();
+        return Start.GameUi.Manager;
+    }
+
+    static 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 Id(int value)
+    {
+        return (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)value;
+    }
+
+    [Fact]
+    public void StatusBoxWithSubTextReportsItsGroupAndHidesItsBar()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Assert.False(manager.鋝鍇拃辥蝮婕怠棍());
+        manager.唝攢殏浳阩酛枭疾("loading", "hint");
+        Assert.True(manager.鋝鍇拃辥蝮婕怠棍());
+        uint group = manager.圣彮靦噺株荘煺膍();
+        Assert.NotEqual(0u, group);
+        Assert.Equal(manager.肢龛缽馺湉蕋濺狒("loading", false), manager.誧鉿堥饝菘级綳并());
+        Assert.Contains(manager.涫堖劖貒籱陂員猨(group), e => e.缩賂壞哑貏遥藩斍 == "hint");
+        int shown = manager.涫堖劖貒籱陂員猨(group).Length;
+        manager.橱轃鸕煃阆塊鸕緕(false);
+        Assert.Equal(shown - 2, System.Array.FindAll(manager.涫堖劖貒籱陂員猨(group), e => e.敳鞏唳菘皧巾崴璁()).Length);
+    }
+
+    [Fact]
+    public void ButtonColumnStacksButtonsRightAlignedAtItsEdge()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        manager.雱惗摢柊鉄騏環割(300, 10, 18, 20, 1, 1021u);
+        嘡趟辋钩紐臫蔓蓙 first = manager.擥魝竞狻玧芟甩霖(Id(4101), "abcd", 0uL);
+        嘡趟辋钩紐臫蔓蓙 second = manager.擥魝竞狻玧芟甩霖(Id(4102), "ab", 0uL);
+        Assert.Equal(new Rect(268, 10, 32, 18), first.刱鏇槀幪陘鐤洒祀);
+        Assert.Equal(new Rect(284, 30, 16, 18), second.刱鏇槀幪陘鐤洒祀);
+        Assert.Equal(1021u, second.鴎嘢衿钟袏輿爔磎);
+    }
+
+    [Fact]
+    public void PointIsOverTheUiOnlyOnShownElementsOfTheOpenGroup()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        manager.螾瘅巹歰蠩賭穥倖(Id(4201), 10, 10, 50, 50, Color.red, 0uL, 0u);
+        Assert.True(manager.縴栳郕旮鼯泝梠鬏(20f, 20f, false));
+        Assert.False(manager.縴栳郕旮鼯泝梠鬏(80f, 20f, false));
+        // While a dialog group is open, elements of other groups do not count.
+        manager.曙迮篿晈鋝鹋彏詋(77u, true);
+        Assert.False(manager.縴栳郕旮鼯泝梠鬏(20f, 20f, false));
+    }
+
+    [Fact]
+    public void WrappedLabelTakesTheHeightOfItsLinesAndFitsItsWidthWhenAsked()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        ulong raw = 繂瞁夎躖粢閁昃鳳.鏵鉣哢鸮椝虽皷殄;
+        嘡趟辋钩紐臫蔓蓙 fitted = manager.焝餘膁榭錿敪葛溶(Id(4301), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, true, false);
+        嘡趟辋钩紐臫蔓蓙 boxed = manager.焝餘膁榭錿敪葛溶(Id(4302), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, false, false);
+        Assert.Equal(new Rect(5, 6, 24, 32), fitted.刱鏇槀幪陘鐤洒祀);
+        Assert.Equal(new Rect(5, 6, 100, 32), boxed.刱鏇槀幪陘鐤洒祀);
+    }
+
+    [Fact]
+    public void SpriteButtonsTakeTheSpriteSizeOrItsScaledSize()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 64, 64, false);
+        atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 14f, 14f, "a", 1f);
+        嘡趟辋钩紐臫蔓蓙 plain = manager.锃嘖睔賭藭荼蠨淼(Id(4401), 3, 4, atlas, 0, 0uL, 0u, 1f);
+        嘡趟辋钩紐臫蔓蓙 scaled = manager.锃嘖睔賭藭荼蠨淼(Id(4402), 3, 4, 2f, atlas, 0, 0uL, 0u, 1f);
+        Assert.Equal(new Rect(3, 4, 14, 14), plain.刱鏇槀幪陘鐤洒祀);
+        Assert.Equal(new Rect(3, 4, 28, 28), scaled.刱鏇槀幪陘鐤洒祀);
+        Assert.Null(manager.锃嘖睔賭藭荼蠨淼(Id(4403), 3, 4, 2f, atlas, 5, 0uL, 0u, 1f));
+    }
+
+    [Fact]
+    public void LevelBarFillsItsShareInTheColourOfItsLevel()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        嘡趟辋钩紐臫蔓蓙 low = manager.狞栛栵曛悮酨営才(Id(4501), 0, 0, 200, 14, Color.red, Color.yellow, Color.green, 25f, 0uL, 1027u, 6, 3);
+        嘡趟辋钩紐臫蔓蓙 full = manager.狞栛栵曛悮酨営才(Id(4502), 0, 0, 200, 14, Color.red, Color.yellow, Color.green, 150f, 0uL, 1027u, 6, 3);
+        Assert.Equal(50f, low.刱鏇槀幪陘鐤洒祀.width);
+        Assert.Equal(Color.red, low.黊縩矔画蟾徚跮锒());
+        Assert.Equal(200f, full.刱鏇槀幪陘鐤洒祀.width);
+        Assert.Equal(Color.green, full.黊縩矔画蟾徚跮锒());
+    }
+
+    class Handler : 滬陟趁魨磄賳祐鴃
+    {
+        public 播坫匟栚晷雷瘁夵 Event;
+        public 霸目嚔轤焀騋彜门 Payload;
+        public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 Clicked = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(-1);
+
+        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        {
+            Event = target;
+            Payload = context;
+            return 0;
+        }
+
+        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        {
+            Clicked = slot;
+        }
+    }
+
+    [Fact]
+    public void GroupRemovalEndsItsDialogAndElementsGoByIdOrByRelease()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        manager.曙迮篿晈鋝鹋彏詋(1043u, true);
+        manager.螾瘅巹歰蠩賭穥倖(Id(4601), 0, 0, 5, 5, Color.red, 0uL, 1043u);
+        manager.螾瘅巹歰蠩賭穥倖(Id(4602), 0, 0, 5, 5, Color.red, 0uL, 1043u);
+        manager.炤鷦矂諗毦纍賸撜();
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1043u));
+        Assert.Equal(0u, manager.徿辧鳅褨窯鶛碝莔());
+        Assert.Empty(manager.笼袙羉甗鮏妄年惺);
+        manager.螾瘅巹歰蠩賭穥倖(Id(4603), 0, 0, 5, 5, Color.red, 0uL, 0u);
+        manager.螾瘅巹歰蠩賭穥倖(Id(4603), 9, 9, 5, 5, Color.red, 0uL, 0u);
+        嘡趟辋钩紐臫蔓蓙 kept = manager.螾瘅巹歰蠩賭穥倖(Id(4604), 0, 0, 5, 5, Color.red, 0uL, 0u);
+        manager.禦暟暡囱跙劯薈麷(Id(4603));
+        Assert.Null(manager.涵軎煡糀杷擉槊穊(Id(4603)));
+        manager.凞雋澣卾旹墲刽齾(kept);
+        Assert.Null(manager.涵軎煡糀杷擉槊穊(Id(4604)));
+    }
+
+    [Fact]
+    public void SignInSubmitSendsTheFieldsAndForgetsThemWhenNotRemembered()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Handler handler = new Handler();
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = handler;
+        manager.曙迮篿晈鋝鹋彏詋(1013u, true);
+        manager.贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟, 0, 0, 100, 18, "ann", Color.white, 0uL, 1013u);
+        manager.贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥, 0, 20, 100, 18, "t0k", Color.white, 0uL, 1013u);
+        嘡趟辋钩紐臫蔓蓙 ok = manager.嶠睄蕷騦噞刑沈截(Id(4701), 0, 40, 50, 20, "ok", 繂瞁夎躖粢閁昃鳳.洏幹墼鐛閍遨晙湇, 1013u);
+        manager.诞汪獍雮浱巽烹浲(ok, true, -1);
+        Assert.Equal(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, handler.Event);
+        蠀蓺晋禔旟街跕激 sent = Assert.IsType<蠀蓺晋禔旟街跕激>(handler.Payload);
+        Assert.Equal("ann", sent.First);
+        Assert.Equal("t0k", sent.Second);
+        Assert.Equal("", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "x"));
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1013u));
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+    }
+
+    [Fact]
+    public void ChosenDialogButtonIsClickedOnItsHandlerAndItsDialogCloses()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Handler handler = new Handler();
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = handler;
+        manager.曙迮篿晈鋝鹋彏詋(88u, true);
+        嘡趟辋钩紐臫蔓蓙 yes = manager.嶠睄蕷騦噞刑沈截(Id(4801), 0, 0, 50, 20, "yes", 繂瞁夎躖粢閁昃鳳.瀆綌刵筊孴嵞飦涉, 88u);
+        manager.熱硙涜莀蟖専郙岽(yes, true, -1);
+        Assert.Equal(Id(4801), handler.Clicked);
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(88u));
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+    }
+}
