@@ -2028,12 +2028,12 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.弗寛埲鹁墤鼄捽柰:
                 if (葲倘泾絍蔅盕嬱得 != null) {
-                    // Advances the index by a step between 0 and Length - 2 taken from the random
-                    // source, wrapping at Length. Example: Length 5, index 2 and random 7 give a
-                    // step of 7 % 4 = 3 and a new index of (2 + 3) % 5 = 0. A step of 0 repeats
-                    // the current entry. At least two entries are required, since the inner modulo
-                    // uses Length - 1.
-                    舠爺腟轳啠圢梺徚 = (舠爺腟轳啠圢梺徚 + 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓() % (葲倘泾絍蔅盕嬱得.Length - 1)) % 葲倘泾絍蔅盕嬱得.Length;
+                    // Advances the index by a step between 1 and Length - 1 taken from the random
+                    // source, wrapping at Length, so the next tip is always another one. Example:
+                    // Length 5, index 2 and random 7 give a step of 1 + 7 % 4 = 4 and a new index
+                    // of (2 + 4) % 5 = 1. At least two entries are required, since the inner
+                    // modulo uses Length - 1.
+                    舠爺腟轳啠圢梺徚 = (舠爺腟轳啠圢梺徚 + 1 + 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓() % (葲倘泾絍蔅盕嬱得.Length - 1)) % 葲倘泾絍蔅盕嬱得.Length;
 
                     繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.唝攢殏浳阩酛枭疾(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(末鵗鑟恌逾漜酷礡.鹴啫徽飭媺槒戲珁(), false) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + 扩腱步褮苛綧醠宩().哩懩峁檿羣拕襴鸐, 葲倘泾絍蔅盕嬱得[舠爺腟轳啠圢梺徚]);
 
