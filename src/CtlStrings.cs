@@ -527,3 +527,21 @@ public partial class 釟狂族敖纽慚冁滤
 {
     public static UnityEngine.Color 搢岎獒紨蓣铛闐左 = UnityEngine.Color.white;
 }
+
+// Also in src/start_mc.gg_________.cs (out of the build): this copy goes when that file comes in.
+public partial class 哺甝桅撓霦胴膈喷
+{
+    public static string 纡鍱噰騳鵵馺祩眞()
+    {
+        return "";
+    }
+}
+
+// Also in src/StoreList.cs (out of the build here): this copy goes when that file comes in.
+public partial class 徇顩汝搯地獖垻竡
+{
+    public static string 墽枧繁賐姴麃屯艒()
+    {
+        return "";
+    }
+}

@@ -1,5 +1,6 @@
-// The game scene's controller part: the viewer camera and the game controller 凶淬捄尥檞偑襱臈 on its object, holding a
-// model of a few parts (a body with a door and its hinge, a wheel) and the texture-scroll effect's renderer.
+// The game scene's controller part: the viewer camera (邍賱硥鉪肊铌砥穨, Bullet2Particle, with its two lights) and the game
+// controller 凶淬捄尥檞偑襱臈 on its object, holding a model of a few parts (a body with a door and its hinge, a wheel) and
+// the texture-scroll effect's renderer. The viewer camera's Update runs the controller's tick each frame.
 using UnityEngine;
 
 namespace Start
@@ -12,15 +13,22 @@ namespace Start
             GameScene.Parts.Add((30, Build));
         }
 
-        static void Build(string[] args)
+        /// <summary>The controller of the scene last built.</summary>
+        public static 凶淬捄尥檞偑襱臈 Controller;
+
+        public static void Build(string[] args)
         {
             GameObject viewer = new GameObject("ViewerCamera");
             viewer.tag = "MainCamera";
             viewer.AddComponent<Camera>();
             viewer.transform.position = new Vector3(0f, 3f, -10f);
+            邍賱硥鉪肊铌砥穨 view = viewer.AddComponent<邍賱硥鉪肊铌砥穨>();
+            view.mainLight = new GameObject("MainLight").AddComponent<Light>();
+            view.摵衤邈鎰莮怑絈灃 = new GameObject("FillLight").AddComponent<Light>();
 
             GameObject model = new GameObject("Controller");
             凶淬捄尥檞偑襱臈 controller = model.AddComponent<凶淬捄尥檞偑襱臈>();
+            Controller = controller;
             GameObject body = Part("Body", model.transform, 1, new Vector3(0f, 0.5f, 0f), new Vector3(4f, 1f, 2f));
             GameObject door = Part("Door", body.transform, 2, new Vector3(1f, 0.5f, 1f), new Vector3(1f, 1f, 0.1f));
             Part("Hinge", door.transform, 3, new Vector3(1.5f, 0.5f, 1f), new Vector3(0.1f, 1f, 0.1f));
@@ -30,6 +38,7 @@ namespace Start
             water.transform.SetParent(model.transform);
             controller.顩覔厌姲蒺栖冈泛 = water.AddComponent<MeshRenderer>();
             water.SetActive(false);
+            Program.SceneEnd += () => EngineHost.Print("view", string.Format("camera {0} looking {1}", viewer.transform.position, viewer.transform.rotation.eulerAngles));
         }
 
         static GameObject Part(string name, Transform parent, int id, Vector3 position, Vector3 size)
