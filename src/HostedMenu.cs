@@ -305,9 +305,9 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
                 } else if (swipe == 詣抮驕極搴閚竛灬 || swipe ==128 || swipe ==256) {
                     if ((gestureFlags & 詣抮驕極搴閚竛灬) != 0) {
                         swipe = 詣抮驕極搴閚竛灬;
+                        if(swipe==lastSwipe || !(恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼()-lastSwipeTime<0.5f)){
                         lastSwipe = swipe;
                         lastSwipeTime = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
-                        if(swipe==lastSwipe || !(恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼()-lastSwipeTime<0.5f)){
                             float fingerShift = fingerDelta.x;
                             詯斑瞛腋閐釭池攁(fingerShift);
                             凶淬捄尥檞偑襱臈.羖癝蓪擖鋱齞寮岖(true);

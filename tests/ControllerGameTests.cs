@@ -48,7 +48,9 @@ public class ControllerGameTests
         Assert.Equal(4u, view.斄悷嬴龘洛螼挈鳾(2, Touches(100, 130, 200, 130)));
         view.淑歟地憇痃颪瞮昨();
         Assert.NotEqual(0f, view.pivot.y);
-        Assert.Equal(8u, view.斄悷嬴龘洛螼挈鳾(2, Touches(50, 130, 250, 130)));
+        Assert.Equal(0u, view.斄悷嬴龘洛螼挈鳾(2, Touches(50, 130, 250, 130))); // too soon after the swipe
+        EngineHost.Frames(30);
+        Assert.Equal(8u, view.斄悷嬴龘洛螼挈鳾(2, Touches(25, 130, 275, 130)));
         view.淑歟地憇痃颪瞮昨();
         Assert.True(view.抋葿倐藍債寓購藹() < 10f);
 
