@@ -86,6 +86,10 @@ public class ControllerGameTests
         EngineHost.Frames(3);
         Assert.True(controller.弖壨溭鳆鈬毤焒蘨 > before);
         Assert.Null(顓妙隶枇恑毈嫠玗.鞷潼龛幆砒蓙遛蒪.釦饲噜蘜曁堌翶逵("tip")); // the tick expires the marker list
+        // The viewer camera places itself and its main light on the orbit around the pivot.
+        邍賱硥鉪肊铌砥穨 view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩;
+        Assert.Equal(10f, view.transform.position.magnitude, 3);
+        Assert.Equal(10f, view.mainLight.transform.position.magnitude, 3);
     }
 
     [Fact]
@@ -206,5 +210,47 @@ public class ControllerGameTests
         Input.Hold(new[] { "LeftAlt" });
         EngineHost.Frame();
         Assert.Same(door.transform.parent.gameObject, controller.狌赑偀挰飚齺槤呞); // the door belongs to the body
+    }
+
+    [Fact]
+    public void TheScreenshotIsWrittenUnderTheDataFolderByTheModelsName()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        // The folder, separator and extension are hidden strings, so blank: the file is the data path and the name.
+        string path = Application.persistentDataPath + "Boat";
+        File.Delete(path);
+        controller.桦秵謧浢碳绦惙媽 = "Boat";
+        controller.兖釄竢磩猻駤儲悶 = true;
+        EngineHost.Frames(2);
+        Assert.True(File.Exists(path));
+        Assert.False(controller.兖釄竢磩猻駤儲悶);
+    }
+
+    [Fact]
+    public void BuiltPartsBeyondTheCapAreDroppedSmallestFirst()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        float[] sizes = { 4f, 2f, 1f, 3f }; // body, door, hinge, wheel
+        for (int i = 0; i < sizes.Length; i++)
+        {
+            簍缁杵徱諷皓矁餠 part = controller.化瞑鎛岣詑刻玓僎[i];
+            part.篼嘤庥惫搪襵払敗 = part.鹗染敭咥釉扔鵛湨;
+            Vector3[] box = new Vector3[8];
+            for (int v = 0; v < 8; v++) box[v] = new Vector3(v & 1, (v >> 1) & 1, (v >> 2) & 1) * sizes[i];
+            part.gameObject.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = box };
+        }
+        var kept = new List<兗匛瑗醑厖盋艮滱>();
+        var dropped = new List<兗匛瑗醑厖盋艮滱>();
+        簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(2);
+        try
+        {
+            controller.醕鱿夅污釡澻翔鮬(0, kept, dropped);
+        }
+        finally
+        {
+            簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(8);
+        }
+        Assert.Equal(new[] { 3, 0 }, kept.ConvertAll(c => c.index));
+        Assert.Equal(new[] { 2, 1 }, dropped.ConvertAll(c => c.index));
     }
 }
