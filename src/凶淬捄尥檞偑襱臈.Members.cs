@@ -182,7 +182,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 跎夑紈豒簣鬤瀂鴧(float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type, 觃柮飴鲦愞濃崎擗 owner, int count, float amount, 播坫匟栚晷雷瘁夵 eventType)
     {
-        AddBreakObject(type.ToString(), null, 0, (int)(delay * 60f), 0, count, 1f, type, owner, eventType);
+        AddBreakObject(type.ToString(), null, 0, (int)(delay * 60f), 0, count, 60f, type, owner, eventType); // 60 frames a second
     }
 
     private int 愤餶軷瞲錿筏讹綏()

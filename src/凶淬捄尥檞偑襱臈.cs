@@ -365,9 +365,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return pulse ? 0.5f + 0.5f * Mathf.Sin(弖壨溭鳆鈬毤焒蘨 * 6f) : 1f;
     }
 
+    /// <summary>Each frame: runs the timed tasks and the break objects (the delayed events among them).</summary>
     private void 鏵蚕椓摇郟饀嗣泘()
     {
         EntryRegistry.Instance.RemoveFinished();
+        UpdateBreakObjects();
     }
 
     private void 铱廸勿鲻尢烺鱈观(string hint)

@@ -112,6 +112,8 @@ public class ControllerGameTests
         Assert.Empty(controller.戚訰弼婌爖婿击煻);
         // Every part is down: the "all removed" event is queued.
         Assert.NotNull(controller.FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝));
+        EngineHost.Frames(150); // 2.5 s later the event has fired and left the list
+        Assert.Null(controller.FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝));
     }
 
     static void Click()
