@@ -255,4 +255,18 @@ public class ControllerGameTests
         Assert.Equal(new[] { 3, 0 }, kept.ConvertAll(c => c.index));
         Assert.Equal(new[] { 2, 1 }, dropped.ConvertAll(c => c.index));
     }
+
+    [Fact]
+    public void PendingNoticesShowOneButtonPerFlagAndClearTheOneShotBits()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        controller.槾綳紁率湑靑鮻劝 = 1u | 4u | 256u;
+        controller.蕈肀悼鲸疕懼負鳻(1);
+        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.湕库刜秌嗑畊隧礨));
+        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.贊夭阻謒卧兝沺杙));
+        Assert.Null(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.骧笓秏髶礈蝷扵躷)); // bit 16 is not set
+        Assert.Equal(1u, controller.羠藵潖蛘嶣嘀倭綑);
+        Assert.Equal(260u, controller.槾綳紁率湑靑鮻劝);
+    }
 }
