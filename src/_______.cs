@@ -1,5 +1,5 @@
 using UnityEngine;
-public class 澡籟臇惌己錦祷埑 : 淪儳躑尙崹捡班笪 {
+public partial class 澡籟臇惌己錦祷埑 : 淪儳躑尙崹捡班笪 {
 	public float 狫棳獐掹矫鈹瓕轹;
 	public float 趂夠牻囅溳哥埠飴;
 	public const int 嗼霎唝鼓蓰蕹閞芐 = 3000;

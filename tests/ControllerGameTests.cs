@@ -48,7 +48,9 @@ public class ControllerGameTests
         Assert.Equal(4u, view.斄悷嬴龘洛螼挈鳾(2, Touches(100, 130, 200, 130)));
         view.淑歟地憇痃颪瞮昨();
         Assert.NotEqual(0f, view.pivot.y);
-        Assert.Equal(8u, view.斄悷嬴龘洛螼挈鳾(2, Touches(50, 130, 250, 130)));
+        Assert.Equal(0u, view.斄悷嬴龘洛螼挈鳾(2, Touches(50, 130, 250, 130))); // too soon after the swipe
+        EngineHost.Frames(30);
+        Assert.Equal(8u, view.斄悷嬴龘洛螼挈鳾(2, Touches(25, 130, 275, 130)));
         view.淑歟地憇痃颪瞮昨();
         Assert.True(view.抋葿倐藍債寓購藹() < 10f);
 
@@ -84,6 +86,10 @@ public class ControllerGameTests
         EngineHost.Frames(3);
         Assert.True(controller.弖壨溭鳆鈬毤焒蘨 > before);
         Assert.Null(顓妙隶枇恑毈嫠玗.鞷潼龛幆砒蓙遛蒪.釦饲噜蘜曁堌翶逵("tip")); // the tick expires the marker list
+        // The viewer camera places itself and its main light on the orbit around the pivot.
+        邍賱硥鉪肊铌砥穨 view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩;
+        Assert.Equal(10f, view.transform.position.magnitude, 3);
+        Assert.Equal(10f, view.mainLight.transform.position.magnitude, 3);
     }
 
     [Fact]
@@ -106,6 +112,8 @@ public class ControllerGameTests
         Assert.Empty(controller.戚訰弼婌爖婿击煻);
         // Every part is down: the "all removed" event is queued.
         Assert.NotNull(controller.FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝));
+        EngineHost.Frames(150); // 2.5 s later the event has fired and left the list
+        Assert.Null(controller.FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝));
     }
 
     static void Click()
@@ -186,5 +194,79 @@ public class ControllerGameTests
         controller.textureSets[(猇戧饡曖體琾鷗慿)1] = new Dictionary<string, Texture2D> { { "hull", worn } };
         Assert.Same(worn, controller.雬杞垧旅瘪魷焤郋(plain, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
         Assert.Null(controller.雬杞垧旅瘪魷焤郋(worn, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
+    }
+
+    [Fact]
+    public void AltClickPicksThePartUnderTheMouseByItsOwner()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        GameObject door = controller.GetObjectWithName("Door").gameObject;
+        Input.mousePosition = Camera.main.WorldToScreenPoint(door.transform.position);
+        Input.Hold(new[] { "mouse0" });
+        EngineHost.Frame();
+        Input.Hold(new string[0]);
+        EngineHost.Frame();
+        Assert.Null(controller.狌赑偀挰飚齺槤呞); // without Alt nothing is picked
+        Input.Hold(new[] { "mouse0", "LeftAlt" });
+        EngineHost.Frame();
+        Input.Hold(new[] { "LeftAlt" });
+        EngineHost.Frame();
+        Assert.Same(door.transform.parent.gameObject, controller.狌赑偀挰飚齺槤呞); // the door belongs to the body
+    }
+
+    [Fact]
+    public void TheScreenshotIsWrittenUnderTheDataFolderByTheModelsName()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        // The folder, separator and extension are hidden strings, so blank: the file is the data path and the name.
+        string path = Application.persistentDataPath + "Boat";
+        File.Delete(path);
+        controller.桦秵謧浢碳绦惙媽 = "Boat";
+        controller.兖釄竢磩猻駤儲悶 = true;
+        EngineHost.Frames(2);
+        Assert.True(File.Exists(path));
+        Assert.False(controller.兖釄竢磩猻駤儲悶);
+    }
+
+    [Fact]
+    public void BuiltPartsBeyondTheCapAreDroppedSmallestFirst()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        float[] sizes = { 4f, 2f, 1f, 3f }; // body, door, hinge, wheel
+        for (int i = 0; i < sizes.Length; i++)
+        {
+            簍缁杵徱諷皓矁餠 part = controller.化瞑鎛岣詑刻玓僎[i];
+            part.篼嘤庥惫搪襵払敗 = part.鹗染敭咥釉扔鵛湨;
+            Vector3[] box = new Vector3[8];
+            for (int v = 0; v < 8; v++) box[v] = new Vector3(v & 1, (v >> 1) & 1, (v >> 2) & 1) * sizes[i];
+            part.gameObject.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = box };
+        }
+        var kept = new List<兗匛瑗醑厖盋艮滱>();
+        var dropped = new List<兗匛瑗醑厖盋艮滱>();
+        簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(2);
+        try
+        {
+            controller.醕鱿夅污釡澻翔鮬(0, kept, dropped);
+        }
+        finally
+        {
+            簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(8);
+        }
+        Assert.Equal(new[] { 3, 0 }, kept.ConvertAll(c => c.index));
+        Assert.Equal(new[] { 2, 1 }, dropped.ConvertAll(c => c.index));
+    }
+
+    [Fact]
+    public void PendingNoticesShowOneButtonPerFlagAndClearTheOneShotBits()
+    {
+        凶淬捄尥檞偑襱臈 controller = Game();
+        controller.槾綳紁率湑靑鮻劝 = 1u | 4u | 256u;
+        controller.蕈肀悼鲸疕懼負鳻(1);
+        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.湕库刜秌嗑畊隧礨));
+        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.贊夭阻謒卧兝沺杙));
+        Assert.Null(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.骧笓秏髶礈蝷扵躷)); // bit 16 is not set
+        Assert.Equal(1u, controller.羠藵潖蛘嶣嘀倭綑);
+        Assert.Equal(260u, controller.槾綳紁率湑靑鮻劝);
     }
 }
