@@ -457,7 +457,7 @@ partial class 径捂睘賈琕鯱猫瑲
     public static string 笩襑櫀啇偁辑壼鯆() { return ""; }
 }
 
-partial class 蛧嵬氕奎汙茊偬跲
+public partial class 蛧嵬氕奎汙茊偬跲
 {
     public static string 帓眺蝋搪昮禕馸狔() { return ""; }
     public static string 豳腢鸔峉箥鉶鎀腮() { return ""; }

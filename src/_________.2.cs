@@ -196,6 +196,8 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private static int nativeHeight = 0;
 
+	public static 蛧嵬氕奎汙茊偬跲 覷豎沖昮绒鉒壗猇 = new 蛧嵬氕奎汙茊偬跲();
+
 	/// <summary>How far from an element the pointer still hovers it, in pixels; 0 is on the element only.</summary>
 	public static float HoverRadius = 0f;
 
@@ -331,6 +333,53 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		if (fadeState == 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈)
 		{
 			fadeState = 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉;
+		}
+	}
+
+	/// <summary>
+	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
+	/// argument other than the off word turns it on.
+	/// </summary>
+	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
+	{
+		switch (command.Id)
+		{
+		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
+			if (args.Length > 1)
+			{
+				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+			}
+			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟:
+			勲缢鰉詭逞鉵臗絅 = 1;
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈:
+			if (args.Length > 1)
+			{
+				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
+			}
+			壆廒葕彻馑漳搛劔.Print(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			break;
+		case 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉:
+			if (args.Length > 1)
+			{
+				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+				// Values below 50 are rejected and only reported. The stored setting stays
+				// unchanged.
+				if (value < 50)
+				{
+					壆廒葕彻馑漳搛劔.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
+				}
+				else
+				{
+					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+				}
+			}
+			壆廒葕彻馑漳搛劔.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
+			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			break;
 		}
 	}
 

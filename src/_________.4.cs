@@ -316,6 +316,22 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         }
     }
 
+    public bool 營銩膯婗軣蓿鸭鄻(int x, 
+            int y, 
+            string title, 
+            string[] options, 
+            ulong id, uint groupId, 
+            int width = 400,
+            ulong parentId = 0 
+            ) {
+        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, options, 
+                0, 0, id, groupId, width, parentId, null))
+        {
+            return false;
+        }
+        return true;
+    }
+
     public void 塏荔鏦茷婫統紛边(ref 簛鍏鰿阎挱绛奪嗛 animation, string motionName, ulong ownerId, int argument = 0)
     {
         // The animation restarts only when missing, owned by someone else, or when a different
