@@ -115,6 +115,24 @@ public class UiTests
     }
 
     [Fact]
+    public void RichTextPutsWordsOnLinesAndSplitsAWordWiderThanTheLine()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        int width = 0;
+        int height;
+        // 8 px a letter, 16 px a line, 40 px wide: "aaa bbb" does not fit, so each word takes a line.
+        茑旻瑭庛眐邌藋探[] words = manager.盈幔舥鑫簢艦昻讧(0uL, "aaa bbb ccc", 40, ref width, out height);
+        Assert.Equal(new[] { "aaa", "bbb", "ccc" }, System.Array.ConvertAll(words, w => w.稟擅檰妀椻鍰甌薔));
+        Assert.Equal(new[] { 0, 16, 32 }, System.Array.ConvertAll(words, w => w.狸祷穓如挴腶岸樜));
+        Assert.Equal(48, height);
+        // A word with no separator is cut where the line is full.
+        width = 0;
+        words = manager.盈幔舥鑫簢艦昻讧(0uL, "abcdefghijkl", 40, ref width, out height);
+        Assert.Equal(new[] { "abcde", "fghij", "kl" }, System.Array.ConvertAll(words, w => w.稟擅檰妀椻鍰甌薔));
+        Assert.Equal(40, width);
+    }
+
+    [Fact]
     public void WogCanvasIsTheSceneSpriteAtlasOfItsTwoRegions()
     {
         Scene();
