@@ -784,19 +784,6 @@ public static class SeparatorAtlas
 	}
 }
 
-public partial class 鹼莑稝猘倒錻藆紽
-{
-	public static string 篹甚坦泫托憍骯澙()
-	{
-		return "";
-	}
-
-	public static string 鲤妉媒変酤鯊曬钠()
-	{
-		return "";
-	}
-}
-
 public partial class 哺甝桅撓霦胴膈喷
 {
 	public static string 菢膕孌艶迤繃軩屼()
@@ -937,35 +924,6 @@ public static partial class ShaderLibrary
 public partial class 蓀蕂煜沪驆疱闬繨
 {
 	public static string DefaultRemoveMode()
-	{
-		return "";
-	}
-}
-
-public partial class 澡籟臇惌己錦祷埑
-{
-	public static string 巾縗桰脃珟权糖爍()
-	{
-		return "";
-	}
-
-	public static string 儌厁奇訷飖擿柦褢()
-	{
-		return "";
-	}
-}
-
-public partial class 礞爉駆辑繷羰鯢癧
-{
-	public static string 蚸缰醁茧躁纩馸欤()
-	{
-		return "";
-	}
-}
-
-public partial class 徇顩汝搯地獖垻竡
-{
-	public static string 塨楗硄壭飲篟鹱桿()
 	{
 		return "";
 	}
