@@ -280,6 +280,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.SetPass(0);
     }
 
+    /// <summary>Draws the texture over the rectangle, tinted; the flags are the caller's text flags.</summary>
+    public void DrawTexture(Rect rect, Texture texture, Color color, ulong flags)
+    {
+        皤衹禁嘙蛌埔逭栽.鵔耦荇嚬礧螦鐋銅(rect, null, texture, color);
+    }
+
     /// <summary>Clears the screen: every element the manager holds is removed.</summary>
     public void 軛唕員蹙朙鋥撦锵()
     {
