@@ -1,5 +1,52 @@
 public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
+    public void 浡藢挀硯皹芡硠妪(int posX, int posY, string title, string[] buttonLabels, int option1, int option2) {
+        // Dialog id 1013 is allowed only once; if it is already open, nothing is built.
+        if (卜巓露貐綀肂観鰎(1013u) != null) {
+            return;
+        }
+        string savedName = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "");
+        string savedToken = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
+        // A stored token that still holds a value after conversion skips the dialog and resumes
+        // the session straight away. If conversion yields empty, the full sign-in dialog is shown
+        // instead.
+        if (savedToken != "") {
+            savedToken = 阗蝠夗齚膮鉱恨犀(savedToken);
+            if (savedToken != "") {
+                if (凃砟麤娞袪牰眜窇 != null) {
+                    凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(savedName, savedToken));
+                }
+                return;
+            }
+        }
+        營銩膯婗軣蓿鸭鄻(posX, posY, title, buttonLabels, 洏幹墼鐛閍遨晙湇, 1013u, 湗歕唤槡閆耏曮潵, 0ul);
+        玈蠬祠幜槑矊粑箎.SetPadding(-1, 15, -1, -1);
+        int row = 0;
+        嘡趟辋钩紐臫蔓蓙 nameLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, row, -1, -1, 蠀蓺晋禔旟街跕激.綆陞惆虆厎腵液懮(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
+        嘡趟辋钩紐臫蔓蓙 tokenLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 邍賱硥鉪肊铌砥穨.邒橺跁衪泒偬抧篭(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
+        // Both fields start 10 px past the wider of the two labels, so they line up whatever
+        // length the localised labels have.
+        int fieldX = 10 + (int)UnityEngine.Mathf.Max(nameLabel.刱鏇槀幪陘鐤洒祀.width, tokenLabel.刱鏇槀幪陘鐤洒祀.width);
+        int fieldWidth = 湗歕唤槡閆耏曮潵 - fieldX;
+        // The row counter is reset so that each field shares a row with its label.
+        row = 0;
+        嘡趟辋钩紐臫蔓蓙 nameField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
+        nameField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        隳驅隉惠匘磨蹈詺(nameField);
+        嘡趟辋钩紐臫蔓蓙 tokenField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥, fieldX, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
+        tokenField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        隳驅隉惠匘磨蹈詺(tokenField);
+        // Focus goes to the token field when a name was saved, otherwise to the name field.
+        藑翖戢洤蔒緋鑒簸(savedName != "" ? tokenField : nameField, false);
+        // The toggle is shifted 4 px left, presumably so its box lines up with the field edge.
+        嘡趟辋钩紐臫蔓蓙 rememberToggle = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, 肂屶醒膒骉膵蔍穤);
+        rememberToggle.媯笤镳斻粍豜掬繸 = true;
+        rememberToggle.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
+        rememberToggle.際刌鎓橖攲若訲跠 = 冲鬱薲緼犔揑批愕;
+        隳驅隉惠匘磨蹈詺(rememberToggle);
+        艸腌繅蓑沌宒灢忹(null, 0, -1);
+    }
+
     public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
         嘡趟辋钩紐臫蔓蓙 element = 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
         element.忍露柉厹濽剢騿腼 = hoverColor;
@@ -23,6 +70,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
     public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
         return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
+        settings = new 逴褗祏兝魋鷄滤捨();
+        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
     }
 
     public string 鍈谏鶽盒叾姇褴閶(string key, bool fallbackOption, out bool found) {

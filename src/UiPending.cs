@@ -26,34 +26,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 public partial class 繂瞁夎躖粢閁昃鳳
 {
 
-    public void 髓璓竎廥駑搊慶蝵(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
-    {
-        // A missing icon falls back to a texture fetched on first use and cached.
-        if (icon == null)
-        {
-            if (this.聬棙絣稧河琐帠嬪 == null)
-            {
-                this.聬棙絣稧河琐帠嬪 = this.鷀墊镍膑莀蟰訪鱗(蒎暓箕惠逘怿瞻妬.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
-            }
-            icon = this.聬棙絣稧河琐帠嬪;
-        }
-        Color color = new Color(1f, 1f, 1f, alpha);
-        Color color2 = color;
-        // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
-        // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
-        if (!position.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false)))
-        {
-            color2 *= 0.9f;
-        }
-        else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
-        {
-            color2 *= 1.2f;
-        }
-        this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * color2);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
-        this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
-    }
-
     public void ReloadColors()
     {
         ColorTable.Load(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤());
@@ -93,188 +65,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         袟頺財狏铋鋩鍡苙 = null;
         轥箊戈舽靈曼眽珷();
     }
-
-    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
-        settings = new 逴褗祏兝魋鷄滤捨();
-        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
-    }
-}
-
-// moved unchanged from src/MessageBoxLayout.cs
-public partial class 圀肂嫗铌襔嫸牧渿
-{
-
-	public void 悄嗙篭迤划偊茏峖(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
-	{
-		嘡趟辋钩紐臫蔓蓙[] elements = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涫堖劖貒籱陂員猨(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-		Rect rect = new Rect(0f, 0f, 1f, 1f);
-		if (elements != null)
-		{
-			foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
-			{
-				恬竫吭鮋誘籫聥宵.摬鵥褖偹刾斛獞堻(ref rect, element.刱鏇槀幪陘鐤洒祀);
-			}
-			rect.height += (float)(2 * this.verticalPadding);
-			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.contentWidth, (int)rect.width);
-			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.bodyHeight, (int)rect.height);
-		}
-		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogWidth, this.contentWidth + 2 * this.horizontalPadding);
-		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogHeight, this.titleBarHeight + this.sectionSpacing + this.bodyHeight + this.sectionSpacing + this.buttonBarHeight);
-		int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - this.dialogWidth) / 2 + this.offsetX;
-		int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - this.dialogHeight) / 2 + this.offsetY;
-		if ((this.options & 1ul) != 0ul)
-		{
-			top -= 2 * this.buttonBarHeight;
-		}
-		if (top < 0)
-		{
-			top = -(this.titleBarHeight + this.sectionSpacing);
-		}
-		int bodyTop = top + this.titleBarHeight + this.sectionSpacing;
-		int buttonTop = bodyTop + this.bodyHeight + this.sectionSpacing;
-		if (top >= 0)
-		{
-			this.titleBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, top, this.dialogWidth, this.titleBarHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.愷撏閝蘣烄誵豥篴, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-			this.titleSize.x = (float)(this.dialogWidth - 2 * this.horizontalPadding);
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.岼瞼虑墶毟鄕塔姚, this.titleFontFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-		}
-		else
-		{
-			this.titleBackground = null;
-		}
-		this.bodyBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, bodyTop, this.dialogWidth, this.bodyHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-		if (this.textRuns != null)
-		{
-			int totalLength = 0;
-			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
-			{
-				if (run.稟擅檰妀椻鍰甌薔 != null)
-				{
-					totalLength += run.稟擅檰妀椻鍰甌薔.Length + 1;
-				}
-			}
-			柭嵞鹴铱瞅葈敔铃 batch = (totalLength > 100) ? new 柭嵞鹴铱瞅葈敔铃() : null;
-			if (batch != null)
-			{
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 0, 0, batch, 0ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-			}
-			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
-			{
-				if (run.徱睃嶕史劓穒鍘怞 == 0)
-				{
-					Color color = (run.髾樠瑵痤鄤幆掶碆 > 0u) ? 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(run.髾樠瑵痤鄤幆掶碆) : this.岼瞼虑墶毟鄕塔姚;
-					int x = Mathf.RoundToInt(run.夑蔼蓗嗛揫繆詪斆) + left + this.horizontalPadding + this.textOffsetX;
-					int y = run.狸祷穓如挴腶岸樜 + bodyTop + this.verticalPadding + this.textOffsetY;
-					嘡趟辋钩紐臫蔓蓙 runElement;
-					if (run.媸鳆岂浱嶃兆汫譥 == null)
-					{
-						runElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.喿偑藣摆婕褳礣嘂), run.荏梩嫐脟显黆鑵帻, run.稟擅檰妀椻鍰甌薔, color, run.匔霪埦彍觙盼麬觚 | 2147483648ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-					}
-					else
-					{
-						runElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.稟擅檰妀椻鍰甌薔, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鷧綐萏炀匐鬌趟肅, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.翌砖堮喡熱犯攵慒, run.匔霪埦彍觙盼麬觚 | 2147483648ul | 1073741824ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-						runElement.撒鴝蕶癣軟騍嚫雇 = run.媸鳆岂浱嶃兆汫譥;
-					}
-					if (batch != null)
-					{
-						runElement.駤璩錆鐅祧兲矨撈 = 0;
-						batch.菐鳳鱃瑥煚驀鼌紘.Add(runElement);
-					}
-				}
-			}
-		}
-		if (elements != null)
-		{
-			int elementLeft = left + this.horizontalPadding;
-			int elementTop = bodyTop + this.verticalPadding;
-			foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
-			{
-				element.刱鏇槀幪陘鐤洒祀.x += (float)elementLeft;
-				element.刱鏇槀幪陘鐤洒祀.y += (float)elementTop;
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.皸呙桁檩閴謕嗤溎(element);
-			}
-		}
-		if (this.buttonLabels != null && this.buttonLabels.Length > 0)
-		{
-			int evenWidth = this.dialogWidth / this.buttonLabels.Length;
-			int extraWidth = (int)(((float)this.dialogWidth - this.buttonsSize.x) / this.buttonLabels.Length);
-			int buttonLeft = left;
-			for (int k = 0; k < this.buttonLabels.Length; k++)
-			{
-				Vector2 size = this.buttonFont.桟欬鈏善羽燊逶曌(this.buttonLabels[k]);
-				if (this.buttonProvider != null)
-				{
-					size.x += this.buttonProvider.蜓磞衠翲蘅棖閙嘩(k);
-				}
-				if ((this.options & 1ul) != 0ul)
-				{
-					size.x = (float)(this.dialogWidth / 2 - 1);
-				}
-				else if (k < this.buttonLabels.Length - 1)
-				{
-					if (evenWidth > this.maxButtonWidth)
-					{
-						size.x = (float)evenWidth;
-					}
-					else
-					{
-						size.x = size.x + 2f * this.buttonCharSize.x;
-						size.x = size.x + (float)extraWidth;
-					}
-				}
-				else
-				{
-					size.x = (float)(left + this.dialogWidth - buttonLeft);
-				}
-				size.y = (float)this.buttonBarHeight;
-				蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind = (this.buttonKinds != null) ? this.buttonKinds[k] : ((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(-1));
-				嘡趟辋钩紐臫蔓蓙 button = null;
-				if (this.buttonProvider != null)
-				{
-					button = this.buttonProvider.烖垞覼櫉馋軏芼巩(k, kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-				}
-				if (button == null)
-				{
-					button = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-				}
-				if (k == primaryButtonIndex)
-				{
-					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
-				}
-				else if (k == secondaryButtonIndex)
-				{
-					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.幵栜徐齨裄颪鐖蜘;
-				}
-				else
-				{
-					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嵾翈娪鲉栮銪滅稘;
-				}
-				if (k == 0)
-				{
-					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
-				}
-				buttonLeft += (int)size.x + this.buttonSpacing;
-				if ((this.options & 1ul) != 0ul && (k + 1) % 2 == 0)
-				{
-					buttonTop += this.buttonBarHeight + this.sectionSpacing;
-					buttonLeft = left;
-				}
-			}
-			if (this.buttonProvider != null)
-			{
-				this.buttonProvider.鼴婾跫騪撪迠秾奀(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鍙憅鋟樎秵籰竸潝(), this.buttonLabels.Length, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
-			}
-		}
-		if (listener != null)
-		{
-			listener.戼環芪搫寣槀胛鯒();
-		}
-		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.唲衃岵煁猬詤篬滴)
-		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.櫎遖瞃蓬緙褽擴咎(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔(), 0.25f);
-		}
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.请喹瑨濅夽匵嬢慜(this.windowId, this.windowArg);
-	}
 }
 
 // moved unchanged from src/UiManager.cs
@@ -350,53 +140,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
             壆廒葕彻馑漳搛劔.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
         }
         矌苁傍朝悩哬畵阭.顧釕鏏屪駻蹽瘘咰(1065u);
-    }
-}
-
-// moved unchanged from src/________.16.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 幹甞奈谒钪粠泐嗿(int x, int y, string title, string caption, List<string> lines, string[] buttons, int focusX = -1, int focusY = -1)
-    {
-        int minWidth = 266;
-        // If the base dialog is not created, no caption or list is built.
-        if (!this.玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, buttons, 0, 0, 瀆綌刵筊孴嵞飦涉, 0U, minWidth, 0UL, null))
-        {
-            return;
-        }
-        int width = 0;
-        int height = 0;
-        int padding = 4;
-        foreach (string line in lines)
-        {
-            Vector2 size = 矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0UL, line);
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)size.x);
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref height, (int)size.y);
-        }
-        // Width is the measured text width plus padding on both sides, and height is the per-line
-        // height times the line count. For example, 10 lines 180 wide and 16 high give 188 by 160,
-        // before the bounds below apply.
-        width = 2 * padding + width;
-        height = height * lines.Count;
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref width, minWidth - 20, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 40);
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref height, 220, 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - 60);
-        int top = 0;
-        if (caption != "" && caption != null)
-        {
-            嘡趟辋钩紐臫蔓蓙 captionElement = this.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, -1, -1, caption, this.玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 0UL, this.肂屶醒膒骉膵蔍穤);
-            // The caption takes the top 20 px. The list moves down and shrinks by 20 after the 220
-            // bound, so it can end up 200 high.
-            top += 20;
-            height -= 20;
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)captionElement.刱鏇槀幪陘鐤洒祀.width);
-        }
-        // The list is built 4 px larger than the measured text in each direction.
-        嘡趟辋钩紐臫蔓蓙 listElement = this.烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.肂屶醒膒骉膵蔍穤);
-        // The list element's 芤駂猛泗賤峲惎葤 must be a 鋐掴泥桪嶗原珻蒳, or the cast throws InvalidCastException.
-        this.镫杦詇腼酅铝哈屋 = (鋐掴泥桪嶗原珻蒳)listElement.芤駂猛泗賤峲惎葤;
-        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(null, focusX, focusY);
-        this.轥箊戈舽靈曼眽珷();
     }
 }
 
@@ -500,31 +243,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 public partial class 繂瞁夎躖粢閁昃鳳
 {
 
-    public void 蓬滦受縿庣惏遹鐛(
-        int x, 
-        int y, 
-        string title, 
-        string text, 
-        軸渭诟原塤嚙闈脣 font, 
-        int fontSize,
-        float spacing,
-        UnityEngine.Color color,
-        string[] lines, 
-        int width = -1, 
-        int height = -1,
-        UnityEngine.Material material = null,
-        uint groupId = 0
-        )
-    {
-        嬢葋崿焑鮅徶躵祷(
-            x,
-            y,
-            title,
-            text,
-            new 礞爉駆辑繷羰鯢癧(font, fontSize, spacing, color, material),
-            lines , width, height, groupId, 0);
-    }
-
     public 嘡趟辋钩紐臫蔓蓙 燍岒厭琮頧賱祪鋖(UnityEngine.Color backColor, UnityEngine.Color borderColor,
         int borderSize, int padding, 
         蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, 
@@ -548,25 +266,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         image01.潦鉵涬蟔汬鱮揑灥 = image02.潦鉵涬蟔汬鱮揑灥 = image03.潦鉵涬蟔汬鱮揑灥 = layer;
         return text01;
     }
-
-    public 嘡趟辋钩紐臫蔓蓙 烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
-        int x,
-        int y, int width, int height,
-        System.Collections.Generic.List<string> items, int selectedIndex, ulong id, uint groupId
-        ) {
-        鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
-        return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
-    }
-}
-
-// moved unchanged from src/UiManager.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
-	{
-		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
-	}
 }
 
 // moved unchanged from src/________.16.cs
@@ -608,64 +307,46 @@ public partial class 繂瞁夎躖粢閁昃鳳
             簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
         }
     }
-
-    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
-    {
-        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
-        this.轥箊戈舽靈曼眽珷();
-    }
 }
 
-// moved unchanged from src/MainMenuUI.cs
+// moved unchanged from src/_________.4.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
 
-    public void 浡藢挀硯皹芡硠妪(int posX, int posY, string title, string[] buttonLabels, int option1, int option2) {
-        // Dialog id 1013 is allowed only once; if it is already open, nothing is built.
-        if (卜巓露貐綀肂観鰎(1013u) != null) {
-            return;
-        }
-        string savedName = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "");
-        string savedToken = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
-        // A stored token that still holds a value after conversion skips the dialog and resumes
-        // the session straight away. If conversion yields empty, the full sign-in dialog is shown
-        // instead.
-        if (savedToken != "") {
-            savedToken = 阗蝠夗齚膮鉱恨犀(savedToken);
-            if (savedToken != "") {
-                if (凃砟麤娞袪牰眜窇 != null) {
-                    凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(savedName, savedToken));
-                }
-                return;
-            }
-        }
-        營銩膯婗軣蓿鸭鄻(posX, posY, title, buttonLabels, 洏幹墼鐛閍遨晙湇, 1013u, 湗歕唤槡閆耏曮潵, 0ul);
-        玈蠬祠幜槑矊粑箎.SetPadding(-1, 15, -1, -1);
-        int row = 0;
-        嘡趟辋钩紐臫蔓蓙 nameLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, row, -1, -1, 蠀蓺晋禔旟街跕激.綆陞惆虆厎腵液懮(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
-        嘡趟辋钩紐臫蔓蓙 tokenLabel = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 邍賱硥鉪肊铌砥穨.邒橺跁衪泒偬抧篭(), 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 537395200ul, 肂屶醒膒骉膵蔍穤);
-        // Both fields start 10 px past the wider of the two labels, so they line up whatever
-        // length the localised labels have.
-        int fieldX = 10 + (int)UnityEngine.Mathf.Max(nameLabel.刱鏇槀幪陘鐤洒祀.width, tokenLabel.刱鏇槀幪陘鐤洒祀.width);
-        int fieldWidth = 湗歕唤槡閆耏曮潵 - fieldX;
-        // The row counter is reset so that each field shares a row with its label.
-        row = 0;
-        嘡趟辋钩紐臫蔓蓙 nameField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
-        nameField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
-        隳驅隉惠匘磨蹈詺(nameField);
-        嘡趟辋钩紐臫蔓蓙 tokenField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥, fieldX, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, 肂屶醒膒骉膵蔍穤);
-        tokenField.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
-        隳驅隉惠匘磨蹈詺(tokenField);
-        // Focus goes to the token field when a name was saved, otherwise to the name field.
-        藑翖戢洤蔒緋鑒簸(savedName != "" ? tokenField : nameField, false);
-        // The toggle is shifted 4 px left, presumably so its box lines up with the field edge.
-        嘡趟辋钩紐臫蔓蓙 rememberToggle = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, 玈蠬祠幜槑矊粑箎.酯穽喤滞繶町骈庥(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, 肂屶醒膒骉膵蔍穤);
-        rememberToggle.媯笤镳斻粍豜掬繸 = true;
-        rememberToggle.咛搧蟆碶啅達聏旯(玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚);
-        rememberToggle.際刌鎓橖攲若訲跠 = 冲鬱薲緼犔揑批愕;
-        隳驅隉惠匘磨蹈詺(rememberToggle);
-        艸腌繅蓑沌宒灢忹(null, 0, -1);
+    public void 蓬滦受縿庣惏遹鐛(
+        int x, 
+        int y, 
+        string title, 
+        string text, 
+        軸渭诟原塤嚙闈脣 font, 
+        int fontSize,
+        float spacing,
+        UnityEngine.Color color,
+        string[] lines, 
+        int width = -1, 
+        int height = -1,
+        UnityEngine.Material material = null,
+        uint groupId = 0
+        )
+    {
+        嬢葋崿焑鮅徶躵祷(
+            x,
+            y,
+            title,
+            text,
+            new 礞爉駆辑繷羰鯢癧(font, fontSize, spacing, color, material),
+            lines , width, height, groupId, 0);
     }
+}
+
+// moved unchanged from src/UiManager.cs
+public partial class 繂瞁夎躖粢閁昃鳳
+{
+
+	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
+	{
+		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
+	}
 }
 
 // moved unchanged from src/________.16.cs

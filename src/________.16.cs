@@ -86,6 +86,48 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return this.涵軎煡糀杷擉槊穊(this.靰槈剅罴邙舮钫膖 + index);
     }
 
+    public void 幹甞奈谒钪粠泐嗿(int x, int y, string title, string caption, List<string> lines, string[] buttons, int focusX = -1, int focusY = -1)
+    {
+        int minWidth = 266;
+        // If the base dialog is not created, no caption or list is built.
+        if (!this.玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, buttons, 0, 0, 瀆綌刵筊孴嵞飦涉, 0U, minWidth, 0UL, null))
+        {
+            return;
+        }
+        int width = 0;
+        int height = 0;
+        int padding = 4;
+        foreach (string line in lines)
+        {
+            Vector2 size = 矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0UL, line);
+            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)size.x);
+            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref height, (int)size.y);
+        }
+        // Width is the measured text width plus padding on both sides, and height is the per-line
+        // height times the line count. For example, 10 lines 180 wide and 16 high give 188 by 160,
+        // before the bounds below apply.
+        width = 2 * padding + width;
+        height = height * lines.Count;
+        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref width, minWidth - 20, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 40);
+        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref height, 220, 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - 60);
+        int top = 0;
+        if (caption != "" && caption != null)
+        {
+            嘡趟辋钩紐臫蔓蓙 captionElement = this.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, -1, -1, caption, this.玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 0UL, this.肂屶醒膒骉膵蔍穤);
+            // The caption takes the top 20 px. The list moves down and shrinks by 20 after the 220
+            // bound, so it can end up 200 high.
+            top += 20;
+            height -= 20;
+            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)captionElement.刱鏇槀幪陘鐤洒祀.width);
+        }
+        // The list is built 4 px larger than the measured text in each direction.
+        嘡趟辋钩紐臫蔓蓙 listElement = this.烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.肂屶醒膒骉膵蔍穤);
+        // The list element's 芤駂猛泗賤峲惎葤 must be a 鋐掴泥桪嶗原珻蒳, or the cast throws InvalidCastException.
+        this.镫杦詇腼酅铝哈屋 = (鋐掴泥桪嶗原珻蒳)listElement.芤駂猛泗賤峲惎葤;
+        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(null, focusX, focusY);
+        this.轥箊戈舽靈曼眽珷();
+    }
+
     public Texture2D 剏螄肞瀾燷攴鵟縑(Color color)
     {
         // The cache key is the 8-bit Color32 form, so colours one 8-bit step apart or less can
@@ -125,6 +167,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public static bool 霕抏葪鄇犠竐奚踎(int value)
     {
         return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
+    }
+
+    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
+    {
+        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
+        this.轥箊戈舽靈曼眽珷();
     }
 
     public uint 曙迮篿晈鋝鹋彏詋(bool enabled)

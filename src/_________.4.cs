@@ -253,6 +253,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return true;
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+        int x,
+        int y, int width, int height,
+        System.Collections.Generic.List<string> items, int selectedIndex, ulong id, uint groupId
+        ) {
+        鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
+        return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
+    }
+
     public void 趉粫炇脌氟坁窊琣()
     {
         if (背剜圅僃汱曹梛嘋 == null)
