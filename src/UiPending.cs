@@ -15,13 +15,6 @@ using UnityEngine;
 // them; each member then goes back to the file and class its block names.
 
 
-// moved unchanged from src/________.16.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
-}
-
 // moved unchanged from src/GUIManager.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
