@@ -22,6 +22,20 @@ public class RecordTests
     }
 
     [Fact]
+    public void ConfigTableReadsTypedValues()
+    {
+        ConfigTable table = new ConfigTable(new[] { "n", "f", "b", "a" }, new[] { "42.9", "2.5", "0xff10", "1,,2" });
+        Assert.Equal(42, table.GetIntValueOrDefault("n"));
+        Assert.Equal(7, table.GetIntValueOrDefault("missing", 7));
+        Assert.Equal(2.5f, table.GetFloatValueOrDefault("f"));
+        Assert.Equal(new byte[] { 0xff, 0x10 }, table.GetBytes("b"));
+        Assert.Null(table.GetBytes("missing"));
+        Assert.Equal(new[] { 1, 2 }, table.GetIntArray("a", ','));
+        table.SetValue("n", "3");
+        Assert.Equal(3u, table.GetUInt("n"));
+    }
+
+    [Fact]
     public void DataEntryReadsItsLine()
     {
         DataEntry entry = new DataEntry("cup props cup.png 12 -3 1aF");
