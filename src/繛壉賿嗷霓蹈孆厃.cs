@@ -53,6 +53,8 @@ public partial class 繛壉賿嗷霓蹈孆厃
 
 	public ConsoleVar Volume = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
 
+	public ConsoleVar MusicVolume = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
+
 	public ConsoleVar Music = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "1");
 
 	public ConsoleVar Sound = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "1");
@@ -60,8 +62,8 @@ public partial class 繛壉賿嗷霓蹈孆厃
 	/// <summary>The item shown as chosen among the buttons of group 1018.</summary>
 	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 電腃卲綌篫澂敏夸;
 
-	/// <summary>Text size of the labels the panels draw.</summary>
-	public float 埇砱輕鞊鐶晇阧諀 = 12f;
+	/// <summary>Line height of the labels the panels and tabs draw.</summary>
+	public float LineHeight = 12f;
 
 	/// <summary>The UI's scale: distances and sizes on screen are multiplied by it.</summary>
 	public float 斯馈帎盳倦騚蝻娢()
@@ -90,6 +92,12 @@ public partial class 繛壉賿嗷霓蹈孆厃
 	public float 籶匛攈撘裰硱儉茴()
 	{
 		return 昆抝靰脓勽蠠冨絳() ? Volume.粑訫匯鈕椨挢湌鱿() : 0f;
+	}
+
+	/// <summary>The music volume: none while the music is off.</summary>
+	public float 莙疂蠉情艻匨鳱刱()
+	{
+		return 緪抱颀邿轷挒抣鍩() ? MusicVolume.粑訫匯鈕椨挢湌鱿() : 0f;
 	}
 
 	public bool 緪抱颀邿轷挒抣鍩()
@@ -124,7 +132,7 @@ public partial class 繛壉賿嗷霓蹈孆厃
 	/// <summary>Stores every setting in the preferences.</summary>
 	public void 塋枅衝垴鸍愡琤笊()
 	{
-		foreach (ConsoleVar setting in new ConsoleVar[] { 棤帟疃蹿鳜盗禿汩, 襃羫藙袸巰蹀覇轂, 種襌氹萯肯滟璴髇, GuiScale, BarOpacity, DragSpeed, CameraSpeed, Volume, Music, Sound })
+		foreach (ConsoleVar setting in new ConsoleVar[] { 棤帟疃蹿鳜盗禿汩, 襃羫藙袸巰蹀覇轂, 種襌氹萯肯滟璴髇, GuiScale, BarOpacity, DragSpeed, CameraSpeed, Volume, MusicVolume, Music, Sound })
 		{
 			setting.SetValue(setting.GetValueText(), true);
 		}
