@@ -1936,3 +1936,71 @@ public partial class 闆峱黃筃霷居诲摿
 public partial class ConsoleVar
 {
 }
+
+public partial class 咇蝛蕛椤欍簀蒂鯕
+{
+	public static string 輁咈鋊崄怖氒絁腯()
+	{
+		return "";
+	}
+
+	public static string 庑騹砀祑藄褴瞔恰()
+	{
+		return "";
+	}
+}
+
+public partial class 铩炆叾郇鞊藠唚栔
+{
+	public static string 呴郹賟滥玥祗醢祮()
+	{
+		return "";
+	}
+}
+
+public partial class 糛粸苬攏殶蠘霪猅
+{
+	public static string 寒党哂破蓷燧呖澘()
+	{
+		return "";
+	}
+}
+
+public partial class 淪儳躑尙崹捡班笪
+{
+	public static string 鋪立驐鼼撓鴃鱄豶()
+	{
+		return "";
+	}
+
+	public static string 怃偛熕畝螳诬絁銞()
+	{
+		return "";
+	}
+}
+
+public partial class 邍賱硥鉪肊铌砥穨
+{
+	public static string 荒靟嫅皳鏊鏲觷胈()
+	{
+		return "";
+	}
+}
+
+public partial class 盧蒙椋蕽鸃廦漘贓
+{
+	public static string 拀匵昛顰菠豢赫諺()
+	{
+		return "";
+	}
+
+	public static string 碚铬欇黣鱮问瓀礵()
+	{
+		return "";
+	}
+
+	public static string 泯襳晿糱葚瀦黓庸()
+	{
+		return "";
+	}
+}
