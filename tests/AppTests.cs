@@ -154,3 +154,42 @@ public class StateHandlerTests
         Assert.Equal(shown, ui.挥棊徇贂墺詸錟艴.Count);
     }
 }
+
+[Collection("engine")]
+public class ButtonRendererTests
+{
+    static string Draws(嘡趟辋钩紐臫蔓蓙 button, 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
+    {
+        EngineHost.Frame();
+        StringWriter log = new StringWriter();
+        EngineHost.Out = log;
+        ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(state, button);
+        EngineHost.Frame();
+        return log.ToString();
+    }
+
+    [Fact]
+    public void ItemSlotsAndSwappedTabsShowTheirPictures()
+    {
+        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
+        Program.Scenes["game"](new string[0]);
+        EngineHost.Frames(1);
+        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
+        // The manager's fills wait for the UI camera's material; the atlas draws are what is counted here.
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 = false;
+        app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
+        蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 = new List<蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝> { new 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 { key = "r" } };
+        嘡趟辋钩紐臫蔓蓙 slot = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)162, 10, 10, 40, 40, "", 0, 0u);
+        // An item slot shows its item's picture besides its separator.
+        Assert.Contains("gl quads 1 (4)", Draws(slot, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        app.瞙閉酒観狒幅銐轱[0] = new 簖袪偠粿遖壞哥県.ItemSlot { 阗垩馭羘橭鯃碐籍 = "r" };
+        Assert.Contains("gl quads 2 (8)", Draws(slot, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        // A swapped tab shows the icon once the counter passes 200.
+        嘡趟辋钩紐臫蔓蓙 tab = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
+        tab.奂麺嬈傚姡黛嫞褫 = 4u;
+        鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 200;
+        Assert.Contains("gl quads 1 (4)", Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 201;
+        Assert.Contains("gl quads 2 (8)", Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+    }
+}

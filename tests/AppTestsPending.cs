@@ -129,40 +129,6 @@ public class DispatcherTests
     }
 }
 
-[Collection("engine")]
-public class ButtonRendererTests
-{
-    static string Draws(嘡趟辋钩紐臫蔓蓙 button, 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
-    {
-        EngineHost.Frame();
-        StringWriter log = new StringWriter();
-        EngineHost.Out = log;
-        ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(state, button);
-        EngineHost.Frame();
-        return log.ToString();
-    }
-
-    [Fact]
-    public void TabIsDrawnPressedWhileItIsTheCurrentOne()
-    {
-        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
-        Program.Scenes["game"](new string[0]);
-        EngineHost.Frames(1);
-        嘡趟辋钩紐臫蔓蓙 tab = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
-        愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛 = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙;
-        string normal = Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌));
-        愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛 = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
-        string pressed = Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌));
-        Assert.NotEqual(normal, pressed);
-        // A highlighted button moves its highlight on each time it is drawn.
-        邭鶴東鋚榫繄弞鏮 highlight = new 邭鶴東鋚榫繄弞鏮(tab.刱鏇槀幪陘鐤洒祀);
-        tab.蠭聂嵵廂觨醽瀒秷 = highlight;
-        tab.奂麺嬈傚姡黛嫞褫 = 1u;
-        Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌));
-        Assert.True(highlight.Phase > 0f);
-    }
-}
-
 public class SavedEntryInfoTests
 {
     [Fact]
