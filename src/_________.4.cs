@@ -253,6 +253,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return true;
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+        int x,
+        int y, int width, int height,
+        System.Collections.Generic.List<string> items, int selectedIndex, ulong id, uint groupId
+        ) {
+        鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
+        return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
+    }
+
     public void 趉粫炇脌氟坁窊琣()
     {
         if (背剜圅僃汱曹梛嘋 == null)
@@ -314,6 +323,22 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
                 element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
             }
         }
+    }
+
+    public bool 營銩膯婗軣蓿鸭鄻(int x, 
+            int y, 
+            string title, 
+            string[] options, 
+            ulong id, uint groupId, 
+            int width = 400,
+            ulong parentId = 0 
+            ) {
+        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, options, 
+                0, 0, id, groupId, width, parentId, null))
+        {
+            return false;
+        }
+        return true;
     }
 
     public void 塏荔鏦茷婫統紛边(ref 簛鍏鰿阎挱绛奪嗛 animation, string motionName, ulong ownerId, int argument = 0)

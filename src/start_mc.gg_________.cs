@@ -96,11 +96,6 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 		this.ScrollbarOffsetX = 5;
 	}
 
-	public static string 纡鍱噰騳鵵馺祩眞()
-	{
-		return 蹻嵼南挌忝暦厜暤("");
-	}
-
 	public static string 篵釙峸粟貔灾茢斘()
 	{
 		return 蹻嵼南挌忝暦厜暤("");
