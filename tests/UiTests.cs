@@ -133,6 +133,23 @@ public class UiTests
     }
 
     [Fact]
+    public void HoverFindsTheButtonUnderThePointerUnlessADialogBackingCoversIt()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        EngineHost.Frame();
+        嘡趟辋钩紐臫蔓蓙 button = manager.馎蕨祶凬惌赮牠馀((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4001, 100, 100, 80, 20, "ok", Color.white, false);
+        // The pointer is given from the bottom of the 720-pixel screen, the UI counts from its top.
+        Input.mousePosition = new Vector3(120f, 610f, 0f);
+        EngineHost.Frame();
+        Assert.Same(button, manager.忁挊獥艵頒窊廭魾);
+        // A dialog's backing (flag 崘饃炭絜眞鍍薙鄀) added over it stops the hover scan where the pointer is on it.
+        manager.螾瘅巹歰蠩賭穥倖((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4002, 0, 0, 400, 400, Color.black, 繂瞁夎躖粢閁昃鳳.崘饃炭絜眞鍍薙鄀, 0u);
+        Input.mousePosition = new Vector3(121f, 610f, 0f);
+        EngineHost.Frame();
+        Assert.Null(manager.忁挊獥艵頒窊廭魾);
+    }
+
+    [Fact]
     public void WogCanvasIsTheSceneSpriteAtlasOfItsTwoRegions()
     {
         Scene();
