@@ -6,13 +6,12 @@ using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
-// Members of the UI manager 繂瞁夎躖粢閁昃鳳 (its nine parts, GUIManager.cs, UiManager.cs, UiManagerMembers.cs), the
-// element 嘡趟辋钩紐臫蔓蓙, the UI camera 皤衹禁嘙蛌埔逭栽, the dialog builder, the gradient and the other UI files, moved
-// here unchanged from the file each block names. Each one calls a class or member still out of the build (the console
-// 壆廒葕彻馑漳搛劔 and its variable ConsoleVar, the app 簖袪偠粿遖壞哥県, the game controller 凶淬捄尥檞偑襱臈, the bundle
-// catalogue 銞抂崝桔轞匉臹吥, the widgets' list controls and skins, the settings 繛壉賿嗷霓蹈孆厃, members of CorePending.cs,
-// members of the manager nobody has written yet) or one of the members below. This file comes into the build with
-// them; each member then goes back to the file and class its block names.
+// Members of the UI manager 繂瞁夎躖粢閁昃鳳 and the UI camera 皤衹禁嘙蛌埔逭栽 moved here unchanged from the file each
+// block names. Each calls a class or member still out of the build (the message dialog and frame members of the
+// manager nobody has written yet, the settings' volume, the scene holder src/Bullet2Particle.cs, the forwarding
+// command handler of src/ConsolePending.cs) or one of the members below; ReloadColors, ShowPopupText and
+// CycleVariant call a colour-table load and popup variants that stand nowhere. Each member goes back to the file and
+// class its block names when what it calls is in.
 
 
 // moved unchanged from src/GUIManager.cs
