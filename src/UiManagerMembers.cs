@@ -12,12 +12,24 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     }
 
     /// <summary>
-    /// The draw pass, called by the UI camera after it renders: every visible element is painted by its skin in
+    /// The draw pass, called by the UI camera after it renders: the toasts tick, then every visible element is painted by its skin in
     /// its state (pressed, hovered or normal) and then by its control; the dim overlay goes under the focused modal
     /// element.
     /// </summary>
     public void 顖衭悍镟哉籨浻绁()
     {
+        // The toasts run their timers once a frame, before anything is painted; a finished one leaves the queue.
+        for (int i = 0; i < 漮珪竴说竝奂邁恫.Count;)
+        {
+            if (漮珪竴说竝奂邁恫[i].拃囹歠笖矸腃蟗邫())
+            {
+                i++;
+            }
+            else
+            {
+                漮珪竴说竝奂邁恫.RemoveAt(i);
+            }
+        }
         囻諌蘠萘舠鯒膿汽.況庍鼲蹛淐凭遞绖();
         List<嘡趟辋钩紐臫蔓蓙> elements = new List<嘡趟辋钩紐臫蔓蓙>(挥棊徇贂墺詸錟艴);
         foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
@@ -278,6 +290,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.mainTexture = texture;
         皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.SetPass(0);
+    }
+
+    /// <summary>Draws the texture over the rectangle, tinted; the flags are the caller's text flags.</summary>
+    public void DrawTexture(Rect rect, Texture texture, Color color, ulong flags)
+    {
+        皤衹禁嘙蛌埔逭栽.鵔耦荇嚬礧螦鐋銅(rect, null, texture, color);
     }
 
     /// <summary>Clears the screen: every element the manager holds is removed.</summary>

@@ -536,21 +536,4 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         return Resources.Load<TextAsset>(拪鰡榤烂珫谂酎剠.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(language)) == null;
     }
-
-    /// <summary>The per-frame tick: the elements' tweens, then the toasts (a finished toast leaves the queue).</summary>
-    public void 秌初貛秲戬宐澑屯()
-    {
-        UpdateElementAnimations();
-        for (int i = 0; i < 漮珪竴说竝奂邁恫.Count;)
-        {
-            if (漮珪竴说竝奂邁恫[i].拃囹歠笖矸腃蟗邫())
-            {
-                i++;
-            }
-            else
-            {
-                漮珪竴说竝奂邁恫.RemoveAt(i);
-            }
-        }
-    }
 }

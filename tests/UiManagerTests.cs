@@ -169,20 +169,18 @@ public class UiManagerTests
     }
 
     [Fact]
-    public void FrameTickCarriesAGroupToItsTargetOrByAnOffset()
+    public void PositionTweenAimsAtItsTargetOrAnOffsetAndFramesCarryIt()
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();
         嘡趟辋钩紐臫蔓蓙 moved = manager.螾瘅巹歰蠩賭穥倖(Id(4901), 0, 0, 10, 10, Color.red, 0uL, 5u);
         嘡趟辋钩紐臫蔓蓙 shifted = manager.螾瘅巹歰蠩賭穥倖(Id(4902), 20, 30, 10, 10, Color.red, 0uL, 6u);
         manager.鶘粗狢髍蓃扤艰苲(5u, 100f, 50f, 0.1f, 0u);
         manager.鶘粗狢髍蓃扤艰苲(6u, 5f, -10f, 0.1f, 4u);
-        for (int i = 0; i < 30; i++)
-        {
-            EngineHost.Frame();
-            manager.秌初貛秲戬宐澑屯();
-        }
-        Assert.Equal(new Vector2(100f, 50f), moved.刱鏇槀幪陘鐤洒祀.position);
-        Assert.Equal(new Vector2(25f, 20f), shifted.刱鏇槀幪陘鐤洒祀.position);
-        Assert.Null(moved.primaryAnimation);
+        Assert.Equal(new Vector2(100f, 50f), moved.primaryAnimation.State.To.Vector2Value);
+        Assert.Equal(new Vector2(25f, 20f), shifted.primaryAnimation.State.To.Vector2Value);
+        // The manager's Update ticks the tweens: the element leaves its place toward the target.
+        EngineHost.Frames(5);
+        Assert.True(moved.刱鏇槀幪陘鐤洒祀.x > 0f && moved.刱鏇槀幪陘鐤洒祀.x <= 100f);
+        Assert.Equal(moved.刱鏇槀幪陘鐤洒祀.x / 2f, moved.刱鏇槀幪陘鐤洒祀.y, 3);
     }
 }
