@@ -113,28 +113,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 	}
 }
 
-// moved unchanged from src/______.c___.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-    private void 捊鬯諗矎鳅謊嘟眐(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
-        // The bundle is stored even when null. The source is created only for a loaded bundle, and
-        // the final call runs in either case.
-        臑渿龅羖琺弸鈽族 = bundle;
-        if (bundle != null) {
-            背剜圅僃汱曹梛嘋 = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
-            背剜圅僃汱曹梛嘋.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
-            壆廒葕彻馑漳搛劔.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
-            if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩()) {
-                壆廒葕彻馑漳搛劔.Print(抯笟銄惓昊鞻饨啵.各嬺踹槁寛唯蟞鏙(), 0ul, 0);
-                背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴());
-                背剜圅僃汱曹梛嘋.Play();
-            }
-            壆廒葕彻馑漳搛劔.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
-        }
-        矌苁傍朝悩哬畵阭.顧釕鏏屪駻蹽瘘咰(1065u);
-    }
-}
-
 // moved unchanged from src/_________.2.cs
 public partial class 皤衹禁嘙蛌埔逭栽
 {
@@ -260,47 +238,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/________.16.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 婛籉躍韽筊僌胻栘(string url)
-    {
-        if (this.覫傛綦响阥瞡蠞秺)
-        {
-            return;
-        }
-        // The address is stored even when no download starts, so 潣謅贿联聏計硚烚 can retry with it later.
-        this.蠩縌摶髥堎帐圏餸 = url;
-        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
-        {
-            壆廒葕彻馑漳搛劔.Print(艰竹璭扛罭讕鰖讂.簔溳廘苶絽灝倦饟(), 0UL, 0U);
-        }
-        else
-        {
-            // The flag is set before the request starts, so any later call returns at the top
-            // while it stays true.
-            this.覫傛綦响阥瞡蠞秺 = true;
-            string address = this.蠩縌摶髥堎帐圏餸;
-            int count = 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(脍频骧馮飭硅吖浩.鏂庡遣殽絅涶纠瞿(), 0);
-            if (count > 0)
-            {
-                string marker = 楗覐褌汑叭溫彁襡.懁錞鞼宒啠舒匊鴃();
-                string prefix = 恬竫吭鮋誘籫聥宵.鴉靣蒫韐庿厇柯醌();
-                if (prefix != "")
-                {
-                    marker = 筙貾夑吙睃楨讁泴.幦薆蛔秮燛椡筵藁() + prefix + marker;
-                }
-                // The marker must occur in address: IndexOf gives -1 when it is absent, and Insert
-                // then throws ArgumentOutOfRangeException. The count goes just before the marker,
-                // e.g. "a/X" with marker "/X" and count 3 gives "a3/X".
-                address = address.Insert(address.IndexOf(marker), count.ToString());
-            }
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
-        }
-    }
-}
-
 // moved unchanged from src/_________.4.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -339,21 +276,4 @@ public partial class 繂瞁夎躖粢閁昃鳳
 	{
 		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
 	}
-}
-
-// moved unchanged from src/________.16.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 潣謅贿联聏計硚烚()
-    {
-        if (this.背剜圅僃汱曹梛嘋 == null || this.臑渿龅羖琺弸鈽族 == null)
-        {
-            // With no audio source or no bundle, playback falls back to fetching again from the
-            // last stored address.
-            this.婛籉躍韽筊僌胻栘(this.蠩縌摶髥堎帐圏餸);
-            return;
-        }
-        this.背剜圅僃汱曹梛嘋.Play();
-    }
 }

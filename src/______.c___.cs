@@ -1,6 +1,23 @@
 using System.Collections.Generic;
 
 public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
+    private void 捊鬯諗矎鳅謊嘟眐(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
+        // The bundle is stored even when null. The source is created only for a loaded bundle, and
+        // the final call runs in either case.
+        臑渿龅羖琺弸鈽族 = bundle;
+        if (bundle != null) {
+            背剜圅僃汱曹梛嘋 = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
+            背剜圅僃汱曹梛嘋.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
+            壆廒葕彻馑漳搛劔.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
+            if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩()) {
+                壆廒葕彻馑漳搛劔.Print(抯笟銄惓昊鞻饨啵.各嬺踹槁寛唯蟞鏙(), 0ul, 0);
+                背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴());
+                背剜圅僃汱曹梛嘋.Play();
+            }
+            壆廒葕彻馑漳搛劔.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
+        }
+        矌苁傍朝悩哬畵阭.顧釕鏏屪駻蹽瘘咰(1065u);
+    }
 
     public 軸渭诟原塤嚙闈脣 GetSharedList() {
         // Created once on first use, then shared by all callers.

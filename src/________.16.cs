@@ -128,6 +128,42 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.轥箊戈舽靈曼眽珷();
     }
 
+    public void 婛籉躍韽筊僌胻栘(string url)
+    {
+        if (this.覫傛綦响阥瞡蠞秺)
+        {
+            return;
+        }
+        // The address is stored even when no download starts, so 潣謅贿联聏計硚烚 can retry with it later.
+        this.蠩縌摶髥堎帐圏餸 = url;
+        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
+        {
+            壆廒葕彻馑漳搛劔.Print(艰竹璭扛罭讕鰖讂.簔溳廘苶絽灝倦饟(), 0UL, 0U);
+        }
+        else
+        {
+            // The flag is set before the request starts, so any later call returns at the top
+            // while it stays true.
+            this.覫傛綦响阥瞡蠞秺 = true;
+            string address = this.蠩縌摶髥堎帐圏餸;
+            int count = 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(脍频骧馮飭硅吖浩.鏂庡遣殽絅涶纠瞿(), 0);
+            if (count > 0)
+            {
+                string marker = 楗覐褌汑叭溫彁襡.懁錞鞼宒啠舒匊鴃();
+                string prefix = 恬竫吭鮋誘籫聥宵.鴉靣蒫韐庿厇柯醌();
+                if (prefix != "")
+                {
+                    marker = 筙貾夑吙睃楨讁泴.幦薆蛔秮燛椡筵藁() + prefix + marker;
+                }
+                // The marker must occur in address: IndexOf gives -1 when it is absent, and Insert
+                // then throws ArgumentOutOfRangeException. The count goes just before the marker,
+                // e.g. "a/X" with marker "/X" and count 3 gives "a3/X".
+                address = address.Insert(address.IndexOf(marker), count.ToString());
+            }
+            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
+        }
+    }
+
     public Texture2D 剏螄肞瀾燷攴鵟縑(Color color)
     {
         // The cache key is the 8-bit Color32 form, so colours one 8-bit step apart or less can
@@ -143,6 +179,18 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             this.讘鉔嚡惴鷁誺鱱搊.Add(key, texture2D);
         }
         return texture2D;
+    }
+
+    public void 潣謅贿联聏計硚烚()
+    {
+        if (this.背剜圅僃汱曹梛嘋 == null || this.臑渿龅羖琺弸鈽族 == null)
+        {
+            // With no audio source or no bundle, playback falls back to fetching again from the
+            // last stored address.
+            this.婛籉躍韽筊僌胻栘(this.蠩縌摶髥堎帐圏餸);
+            return;
+        }
+        this.背剜圅僃汱曹梛嘋.Play();
     }
 
     public void 破抾沎詢掼箟誉糇(uint groupId)
