@@ -12,8 +12,10 @@ using Id = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠;
 using Action_ = 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫;
 using Mode = 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼;
 
-// Tests of the HTTP queue's events and of the tab panel, waiting (out of the build, see Tests.csproj) with
-// src/NetPending.cs and the panel files: they come in when those do.
+// Tests of the HTTP queue's events and of the tab panel's jobs that go through the console, out of the build (see
+// Tests.csproj): every request reads the settings' request switch, a console variable, and the page builder, the list
+// windows and the lesson-action setter print or trace through the console, whose type initialiser throws while its
+// command names are blank. They come in when a console can be created.
 [Collection("engine")]
 public class NetPendingTests
 {
@@ -231,7 +233,7 @@ public class NetPendingTests
     }
 
     [Fact]
-    public void PanelShowsLevelDetailAndActivatesLevel()
+    public void PanelShowsLevelDetail()
     {
         var panel = Scene();
         var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "first", "second" }, 1, 0ul);
@@ -243,48 +245,13 @@ public class NetPendingTests
         Assert.Equal(60, panel.逨鶾蘙旲黦鴅训暒);
         Assert.NotNull(Find(Id.脑旆瘼簍鯥繦淺薫)); // the image header strip
         Assert.Equal(3, panel.嶩賫輫噀砃綣潫鴭.妫楑针裃芶轛慚它);
-
-        var script = new 澿菲卻晠噭泮缝炘(瓽嬖脏鈤鞑淜樝詟.蘼鏱蠃鶑薼婗熾蒫, 5);
-        Lesson.scripts[5] = script;
-        panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
-        Assert.Equal(Id.鬵鏛撹萃翬鄦頝鵽, panel.鍲橏儯螂怊鐨箼熔);
-        Assert.Equal(Mode.蒪膏思辥馍呮蠤鬖, panel.慥姥簉毛鈟瀔勵鐉);
-        Assert.True(script.started);
-        Assert.Same(script, Lesson.珪姰爹朗蠷訢策虹);
     }
 
     [Fact]
-    public void PanelSliderFeedback()
-    {
-        var panel = Scene();
-        panel.鍲橏儯螂怊鐨箼熔 = Id.鬵鏛撹萃翬鄦頝鵽;
-        panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.鱫牱題獸哵厱槢魆, new 憎夲葪畮吓镠场跉(50f));
-        Assert.Equal(0.5f, Lesson.colors[1].a);
-        panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.煜验橉痕杙咽黪罱, new 憎夲葪畮吓镠场跉(50f));
-        Assert.Equal(5.1f, Lesson.speed, 3);
-        panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new 憎夲葪畮吓镠场跉(75f));
-        Assert.Equal(90f, Lesson.angle, 3);
-        Assert.True(Lesson.angleFinal); // while dragging
-        panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new 憎夲葪畮吓镠场跉(25f));
-        Assert.Equal(-90f, Lesson.angle, 3);
-        Assert.False(Lesson.angleFinal);
-    }
-
-    [Fact]
-    public void PanelLessonActionAnswers()
+    public void PanelConfirmPostsTheChosenItem()
     {
         var panel = Scene();
         var controller = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁;
-        // start a level: a local game action found by order, mode and scene game type
-        var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "Mode" }, 0, 0ul);
-        panel.襹咓裾饁富阮澳玮 = levels;
-        panel.嶩賫輫噀砃綣潫鴭.妫楑针裃芶轛慚它 = 2;
-        panel.鍲橏儯螂怊鐨箼熔 = Id.葿粒暮讽絚蠳鱱鎙;
-        Lesson.actions["/mode/2"] = new 頊炖銒协掩欇肨晃("act");
-        controller.趇槁埂鰬埜蚫缢色(Action_.妮釋咷鍑禝揉因嵹, "");
-        panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
-        Assert.Equal("act", Lesson.startedAction);
-
         // confirm: the chosen item and the token go to the server as a form
         using (var server = new Server())
         {
@@ -298,11 +265,5 @@ public class NetPendingTests
             RunUntil(() => LessonAction == Action_.啋賸蘩郎纐駲憪杨);
             Assert.Equal("POST application/x-www-form-urlencoded =7&=", panel.頺櫍遬梨笮謗拰错);
         }
-
-        // cancel: with no item to confirm the answer only ends the action
-        panel.焆呉殐誀韱郈纨蚕.Clear();
-        controller.趇槁埂鰬埜蚫缢色(Action_.挭訩嫣迿啯滂晉咧, "");
-        panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
-        Assert.NotEqual(Action_.萟沗猕漒靈楏蛣睶, LessonAction);
     }
 }
