@@ -928,3 +928,11 @@ public partial class 蓀蕂煜沪驆疱闬繨
 		return "";
 	}
 }
+
+public partial class 礞爉駆辑繷羰鯢癧
+{
+	public static string 蚸缰醁茧躁纩馸欤()
+	{
+		return "";
+	}
+}
