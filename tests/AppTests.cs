@@ -63,14 +63,14 @@ public class AppSceneTests
         Assert.Equal(default(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨), app.嗍焠闶粂暥蚒炟毆());
         Assert.True(app.樍瀟徃笸鸑鐑辘鵟(default(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)));
 
-        // The reset sequence's delayed switch: 1002 ms, then the previous state is the one it left.
-        app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, "");
+        // The delayed switch the reset sequence uses: 1002 ms, then the previous state is the one it left.
+        app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, "");
         app.卶涏峝萬欯鴠霭濄(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, 1002);
         EngineHost.Frames(49);
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
         EngineHost.Frames(3);
         Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, app.嗍焠闶粂暥蚒炟毆());
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.燴矔窭怞涪墄譼郜());
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.燴矔窭怞涪墄譼郜());
     }
 
     static 磵熎柢鉜蘋冋耱鏨 Entry(float x, float y, bool state)
