@@ -57,7 +57,7 @@ public class 蹓鮒訲堎溸卦訢廃 : 痗贌限當鱗巐蔧飈
         for (int i = 0; i < itemIds.Length; i++)
         {
             bool isSelected = itemIds[i] == 戧嬴鐾崹心馯謮獉.妫楑针裃芶轛慚它;
-            餉瞙蒇缏豳翯哾臶 size = glyphSet.鲉驪術靳倪情癃占(i);
+            餉瞙蒇缏豳翯哾臶 size = glyphSet.鲉驪術靳倪情癃占(itemIds[i]);
             glyphSet.練瘥蟳蒏麨憓厬屿(x, y, itemIds[i], isSelected ? selectedColor : normalColor, 1f);
             itemRects[i].Set(x, y, size.須养錎扩圿麽噐罁, size.搏蒳鸮续哃尊觬轄);
             if (isSelected)

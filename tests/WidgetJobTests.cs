@@ -151,4 +151,149 @@ public class WidgetJobTests
         Assert.Equal(0, list.SelectedItem);
         Assert.Equal(0f, list.ScrollPosition);
     }
+
+    /// <summary>The pieces of the UI camera's Awake that the draw pass needs: its default material and unit quads
+    /// (its Awake also registers console commands, which throw while their names are blank).</summary>
+    static void CameraQuads()
+    {
+        皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(""));
+        Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>().谧羼笯紒羫阇揉槶();
+    }
+
+    [Fact]
+    public void SkinsDrawTheirElementNormalHoveredAndPressed()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        CameraQuads();
+        個鱜沈蠥鐤沊醳蕶[] skins = { new ClothRowDrawer(), new 鰎磤纮芷窪蒵瞩桹(), new ShadowButtonSkin(), new StateColorStyle() };
+        for (int i = 0; i < skins.Length; i++)
+        {
+            嘡趟辋钩紐臫蔓蓙 element = manager.螾瘅巹歰蠩賭穥倖(Id(4801 + i), 10, 10 + 30 * i, 80, 20, Color.red, 0uL, 0u);
+            element.敾煇籠腝箏纤堻银(i == 1 ? "top|bottom" : "label");
+            element.際刌鎓橖攲若訲跠 = skins[i];
+            manager.忁挊獥艵頒窊廭魾 = null;
+            manager.穫鸚耼泵閑璽晊薄 = null;
+            manager.顖衭悍镟哉籨浻绁();
+            manager.忁挊獥艵頒窊廭魾 = element;
+            manager.顖衭悍镟哉籨浻绁();
+            manager.穫鸚耼泵閑璽晊薄 = element;
+            manager.顖衭悍镟哉籨浻绁();
+        }
+    }
+
+    [Fact]
+    public void ReleaseFocusesTheElementWhileItIsEnabledAndRefusesDrag()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        PlayerAction action = new PlayerAction();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4901, 0, 0, 50, 20, action);
+        Assert.False(action.臾塮惾欯瀚厗嵨潶());
+        Assert.True(action.遦筽旃滺梳鰵魂薌());
+        action.挳椒槠莟溷紲嗓蝇();
+        List<嘡趟辋钩紐臫蔓蓙> focusable = manager.娣岸卉堷鵾瓎迟澹(out int focused);
+        Assert.Same(element, focusable[focused]);
+    }
+
+    /// <summary>Records what the owner of a dragged item is told.</summary>
+    class Owner : 滬陟趁魨磄賳祐鴃
+    {
+        public List<捼绮带彊迻颤峸肐> Told = new List<捼绮带彊迻颤峸肐>();
+
+        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        {
+            Told.Add(item);
+        }
+    }
+
+    [Fact]
+    public void DraggedItemTellsItsOwnerOfThePickAndHandsItToTheDropHandler()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        FlaggedOwnershipItem item = new FlaggedOwnershipItem();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5001, 0, 0, 40, 40, item, 0x10000000uL | 0x200000uL);
+        Owner owner = new Owner();
+        element.鬬歆翡鋒蕒崓莮廀 = owner;
+        Assert.False(item.臾塮惾欯瀚厗嵨潶());
+        item.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(new[] { 捼绮带彊迻颤峸肐.凕笾瑉鸼醱澗倁產, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨 }, owner.Told);
+    }
+
+    [Fact]
+    public void ScrollViewScrollsByWheelAndDragAndSpringsBackAtTheEdge()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Rows list = new Rows { ItemCount = 30 };
+        Add(manager, 5101, 0, 0, 100, 106, list);
+        // One wheel step down sets a speed of 50 and moves half of it at once.
+        list.漖濹驛委杯邿児聬(-1f);
+        Assert.Equal(25f, list.ScrollPosition);
+        list.桤腂読禟浛膿誨鑊();
+        Assert.Equal(25f + 0.5f * 50f, list.ScrollPosition);
+        Assert.Equal(50f * 0.95f, list.ScrollVelocity);
+        // Dragging up moves the content on; dragged past the top, it springs back towards 0 without overshooting.
+        float before = list.ScrollPosition;
+        list.懑癓糅煺膥检喙溊(new Vector2(0f, -10f));
+        Assert.True(list.ScrollPosition > before);
+        list.ScrollPosition = -30f;
+        list.ScrollVelocity = 0f;
+        for (int i = 0; i < 100; i++)
+        {
+            list.桤腂読禟浛膿誨鑊();
+            Assert.True(list.ScrollPosition <= 0f);
+        }
+        Assert.True(list.ScrollPosition > -0.1f);
+    }
+
+    [Fact]
+    public void TabStripPicksTheTabUnderAClick()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 = 10f;
+        軸渭诟原塤嚙闈脣 picture = new 軸渭诟原塤嚙闈脣();
+        picture.浍闇蚷鮶巅棿筷鏺(0f, 0f, 40f, 20f, "tab", 1f);
+        ScrollingTabBar bar = new ScrollingTabBar();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5201, 0, 0, 100, 30, bar);
+        List<int> picked = new List<int>();
+        element.鬬歆翡鋒蕒崓莮廀 = new TabListener { Picked = picked };
+        bar.SetTabs(new[] { new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture }, new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture } });
+        // Two 40 px tabs in a 100 px strip: the strip narrows to 80 and is centred.
+        Assert.Equal(new Rect(10f, 0f, 80f, 30f), element.刱鏇槀幪陘鐤洒祀);
+        Point(60f, 10f);
+        bar.臾塮惾欯瀚厗嵨潶();
+        bar.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(new[] { 1 }, picked);
+    }
+
+    class TabListener : 滬陟趁魨磄賳祐鴃
+    {
+        public List<int> Picked;
+
+        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        {
+            Picked.Add(((機傩羼糳觢踉掌蘮)context).index);
+            return 0;
+        }
+    }
+
+    [Fact]
+    public void GlyphRowSelectsTheGlyphUnderAClick()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        CameraQuads();
+        蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 = 10f;
+        軸渭诟原塤嚙闈脣 glyphs = new 軸渭诟原塤嚙闈脣();
+        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 10f, 10f, "a", 1f);
+        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 10f, 10f, "b", 1f);
+        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 30f, 10f, "c", 1f);
+        逴褗祏兝魋鷄滤捨 list = new 逴褗祏兝魋鷄滤捨();
+        Add(manager, 5301, 0, 0, 200, 106, list).鬬歆翡鋒蕒崓莮廀 = new Listener();
+        list.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(glyphs, new[] { 0, 2 }, 0));
+        list.嫬慝薯墇瑜瘥呹半();
+        // Glyph 0 is drawn at x 6 (3 px list frame, 3 px row margin), glyph 2 at 20 and 30 px wide: x 45 is on it.
+        EngineHost.Frames(30);
+        Point(45f, 10f);
+        list.臾塮惾欯瀚厗嵨潶();
+        list.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(2, list.妫楑针裃芶轛慚它);
+    }
 }
