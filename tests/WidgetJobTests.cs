@@ -296,4 +296,28 @@ public class WidgetJobTests
         list.挳椒槠莟溷紲嗓蝇();
         Assert.Equal(2, list.妫楑针裃芶轛慚它);
     }
+
+    [Fact(Skip = "the label goes through the settings 繛壉賿嗷霓蹈孆厃, whose console variables reach the console, whose type initialiser throws while its command names are blank")]
+    public void TitleListSizesItsIconColumnAndShowsTheTooltipOfTheNameUnderThePointer()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        CameraQuads();
+        簖袪偠粿遖壞哥県 app = new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
+        app.TitleIcons = new 軸渭诟原塤嚙闈脣();
+        app.TitleIcons.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "a", 1f);
+        app.TitleIcons.浍闇蚷鮶巅棿筷鏺(0f, 0f, 24f, 16f, "b", 1f);
+        app.矈朸铠褡队帜圕娺 = new 軸渭诟原塤嚙闈脣();
+        app.titles.Add(new TitleData { Name = "first", Condition = "", Description = "", Effect = "", Label = "", IconIndex = 1, Tooltip = "tip", HasPrimaryMark = true });
+        app.titles.Add(new TitleData { Name = "second", Condition = "", Description = "", Effect = "", Label = "", IsActive = true });
+        TitleListBox list = new TitleListBox(true, false);
+        Assert.Equal(2, list.ItemCount);
+        list.LineHeight = 20;
+        Add(manager, 5401, 0, 0, 300, 206, list);
+        // The name starts 20 px and the icon column (widest icon + 1 = 25 px) into the row: row 0 at x 5 (3 px frame,
+        // 2 px inset), so x 60 is on "first" (40 px at 8 px a letter).
+        Point(60f, 10f);
+        list.嫬慝薯墇瑜瘥呹半();
+        Assert.Equal("tip", list.TooltipText);
+        Assert.Equal(40f, app.titles[0].NameText.眇麫裇薻巜椑劸砱);
+    }
 }
