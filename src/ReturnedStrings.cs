@@ -46,18 +46,6 @@ public partial class 麜及朋薍韓莔言篸
 	}
 }
 
-public partial class 哺甝桅撓霦胴膈喷
-{
-	public static string 饎纊澚鯫蒻赣擇袕()
-	{
-		return "";
-	}
-
-	public static string 埞熤懒僰蒃瓹箺袔()
-	{
-		return "";
-	}
-}
 
 public partial class 瑣惦澏鸒笑茴譍牒
 {

@@ -784,13 +784,6 @@ public static class SeparatorAtlas
 	}
 }
 
-public partial class 哺甝桅撓霦胴膈喷
-{
-	public static string 菢膕孌艶迤繃軩屼()
-	{
-		return "";
-	}
-}
 
 public partial class 蒎暓箕惠逘怿瞻妬
 {
