@@ -320,4 +320,22 @@ public class WidgetJobTests
         Assert.Equal("tip", list.TooltipText);
         Assert.Equal(40f, app.titles[0].NameText.眇麫裇薻巜椑劸砱);
     }
+
+    [Fact]
+    public void RichTextViewLaysOutItsMarkupAndTakesItsHeight()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        CameraQuads();
+        哺甝桅撓霦胴膈喷 view = new 哺甝桅撓霦胴膈喷();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5501, 10, 20, 200, 0, view);
+        // Tag names are hidden strings (blank), so only plain words and line breaks lay out as such; the link tag
+        // cannot be told from the others.
+        view.殽尫惰蒬厏的桠鉘("aaa\nbbb", null);
+        Assert.Equal(32, view.徕駭腔古爆砿蟪鴕);
+        Assert.Equal(32f, element.刱鏇槀幪陘鐤洒祀.height);
+        Assert.Contains(view.瞒鋡组嬝檿辺桽噕, token => token.稟擅檰妀椻鍰甌薔 == "bbb" && token.狸祷穓如挴腶岸樜 == 16);
+        // A click asks the next paint to open the link under the pointer and keeps the listener out of it.
+        Assert.False(view.遦筽旃滺梳鰵魂薌());
+        view.嫬慝薯墇瑜瘥呹半();
+    }
 }
