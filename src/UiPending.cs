@@ -15,13 +15,6 @@ using UnityEngine;
 // them; each member then goes back to the file and class its block names.
 
 
-// moved unchanged from src/_________.2.cs
-public partial class 皤衹禁嘙蛌埔逭栽
-{
-
-	public static 蛧嵬氕奎汙茊偬跲 覷豎沖昮绒鉒壗猇 = new 蛧嵬氕奎汙茊偬跲();
-}
-
 // moved unchanged from src/GUIManager.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -103,102 +96,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
 // moved unchanged from src/MessageBoxLayout.cs
 public partial class 圀肂嫗铌襔嫸牧渿
 {
-
-	public bool 鴴礛猿建战姅罯鑃(int windowId, int windowArg, string titleKey, string[] buttonKeys, int initialWidth, int initialHeight, ulong styleFlags, uint dialogHandle, int minWidth, ulong options = 0UL, 犣璼燓穫韉胅翎癇 buttonProvider = null)
-	{
-		bool result;
-		if (dialogHandle > 0u && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(dialogHandle) != null)
-		{
-			result = false;
-		}
-		else
-		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
-			this.buttonProvider = buttonProvider;
-			this.windowId = windowId;
-			this.windowArg = windowArg;
-			this.textOffsetX = 0;
-			this.textOffsetY = 0;
-			this.buttonSpacing = 2;
-			this.sectionSpacing = 2;
-			this.horizontalPadding = 9;
-			this.verticalPadding = 5;
-			this.contentWidth = initialWidth;
-			this.bodyHeight = initialHeight;
-			this.textRuns = null;
-			this.岼瞼虑墶毟鄕塔姚 = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折);
-			this.buttonKinds = null;
-			this.options = options;
-			this.styleFlags = styleFlags;
-			this.title = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(titleKey, false);
-			if (buttonKeys != null)
-			{
-				this.buttonLabels = new string[buttonKeys.Length];
-				for (int i = 0; i < this.buttonLabels.Length; i++)
-				{
-					this.buttonLabels[i] = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(buttonKeys[i], false);
-				}
-			}
-			else
-			{
-				this.buttonLabels = null;
-			}
-			this.titleFontFlags = 528384ul | this.styleFlags;
-			this.bodyFontFlags = 524288ul | this.styleFlags;
-			this.buttonFontFlags = 528384ul | this.styleFlags;
-			this.titleFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.titleFontFlags);
-			this.bodyFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.bodyFontFlags);
-			this.buttonFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.buttonFontFlags);
-			this.titleCharSize = this.titleFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
-			this.bodyLineSize = this.bodyFont.桟欬鈏善羽燊逶曌(礞爉駆辑繷羰鯢癧.蚸缰醁茧躁纩馸欤());
-			this.buttonCharSize = this.buttonFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
-			this.titleSize = this.titleFont.桟欬鈏善羽燊逶曌(this.title);
-			this.titleSize.x = this.titleSize.x + 2f * this.titleCharSize.x;
-			this.buttonsSize = Vector2.zero;
-			this.maxButtonWidth = 0;
-			if (this.buttonLabels != null)
-			{
-				for (int i = 0; i < this.buttonLabels.Length; i++)
-				{
-					Vector2 labelSize = this.buttonFont.桟欬鈏善羽燊逶曌(this.buttonLabels[i]);
-					float width = labelSize.x + 2f * this.buttonCharSize.x + (float)this.buttonSpacing;
-					if (this.buttonProvider != null)
-					{
-						width += this.buttonProvider.蜓磞衠翲蘅棖閙嘩(i);
-					}
-					this.buttonsSize.x = this.buttonsSize.x + width;
-					恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.buttonsSize.y, labelSize.y);
-					恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.maxButtonWidth, Mathf.RoundToInt(width));
-				}
-			}
-			if ((this.options & 1ul) != 0ul)
-			{
-				this.buttonsSize.x = (float)minWidth;
-			}
-			this.minContentWidth = (int)Mathf.Max(this.titleSize.x, this.buttonsSize.x);
-			this.dialogWidth = Mathf.Max(minWidth, this.minContentWidth);
-			this.dialogHeight = 0;
-			this.titleTextHeight = (int)this.titleSize.y;
-			this.buttonTextHeight = (int)this.buttonsSize.y;
-			恬竫吭鮋誘籫聥宵.鳣項葩箶廍狶欳匚(ref this.dialogWidth, this.GetMaxDialogWidth());
-			this.titleBarHeight = this.titleTextHeight + 2 * this.verticalPadding;
-			this.buttonBarHeight = this.buttonTextHeight + 2 * this.verticalPadding;
-			this.SetPadding(-1, -1, -1, -1);
-			繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
-			uint handle;
-			if (dialogHandle <= 0u)
-			{
-				handle = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.竢戧鶦萗藪浿咟眩++;
-			}
-			else
-			{
-				handle = dialogHandle;
-			}
-			manager.曙迮篿晈鋝鹋彏詋(handle, true);
-			result = true;
-		}
-		return result;
-	}
 
 	public void 悄嗙篭迤划偊茏峖(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
 	{
@@ -501,53 +398,6 @@ public partial class 皤衹禁嘙蛌埔逭栽
 {
 
 	/// <summary>
-	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
-	/// argument other than the off word turns it on.
-	/// </summary>
-	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
-	{
-		switch (command.Id)
-		{
-		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
-			if (args.Length > 1)
-			{
-				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
-			}
-			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟:
-			勲缢鰉詭逞鉵臗絅 = 1;
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈:
-			if (args.Length > 1)
-			{
-				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
-			}
-			壆廒葕彻馑漳搛劔.Print(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
-			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
-			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉:
-			if (args.Length > 1)
-			{
-				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
-				// Values below 50 are rejected and only reported. The stored setting stays
-				// unchanged.
-				if (value < 50)
-				{
-					壆廒葕彻馑漳搛劔.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
-				}
-				else
-				{
-					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
-				}
-			}
-			壆廒葕彻馑漳搛劔.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
-			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
-			break;
-		}
-	}
-
-	/// <summary>
 	/// Reads the screen size and density once and derives the millimetre sizes and the diagonal
 	/// from them. Both densities start from Screen.dpi.
 	/// </summary>
@@ -702,31 +552,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/MessageBoxLayout.cs
-public partial class 圀肂嫗铌襔嫸牧渿
-{
-
-	public Vector2 罡褟蟸梦捒暺櫣譥(string textKey, int extraWidth = 0)
-	{
-		string text = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(textKey, false);
-		this.textHeight = 0;
-		this.textRuns = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.盈幔舥鑫簢艦昻讧(this.bodyFontFlags, text, this.dialogWidth + extraWidth, ref this.contentWidth, out this.textHeight, null, false);
-		Vector2 size = new Vector2((float)this.contentWidth, (float)this.textHeight);
-		this.contentWidth += this.textOffsetX;
-		this.dialogWidth = Mathf.Max(2 * this.horizontalPadding + this.contentWidth, 2 * this.horizontalPadding + this.minContentWidth);
-		this.textOffsetY = 0;
-		if (size.y < 10f * this.bodyLineSize.y)
-		{
-			this.textOffsetY = (int)this.bodyLineSize.y;
-			size.y += 2f * this.bodyLineSize.y;
-		}
-		this.textBlockWidth = (int)size.x;
-		this.textBlockHeight = (int)size.y;
-		this.bodyHeight = 2 * this.verticalPadding + this.textBlockHeight;
-		return size;
-	}
-}
-
 // moved unchanged from src/UiManager.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
@@ -781,27 +606,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     {
         this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
         this.轥箊戈舽靈曼眽珷();
-    }
-}
-
-// moved unchanged from src/_________.4.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public bool 營銩膯婗軣蓿鸭鄻(int x, 
-            int y, 
-            string title, 
-            string[] options, 
-            ulong id, uint groupId, 
-            int width = 400,
-            ulong parentId = 0 
-            ) {
-        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, options, 
-                0, 0, id, groupId, width, parentId, null))
-        {
-            return false;
-        }
-        return true;
     }
 }
 
