@@ -922,27 +922,6 @@ public partial class 蓀蕂煜沪驆疱闬繨
 	}
 }
 
-public partial class 澡籟臇惌己錦祷埑
-{
-	public static string 巾縗桰脃珟权糖爍()
-	{
-		return "";
-	}
-
-	public static string 儌厁奇訷飖擿柦褢()
-	{
-		return "";
-	}
-}
-
-public partial class 礞爉駆辑繷羰鯢癧
-{
-	public static string 蚸缰醁茧躁纩馸欤()
-	{
-		return "";
-	}
-}
-
 public partial class 徇顩汝搯地獖垻竡
 {
 	public static string 塨楗硄壭飲篟鹱桿()

@@ -273,7 +273,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         藑翖戢洤蔒緋鑒簸(focusable[focusIndex], false);
     }
 
-    private void 秌初貛秲戬宐澑屯() {
+    private void UpdateElementAnimations() {
         int activeCount = 0;
         int i = 0;
         float deltaTime = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
