@@ -19,34 +19,6 @@ using UnityEngine;
 public partial class 繂瞁夎躖粢閁昃鳳
 {
 
-    public void 髓璓竎廥駑搊慶蝵(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
-    {
-        // A missing icon falls back to a texture fetched on first use and cached.
-        if (icon == null)
-        {
-            if (this.聬棙絣稧河琐帠嬪 == null)
-            {
-                this.聬棙絣稧河琐帠嬪 = this.鷀墊镍膑莀蟰訪鱗(蒎暓箕惠逘怿瞻妬.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
-            }
-            icon = this.聬棙絣稧河琐帠嬪;
-        }
-        Color color = new Color(1f, 1f, 1f, alpha);
-        Color color2 = color;
-        // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
-        // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
-        if (!position.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false)))
-        {
-            color2 *= 0.9f;
-        }
-        else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
-        {
-            color2 *= 1.2f;
-        }
-        this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * color2);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
-        this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
-    }
-
     public void ReloadColors()
     {
         ColorTable.Load(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤());
