@@ -338,4 +338,23 @@ public class WidgetJobTests
         Assert.False(view.遦筽旃滺梳鰵魂薌());
         view.嫬慝薯墇瑜瘥呹半();
     }
+
+    [Fact(Skip = "the entry downloads its icon through the HTTP queue, whose request reads a settings console variable; the console's type initialiser throws while its command names are blank")]
+    public void StoreEntryParsesItsRecordIntoAPriceOrAReleaseDate()
+    {
+        Scene();
+        new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
+        // id | key | dated | price | title | description | link | date | screenshots
+        懙翟辙靫袋蚵陕片 priced = new 懙翟辙靫袋蚵陕片(new[] { "7", "key", "0", "250", "Title", "text", "link", "", "0" });
+        Assert.Equal(7, priced.癡燏蹃瑪縀曌鐪糓);
+        Assert.Equal(250, priced.届鮮挑踷瓥鞆屗鱤);
+        Assert.Equal("Title", priced.蟚潐融犉曶颳惃礓.壢蕔冚讻壽瞪紑碩);
+        Assert.StartsWith("250", priced.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
+        // A dated entry shows its month and year; its price stays 0.
+        懙翟辙靫袋蚵陕片 dated = new 懙翟辙靫袋蚵陕片(new[] { "8", "key", "1", "250", "Title", "text", "link", "2031-05", "2" });
+        Assert.Equal(0, dated.届鮮挑踷瓥鞆屗鱤);
+        Assert.Equal(2, dated.糰揬潆榒鼱衩鬰飏);
+        Assert.EndsWith("2031", dated.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
+        Assert.Contains("05", dated.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
+    }
 }
