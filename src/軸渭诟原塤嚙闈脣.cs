@@ -75,6 +75,14 @@ public class 軸渭诟原塤嚙闈脣
 		return sprites[index];
 	}
 
+	/// <summary>
+	/// The sprite of that name, null when there is none.
+	/// </summary>
+	public 餉瞙蒇缏豳翯哾臶 鲉驪術靳倪情癃占(string spriteName)
+	{
+		return 鲉驪術靳倪情癃占(楊蓔鐩驼颾簄狽钟(spriteName));
+	}
+
 	public int 屔鴌菴娢咪珘嘈綰()
 	{
 		return sprites.Count;
@@ -143,6 +151,14 @@ public class 軸渭诟原塤嚙闈脣
 		餉瞙蒇缏豳翯哾臶 sprite = 鲉驪術靳倪情癃占(index);
 		w = sprite != null ? sprite.須养錎扩圿麽噐罁 : 0;
 		h = sprite != null ? sprite.搏蒳鸮续哃尊觬轄 : 0;
+	}
+
+	/// <summary>
+	/// The size of the sprite of that name; 0 by 0 when there is none.
+	/// </summary>
+	public void 鮉潴豓偹迀际毥龔(string spriteName, out int w, out int h)
+	{
+		鮉潴豓偹迀际毥龔(楊蓔鐩驼颾簄狽钟(spriteName), out w, out h);
 	}
 
 	public string name;
