@@ -527,3 +527,4 @@ public partial class 釟狂族敖纽慚冁滤
 {
     public static UnityEngine.Color 搢岎獒紨蓣铛闐左 = UnityEngine.Color.white;
 }
+
