@@ -134,24 +134,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return this.栳籡极妸桇覝嘷葋(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
     }
 
-    public void 顧釕鏏屪駻蹽瘘咰(uint group_id)
-    {
-        // Matches are collected first so that UpdateElement can change the element list without
-        // disturbing this scan.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
-        for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
-        {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
-            {
-                list.Add(this.挥棊徇贂墺詸錟艴[i]);
-            }
-        }
-        for (int i = 0; i < list.Count; i++)
-        {
-            this.UpdateElement(list[i]);
-        }
-    }
-
     public void 髓璓竎廥駑搊慶蝵(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
     {
         // A missing icon falls back to a texture fetched on first use and cached.
@@ -178,6 +160,24 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * color2);
         this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
         this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
+    }
+
+    public void 顧釕鏏屪駻蹽瘘咰(uint group_id)
+    {
+        // Matches are collected first so that UpdateElement can change the element list without
+        // disturbing this scan.
+        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        {
+            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
+            {
+                list.Add(this.挥棊徇贂墺詸錟艴[i]);
+            }
+        }
+        for (int i = 0; i < list.Count; i++)
+        {
+            this.UpdateElement(list[i]);
+        }
     }
 
     public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
