@@ -357,4 +357,39 @@ public class WidgetJobTests
         Assert.EndsWith("2031", dated.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
         Assert.Contains("05", dated.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
     }
+
+    [Fact]
+    public void OptionListDrawsACheckMarkOnMarkedRows()
+    {
+        StringWriter output = new StringWriter();
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        EngineHost.Out = output;
+        try
+        {
+            CameraQuads();
+            簖袪偠粿遖壞哥県 app = new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
+            // The check mark's glyph name is a hidden string, blank: the atlas holds a glyph of that name.
+            app.矈朸铠褡队帜圕娺 = new 軸渭诟原塤嚙闈脣();
+            app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 12f, 12f, "", 1f);
+            // OptionListMenu is internal to the game assembly.
+            鋐掴泥桪嶗原珻蒳 list = (鋐掴泥桪嶗原珻蒳)System.Activator.CreateInstance(typeof(鋐掴泥桪嶗原珻蒳).Assembly.GetType("OptionListMenu"), new List<string> { "a", "b", "c" }, 0uL);
+            Add(manager, 5601, 0, 0, 100, 80, list);
+            Assert.Equal(2, list.SelectedItem);
+            EngineHost.Frame();
+            list.歧刓裋柖猧炅慞啱[0].镧揀黠腹媙惮辘柅 = 1;
+            list.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 1;
+            EngineHost.Frame();
+        }
+        finally { EngineHost.Out = System.Console.Out; }
+        string[] draws = System.Array.FindAll(output.ToString().Split('\n'), line => line.Contains(" draw "));
+        Assert.Equal(2, draws.Length);
+        // Two more quads in the second frame: one check mark a marked row.
+        Assert.Equal(Quads(draws[0]) + 2, Quads(draws[1]));
+    }
+
+    static int Quads(string drawLine)
+    {
+        System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(drawLine, @"gl quads (\d+)");
+        return match.Success ? int.Parse(match.Groups[1].Value) : 0;
+    }
 }
