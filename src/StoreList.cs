@@ -12,4 +12,8 @@ public partial class 徇顩汝搯地獖垻竡
 		return "";
 	}
 
+	public static string 墽枧繁賐姴麃屯艒()
+	{
+		return "";
+	}
 }
