@@ -1,5 +1,35 @@
 public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
+    public void 嬢葋崿焑鮅徶躵祷(int posX, int posY, string clickTarget, string targetSprite, 犣璼燓穫韉胅翎癇 showTargetSprite, string[] answers, int dialogId = -1, int groupId = -1, uint renderLayerList = 0u, int parentModel = 0) {
+        // Content that fails this check falls back to the plain message dialog; renderLayerList and
+        // parentModel are then ignored.
+        if (!showTargetSprite.虸螄桠狅痮魬械疆()) {
+            茂兽沏夦溦徟用牏(posX, posY, clickTarget, targetSprite, answers, dialogId, groupId, 0u);
+            return;
+        }
+        int contentWidth = showTargetSprite.渝崊痈樯曕瞆晞倎();
+        int contentHeight = showTargetSprite.靸鎝覇糪瘒祮秀囱();
+        // The dialog is widened by the showTargetSprite width plus parentModel. Nothing further is built
+        // when the base call declines.
+        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(posX, posY, clickTarget, answers, 0, 0, 瀆綌刵筊孴嵞飦涉, renderLayerList, 湗歕唤槡閆耏曮潵 + contentWidth + parentModel, 0ul, showTargetSprite)) {
+            return;
+        }
+        // A 5 px gap is kept between the content and the message text.
+        玈蠬祠幜槑矊粑箎.textOffsetX = contentWidth + 5;
+        int textWidth = 玈蠬祠幜槑矊粑箎.GetMaxDialogWidth() - 玈蠬祠幜槑矊粑箎.textOffsetX;
+        int offset = 玈蠬祠幜槑矊粑箎.dialogWidth - textWidth;
+        恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref offset, contentWidth / 2);
+        玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(targetSprite, -offset);
+        showTargetSprite.涠紡吙鞖諯鳳瞡腀(矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+        // The dialog is at least tall enough for the showTargetSprite plus two margins.
+        int minHeight = 2 * 玈蠬祠幜槑矊粑箎.务暲麇吒嶩屶剹嚯() + contentHeight;
+        恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref 玈蠬祠幜槑矊粑箎.bodyHeight, minHeight);
+        玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, dialogId, groupId);
+        // The pending button list is cleared after use, so the next dialog does not reuse it.
+        袟頺財狏铋鋩鍡苙 = null;
+        轥箊戈舽靈曼眽珷();
+    }
+
     public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
         嘡趟辋钩紐臫蔓蓙 element = 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
         element.忍露柉厹濽剢騿腼 = hoverColor;
@@ -23,6 +53,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
     public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
         return 觀掽澿嬂鷉訕夲膚(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
+        settings = new 逴褗祏兝魋鷄滤捨();
+        return 硸袞鞤呻轄颣創奖(elementId, posX, posY, width, height, settings, flags, group);
     }
 
     public string 鍈谏鶽盒叾姇褴閶(string key, bool fallbackOption, out bool found) {

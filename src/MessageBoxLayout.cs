@@ -202,6 +202,178 @@ public partial class 圀肂嫗铌襔嫸牧渿
 		return size;
 	}
 
+	public void 悄嗙篭迤划偊茏峖(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
+	{
+		嘡趟辋钩紐臫蔓蓙[] elements = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涫堖劖貒籱陂員猨(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+		Rect rect = new Rect(0f, 0f, 1f, 1f);
+		if (elements != null)
+		{
+			foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+			{
+				恬竫吭鮋誘籫聥宵.摬鵥褖偹刾斛獞堻(ref rect, element.刱鏇槀幪陘鐤洒祀);
+			}
+			rect.height += (float)(2 * this.verticalPadding);
+			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.contentWidth, (int)rect.width);
+			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.bodyHeight, (int)rect.height);
+		}
+		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogWidth, this.contentWidth + 2 * this.horizontalPadding);
+		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogHeight, this.titleBarHeight + this.sectionSpacing + this.bodyHeight + this.sectionSpacing + this.buttonBarHeight);
+		int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - this.dialogWidth) / 2 + this.offsetX;
+		int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - this.dialogHeight) / 2 + this.offsetY;
+		if ((this.options & 1ul) != 0ul)
+		{
+			top -= 2 * this.buttonBarHeight;
+		}
+		if (top < 0)
+		{
+			top = -(this.titleBarHeight + this.sectionSpacing);
+		}
+		int bodyTop = top + this.titleBarHeight + this.sectionSpacing;
+		int buttonTop = bodyTop + this.bodyHeight + this.sectionSpacing;
+		if (top >= 0)
+		{
+			this.titleBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, top, this.dialogWidth, this.titleBarHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.愷撏閝蘣烄誵豥篴, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			this.titleSize.x = (float)(this.dialogWidth - 2 * this.horizontalPadding);
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.岼瞼虑墶毟鄕塔姚, this.titleFontFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+		}
+		else
+		{
+			this.titleBackground = null;
+		}
+		this.bodyBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, bodyTop, this.dialogWidth, this.bodyHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+		if (this.textRuns != null)
+		{
+			int totalLength = 0;
+			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
+			{
+				if (run.稟擅檰妀椻鍰甌薔 != null)
+				{
+					totalLength += run.稟擅檰妀椻鍰甌薔.Length + 1;
+				}
+			}
+			柭嵞鹴铱瞅葈敔铃 batch = (totalLength > 100) ? new 柭嵞鹴铱瞅葈敔铃() : null;
+			if (batch != null)
+			{
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 0, 0, batch, 0ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			}
+			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
+			{
+				if (run.徱睃嶕史劓穒鍘怞 == 0)
+				{
+					Color color = (run.髾樠瑵痤鄤幆掶碆 > 0u) ? 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(run.髾樠瑵痤鄤幆掶碆) : this.岼瞼虑墶毟鄕塔姚;
+					int x = Mathf.RoundToInt(run.夑蔼蓗嗛揫繆詪斆) + left + this.horizontalPadding + this.textOffsetX;
+					int y = run.狸祷穓如挴腶岸樜 + bodyTop + this.verticalPadding + this.textOffsetY;
+					嘡趟辋钩紐臫蔓蓙 runElement;
+					if (run.媸鳆岂浱嶃兆汫譥 == null)
+					{
+						runElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.喿偑藣摆婕褳礣嘂), run.荏梩嫐脟显黆鑵帻, run.稟擅檰妀椻鍰甌薔, color, run.匔霪埦彍觙盼麬觚 | 2147483648ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+					}
+					else
+					{
+						runElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.稟擅檰妀椻鍰甌薔, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鷧綐萏炀匐鬌趟肅, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.翌砖堮喡熱犯攵慒, run.匔霪埦彍觙盼麬觚 | 2147483648ul | 1073741824ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+						runElement.撒鴝蕶癣軟騍嚫雇 = run.媸鳆岂浱嶃兆汫譥;
+					}
+					if (batch != null)
+					{
+						runElement.駤璩錆鐅祧兲矨撈 = 0;
+						batch.菐鳳鱃瑥煚驀鼌紘.Add(runElement);
+					}
+				}
+			}
+		}
+		if (elements != null)
+		{
+			int elementLeft = left + this.horizontalPadding;
+			int elementTop = bodyTop + this.verticalPadding;
+			foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+			{
+				element.刱鏇槀幪陘鐤洒祀.x += (float)elementLeft;
+				element.刱鏇槀幪陘鐤洒祀.y += (float)elementTop;
+				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.皸呙桁檩閴謕嗤溎(element);
+			}
+		}
+		if (this.buttonLabels != null && this.buttonLabels.Length > 0)
+		{
+			int evenWidth = this.dialogWidth / this.buttonLabels.Length;
+			int extraWidth = (int)(((float)this.dialogWidth - this.buttonsSize.x) / this.buttonLabels.Length);
+			int buttonLeft = left;
+			for (int k = 0; k < this.buttonLabels.Length; k++)
+			{
+				Vector2 size = this.buttonFont.桟欬鈏善羽燊逶曌(this.buttonLabels[k]);
+				if (this.buttonProvider != null)
+				{
+					size.x += this.buttonProvider.蜓磞衠翲蘅棖閙嘩(k);
+				}
+				if ((this.options & 1ul) != 0ul)
+				{
+					size.x = (float)(this.dialogWidth / 2 - 1);
+				}
+				else if (k < this.buttonLabels.Length - 1)
+				{
+					if (evenWidth > this.maxButtonWidth)
+					{
+						size.x = (float)evenWidth;
+					}
+					else
+					{
+						size.x = size.x + 2f * this.buttonCharSize.x;
+						size.x = size.x + (float)extraWidth;
+					}
+				}
+				else
+				{
+					size.x = (float)(left + this.dialogWidth - buttonLeft);
+				}
+				size.y = (float)this.buttonBarHeight;
+				蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind = (this.buttonKinds != null) ? this.buttonKinds[k] : ((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(-1));
+				嘡趟辋钩紐臫蔓蓙 button = null;
+				if (this.buttonProvider != null)
+				{
+					button = this.buttonProvider.烖垞覼櫉馋軏芼巩(k, kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+				}
+				if (button == null)
+				{
+					button = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+				}
+				if (k == primaryButtonIndex)
+				{
+					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
+				}
+				else if (k == secondaryButtonIndex)
+				{
+					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.幵栜徐齨裄颪鐖蜘;
+				}
+				else
+				{
+					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嵾翈娪鲉栮銪滅稘;
+				}
+				if (k == 0)
+				{
+					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
+				}
+				buttonLeft += (int)size.x + this.buttonSpacing;
+				if ((this.options & 1ul) != 0ul && (k + 1) % 2 == 0)
+				{
+					buttonTop += this.buttonBarHeight + this.sectionSpacing;
+					buttonLeft = left;
+				}
+			}
+			if (this.buttonProvider != null)
+			{
+				this.buttonProvider.鼴婾跫騪撪迠秾奀(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鍙憅鋟樎秵籰竸潝(), this.buttonLabels.Length, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			}
+		}
+		if (listener != null)
+		{
+			listener.戼環芪搫寣槀胛鯒();
+		}
+		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.唲衃岵煁猬詤篬滴)
+		{
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.櫎遖瞃蓬緙褽擴咎(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔(), 0.25f);
+		}
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.请喹瑨濅夽匵嬢慜(this.windowId, this.windowArg);
+	}
+
 	public static string GetEncodedString1()
 	{
 		return 圀肂嫗铌襔嫸牧渿.DecodeText("");

@@ -304,13 +304,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         挥棊徇贂墺詸錟艴.Clear();
     }
 
-    /// <summary>Ends the dialog being built: elements made after it no longer join its group.</summary>
+    /// <summary>
+    /// Finishes the dialog just built: hover is worked out anew over its elements (the pointer may not move). Its
+    /// group stays the current one, the one input goes to, until the dialog is closed.
+    /// </summary>
     public void 轥箊戈舽靈曼眽珷()
     {
-        肂屶醒膒骉膵蔍穤 = 0U;
+        鐸底薊鐊扭軔掣霋();
     }
 
-    /// <summary>Dismisses the wait box: its elements and its modal entry go, and no box is showing.</summary>
+    /// <summary>
+    /// Dismisses the wait box: its elements and its modal entry go, no box is showing, and input goes back to the
+    /// dialog under it (to all elements when there is none).
+    /// </summary>
     public void 迊粡鉴圗蔿晹蹇曒()
     {
         uint id = 碽鴺碱楳蹨蓒窙鐵;
@@ -318,6 +324,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         if (笼袙羉甗鮏妄年惺.Count > 0 && ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 == id)
         {
             笼袙羉甗鮏妄年惺.Pop();
+        }
+        if (肂屶醒膒骉膵蔍穤 == id)
+        {
+            肂屶醒膒骉膵蔍穤 = (笼袙羉甗鮏妄年惺.Count > 0) ? ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 : 0U;
         }
         碽鴺碱楳蹨蓒窙鐵 = 0U;
     }

@@ -102,6 +102,37 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return items;
     }
 
+    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
+        int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
+        嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
+            width, height, out rows, flags, layerId);
+
+        int index = 0;
+        List<int> rowItems = new List<int>();
+        // Greedy packing with 2 px spacing per item. The first item of a row is always taken, even
+        // when wider than width, so every pass advances. Example: width 100 and item widths 40,
+        // 40, 40 give rows of (42+42=84) and (42), because 84+42=126 exceeds 100.
+        while (index < source.屔鴌菴娢咪珘嘈綰()) {
+            rowItems.Add(index);
+            int rowWidth = source.鲉驪術靳倪情癃占(index++).須养錎扩圿麽噐罁 + 2;
+            while (index < source.屔鴌菴娢咪珘嘈綰()) {
+                餉瞙蒇缏豳翯哾臶 item = source.鲉驪術靳倪情癃占(index);
+                if (rowWidth + item.須养錎扩圿麽噐罁 + 2 > width) {
+                    break;
+                }
+                rowWidth += item.須养錎扩圿麽噐罁 + 2;
+                rowItems.Add(index++);
+            }
+
+            rows.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(source, rowItems.ToArray(), 0));
+            // ToArray has already copied the indices, so the buffer can be reused for the next
+            // row.
+            rowItems.Clear();
+        }
+
+        return list;
+    }
+
     private UnityEngine.TextAsset LoadTextAsset(string path) {
         UnityEngine.TextAsset asset = null;
         // Every link in the chain must be present; otherwise, or when the lookup fails, Resources

@@ -386,7 +386,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     /// <summary>
     /// Removes the elements of a group at once (a toast's label and close button, a panel's content before it is
-    /// built again); when the group is the dialog being built or on top of the modal stack, that ends too.
+    /// built again); when the group is on top of the modal stack it leaves it, and when it is the current group,
+    /// input goes back to the dialog under it (to all elements when there is none).
     /// </summary>
     public void 其攀壹綕钄痏钢跏(uint groupId)
     {
@@ -403,7 +404,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         }
         if (肂屶醒膒骉膵蔍穤 == groupId)
         {
-            轥箊戈舽靈曼眽珷();
+            肂屶醒膒骉膵蔍穤 = (笼袙羉甗鮏妄年惺.Count > 0) ? ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 : 0U;
         }
     }
 
@@ -535,5 +536,79 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public bool 窿憱艗沘軮霄昷煜(string language)
     {
         return Resources.Load<TextAsset>(拪鰡榤烂珫谂酎剠.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(language)) == null;
+    }
+
+    /// <summary>
+    /// The message dialog: title, text and answer buttons; sayAudioId and dialogId pick the buttons that Enter and
+    /// Escape choose, groupId is the dialog's group (0: a new one).
+    /// </summary>
+    public void 茂兽沏夦溦徟用牏(int posX, int posY, string title, string text, string[] micCheckPhrase, int sayAudioId = -1, int dialogId = -1, uint groupId = 0u)
+    {
+        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(posX, posY, title, micCheckPhrase, 0, 0, 瀆綌刵筊孴嵞飦涉, groupId, 湗歕唤槡閆耏曮潵, 0ul, null))
+        {
+            return;
+        }
+        玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(text, 0);
+        玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, sayAudioId, dialogId);
+        袟頺財狏铋鋩鍡苙 = null;
+        轥箊戈舽靈曼眽珷();
+    }
+
+    /// <summary>
+    /// The picture dialog with a sprite named by area, scale times its size and tinted; the dialog is widened by
+    /// paddingX.
+    /// </summary>
+    public void 濴琅昡甆圪竛噝飉(int posX, int posY, string title, string text, 軸渭诟原塤嚙闈脣 atlas, string area, int paddingX, int paddingY, int scale, Color tint, string[] answers, int defaultButton, int cancelButton)
+    {
+        嬢葋崿焑鮅徶躵祷(posX, posY, title, text, new 礞爉駆辑繷羰鯢癧(atlas, (atlas != null) ? atlas.楊蓔鐩驼颾簄狽钟(area) : -1, scale, tint, null), answers, defaultButton, cancelButton, 0u, paddingX);
+    }
+
+    /// <summary>
+    /// The message dialog with a text field under the text, holding input and focused, for the screen handler to
+    /// read when a button is chosen.
+    /// </summary>
+    public void 涥蒘蝒贾徛蟮墬囍(int posX, int posY, string title, string text, string[] answers, int defaultButton, int maxLength, 仄燽椑蘏紗秡蝊邵 kind, string input)
+    {
+        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(posX, posY, title, answers, 0, 0, 瀆綌刵筊孴嵞飦涉, 0u, 湗歕唤槡閆耏曮潵, 0ul, null))
+        {
+            return;
+        }
+        Vector2 size = 玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(text, 0);
+        嘡趟辋钩紐臫蔓蓙 field = 贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, (int)size.y, 湗歕唤槡閆耏曮潵 - 20, 18, input, 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 0ul, 肂屶醒膒骉膵蔍穤);
+        藑翖戢洤蔒緋鑒簸(field, false);
+        玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, defaultButton, -1);
+        袟頺財狏铋鋩鍡苙 = null;
+        轥箊戈舽靈曼眽珷();
+    }
+
+    /// <summary>
+    /// The picture dialog whose answer buttons carry icons: the icon named for an answer (none when null) is put on
+    /// its button, iconX and iconY in from the button's corner, tinted.
+    /// </summary>
+    public void 雀鷐鈫纁慬僑麁顟(int posX, int posY, string title, string text, 軸渭诟原塤嚙闈脣 clickedCorner, string area, string[] answers, 軸渭诟原塤嚙闈脣 medalFxType, string[] medalFxBuyType, int congratsScreenMaxTimeInSeconds, int congratsScreenCoinsToShow, Color congratsScreenColor, int congratsScreenType, int clickInteractionType, Material material, int groupId, int soundId)
+    {
+        uint group = (groupId > 0) ? (uint)groupId : 竢戧鶦萗藪浿咟眩;
+        嬢葋崿焑鮅徶躵祷(posX, posY, title, text, new 礞爉駆辑繷羰鯢癧(clickedCorner, (clickedCorner != null) ? clickedCorner.楊蓔鐩驼颾簄狽钟(area) : -1, 1f, Color.white, material), answers, congratsScreenType, clickInteractionType, (uint)groupId, 0);
+        if (medalFxType == null || medalFxBuyType == null)
+        {
+            return;
+        }
+        int answer = 0;
+        foreach (嘡趟辋钩紐臫蔓蓙 element in 涫堖劖貒籱陂員猨(group) ?? new 嘡趟辋钩紐臫蔓蓙[0])
+        {
+            if (element.controlType != 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
+            {
+                continue;
+            }
+            if (answer < medalFxBuyType.Length && medalFxBuyType[answer] != null)
+            {
+                嘡趟辋钩紐臫蔓蓙 icon = 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, (int)element.刱鏇槀幪陘鐤洒祀.x + congratsScreenMaxTimeInSeconds, (int)element.刱鏇槀幪陘鐤洒祀.y + congratsScreenCoinsToShow, medalFxType, medalFxType.楊蓔鐩驼颾簄狽钟(medalFxBuyType[answer]), 0ul, group, 1f);
+                if (icon != null)
+                {
+                    icon.咛搧蟆碶啅達聏旯(congratsScreenColor);
+                }
+            }
+            answer++;
+        }
     }
 }

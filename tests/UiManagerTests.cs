@@ -183,4 +183,22 @@ public class UiManagerTests
         Assert.True(moved.刱鏇槀幪陘鐤洒祀.x > 0f && moved.刱鏇槀幪陘鐤洒祀.x <= 100f);
         Assert.Equal(moved.刱鏇槀幪陘鐤洒祀.x / 2f, moved.刱鏇槀幪陘鐤洒祀.y, 3);
     }
+
+    [Fact]
+    public void MessageDialogStaysTheCurrentGroupUntilItsChosenButtonClosesIt()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Handler handler = new Handler();
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = handler;
+        manager.茂兽沏夦溦徟用牏(0, 0, "title", "text", new string[] { "ok" }, 0, -1, 0u);
+        // Input (Enter, typing, hover) goes to the dialog's group while it is shown.
+        uint group = manager.徿辧鳅褨窯鶛碝莔();
+        Assert.NotEqual(0u, group);
+        嘡趟辋钩紐臫蔓蓙 ok = System.Array.Find(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        Assert.NotEqual(0uL, ok.沍醰偻忓蟻垳無枋 & 繂瞁夎躖粢閁昃鳳.瀆綌刵筊孴嵞飦涉);
+        manager.熱硙涜莀蟖専郙岽(ok, true, -1);
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(group));
+        Assert.Equal(0u, manager.徿辧鳅褨窯鶛碝莔());
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+    }
 }
