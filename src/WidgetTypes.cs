@@ -225,4 +225,8 @@ public partial class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
 		return "";
 	}
 
+	public static string 蚸缰醁茧躁纩馸欤()
+	{
+		return "";
+	}
 }
