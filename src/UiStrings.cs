@@ -928,3 +928,11 @@ public partial class 蓀蕂煜沪驆疱闬繨
 		return "";
 	}
 }
+
+public partial class 徇顩汝搯地獖垻竡
+{
+	public static string 塨楗硄壭飲篟鹱桿()
+	{
+		return "";
+	}
+}
