@@ -107,46 +107,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/_________.4.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public void 蓬滦受縿庣惏遹鐛(
-        int x, 
-        int y, 
-        string title, 
-        string text, 
-        軸渭诟原塤嚙闈脣 font, 
-        int fontSize,
-        float spacing,
-        UnityEngine.Color color,
-        string[] lines, 
-        int width = -1, 
-        int height = -1,
-        UnityEngine.Material material = null,
-        uint groupId = 0
-        )
-    {
-        嬢葋崿焑鮅徶躵祷(
-            x,
-            y,
-            title,
-            text,
-            new 礞爉駆辑繷羰鯢癧(font, fontSize, spacing, color, material),
-            lines , width, height, groupId, 0);
-    }
-}
-
-// moved unchanged from src/UiManager.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
-	{
-		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
-	}
-}
-
 // written from its one caller (燍岒厭琮頧賱祪鋖 above) for src/繂瞁夎躖粢閁昃鳳.Members.cs; it waits here for the rich-text
 // view 哺甝桅撓霦胴膈喷 of src/start_mc.gg_________.cs
 public partial class 繂瞁夎躖粢閁昃鳳

@@ -201,4 +201,21 @@ public class UiManagerTests
         Assert.Equal(0u, manager.徿辧鳅褨窯鶛碝莔());
         繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
     }
+
+    [Fact]
+    public void PictureDialogOpensWithItsAnswersInOneModalGroup()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 64, 64, false);
+        atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 20f, 20f, "pic", 1f);
+        manager.蓬滦受縿庣惏遹鐛(0, 1, "title", "text", atlas, 0, new string[] { "a", "b" }, -1, -1, null, 0u);
+        uint group = manager.徿辧鳅褨窯鶛碝莔();
+        Assert.NotEqual(0u, group);
+        // The answers get element ids in a row, so the Enter and Escape marks land on the first and second.
+        嘡趟辋钩紐臫蔓蓙[] answers = System.Array.FindAll(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        Assert.Equal(2, answers.Length);
+        Assert.NotEqual(0uL, answers[0].沍醰偻忓蟻垳無枋 & 繂瞁夎躖粢閁昃鳳.靽棞攽開瑒柍嫎鏌);
+        Assert.NotEqual(0uL, answers[1].沍醰偻忓蟻垳無枋 & 繂瞁夎躖粢閁昃鳳.蕬泱眂喿諃沭隧摝);
+        Assert.NotEmpty(manager.笼袙羉甗鮏妄年惺);
+    }
 }
