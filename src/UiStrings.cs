@@ -929,3 +929,4 @@ public partial class 礞爉駆辑繷羰鯢癧
 		return "";
 	}
 }
+

@@ -183,4 +183,39 @@ public class UiManagerTests
         Assert.True(moved.刱鏇槀幪陘鐤洒祀.x > 0f && moved.刱鏇槀幪陘鐤洒祀.x <= 100f);
         Assert.Equal(moved.刱鏇槀幪陘鐤洒祀.x / 2f, moved.刱鏇槀幪陘鐤洒祀.y, 3);
     }
+
+    [Fact]
+    public void MessageDialogStaysTheCurrentGroupUntilItsChosenButtonClosesIt()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Handler handler = new Handler();
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = handler;
+        manager.茂兽沏夦溦徟用牏(0, 0, "title", "text", new string[] { "ok" }, 0, -1, 0u);
+        // Input (Enter, typing, hover) goes to the dialog's group while it is shown.
+        uint group = manager.徿辧鳅褨窯鶛碝莔();
+        Assert.NotEqual(0u, group);
+        嘡趟辋钩紐臫蔓蓙 ok = System.Array.Find(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        Assert.NotEqual(0uL, ok.沍醰偻忓蟻垳無枋 & 繂瞁夎躖粢閁昃鳳.瀆綌刵筊孴嵞飦涉);
+        manager.熱硙涜莀蟖専郙岽(ok, true, -1);
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(group));
+        Assert.Equal(0u, manager.徿辧鳅褨窯鶛碝莔());
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+    }
+
+    [Fact]
+    public void PictureDialogOpensWithItsAnswersInOneModalGroup()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 64, 64, false);
+        atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 20f, 20f, "pic", 1f);
+        manager.蓬滦受縿庣惏遹鐛(0, 1, "title", "text", atlas, 0, new string[] { "a", "b" }, -1, -1, null, 0u);
+        uint group = manager.徿辧鳅褨窯鶛碝莔();
+        Assert.NotEqual(0u, group);
+        // The answers get element ids in a row, so the Enter and Escape marks land on the first and second.
+        嘡趟辋钩紐臫蔓蓙[] answers = System.Array.FindAll(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        Assert.Equal(2, answers.Length);
+        Assert.NotEqual(0uL, answers[0].沍醰偻忓蟻垳無枋 & 繂瞁夎躖粢閁昃鳳.靽棞攽開瑒柍嫎鏌);
+        Assert.NotEqual(0uL, answers[1].沍醰偻忓蟻垳無枋 & 繂瞁夎躖粢閁昃鳳.蕬泱眂喿諃沭隧摝);
+        Assert.NotEmpty(manager.笼袙羉甗鮏妄年惺);
+    }
 }
