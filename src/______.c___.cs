@@ -1,6 +1,23 @@
 using System.Collections.Generic;
 
 public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
+    private void 捊鬯諗矎鳅謊嘟眐(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
+        // The bundle is stored even when null. The source is created only for a loaded bundle, and
+        // the final call runs in either case.
+        臑渿龅羖琺弸鈽族 = bundle;
+        if (bundle != null) {
+            背剜圅僃汱曹梛嘋 = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
+            背剜圅僃汱曹梛嘋.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
+            壆廒葕彻馑漳搛劔.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
+            if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩()) {
+                壆廒葕彻馑漳搛劔.Print(抯笟銄惓昊鞻饨啵.各嬺踹槁寛唯蟞鏙(), 0ul, 0);
+                背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴());
+                背剜圅僃汱曹梛嘋.Play();
+            }
+            壆廒葕彻馑漳搛劔.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
+        }
+        矌苁傍朝悩哬畵阭.顧釕鏏屪駻蹽瘘咰(1065u);
+    }
 
     public 軸渭诟原塤嚙闈脣 GetSharedList() {
         // Created once on first use, then shared by all callers.
@@ -118,6 +135,37 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         }
         asset = UnityEngine.Resources.Load<UnityEngine.TextAsset>(path);
         return asset;
+    }
+
+    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
+        int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
+        嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
+            width, height, out rows, flags, layerId);
+
+        int index = 0;
+        List<int> rowItems = new List<int>();
+        // Greedy packing with 2 px spacing per item. The first item of a row is always taken, even
+        // when wider than width, so every pass advances. Example: width 100 and item widths 40,
+        // 40, 40 give rows of (42+42=84) and (42), because 84+42=126 exceeds 100.
+        while (index < source.屔鴌菴娢咪珘嘈綰()) {
+            rowItems.Add(index);
+            int rowWidth = source.鲉驪術靳倪情癃占(index++).須养錎扩圿麽噐罁 + 2;
+            while (index < source.屔鴌菴娢咪珘嘈綰()) {
+                餉瞙蒇缏豳翯哾臶 item = source.鲉驪術靳倪情癃占(index);
+                if (rowWidth + item.須养錎扩圿麽噐罁 + 2 > width) {
+                    break;
+                }
+                rowWidth += item.須养錎扩圿麽噐罁 + 2;
+                rowItems.Add(index++);
+            }
+
+            rows.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(source, rowItems.ToArray(), 0));
+            // ToArray has already copied the indices, so the buffer can be reused for the next
+            // row.
+            rowItems.Clear();
+        }
+
+        return list;
     }
 
     public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
@@ -273,7 +321,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         藑翖戢洤蔒緋鑒簸(focusable[focusIndex], false);
     }
 
-    private void UpdateElementAnimations() {
+    private void 秌初貛秲戬宐澑屯() {
         int activeCount = 0;
         int i = 0;
         float deltaTime = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
