@@ -936,3 +936,11 @@ public partial class 礞爉駆辑繷羰鯢癧
 		return "";
 	}
 }
+
+public partial class 徇顩汝搯地獖垻竡
+{
+	public static string 塨楗硄壭飲篟鹱桿()
+	{
+		return "";
+	}
+}

@@ -119,24 +119,6 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return items;
     }
 
-    private UnityEngine.TextAsset LoadTextAsset(string path) {
-        UnityEngine.TextAsset asset = null;
-        // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
-        // is used as the fallback. The result is null if both fail.
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.摅齧緜頃羽垻秀湭 > 矌苁傍朝悩哬畵阭.馧嶰晛魠轌筒鎻挰) {
-            string asset_path = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
-            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.陗螊阒珅靮瀣讵豖(asset_path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
-            if (text != null) {
-                asset = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
-                if (asset != null) {
-                    return asset;
-                }
-            }
-        }
-        asset = UnityEngine.Resources.Load<UnityEngine.TextAsset>(path);
-        return asset;
-    }
-
     public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
         int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
         嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
@@ -166,6 +148,24 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         }
 
         return list;
+    }
+
+    private UnityEngine.TextAsset LoadTextAsset(string path) {
+        UnityEngine.TextAsset asset = null;
+        // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
+        // is used as the fallback. The result is null if both fail.
+        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.摅齧緜頃羽垻秀湭 > 矌苁傍朝悩哬畵阭.馧嶰晛魠轌筒鎻挰) {
+            string asset_path = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.陗螊阒珅靮瀣讵豖(asset_path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+            if (text != null) {
+                asset = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
+                if (asset != null) {
+                    return asset;
+                }
+            }
+        }
+        asset = UnityEngine.Resources.Load<UnityEngine.TextAsset>(path);
+        return asset;
     }
 
     public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
