@@ -107,42 +107,17 @@ public partial class 繂瞁夎躖粢閁昃鳳
     }
 }
 
-// moved unchanged from src/_________.4.cs
+// written from its one caller (燍岒厭琮頧賱祪鋖 above) for src/繂瞁夎躖粢閁昃鳳.Members.cs; it waits here for the rich-text
+// view 哺甝桅撓霦胴膈喷 of src/start_mc.gg_________.cs
 public partial class 繂瞁夎躖粢閁昃鳳
 {
-
-    public void 蓬滦受縿庣惏遹鐛(
-        int x, 
-        int y, 
-        string title, 
-        string text, 
-        軸渭诟原塤嚙闈脣 font, 
-        int fontSize,
-        float spacing,
-        UnityEngine.Color color,
-        string[] lines, 
-        int width = -1, 
-        int height = -1,
-        UnityEngine.Material material = null,
-        uint groupId = 0
-        )
+    /// <summary>A rich-text element (a scroll view) showing text laid out with a cell formatter.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 槵夡撀龏彋唴麓样(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, Color color, 湝隼角餋喴寭限稿 formatter, ulong flags = 0UL, uint group = 0U)
     {
-        嬢葋崿焑鮅徶躵祷(
-            x,
-            y,
-            title,
-            text,
-            new 礞爉駆辑繷羰鯢癧(font, fontSize, spacing, color, material),
-            lines , width, height, groupId, 0);
+        哺甝桅撓霦胴膈喷 view = new 哺甝桅撓霦胴膈喷();
+        嘡趟辋钩紐臫蔓蓙 element = 硸袞鞤呻轄颣創奖(elementId, x, y, width, height, view, flags, group);
+        element.咛搧蟆碶啅達聏旯(color);
+        view.殽尫惰蒬厏的桠鉘(text, formatter);
+        return element;
     }
-}
-
-// moved unchanged from src/UiManager.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
-	{
-		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
-	}
 }
