@@ -85,6 +85,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		return result;
 	}
 
+	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
+	{
+		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
+	}
+
 	public void 誫塡栃狌繬荛椐寸(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
 	{
 		if (bg != null)

@@ -8,6 +8,31 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         甉阊嬀蹡摐跈籇勱.敾煇籠腝箏纤堻银(text);
     }
 
+    public void 蓬滦受縿庣惏遹鐛(
+        int x, 
+        int y, 
+        string title, 
+        string text, 
+        軸渭诟原塤嚙闈脣 font, 
+        int fontSize,
+        float spacing,
+        UnityEngine.Color color,
+        string[] lines, 
+        int width = -1, 
+        int height = -1,
+        UnityEngine.Material material = null,
+        uint groupId = 0
+        )
+    {
+        嬢葋崿焑鮅徶躵祷(
+            x,
+            y,
+            title,
+            text,
+            new 礞爉駆辑繷羰鯢癧(font, fontSize, spacing, color, material),
+            lines , width, height, groupId, 0);
+    }
+
 
     public void 潨汚釠潼焁髊觬铗(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
         string key) 
