@@ -6,12 +6,10 @@ using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
-// Members of the UI manager 繂瞁夎躖粢閁昃鳳 and the UI camera 皤衹禁嘙蛌埔逭栽 moved here unchanged from the file each
-// block names. Each calls a class or member still out of the build (the message dialog and frame members of the
-// manager nobody has written yet, the settings' volume, the scene holder src/Bullet2Particle.cs, the forwarding
-// command handler of src/ConsolePending.cs) or one of the members below; ReloadColors, ShowPopupText and
-// CycleVariant call a colour-table load and popup variants that stand nowhere. Each member goes back to the file and
-// class its block names when what it calls is in.
+// Members of the UI manager 繂瞁夎躖粢閁昃鳳 moved here unchanged from the file each block names. The framed box
+// 燍岒厭琮頧賱祪鋖 calls the aligned label 槵夡撀龏彋唴麓样 that nobody has written yet; ReloadColors, ShowPopupText and
+// CycleVariant call a colour-table load, popup variants and a popup hide that stand nowhere, not even under another
+// name, and have no caller. Each member goes back to the file and class its block names when what it calls is in.
 
 
 // moved unchanged from src/GUIManager.cs
