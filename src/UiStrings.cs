@@ -930,3 +930,7 @@ public partial class 礞爉駆辑繷羰鯢癧
 	}
 }
 
+public partial class 徇顩汝搯地獖垻竡
+{
+}
+
