@@ -936,3 +936,11 @@ public partial class 徇顩汝搯地獖垻竡
 		return "";
 	}
 }
+
+public partial class 礞爉駆辑繷羰鯢癧
+{
+	public static string 蚸缰醁茧躁纩馸欤()
+	{
+		return "";
+	}
+}
