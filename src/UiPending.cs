@@ -7,7 +7,8 @@ using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
 // Members of the UI manager 繂瞁夎躖粢閁昃鳳 moved here unchanged from the file each block names. The framed box
-// 燍岒厭琮頧賱祪鋖 calls the aligned label 槵夡撀龏彋唴麓样 that nobody has written yet; ReloadColors, ShowPopupText and
+// 燍岒厭琮頧賱祪鋖 calls the aligned label 槵夡撀龏彋唴麓样, written below, which waits for the rich-text view of
+// src/start_mc.gg_________.cs; ReloadColors, ShowPopupText and
 // CycleVariant call a colour-table load, popup variants and a popup hide that stand nowhere, not even under another
 // name, and have no caller. Each member goes back to the file and class its block names when what it calls is in.
 
