@@ -784,13 +784,6 @@ public static class SeparatorAtlas
 	}
 }
 
-public partial class 哺甝桅撓霦胴膈喷
-{
-	public static string 菢膕孌艶迤繃軩屼()
-	{
-		return "";
-	}
-}
 
 public partial class 蒎暓箕惠逘怿瞻妬
 {
@@ -929,10 +922,11 @@ public partial class 蓀蕂煜沪驆疱闬繨
 	}
 }
 
-public partial class 徇顩汝搯地獖垻竡
+public partial class 礞爉駆辑繷羰鯢癧
 {
-	public static string 塨楗硄壭飲篟鹱桿()
+	public static string 蚸缰醁茧躁纩馸欤()
 	{
 		return "";
 	}
 }
+
