@@ -7,8 +7,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
 // Members of the UI manager 繂瞁夎躖粢閁昃鳳 moved here unchanged from the file each block names. The framed box
-// 燍岒厭琮頧賱祪鋖 calls the aligned label 槵夡撀龏彋唴麓样, written below, which waits for the rich-text view of
-// src/start_mc.gg_________.cs; ReloadColors, ShowPopupText and
+// 燍岒厭琮頧賱祪鋖 calls the aligned label 槵夡撀龏彋唴麓样 that nobody has written yet; ReloadColors, ShowPopupText and
 // CycleVariant call a colour-table load, popup variants and a popup hide that stand nowhere, not even under another
 // name, and have no caller. Each member goes back to the file and class its block names when what it calls is in.
 
@@ -103,20 +102,5 @@ public partial class 繂瞁夎躖粢閁昃鳳
         // set sorting layers
         image01.潦鉵涬蟔汬鱮揑灥 = image02.潦鉵涬蟔汬鱮揑灥 = image03.潦鉵涬蟔汬鱮揑灥 = layer;
         return text01;
-    }
-}
-
-// written from its one caller (燍岒厭琮頧賱祪鋖 above) for src/繂瞁夎躖粢閁昃鳳.Members.cs; it waits here for the rich-text
-// view 哺甝桅撓霦胴膈喷 of src/start_mc.gg_________.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-    /// <summary>A rich-text element (a scroll view) showing text laid out with a cell formatter.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 槵夡撀龏彋唴麓样(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, Color color, 湝隼角餋喴寭限稿 formatter, ulong flags = 0UL, uint group = 0U)
-    {
-        哺甝桅撓霦胴膈喷 view = new 哺甝桅撓霦胴膈喷();
-        嘡趟辋钩紐臫蔓蓙 element = 硸袞鞤呻轄颣創奖(elementId, x, y, width, height, view, flags, group);
-        element.咛搧蟆碶啅達聏旯(color);
-        view.殽尫惰蒬厏的桠鉘(text, formatter);
-        return element;
     }
 }
