@@ -151,4 +151,245 @@ public class WidgetJobTests
         Assert.Equal(0, list.SelectedItem);
         Assert.Equal(0f, list.ScrollPosition);
     }
+
+    /// <summary>The pieces of the UI camera's Awake that the draw pass needs: its default material and unit quads
+    /// (its Awake also registers console commands, which throw while their names are blank).</summary>
+    static void CameraQuads()
+    {
+        皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(""));
+        Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>().谧羼笯紒羫阇揉槶();
+    }
+
+    [Fact]
+    public void SkinsDrawTheirElementNormalHoveredAndPressed()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        CameraQuads();
+        個鱜沈蠥鐤沊醳蕶[] skins = { new ClothRowDrawer(), new 鰎磤纮芷窪蒵瞩桹(), new ShadowButtonSkin(), new StateColorStyle() };
+        for (int i = 0; i < skins.Length; i++)
+        {
+            嘡趟辋钩紐臫蔓蓙 element = manager.螾瘅巹歰蠩賭穥倖(Id(4801 + i), 10, 10 + 30 * i, 80, 20, Color.red, 0uL, 0u);
+            element.敾煇籠腝箏纤堻银(i == 1 ? "top|bottom" : "label");
+            element.際刌鎓橖攲若訲跠 = skins[i];
+            manager.忁挊獥艵頒窊廭魾 = null;
+            manager.穫鸚耼泵閑璽晊薄 = null;
+            manager.顖衭悍镟哉籨浻绁();
+            manager.忁挊獥艵頒窊廭魾 = element;
+            manager.顖衭悍镟哉籨浻绁();
+            manager.穫鸚耼泵閑璽晊薄 = element;
+            manager.顖衭悍镟哉籨浻绁();
+        }
+    }
+
+    [Fact]
+    public void ReleaseFocusesTheElementWhileItIsEnabledAndRefusesDrag()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        PlayerAction action = new PlayerAction();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4901, 0, 0, 50, 20, action);
+        Assert.False(action.臾塮惾欯瀚厗嵨潶());
+        Assert.True(action.遦筽旃滺梳鰵魂薌());
+        action.挳椒槠莟溷紲嗓蝇();
+        List<嘡趟辋钩紐臫蔓蓙> focusable = manager.娣岸卉堷鵾瓎迟澹(out int focused);
+        Assert.Same(element, focusable[focused]);
+    }
+
+    /// <summary>Records what the owner of a dragged item is told.</summary>
+    class Owner : 滬陟趁魨磄賳祐鴃
+    {
+        public List<捼绮带彊迻颤峸肐> Told = new List<捼绮带彊迻颤峸肐>();
+
+        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        {
+            Told.Add(item);
+        }
+    }
+
+    [Fact]
+    public void DraggedItemTellsItsOwnerOfThePickAndHandsItToTheDropHandler()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        FlaggedOwnershipItem item = new FlaggedOwnershipItem();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5001, 0, 0, 40, 40, item, 0x10000000uL | 0x200000uL);
+        Owner owner = new Owner();
+        element.鬬歆翡鋒蕒崓莮廀 = owner;
+        Assert.False(item.臾塮惾欯瀚厗嵨潶());
+        item.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(new[] { 捼绮带彊迻颤峸肐.凕笾瑉鸼醱澗倁產, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨 }, owner.Told);
+    }
+
+    [Fact]
+    public void ScrollViewScrollsByWheelAndDragAndSpringsBackAtTheEdge()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Rows list = new Rows { ItemCount = 30 };
+        Add(manager, 5101, 0, 0, 100, 106, list);
+        // One wheel step down sets a speed of 50 and moves half of it at once.
+        list.漖濹驛委杯邿児聬(-1f);
+        Assert.Equal(25f, list.ScrollPosition);
+        list.桤腂読禟浛膿誨鑊();
+        Assert.Equal(25f + 0.5f * 50f, list.ScrollPosition);
+        Assert.Equal(50f * 0.95f, list.ScrollVelocity);
+        // Dragging up moves the content on; dragged past the top, it springs back towards 0 without overshooting.
+        float before = list.ScrollPosition;
+        list.懑癓糅煺膥检喙溊(new Vector2(0f, -10f));
+        Assert.True(list.ScrollPosition > before);
+        list.ScrollPosition = -30f;
+        list.ScrollVelocity = 0f;
+        for (int i = 0; i < 100; i++)
+        {
+            list.桤腂読禟浛膿誨鑊();
+            Assert.True(list.ScrollPosition <= 0f);
+        }
+        Assert.True(list.ScrollPosition > -0.1f);
+    }
+
+    [Fact]
+    public void TabStripPicksTheTabUnderAClick()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 = 10f;
+        軸渭诟原塤嚙闈脣 picture = new 軸渭诟原塤嚙闈脣();
+        picture.浍闇蚷鮶巅棿筷鏺(0f, 0f, 40f, 20f, "tab", 1f);
+        ScrollingTabBar bar = new ScrollingTabBar();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5201, 0, 0, 100, 30, bar);
+        List<int> picked = new List<int>();
+        element.鬬歆翡鋒蕒崓莮廀 = new TabListener { Picked = picked };
+        bar.SetTabs(new[] { new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture }, new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture } });
+        // Two 40 px tabs in a 100 px strip: the strip narrows to 80 and is centred.
+        Assert.Equal(new Rect(10f, 0f, 80f, 30f), element.刱鏇槀幪陘鐤洒祀);
+        Point(60f, 10f);
+        bar.臾塮惾欯瀚厗嵨潶();
+        bar.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(new[] { 1 }, picked);
+    }
+
+    class TabListener : 滬陟趁魨磄賳祐鴃
+    {
+        public List<int> Picked;
+
+        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        {
+            Picked.Add(((機傩羼糳觢踉掌蘮)context).index);
+            return 0;
+        }
+    }
+
+    [Fact]
+    public void GlyphRowSelectsTheGlyphUnderAClick()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        CameraQuads();
+        蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 = 10f;
+        軸渭诟原塤嚙闈脣 glyphs = new 軸渭诟原塤嚙闈脣();
+        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 10f, 10f, "a", 1f);
+        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 10f, 10f, "b", 1f);
+        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 30f, 10f, "c", 1f);
+        逴褗祏兝魋鷄滤捨 list = new 逴褗祏兝魋鷄滤捨();
+        Add(manager, 5301, 0, 0, 200, 106, list).鬬歆翡鋒蕒崓莮廀 = new Listener();
+        list.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(glyphs, new[] { 0, 2 }, 0));
+        list.嫬慝薯墇瑜瘥呹半();
+        // Glyph 0 is drawn at x 6 (3 px list frame, 3 px row margin), glyph 2 at 20 and 30 px wide: x 45 is on it.
+        EngineHost.Frames(30);
+        Point(45f, 10f);
+        list.臾塮惾欯瀚厗嵨潶();
+        list.挳椒槠莟溷紲嗓蝇();
+        Assert.Equal(2, list.妫楑针裃芶轛慚它);
+    }
+
+    [Fact(Skip = "the label goes through the settings 繛壉賿嗷霓蹈孆厃, whose console variables reach the console, whose type initialiser throws while its command names are blank")]
+    public void TitleListSizesItsIconColumnAndShowsTheTooltipOfTheNameUnderThePointer()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        CameraQuads();
+        簖袪偠粿遖壞哥県 app = new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
+        app.TitleIcons = new 軸渭诟原塤嚙闈脣();
+        app.TitleIcons.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "a", 1f);
+        app.TitleIcons.浍闇蚷鮶巅棿筷鏺(0f, 0f, 24f, 16f, "b", 1f);
+        app.矈朸铠褡队帜圕娺 = new 軸渭诟原塤嚙闈脣();
+        app.titles.Add(new TitleData { Name = "first", Condition = "", Description = "", Effect = "", Label = "", IconIndex = 1, Tooltip = "tip", HasPrimaryMark = true });
+        app.titles.Add(new TitleData { Name = "second", Condition = "", Description = "", Effect = "", Label = "", IsActive = true });
+        TitleListBox list = new TitleListBox(true, false);
+        Assert.Equal(2, list.ItemCount);
+        list.LineHeight = 20;
+        Add(manager, 5401, 0, 0, 300, 206, list);
+        // The name starts 20 px and the icon column (widest icon + 1 = 25 px) into the row: row 0 at x 5 (3 px frame,
+        // 2 px inset), so x 60 is on "first" (40 px at 8 px a letter).
+        Point(60f, 10f);
+        list.嫬慝薯墇瑜瘥呹半();
+        Assert.Equal("tip", list.TooltipText);
+        Assert.Equal(40f, app.titles[0].NameText.眇麫裇薻巜椑劸砱);
+    }
+
+    [Fact]
+    public void RichTextViewLaysOutItsMarkupAndTakesItsHeight()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        CameraQuads();
+        哺甝桅撓霦胴膈喷 view = new 哺甝桅撓霦胴膈喷();
+        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5501, 10, 20, 200, 0, view);
+        // Tag names are hidden strings (blank), so only plain words and line breaks lay out as such; the link tag
+        // cannot be told from the others.
+        view.殽尫惰蒬厏的桠鉘("aaa\nbbb", null);
+        Assert.Equal(32, view.徕駭腔古爆砿蟪鴕);
+        Assert.Equal(32f, element.刱鏇槀幪陘鐤洒祀.height);
+        Assert.Contains(view.瞒鋡组嬝檿辺桽噕, token => token.稟擅檰妀椻鍰甌薔 == "bbb" && token.狸祷穓如挴腶岸樜 == 16);
+        // A click asks the next paint to open the link under the pointer and keeps the listener out of it.
+        Assert.False(view.遦筽旃滺梳鰵魂薌());
+        view.嫬慝薯墇瑜瘥呹半();
+    }
+
+    [Fact(Skip = "the entry downloads its icon through the HTTP queue, whose request reads a settings console variable; the console's type initialiser throws while its command names are blank")]
+    public void StoreEntryParsesItsRecordIntoAPriceOrAReleaseDate()
+    {
+        Scene();
+        new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
+        // id | key | dated | price | title | description | link | date | screenshots
+        懙翟辙靫袋蚵陕片 priced = new 懙翟辙靫袋蚵陕片(new[] { "7", "key", "0", "250", "Title", "text", "link", "", "0" });
+        Assert.Equal(7, priced.癡燏蹃瑪縀曌鐪糓);
+        Assert.Equal(250, priced.届鮮挑踷瓥鞆屗鱤);
+        Assert.Equal("Title", priced.蟚潐融犉曶颳惃礓.壢蕔冚讻壽瞪紑碩);
+        Assert.StartsWith("250", priced.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
+        // A dated entry shows its month and year; its price stays 0.
+        懙翟辙靫袋蚵陕片 dated = new 懙翟辙靫袋蚵陕片(new[] { "8", "key", "1", "250", "Title", "text", "link", "2031-05", "2" });
+        Assert.Equal(0, dated.届鮮挑踷瓥鞆屗鱤);
+        Assert.Equal(2, dated.糰揬潆榒鼱衩鬰飏);
+        Assert.EndsWith("2031", dated.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
+        Assert.Contains("05", dated.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
+    }
+
+    [Fact]
+    public void OptionListDrawsACheckMarkOnMarkedRows()
+    {
+        StringWriter output = new StringWriter();
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        EngineHost.Out = output;
+        try
+        {
+            CameraQuads();
+            簖袪偠粿遖壞哥県 app = new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
+            // The check mark's glyph name is a hidden string, blank: the atlas holds a glyph of that name.
+            app.矈朸铠褡队帜圕娺 = new 軸渭诟原塤嚙闈脣();
+            app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 12f, 12f, "", 1f);
+            // OptionListMenu is internal to the game assembly.
+            鋐掴泥桪嶗原珻蒳 list = (鋐掴泥桪嶗原珻蒳)System.Activator.CreateInstance(typeof(鋐掴泥桪嶗原珻蒳).Assembly.GetType("OptionListMenu"), new List<string> { "a", "b", "c" }, 0uL);
+            Add(manager, 5601, 0, 0, 100, 80, list);
+            Assert.Equal(2, list.SelectedItem);
+            EngineHost.Frame();
+            list.歧刓裋柖猧炅慞啱[0].镧揀黠腹媙惮辘柅 = 1;
+            list.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 1;
+            EngineHost.Frame();
+        }
+        finally { EngineHost.Out = System.Console.Out; }
+        string[] draws = System.Array.FindAll(output.ToString().Split('\n'), line => line.Contains(" draw "));
+        Assert.Equal(2, draws.Length);
+        // Two more quads in the second frame: one check mark a marked row.
+        Assert.Equal(Quads(draws[0]) + 2, Quads(draws[1]));
+    }
+
+    static int Quads(string drawLine)
+    {
+        System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(drawLine, @"gl quads (\d+)");
+        return match.Success ? int.Parse(match.Groups[1].Value) : 0;
+    }
 }
