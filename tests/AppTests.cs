@@ -193,3 +193,16 @@ public class ButtonRendererTests
         Assert.Contains("gl quads 2 (8)", Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
     }
 }
+
+public class SavedEntryInfoTests
+{
+    [Fact]
+    public void ParseReportsItsErrorCodes()
+    {
+        SavedEntryInfo info = new SavedEntryInfo();
+        Assert.Equal(1, info.Parse("a|b|c", 0, 1));
+        Assert.Equal(2, info.Parse("f|100|wide|d|e|f|g", 0, 1));
+        Assert.Equal(3, info.Parse("f|when|640|d|e|f|g", 0, 1));
+        Assert.Equal("640", info.SizeText);
+    }
+}

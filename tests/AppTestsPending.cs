@@ -128,16 +128,3 @@ public class DispatcherTests
         Assert.Equal(before, app.燴矔窭怞涪墄譼郜());
     }
 }
-
-public class SavedEntryInfoTests
-{
-    [Fact]
-    public void ParseReportsItsErrorCodes()
-    {
-        SavedEntryInfo info = new SavedEntryInfo();
-        Assert.Equal(1, info.Parse("a|b|c", 0, 1));
-        Assert.Equal(2, info.Parse("f|100|wide|d|e|f|g", 0, 1));
-        Assert.Equal(3, info.Parse("f|when|640|d|e|f|g", 0, 1));
-        Assert.Equal("640", info.SizeText);
-    }
-}
