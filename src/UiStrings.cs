@@ -929,8 +929,3 @@ public partial class 礞爉駆辑繷羰鯢癧
 		return "";
 	}
 }
-
-public partial class 徇顩汝搯地獖垻竡
-{
-}
-
