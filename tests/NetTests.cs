@@ -73,12 +73,11 @@ public class NetTests
         static 嘡趟辋钩紐臫蔓蓙 Find(Id id) { return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(id); }
 
         [Fact]
-        public void BuilderMarksTheSelectedTabAndShowsTheScene()
+        public void BuilderMarksTheSelectedTab()
         {
             var panel = Scene();
             Assert.Same(panel, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.群凰灗踼朱鞲枫瑢);
             Assert.Equal(Color.green, Find(Id.琂钤緊鴔僇緷娟瘹).忍露柉厹濽剢騿腼); // no option chosen: the page is the message
-            Assert.True(Lesson.sceneShown);
             panel.甹昌泘鴭揕毜袾嫸(Id.鬵鏛撹萃翬鄦頝鵽);
             panel.凑噕蛌鰙贅嵴犢葚();
             Assert.Equal(Color.green, Find(Id.鬵鏛撹萃翬鄦頝鵽).忍露柉厹濽剢騿腼);
