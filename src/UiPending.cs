@@ -6,8 +6,7 @@ using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
-// Members of the UI manager 繂瞁夎躖粢閁昃鳳 moved here unchanged from the file each block names. The framed box
-// 燍岒厭琮頧賱祪鋖 calls the aligned label 槵夡撀龏彋唴麓样 that nobody has written yet; ReloadColors, ShowPopupText and
+// Members of the UI manager 繂瞁夎躖粢閁昃鳳 moved here unchanged from the file each block names. ReloadColors, ShowPopupText and
 // CycleVariant call a colour-table load, popup variants and a popup hide that stand nowhere, not even under another
 // name, and have no caller. Each member goes back to the file and class its block names when what it calls is in.
 
@@ -74,33 +73,4 @@ public partial class 繂瞁夎躖粢閁昃鳳
 		// give a negative index.
 		ApplyVariant(variants[恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓() % variants.Length], false);
 	}
-}
-
-// moved unchanged from src/_________.4.cs
-public partial class 繂瞁夎躖粢閁昃鳳
-{
-
-    public 嘡趟辋钩紐臫蔓蓙 燍岒厭琮頧賱祪鋖(UnityEngine.Color backColor, UnityEngine.Color borderColor,
-        int borderSize, int padding, 
-        蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, 
-        int y, int width, int height,
-        string text, UnityEngine.Color textColor, 湝隼角餋喴寭限稿 alignment,
-            ulong id = 0, uint groupId = 0
-            )
-    {
-        嘡趟辋钩紐臫蔓蓙 image01 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, backColor, 0, groupId);
-        // add text
-        嘡趟辋钩紐臫蔓蓙 text01 = 槵夡撀龏彋唴麓样(layer, x + padding,
-            y, width - 2*padding, height,
-            text, textColor, alignment, id, groupId);
-        // The two border strips sit just above and just below the background rectangle, each
-        // borderSize tall, and cover only top and bottom.
-        嘡趟辋钩紐臫蔓蓙 image02 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y - borderSize, width,
-            borderSize, borderColor, 0, groupId);
-        嘡趟辋钩紐臫蔓蓙 image03 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y + height, width,
-            borderSize, borderColor, 0, groupId);
-        // set sorting layers
-        image01.潦鉵涬蟔汬鱮揑灥 = image02.潦鉵涬蟔汬鱮揑灥 = image03.潦鉵涬蟔汬鱮揑灥 = layer;
-        return text01;
-    }
 }

@@ -611,4 +611,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             answer++;
         }
     }
+
+    /// <summary>A rich-text element (a scroll view) showing text laid out with a cell formatter; the framed box
+    /// 燍岒厭琮頧賱祪鋖 puts its text in one.</summary>
+    public 嘡趟辋钩紐臫蔓蓙 槵夡撀龏彋唴麓样(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, Color color, 湝隼角餋喴寭限稿 formatter, ulong flags = 0UL, uint group = 0U)
+    {
+        哺甝桅撓霦胴膈喷 view = new 哺甝桅撓霦胴膈喷();
+        嘡趟辋钩紐臫蔓蓙 element = 硸袞鞤呻轄颣創奖(elementId, x, y, width, height, view, flags, group);
+        element.咛搧蟆碶啅達聏旯(color);
+        view.殽尫惰蒬厏的桠鉘(text, formatter);
+        return element;
+    }
 }
