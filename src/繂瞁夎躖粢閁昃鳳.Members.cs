@@ -477,27 +477,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>The chosen button of a dialog whose Enter goes to its text field, as if clicked (see 熱硙涜莀蟖専郙岽).</summary>
     public void 财鄹趇鰦鋴蒣啽苦(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
     {
-        if (button.鬬歆翡鋒蕒崓莮廀 != null)
-        {
-            button.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(button.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false);
-        }
-        if (transferOwn)
-        {
-            其攀壹綕钄痏钢跏(button.鴎嘢衿钟袏輿爔磎);
-        }
+        熱硙涜莀蟖専郙岽(button, transferOwn, index);
     }
 
     /// <summary>The chosen button of the third dialog kind, as if clicked (see 熱硙涜莀蟖専郙岽).</summary>
     public void 蛊旹浲貲敥摹蜮帧(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
     {
-        if (button.鬬歆翡鋒蕒崓莮廀 != null)
-        {
-            button.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(button.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false);
-        }
-        if (transferOwn)
-        {
-            其攀壹綕钄痏钢跏(button.鴎嘢衿钟袏輿爔磎);
-        }
+        熱硙涜莀蟖専郙岽(button, transferOwn, index);
     }
 
     /// <summary>

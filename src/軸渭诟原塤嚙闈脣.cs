@@ -98,15 +98,7 @@ public class 軸渭诟原塤嚙闈脣
 		{
 			return;
 		}
-		float w = sprite.須养錎扩圿麽噐罁 * scale;
-		float h = sprite.搏蒳鸮续哃尊觬轄 * scale;
-		GL.Begin(GL.QUADS);
-		GL.Color(tint * color);
-		GL.Vertex3(x, y, 0f);
-		GL.Vertex3(x + w, y, 0f);
-		GL.Vertex3(x + w, y + h, 0f);
-		GL.Vertex3(x, y + h, 0f);
-		GL.End();
+		凟棼眙镭噚宸垬昑(x, y, sprite.須养錎扩圿麽噐罁 * scale, sprite.搏蒳鸮续哃尊觬轄 * scale, index, tint, material);
 	}
 
 	/// <summary>
