@@ -219,3 +219,41 @@ public class UiManagerTests
         Assert.NotEmpty(manager.笼袙羉甗鮏妄年惺);
     }
 }
+
+[Collection("engine")]
+public class UiManagerJobTests
+{
+    static 繂瞁夎躖粢閁昃鳳 Scene()
+    {
+        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "uim-tests"));
+        Start.GameUi.Build();
+        return Start.GameUi.Manager;
+    }
+
+    [Fact]
+    public void ToastShowsAtTheNextDrawTimesOutAndIsExtendedOrReplacedByItsId()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        // The app's part of the scene gives the close icon's atlas; its sprite's name is a hidden string (blank).
+        Start.GameScene.Parts.Find(p => p.order == 40).build(new string[0]);
+        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 14f, 14f, "", 1f);
+        var left = 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊;
+        manager.噤掔魯鳧贋报塳嶕("one", left, 10, 20, 200, 繂瞁夎躖粢閁昃鳳.鏵鉣哢鸮椝虽皷殄, 1f, 1053u);
+        Assert.Null(manager.卜巓露貐綀肂観鰎(1053u));
+        EngineHost.Frame();
+        // A label and its close button, in the toast's group.
+        Assert.Equal(2, manager.瑮桶娿辀莘岘蝩漬(1053u));
+        Assert.Equal(10f, manager.卜巓露貐綀肂観鰎(1053u).刱鏇槀幪陘鐤洒祀.x);
+        // Extend: the same toast gets a new time and stays past its first one (1 s, 0.02 s a frame).
+        manager.噤掔魯鳧贋报塳嶕("two", left, 10, 20, 200, 繂瞁夎躖粢閁昃鳳.鏵鉣哢鸮椝虽皷殄, 2f, 1053u, 16, 8, 繂瞁夎躖粢閁昃鳳.庡冊簌翀篲餎貌歬.羏屵耍撰龇杲蘱衇);
+        EngineHost.Frames(60);
+        Assert.Equal("one", manager.卜巓露貐綀肂観鰎(1053u).缩賂壞哑貏遥藩斍);
+        // Replace: the old one goes at once, the new one shows at the next draw.
+        manager.噤掔魯鳧贋报塳嶕("three", left, 10, 20, 200, 繂瞁夎躖粢閁昃鳳.鏵鉣哢鸮椝虽皷殄, 0.5f, 1053u, 16, 8, 繂瞁夎躖粢閁昃鳳.庡冊簌翀篲餎貌歬.蔤撰餙蓄餥掊聲馞);
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1053u));
+        EngineHost.Frame();
+        Assert.Equal("three", manager.卜巓露貐綀肂観鰎(1053u).缩賂壞哑貏遥藩斍);
+        EngineHost.Frames(30);
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1053u));
+    }
+}
