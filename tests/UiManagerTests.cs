@@ -279,4 +279,17 @@ public class UiManagerJobTests
         嘡趟辋钩紐臫蔓蓙 sprite = manager.騡韌蛱舟釲彪吲癝((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)5021, 5, 6, -1, -1, atlas, "s", Color.white, Color.yellow, Color.red, 0uL, 0u);
         Assert.Equal((new Rect(5, 6, 40, 20), Color.yellow, Color.red), (sprite.刱鏇槀幪陘鐤洒祀, sprite.忍露柉厹濽剢騿腼, sprite.傲券癨鼠娯荹獇鄺));
     }
+
+    [Fact]
+    public void KeyMissingFromTheLanguageTableFallsBackToItsCapitalisedWords()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        bool found;
+        Assert.Equal("My Item-Box", manager.鍈谏鶽盒叾姇褴閶("my_item-box", false, out found));
+        Assert.False(found);
+        // Text that has capitals already stays as it is unless the fallback is forced.
+        Assert.Equal("my Box", manager.鍈谏鶽盒叾姇褴閶("my Box", false, out found));
+        Assert.Equal("My Box", manager.鍈谏鶽盒叾姇褴閶("my Box", true, out found));
+        Assert.Equal("", manager.鍈谏鶽盒叾姇褴閶("", true, out found));
+    }
 }
