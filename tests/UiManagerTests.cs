@@ -292,4 +292,24 @@ public class UiManagerJobTests
         Assert.Equal("My Box", manager.鍈谏鶽盒叾姇褴閶("my Box", true, out found));
         Assert.Equal("", manager.鍈谏鶽盒叾姇褴閶("", true, out found));
     }
+
+    [Fact]
+    public void ForcedUiSoundPlaysOnTheSoundObjectsSourceOncePerCall()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        // The sound object's name is a hidden string (blank): the scene's blank-named object, given its source here.
+        GameObject.Find("").AddComponent<AudioSource>();
+        StringWriter output = new StringWriter();
+        EngineHost.Out = output;
+        try
+        {
+            manager.饛墤袤羥箫湼饴砛("click", true);
+            manager.饛墤袤羥箫湼饴砛("click", true);
+        }
+        finally
+        {
+            EngineHost.Out = System.Console.Out;
+        }
+        Assert.Equal(2, output.ToString().Split("sound  click").Length - 1);
+    }
 }
