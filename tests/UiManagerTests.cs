@@ -218,17 +218,6 @@ public class UiManagerTests
         Assert.NotEqual(0uL, answers[1].沍醰偻忓蟻垳無枋 & 繂瞁夎躖粢閁昃鳳.蕬泱眂喿諃沭隧摝);
         Assert.NotEmpty(manager.笼袙羉甗鮏妄年惺);
     }
-}
-
-[Collection("engine")]
-public class UiManagerJobTests
-{
-    static 繂瞁夎躖粢閁昃鳳 Scene()
-    {
-        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "uim-tests"));
-        Start.GameUi.Build();
-        return Start.GameUi.Manager;
-    }
 
     [Fact]
     public void ToastShowsAtTheNextDrawTimesOutAndIsExtendedOrReplacedByItsId()
@@ -261,13 +250,12 @@ public class UiManagerJobTests
     public void FactoryElementsTakeTheRectsTheirArgumentsImply()
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();
-        var id = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)5001;
         ulong raw = 繂瞁夎躖粢閁昃鳳.鏵鉣哢鸮椝虽皷殄;
         // A label of no size takes its text's size; flags 2 and 8 put x at its centre and y at its bottom.
-        嘡趟辋钩紐臫蔓蓙 label = manager.觀掽澿嬂鷉訕夲膚(id, 100, 50, 0, 0, "abcd", Color.white, raw | 2uL | 8uL, 0u);
+        嘡趟辋钩紐臫蔓蓙 label = manager.觀掽澿嬂鷉訕夲膚(Id(5001), 100, 50, 0, 0, "abcd", Color.white, raw | 2uL | 8uL, 0u);
         Assert.Equal(new Rect(84, 34, 32, 16), label.刱鏇槀幪陘鐤洒祀);
         // A row of toggles splits its width on rounded edges: 100 in three is 33, 34, 33.
-        var ids = new[] { (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)5011, (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)5012, (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)5013 };
+        var ids = new[] { Id(5011), Id(5012), Id(5013) };
         manager.屢闽疤僴淅礫嶰塇(ids, 0, 0, 100, 20, new[] { "a", "b", "c" }, Color.white, raw, 0u);
         Assert.Equal(new[] { 33f, 34f, 33f }, System.Array.ConvertAll(ids, i => manager.涵軎煡糀杷擉槊穊(i).刱鏇槀幪陘鐤洒祀.width));
         // A menu column drops the entries of no command and gives the others theirs.
@@ -276,7 +264,7 @@ public class UiManagerJobTests
         // A sprite button of negative size takes its sprite's, with its hover and pressed colours.
         軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 128, 64, false);
         atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 40f, 20f, "s", 1f);
-        嘡趟辋钩紐臫蔓蓙 sprite = manager.騡韌蛱舟釲彪吲癝((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)5021, 5, 6, -1, -1, atlas, "s", Color.white, Color.yellow, Color.red, 0uL, 0u);
+        嘡趟辋钩紐臫蔓蓙 sprite = manager.騡韌蛱舟釲彪吲癝(Id(5021), 5, 6, -1, -1, atlas, "s", Color.white, Color.yellow, Color.red, 0uL, 0u);
         Assert.Equal((new Rect(5, 6, 40, 20), Color.yellow, Color.red), (sprite.刱鏇槀幪陘鐤洒祀, sprite.忍露柉厹濽剢騿腼, sprite.傲券癨鼠娯荹獇鄺));
     }
 
@@ -304,12 +292,21 @@ public class UiManagerJobTests
         try
         {
             manager.饛墤袤羥箫湼饴砛("click", true);
+            // A screen with sounds of its own has its suffixed variant tried first; the suffix is a hidden string
+            // (blank), so the variant is the plain clip.
+            繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = new OwnSounds();
             manager.饛墤袤羥箫湼饴砛("click", true);
         }
         finally
         {
             EngineHost.Out = System.Console.Out;
+            繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
         }
         Assert.Equal(2, output.ToString().Split("sound  click").Length - 1);
+    }
+
+    class OwnSounds : 滬陟趁魨磄賳祐鴃
+    {
+        public override bool 敠虺艭暧齆趲褆嗽() { return true; }
     }
 }
