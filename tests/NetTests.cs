@@ -140,6 +140,28 @@ public class NetTests
             Assert.Equal(0, panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
             鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = new 鏵郞閔筚峱岍泬褱();
             Assert.Equal(1, panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
+
+            // start a level from a remote resource: its key by the level id; the user holds the (blank) right, so the
+            // resource goes to the app
+            var remote = new 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 { key = "k" };
+            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鱦鑢閯蔰裈觜凟軨 = new Dictionary<int, string> { { 5, "k" } };
+            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 = new List<蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝> { remote };
+            levels.歧刓裋柖猧炅慞啱[0].镧揀黠腹媙惮辘柅 = 5;
+            鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.緁鬰珖陖彙顫轶鯞("");
+            controller.鼵嘊織喫羠閨畘讴 = Action_.妮釋咷鍑禝揉因嵹;
+            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+            Assert.Same(remote, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.馝嵖闕懺瑹匞犧蓱);
+            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鱦鑢閯蔰裈觜凟軨 = null;
+            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 = null;
+
+            // confirm asked again (code 1) with a user signed in: the chosen item becomes the user's, its index kept
+            panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(6, Mode.嘓皽據拝嚼兌枎瓾));
+            panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(7, Mode.嘓皽據拝嚼兌枎瓾));
+            panel.雷草羇鄼柺鋖牴稻.妫楑针裃芶轛慚它 = 1;
+            controller.鼵嘊織喫羠閨畘讴 = Action_.挭訩嫣迿啯滂晉咧;
+            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸, Channel.輢湄砅終島蛑饻詖, null, 1);
+            Assert.Equal(7, 鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.item);
+            Assert.Equal(1, panel.萺飭镚罎娺瑃泼曄);
             鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = null;
 
             panel.鍲橏儯螂怊鐨箼熔 = Id.鬵鏛撹萃翬鄦頝鵽; // reset colour: the UI manager's default goes to slot 1

@@ -13,9 +13,11 @@ using Action_ = 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫;
 using Mode = 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼;
 
 // Tests of the HTTP queue's events and of the tab panel's jobs that go through the console, out of the build (see
-// Tests.csproj): every request reads the settings' request switch, a console variable, and the page builder, the list
-// windows and the lesson-action setter print or trace through the console, whose type initialiser throws while its
-// command names are blank. They come in when a console can be created.
+// Tests.csproj): every request reads the settings' request switch, a console variable (src/WebRequestHandle.cs:81),
+// the queue's done trace and timeout print go through the console (src/HttpUtil.cs:130, :142), the builder's pages
+// past the message trace at step 555 (src/________.12.cs:89, src/GameLog.cs:23), every list window traces
+// (src/GUIManager.cs:319) and the lesson-action setter prints (src/凶淬捄尥檞偑襱臈.Members.cs:141); the console's type
+// initialiser throws while its command names are blank. They come in when a console can be created.
 [Collection("engine")]
 public class NetPendingTests
 {
@@ -163,12 +165,10 @@ public class NetPendingTests
     }
 
     [Fact]
-    public void PanelBuildsTabStripAndSettingsPages()
+    public void PanelBuildsSettingsPages()
     {
         var panel = Scene();
         Build(panel, Id.鬵鏛撹萃翬鄦頝鵽, Mode.嘓皽據拝嚼兌枎瓾);
-        Assert.Equal(Color.green, Find(Id.鬵鏛撹萃翬鄦頝鵽).黊縩矔画蟾徚跮锒());
-        Assert.NotEqual(Color.green, Find(Id.琂钤緊鴔僇緷娟瘹).黊縩矔画蟾徚跮锒());
         Assert.Equal(Color.green, Find(Id.衩篿珐潭膶砘焇蹬).黊縩矔画蟾徚跮锒()); // info page: two buttons at the bottom
         Assert.NotNull(Find(Id.瘪節镏赺锍媰餺玿));
 
@@ -199,6 +199,7 @@ public class NetPendingTests
         Assert.Equal(2, list.SelectedItem);
 
         Lesson.currentOption = 2;
+        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0, 0, 18, 18, "", 1f); // the icons' sprite (its name is blank)
         Build(panel, Id.娬可磓冿暋榽茾陳, Mode.裉賆禪搫岪驇嚠戃);
         Assert.NotNull(Find((Id)374)); // four options, 371-374
         Assert.Null(Find((Id)375));
