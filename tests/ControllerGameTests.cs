@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -6,7 +5,8 @@ using Xunit;
 // The game controller's jobs as the game scene joins them (start/GameCtl.cs): the viewer camera, its gestures and
 // the controller's tick. Each goes through the console or the settings (whose variables register with the console),
 // so this file waits, out of the test build, until the console can be created (see README: its command names are
-// blank).
+// blank). The tick, Alt+click and screenshot tests fail on an assertion, not an exception: the viewer camera's Start
+// and the controller's Awake and Start stop at the console, so the tick never runs.
 [Collection("engine")]
 public class ControllerGameTests
 {
@@ -18,7 +18,7 @@ public class ControllerGameTests
     }
 
     [Fact]
-    public void GesturesOrbitPanAndZoomWithInertiaAndTheGridBuilds()
+    public void GesturesOrbitPanAndZoomWithInertia()
     {
         EngineHost.Reset(1, Path.GetTempPath());
         Start.GameUi.Build();
@@ -53,13 +53,6 @@ public class ControllerGameTests
         Assert.Equal(8u, view.斄悷嬴龘洛螼挈鳾(2, Touches(25, 130, 275, 130)));
         view.淑歟地憇痃颪瞮昨();
         Assert.True(view.抋葿倐藍債寓購藹() < 10f);
-
-        // The ground grid: a line pair per cell edge each way and a shaded quad; clearing drops them.
-        view.缙黱嵉睎羾嚯粅虉(1f, 4f, 2f, Color.white);
-        Assert.Equal(16, view.憆旾煿媟鏚耾痭紗);
-        Assert.Equal(new Vector3(2f, -0.01f, 1f), view.縪籪假蝢釡慴偒閏[2]);
-        view.庬茬瘆翷釈荽裷妴();
-        Assert.Null(view.徖鉛紏愥嬜籋烆鋫);
     }
 
     static 凶淬捄尥檞偑襱臈 Game(int frames = 2)
@@ -186,17 +179,6 @@ public class ControllerGameTests
     }
 
     [Fact]
-    public void ATextureSwapsToTheSameKeyOfTheOtherSet()
-    {
-        凶淬捄尥檞偑襱臈 controller = Game();
-        Texture2D plain = new Texture2D(1, 1), worn = new Texture2D(1, 1);
-        controller.textureSets[(猇戧饡曖體琾鷗慿)0] = new Dictionary<string, Texture2D> { { "hull", plain } };
-        controller.textureSets[(猇戧饡曖體琾鷗慿)1] = new Dictionary<string, Texture2D> { { "hull", worn } };
-        Assert.Same(worn, controller.雬杞垧旅瘪魷焤郋(plain, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
-        Assert.Null(controller.雬杞垧旅瘪魷焤郋(worn, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
-    }
-
-    [Fact]
     public void AltClickPicksThePartUnderTheMouseByItsOwner()
     {
         凶淬捄尥檞偑襱臈 controller = Game();
@@ -226,47 +208,5 @@ public class ControllerGameTests
         EngineHost.Frames(2);
         Assert.True(File.Exists(path));
         Assert.False(controller.兖釄竢磩猻駤儲悶);
-    }
-
-    [Fact]
-    public void BuiltPartsBeyondTheCapAreDroppedSmallestFirst()
-    {
-        凶淬捄尥檞偑襱臈 controller = Game();
-        float[] sizes = { 4f, 2f, 1f, 3f }; // body, door, hinge, wheel
-        for (int i = 0; i < sizes.Length; i++)
-        {
-            簍缁杵徱諷皓矁餠 part = controller.化瞑鎛岣詑刻玓僎[i];
-            part.篼嘤庥惫搪襵払敗 = part.鹗染敭咥釉扔鵛湨;
-            Vector3[] box = new Vector3[8];
-            for (int v = 0; v < 8; v++) box[v] = new Vector3(v & 1, (v >> 1) & 1, (v >> 2) & 1) * sizes[i];
-            part.gameObject.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = box };
-        }
-        var kept = new List<兗匛瑗醑厖盋艮滱>();
-        var dropped = new List<兗匛瑗醑厖盋艮滱>();
-        簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(2);
-        try
-        {
-            controller.醕鱿夅污釡澻翔鮬(0, kept, dropped);
-        }
-        finally
-        {
-            簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(8);
-        }
-        Assert.Equal(new[] { 3, 0 }, kept.ConvertAll(c => c.index));
-        Assert.Equal(new[] { 2, 1 }, dropped.ConvertAll(c => c.index));
-    }
-
-    [Fact]
-    public void PendingNoticesShowOneButtonPerFlagAndClearTheOneShotBits()
-    {
-        凶淬捄尥檞偑襱臈 controller = Game();
-        controller.槾綳紁率湑靑鮻劝 = 1u | 4u | 256u;
-        controller.蕈肀悼鲸疕懼負鳻(1);
-        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
-        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.湕库刜秌嗑畊隧礨));
-        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.贊夭阻謒卧兝沺杙));
-        Assert.Null(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.骧笓秏髶礈蝷扵躷)); // bit 16 is not set
-        Assert.Equal(1u, controller.羠藵潖蛘嶣嘀倭綑);
-        Assert.Equal(260u, controller.槾綳紁率湑靑鮻劝);
     }
 }

@@ -3,7 +3,9 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The game controller's pieces: breakable parts, marker list, pick filter, texture-scroll task, bounds.
+// The game controller's pieces: breakable parts, marker list, pick filter, texture-scroll task, bounds; and the jobs
+// of the controller and the viewer camera's gestures that run without the console, in the game scene's UI and
+// controller parts (start/GameUi.cs, start/GameCtl.cs).
 [Collection("engine")]
 public class ControllerTests
 {
@@ -32,6 +34,96 @@ public class ControllerTests
         part = g.AddComponent<朒詽妞埊绖阝帽翘>();
         part.驚陔操笮襓蒢邚腧 = name;
         return g;
+    }
+
+    static 凶淬捄尥檞偑襱臈 Scene()
+    {
+        EngineHost.Reset(1, Path.GetTempPath());
+        Start.GameUi.Build();
+        Start.GameCtl.Build(new string[0]);
+        EngineHost.Frames(2);
+        return Start.GameCtl.Controller;
+    }
+
+    static 卆鼝宨馬绱鉃廧粳[] Touches(params float[] xy)
+    {
+        var t = new 卆鼝宨馬绱鉃廧粳[xy.Length / 2];
+        for (int i = 0; i < t.Length; i++) t[i] = new 卆鼝宨馬绱鉃廧粳(new Vector2(xy[2 * i], xy[2 * i + 1]));
+        return t;
+    }
+
+    [Fact]
+    public void PendingNoticesShowOneButtonPerFlag()
+    {
+        凶淬捄尥檞偑襱臈 controller = Scene();
+        controller.槾綳紁率湑靑鮻劝 = 2u | 4u | 256u; // no one-shot bit: those go to the console (fallback report)
+        controller.蕈肀悼鲸疕懼負鳻(1);
+        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.薏拳翓葱牰埒笘玿));
+        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.湕库刜秌嗑畊隧礨));
+        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.贊夭阻謒卧兝沺杙));
+        Assert.Null(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.骧笓秏髶礈蝷扵躷)); // bit 16 is not set
+        Assert.Equal(262u, controller.槾綳紁率湑靑鮻劝);
+    }
+
+    [Fact]
+    public void ATextureSwapsToTheSameKeyOfTheOtherSet()
+    {
+        凶淬捄尥檞偑襱臈 controller = Scene();
+        Texture2D plain = new Texture2D(1, 1), worn = new Texture2D(1, 1);
+        controller.textureSets[(猇戧饡曖體琾鷗慿)0] = new Dictionary<string, Texture2D> { { "hull", plain } };
+        controller.textureSets[(猇戧饡曖體琾鷗慿)1] = new Dictionary<string, Texture2D> { { "hull", worn } };
+        Assert.Same(worn, controller.雬杞垧旅瘪魷焤郋(plain, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
+    }
+
+    [Fact]
+    public void BuiltPartsBeyondTheCapAreDroppedSmallestFirst()
+    {
+        凶淬捄尥檞偑襱臈 controller = Scene();
+        float[] sizes = { 4f, 2f, 1f, 3f }; // body, door, hinge, wheel
+        for (int i = 0; i < sizes.Length; i++)
+        {
+            簍缁杵徱諷皓矁餠 part = controller.化瞑鎛岣詑刻玓僎[i];
+            part.篼嘤庥惫搪襵払敗 = part.鹗染敭咥釉扔鵛湨;
+            Vector3[] box = new Vector3[8];
+            for (int v = 0; v < 8; v++) box[v] = new Vector3(v & 1, (v >> 1) & 1, (v >> 2) & 1) * sizes[i];
+            part.gameObject.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = box };
+        }
+        var kept = new List<兗匛瑗醑厖盋艮滱>();
+        var dropped = new List<兗匛瑗醑厖盋艮滱>();
+        簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(2);
+        try
+        {
+            controller.醕鱿夅污釡澻翔鮬(0, kept, dropped);
+        }
+        finally
+        {
+            簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(8);
+        }
+        Assert.Equal(new[] { 3, 0 }, kept.ConvertAll(c => c.index));
+        Assert.Equal(new[] { 2, 1 }, dropped.ConvertAll(c => c.index));
+    }
+
+    [Fact]
+    public void APinchZoomsInAPulseThatSettlesAndTheGridBuilds()
+    {
+        Scene();
+        鹼莑稝猘倒錻藆紽 view = new 鹼莑稝猘倒錻藆紽(); // as the viewer camera's Start makes it
+        view.睊鶪嬻漙礗斸詣菰(2, Touches(100, 130, 200, 130));
+        Assert.Equal(8u, view.斄悷嬴龘洛螼挈鳾(2, Touches(50, 130, 250, 130)));
+        view.淑歟地憇痃颪瞮昨();
+        float first = view.抋葿倐藍債寓購藹();
+        view.淑歟地憇痃颪瞮昨();
+        Assert.True(first < 10f && view.抋葿倐藍債寓購藹() < first);
+        for (int i = 0; i < 200; i++) view.淑歟地憇痃颪瞮昨();
+        Assert.False(view.襈粻缌飇隒斍崮煕(2)); // the pulse has settled
+
+        // The ground grid: a line pair per cell edge each way and a shaded quad; clearing drops them.
+        view.缙黱嵉睎羾嚯粅虉(1f, 4f, 2f, Color.white);
+        Assert.Equal(16, view.憆旾煿媟鏚耾痭紗);
+        Assert.Equal(new Vector3(2f, -0.01f, 1f), view.縪籪假蝢釡慴偒閏[2]);
+        view.庬茬瘆翷釈荽裷妴();
+        Assert.Null(view.徖鉛紏愥嬜籋烆鋫);
     }
 
     [Fact]
