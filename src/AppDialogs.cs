@@ -18,11 +18,6 @@ public partial class 繂瞁夎躖粢閁昃鳳
         蓬滦受縿庣惏遹鐛(posX, posY, title, text, clickedCorner, (clickedCorner != null) ? clickedCorner.楊蓔鐩驼颾簄狽钟(area) : -1, textsize, textcolor, micCheckPhrase, sayAudioId, soundId, material, (uint)groupId);
     }
 
-    public void 蓬滦受縿庣惏遹鐛(int posX, int posY, string title, string text, 軸渭诟原塤嚙闈脣 clickedCorner, int area, float textsize, Color textcolor, string[] micCheckPhrase, int sayAudioId, int soundId, Material material = null, int groupId = 0)
-    {
-        蓬滦受縿庣惏遹鐛(posX, posY, title, text, clickedCorner, area, textsize, textcolor, micCheckPhrase, sayAudioId, soundId, material, (uint)groupId);
-    }
-
     /// <summary>The number of elements in the group the state's number names.</summary>
     public int 瑮桶娿辀莘岘蝩漬(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 group)
     {

@@ -9,28 +9,28 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
     }
 
     public void 蓬滦受縿庣惏遹鐛(
-        int x, 
-        int y, 
+        int posX, 
+        int posY, 
         string title, 
         string text, 
-        軸渭诟原塤嚙闈脣 font, 
-        int fontSize,
-        float spacing,
-        UnityEngine.Color color,
-        string[] lines, 
-        int width = -1, 
-        int height = -1,
+        軸渭诟原塤嚙闈脣 clickedCorner, 
+        int area,
+        float textsize,
+        UnityEngine.Color textcolor,
+        string[] micCheckPhrase, 
+        int sayAudioId = -1, 
+        int soundId = -1,
         UnityEngine.Material material = null,
         uint groupId = 0
         )
     {
         嬢葋崿焑鮅徶躵祷(
-            x,
-            y,
+            posX,
+            posY,
             title,
             text,
-            new 礞爉駆辑繷羰鯢癧(font, fontSize, spacing, color, material),
-            lines , width, height, groupId, 0);
+            new 礞爉駆辑繷羰鯢癧(clickedCorner, area, textsize, textcolor, material),
+            micCheckPhrase , sayAudioId, soundId, groupId, 0);
     }
 
 
