@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using Start;
@@ -25,6 +26,20 @@ public class DispatcherTests
         if (app.驒贶餠垙緘喞巍泀 == null) app.驒贶餠垙緘喞巍泀 = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨>();
         app.驒贶餠垙緘喞巍泀[name] = entry;
         return entry;
+    }
+
+    static int Opens(簖袪偠粿遖壞哥県 app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 state)
+    {
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.軛唕員蹙朙鋥撦锵();
+        app.穗妀僒鱶墣揑烇瑀(state, "");
+        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.挥棊徇贂墺詸錟艴.Count;
+    }
+
+    static string Shown()
+    {
+        List<string> texts = new List<string>();
+        foreach (嘡趟辋钩紐臫蔓蓙 element in 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.挥棊徇贂墺詸錟艴) texts.Add(element.缩賂壞哑貏遥藩斍);
+        return string.Join("|", texts);
     }
 
     [Fact]
@@ -126,5 +141,90 @@ public class DispatcherTests
         蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 before = app.燴矔窭怞涪墄譼郜();
         app.鹵诰勌薤增颔鄉鍌();
         Assert.Equal(before, app.燴矔窭怞涪墄譼郜());
+    }
+
+    [Fact]
+    public void DialogStatesOpenADialogOfEachKind()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame();
+        // A message dialog, a centred box, a voice dialog, the sign-in choice and (without the panel) the input dialog.
+        Assert.True(Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.廨织喧嚻损鞿卛蟩) > 0);
+        Assert.True(Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.厄塷魓齂绂懃顛怬) > 0);
+        Assert.True(Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.铪鰃嘠窄鰃毱怞北) > 0);
+        Assert.True(Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.綂竉纜劃扮级寵马) > 0);
+        app.跰夡瘡飶衹霆奠胋 = null;
+        Assert.True(Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.虡啺蠮跏闎硓駷蛑) > 0);
+        // The picture choice shows its second answer only while the app's flag holds.
+        int one = Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.敚桿猯曞鴴滪釵坏);
+        app.柽鱱賩鏾娃谨匜鴊 = true;
+        Assert.Equal(one + 1, Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.敚桿猯曞鴴滪釵坏));
+    }
+
+    [Fact]
+    public void ResultCodesOpenTheirDialogs()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame();
+        app.趢熔楪铏矿珫磺馩 = "E7";
+        foreach (簖袪偠粿遖壞哥県.馂轎嚓豇逬祍硰鬃 code in Enum.GetValues<簖袪偠粿遖壞哥県.馂轎嚓豇逬祍硰鬃>())
+        {
+            app.柕遪苣铑逢芣湳莄 = code;
+            Assert.True(Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.暄嘤鐏椘灇膡蝖赥) > 0);
+        }
+        // The last but one appends the app's detail text to its message.
+        app.柕遪苣铑逢芣湳莄 = 簖袪偠粿遖壞哥県.馂轎嚓豇逬祍硰鬃.蠣釰盎篁鵟祮镱葭;
+        Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.暄嘤鐏椘灇膡蝖赥);
+        Assert.Contains("E7", Shown());
+    }
+
+    [Fact]
+    public void FlagReportShowsTheLowestFlagAbove31()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame();
+        鐐摄轠艒噥獅骚詾.溶篳瘈鱓鑦縯鲺遪 = null;
+        app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.泰捺鱿惦譡鮔苶敦, "");
+        Assert.Null(鐐摄轠艒噥獅骚詾.溶篳瘈鱓鑦縯鲺遪);
+        app.埜妪忡澀藅比掣葺 = (1L << 40) | (1L << 43);
+        app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.泰捺鱿惦譡鮔苶敦, "");
+        Assert.Same(app.夃楓鐙灭項鉟禬趔, 鐐摄轠艒噥獅骚詾.溶篳瘈鱓鑦縯鲺遪);
+        Assert.Equal(40, 鐐摄轠艒噥獅骚詾.惣竲渕矮唫嬈獾矔);
+    }
+
+    [Fact]
+    public void ProgressRowAndProductSummaryShowTheirNumbers()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame();
+        app.盌靠褑肪摫欽標構 = 3;
+        app.拃嬺终垢愛倲檔畃 = new int[] { 1, 2, 3, 4, 5, 6, 7 };
+        for (int i = 0; i < 7; i++) app.拃嬺终垢愛倲檔畃[i] *= 1048576;
+        Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.嬘爣誡溍舘娤昆鮲);
+        Assert.Contains("1.02.03.04.05.06.07.0", Shown());
+        // Without a bonus the summary shows the multiplier, with one the bonus.
+        app.蜓野忚匷怐芞雿浞 = 1.5f;
+        Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.控揔絍谶艗寪勚椈);
+        Assert.Contains("1.5", Shown());
+        app.靾叿翕泰峨呒晻媫 = 2.5f;
+        Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.控揔絍谶艗寪勚椈);
+        Assert.Contains("2.5", Shown());
+    }
+
+    [Fact]
+    public void EntryInfoDialogAndOverlayShowTheEntry()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame();
+        磵熎柢鉜蘋冋耱鏨 entry = app.厚羍懑繩璂緊玦詒 = AddEntry(app, "W", 1);
+        entry.槡紅嵑凘覇蘌罣櫿 = new string[] { "", "", "", "Tale" };
+        entry.閡吏謌篜蛆笎蜽斒 = "Bonus";
+        蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.崿罼裳窩醀朸趩餽 = new 蓀蕂煜沪驆疱闬繨.招妴騚蛱嵃豮濐錄[4];
+        蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.崿罼裳窩醀朸趩餽[3] = new 蓀蕂煜沪驆疱闬繨.招妴騚蛱嵃豮濐錄();
+        app.呥饤靍撑絚宐邴洡 = new 軸渭诟原塤嚙闈脣[] { app.酋厂韕縜褰懻勛飨 };
+        app.蛲廡柇澉首湚茹縣 = 3;
+        app.朦熅蜜訰长赮完啋 = 10;
+        app.璳拑浻臞騡筚頸堠 = 2;
+        Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.湾蔄鼆場鰞酜萖藎);
+        // Index 3 adds the entry's bonus text; the third showing on step 10 sets the app's flag.
+        Assert.Contains("TaleBonus", Shown());
+        Assert.True(app.纝鋎谽謹熎曦蘐蒠);
+        Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.虽儚夓鲖颾澤軪倨);
+        Assert.Contains("|W|", Shown());
     }
 }
