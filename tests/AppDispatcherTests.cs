@@ -195,16 +195,18 @@ public class DispatcherTests
         簖袪偠粿遖壞哥県 app = StartGame();
         app.盌靠褑肪摫欽標構 = 3;
         app.拃嬺终垢愛倲檔畃 = new int[] { 1, 2, 3, 4, 5, 6, 7 };
-        for (int i = 0; i < 7; i++) app.拃嬺终垢愛倲檔畃[i] *= 1048576;
+        string row = "";
+        for (int i = 0; i < 7; i++) row += 恬竫吭鮋誘籫聥宵.暓浖冄魫譑悻涗獛(app.拃嬺终垢愛倲檔畃[i] <<= 20);
         Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.嬘爣誡溍舘娤昆鮲);
-        Assert.Contains("1.02.03.04.05.06.07.0", Shown());
-        // Without a bonus the summary shows the multiplier, with one the bonus.
+        Assert.Contains(row, Shown());
+        // Without a bonus the summary shows the amount, the multiplier and their product; with one, the bonus.
+        app.斺槁呟盒铋鲻燅襳 = 7 << 20;
         app.蜓野忚匷怐芞雿浞 = 1.5f;
         Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.控揔絍谶艗寪勚椈);
-        Assert.Contains("1.5", Shown());
+        Assert.Contains("7.01.510.5", Shown());
         app.靾叿翕泰峨呒晻媫 = 2.5f;
         Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.控揔絍谶艗寪勚椈);
-        Assert.Contains("2.5", Shown());
+        Assert.Contains("2.57.0", Shown());
     }
 
     [Fact]
@@ -226,5 +228,26 @@ public class DispatcherTests
         Assert.True(app.纝鋎谽謹熎曦蘐蒠);
         Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.虽儚夓鲖颾澤軪倨);
         Assert.Contains("|W|", Shown());
+    }
+
+    [Fact]
+    public void PageTabsDrawAnUnderline()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame();
+        // The manager's fills wait for the UI camera's material; the separators are atlas draws.
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 = false;
+        app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
+        foreach ((uint group, string quads) in new[] { (1015u, "gl quads 2 (8)"), (0u, "gl quads 1 (4)") })
+        {
+            // With the top-line flag a page's tab draws its line above and its underline; another button only the line.
+            嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, group);
+            button.沍醰偻忓蟻垳無枋 |= 4503599627370496UL;
+            EngineHost.Frame();
+            StringWriter log = new StringWriter();
+            EngineHost.Out = log;
+            ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌), button);
+            EngineHost.Frame();
+            Assert.Contains(quads, log.ToString());
+        }
     }
 }
