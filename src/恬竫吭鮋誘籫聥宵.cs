@@ -219,9 +219,10 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return value < min || value > max;
 	}
 
-	public static string 暓浖冄魫譑悻涗獛(long bytes)
+	/// <summary>A size its callers give in megabytes (the console's system memory, the heap in MiB) or a plain amount, with one decimal.</summary>
+	public static string 暓浖冄魫譑悻涗獛(long megabytes)
 	{
-		return (bytes / 1048576.0).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
+		return megabytes.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	/// <summary>

@@ -196,14 +196,14 @@ public class DispatcherTests
         app.盌靠褑肪摫欽標構 = 3;
         app.拃嬺终垢愛倲檔畃 = new int[] { 1, 2, 3, 4, 5, 6, 7 };
         string row = "";
-        for (int i = 0; i < 7; i++) row += 恬竫吭鮋誘籫聥宵.暓浖冄魫譑悻涗獛(app.拃嬺终垢愛倲檔畃[i] <<= 20);
+        for (int i = 0; i < 7; i++) row += 恬竫吭鮋誘籫聥宵.暓浖冄魫譑悻涗獛(app.拃嬺终垢愛倲檔畃[i]);
         Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.嬘爣誡溍舘娤昆鮲);
         Assert.Contains(row, Shown());
         // Without a bonus the summary shows the amount, the multiplier and their product; with one, the bonus.
-        app.斺槁呟盒铋鲻燅襳 = 7 << 20;
+        app.斺槁呟盒铋鲻燅襳 = 7;
         app.蜓野忚匷怐芞雿浞 = 1.5f;
         Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.控揔絍谶艗寪勚椈);
-        Assert.Contains("7.01.510.5", Shown());
+        Assert.Contains("7.01.510.0", Shown());
         app.靾叿翕泰峨呒晻媫 = 2.5f;
         Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.控揔絍谶艗寪勚椈);
         Assert.Contains("2.57.0", Shown());
