@@ -10,14 +10,6 @@ namespace AppTests;
 [Collection("engine")]
 public class DispatcherTests
 {
-    static 簖袪偠粿遖壞哥県 StartGame()
-    {
-        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
-        Program.Scenes["game"](new string[0]);
-        EngineHost.Frames(1);
-        return 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
-    }
-
     static 磵熎柢鉜蘋冋耱鏨 AddEntry(簖袪偠粿遖壞哥県 app, string name, int id)
     {
         磵熎柢鉜蘋冋耱鏨 entry = new 磵熎柢鉜蘋冋耱鏨();
@@ -45,7 +37,7 @@ public class DispatcherTests
     [Fact]
     public void RewardScreenOpensOnlyOnce()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.挺柙诬碣妕蘈辅襲, "");
         骢隘蝍涺鴒悥汪闯[] shown = app.桻諈髮匘皅秔漌掭;
         Assert.NotNull(shown);
@@ -58,7 +50,7 @@ public class DispatcherTests
     [Fact]
     public void EntryRewardPopupGoesToThePopupService()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         AddEntry(app, "w", 7).讛嵺匯悜盢頃縿鴬.拼袳劶錁郤倻匉弸 = 4000f;
         app.遮羜鸯櫮斛鴊嘲徯 = 7;
         蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.浘鼴粞軧廀監憾矀 = 5;
@@ -70,7 +62,7 @@ public class DispatcherTests
     [Fact]
     public void QueuedActionsOfEachKind()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         磵熎柢鉜蘋冋耱鏨 entry = AddEntry(app, "w", 1);
         蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 = new List<蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝> { new 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 { key = "r" } };
         List<魤箓魩躪吓僈淧繊> queue = 鐐摄轠艒噥獅骚詾.紿嵭檪鯜蝞钚縉媢;
@@ -94,7 +86,7 @@ public class DispatcherTests
     [Fact]
     public void ResetSequenceSetsItsMarkFirst()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         app.厚羍懑繩璂緊玦詒 = AddEntry(app, "w", 1);
         // With an entry the first step sets the mark and the app's flag; the second step waits for the entry.
         app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.搢敘謠韐烙芣醄黓, "");
@@ -106,7 +98,7 @@ public class DispatcherTests
     [Fact]
     public void AnalyticsStatesStartAndStopTheirSubsystems()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         StringWriter log = new StringWriter();
         EngineHost.Out = log;
         app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.儙捽昘槴耧耨煁鈳, "");
@@ -122,7 +114,7 @@ public class DispatcherTests
     [Fact]
     public void TipRotatesThroughTwoTips()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         app.厚羍懑繩璂緊玦詒 = AddEntry(app, "w", 1);
         app.葲倘泾絍蔅盕嬱得 = new string[] { "a", "b" };
         app.舠爺腟轳啠圢梺徚 = 0;
@@ -135,7 +127,7 @@ public class DispatcherTests
     [Fact]
     public void WaitingStateIsEnteredOnce()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         app.鹵诰勌薤增颔鄉鍌();
         Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.胉嚳己料烄岸濍桞, app.嗍焠闶粂暥蚒炟毆());
         蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 before = app.燴矔窭怞涪墄譼郜();
@@ -146,7 +138,7 @@ public class DispatcherTests
     [Fact]
     public void DialogStatesOpenADialogOfEachKind()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         // A message dialog, a centred box, a voice dialog, the sign-in choice and (without the panel) the input dialog.
         Assert.True(Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.廨织喧嚻损鞿卛蟩) > 0);
         Assert.True(Opens(app, 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.厄塷魓齂绂懃顛怬) > 0);
@@ -163,7 +155,7 @@ public class DispatcherTests
     [Fact]
     public void ResultCodesOpenTheirDialogs()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         app.趢熔楪铏矿珫磺馩 = "E7";
         foreach (簖袪偠粿遖壞哥県.馂轎嚓豇逬祍硰鬃 code in Enum.GetValues<簖袪偠粿遖壞哥県.馂轎嚓豇逬祍硰鬃>())
         {
@@ -179,7 +171,7 @@ public class DispatcherTests
     [Fact]
     public void FlagReportShowsTheLowestFlagAbove31()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         鐐摄轠艒噥獅骚詾.溶篳瘈鱓鑦縯鲺遪 = null;
         app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.泰捺鱿惦譡鮔苶敦, "");
         Assert.Null(鐐摄轠艒噥獅骚詾.溶篳瘈鱓鑦縯鲺遪);
@@ -192,7 +184,7 @@ public class DispatcherTests
     [Fact]
     public void ProgressRowAndProductSummaryShowTheirNumbers()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         app.盌靠褑肪摫欽標構 = 3;
         app.拃嬺终垢愛倲檔畃 = new int[] { 1, 2, 3, 4, 5, 6, 7 };
         string row = "";
@@ -212,7 +204,7 @@ public class DispatcherTests
     [Fact]
     public void EntryInfoDialogAndOverlayShowTheEntry()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         磵熎柢鉜蘋冋耱鏨 entry = app.厚羍懑繩璂緊玦詒 = AddEntry(app, "W", 1);
         entry.槡紅嵑凘覇蘌罣櫿 = new string[] { "", "", "", "Tale" };
         entry.閡吏謌篜蛆笎蜽斒 = "Bonus";
@@ -233,7 +225,7 @@ public class DispatcherTests
     [Fact]
     public void PageTabsDrawAnUnderline()
     {
-        簖袪偠粿遖壞哥県 app = StartGame();
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         // The manager's fills wait for the UI camera's material; the separators are atlas draws.
         繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 = false;
         app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);

@@ -47,7 +47,7 @@ public class RecordTests
 [Collection("engine")]
 public class AppSceneTests
 {
-    static 簖袪偠粿遖壞哥県 StartGame(int frames)
+    internal static 簖袪偠粿遖壞哥県 StartGame(int frames)
     {
         EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
         Program.Scenes["game"](new string[0]);
@@ -106,9 +106,7 @@ public class StateHandlerTests
     [Fact(Skip = "the switch reaches the dispatcher's reset, whose trace line asks the console; its type initialiser throws while its command names are blank")]
     public void LeavingTheScreenClearsTheUiAndSwitchesTheApp()
     {
-        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
-        Program.Scenes["game"](new string[0]);
-        EngineHost.Frames(1);
+        AppSceneTests.StartGame(1);
         繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
         ui.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 10, 10, "");
         Assert.NotEmpty(ui.挥棊徇贂墺詸錟艴);
@@ -124,9 +122,7 @@ public class StateHandlerTests
     [Fact]
     public void WaitBoxShowsOneBoxAtATimeAndIsDismissed()
     {
-        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
-        Program.Scenes["game"](new string[0]);
-        EngineHost.Frames(1);
+        AppSceneTests.StartGame(1);
         繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
         ui.軛唕員蹙朙鋥撦锵();
         ui.槱巨嫈鲗恻矢邟鴡("", false);
@@ -142,9 +138,7 @@ public class StateHandlerTests
     [Fact]
     public void PromptBoxOpensOnceAndThenOnlyChangesItsTexts()
     {
-        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
-        Program.Scenes["game"](new string[0]);
-        EngineHost.Frames(1);
+        AppSceneTests.StartGame(1);
         繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
         ui.軛唕員蹙朙鋥撦锵();
         ui.锲腭豾猃麉瑾鵓圚("");
@@ -171,10 +165,7 @@ public class ButtonRendererTests
     [Fact]
     public void ItemSlotsAndSwappedTabsShowTheirPictures()
     {
-        EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
-        Program.Scenes["game"](new string[0]);
-        EngineHost.Frames(1);
-        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
+        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         // The manager's fills wait for the UI camera's material; the atlas draws are what is counted here.
         繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 = false;
         app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
