@@ -13,7 +13,7 @@ namespace Start
             GameScene.Parts.Add((40, Build));
         }
 
-        static void Build(string[] args)
+        public static void Build(string[] args)
         {
             GameObject holder = new GameObject("App");
             簖袪偠粿遖壞哥県 app = holder.AddComponent<簖袪偠粿遖壞哥県>();

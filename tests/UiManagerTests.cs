@@ -224,7 +224,7 @@ public class UiManagerTests
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();
         // The app's part of the scene gives the close icon's atlas; its sprite's name is a hidden string (blank).
-        Start.GameScene.Parts.Find(p => p.order == 40).build(new string[0]);
+        Start.GameApp.Build(new string[0]);
         簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 14f, 14f, "", 1f);
         var left = 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊;
         manager.噤掔魯鳧贋报塳嶕("one", left, 10, 20, 200, 繂瞁夎躖粢閁昃鳳.鏵鉣哢鸮椝虽皷殄, 1f, 1053u);
