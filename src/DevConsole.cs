@@ -946,7 +946,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         commands.Add(entry);
         // The list is re-sorted after every add because the binary searches need sorted input.
         commands.Sort();
-        namespaceName = parts[0].ToLower();
+        namespaceName = parts.Length > 0 ? parts[0].ToLower() : name;
         // Namespaces are stored in lower case and kept sorted for the BinarySearch in ExecuteLine.
         // A name with no colon adds no namespace.
         if (parts.Length > 1 && namespaces.BinarySearch(namespaceName) < 0) {

@@ -103,7 +103,7 @@ public class AppSceneTests
 [Collection("engine")]
 public class StateHandlerTests
 {
-    [Fact(Skip = "the switch reaches the dispatcher's reset, whose trace line asks the console; its type initialiser throws while its command names are blank")]
+    [Fact]
     public void LeavingTheScreenClearsTheUiAndSwitchesTheApp()
     {
         AppSceneTests.StartGame(1);

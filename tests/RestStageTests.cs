@@ -58,7 +58,7 @@ public class RestStageTests
         Assert.Equal(new Vector3(6f, 9.5f, -5f), stage.cameraOffset);
     }
 
-    [Fact(Skip = "the unknown type is reported through the console, whose type initialiser throws while its command names are blank")]
+    [Fact]
     public void AnUnknownEventTypeIsReportedAndAMissingFileReadsNothing()
     {
         StageConfig stage = Load("#30 = Flood\n");

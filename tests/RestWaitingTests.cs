@@ -35,7 +35,7 @@ public class RestWaitingTests
         return ((int[])codes.GetValue(null))[index];
     }
 
-    [Fact(Skip = "the prank logs through the console, whose type initialiser throws while its command names are blank")]
+    [Fact]
     public void PrankResetsItsOwnerThenRunsItsWorkerBetweenBreadcrumbs()
     {
         List<string> steps = new List<string>();

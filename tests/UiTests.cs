@@ -85,7 +85,7 @@ public class UiTests
         public override void 毨蓲磒醵哤滘嬿瀪() { handedOver++; }
     }
 
-    [Fact(Skip = "the fade draws with the UI camera's quad and material, made in its Awake after it registers a console variable; the console's type initializer throws while its command names are blank, so they are never made")]
+    [Fact]
     public void ScreenSwitchFadesOutEntersTheScreenFadesInAndGivesInputBack()
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();

@@ -297,7 +297,7 @@ public class WidgetJobTests
         Assert.Equal(2, list.妫楑针裃芶轛慚它);
     }
 
-    [Fact(Skip = "the label goes through the settings 繛壉賿嗷霓蹈孆厃, whose console variables reach the console, whose type initialiser throws while its command names are blank")]
+    [Fact]
     public void TitleListSizesItsIconColumnAndShowsTheTooltipOfTheNameUnderThePointer()
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();
@@ -339,7 +339,7 @@ public class WidgetJobTests
         view.嫬慝薯墇瑜瘥呹半();
     }
 
-    [Fact(Skip = "the entry downloads its icon through the HTTP queue, whose request reads a settings console variable; the console's type initialiser throws while its command names are blank")]
+    [Fact]
     public void StoreEntryParsesItsRecordIntoAPriceOrAReleaseDate()
     {
         Scene();
