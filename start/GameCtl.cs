@@ -1,6 +1,7 @@
 // The game scene's controller part: the viewer camera (邍賱硥鉪肊铌砥穨, Bullet2Particle, with its two lights) and the game
 // controller 凶淬捄尥檞偑襱臈 on its object, holding a model of a few parts (a body with a door and its hinge, a wheel) and
-// the texture-scroll effect's renderer. The viewer camera's Update runs the controller's tick each frame.
+// the texture-scroll effect's renderer. The viewer camera's Update runs the controller's tick each frame. When the
+// input ends, the camera's place, its main light and the controller's time, clicks and selected part are printed.
 using UnityEngine;
 
 namespace Start
@@ -38,7 +39,13 @@ namespace Start
             water.transform.SetParent(model.transform);
             controller.顩覔厌姲蒺栖冈泛 = water.AddComponent<MeshRenderer>();
             water.SetActive(false);
-            Program.SceneEnd += () => EngineHost.Print("view", string.Format("camera {0} looking {1}", viewer.transform.position, viewer.transform.rotation.eulerAngles));
+            Program.SceneEnd += () =>
+            {
+                EngineHost.Print("view", string.Format("camera {0} looking {1}, main light {2} {3} x{4}", viewer.transform.position,
+                    viewer.transform.rotation.eulerAngles, view.mainLight.transform.position, view.mainLight.color, view.mainLight.intensity));
+                EngineHost.Print("ctl", string.Format("time {0:0.00} s, clicks {1}, selected {2}", controller.弖壨溭鳆鈬毤焒蘨,
+                    controller.桦禽凌筬篫莌爓旺.钛彈鐁竏莕僘藊緔(), controller.狌赑偀挰飚齺槤呞 != null ? controller.狌赑偀挰飚齺槤呞.name : "none"));
+            };
         }
 
         static GameObject Part(string name, Transform parent, int id, Vector3 position, Vector3 size)
