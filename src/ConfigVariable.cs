@@ -355,7 +355,7 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
     }
 
     public void SetValueIfEditable(string value, bool save = true) {
-        if (name[0] == '$') {
+        if (name.IndexOf('$') == 0) {
             return;
         }
         SetValue(value, save);

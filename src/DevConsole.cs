@@ -242,8 +242,9 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static void ClearLines() {
+        // A blank text gets no layout, so its line is null.
         foreach (簛鍏鰿阎挱绛奪嗛 line in Instance.lines) {
-            line.Release();
+            line?.Release();
         }
         Instance.lines.Clear();
     }
@@ -372,7 +373,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             if (args.Length > 2) {
                 variable.SetValue(args[2], true);
                 // The hook runs only for top-level sets, and not for names that begin with '$'.
-                if (scriptDepth == 0 && variable.GetName()[0] != '$') {
+                if (scriptDepth == 0 && variable.GetName().IndexOf('$') != 0) {
                     RunHook(ConsoleText.HookSetVar());
                 }
                 if (variable.GetName() == ConsoleText.VarLayoutA() || variable.GetName() == ConsoleText.VarLayoutB()) {
@@ -425,8 +426,8 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             }
             string aliasName = args[1];
             // The alternate quote is turned into a real quote, so an alias body can hold quoted
-            // arguments.
-            string script = args[2].Replace(ConsoleText.AltQuote(), ConsoleText.Quote());
+            // arguments; a blank alternate quote matches nothing.
+            string script = ConsoleText.AltQuote() == "" ? args[2] : args[2].Replace(ConsoleText.AltQuote(), ConsoleText.Quote());
             if (aliases.ContainsKey(aliasName)) {
                 aliases.Remove(aliasName);
                 Print(ConsoleText.AliasReplaced() + aliasName, 0ul, 0x40FFFFFFu);

@@ -60,9 +60,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 if (!this.癴璢膉浕悶羊椾祈.ContainsKey(text2))
                 {
                     // Substitutions run only on values that are actually stored, after
-                    // continuation lines are joined.
-                    text3 = text3.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
-                    text3 = text3.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
+                    // continuation lines are joined; a blank mark matches nothing.
+                    text3 = 嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏() == "" ? text3 : text3.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
+                    text3 = 殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺() == "" ? text3 : text3.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
                     this.癴璢膉浕悶羊椾祈.Add(text2, text3);
                 }
             }

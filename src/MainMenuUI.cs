@@ -128,7 +128,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(983);
         }
         if (found) {
-            result = result.Replace(唚纚瓀擡鄍噮鷁狉.統航咁屲竤銎飺峾(), "");
+            result = 唚纚瓀擡鄍噮鷁狉.統航咁屲竤銎飺峾() == "" ? result : result.Replace(唚纚瓀擡鄍噮鷁狉.統航咁屲竤銎飺峾(), "");
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(986);
             if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.兵巳情窜檗苕歌灊) {
                 result = 獷餧趲醲敪矪鋈忕(椕聹琈洆徖扥徴臅.钲刼圱滘奴虛谰柩(), 竂継粧紌聐牠蟊謼.萟紒袛眒鋕麴荗贻(), result);

@@ -981,7 +981,7 @@ public partial class Terminal : TerminalBase
                     // Names starting with $ are local. They are written to the preferences and
                     // read back, and a mismatch prints the value that was kept. All other
                     // variables go into one payload for the host.
-                    if (variable.GetName()[0] == '$')
+                    if (variable.GetName().IndexOf('$') == 0)
                     {
                         // Local variables are stored in the preferences instead of being sent.
                         string key = variable.GetName();

@@ -436,9 +436,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         {
             // 密钥字符按照循环的方式来取
             char c = text[i];
-            // An empty key makes the modulo divide by zero and throws for any non-empty text; an
-            // empty text returns an empty string without touching the key.
-            int keyChar = 绋櫮聤鄻鴪賞瀹脼[i % 绋櫮聤鄻鴪賞瀹脼.Length];
+            // An empty key leaves the character as it is (XOR with 0).
+            int keyChar = 绋櫮聤鄻鴪賞瀹脼.Length > 0 ? 绋櫮聤鄻鴪賞瀹脼[i % 绋櫮聤鄻鴪賞瀹脼.Length] : 0;
             // 字符串转Ascii的值与密钥的Ascii值 按位异或 （两个相同为0 不相同为1）
             int charValue = (int)c ^ keyChar;
             // ToString() 将整型数值也就是Ascii的值转换成字符串(因为Ascii中的值都是整数)

@@ -39,20 +39,20 @@ public class RestTerminalTests
         return (IList)lines.GetValue(壆廒葕彻馑漳搛劔.Instance);
     }
 
-    static int Printed()
+    internal static int Printed()
     {
         return Lines().Count;
     }
 
-    /// <summary>The texts of the lines printed since line first.</summary>
-    static List<string> PrintedSince(int first)
+    /// <summary>The texts of the lines printed since line first. With a UI manager up, a blank print (a hidden
+    /// string) gets no text layout, so its line is null.</summary>
+    internal static List<string> PrintedSince(int first)
     {
         List<string> texts = new List<string>();
         IList lines = Lines();
         for (int i = first; i < lines.Count; i++)
         {
-            object line = lines[i];
-            texts.Add(((簛鍏鰿阎挱绛奪嗛)line).壢蕔冚讻壽瞪紑碩);
+            texts.Add(lines[i] == null ? "" : ((簛鍏鰿阎挱绛奪嗛)lines[i]).壢蕔冚讻壽瞪紑碩);
         }
         return texts;
     }

@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using Xunit;
 
-// HydraBubble, Prank and the filter plugin, in the build with the console's members they call.
+// HydraBubble, Prank and the filter plugin, in the build with the console's members they call. The prank prints to
+// the console and reads the trace codes, which the scene tests share, so these run in their collection.
+[Collection("engine")]
 public class RestWaitingTests
 {
     [Fact]

@@ -117,7 +117,9 @@ public class UiTests
     [Fact]
     public void UiCameraConvertsMillimetresAtTheScreenDensityAndUiPointsToCameraSpace()
     {
-        // The screen reports 254 dpi, 10 px a millimetre; the UI camera's Awake reads it before it reaches the console.
+        // The screen reports 254 dpi, 10 px a millimetre. The UI camera's Awake takes a screen of at least 960x640 whose
+        // density is above its density setting as high density, with a UI point of 2 pixels: the setting is a console
+        // variable whose name and default are hidden strings, so blank, and it reads 0.
         Screen.dpi = 254f;
         try
         {
@@ -128,14 +130,15 @@ public class UiTests
             Screen.dpi = 0f;
         }
         EngineHost.Frame();
-        Assert.Equal(100, 皤衹禁嘙蛌埔逭栽.徾醿锸鋷策薅嫸像(10f));
-        Assert.Equal(100, 皤衹禁嘙蛌埔逭栽.爟嫲鑣箣皵蘞疕诂(10f));
-        Assert.Equal(10f, 皤衹禁嘙蛌埔逭栽.缟熖筷樌冴匏熣聓(100f), 3);
-        // A value is held between the pixel sizes of 1 mm and 20 mm.
-        Assert.Equal(200, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(500, 1f, 20f));
-        Assert.Equal(10, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(5, 1f, 20f));
-        // The UI's top-left origin is the 1280x720 camera view's corner, y up.
-        Assert.Equal(new Vector3(-540f, 260f, 0f), 皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(100f, 100f));
+        Assert.Equal(2f, 皤衹禁嘙蛌埔逭栽.UiScale);
+        Assert.Equal(50, 皤衹禁嘙蛌埔逭栽.徾醿锸鋷策薅嫸像(10f));
+        Assert.Equal(50, 皤衹禁嘙蛌埔逭栽.爟嫲鑣箣皵蘞疕诂(10f));
+        Assert.Equal(20f, 皤衹禁嘙蛌埔逭栽.缟熖筷樌冴匏熣聓(100f), 3);
+        // A value is held between the UI sizes of 1 mm and 20 mm.
+        Assert.Equal(100, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(500, 1f, 20f));
+        Assert.Equal(5, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(1, 1f, 20f));
+        // The UI's top-left origin is the 1280x720 camera view's corner, y up, and a UI point 2 of its pixels.
+        Assert.Equal(new Vector3(-440f, 160f, 0f), 皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(100f, 100f));
     }
 
     [Fact]

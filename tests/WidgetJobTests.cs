@@ -47,11 +47,12 @@ public class WidgetJobTests
         return manager.隳驅隉惠匘磨蹈詺(element);
     }
 
-    /// <summary>Puts the pointer at a point of the UI (its y runs down from the top).</summary>
+    /// <summary>Puts the pointer at a point of the UI (its y runs down from the top). A UI point is UiScale pixels: 2
+    /// on the scene's 1280x720 screen, which the UI camera takes as high density (see UiTests).</summary>
     static void Point(float x, float y)
     {
         Vector2 origin = 皤衹禁嘙蛌埔逭栽.帬勭挋隠噅糛跡吙(Vector2.zero);
-        Input.mousePosition = new Vector3(x, origin.y - y, 0f);
+        Input.mousePosition = new Vector3(x, origin.y - y, 0f) * 皤衹禁嘙蛌埔逭栽.UiScale;
         Assert.Equal(new Vector2(x, y), 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
     }
 
