@@ -19,6 +19,7 @@ public class FpsCounter
         if (spanStart < 0f)
         {
             spanStart = now;
+            return;
         }
         frames++;
         if (now - spanStart >= 0.5f)

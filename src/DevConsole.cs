@@ -398,8 +398,8 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             foreach (KeyValuePair<string, ConsoleVar> pair in Vars) {
                 ConsoleVar variable = pair.Value;
                 // Numbers start at 1 and go only to variables whose name starts with the prefix
-                // and that have flag bit 1.
-                if (variable.HasFlag(1u) && variable.GetName().IndexOf(args[1]) == 0) {
+                // and that set takes: not locked (flag bit 1).
+                if (!variable.HasFlag(1u) && variable.GetName().IndexOf(args[1]) == 0) {
                     Print(number.ToString() + ConsoleText.IndexSeparator() + variable.Describe());
                     variable.ListIndex = number++;
                 }

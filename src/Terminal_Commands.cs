@@ -588,10 +588,11 @@ public partial class Terminal : TerminalBase
                     if (args[i] == ConsoleText.AllFlag())
                         listAll = true;
 
-                    if (args[i].StartsWith(ConsoleText.TypePrefix()))
+                    if (args[i].Length >= 5 && args[i].StartsWith(ConsoleText.TypePrefix()))
                     {
                         // The type name is taken from character 5 onward. This assumes the type
-                        // prefix text is 5 characters long.
+                        // prefix text is 5 characters long; a shorter argument holds no type (a blank
+                        // prefix starts every argument).
                         string typeName = args[i].Substring(5);
                         // If the bare type name does not resolve, a second lookup adds the
                         // namespace and assembly texts. Passing false means a failed lookup

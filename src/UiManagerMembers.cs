@@ -14,7 +14,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>
     /// The draw pass, called by the UI camera after it renders: the toasts tick, then every visible element is painted by its skin in
     /// its state (pressed, hovered or normal) and then by its control; the dim overlay goes under the focused modal
-    /// element.
+    /// element. The console draws last, over them (its panel when shown, its watches, notifications and frame rate).
     /// </summary>
     public void 顖衭悍镟哉籨浻绁()
     {
@@ -58,6 +58,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             }
         }
         囻諌蘠萘舠鯒膿汽.輘撳鱠煩芧崚怖鼺();
+        壆廒葕彻馑漳搛劔.DrawConsole();
     }
 
     /// <summary>The element with this id, or null.</summary>

@@ -59,6 +59,13 @@ public class RestTerminalTests
 
     List<string> Sent { get { return NetworkService.Client.Sent; } }
 
+    static List<string> Printing(System.Action action)
+    {
+        int first = Printed();
+        action();
+        return PrintedSince(first);
+    }
+
     [Fact]
     public void OutsideSandboxAndOfflineOnlyTheAllowListRuns()
     {
@@ -252,6 +259,11 @@ public class RestTerminalTests
         printed = Printed();
         Run(Id.Objects);
         Assert.Contains("UnityEngine.GameObject3", PrintedSince(printed)); // counts by type (the count separator is blank)
+        // The "all" word is blank, so a blank argument lists every object by name; a type is named after a 5-character
+        // prefix (blank too), and an unknown one is reported.
+        Assert.Contains("2UnityEngine.GameObjectb", Printing(() => Run(Id.Objects, "")));
+        Assert.Equal(new[] { "", "1", "", "Terminal1" }, Printing(() => Run(Id.Objects, "xxxxxTerminal")));
+        Assert.Equal(new[] { "Nowhere" }, Printing(() => Run(Id.Objects, "xxxxxNowhere")));
         Run(Id.Memory);
         Run(Id.UnloadAssets);
     }
@@ -274,13 +286,118 @@ public class RestTerminalTests
         Assert.NotEqual(0, terminal.generators[0]);
         Assert.Equal(terminal.generators[0], terminal.generators[1]);
 
-        壆廒葕彻馑漳搛劔.Instance.Vars.Clear();
-        壆廒葕彻馑漳搛劔.Instance.Vars["$a"] = new ConsoleVar("$a", 蓀蕂煜沪驆疱闬繨.VariableType.String, "1");
-        壆廒葕彻馑漳搛劔.Instance.Vars["b"] = new ConsoleVar("b", 蓀蕂煜沪驆疱闬繨.VariableType.String, "2");
+        // Local ($) variables are stored, the others (the blank-named ones too) sent to the host.
+        壆廒葕彻馑漳搛劔.AddString("$a", "1");
+        壆廒葕彻馑漳搛劔.AddString("b", "2");
+        壆廒葕彻馑漳搛劔.AddInt("", "");
         Run(Id.SyncVars);
+        壆廒葕彻馑漳搛劔.Instance.Vars.Remove("$a");
+        壆廒葕彻馑漳搛劔.Instance.Vars.Remove("b");
         Assert.Equal("1", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮("$a", ""));
         Assert.StartsWith("SyncVariables", Sent[0]);
         Assert.EndsWith("(reliable)", Sent[0]);
+        Assert.Contains("bString2", Sent[0]);
         Assert.DoesNotContain("$a", Sent[0]);
+    }
+
+    [Fact]
+    public void InfoCommandsPrintConnectionsPlayersStatusAndCredits()
+    {
+        terminal.connectedPlayers.Add(new Terminal.Connection { Address = "10.0.0.2", Name = "Ann" });
+        Assert.Equal(new[] { "", "010.0.0.2Ann" }, Printing(() => Run(Id.Connections))); // header and separators blank
+        Run(Id.AddPlayer, "1", "Ann");
+        Assert.Equal(new[] { "Ann 1 ANN 0 0" }, Printing(() => Run(Id.Info)));
+        Assert.Equal(new[] { "Ann 1 ANN 0 0" }, Printing(() => Run(Id.Info, "Ann")));
+        Assert.Equal(new[] { "" }, Printing(() => Run(Id.Info, "Zed")));
+        terminal.game = new MatchGame { mapName = "m2" };
+        List<string> status = Printing(() => Run(Id.Status));
+        Assert.Equal(new[] { "", "1.0", Application.platform.ToString(), "Sandbox", "", "", "m2" }, status);
+        Assert.Equal(3, Printing(() => Run(Id.Credits)).Count);
+        Assert.Equal(3, Printing(() =>
+        {
+            Run(Id.Feedback);
+            Run(Id.Replay);
+            Run(Id.Record);
+        }).Count);
+    }
+
+    [Fact]
+    public void OptionsAndDiagnosticsToggleAndAreKept()
+    {
+        OverlayOption.Set(0);
+        HintsOption.Set(0);
+        Run(Id.ToggleOverlay);
+        Run(Id.ToggleHints);
+        Run(Id.ToggleHints);
+        Assert.Equal((1, 0), (OverlayOption.Get(), HintsOption.Get()));
+        // Both are kept under their keys, blank: one key, which holds the option written last.
+        Assert.Equal(0, 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠("", -1));
+        AdminAccess.Granted = false;
+        Run(Id.ToggleOverlay);
+        Assert.Equal(1, OverlayOption.Get());
+        Run(Id.DebugMode, "2");
+        Assert.True(terminal.debugMode);
+        Run(Id.DebugMode, "0");
+        Assert.False(terminal.debugMode);
+        Run(Id.LogTraffic, "1");
+        Run(Id.LogEvents, "0");
+        Assert.Equal(new[] { "True False" }, Printing(() => Run(Id.DumpLog)));
+        Diagnostics.logTraffic = false;
+        // Fullscreen only for the yes word, blank.
+        Run(Id.Fullscreen, "");
+        Assert.True(Screen.fullScreen);
+        Run(Id.Fullscreen, "yes");
+        Assert.False(Screen.fullScreen);
+    }
+
+    [Fact]
+    public void StateCommandsGoToTheMenuSettingsAndLobbyAndRestartOrStopTheSession()
+    {
+        StringWriter log = new StringWriter();
+        EngineHost.Out = log;
+        try
+        {
+            Run(Id.Quit);
+            Run(Id.Website); // its link is a hidden string, blank
+        }
+        finally
+        {
+            EngineHost.Out = System.Console.Out;
+        }
+        Assert.Contains(" quit ", log.ToString());
+        Assert.Contains(" url    ", log.ToString());
+        Run(Id.AddPlayer, "1", "Ann");
+        Run(Id.Save);
+        Assert.Equal("1 Ann ANN 0", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(Terminal.PlayersKey(), ""));
+
+        Run(Id.Menu);
+        Assert.Equal(GameTypes.GameState.MainMenu, terminal.currentState);
+        Run(Id.Settings);
+        Assert.Equal(GameTypes.GameState.Settings, terminal.currentState);
+        Run(Id.Lobby);
+        Assert.Equal(GameTypes.GameState.LobbyBrowser, terminal.currentState);
+        terminal.game = new MatchGame();
+        Features.Enabled = 256u;
+        Run(Id.Lobby);
+        Features.Enabled = 0u;
+        Assert.True(terminal.game.lobbyOpen);
+
+        // Restart: with no session it is refused; a replay is stopped, back to the menu; in game the session starts
+        // again with the seed, width and height given (123, 4, 5 by default); elsewhere it is refused.
+        Session.Current = null;
+        Run(Id.Restart);
+        Session.Current = new Session(GameTypes.SessionMode.Replay);
+        Run(Id.Restart);
+        Assert.Null(Session.Current);
+        Session.Current = new Session(GameTypes.SessionMode.Ranked);
+        terminal.currentState = GameTypes.GameState.InGame;
+        Run(Id.Restart, "7", "8");
+        Assert.Equal((7f, 8, 5), (terminal.game.seed, terminal.game.width, terminal.game.height));
+        Assert.Equal(GameTypes.SessionMode.Ranked, Session.Current.Mode);
+        terminal.currentState = GameTypes.GameState.Online;
+        MatchGame game = terminal.game;
+        Run(Id.Restart);
+        Assert.Same(game, terminal.game);
+        Session.Current = null;
     }
 }
