@@ -415,12 +415,13 @@ public class ConsoleTests
         {
             // The switches are blank, so only an empty command-line argument would match one.
             Assert.False(壆廒葕彻馑漳搛劔.IsTestMode());
-            shared.SetValue("0", false);
+            // The debug variable's name is blank, and set reaches it by that name.
+            Run(Id.Set, "", "0");
             Assert.False(壆廒葕彻馑漳搛劔.IsDebug());
             Input.Hold(new[] { "D" });
             Assert.True(壆廒葕彻馑漳搛劔.IsDebug());
             Input.Hold(new string[0]);
-            shared.SetValue("1", false);
+            shared.SetValueIfEditable("1", false);
             Assert.True(壆廒葕彻馑漳搛劔.IsDebug());
         }
         finally

@@ -135,7 +135,7 @@ public class UiManagerTests
     }
 
     [Fact]
-    public void SignInSubmitSendsTheFieldsAndForgetsThemWhenNotRemembered()
+    public void SignInSubmitSendsTheFieldsAndKeepsThemOnlyWhenRemembered()
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();
         Handler handler = new Handler();
@@ -143,14 +143,24 @@ public class UiManagerTests
         manager.曙迮篿晈鋝鹋彏詋(1013u, true);
         manager.贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟, 0, 0, 100, 18, "ann", Color.white, 0uL, 1013u);
         manager.贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥, 0, 20, 100, 18, "t0k", Color.white, 0uL, 1013u);
+        manager.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞, 0, 60, 10, 10, Color.white, 0uL, 1013u).媯笤镳斻粍豜掬繸 = true;
         嘡趟辋钩紐臫蔓蓙 ok = manager.嶠睄蕷騦噞刑沈截(Id(4701), 0, 40, 50, 20, "ok", 繂瞁夎躖粢閁昃鳳.洏幹墼鐛閍遨晙湇, 1013u);
         manager.诞汪獍雮浱巽烹浲(ok, true, -1);
         Assert.Equal(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, handler.Event);
         蠀蓺晋禔旟街跕激 sent = Assert.IsType<蠀蓺晋禔旟街跕激>(handler.Payload);
-        Assert.Equal("ann", sent.First);
-        Assert.Equal("t0k", sent.Second);
-        Assert.Equal("", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "x"));
+        Assert.Equal(("ann", "t0k"), (sent.First, sent.Second));
         Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1013u));
+        // Remembered, the token is kept encoded: its key is a hidden string, blank, so each character stands as its
+        // number; the name's and the token's keys are blank too, one key, which keeps the token written last.
+        Assert.Equal("11648107", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "x"));
+        // A kept token signs in again without the dialog (read back digit by digit: the number format is blank too).
+        handler.Payload = null;
+        manager.浡藢挀硯皹芡硠妪(0, 0, "", new string[0], 0, 0);
+        Assert.NotEqual("t0k", Assert.IsType<蠀蓺晋禔旟街跕激>(handler.Payload).Second);
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1013u));
+        // Not remembered (no toggle), both are forgotten.
+        manager.诞汪獍雮浱巽烹浲(ok, true, -1);
+        Assert.Equal("", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "x"));
         繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
     }
 
@@ -279,6 +289,20 @@ public class UiManagerTests
         Assert.Equal("my Box", manager.鍈谏鶽盒叾姇褴閶("my Box", false, out found));
         Assert.Equal("My Box", manager.鍈谏鶽盒叾姇褴閶("my Box", true, out found));
         Assert.Equal("", manager.鍈谏鶽盒叾姇褴閶("", true, out found));
+    }
+
+    [Fact]
+    public void LanguageTableKeysAreFoundLowerCasedWithTheirFirstValueAndContinuationLines()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Start.GameApp.Build(new string[0]);
+        // The table is read from a text asset, which the stand-in's loads give blank: the loader is handed one.
+        typeof(繂瞁夎躖粢閁昃鳳).GetMethod("瀖穐鮹诬摼套豓化", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(manager, new object[] { new TextAsset("// texts\nTitle = \"Hello\"\nmore = a\n b\ntitle = again\n") });
+        bool found;
+        Assert.Equal("Hello", manager.鍈谏鶽盒叾姇褴閶("TITLE", false, out found));
+        Assert.True(found);
+        Assert.Equal("ab", manager.鍈谏鶽盒叾姇褴閶("more", false, out found));
     }
 
     [Fact]
