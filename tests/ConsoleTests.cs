@@ -52,7 +52,7 @@ public class ConsoleTests
     }
 
     /// <summary>Runs the frames of these input lines through the start's input (one line a frame), then a frame without
-    /// input; returns what they printed.</summary>
+    /// input; returns the engine's lines of those frames (logs and draws).</summary>
     static string Frames(string input)
     {
         StringWriter log = new StringWriter();
@@ -269,10 +269,12 @@ public class ConsoleTests
         // A watch is printed when it is added; each update counts until the next draw.
         Assert.Equal(new[] { "w1" }, PrintedBy(() => 壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("tst", "w1")));
         Assert.Empty(PrintedBy(() => 壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("tst", "w2")));
-        object watch = Field<IDictionary>("watches")["tst"];
+        IDictionary watches = Field<IDictionary>("watches");
+        object watch = watches["tst"];
         Assert.Equal(("w2", 2u), ((string)watch.GetType().GetField("Text").GetValue(watch), (uint)watch.GetType().GetField("Count").GetValue(watch)));
         Frames("\n");
         Assert.Equal(0u, (uint)watch.GetType().GetField("Count").GetValue(watch));
+        watches.Remove("tst"); // it would be drawn in later tests' frames until it is 5 s old
     }
 
     [Fact]
@@ -527,7 +529,7 @@ public class ConsoleTests
     }
 
     [Fact]
-    public void InfoCommandsPrintTheSystemCamerasAndCachesAndTheFileTestItsPaths()
+    public void InfoCommandsPrintTheSystemCamerasAndCachesAndTheFileTestAndDumpTheirPaths()
     {
         Scene();
         Assert.True(PrintedBy(() => Run(Id.SystemInfo)).Count > 30);
@@ -547,5 +549,8 @@ public class ConsoleTests
         {
             Assert.Contains(folder, test);
         }
+        // The dump's file name is blank too: its path is the data folder, which cannot be written, and that is reported.
+        Assert.NotEmpty(PrintedBy(() => Run(Id.DumpLog)));
+        Assert.True(Directory.Exists(Application.persistentDataPath));
     }
 }
