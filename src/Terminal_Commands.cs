@@ -588,10 +588,11 @@ public partial class Terminal : TerminalBase
                     if (args[i] == ConsoleText.AllFlag())
                         listAll = true;
 
-                    if (args[i].StartsWith(ConsoleText.TypePrefix()))
+                    if (args[i].Length >= 5 && args[i].StartsWith(ConsoleText.TypePrefix()))
                     {
                         // The type name is taken from character 5 onward. This assumes the type
-                        // prefix text is 5 characters long.
+                        // prefix text is 5 characters long; a shorter argument holds no type (a blank
+                        // prefix starts every argument).
                         string typeName = args[i].Substring(5);
                         // If the bare type name does not resolve, a second lookup adds the
                         // namespace and assembly texts. Passing false means a failed lookup
@@ -981,7 +982,7 @@ public partial class Terminal : TerminalBase
                     // Names starting with $ are local. They are written to the preferences and
                     // read back, and a mismatch prints the value that was kept. All other
                     // variables go into one payload for the host.
-                    if (variable.GetName()[0] == '$')
+                    if (variable.GetName().IndexOf('$') == 0)
                     {
                         // Local variables are stored in the preferences instead of being sent.
                         string key = variable.GetName();
