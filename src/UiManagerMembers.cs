@@ -273,12 +273,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     /// <summary>
     /// Hover flags of an element: one shown whatever dialog group is open, one that stops the hover scan when the
-    /// pointer is on it (the backing of a dialog, 崘饃炭絜眞鍍薙鄀, so nothing under the dialog is hovered) and one
-    /// that counts as under the pointer wherever it is. The first and last take the two bits no other flag uses.
+    /// pointer is on it and one that counts as under the pointer wherever it is. The first and last take the two bits
+    /// no other flag uses; no element is marked to stop the scan (524288 is a font bit every dialog text and answer
+    /// carries), so what lies under a dialog is kept from hover by the dialog's group.
     /// </summary>
     private const ulong FlagIgnoreGroup = 1024uL;
 
-    private const ulong FlagExclusiveHover = 崘饃炭絜眞鍍薙鄀;
+    private const ulong FlagExclusiveHover = 0uL;
 
     private const ulong FlagZeroDistance = 2048uL;
 

@@ -117,7 +117,9 @@ public class UiTests
     [Fact]
     public void UiCameraConvertsMillimetresAtTheScreenDensityAndUiPointsToCameraSpace()
     {
-        // The screen reports 254 dpi, 10 px a millimetre; the UI camera's Awake reads it before it reaches the console.
+        // The screen reports 254 dpi, 10 px a millimetre. The density setting's default is a hidden string, blank,
+        // which reads as 0: any density is above it, so the 1280x720 screen (at least 960x640) runs the UI at scale 2,
+        // a UI point two pixels.
         Screen.dpi = 254f;
         try
         {
@@ -128,14 +130,15 @@ public class UiTests
             Screen.dpi = 0f;
         }
         EngineHost.Frame();
-        Assert.Equal(100, 皤衹禁嘙蛌埔逭栽.徾醿锸鋷策薅嫸像(10f));
-        Assert.Equal(100, 皤衹禁嘙蛌埔逭栽.爟嫲鑣箣皵蘞疕诂(10f));
-        Assert.Equal(10f, 皤衹禁嘙蛌埔逭栽.缟熖筷樌冴匏熣聓(100f), 3);
-        // A value is held between the pixel sizes of 1 mm and 20 mm.
-        Assert.Equal(200, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(500, 1f, 20f));
-        Assert.Equal(10, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(5, 1f, 20f));
+        Assert.Equal(2f, 皤衹禁嘙蛌埔逭栽.Scale);
+        Assert.Equal(50, 皤衹禁嘙蛌埔逭栽.徾醿锸鋷策薅嫸像(10f));
+        Assert.Equal(50, 皤衹禁嘙蛌埔逭栽.爟嫲鑣箣皵蘞疕诂(10f));
+        Assert.Equal(20f, 皤衹禁嘙蛌埔逭栽.缟熖筷樌冴匏熣聓(100f), 3);
+        // A value is held between the UI sizes of 1 mm and 20 mm.
+        Assert.Equal(100, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(500, 1f, 20f));
+        Assert.Equal(5, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(2, 1f, 20f));
         // The UI's top-left origin is the 1280x720 camera view's corner, y up.
-        Assert.Equal(new Vector3(-540f, 260f, 0f), 皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(100f, 100f));
+        Assert.Equal(new Vector3(-440f, 160f, 0f), 皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(100f, 100f));
     }
 
     [Fact]
@@ -157,18 +160,22 @@ public class UiTests
     }
 
     [Fact]
-    public void HoverFindsTheButtonUnderThePointerUnlessADialogBackingCoversIt()
+    public void HoverFindsTheButtonUnderThePointerAndOnlyTheOpenDialogsOnes()
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();
         EngineHost.Frame();
         嘡趟辋钩紐臫蔓蓙 button = manager.馎蕨祶凬惌赮牠馀((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4001, 100, 100, 80, 20, "ok", Color.white, false);
-        // The pointer is given from the bottom of the 720-pixel screen, the UI counts from its top.
-        Input.mousePosition = new Vector3(120f, 610f, 0f);
+        // The pointer is given in pixels from the bottom of the 720-pixel screen, the UI counts from its top at scale 2.
+        Input.mousePosition = new Vector3(240f, 500f, 0f);
         EngineHost.Frame();
         Assert.Same(button, manager.忁挊獥艵頒窊廭魾);
-        // A dialog's backing (flag 崘饃炭絜眞鍍薙鄀) added over it stops the hover scan where the pointer is on it.
-        manager.螾瘅巹歰蠩賭穥倖((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4002, 0, 0, 400, 400, Color.black, 繂瞁夎躖粢閁昃鳳.崘饃炭絜眞鍍薙鄀, 0u);
-        Input.mousePosition = new Vector3(121f, 610f, 0f);
+        // A dialog opened over it takes the hover for its own answer; the button under it is not hovered.
+        manager.曙迮篿晈鋝鹋彏詋(88u, true);
+        嘡趟辋钩紐臫蔓蓙 answer = manager.嶠睄蕷騦噞刑沈截((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4002, 90, 90, 40, 40, "yes", 繂瞁夎躖粢閁昃鳳.崘饃炭絜眞鍍薙鄀, 88u);
+        Input.mousePosition = new Vector3(242f, 500f, 0f);
+        EngineHost.Frame();
+        Assert.Same(answer, manager.忁挊獥艵頒窊廭魾);
+        Input.mousePosition = new Vector3(320f, 500f, 0f);
         EngineHost.Frame();
         Assert.Null(manager.忁挊獥艵頒窊廭魾);
     }

@@ -47,11 +47,11 @@ public class WidgetJobTests
         return manager.隳驅隉惠匘磨蹈詺(element);
     }
 
-    /// <summary>Puts the pointer at a point of the UI (its y runs down from the top).</summary>
+    /// <summary>Puts the pointer at a point of the UI (its y runs down from the top; a UI point is Scale pixels).</summary>
     static void Point(float x, float y)
     {
         Vector2 origin = 皤衹禁嘙蛌埔逭栽.帬勭挋隠噅糛跡吙(Vector2.zero);
-        Input.mousePosition = new Vector3(x, origin.y - y, 0f);
+        Input.mousePosition = new Vector3(x, origin.y - y, 0f) * 皤衹禁嘙蛌埔逭栽.Scale;
         Assert.Equal(new Vector2(x, y), 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
     }
 
