@@ -188,12 +188,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         笼袙羉甗鮏妄年惺.Push(new 氧襙翘飣衳僼韵挬(id, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, modal));
     }
 
+    /// <summary>
+    /// Brings an element to the front: it moves to the end of the list, so it is drawn last and hovered first (the
+    /// dialog builder raises a dialog's content over the backings it lays after it; a group is raised element by
+    /// element).
+    /// </summary>
     public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
     {
-        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
-        if (index >= 0)
+        if (挥棊徇贂墺詸錟艴.Remove(element))
         {
-            RemoveElementAt(index, "");
+            挥棊徇贂墺詸錟艴.Add(element);
         }
     }
 

@@ -264,7 +264,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public 嘡趟辋钩紐臫蔓蓙 穫鸚耼泵閑璽晊薄;
 
-    private 嘡趟辋钩紐臫蔓蓙 踦墥媣子陝锎揣怪;
+    public 嘡趟辋钩紐臫蔓蓙 踦墥媣子陝锎揣怪;
 
     /// <summary>
     /// Color * float scales alpha as well: the grey becomes about 0.48 per channel with alpha about

@@ -42,11 +42,29 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// </summary>
     public class 鼝絻鶹劺鮟漷愿瘭 : 滬陟趁魨磄賳祐鴃
     {
+        /// <summary>Of the events a dialog reports, the sign-in's credentials answer it and move the app on; Enter or
+        /// Escape on an answer is left to the UI manager, which then takes the answer as a click.</summary>
         public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
+            if (target != 播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗)
+            {
+                return 0;
+            }
             簖袪偠粿遖壞哥県 app = 寬宗鱸馓殿鵝湩奻;
             app.穗妀僒鱶墣揑烇瑀((蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
             return 1;
+        }
+
+        /// <summary>An answer clicked (or chosen by key): its dialog closes and the app moves on.</summary>
+        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        {
+            嘡趟辋钩紐臫蔓蓙 answer = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(slot);
+            if (answer != null)
+            {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(answer.鴎嘢衿钟袏輿爔磎);
+            }
+            簖袪偠粿遖壞哥県 app = 寬宗鱸馓殿鵝湩奻;
+            app.穗妀僒鱶墣揑烇瑀((蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
         }
     }
 

@@ -16,8 +16,10 @@ namespace Start
             Program.Scenes["game"] = Build;
         }
 
+        /// <summary>The UI's tweens and fades and the view's drags run on the wall clock, so the game runs in real time.</summary>
         public static void Build(string[] args)
         {
+            Program.RealTime = true;
             Parts.Sort((a, b) => a.order.CompareTo(b.order));
             foreach ((int order, Action<string[]> build) part in Parts) part.build(args);
         }

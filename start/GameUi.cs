@@ -1,5 +1,5 @@
 // The UI's part of the game scene: the UI camera (皤衹禁嘙蛌埔逭栽 on a Camera object), the UI manager (繂瞁夎躖粢閁昃鳳)
-// and the WOG object, built as the scene file would hold them.
+// and the WOG object, built as the scene file would hold them; the UI's display prints the focused element and its text.
 using UnityEngine;
 
 namespace Start
@@ -29,6 +29,22 @@ namespace Start
             cameraObject.AddComponent<皤衹禁嘙蛌埔逭栽>();
             GameObject ui = new GameObject("UI");
             Manager = ui.AddComponent<繂瞁夎躖粢閁昃鳳>();
+            ui.AddComponent<UiHud>();
+        }
+    }
+
+    /// <summary>What the focus shows: the focused element's id and text (a text field's typed text), whenever either
+    /// changes.</summary>
+    public class UiHud : MonoBehaviour
+    {
+        string shown = "";
+
+        void LateUpdate()
+        {
+            嘡趟辋钩紐臫蔓蓙 field = GameUi.Manager.踦墥媣子陝锎揣怪;
+            string now = field == null ? "" : (int)field.琥沓摶狧粓鍨犘簠 + " '" + field.缩賂壞哑貏遥藩斍 + "'";
+            if (now != shown) EngineHost.Print("focus", now == "" ? "none" : now);
+            shown = now;
         }
     }
 }

@@ -34,7 +34,8 @@ namespace Start
 
         /// <summary>One line a frame: the keys and buttons held in it; an empty line is a frame without input; "wait N" runs N frames.
         /// In a line, "at X Y" moves the mouse to X, Y (pixels, from the bottom left), "click X Y" moves it there and holds
-        /// the left button this frame, "wheel N" turns the wheel by N, and "type TEXT" types the rest of the line.</summary>
+        /// the left button this frame, "wheel N" turns the wheel by N, "type TEXT" types the rest of the line and "copy TEXT"
+        /// puts it on the clipboard, as if copied elsewhere.</summary>
         public static void Run(TextReader input)
         {
             string line;
@@ -44,16 +45,28 @@ namespace Start
                 if (words.Length == 2 && words[0] == "wait" && int.TryParse(words[1], out int n))
                 {
                     Input.Hold(new string[0]);
-                    EngineHost.Frames(n);
+                    for (int i = 0; i < n; i++) Frame();
                     continue;
                 }
                 Input.Hold(Pointer(line, words));
-                EngineHost.Frame();
+                Frame();
                 Input.inputString = "";
                 Input.mouseScrollDelta = Vector2.zero;
             }
             Input.Hold(new string[0]);
             SceneEnd?.Invoke();
+        }
+
+        /// <summary>Set by a scene whose scripts time themselves by the wall clock: each frame then lasts at least the
+        /// engine's frame time, as it would at the game's frame rate.</summary>
+        public static bool RealTime;
+
+        static void Frame()
+        {
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            EngineHost.Frame();
+            int left = (int)(EngineHost.FrameTime * 1000f - clock.ElapsedMilliseconds);
+            if (RealTime && left > 0) System.Threading.Thread.Sleep(left);
         }
 
         /// <summary>Takes the mouse, wheel and typed text of a frame's line into the input; returns the keys held.</summary>
@@ -63,10 +76,12 @@ namespace Start
             for (int i = 0; i < words.Length; i++)
             {
                 string w = words[i];
-                if (w == "type")
+                if (w == "type" || w == "copy")
                 {
-                    int at = line.IndexOf("type ", StringComparison.Ordinal);
-                    Input.inputString = at >= 0 ? line.Substring(at + 5) : "";
+                    int at = line.IndexOf(w + " ", StringComparison.Ordinal);
+                    string text = at >= 0 ? line.Substring(at + 5) : "";
+                    if (w == "type") Input.inputString = text;
+                    else GUIUtility.systemCopyBuffer = text;
                     break;
                 }
                 if ((w == "at" || w == "click") && i + 2 < words.Length && float.TryParse(words[i + 1], out float x) && float.TryParse(words[i + 2], out float y))

@@ -27,6 +27,7 @@ namespace Start
         {
             Program.Scenes["range"] = args =>
             {
+                Program.RealTime = false;
                 List<string> rest = new List<string>(args);
                 string weapon = rest.Count > 0 && Weapons.ContainsKey(rest[0]) ? rest[0] : "gun";
                 if (rest.Count > 0 && rest[0] == weapon) rest.RemoveAt(0);

@@ -107,7 +107,8 @@ namespace UnityEngine
         public Vector2 mainTextureOffset = Vector2.zero;
         public Vector2 mainTextureScale = Vector2.one;
         /// <summary>Activates the material for the next immediate draws.</summary>
-        public bool SetPass(int pass) { return true; }
+        public bool SetPass(int pass) { active = this; return true; }
+        internal static Material active;
     }
 
     /// <summary>Column-vector convention: mRC is row R, column C; the translation sits in m03, m13, m23.</summary>

@@ -322,8 +322,14 @@ namespace UnityEngine
             if (buttonName != "Jump") throw new ArgumentException("Input Button " + buttonName + " is not setup.");
             return GetKeyDown(KeyCode.Space);
         }
-        /// <summary>Host side: the text typed in the coming frame, and the text an input method is composing.</summary>
-        public static string inputString = "";
+        /// <summary>Host side: the text typed in the coming frame, and the text an input method is composing. As in the
+        /// engine, Backspace going down adds "\b" to the typed text.</summary>
+        public static string inputString
+        {
+            get { return GetKeyDown(KeyCode.Backspace) ? typed + "\b" : typed; }
+            set { typed = value; }
+        }
+        static string typed = "";
         public static string compositionString = "";
         public static Vector2 mouseScrollDelta;
     }

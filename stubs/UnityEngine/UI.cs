@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: meshes, immediate drawing (GL and the mesh draws of Graphics), the clipboard and the
 // screen density, written for the UI's calls. Nothing is drawn: the stand-in counts what it was asked to draw and,
-// at the end of each frame in which something was drawn, prints one compact "draw" line.
+// at the end of each frame in which something was drawn, prints one compact "draw" line (a quad over the whole screen
+// counts as a "shade", with its alpha in percent).
 using System.Collections.Generic;
 using System.Text;
 
@@ -83,8 +84,20 @@ namespace UnityEngine
 
     public static partial class Graphics
     {
+        /// <summary>A mesh over the whole screen is a shade (a dim or a fade): counted apart, with the alpha of the
+        /// material last set, in percent.</summary>
         public static void DrawMeshNow(Mesh mesh, Matrix4x4 matrix)
         {
+            if (mesh != null && Material.active != null && mesh.vertices.Length > 0)
+            {
+                Bounds b = mesh.bounds;
+                Vector3 size = matrix.MultiplyPoint(b.center + b.size * 0.5f) - matrix.MultiplyPoint(b.center - b.size * 0.5f);
+                if (Mathf.Abs(size.x) >= Screen.width && Mathf.Abs(size.y) >= Screen.height)
+                {
+                    DrawLog.Add("shade", Mathf.RoundToInt(Material.active.color.a * 100f));
+                    return;
+                }
+            }
             DrawLog.Add("meshes", mesh != null ? mesh.triangles.Length / 3 : 0);
         }
     }
