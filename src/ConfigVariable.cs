@@ -355,7 +355,8 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
     }
 
     public void SetValueIfEditable(string value, bool save = true) {
-        if (name[0] == '$') {
+        // A blank name (the hidden names are blank) has no first character and counts as editable.
+        if (name.Length > 0 && name[0] == '$') {
             return;
         }
         SetValue(value, save);

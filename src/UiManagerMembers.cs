@@ -9,6 +9,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         矌苁傍朝悩哬畵阭 = this;
         InitAtlasTable();
+        籎帽摆燃票躹羑椎();
     }
 
     /// <summary>

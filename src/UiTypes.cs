@@ -61,10 +61,10 @@ public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
 		return true;
 	}
 
-	/// <summary>Whether the element can be dragged.</summary>
+	/// <summary>Whether the element can be dragged (a control says no where it must not be).</summary>
 	public virtual bool 餳鉑榬鐜坢鲓蟣嫃()
 	{
-		return false;
+		return true;
 	}
 
 	/// <summary>A drag starts; true when the control takes it.</summary>

@@ -325,10 +325,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                     break;
             }
             嘡趟辋钩紐臫蔓蓙 closeButton = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.圾馇蠖煘泸呾倸韴, (int)(label.刱鏇槀幪陘鐤洒祀.x + label.刱鏇槀幪陘鐤洒祀.width - 14f), (int)(label.刱鏇槀幪陘鐤洒祀.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
-            closeButton.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶);
-            closeButton.忍露柉厹濽剢騿腼 = UnityEngine.Color.white;
-            closeButton.傲券癨鼠娯荹獇鄺 = UnityEngine.Color.white;
-            closeButton.鬬歆翡鋒蕒崓莮廀 = this;
+            // The close icon's name is a hidden string, blank: an atlas with no sprite of that name gives no button,
+            // and the toast shows without one.
+            if (closeButton != null)
+            {
+                closeButton.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶);
+                closeButton.忍露柉厹濽剢騿腼 = UnityEngine.Color.white;
+                closeButton.傲券癨鼠娯荹獇鄺 = UnityEngine.Color.white;
+                closeButton.鬬歆翡鋒蕒崓莮廀 = this;
+            }
             if (fadeIn)
             {
                 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);

@@ -73,6 +73,129 @@ public class AppSceneTests
         Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.燴矔窭怞涪墄譼郜());
     }
 
+    static void Press(params string[] keys)
+    {
+        Input.Hold(keys);
+        EngineHost.Frame();
+        Input.Hold(new string[0]);
+        EngineHost.Frame();
+    }
+
+    [Fact]
+    public void FirstDialogIsAnsweredByAClickAndTheNextOnesByEnterAndEscape()
+    {
+        StartGame(0);
+        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        // Dialogs show at their place at once (no slide-in, which runs on the wall clock).
+        ui.唲衃岵煁猬詤篬滴 = false;
+        EngineHost.Frames(2);
+        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
+        uint first = ui.徿辧鳅褨窯鶛碝莔();
+        Assert.NotEqual(0, ui.瑮桶娿辀莘岘蝩漬(first));
+        // Its one answer is at the middle of the screen, the UI point (320, 224): the pixel (640, 272) at scale 2.
+        Input.mousePosition = new Vector3(640f, 272f, 0f);
+        EngineHost.Frame();
+        Press("mouse0");
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.鼠岬竔鏜魏鯼砡恾, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(0, ui.瑮桶娿辀莘岘蝩漬(first));
+        // The frame after a dialog opens takes no input.
+        EngineHost.Frame();
+        // The next dialog's answer is its default and its cancel answer: Enter takes it, and Escape the one after.
+        Press("Return");
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.盛薣靫跳鷨儕緮稅, app.嗍焠闶粂暥蚒炟毆());
+        EngineHost.Frame();
+        Press("Escape");
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.瘣鐜恔撱碹紇媐煛, app.嗍焠闶粂暥蚒炟毆());
+        // A press elsewhere and typing are no answers.
+        Input.mousePosition = new Vector3(10f, 10f, 0f);
+        Press("mouse0");
+        Input.inputString = "x";
+        EngineHost.Frame();
+        Input.inputString = "";
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.瘣鐜恔撱碹紇媐煛, app.嗍焠闶粂暥蚒炟毆());
+    }
+
+    [Fact]
+    public void TimePlayedSummaryPrintsItsRollAndAsksItsQuestion()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame(1);
+        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        StringWriter log = new StringWriter();
+        EngineHost.Out = log;
+        try
+        {
+            app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.瘘铌愂檡磮帤榌朋, "");
+        }
+        finally
+        {
+            EngineHost.Out = System.Console.Out;
+        }
+        // The roll is printed after its (blank) label; the time played goes into a blank template, so the text is
+        // empty; the answers are the ones the app builds for it.
+        Assert.Matches(@"log    \d+", log.ToString());
+        嘡趟辋钩紐臫蔓蓙[] answers = System.Array.FindAll(ui.涫堖劖貒籱陂員猨(ui.徿辧鳅褨窯鶛碝莔()), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        Assert.Single(answers);
+    }
+
+    [Fact]
+    public void OpeningAnEntryShowsItInThePanelOrSwitchesByTheFlags()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame(1);
+        磵熎柢鉜蘋冋耱鏨 entry = new 磵熎柢鉜蘋冋耱鏨();
+        entry.哩懩峁檿羣拕襴鸐 = "w";
+        entry.稛忲蚐唒蒓蝮瀌絽 = 7;
+        app.驒贶餠垙緘喞巍泀 = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨> { { "w", entry } };
+        鏵郞閔筚峱岍泬褱 session = new 鏵郞閔筚峱岍泬褱();
+        鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = session;
+        try
+        {
+            // Without flag 32 nothing follows; an unknown entry does nothing.
+            app.饥岼梟摡薻馞撢床(7, "");
+            app.饥岼梟摡薻馞撢床(8, "");
+            Assert.False(app.跰夡瘡飶衹霆奠胋.shown);
+            session.flags = 32u;
+            app.饥岼梟摡薻馞撢床(7, "");
+            Assert.True(app.跰夡瘡飶衹霆奠胋.shown);
+            Assert.Equal("7", app.跰夡瘡飶衹霆奠胋.text);
+            // With 64 as well, the app switches to the reward of the entry the player is on.
+            app.遮羜鸯櫮斛鴊嘲徯 = 7;
+            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.浘鼴粞軧廀監憾矀 = 5;
+            session.flags = 96u;
+            app.饥岼梟摡薻馞撢床(7, "");
+            Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.躤搻峁齋榶铅讻銳, app.嗍焠闶粂暥蚒炟毆());
+        }
+        finally
+        {
+            鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = null;
+        }
+    }
+
+    [Fact]
+    public void WriteGenomeTakesItsRequestAndShowsItsResult()
+    {
+        簖袪偠粿遖壞哥県 app = StartGame(1);
+        蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 before = app.嗍焠闶粂暥蚒炟毆();
+        // A request of no genes and no groups stops with its error.
+        app.HandleWriteGenome(new ConfigTable());
+        Assert.Equal(before, app.嗍焠闶粂暥蚒炟毆());
+        // Every request key is blank, so one value answers them all: group list, gene count and gene type "X".
+        app.HandleWriteGenome(new ConfigTable(new[] { "" }, new[] { "X" }));
+        Assert.Equal(NervousSystem.WriteGenomeResult.Rejected, app.讠歰蜹蜿郸籞揓跊);
+        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, app.嗍焠闶粂暥蚒炟毆());
+        NervousSystem.NeuronGroup group = new NervousSystem.NeuronGroup(1u, "X", "x");
+        NervousSystem.groups.Add(group);
+        try
+        {
+            app.HandleWriteGenome(new ConfigTable(new[] { "" }, new[] { "X" }));
+        }
+        finally
+        {
+            NervousSystem.groups.Remove(group);
+        }
+        Assert.Equal(NervousSystem.WriteGenomeResult.Accepted, app.讠歰蜹蜿郸籞揓跊);
+        Assert.Same(group, app.煻嫨鬪鶁渘栩鉰铮);
+    }
+
     static 磵熎柢鉜蘋冋耱鏨 Entry(float x, float y, bool state)
     {
         磵熎柢鉜蘋冋耱鏨 e = new 磵熎柢鉜蘋冋耱鏨();

@@ -309,4 +309,149 @@ public class UiManagerTests
     {
         public override bool 敠虺艭暧齆趲褆嗽() { return true; }
     }
+
+    /// <summary>Holds the keys for a frame and lets them go the next.</summary>
+    static void Press(params string[] keys)
+    {
+        Input.Hold(keys);
+        EngineHost.Frame();
+        Input.Hold(new string[0]);
+        EngineHost.Frame();
+    }
+
+    static void Type(string text)
+    {
+        Input.inputString = text;
+        EngineHost.Frame();
+        Input.inputString = "";
+    }
+
+    [Fact]
+    public void UpdateTypesIntoTheFocusedFieldMovesTheFocusWithTabPastesAndSignsInWithEnter()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        Handler handler = new Handler();
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = handler;
+        // Every pref key is blank, so the saved name and token are the value kept under the blank key (the console's
+        // blank-named variables keep theirs there): the name shows it and takes no focus; the token decodes to nothing
+        // without a key, so the dialog shows.
+        恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜("", "0");
+        manager.浡藢挀硯皹芡硠妪(0, 0, "", new string[] { "ok" }, -1, -1);
+        嘡趟辋钩紐臫蔓蓙 name = manager.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟);
+        嘡趟辋钩紐臫蔓蓙 token = manager.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥);
+        Assert.Equal("0", name.缩賂壞哑貏遥藩斍);
+        Assert.Same(token, manager.踦墥媣子陝锎揣怪);
+        // The frame after a dialog opens takes no input.
+        EngineHost.Frame();
+        Type("bob");
+        Press("Backspace");
+        Assert.Equal("bo", token.缩賂壞哑貏遥藩斍);
+        Press("LeftShift", "Tab");
+        Assert.Same(name, manager.踦墥媣子陝锎揣怪);
+        Press("Backspace");
+        Type("an`");
+        // A paste takes the clipboard's first line; the token field (the other kind) takes no paste.
+        GUIUtility.systemCopyBuffer = "n\nx";
+        Press("LeftControl", "V");
+        Assert.Equal("ann", name.缩賂壞哑貏遥藩斍);
+        Press("Tab");
+        Press("LeftControl", "V");
+        Assert.Equal("bo", token.缩賂壞哑貏遥藩斍);
+        // The remember toggle off (the token encoder's key is blank); Enter signs in with the fields and closes.
+        manager.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞).媯笤镳斻粍豜掬繸 = false;
+        Press("Return");
+        蠀蓺晋禔旟街跕激 sent = Assert.IsType<蠀蓺晋禔旟街跕激>(handler.Payload);
+        Assert.Equal(("ann", "bo"), (sent.First, sent.Second));
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1013u));
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+    }
+
+    [Fact]
+    public void UpdateScrollsTheListWindowUnderThePointerByWheelAndDrag()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        System.Collections.Generic.List<string> rows = new System.Collections.Generic.List<string>();
+        for (int i = 0; i < 10; i++) rows.Add("row" + i);
+        // A list window of ten 18-pixel rows in a 40-pixel view, on the window element its control is added with,
+        // reporting to the screen's handler.
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = new Handler();
+        嘡趟辋钩紐臫蔓蓙 window = manager.烱鶕麣匔捕醲宀蚛(Id(4951), 0, 0, 100, 40, rows, 0, 0uL, 0u);
+        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+        誌爷撮邵籂讟穙珙 list = Assert.IsAssignableFrom<誌爷撮邵籂讟穙珙>(window.芤駂猛泗賤峲惎葤);
+        Assert.Same(window, list.殟虖进迲螸朥聚棑);
+        // At scale 2 the UI point (50, 20) is the pixel (100, 680).
+        Input.mousePosition = new Vector3(100f, 680f, 0f);
+        EngineHost.Frame();
+        Input.mouseScrollDelta = new Vector2(0f, -1f);
+        EngineHost.Frame();
+        Input.mouseScrollDelta = Vector2.zero;
+        float wheeled = list.ScrollPosition;
+        Assert.True(wheeled > 0f);
+        // Pressed on the list and dragged up, the list is the drag target and scrolls on.
+        Input.Hold(new[] { "mouse0" });
+        EngineHost.Frame();
+        Assert.Same(window, manager.穫鸚耼泵閑璽晊薄);
+        Input.mousePosition = new Vector3(100f, 700f, 0f);
+        EngineHost.Frame();
+        Assert.True(list.ScrollPosition > wheeled);
+        Input.Hold(new string[0]);
+        EngineHost.Frame();
+        Assert.Null(manager.穫鸚耼泵閑璽晊薄);
+    }
+
+    [Fact]
+    public void ToastWhoseAtlasHasNoCloseIconShowsWithoutItAndTimesOut()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        // The app's atlas holds no sprite of the close icon's (blank) name.
+        Start.GameApp.Build(new string[0]);
+        manager.噤掔魯鳧贋报塳嶕("one", 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊, 10, 20, 200, 繂瞁夎躖粢閁昃鳳.鏵鉣哢鸮椝虽皷殄, 0.5f, 1054u);
+        EngineHost.Frame();
+        Assert.Equal(1, manager.瑮桶娿辀莘岘蝩漬(1054u));
+        EngineHost.Frames(30);
+        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1054u));
+    }
+
+    [Fact]
+    public void UnforcedSoundMusicAndTheLanguageAtStartFollowTheSettings()
+    {
+        繛壉賿嗷霓蹈孆厃 settings = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫;
+        // At start the manager takes the settings' language; one the game has no text for, with no remote source,
+        // gives way to the default (blank).
+        EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "uim-tests"));
+        Resources.Hold("xx", null);
+        settings.種襌氹萯肯滟璴髇.SetValue("xx", false);
+        Start.GameUi.Build();
+        Assert.Equal("", settings.種襌氹萯肯滟璴髇.GetString());
+        // Music plays from its bundle (a blank address and a blank track name) only while the music is on; the
+        // viewer camera of the whole scene holds its source.
+        AppTests.AppSceneTests.StartGame(1);
+        繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        AssetBundle bundle = new AssetBundle("", new string[0]);
+        bundle.Hold("", new AudioClip { name = "track" });
+        Resources.Hold("", bundle);
+        GameObject.Find("").AddComponent<AudioSource>();
+        StringWriter output = new StringWriter();
+        EngineHost.Out = output;
+        try
+        {
+            settings.Music.SetValue("0", false);
+            manager.婛籉躍韽筊僌胻栘("");
+            Assert.False(manager.觍虚羏疚頲慨婛諻());
+            settings.Music.SetValue("1", false);
+            manager.婛籉躍韽筊僌胻栘("");
+            Assert.True(manager.觍虚羏疚頲慨婛諻());
+            // An unforced UI sound plays only with the sound on.
+            settings.谍汷袳褒儵逿噠枾(false);
+            manager.饛墤袤羥箫湼饴砛("off", false);
+            settings.谍汷袳褒儵逿噠枾(true);
+            manager.饛墤袤羥箫湼饴砛("on", false);
+        }
+        finally
+        {
+            EngineHost.Out = System.Console.Out;
+        }
+        Assert.DoesNotContain("sound  off", output.ToString());
+        Assert.Contains("sound  on", output.ToString());
+    }
 }

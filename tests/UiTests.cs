@@ -85,33 +85,94 @@ public class UiTests
         public override void 毨蓲磒醵哤滘嬿瀪() { handedOver++; }
     }
 
+    /// <summary>Lets a dim a former scene forced or left fade out (the overlay is static).</summary>
+    static void ClearDim()
+    {
+        繂瞁夎躖粢閁昃鳳.囻諌蘠萘舠鯒膿汽.孛笐焬埨晆愈联隍(false);
+        EngineHost.Frames(15);
+    }
+
+    /// <summary>The alphas (in percent) of the shades each frame's draw line shows.</summary>
+    static System.Collections.Generic.List<int> Shades(string output)
+    {
+        System.Collections.Generic.List<int> shades = new System.Collections.Generic.List<int>();
+        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(output, @"shade 1 \((\d+)\)"))
+        {
+            shades.Add(int.Parse(m.Groups[1].Value));
+        }
+        return shades;
+    }
+
     [Fact]
     public void ScreenSwitchFadesOutEntersTheScreenFadesInAndGivesInputBack()
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();
         皤衹禁嘙蛌埔逭栽 camera = Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>();
+        ClearDim();
         TestScreen screen = new TestScreen();
+        StringWriter output = new StringWriter();
+        EngineHost.Out = output;
         camera.属蹩櫫腱币旅魦畕(screen);
         Assert.False(manager.蜉瀅椊鰽蘣槑詎掵);
         // The fade runs on the wall-clock frame time, 0.25 s each way: the screen is entered once the screen is black,
         // handed over once it is clear again, and only then does input come back.
         DateTime start = DateTime.UtcNow;
-        while (screen.entered == 0 && DateTime.UtcNow - start < TimeSpan.FromSeconds(5))
+        try
         {
-            EngineHost.Frame();
-            Thread.Sleep(10);
+            while (screen.entered == 0 && DateTime.UtcNow - start < TimeSpan.FromSeconds(5))
+            {
+                EngineHost.Frame();
+                Thread.Sleep(10);
+            }
+            Assert.True(DateTime.UtcNow - start >= TimeSpan.FromSeconds(0.25));
+            Assert.Equal(1, screen.entered);
+            Assert.Equal(0, screen.handedOver);
+            Assert.False(manager.蜉瀅椊鰽蘣槑詎掵);
+            while (screen.handedOver == 0 && DateTime.UtcNow - start < TimeSpan.FromSeconds(5))
+            {
+                EngineHost.Frame();
+                Thread.Sleep(10);
+            }
         }
-        Assert.True(DateTime.UtcNow - start >= TimeSpan.FromSeconds(0.25));
-        Assert.Equal(1, screen.entered);
-        Assert.Equal(0, screen.handedOver);
-        Assert.False(manager.蜉瀅椊鰽蘣槑詎掵);
-        while (screen.handedOver == 0 && DateTime.UtcNow - start < TimeSpan.FromSeconds(5))
+        finally
         {
-            EngineHost.Frame();
-            Thread.Sleep(10);
+            EngineHost.Out = System.Console.Out;
         }
         Assert.Equal(1, screen.handedOver);
         Assert.True(manager.蜉瀅椊鰽蘣槑詎掵);
+        // The fade is a black quad over the screen, drawn with the UI camera's quad and material: its alpha rises to
+        // full and falls back.
+        System.Collections.Generic.List<int> shades = Shades(output.ToString());
+        int top = shades.IndexOf(100);
+        Assert.True(top > 0 && shades[0] < 50 && shades[shades.Count - 1] < 50);
+    }
+
+    [Fact]
+    public void DimOverlayFadesInBehindAModalDialogAndOutWhenItCloses()
+    {
+        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        ClearDim();
+        manager.曙迮篿晈鋝鹋彏詋(77u, true);
+        manager.螾瘅巹歰蠩賭穥倖((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4003, 0, 0, 40, 40, Color.white, 0uL, 77u);
+        StringWriter output = new StringWriter();
+        EngineHost.Out = output;
+        try
+        {
+            // Up to 70% in a quarter of a second (0.02 s a frame), then down again once the dialog has closed.
+            EngineHost.Frames(14);
+            manager.其攀壹綕钄痏钢跏(77u);
+            EngineHost.Frames(14);
+        }
+        finally
+        {
+            EngineHost.Out = System.Console.Out;
+        }
+        System.Collections.Generic.List<int> shades = Shades(output.ToString());
+        Assert.Equal(new[] { 6, 11, 17 }, shades.GetRange(0, 3));
+        Assert.Equal(new[] { 70, 70, 64, 59 }, shades.GetRange(12, 4));
+        // It is drawn until it is clear, the frame it reaches 0.
+        Assert.Equal(0, shades[26]);
+        Assert.Equal(27, shades.Count);
     }
 
     [Fact]

@@ -45,6 +45,7 @@ namespace UnityEngine
             Application.persistentDataPath = dataPath;
             PlayerPrefs.Reload();
             Physics.Reset();
+            Resources.Reset();
             DrawLog.Reset();
             GUIUtility.systemCopyBuffer = "";
         }
