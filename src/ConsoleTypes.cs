@@ -288,9 +288,16 @@ public static class Tools
 
 public partial class 蓀蕂煜沪驆疱闬繨
 {
-    /// <summary>Colours of the console's boxes, and colours written as hex.</summary>
+    /// <summary>Colours of the console's boxes and of the bag's tabs, and colours written as hex.</summary>
     public static class Colors
     {
+        /// <summary>A tab not open (brighter when hovered), one whose item runs out within the hour, and its badge.</summary>
+        public static Color TabNormal = new Color(1f, 1f, 1f, 0.6f);
+
+        public static Color TabExpiring = new Color(1f, 0.5f, 0.3f, 0.6f);
+
+        public static Color Badge = new Color(1f, 0.25f, 0.25f, 1f);
+
         public static Color FpsBackground = new Color(0f, 0f, 0f, 0.6f);
 
         public static Color FpsText = Color.white;

@@ -54,7 +54,7 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
                 phs = false;
             }
         }
-        bool flag = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.笼袙羉甗鮏妄年惺.Count <= 0U && this.殟虖进迲螸朥聚棑.IsHovered();
+        bool flag = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.笼袙羉甗鮏妄年惺.Count <= 0U && ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
         bool flag2 = ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.踦墥媣子陝锎揣怪, this.殟虖进迲螸朥聚棑);
 
         if (flag && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count)) {
@@ -66,15 +66,15 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         }
         Texts.DrawTooltip(this.label, rect, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TooltipFont, rap);
         if (num2 >= 0) {
-            int num3 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Sprites.楊蓔鐩驼颾簄狽钟(BadgeSpriteText.Prefix() + num2);
-            餉瞙蒇缏豳翯哾臶 spriteFrame = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Sprites.鲉驪術靳倪情癃占(num3);
+            int num3 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(BadgeSpriteText.Prefix() + num2);
+            餉瞙蒇缏豳翯哾臶 spriteFrame = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(num3);
             Color col = 蓀蕂煜沪驆疱闬繨.Colors.Badge;
 
             col.a *= rap.a;
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Sprites.練瘥蟳蒏麨憓厬屿(rect.x + rect.width - spriteFrame.須养錎扩圿麽噐罁, rect.y + rect.height - spriteFrame.搏蒳鸮续哃尊觬轄, num3, col, 1f, null);
+            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(rect.x + rect.width - spriteFrame.須养錎扩圿麽噐罁, rect.y + rect.height - spriteFrame.搏蒳鸮续哃尊觬轄, num3, col, 1f, null);
         }
         if (str != "") {
-            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(str, rect.x, rect.y + (float)val - 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, rap, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.Left);
+            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(str, rect.x, rect.y + (float)val - 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, rap, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.僳右儃帇飦珐眻躆);
         }
         if (res != null) {
             Color col2 = (phs ? color : rap);
@@ -96,13 +96,13 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         this.selectedTab = selected;
         this.tabIndex = this.tabOffset + this.selectedTab;
         if (this.tabIndex == 0) {
-            this.label = Texts.Get(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainLabelKey);
+            this.label = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainLabelKey, false);
             return;
         }
         if (this.tabIndex <= 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count) {
             string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs[this.tabIndex - 1].LabelKey;
             this.label = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false);
-            蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(336, (LogPrefixText.Get() + this.label) + LogSeparatorText.Get() + text);
+            蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(336, (LogPrefixText.Get() + this.label) + LogSeparator.Get() + text);
             return;
         }
         this.label = null;

@@ -1316,6 +1316,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
         棾祥籶抳嶽炢鮿嗇,
         庎錳襶遁渹汝桉呸,
         璗漪埕哊鴛褽慕蠿,
+        OpenContainer,
     }
     public enum VariableType
     {

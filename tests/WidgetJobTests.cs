@@ -392,4 +392,47 @@ public class WidgetJobTests
         System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(drawLine, @"gl quads (\d+)");
         return match.Success ? int.Parse(match.Groups[1].Value) : 0;
     }
+
+    [Fact]
+    public void TabButtonOpensItsContainerShowsItsStoreItemOrSaysItIsUnavailableAndDrawsItsIcon()
+    {
+        簖袪偠粿遖壞哥県 app = AppTests.AppSceneTests.StartGame(1);
+        繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        // The bag: the main tab, a container the player owns and an item of the store.
+        app.Bag.Tabs.Add(new RegisteredTab { IconName = "box", ContainerId = 5, OwnedIndex = 0, Kind = 2 });
+        app.Bag.Tabs.Add(new RegisteredTab { ShopItemId = 9 });
+        TabButton tab = new TabButton(0);
+        Add(manager, 4990, 10, 10, 40, 60, tab);
+        StringWriter log = new StringWriter();
+        EngineHost.Out = log;
+        try
+        {
+            app.SelectedTab = 1;
+            EngineHost.Frame();
+            Assert.True(tab.遦筽旃滺梳鰵魂薌());
+            // The request's keys are blank.
+            Assert.Contains("OpenContainer =5 =2", log.ToString());
+            Assert.Equal(蓀蕂煜沪驆疱闬繨.Messages.OpeningContainer, app.ShownMessage);
+            Assert.Equal("box", app.Bag.Tabs[0].Icon.壢蕔冚讻壽瞪紑碩);
+            app.SelectedTab = 2;
+            tab.遦筽旃滺梳鰵魂薌();
+            Assert.Equal(9, Features.Store.ShownItem);
+            app.SelectedTab = 3;
+            tab.遦筽旃滺梳鰵魂薌();
+            Assert.Equal(蓀蕂煜沪驆疱闬繨.Messages.TabUnavailable, app.ShownMessage);
+            // The main tab closes the container open; with the action blocked a click does nothing.
+            app.OpenContainerId = 5;
+            app.SelectedTab = 0;
+            app.BlockedActions.Add(ActionNames.BagTab());
+            tab.遦筽旃滺梳鰵魂薌();
+            Assert.Equal(5, app.OpenContainerId);
+            app.BlockedActions.Clear();
+            tab.遦筽旃滺梳鰵魂薌();
+            Assert.Equal(-1, app.OpenContainerId);
+        }
+        finally
+        {
+            EngineHost.Out = System.Console.Out;
+        }
+    }
 }
