@@ -9,6 +9,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         矌苁傍朝悩哬畵阭 = this;
         InitAtlasTable();
+        籎帽摆燃票躹羑椎();
     }
 
     /// <summary>
@@ -189,12 +190,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         笼袙羉甗鮏妄年惺.Push(new 氧襙翘飣衳僼韵挬(id, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, modal));
     }
 
+    /// <summary>
+    /// Brings an element to the front: it moves to the end of the list, so it is drawn last and hovered first (the
+    /// dialog builder raises a dialog's content over the backings it lays after it; a group is raised element by
+    /// element).
+    /// </summary>
     public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
     {
-        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
-        if (index >= 0)
+        if (挥棊徇贂墺詸錟艴.Remove(element))
         {
-            RemoveElementAt(index, "");
+            挥棊徇贂墺詸錟艴.Add(element);
         }
     }
 
@@ -274,12 +279,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     /// <summary>
     /// Hover flags of an element: one shown whatever dialog group is open, one that stops the hover scan when the
-    /// pointer is on it (the backing of a dialog, 崘饃炭絜眞鍍薙鄀, so nothing under the dialog is hovered) and one
-    /// that counts as under the pointer wherever it is. The first and last take the two bits no other flag uses.
+    /// pointer is on it and one that counts as under the pointer wherever it is. The first and last take the two bits
+    /// no other flag uses; no element is marked to stop the scan (524288 is a font bit every dialog text and answer
+    /// carries), so what lies under a dialog is kept from hover by the dialog's group.
     /// </summary>
     private const ulong FlagIgnoreGroup = 1024uL;
 
-    private const ulong FlagExclusiveHover = 崘饃炭絜眞鍍薙鄀;
+    private const ulong FlagExclusiveHover = 0uL;
 
     private const ulong FlagZeroDistance = 2048uL;
 
