@@ -229,17 +229,12 @@ public class DispatcherTests
         // The manager's fills wait for the UI camera's material; the separators are atlas draws.
         繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 = false;
         app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
-        foreach ((uint group, string quads) in new[] { (1015u, "gl quads 2 (8)"), (0u, "gl quads 1 (4)") })
+        foreach ((uint group, int quads) in new[] { (1015u, 2), (0u, 1) })
         {
             // With the top-line flag a page's tab draws its line above and its underline; another button only the line.
             嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, group);
             button.沍醰偻忓蟻垳無枋 |= 4503599627370496UL;
-            EngineHost.Frame();
-            StringWriter log = new StringWriter();
-            EngineHost.Out = log;
-            ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌), button);
-            EngineHost.Frame();
-            Assert.Contains(quads, log.ToString());
+            Assert.Equal(quads, ButtonRendererTests.Draws(button, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
         }
     }
 }

@@ -275,14 +275,21 @@ public class StateHandlerTests
 [Collection("engine")]
 public class ButtonRendererTests
 {
-    static string Draws(嘡趟辋钩紐臫蔓蓙 button, 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
+    /// <summary>The quads the renderer adds to a frame's draws (the console's notices left by other tests draw too).</summary>
+    internal static int Draws(嘡趟辋钩紐臫蔓蓙 button, 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
+    {
+        return FrameQuads(() => ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(state, button)) - FrameQuads(() => { });
+    }
+
+    static int FrameQuads(System.Action draw)
     {
         EngineHost.Frame();
         StringWriter log = new StringWriter();
         EngineHost.Out = log;
-        ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(state, button);
+        draw();
         EngineHost.Frame();
-        return log.ToString();
+        System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(log.ToString(), @"gl quads (\d+)");
+        return match.Success ? int.Parse(match.Groups[1].Value) : 0;
     }
 
     [Fact]
@@ -295,16 +302,16 @@ public class ButtonRendererTests
         蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 = new List<蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝> { new 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 { key = "r" } };
         嘡趟辋钩紐臫蔓蓙 slot = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)162, 10, 10, 40, 40, "", 0, 0u);
         // An item slot shows its item's picture besides its separator.
-        Assert.Contains("gl quads 1 (4)", Draws(slot, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        Assert.Equal(1, Draws(slot, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
         app.瞙閉酒観狒幅銐轱[0] = new 簖袪偠粿遖壞哥県.ItemSlot { 阗垩馭羘橭鯃碐籍 = "r" };
-        Assert.Contains("gl quads 2 (8)", Draws(slot, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        Assert.Equal(2, Draws(slot, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
         // A swapped tab shows the icon once the counter passes 200.
         嘡趟辋钩紐臫蔓蓙 tab = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
         tab.奂麺嬈傚姡黛嫞褫 = 4u;
         鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 200;
-        Assert.Contains("gl quads 1 (4)", Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        Assert.Equal(1, Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
         鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 201;
-        Assert.Contains("gl quads 2 (8)", Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        Assert.Equal(2, Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
     }
 }
 
