@@ -250,7 +250,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     /// <summary>
     /// The inverse of the encoder 羟尲屷摹聭鍓虀硶: the text is read as numbers of the width its number format
-    /// writes, each XOR'ed with the key character in turn (an empty key leaves each as it is).
+    /// writes, each XOR'ed with the key character in turn; with no key (the hidden key is blank) nothing is decoded.
     /// </summary>
     public string 阗蝠夗齚膮鉱恨犀(string text)
     {
@@ -258,7 +258,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         int width = 0.ToString(format).Length;
         System.Globalization.NumberStyles style = format.StartsWith("X", System.StringComparison.OrdinalIgnoreCase) ? System.Globalization.NumberStyles.HexNumber : System.Globalization.NumberStyles.Integer;
         System.Text.StringBuilder builder = new System.Text.StringBuilder();
-        for (int i = 0; i + width <= text.Length; i += width)
+        for (int i = 0; i + width <= text.Length && 绋櫮聤鄻鴪賞瀹脼.Length > 0; i += width)
         {
             int keyChar = 绋櫮聤鄻鴪賞瀹脼.Length > 0 ? 绋櫮聤鄻鴪賞瀹脼[builder.Length % 绋櫮聤鄻鴪賞瀹脼.Length] : 0;
             int value;

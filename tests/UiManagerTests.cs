@@ -153,11 +153,11 @@ public class UiManagerTests
         // Remembered, the token is kept encoded: its key is a hidden string, blank, so each character stands as its
         // number; the name's and the token's keys are blank too, one key, which keeps the token written last.
         Assert.Equal("11648107", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "x"));
-        // A kept token signs in again without the dialog (read back digit by digit: the number format is blank too).
+        // Without a key a kept token reads back as nothing, so the dialog opens again instead of signing in.
         handler.Payload = null;
         manager.浡藢挀硯皹芡硠妪(0, 0, "", new string[0], 0, 0);
-        Assert.NotEqual("t0k", Assert.IsType<蠀蓺晋禔旟街跕激>(handler.Payload).Second);
-        Assert.Equal(0, manager.瑮桶娿辀莘岘蝩漬(1013u));
+        Assert.Null(handler.Payload);
+        Assert.NotEqual(0, manager.瑮桶娿辀莘岘蝩漬(1013u));
         // Not remembered (no toggle), both are forgotten.
         manager.诞汪獍雮浱巽烹浲(ok, true, -1);
         Assert.Equal("", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "x"));
