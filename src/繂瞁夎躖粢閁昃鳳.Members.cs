@@ -260,7 +260,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         System.Text.StringBuilder builder = new System.Text.StringBuilder();
         for (int i = 0; i + width <= text.Length && 绋櫮聤鄻鴪賞瀹脼.Length > 0; i += width)
         {
-            int keyChar = 绋櫮聤鄻鴪賞瀹脼.Length > 0 ? 绋櫮聤鄻鴪賞瀹脼[builder.Length % 绋櫮聤鄻鴪賞瀹脼.Length] : 0;
+            int keyChar = 绋櫮聤鄻鴪賞瀹脼[builder.Length % 绋櫮聤鄻鴪賞瀹脼.Length];
             int value;
             if (!int.TryParse(text.Substring(i, width), style, System.Globalization.CultureInfo.InvariantCulture, out value))
             {

@@ -79,7 +79,7 @@ namespace Start
                 if (w == "type" || w == "copy")
                 {
                     int at = line.IndexOf(w + " ", StringComparison.Ordinal);
-                    string text = at >= 0 ? line.Substring(at + 5) : "";
+                    string text = at >= 0 ? line.Substring(at + w.Length + 1) : "";
                     if (w == "type") Input.inputString = text;
                     else GUIUtility.systemCopyBuffer = text;
                     break;
