@@ -166,19 +166,59 @@ public class WidgetJobTests
     {
         繂瞁夎躖粢閁昃鳳 manager = Scene();
         CameraQuads();
-        個鱜沈蠥鐤沊醳蕶[] skins = { new ClothRowDrawer(), new 鰎磤纮芷窪蒵瞩桹(), new ShadowButtonSkin(), new StateColorStyle() };
+        // The hovered and pressed backgrounds of the two gradient skins get one and two more colour stops: two and four
+        // more triangles show which background is drawn. The last fill with the UI camera's material is the cloth
+        // row's text and the state style's outline.
+        鰎磤纮芷窪蒵瞩桹 highlight = new 鰎磤纮芷窪蒵瞩桹();
+        ShadowButtonSkin shadow = new ShadowButtonSkin();
+        镳譁扙凖樧槮魬麤[] shadowBackgrounds = (镳譁扙凖樧槮魬麤[])typeof(ShadowButtonSkin).GetField("backgrounds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(shadow);
+        foreach (镳譁扙凖樧槮魬麤[] backgrounds in new[] { highlight.StateColors, shadowBackgrounds })
+        {
+            backgrounds[1].InsertColorAt(50f);
+            backgrounds[2].InsertColorAt(30f);
+            backgrounds[2].InsertColorAt(60f);
+        }
+        Color[] outlines = { Color.red, Color.green, Color.blue };
+        個鱜沈蠥鐤沊醳蕶[] skins = { new ClothRowDrawer(), highlight, shadow, new StateColorStyle(outlines, outlines, outlines) };
+        // What each skin adds to a frame: gl quads (its plain texts), meshes and their triangles (fills, lines, text
+        // layouts), normal, hovered and pressed.
+        int[][][] drawn =
+        {
+            new[] { new[] { 0, 8, 16 }, new[] { 0, 8, 16 }, new[] { 0, 8, 16 } },
+            new[] { new[] { 2, 6, 12 }, new[] { 2, 6, 14 }, new[] { 2, 6, 16 } },
+            new[] { new[] { 0, 7, 14 }, new[] { 0, 7, 16 }, new[] { 0, 7, 18 } },
+            new[] { new[] { 1, 5, 10 }, new[] { 1, 5, 10 }, new[] { 1, 5, 10 } },
+        };
+        Color rowHovered = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4278231295u);
+        Color[][] lastFill =
+        {
+            new[] { 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.玊嬠墺靔识堝錙豨, rowHovered, rowHovered },
+            null,
+            null,
+            outlines,
+        };
+        // The UI camera draws nothing meanwhile (not the scene, nor the console that other tests leave showing): each
+        // frame holds the skin's draw alone.
+        Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>().enabled = false;
         for (int i = 0; i < skins.Length; i++)
         {
             嘡趟辋钩紐臫蔓蓙 element = manager.螾瘅巹歰蠩賭穥倖(Id(4801 + i), 10, 10 + 30 * i, 80, 20, Color.red, 0uL, 0u);
             element.敾煇籠腝箏纤堻银(i == 1 ? "top|bottom" : "label");
-            element.際刌鎓橖攲若訲跠 = skins[i];
-            manager.忁挊獥艵頒窊廭魾 = null;
-            manager.穫鸚耼泵閑璽晊薄 = null;
-            manager.顖衭悍镟哉籨浻绁();
-            manager.忁挊獥艵頒窊廭魾 = element;
-            manager.顖衭悍镟哉籨浻绁();
-            manager.穫鸚耼泵閑璽晊薄 = element;
-            manager.顖衭悍镟哉籨浻绁();
+            for (int state = 0; state < 3; state++)
+            {
+                StringWriter log = new StringWriter();
+                EngineHost.Out = log;
+                skins[i].硯屜暱阏掕婝疎寯((繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)state, element);
+                Color last = 皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.color;
+                EngineHost.Frame();
+                EngineHost.Out = System.Console.Out;
+                System.Text.RegularExpressions.Match meshes = System.Text.RegularExpressions.Regex.Match(log.ToString(), @"meshes (\d+) \((\d+)\)");
+                Assert.Equal(drawn[i][state], new[] { Quads(log.ToString()), int.Parse(meshes.Groups[1].Value), int.Parse(meshes.Groups[2].Value) });
+                if (lastFill[i] != null)
+                {
+                    Assert.Equal(lastFill[i][state], last);
+                }
+            }
         }
     }
 
