@@ -41,7 +41,6 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         meshRenderers = null;
         化瞑鎛岣詑刻玓僎 = null;
         meshParts = null;
-        eventDispatcher = null;
     }
     /// <summary>
     /// Must run after the child renderers exist; the name lookups use meshRenderers when meshParts
