@@ -134,7 +134,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         鍠釪怡瞨坁籉赹詘[] componentsInChildren = base.GetComponentsInChildren<鍠釪怡瞨坁籉赹詘>();
         for (int i = 0; i < componentsInChildren.Length; i++)
         {
-            if (componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>().撬饽倘读釀騽縍曱(true))
+            if (componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>() && componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>().撬饽倘读釀騽縍曱(true))
             {
                 朒詽妞埊绖阝帽翘 childComponent = componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
                 if (childComponent)
