@@ -540,7 +540,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public const ulong 蔏勇玛胗姊椆舔騈 = 137438953472UL;
 
-    public const ulong 嫣祺嶾洋淧琼趖砬 = 274878431232UL;
+    public const ulong 嫣祺嶾洋淧琼趖砬 = 274877906944UL;
 
     public const ulong 恲豔鑜駅哨蹂埾漶 = 549755813888UL;
 
