@@ -59,7 +59,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 case '<':
                     // A doubled "<<" yields one literal token and skips both characters; it is not
                     // parsed as a tag.
-                    if (text[i + 1] == '<')
+                    if (i + 1 < text.Length && text[i + 1] == '<')
                     {
                         tokens.Add(new 茑旻瑭庛眐邌藋探(澡籟臇惌己錦祷埑.巾縗桰脃珟权糖爍()));
                         i += 2;
@@ -270,7 +270,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                     break;
                 case 戩窔煖坤嘎腢翺耉.謢巠羀鋷淍税肠爞:
                 case 戩窔煖坤嘎腢翺耉.鄪钗鋈欜歅餘庙鰠:
-                    currentFlags = fontStack.Pop();
+                    currentFlags = (fontStack.Count > 0) ? fontStack.Pop() : currentFlags;
                     fontData = 疇葯艻覄雄書柧跍(currentFlags);
                     if (fontData == null)
                     {

@@ -218,6 +218,9 @@ public class UiTests
         words = manager.盈幔舥鑫簢艦昻讧(0uL, "abcdefghijkl", 40, ref width, out height);
         Assert.Equal(new[] { "abcde", "fghij", "kl" }, System.Array.ConvertAll(words, w => w.稟擅檰妀椻鍰甌薔));
         Assert.Equal(40, width);
+        // A '<' that ends the text opens a tag that ends with it.
+        words = manager.盈幔舥鑫簢艦昻讧(0uL, "ab<", 40, ref width, out height);
+        Assert.Equal("ab", words[0].稟擅檰妀椻鍰甌薔);
     }
 
     [Fact]
