@@ -38,7 +38,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
                     this.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.躤搻峁齋榶铅讻銳, "");
                     return;
                 }
-                this.跰夡瘡飶衹霆奠胋.晑钦鍕東閅竓灢哯(咄挲眙玘黊輮剅掼.赘塁祥飢碣汵蒟鏟(), entry.稛忲蚐唒蒓蝮瀌絽.ToString(), null);
+                this.跰夡瘡飶衹霆奠胋.晑钦鍕東閅竓灢哯(caption, entry.稛忲蚐唒蒓蝮瀌絽.ToString(), null);
             }
         }
     }

@@ -156,6 +156,7 @@ public class AppSceneTests
             session.flags = 32u;
             app.饥岼梟摡薻馞撢床(7, "");
             Assert.True(app.跰夡瘡飶衹霆奠胋.shown);
+            Assert.Equal("w", app.跰夡瘡飶衹霆奠胋.caption);
             Assert.Equal("7", app.跰夡瘡飶衹霆奠胋.text);
             // With 64 as well, the app switches to the reward of the entry the player is on.
             app.遮羜鸯櫮斛鴊嘲徯 = 7;
