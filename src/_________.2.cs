@@ -337,7 +337,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Handles debug commands. The stats toggle only changes with more than one argument: any first
+	/// Handles debug commands. The stats toggle only changes with more than one argument: any second
 	/// argument other than the off word turns it on.
 	/// </summary>
 	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
@@ -347,7 +347,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
 			if (args.Length > 1)
 			{
-				showStats = args[0] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+				showStats = args[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
 			}
 			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
 			break;
