@@ -115,16 +115,16 @@ public class weapon_m_ASS : MonoBehaviour {
             // Semi mode fires only on the press frame; the shot interval is fireRate / 180
             // seconds, e.g. 60 / 180 = 0.33 s between shots.
             if ( actionCounter == 0 && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 180f) & mouse_1_down) { P1_fire(); }
-            // Aimed fire needs actionCounter 5 or more and the aim input still held; the middle
-            // button or E only resets the hand-sway timer.
-            if (actionCounter >= 5 & mouse_2) { if (mouse_3_down) { HandsWawing.timeCount = Time.time; } if (mouse_1_down && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 180f)) { P2_fire(); } }
+            // Aimed fire needs actionCounter exactly 5 (not reloading) and the aim input still held;
+            // the middle button or E only resets the hand-sway timer.
+            if (actionCounter >= 5 & mouse_2) { if (mouse_3_down) { HandsWawing.timeCount = Time.time; } if (actionCounter == 5 && mouse_1_down && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 180f)) { P2_fire(); } }
             }
 
         if (LevelManager.fireTip == 2) {
             // Auto mode fires while the button is held, with a shorter interval of fireRate / 640,
             // e.g. 60 / 640 = about 0.094 s.
             if (actionCounter == 0 && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 640f) & mouse_1) { P1_fire(); }
-            if (actionCounter >= 5 & mouse_2) { if (mouse_3_down) { HandsWawing.timeCount = Time.time; } if ( mouse_1 && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 640f)) { P2_fire(); } }
+            if (actionCounter >= 5 & mouse_2) { if (mouse_3_down) { HandsWawing.timeCount = Time.time; } if (actionCounter == 5 && mouse_1 && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 640f)) { P2_fire(); } }
             }
 
         if (reloadKey && actionCounter == 0) { Reload(); }
@@ -364,12 +364,12 @@ public class weapon_m_ASS : MonoBehaviour {
     void EventSound4() {
         event_dinamic.clip = evSound[4];
         event_dinamic.Play();
-        caseCounter = magazine;
+        caseCounter = Mathf.Min(magazine, LevelManager.caseVal ^ LevelManager.scoreKey2);
     }
     void EventSound5() {
         event_dinamic.clip = evSound[2];
         event_dinamic.Play();
-        caseCounter = magazine + 1;
+        caseCounter = Mathf.Min(magazine + 1, LevelManager.caseVal ^ LevelManager.scoreKey2);
     }
 
     void Event1() {
