@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// Pump-action controller: each shot sets actionCounter to 7, which blocks hip fire until Event1
+/// Pump-action controller: each shot sets actionCounter to 7, which blocks firing until Event1
 /// resets it after s_delley_3 seconds.
 /// </summary>
 public class weapon_m_PUMP : MonoBehaviour {
@@ -98,7 +98,7 @@ public class weapon_m_PUMP : MonoBehaviour {
 
         // Only one mode: a shot per press, spaced at least fireRate / 180 seconds apart.
         if (actionCounter == 0 && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 180f) & mouse_1_down) { P1_fire(); }
-        if (actionCounter >= 5 & mouse_2) { if (mouse_3_down) { HandsWawing.timeCount = Time.time; } if (mouse_1_down == true && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 180f)) { P2_fire(); } } 
+        if (actionCounter == 5 & mouse_2) { if (mouse_3_down) { HandsWawing.timeCount = Time.time; } if (mouse_1_down == true && (LevelManager.caseVal ^ LevelManager.scoreKey2) > 0 && actionDelley >= (fireRate / 180f)) { P2_fire(); } } 
     if (reloadKey && actionCounter == 0) { Reload(); }
 
     }
@@ -152,6 +152,7 @@ public class weapon_m_PUMP : MonoBehaviour {
 
             if (targetingFOV >= maxFOV) {
                 fovKey = 0;
+                targetingFOV = maxFOV;
                 TargetCamera.enabled = false;
                 mouseLookScript.sensitivityX = maxSens;
                 mouseLookScript2.sensitivityY = maxSens;
@@ -310,7 +311,7 @@ public class weapon_m_PUMP : MonoBehaviour {
     void EventSound4() {
         event_dinamic.clip = evSound[4];
         event_dinamic.Play();
-        caseCounter = magazine;
+        caseCounter = Mathf.Min(magazine, LevelManager.caseVal ^ LevelManager.scoreKey2);
     }
    
     void Event1() {

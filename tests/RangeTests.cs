@@ -196,6 +196,9 @@ public class RangeTests
         Assert.Equal(new[] { 36 }, At(o, "sound", "evSound0"));
         Assert.Equal(new[] { 46 }, At(o, "sound", "evSound1"));
         Assert.Single(At(o, "sound", "fireSound"));
+        // An aimed shot during the pump cycle fires nothing either.
+        o = Run("pump", "wait 20;mouse0;wait 20;Q mouse0;wait 30");
+        Assert.Single(At(o, "sound", "fireSound"));
     }
 
     [Fact]
