@@ -103,8 +103,8 @@ public class weapon_m_RPG : MonoBehaviour
 		// The magazine total in LevelManager.caseVal is kept XOR-ed with scoreKey2, so it must be
 		// decoded before the "more than zero" test; fireRate/180 gives the minimum seconds between
 		// shots, e.g. 60/180 = 0.33 s.
-		if(actionCounter == 0 & actionDelley >= fireRate/180  &(LevelManager.caseVal^LevelManager.scoreKey2)>0 & keyOne){ P1_fire ();}
-		if(actionCounter >= 5 & keyTow){if(keyThree){HandsWawing.timeCount = Time.time;} if(keyOne & actionDelley >= fireRate/180 &(LevelManager.caseVal^LevelManager.scoreKey2)>0 ){P2_fire ();}}
+		if(actionCounter == 0 & actionDelley >= fireRate/180  &((LevelManager.caseVal^LevelManager.scoreKey2) - pendingShots)>0 & keyOne){ P1_fire ();}
+		if(actionCounter == 5 & keyTow){if(keyThree){HandsWawing.timeCount = Time.time;} if(keyOne & actionDelley >= fireRate/180 &((LevelManager.caseVal^LevelManager.scoreKey2) - pendingShots)>0 ){P2_fire ();}}
 		if(keyR){if(actionCounter == 0){Reload();}}
 	}
 
@@ -222,6 +222,7 @@ public class weapon_m_RPG : MonoBehaviour
 			caseCounter -=1;
             // The total is reduced only after 1.7 seconds, so Update can still see the old total
             // for that long after a shot.
+            pendingShots++;
             Invoke("Event4", 1.7f);
         }
     }
@@ -267,6 +268,7 @@ public class weapon_m_RPG : MonoBehaviour
 		{
 			caseCounter -=1;
 			// Same delayed total decrement as hip fire, but after 1.5 seconds.
+			pendingShots++;
 			Invoke("Event4",1.5f);
 		}
     }
@@ -357,7 +359,7 @@ public class weapon_m_RPG : MonoBehaviour
 			event_dinamic.Play();
 			// Refilling here ties the round count to the sound timing rather than to the
 			// animation's end.
-			caseCounter = magazine;
+			caseCounter = Mathf.Min(magazine, LevelManager.caseVal^LevelManager.scoreKey2);
 	}
 
 	void Event1()
@@ -377,6 +379,8 @@ public class weapon_m_RPG : MonoBehaviour
 		// Decodes caseVal, subtracts one round and re-encodes with the same key; doing the
 		// subtraction on the stored value directly would corrupt the count.
 		LevelManager.caseVal = (LevelManager.caseVal^LevelManager.scoreKey2)-1^LevelManager.scoreKey2;
+		pendingShots--;
 	}
 	private int p2fireFlag;
+	private int pendingShots;
 }
