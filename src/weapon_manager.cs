@@ -90,7 +90,7 @@ public class weapon_manager : MonoBehaviour
 		if(actionCounter == 0 & keyTow){ P1_P2 ();}
 		if(actionCounter == 5 & keyTow2){ P2_P1 ();}
 		if(actionCounter == 0 & actionDelley >= fireRate/180  &(LevelManager.caseVal^LevelManager.scoreKey2)>0 & keyOne){ P1_fire ();}
-		if(actionCounter >= 5 & keyTow){ if(keyThree){HandsWawing.timeCount = Time.time;} if(keyOne & actionDelley >= fireRate/180 &(LevelManager.caseVal^LevelManager.scoreKey2)>0 ){P2_fire ();}}
+		if(actionCounter == 5 & keyTow){ if(keyThree){HandsWawing.timeCount = Time.time;} if(keyOne & actionDelley >= fireRate/180 &(LevelManager.caseVal^LevelManager.scoreKey2)>0 ){P2_fire ();}}
 		if(keyR){if(actionCounter == 0){Reload();}}
 	}
 
@@ -328,7 +328,7 @@ public class weapon_manager : MonoBehaviour
 	{
 			event_dinamic.clip = evSound[4];
 			event_dinamic.Play();
-			caseCounter = magazine;
+			caseCounter = Mathf.Min(magazine, LevelManager.caseVal^LevelManager.scoreKey2);
 	}
 	void EventSound5()
 	{
@@ -336,7 +336,7 @@ public class weapon_manager : MonoBehaviour
 		// IndexOutOfRangeException.
 		event_dinamic.clip = evSound[4];
 		event_dinamic.Play();
-		caseCounter = magazine+1;
+		caseCounter = Mathf.Min(magazine+1, LevelManager.caseVal^LevelManager.scoreKey2);
 	}
 
 	void Event1()

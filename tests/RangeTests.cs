@@ -96,6 +96,11 @@ public class RangeTests
         Assert.Equal(new[] { 167 }, At(o, "anim", "reload_E"));
         Assert.Equal(7, LevelManager.caseCount);
         Assert.Equal(14, Rounds);
+        // Aiming and firing while the reload runs fires nothing; with fewer rounds left than a magazine, a reload loads those.
+        o = Run("gun", "wait 20;mouse0;wait 20;R;Q mouse0;wait 80");
+        Assert.Single(At(o, "sound", "fireSound"));
+        Run("gun", "wait 20;" + Repeat("mouse0;wait 17", 7) + ";wait 20;R;wait 100", () => LevelManager.caseVal = 10 ^ LevelManager.scoreKey2);
+        Assert.Equal(3, LevelManager.caseCount);
     }
 
     [Fact]
