@@ -122,7 +122,7 @@ public class weapon_manager_BAR: MonoBehaviour{
 		}
 
 		//p2 
-		if (actionCounter >= 5 & gl2) {
+		if (actionCounter == 5 & gl2) {
 			if (fun_key) {
 				HandsWawing.timeCount = Time.time;
 			}
@@ -196,6 +196,7 @@ public class weapon_manager_BAR: MonoBehaviour{
 
 			if(targetingFOV >= maxFOV){
 				fovKey = 0;
+				targetingFOV = maxFOV;
 				TargetCamera.enabled = false;
 				FPC_move.sensitivityX = maxSens;
 				camera_move.sensitivityY = maxSens;
@@ -388,7 +389,7 @@ public class weapon_manager_BAR: MonoBehaviour{
         event_dinamic.Play();
         // The magazine is refilled when this sound fires (s_delley_7), not when the animation
         // ends.
-        caseCounter = magazine;
+        caseCounter = Mathf.Min(magazine, LevelManager.caseVal ^ LevelManager.scoreKey2);
     }
 
     void Event1()
