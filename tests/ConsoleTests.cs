@@ -86,9 +86,9 @@ public class ConsoleTests
 
     static List<string> PrintedBy(System.Action action)
     {
-        int first = RestTerminalTests.Printed();
+        int first = TerminalTests.Printed();
         action();
-        return RestTerminalTests.PrintedSince(first);
+        return TerminalTests.PrintedSince(first);
     }
 
     const string Config = "// settings\nspeed = 2.5\ncount = 7\nmask = 0x1F\npos = 1 2 3\ntint = 255 0 0 128\n" +
@@ -134,7 +134,7 @@ public class ConsoleTests
         Frames("type tstrun\nReturn\ntype nosuch x\nReturn\n");
         Assert.Equal(new[] { "tstrun" }, Named.Calls);
         // An unknown name is reported (its texts around the name are blank) and goes to the history as typed.
-        Assert.Contains("nosuch", RestTerminalTests.PrintedSince(RestTerminalTests.Printed() - 1));
+        Assert.Contains("nosuch", TerminalTests.PrintedSince(TerminalTests.Printed() - 1));
         // Up goes back from the newest entry, Down forward again; Return runs the line recalled.
         Frames("UpArrow\n\nUpArrow\nReturn\nUpArrow\n\nUpArrow\n\nDownArrow\nReturn\n");
         Assert.Equal(new[] { "tstrun", "tstrun", "tstrun" }, Named.Calls);
@@ -382,7 +382,7 @@ public class ConsoleTests
         Assert.Equal(new[] { "ab" }, PrintedBy(() => Run(Id.Echo, "a", "b")));
         Assert.Empty(PrintedBy(() => Run(Id.Reserved)));
         Run(Id.Clear);
-        Assert.Equal(0, RestTerminalTests.Printed());
+        Assert.Equal(0, TerminalTests.Printed());
         壆廒葕彻馑漳搛劔.Show();
         Run(Id.Close);
         Assert.False(壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃());

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The widgets of issue 6, each on an element the UI manager creates (start/GameUi.cs builds the scene), driven by the
+// The widgets, each on an element the UI manager creates (start/GameUi.cs builds the scene), driven by the
 // callbacks the manager's input routing calls: press, drag, release, click, wheel, paint.
 [Collection("engine")]
 public class WidgetJobTests

@@ -5,7 +5,7 @@ using Xunit;
 // HydraBubble, Prank and the filter plugin, in the build with the console's members they call. The prank prints to
 // the console and reads the trace codes, which the scene tests share, so these run in their collection.
 [Collection("engine")]
-public class RestWaitingTests
+public class BubblePrankAndFilterTests
 {
     [Fact]
     public void HydraBubbleCarriesOverTimeThroughItsStages()

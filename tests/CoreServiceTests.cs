@@ -7,7 +7,7 @@ using Xunit;
 using Channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝;
 
 // Timers, tweens, frame counters, key repeat, masked numbers, the rasteriser, config lines and the small caches.
-public class Core2Tests
+public class CoreServiceTests
 {
     class Listener : 滬陟趁魨磄賳祐鴃
     {

@@ -6,7 +6,7 @@ using Xunit;
 // the slot keys (the blank slot prefix and the slot's number, "1".."27") and the lines themselves (events, blocks)
 // reach it. Player keys are numbered the same way, so player 1 reads slot 1's line.
 [Collection("engine")]
-public class RestStageTests
+public class StageConfigTests
 {
     StageConfig Load(string text, uint flags = 0u)
     {

@@ -11,11 +11,11 @@ using Id = 蓀蕂煜沪驆疱闬繨.CommandId;
 // arguments (the command word first) to the entry's handler. Every console text is a hidden string, so blank: keys
 // of requests are "", "Yes" is "", and every scene name is "".
 [Collection("engine")]
-public class RestTerminalTests
+public class TerminalTests
 {
     Terminal terminal;
 
-    public RestTerminalTests()
+    public TerminalTests()
     {
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "rest-terminal"));
         PlayerDirectory.players.Clear();

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The small classes of issue 13, the stage configuration (issue 12) and the command terminal (issue 11).
-public class RestSmallTests
+// The tiled buffer and the entry sorters.
+public class BufferAndSortTests
 {
     [Fact]
     public void TiledBufferSetsGetsAndWalksOnlyFilledTiles()
