@@ -42,15 +42,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public void 鵝娍騖褣湞枀鶸设()
     {
         int i;
-        List<嘡趟辋钩紐臫蔓蓙> list = this.娣岸卉堷鵾瓎迟澹(out i);
+        List<嘡趟辋钩紐臫蔓蓙> focusable = this.娣岸卉堷鵾瓎迟澹(out i);
         // Steps back one element, wrapping from the first to the last, e.g. index 0 in 5 elements
-        // gives 4. An empty list throws at list[-1].
+        // gives 4. An empty focusable throws at focusable[-1].
         i--;
         if (i < 0)
         {
-            i = list.Count - 1;
+            i = focusable.Count - 1;
         }
-        this.藑翖戢洤蔒緋鑒簸(list[i], false);
+        this.藑翖戢洤蔒緋鑒簸(focusable[i], false);
     }
 
     private void 籎帽摆燃票躹羑椎()
@@ -169,16 +169,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         // The cache key is the 8-bit Color32 form, so colours one 8-bit step apart or less can
         // share a texture. That texture holds the first colour requested.
         Color32 key = color;
-        Texture2D texture2D = null;
-        if (!this.讘鉔嚡惴鷁誺鱱搊.TryGetValue(key, out texture2D))
+        Texture2D texture = null;
+        if (!this.讘鉔嚡惴鷁誺鱱搊.TryGetValue(key, out texture))
         {
-            texture2D = new Texture2D(1, 1);
-            texture2D.SetPixel(0, 0, color);
+            texture = new Texture2D(1, 1);
+            texture.SetPixel(0, 0, color);
             // Apply uploads the SetPixel change; without it the texture does not show the colour.
-            texture2D.Apply();
-            this.讘鉔嚡惴鷁誺鱱搊.Add(key, texture2D);
+            texture.Apply();
+            this.讘鉔嚡惴鷁誺鱱搊.Add(key, texture);
         }
-        return texture2D;
+        return texture;
     }
 
     public void 潣謅贿联聏計硚烚()
@@ -197,19 +197,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
         // breaking the enumeration.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        List<嘡趟辋钩紐臫蔓蓙> matches = new List<嘡趟辋钩紐臫蔓蓙>();
         foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
         {
             if (element.鴎嘢衿钟袏輿爔磎 == groupId)
             {
-                list.Add(element);
+                matches.Add(element);
             }
         }
-        foreach (嘡趟辋钩紐臫蔓蓙 item in list)
+        foreach (嘡趟辋钩紐臫蔓蓙 match in matches)
         {
-            this.皸呙桁檩閴謕嗤溎(item);
+            this.皸呙桁檩閴謕嗤溎(match);
         }
-        list = null;
+        matches = null;
     }
 
     public static bool 霕抏葪鄇犠竐奚踎(int value)

@@ -200,11 +200,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                     }
                     蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5021);
                 }
-                catch (System.Exception e2)
+                catch (System.Exception e)
                 {
                     if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
                     {
-                        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(5024, e2.ToString());
+                        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(5024, e.ToString());
                     }
                 }
                 // The click goes to the element recorded at press time, not to the one under the
@@ -267,7 +267,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5061);
                             this.穫鸚耼泵閑璽晊薄.芤駂猛泗賤峲惎葤.懑癓糅煺膥检喙溊(pointerDelta);
                         }
-                        catch (System.Exception e3)
+                        catch (System.Exception e)
                         {
                             if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
                             {
@@ -276,7 +276,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                                     熣圤覌麙昖喟竱翢.豀品忼蔳繰灌聸案(),
                                     this.穫鸚耼泵閑璽晊薄,
                                     嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕(),
-                                    e3.ToString()
+                                    e.ToString()
                                 }));
                             }
                         }
@@ -475,10 +475,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
                     {
                         if (typed != "")
                         {
-                            string chars = typed;
-                            for (int n = 0; n < chars.Length; n++)
+                            for (int n = 0; n < typed.Length; n++)
                             {
-                                char c = chars[n];
+                                char c = typed[n];
                                 // Characters are applied in order. Control characters and '`' are
                                 // dropped, and '\b' removes one character, so "ab" with input
                                 // "c\b" ends as "ab". Backspace on empty text is ignored.
@@ -511,13 +510,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
             壆廒葕彻馑漳搛劔.Instance.Update();
             蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(5239);
         }
-        catch (System.Exception e4)
+        catch (System.Exception e)
         {
             // Any exception ends this frame's handling where it was thrown and never leaves
             // Update. It is logged only when 寬宗鱸馓殿鵝湩奻 exists.
             if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
             {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(5243, e4.ToString());
+                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(5243, e.ToString());
             }
         }
     }
@@ -529,12 +528,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour
     /// This returns the elements of one group in list order, or null rather than an empty array
     /// when none match.
     /// </summary>
-    public 嘡趟辋钩紐臫蔓蓙[] 涫堖劖貒籱陂員猨(uint 矈偎穷黏轾戅潃翘)
+    public 嘡趟辋钩紐臫蔓蓙[] 涫堖劖貒籱陂員猨(uint groupId)
     {
         System.Collections.Generic.List<嘡趟辋钩紐臫蔓蓙> matches = new System.Collections.Generic.List<嘡趟辋钩紐臫蔓蓙>();
         foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
         {
-            if (element.鴎嘢衿钟袏輿爔磎 == 矈偎穷黏轾戅潃翘)
+            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
             {
                 matches.Add(element);
             }

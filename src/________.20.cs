@@ -165,7 +165,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 if (text[i + 1] != ' ' && text[i + 1] != '\n' && text[i + 1] != '.')
                     text = text.Insert(i + 1, 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕());
         var result = new StringBuilder();
-        var nstatement = new StringBuilder();
+        var line = new StringBuilder();
         lineCount = 0;
         // Each newline-separated segment starts a new output line. An empty segment still counts
         // as a line but adds no text.
@@ -177,37 +177,37 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             else
             {
                 var x = 0;
-                var tmp_nword = word.Split(' ');
-                for (var i = 0; i < tmp_nword.Length; ++i)
+                var lineWords = word.Split(' ');
+                for (var i = 0; i < lineWords.Length; ++i)
                 {
                     // Width is measured with the trailing separator, so the total includes one
                     // separator per word.
-                    var frwidth = (int)font.桟欬鈏善羽燊逶曌(tmp_nword[i] + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕()).x;
+                    var wordWidth = (int)font.桟欬鈏善羽燊逶曌(lineWords[i] + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕()).x;
                     // Wrapping needs x > 0, so a word wider than maxWidth stays alone on its own
                     // line instead of looping.
-                    if (x > 0 && x + frwidth > maxWidth)
+                    if (x > 0 && x + wordWidth > maxWidth)
                     {
                         if (wrapCount > 0) result.Append(嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
-                        result.Append(nstatement);
+                        result.Append(line);
                         // Each finished line's width, trailing separator included, is passed to
                         // maxLineWidth by ref.
-                        恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(nstatement.ToString()).x);
+                        恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(line.ToString()).x);
                         lineCount++;
                         ++wrapCount;
-                        nstatement.Length = 0;
+                        line.Length = 0;
                         x = 0;
                     }
-                    nstatement.Append(tmp_nword[i] + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕());
-                    x += frwidth;
+                    line.Append(lineWords[i] + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕());
+                    x += wordWidth;
                 }
 
                 if (x > 0)
                 {
                     if (wrapCount > 0) result.Append(嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
-                    result.Append(nstatement);
-                    恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(nstatement.ToString()).x);
+                    result.Append(line);
+                    恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(line.ToString()).x);
                     lineCount++;
-                    nstatement.Length = 0;
+                    line.Length = 0;
                     x = 0;
                 }
             }
@@ -249,10 +249,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     }
     public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
     {
-        var midlist = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
-        if (midlist == null) return;
-        foreach (var p in midlist)
-            p.牶隆吢呡铖鸣鱷甹 = null;
+        var elements = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
+        if (elements == null) return;
+        foreach (var element in elements)
+            element.牶隆吢呡铖鸣鱷甹 = null;
     }
     public void 饛墤袤羥箫湼饴砛(string name, bool force = false)
     {
@@ -353,7 +353,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         鍯隴梠嬈騉见廕盒.Clear();
         var i = 0;
         var result = "";
-        int w;
+        int wordWidth;
         var lineWidth = 0;
         眥赢囈鶗驽泴黽祔 = 矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(fontId);
         while (i < words.Length)
@@ -378,32 +378,32 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 if (word.Length == 0)
                 { ++i; continue; }
             }
-            var nidx = word.IndexOf('\n');
+            var newlineIndex = word.IndexOf('\n');
             // The part after an embedded newline stays in words[i] without advancing i, so the
             // next pass handles the break.
-            if (nidx > 0)
+            if (newlineIndex > 0)
             {
-                words[i] = word.Substring(nidx);
-                word = word.Substring(0, nidx);
+                words[i] = word.Substring(newlineIndex);
+                word = word.Substring(0, newlineIndex);
             }
             else
                 ++i;
-            w = (int)眥赢囈鶗驽泴黽祔.桟欬鈏善羽燊逶曌(word).x;
+            wordWidth = (int)眥赢囈鶗驽泴黽祔.桟欬鈏善羽燊逶曌(word).x;
             // Example with width 100 and spacing 4: lineWidth 60 plus a 30-wide word gives 94 and
             // fits. A following 10-wide word gives 108 and wraps, and lineWidth restarts at 10
             // without spacing.
-            var nw = lineWidth + w + 眥赢囈鶗驽泴黽祔.悿尐梇蔺砜憤朄昦;
-            if (nw > rect.width && result != "")
+            var newWidth = lineWidth + wordWidth + 眥赢囈鶗驽泴黽祔.悿尐梇蔺砜憤朄昦;
+            if (newWidth > rect.width && result != "")
             {
                 鍯隴梠嬈騉见廕盒.Add(result);
                 result = word;
-                lineWidth = w;
+                lineWidth = wordWidth;
             }
             else
             {
                 if (result != "") result += 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕();
                 result += word;
-                lineWidth = nw;
+                lineWidth = newWidth;
             }
         }
         // A trailing space in the input survives on the last line.
@@ -414,20 +414,20 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     }
     public void 请喹瑨濅夽匵嬢慜(int firstOffset, int secondOffset)
     {
-        嘡趟辋钩紐臫蔓蓙 tmp;
+        嘡趟辋钩紐臫蔓蓙 element;
         // Offsets are relative to the layer stored by 隍昮幀敾轍东澵鬑, and negative offsets skip the
         // lookup. Bits are only ORed in, never cleared.
         if (firstOffset >= 0)
         {
-            tmp = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(靰槈剅罴邙舮钫膖 + firstOffset));
-            if (tmp != null)
-                tmp.沍醰偻忓蟻垳無枋 |= 靽棞攽開瑒柍嫎鏌;
+            element = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(靰槈剅罴邙舮钫膖 + firstOffset);
+            if (element != null)
+                element.沍醰偻忓蟻垳無枋 |= 靽棞攽開瑒柍嫎鏌;
         }
         if (secondOffset >= 0)
         {
-            tmp = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(靰槈剅罴邙舮钫膖 + secondOffset));
-            if (tmp != null)
-                tmp.沍醰偻忓蟻垳無枋 |= 蕬泱眂喿諃沭隧摝;
+            element = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(靰槈剅罴邙舮钫膖 + secondOffset);
+            if (element != null)
+                element.沍醰偻忓蟻垳無枋 |= 蕬泱眂喿諃沭隧摝;
         }
 
 
@@ -453,9 +453,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     }
     public Rect 嫮飓箅龙鰝铝灍窎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
     {
-        var ch = 涵軎煡糀杷擉槊穊(layer);
+        var element = 涵軎煡糀杷擉槊穊(layer);
         // A missing element yields an all-zero Rect rather than null.
-        if (ch == null) return new Rect(0, 0, 0, 0);
-        return ch.刱鏇槀幪陘鐤洒祀;
+        if (element == null) return new Rect(0, 0, 0, 0);
+        return element.刱鏇槀幪陘鐤洒祀;
     }
 }

@@ -379,7 +379,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             string title, 
             string[] options, 
             ulong id, uint groupId, 
-            int width = 400,
+            int width = 湗歕唤槡閆耏曮潵,
             ulong parentId = 0 
             ) {
         if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, options, 
