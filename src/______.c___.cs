@@ -155,8 +155,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
         // is used as the fallback. The result is null if both fail.
         if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.摅齧緜頃羽垻秀湭 > 矌苁傍朝悩哬畵阭.馧嶰晛魠轌筒鎻挰) {
-            string asset_path = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
-            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.陗螊阒珅靮瀣讵豖(asset_path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+            string assetPath = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.陗螊阒珅靮瀣讵豖(assetPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
             if (text != null) {
                 asset = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
                 if (asset != null) {
@@ -220,8 +220,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             if (buttonWidth > boxWidth) {
                 buttonWidth = boxWidth;
             }
-            嘡趟辋钩紐臫蔓蓙 wait = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
-            wait.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
+            嘡趟辋钩紐臫蔓蓙 button = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
+            button.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
         }
 
         氬簪嗡縑捒泄毥揬 = innerWidth;
