@@ -277,20 +277,20 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             ulong id = 0, uint groupId = 0
             )
     {
-        嘡趟辋钩紐臫蔓蓙 image01 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, backColor, 0, groupId);
+        嘡趟辋钩紐臫蔓蓙 background = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, backColor, 0, groupId);
         // add text
-        嘡趟辋钩紐臫蔓蓙 text01 = 槵夡撀龏彋唴麓样(layer, x + padding,
+        嘡趟辋钩紐臫蔓蓙 label = 槵夡撀龏彋唴麓样(layer, x + padding,
             y, width - 2*padding, height,
             text, textColor, alignment, id, groupId);
         // The two border strips sit just above and just below the background rectangle, each
         // borderSize tall, and cover only top and bottom.
-        嘡趟辋钩紐臫蔓蓙 image02 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y - borderSize, width,
+        嘡趟辋钩紐臫蔓蓙 topBorder = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y - borderSize, width,
             borderSize, borderColor, 0, groupId);
-        嘡趟辋钩紐臫蔓蓙 image03 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y + height, width,
+        嘡趟辋钩紐臫蔓蓙 bottomBorder = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y + height, width,
             borderSize, borderColor, 0, groupId);
         // set sorting layers
-        image01.潦鉵涬蟔汬鱮揑灥 = image02.潦鉵涬蟔汬鱮揑灥 = image03.潦鉵涬蟔汬鱮揑灥 = layer;
-        return text01;
+        background.潦鉵涬蟔汬鱮揑灥 = topBorder.潦鉵涬蟔汬鱮揑灥 = bottomBorder.潦鉵涬蟔汬鱮揑灥 = layer;
+        return label;
     }
 
     public bool 鄹谤鶿笎牄荚炄哑(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, bool enabled)
