@@ -176,36 +176,36 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 趇槁埂鰬埜蚫缢色(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.时罠纩巜玴陣刴晏, "");
                 return false;
             }
-            bool flag = 蔷冰霎祏籞戻狍嵕();
-            bool flag2 = 髊稹湄叩硲弊顐峿();
+            bool shinyEnabled = 蔷冰霎祏籞戻狍嵕();
+            bool registersFish = 髊稹湄叩硲弊顐峿();
             輮详礽擒榧羘刷關.獅恂齣毘詤赲悗髀(1);
-            if (flag)
+            if (shinyEnabled)
             {
                 縆旮簢镹往湉飰陰();
             }
-            if (flag2)
+            if (registersFish)
             {
                 潀羿沉靽戦虣砯嫡();
             }
             if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
             {
                 // The same amount of 30 is added and then shown in the message.
-                int num2 = 30;
+                int bonus = 30;
                 if (鴺鱓鸉瞧揻鑀歒厦())
                 {
-                    豀郞煖絽綂洣嗨戢.聽瘚籆啲圄筂麪檴(num2);
+                    豀郞煖絽綂洣嗨戢.聽瘚籆啲圄筂麪檴(bonus);
                 }
                 else
                 {
-                    謱脛傕緄廧脸哕唈.聽瘚籆啲圄筂麪檴(num2);
+                    謱脛傕緄廧脸哕唈.聽瘚籆啲圄筂麪檴(bonus);
                 }
-                贳鸣烬檤澹栦铂灦(牚蟹谦鐠欄彩煖齰.僸隢夤滔髌蘺鵩辢() + num2.ToString());
+                贳鸣烬檤澹栦铂灦(牚蟹谦鐠欄彩煖齰.僸隢夤滔髌蘺鵩辢() + bonus.ToString());
             }
             奬恥獔瞕掕窹絓畕(fish, false, 銞抂崝桔轞匉臹吥.艥裷硜梜朇萸薪綶(), true, forcesRelease);
-            簍缁杵徱諷皓矁餠 component = 籇麑邡蠷幉果嚦吀();
-            if (component != null)
+            簍缁杵徱諷皓矁餠 partInfo = 籇麑邡蠷幉果嚦吀();
+            if (partInfo != null)
             {
-                component.镘歾铅鶃豴瑴多瓓 = component.蛔嶂棔兖郇鶡輍裢();
+                partInfo.镘歾铅鶃豴瑴多瓓 = partInfo.蛔嶂棔兖郇鶡輍裢();
             }
         }
         return true;
@@ -285,15 +285,15 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         float range = ctrl.鹗染敭咥釉扔鵛湨 - ctrl.餾抙搧鲌魝勒孓剓;
         float hitWidth = ctrl.斃翬鯂唷夃鈜踷阺();
         float targetRatio = ctrl.牫蚉躢袦蘑謹糬逫();
-        // The zone runs from num - hitWidth to num + hitWidth, clamped to 0..range. With range 10,
+        // The zone runs from targetPos - hitWidth to targetPos + hitWidth, clamped to 0..range. With range 10,
         // ratio 0.5 and width 2, that gives 3..7, drawn from 108° to 252°.
-        float num = range * targetRatio;
-        float num2 = num - hitWidth;
-        if (num2 < 0f)
-            num2 = 0f;
-        float num3 = num + hitWidth;
-        if (num3 > range)
-            num3 = range;
+        float targetPos = range * targetRatio;
+        float zoneStart = targetPos - hitWidth;
+        if (zoneStart < 0f)
+            zoneStart = 0f;
+        float zoneEnd = targetPos + hitWidth;
+        if (zoneEnd > range)
+            zoneEnd = range;
         float shinyProgressScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.斯馈帎盳倦騚蝻娢();
         if (皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖())
             shinyProgressScale *= 2f;
@@ -303,13 +303,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         瞱竌頧袩淰羊蟫鯒 = 1f;
         if (ctrl.灲絴濁蕔妀当鵸齠 < 0f)
         {
-            float num4 = ctrl.篼嘤庥惫搪襵払敗;
+            float position = ctrl.篼嘤庥惫搪襵払敗;
             if (籰訜洢讻竌曇胶攘 < 0)
             {
-                num4 = ctrl.餾抙搧鲌魝勒孓剓 + (ctrl.鹗染敭咥釉扔鵛湨 - num4);
+                position = ctrl.餾抙搧鲌魝勒孓剓 + (ctrl.鹗染敭咥釉扔鵛湨 - position);
             }
             // Once the position passes the far edge of the zone, the fade starts.
-            if (num4 > ctrl.餾抙搧鲌魝勒孓剓 + num3)
+            if (position > ctrl.餾抙搧鲌魝勒孓剓 + zoneEnd)
             {
                 ctrl.灲絴濁蕔妀当鵸齠 = 0f;
             }
@@ -327,39 +327,39 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
         瞱竌頧袩淰羊蟫鯒 *= 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.暺繅睹鯺褶竫钔蛩();
         float gUIScale = 嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿();
-        Color color = 瑀絸炘鯺撈磿囨鱁.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
-        Color color2 = 繵芹顂霈鈳昤糎某.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        Color backColor = 瑀絸炘鯺撈磿囨鱁.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        Color fillColor = 繵芹顂霈鈳昤糎某.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
         if (gUIScale < 1f)
         {
-            color2 = 菪堅耥糷儿滉聀揼.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+            fillColor = 菪堅耥糷儿滉聀揼.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
         }
         else if (gUIScale > 1f)
         {
-            color2 = 踸萵籖缆柺庥嚽袠.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+            fillColor = 踸萵籖缆柺庥嚽袠.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
         }
-        Color color3 = 喴播漞孋蝾韱竤剅.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
-        color3.a *= 0.5f;
-        Color color4 = gUIScale > 1f ? 鉖缠嚩榠荸峧扸迈.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒) : 陿爔点筅骵憈燷舑.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, color, null);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, num2 * 360f / range, num3 * 360f / range, 40, color3, null);
-        float num5 = (ctrl.篼嘤庥惫搪襵払敗 - ctrl.餾抙搧鲌魝勒孓剓) / range;
+        Color zoneColor = 喴播漞孋蝾韱竤剅.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        zoneColor.a *= 0.5f;
+        Color markerColor = gUIScale > 1f ? 鉖缠嚩榠荸峧扸迈.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒) : 陿爔点筅骵憈燷舑.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, backColor, null);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
+        float ratio = (ctrl.篼嘤庥惫搪襵払敗 - ctrl.餾抙搧鲌魝勒孓剓) / range;
         if (籰訜洢讻竌曇胶攘 < 0)
         {
-            num5 = 1f - num5;
+            ratio = 1f - ratio;
         }
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * num5, 40, color2, null);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * ratio, 40, fillColor, null);
         // The zone is drawn again over the fill so it stays visible.
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, num2 * 360f / range, num3 * 360f / range, 40, color3, null);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
         if (趰帋禝抌瓅皇隟婜 >= 0f)
         {
-            num5 = (趰帋禝抌瓅皇隟婜 - ctrl.餾抙搧鲌魝勒孓剓) / range;
+            ratio = (趰帋禝抌瓅皇隟婜 - ctrl.餾抙搧鲌魝勒孓剓) / range;
             if (籰訜洢讻竌曇胶攘 < 0)
             {
-                num5 = 1f - num5;
+                ratio = 1f - ratio;
             }
-            float num6 = 360f * num5;
+            float strikeAngle = 360f * ratio;
             // The strike marker is a 6° arc centred on the last strike.
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, num6 - 3f, num6 + 3f, 40, color4, null);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, strikeAngle - 3f, strikeAngle + 3f, 40, markerColor, null);
         }
     }
 

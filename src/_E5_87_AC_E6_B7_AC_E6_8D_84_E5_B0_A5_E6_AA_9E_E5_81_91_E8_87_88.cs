@@ -40,19 +40,19 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 驅軠髈忡奟紮穝擳(string values)
     {
-        int[] array = 恬竫吭鮋誘籫聥宵.碲簏烟桬猊挘擪聏(values);
+        int[] stats = 恬竫吭鮋誘籫聥宵.碲簏烟桬猊挘擪聏(values);
         // With fewer than six values, all six stats keep their old values. Values beyond the sixth
         // are ignored.
-        if (array.Length < 6)
+        if (stats.Length < 6)
         {
             return;
         }
-        癔剱蜽雁颎欋呖塜.閎隶屡梕諜徟瓣偤 = array[0];
-        癔剱蜽雁颎欋呖塜.繘纄窍氾脳驽橁蟼 = array[1];
-        癔剱蜽雁颎欋呖塜.处麗幭勾譪舍鹋鴊 = array[2];
-        癔剱蜽雁颎欋呖塜.漱毉垟峡惺闦覲瀬 = array[3];
-        癔剱蜽雁颎欋呖塜.耝渶怸潒翤鼥镯夭 = array[4];
-        癔剱蜽雁颎欋呖塜.寏縠魺申磬巸訆晔 = array[5];
+        癔剱蜽雁颎欋呖塜.閎隶屡梕諜徟瓣偤 = stats[0];
+        癔剱蜽雁颎欋呖塜.繘纄窍氾脳驽橁蟼 = stats[1];
+        癔剱蜽雁颎欋呖塜.处麗幭勾譪舍鹋鴊 = stats[2];
+        癔剱蜽雁颎欋呖塜.漱毉垟峡惺闦覲瀬 = stats[3];
+        癔剱蜽雁颎欋呖塜.耝渶怸潒翤鼥镯夭 = stats[4];
+        癔剱蜽雁颎欋呖塜.寏縠魺申磬巸訆晔 = stats[5];
     }
 
     public void 鋉汢钋瘇渦続厕缳(float amount, 簍缁杵徱諷皓矁餠 source, int reason)
@@ -71,27 +71,27 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public static void 鷉绍罃臬怿樤赿扎()
     {
-        float num = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.棤帟疃蹿鳜盗禿汩.GetInt();
+        float kelvin = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.棤帟疃蹿鳜盗禿汩.GetInt();
         // Zero or negative values fall back to two fixed colours.
-        if (num > 0f)
+        if (kelvin > 0f)
         {
-            Color color = 恬竫吭鮋誘籫聥宵.村鞱珳毫晿騭轐掚(num);
+            Color lightColor = 恬竫吭鮋誘籫聥宵.村鞱珳毫晿騭轐掚(kelvin);
             // For channel values in 0..1 the square root raises green, e.g. 0.25 becomes 0.5.
-            color.g = Mathf.Pow(color.g, 0.5f);
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = color;
+            lightColor.g = Mathf.Pow(lightColor.g, 0.5f);
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = lightColor;
             // Halfway to white lightens each channel, e.g. 0.2 becomes 0.6.
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Color.Lerp(color, Color.white, 0.5f);
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Color.Lerp(lightColor, Color.white, 0.5f);
         }
         else
         {
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4285587455U);
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4290310143U);
         }
-        float num2 = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.襃羫藙袸巰蹀覇轂.粑訫匯鈕椨挢湌鱿();
+        float intensityScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.襃羫藙袸巰蹀覇轂.粑訫匯鈕椨挢湌鱿();
         // The second light is always about 2.94 times brighter than the first. With a scale of 1,
         // the intensities are 0.34 and 1.
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.intensity = 0.34f * num2;
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.intensity = 1f * num2;
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.intensity = 0.34f * intensityScale;
+        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.intensity = 1f * intensityScale;
     }
 
     public void 蛇闤鳾貋燨錻硩标()
@@ -105,8 +105,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             {
                 foreach (簍缁杵徱諷皓矁餠 unit in 化瞑鎛岣詑刻玓僎)
                 {
-                    朒詽妞埊绖阝帽翘 component = unit.GetComponent<朒詽妞埊绖阝帽翘>();
-                    if (component)
+                    朒詽妞埊绖阝帽翘 part = unit.GetComponent<朒詽妞埊绖阝帽翘>();
+                    if (part)
                     {
                         // The per-unit bit is only consulted when the second flag is set. The
                         // hierarchy walk is a fallback, used only when the first test fails and
@@ -118,14 +118,14 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                             // Walks up the parent chain until the check passes or the root is
                             // reached. The root is still checked, because the check runs after
                             // each step up.
-                            for (GameObject gameObject = unit.gameObject; !flag3 && !(gameObject.transform.parent == null); flag3 = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(gameObject, 0))
+                            for (GameObject ancestor = unit.gameObject; !flag3 && !(ancestor.transform.parent == null); flag3 = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(ancestor, 0))
                             {
-                                gameObject = gameObject.transform.parent.gameObject;
+                                ancestor = ancestor.transform.parent.gameObject;
                             }
                         }
                         if (flag3)
                         {
-                            豋脃觶妑檟氍檔鯈(component, 1U);
+                            豋脃觶妑檟氍檔鯈(part, 1U);
                         }
                     }
                 }
@@ -198,9 +198,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 沛痯栆醇醪鈯徂鋒(string reason)
     {
-        bool flag = 髊稹湄叩硲弊顐峿();
+        bool shouldRegister = 髊稹湄叩硲弊顐峿();
         劥宋賭竉冽绵醿塚.獅恂齣毘詤赲悗髀(1);
-        if (flag)
+        if (shouldRegister)
         {
             string text = 煶漟臿沉拼褳膠瘫.捁觫孙赾笥朠鏱鸉() + 劥宋賭竉冽绵醿塚.钛彈鐁竏莕僘藊緔() + 褦洭蓋砪噢厇褊項.稘蜂食贳餯钗骆歨() + reason;
             if (戚訰弼婌爖婿击煻.Count > 0)
@@ -210,7 +210,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(窡遐差驺罄泾翁餉, text, 1);
         }
         // The follow-up runs only when the state flips from true to false across the call above.
-        if (flag && !髊稹湄叩硲弊顐峿())
+        if (shouldRegister && !髊稹湄叩硲弊顐峿())
         {
             潀羿沉靽戦虣砯嫡();
         }
@@ -264,13 +264,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             // The overlay spans from the top item's top edge to the bottom item's bottom edge,
             // e.g. 100 to 180 gives a height of 80.
             overlay.刱鏇槀幪陘鐤洒祀.height = bottomItem.刱鏇槀幪陘鐤洒祀.yMax - topItem.刱鏇槀幪陘鐤洒祀.yMin;
-            int num = overlay.textLayout.眇麫裇薻巜椑劸砱 + 8;
+            int neededWidth = overlay.textLayout.眇麫裇薻巜椑劸砱 + 8;
             // Widens to the left so the right edge stays fixed, e.g. width 50 with a need of 70
             // shifts x left by 20.
-            if ((float)num > overlay.刱鏇槀幪陘鐤洒祀.width)
+            if ((float)neededWidth > overlay.刱鏇槀幪陘鐤洒祀.width)
             {
-                overlay.刱鏇槀幪陘鐤洒祀.x -= (float)num - overlay.刱鏇槀幪陘鐤洒祀.width;
-                overlay.刱鏇槀幪陘鐤洒祀.width = (float)num;
+                overlay.刱鏇槀幪陘鐤洒祀.x -= (float)neededWidth - overlay.刱鏇槀幪陘鐤洒祀.width;
+                overlay.刱鏇槀幪陘鐤洒祀.width = (float)neededWidth;
             }
         }
         else

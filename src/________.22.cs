@@ -113,11 +113,11 @@ public class TargetRule : 糛粸苬攏殶蠘霪猅 {
             if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.冭漤尕聃铗櫪迱秩(4096u)) {
                 return true;
             }
-            var component = candidate.GetComponent<朒詽妞埊绖阝帽翘>();
-            if (component == null) {
+            var part = candidate.GetComponent<朒詽妞埊绖阝帽翘>();
+            if (part == null) {
                 return false;
             }
-            return component.鉱渠鷮塅礴媁欼勈() != null;
+            return part.鉱渠鷮塅礴媁欼勈() != null;
         }
         if (!簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(candidate, 0)) {
             return false;
