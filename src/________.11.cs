@@ -123,10 +123,8 @@ public class 顓妙隶枇恑毈嫠玗
 	{
 		if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null && 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.eulerAngles.x != 0f)
 		{
-			Vector3 val = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformPoint(entry.磸鸼澧戡孞鑊种硠);
-			Vector3 val2 = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformDirection(entry.厭溆膭窒蒨窷贑蜓);
-			entry.磸鸼澧戡孞鑊种硠 = val;
-			entry.厭溆膭窒蒨窷贑蜓 = val2;
+			entry.磸鸼澧戡孞鑊种硠 = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformPoint(entry.磸鸼澧戡孞鑊种硠);
+			entry.厭溆膭窒蒨窷贑蜓 = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformDirection(entry.厭溆膭窒蒨窷贑蜓);
 		}
 		this.蚦嶭鐏檭畣僤椘轛.Add(entry);
 	}
