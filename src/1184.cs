@@ -138,7 +138,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     悩洴嫸恈棎蚒莹致 = true;
                     // Keeps the current value when blocking starts, so it can be handed back when
                     // blocking ends. The flag makes this happen only once per blocked stretch.
-                    帀駐沨創猪潠傧簒.暨狆殥毦曞藼姸崯((淪儳躑尙崹捡班笪)邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl);
+                    帀駐沨創猪潠傧簒.暨狆殥毦曞藼姸崯(邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl);
                 }
             }
             else if (悩洴嫸恈棎蚒莹致)

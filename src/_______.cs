@@ -42,7 +42,7 @@ public partial class 澡籟臇惌己錦祷埑 : 淪儳躑尙崹捡班笪 {
 	}
 	public void 詯斑瞛腋閐釭池攁(float scale){
 		pulseScale = scale;
-		stateFlags  |= 2;
+		stateFlags  |= 瓣鉺年萕崳緓穅霸;
 	}
 	public static string 巾縗桰脃珟权糖爍() {
 		return 腯界瞇夎瞂睁璶鑵("");
@@ -144,7 +144,7 @@ public partial class 澡籟臇惌己錦祷埑 : 淪儳躑尙崹捡班笪 {
 			autoMoveVelocity.x -= autoMoveVelocity.x * damping;
 			autoMoveVelocity.y -= autoMoveVelocity.y * damping;
 			if (autoMoveVelocity.magnitude < 0.001f) {
-				stateFlags = stateFlags & (~(uint)溫靲粅斺爯炞淝迦); // 关闭自动移动标记
+				stateFlags = stateFlags & (~溫靲粅斺爯炞淝迦); // 关闭自动移动标记
 				敡酩眮魶崳漥堄纈.肽菢崫噇嵇右麟鯀(false);
 			}
 		}
@@ -169,7 +169,7 @@ public partial class 澡籟臇惌己錦祷埑 : 淪儳躑尙崹捡班笪 {
 			镺饩功孶蛡眢袋鵤(1 + (pulseScale - 1) * 0.75f);
 			pulseScale = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(pulseScale, 1, 0.2f);
 			if(恬竫吭鮋誘籫聥宵.嚸薴査扅蒙庞剧鐸(pulseScale, 1,0.00001f)){
-				stateFlags = stateFlags & (~(uint)瓣鉺年萕崳緓穅霸);
+				stateFlags = stateFlags & (~瓣鉺年萕崳緓穅霸);
 			}
 		}
 	}
