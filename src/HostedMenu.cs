@@ -206,7 +206,7 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
         return 盚碉耑渡僁呍艍哪("");
     }
     public void 罈鷥麢綦榏擻鋿彤(uint flags) {
-        gestureFlags &= 0xfffffff0;
+        gestureFlags &= ~呢孖訝臥欣咁吕鄝;
         gestureFlags |= flags;
     }
     public static string 撖絳湪襵棽鲊鶮綸() {
@@ -250,12 +250,12 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
 
         switch (count) {
         case 1:
-            if ((gestureFlags & 3) != 0 && 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼() - touchEndTime > 0.5f && !(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.剥籜屵铣延痡藳艓() < 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.痁蕉辚銙讨嚛镭錁.粑訫匯鈕椨挢湌鱿())) {
+            if ((gestureFlags & 潁觏氵蕜论藭覫屲) != 0 && 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼() - touchEndTime > 0.5f && !(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.剥籜屵铣延痡藳艓() < 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.痁蕉辚銙讨嚛镭錁.粑訫匯鈕椨挢湌鱿())) {
                 UnityEngine.Vector2 drag = touches[0].恞鱹蚨贃甸噃兇鞔 - lastTouches[0].恞鱹蚨贃甸噃兇鞔;
-                if ((gestureFlags & 1) == 0) {
+                if ((gestureFlags & 鄯筇勱圀裠羬毚熗) == 0) {
                     drag.x = 0;
                 }
-                if ((gestureFlags & 2) == 0) {
+                if ((gestureFlags & 暨蓄菓钯賴鰑鎄騬) == 0) {
                     drag.y = 0;
                 }
                 if ((drag.x != 0 || drag.y != 0) ) {

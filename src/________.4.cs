@@ -102,7 +102,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                  && 恬竫吭鮋誘籫聥宵.鶀醈旚鋺睶翅螱灦(羠藵潖蛘嶣嘀倭綑) > 1;
         // 0x72A9 clears the bits 1, 8, 32, 128, 512, 4096, 8192 and 16384. The literal checks
         // below (4, 16, 64, 256) are not among them, so they still see their bits.
-        槾綳紁率湑靑鮻劝 &= ~0x72A9u;
+        槾綳紁率湑靑鮻劝 &= ~揠咛儌執铳蜐皺遁;
 
         繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.雱惗摢柊鉄騏環割(
             皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 蓀蕂煜沪驆疱闬繨.糟菐愮辡頂蠞圶嗸(),
