@@ -28,23 +28,23 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 // The hue can be anything from 0 to 1. Saturation and value are drawn between
                 // their configured bounds.
                 Color newColor = Color.HSVToRGB(恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(0f, 1f), 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(燍吆呝隤赈闣鬠嵜, 茯炰戧獆叕濢綈颒), 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(妲澣銘匥雖淗谜崐, 岮鐃榭捉孥浇膁贾));
-                foreach (朒詽妞埊绖阝帽翘 m in shinyGroup)
+                foreach (朒詽妞埊绖阝帽翘 member in shinyGroup)
                 {
-                    m.娽勩漠葍塃罯籦驿 = newColor;
+                    member.娽勩漠葍塃罯籦驿 = newColor;
                 }
             }
         }
         壆廒葕彻馑漳搛劔.犒愰櫵繙琏搥旞邎(濧縌忿樹茀榵臑渴.姅曏芞頛鋕罬誌绵());
         // Entries with bit 26 take their parent's colour. This happens after the groups are
         // coloured, so they follow the final colour. An entry with no parent keeps its own colour.
-        foreach (朒詽妞埊绖阝帽翘 k in meshParts)
+        foreach (朒詽妞埊绖阝帽翘 part in meshParts)
         {
-            if (k.憳慤荍羏麩秣綰谺(1u << 26))
+            if (part.憳慤荍羏麩秣綰谺(1u << 26))
             {
-                朒詽妞埊绖阝帽翘 parent = k.耨规斘备訮迌捇歐();
+                朒詽妞埊绖阝帽翘 parent = part.耨规斘备訮迌捇歐();
                 if (!(parent == null))
                 {
-                    k.娽勩漠葍塃罯籦驿 = parent.娽勩漠葍塃罯籦驿;
+                    part.娽勩漠葍塃罯籦驿 = parent.娽勩漠葍塃罯籦驿;
                 }
             }
         }

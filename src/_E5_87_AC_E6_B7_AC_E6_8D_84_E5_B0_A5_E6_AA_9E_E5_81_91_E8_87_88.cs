@@ -11,26 +11,26 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     /// </summary>
     public Texture2D 雬杞垧旅瘪魷焤郋(Texture2D texture, 猇戧饡曖體琾鷗慿 sourceSet, 猇戧饡曖體琾鷗慿 targetSet)
     {
-        Dictionary<string, Texture2D> dictionary = 蓙忄姹慽辇璹黏雑(sourceSet);
-        Dictionary<string, Texture2D> dictionary2 = 蓙忄姹慽辇璹黏雑(targetSet);
-        string text = null;
+        Dictionary<string, Texture2D> sourceTextures = 蓙忄姹慽辇璹黏雑(sourceSet);
+        Dictionary<string, Texture2D> targetTextures = 蓙忄姹慽辇璹黏雑(targetSet);
+        string key = null;
 
-        foreach (KeyValuePair<string, Texture2D> keyValuePair in dictionary)
+        foreach (KeyValuePair<string, Texture2D> entry in sourceTextures)
         {
-            if (keyValuePair.Value == texture)
+            if (entry.Value == texture)
             {
-                text = keyValuePair.Key;
+                key = entry.Key;
                 break;
             }
         }
 
-        if (text == null)
+        if (key == null)
         {
             壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)sourceSet).ToString() + 妨顇鐳跢婊籆苭襓.旭嫨關肴蛞幫鳥唣(), true, 0U, 0U);
             return null;
         }
         Texture2D result = null;
-        if (!dictionary2.TryGetValue(text, out result))
+        if (!targetTextures.TryGetValue(key, out result))
         {
             壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)targetSet).ToString() + 蓀蕂煜沪驆疱闬繨.移雔禞倒樵涾浶噊(), true, 0U, 0U);
             return null;

@@ -102,17 +102,17 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
 
         // The index only moves on when nothing was removed, so no entry is skipped.
-        int index2 = 0;
-        while (index2 < candidates.Count)
+        int candidateIndex = 0;
+        while (candidateIndex < candidates.Count)
         {
-            if (candidates[index2].輖髆韕縢垥磇醇襟)
+            if (candidates[candidateIndex].輖髆韕縢垥磇醇襟)
             {
-                droppedParts.Add(candidates[index2]);
-                candidates.RemoveAt(index2); 
+                droppedParts.Add(candidates[candidateIndex]);
+                candidates.RemoveAt(candidateIndex); 
             }
             else
             {
-                index2++;
+                candidateIndex++;
             }
         }
 
