@@ -80,15 +80,15 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         {
             白卺嘱灴欕鰬鏸譶 breakObject = breakObjects[i];
             芜涒鞧蹰鬉朋暔撏 = breakObject;
-            float num = breakObject.current - breakObject.minFrame;
-            float num2 = breakObject.maxFrame - breakObject.minFrame;
+            float elapsed = breakObject.current - breakObject.minFrame;
+            float span = breakObject.maxFrame - breakObject.minFrame;
             // Progress as a percentage of the span above the base field; for example base 10,
             // current 40 and end 110 gives 30 * 100 / 100 = 30. An end equal to the base divides
             // by zero and gives infinity or NaN, which is used only in the log text.
-            float num3 = num * 100f / num2;
+            float percent = elapsed * 100f / span;
             if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.潅韒聎襺跧棬禁坄.诐圥覙啔胹滦熛脤())
             {
-                壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + num3.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.minFrame + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.current.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.maxFrame + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
+                壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.minFrame + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.current.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.maxFrame + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
             }
             // The tick runs before 裒着藮餴撁旚發僁 so the damage amount read on the next line reflects
             // this frame's deltaTime.
@@ -133,10 +133,10 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         target.GetComponent<朒詽妞埊绖阝帽翘>().殻涉梬襼朹凢蓱毩(!hidden, flags);
         if (recursive)
         {
-            foreach (object obj in target.transform)
+            foreach (object item in target.transform)
             {
-                Transform transform = (Transform)obj;
-                this.臣彰懵艭輻玛陆膥(transform.gameObject, hidden, flags, true);
+                Transform child = (Transform)item;
+                this.臣彰懵艭輻玛陆膥(child.gameObject, hidden, flags, true);
             }
         }
     }
@@ -183,21 +183,21 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     /// </summary>
     public int SetPartsVisible(string name, bool visible)
     {
-        int num = 0;
-        int num2 = 0;
+        int searchIndex = 0;
+        int count = 0;
         朒詽妞埊绖阝帽翘.鉭进萹谻搅渁褎韦 = 0;
         for (;;)
         {
-            MeshRenderer meshRenderer = this.GetObjectWithName(name, num, false);
+            MeshRenderer meshRenderer = this.GetObjectWithName(name, searchIndex, false);
             if (meshRenderer == null)
             {
                 break;
             }
-            num = this.lastFoundIndex + 1;
+            searchIndex = this.lastFoundIndex + 1;
             meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>().殻涉梬襼朹凢蓱毩(visible, 1U);
-            num2++;
+            count++;
         }
-        return num2;
+        return count;
     }
     /// <summary>
     /// Unlike the name lookups, this comparison is case-sensitive and uses the current culture.
@@ -206,38 +206,38 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     /// </summary>
     public int 墰憁屿屮竁垨曫框(string name, uint flags, bool value, bool matchAnywhere = false)
     {
-        int num = 0;
+        int count = 0;
         foreach (MeshRenderer meshRenderer in meshRenderers)
         {
-            int num2 = meshRenderer.name.IndexOf(name);
-            bool matches = matchAnywhere ? num2 >= 0 : num2 == 0;
+            int position = meshRenderer.name.IndexOf(name);
+            bool matches = matchAnywhere ? position >= 0 : position == 0;
             if (!matches)
             {
                 continue;
             }
             meshRenderer.gameObject.GetComponent<朒詽妞埊绖阝帽翘>().偂猱叁殟祘姌异擽(flags, value, false, 0);
-            num++;
+            count++;
         }
-        return num;
+        return count;
     }
     public int ShowParts(string name, bool force)
     {
-        int num = 0;
-        int num2 = 0;
+        int searchIndex = 0;
+        int count = 0;
         for (;;)
         {
-            MeshRenderer meshRenderer = this.GetObjectWithName(name, num, false);
+            MeshRenderer meshRenderer = this.GetObjectWithName(name, searchIndex, false);
             if (meshRenderer == null)
             {
                 break;
             }
-            num = this.lastFoundIndex + 1;
-            朒詽妞埊绖阝帽翘 component = meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>();
+            searchIndex = this.lastFoundIndex + 1;
+            朒詽妞埊绖阝帽翘 part = meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>();
             // The part is shown when forced, or otherwise only if its state query returns false.
-            component.殻涉梬襼朹凢蓱毩(force || !component.撬饽倘读釀騽縍曱(false), 1U);
-            num2++;
+            part.殻涉梬襼朹凢蓱毩(force || !part.撬饽倘读釀騽縍曱(false), 1U);
+            count++;
         }
-        return num2;
+        return count;
     }
     public void SetVisibleByPrefix(string prefix, bool visible)
     {
@@ -354,30 +354,30 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     /// </summary>
     public MeshRenderer GetSubMeshInfo(string path)
     {
-        GameObject gameObject = base.gameObject;
-        string[] array = path.Split(new char[]
+        GameObject current = base.gameObject;
+        string[] segments = path.Split(new char[]
         {
             '|'
         });
-        for (int i = 0; i < array.Length; i++)
+        for (int i = 0; i < segments.Length; i++)
         {
-            GameObject gameObject2 = null;
-            foreach (Transform transform in gameObject.transform)
+            GameObject found = null;
+            foreach (Transform child in current.transform)
             {
-                if (恬竫吭鮋誘籫聥宵.陊鼂蒵渍嚋蝺浨緼(transform.name) == array[i])
+                if (恬竫吭鮋誘籫聥宵.陊鼂蒵渍嚋蝺浨緼(child.name) == segments[i])
                 {
-                    gameObject2 = transform.gameObject;
+                    found = child.gameObject;
                     break;
                 }
             }
-            if (gameObject2 == null)
+            if (found == null)
             {
-                蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰("Accessory.GetSubMeshInfo - Error finding part for " + path + " - Tried to find " + array[i]);
+                蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰("Accessory.GetSubMeshInfo - Error finding part for " + path + " - Tried to find " + segments[i]);
                 return null;
             }
-            gameObject = gameObject2;
+            current = found;
         }
-        return gameObject.GetComponent<MeshRenderer>();
+        return current.GetComponent<MeshRenderer>();
     }
     public void SetFlagsOnAllParts(uint flags, bool value, uint mask = 4294967295U)
     {
@@ -392,19 +392,19 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     }
     public int 澭諴槀栃虱祫寍澙(string name, uint flags, bool value, bool recursive = false)
     {
-        int num = 0;
-        int num2 = 0;
+        int searchIndex = 0;
+        int count = 0;
         for (;;)
         {
-            MeshRenderer meshRenderer = this.GetObjectWithName(name, num, false);
+            MeshRenderer meshRenderer = this.GetObjectWithName(name, searchIndex, false);
             if (meshRenderer == null)
             {
                 break;
             }
-            num = this.lastFoundIndex + 1;
-            num2 += meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>().偂猱叁殟祘姌异擽(flags, value, recursive, 0);
+            searchIndex = this.lastFoundIndex + 1;
+            count += meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>().偂猱叁殟祘姌异擽(flags, value, recursive, 0);
         }
-        return num2;
+        return count;
     }
     /// <summary>
     /// Whole steps strictly past from, up to and including to. For example from 2.5 to 5 applies
@@ -457,7 +457,7 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         {
             this.damageAmount = amount;
         }
-        bool flag = amount > 0f;
+        bool damaged = amount > 0f;
         頋忦狧鵱窆詠娆懋 group = this.damageGroups.鴯欿湦唎韅洸趶誅(groupName);
         // 999 works as a marker that this group's hierarchy pass has already run, so later calls
         // only push the amount; ResetDamageGroup sets -1 to allow the pass again.
@@ -466,11 +466,11 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
             group.鈂鎗嵊摐鋳猠姽塭(999);
             if (objects != null)
             {
-                foreach (GameObject gameObject in objects)
+                foreach (GameObject target in objects)
                 {
-                    if (gameObject != null)
+                    if (target != null)
                     {
-                        this.ApplyDamageToHierarchy(gameObject.transform, 0, flag, group);
+                        this.ApplyDamageToHierarchy(target.transform, 0, damaged, group);
                     }
                 }
             }
@@ -480,13 +480,13 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
                 {
                     if (part != null)
                     {
-                        this.ApplyDamageToHierarchy(part.transform, 0, flag, group);
+                        this.ApplyDamageToHierarchy(part.transform, 0, damaged, group);
                     }
                 }
             }
             // Uses the non-short-circuit &, so the count is always evaluated; mainRenderer must be
             // set whenever damage is positive and the group count is 0.
-            if (this.damageGroups.碬嫰婇幇滰昢僮君(groupName) == 0 & flag)
+            if (this.damageGroups.碬嫰婇幇滰昢僮君(groupName) == 0 & damaged)
             {
                 this.ApplyDamageToHierarchy(this.mainRenderer.transform, 0, true, group);
             }
@@ -505,26 +505,26 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
             group.菟獊狎覦旞痿蜤袚(root, true, true);
             return;
         }
-        uint num = 朒詽妞埊绖阝帽翘.炁芚蹯蒅遊猘厳禦(root.gameObject);
-        bool flag = (num & 2048U) > 0U;
-        bool flag2 = (num & 4096U) > 0U;
-        if (flag && depth > 0)
+        uint partFlags = 朒詽妞埊绖阝帽翘.炁芚蹯蒅遊猘厳禦(root.gameObject);
+        bool stopsAtDepth = (partFlags & 2048U) > 0U;
+        bool noScale = (partFlags & 4096U) > 0U;
+        if (stopsAtDepth && depth > 0)
         {
             return;
         }
-        bool flag3 = false;
-        if ((num & 67108864U) > 0U)
+        bool skipsNode = false;
+        if ((partFlags & 67108864U) > 0U)
         {
-            flag3 = true;
+            skipsNode = true;
         }
-        if (!flag3)
+        if (!skipsNode)
         {
-            group.菟獊狎覦旞痿蜤袚(root, false, !flag2);
+            group.菟獊狎覦旞痿蜤袚(root, false, !noScale);
         }
-        foreach (object obj in root.transform)
+        foreach (object item in root.transform)
         {
-            Transform transform = (Transform)obj;
-            this.ApplyDamageToHierarchy(transform, depth + 1, damaged, group);
+            Transform child = (Transform)item;
+            this.ApplyDamageToHierarchy(child, depth + 1, damaged, group);
         }
     }
 
