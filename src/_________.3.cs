@@ -79,7 +79,7 @@ public class 笺薀暆瑮涱难噹拑 : 揆猒蕙趄弶穏峦澭
         if (elapsed < 0 || elapsed > duration)
         {
             SetTextureOffset(UnityEngine.Vector2.zero);
-            ((UnityEngine.Component)凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛).gameObject.SetActive(false);
+            凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛.gameObject.SetActive(false);
             needsActivation = true;
             return 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.韎淖硯噥曍鈎梠台();
         }
@@ -87,7 +87,7 @@ public class 笺薀暆瑮涱难噹拑 : 揆猒蕙趄弶穏峦澭
         {
             if (needsActivation)
             {
-                ((UnityEngine.Component)凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛).gameObject.SetActive(true);
+                凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛.gameObject.SetActive(true);
                 needsActivation = false;
             }
         }

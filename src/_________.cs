@@ -11,7 +11,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         {
             // The name must contain the first marker; otherwise IndexOf returns -1 and Substring
             // throws. The result is computed once and cached.
-            桦秵謧浢碳绦惙媽 = ((UnityEngine.Object)曛醳鹖列噈騏猰笤).name.Substring(0, ((UnityEngine.Object)曛醳鹖列噈騏猰笤).name.IndexOf(劭夙椎贮轆橿禫鮨.厲卐鯍迻叚蔚譠邱()));
+            桦秵謧浢碳绦惙媽 = 曛醳鹖列噈騏猰笤.name.Substring(0, 曛醳鹖列噈騏猰笤.name.IndexOf(劭夙椎贮轆橿禫鮨.厲卐鯍迻叚蔚譠邱()));
             int idx = 桦秵謧浢碳绦惙媽.IndexOf(谨剓檂领鍋鼿巖痈.配诺踰劮翏袢畯雓());
             // A second marker at position 0 is ignored, so this step never cuts the name to empty.
             if ((idx > 0))
@@ -351,9 +351,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         {
             if ((depth == 0))
             {
-                foreach (object child in ((UnityEngine.Component)vertical).transform)
+                foreach (object child in vertical.transform)
                 {
-                    朒詽妞埊绖阝帽翘 child_vertical = ((UnityEngine.Component)((Transform)child)).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+                    朒詽妞埊绖阝帽翘 child_vertical = ((Transform)child).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
                     if ((child_vertical == null))
                     {
                         continue;
@@ -367,9 +367,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             return;
         }
 
-        foreach (object child in ((UnityEngine.Component)vertical).transform)
+        foreach (object child in vertical.transform)
         {
-            朒詽妞埊绖阝帽翘 child_vertical = ((UnityEngine.Component)((Transform)child)).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+            朒詽妞埊绖阝帽翘 child_vertical = ((Transform)child).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
             if ((child_vertical == null))
             {
                 continue;
@@ -389,10 +389,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             return;
         }
 
-        Transform parent_transform = ((UnityEngine.Component)vertical).transform.parent;
+        Transform parent_transform = vertical.transform.parent;
         while ((parent_transform != null))
         {
-            朒詽妞埊绖阝帽翘 parent_vertical = ((UnityEngine.Component)parent_transform).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+            朒詽妞埊绖阝帽翘 parent_vertical = parent_transform.gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
             // Ancestors without the component are passed over rather than ending the chain.
             if ((parent_vertical == null))
             {
@@ -442,7 +442,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         foreach (簍缁杵徱諷皓矁餠 entity in 戚訰弼婌爖婿击煻)
         {
-            if ((target_entity.申珋鮇只秎憕抈頁(((UnityEngine.Component)entity).gameObject) == true))
+            if ((target_entity.申珋鮇只秎憕抈頁(entity.gameObject) == true))
             {
                 return true;
             }
