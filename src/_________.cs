@@ -318,7 +318,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     public void 殘矺豺汐部蓭郘瑯()
     {
         姦埌摺閹増绵賱氖 = new 希睕洮摶畈蜮躲睎();
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, (卦馺鷺遱矸椐獼薐)(姦埌摺閹増绵賱氖), 0ul, 1021u);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, 姦埌摺閹増绵賱氖, 0ul, 1021u);
         繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, 茣燑翥籗媧踵苲旄, 1021u);
     }
 
@@ -491,7 +491,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         int shadow_width = 36;
         // The backdrop adds a margin of 5 on each side plus 36 on the left for the shadow. With
         // the numbers above: x 439, y 1037, width 1006, height 40.
-        炐弅狩蠢蓝啺苇腆 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), (卦馺鷺遱矸椐獼薐)诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
+        炐弅狩蠢蓝啺苇腆 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
         繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.隳驅隉惠匘磨蹈詺(庤耄嘤笽帓殀迒珚);
         涂拲囓鐤胫胤坛謐 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
         涂拲囓鐤胫胤坛謐.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鉊綢焔鯭蛼眤鑊誄);
