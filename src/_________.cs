@@ -11,7 +11,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         {
             // The name must contain the first marker; otherwise IndexOf returns -1 and Substring
             // throws. The result is computed once and cached.
-            桦秵謧浢碳绦惙媽 = ((UnityEngine.Object)曛醳鹖列噈騏猰笤).name.Substring(0, ((UnityEngine.Object)曛醳鹖列噈騏猰笤).name.IndexOf(劭夙椎贮轆橿禫鮨.厲卐鯍迻叚蔚譠邱()));
+            桦秵謧浢碳绦惙媽 = 曛醳鹖列噈騏猰笤.name.Substring(0, 曛醳鹖列噈騏猰笤.name.IndexOf(劭夙椎贮轆橿禫鮨.厲卐鯍迻叚蔚譠邱()));
             int idx = 桦秵謧浢碳绦惙媽.IndexOf(谨剓檂领鍋鼿巖痈.配诺踰劮翏袢畯雓());
             // A second marker at position 0 is ignored, so this step never cuts the name to empty.
             if ((idx > 0))
@@ -318,9 +318,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     public void 殘矺豺汐部蓭郘瑯()
     {
         姦埌摺閹増绵賱氖 = new 希睕洮摶畈蜮躲睎();
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, (卦馺鷺遱矸椐獼薐)(姦埌摺閹増绵賱氖), 0ul, 1021u);
-        ulong color = 茣燑翥籗媧踵苲旄;
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, color, 1021u);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, 姦埌摺閹増绵賱氖, 0ul, 1021u);
+        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, 茣燑翥籗媧踵苲旄, 1021u);
     }
 
     private bool 雓洰劒磺岑膝注綸()
@@ -352,9 +351,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         {
             if ((depth == 0))
             {
-                foreach (object child in ((UnityEngine.Component)vertical).transform)
+                foreach (object child in vertical.transform)
                 {
-                    朒詽妞埊绖阝帽翘 child_vertical = ((UnityEngine.Component)((Transform)child)).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+                    朒詽妞埊绖阝帽翘 child_vertical = ((Transform)child).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
                     if ((child_vertical == null))
                     {
                         continue;
@@ -368,9 +367,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             return;
         }
 
-        foreach (object child in ((UnityEngine.Component)vertical).transform)
+        foreach (object child in vertical.transform)
         {
-            朒詽妞埊绖阝帽翘 child_vertical = ((UnityEngine.Component)((Transform)child)).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+            朒詽妞埊绖阝帽翘 child_vertical = ((Transform)child).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
             if ((child_vertical == null))
             {
                 continue;
@@ -390,10 +389,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             return;
         }
 
-        Transform parent_transform = ((UnityEngine.Component)vertical).transform.parent;
+        Transform parent_transform = vertical.transform.parent;
         while ((parent_transform != null))
         {
-            朒詽妞埊绖阝帽翘 parent_vertical = ((UnityEngine.Component)parent_transform).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+            朒詽妞埊绖阝帽翘 parent_vertical = parent_transform.gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
             // Ancestors without the component are passed over rather than ending the chain.
             if ((parent_vertical == null))
             {
@@ -443,7 +442,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         foreach (簍缁杵徱諷皓矁餠 entity in 戚訰弼婌爖婿击煻)
         {
-            if ((target_entity.申珋鮇只秎憕抈頁(((UnityEngine.Component)entity).gameObject) == true))
+            if ((target_entity.申珋鮇只秎憕抈頁(entity.gameObject) == true))
             {
                 return true;
             }
@@ -492,7 +491,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         int shadow_width = 36;
         // The backdrop adds a margin of 5 on each side plus 36 on the left for the shadow. With
         // the numbers above: x 439, y 1037, width 1006, height 40.
-        炐弅狩蠢蓝啺苇腆 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), (卦馺鷺遱矸椐獼薐)诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
+        炐弅狩蠢蓝啺苇腆 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
         繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.隳驅隉惠匘磨蹈詺(庤耄嘤笽帓殀迒珚);
         涂拲囓鐤胫胤坛謐 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
         涂拲囓鐤胫胤坛謐.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鉊綢焔鯭蛼眤鑊誄);
