@@ -40,8 +40,8 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 
     private void IndirectLight()
     {
-		float num = tankBounds.Min.y + ShadowHeightOffset;
-        if (base.transform.position.y < num)
+		float shadowY = tankBounds.Min.y + ShadowHeightOffset;
+        if (base.transform.position.y < shadowY)
         {
             return;
         }
@@ -49,8 +49,8 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
         material.color = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.壤瓿山馥悳痱瘾淎;
         material.mainTexture = shadowTexture;
         material.SetPass(0);
-        float num2 = tankBounds.插灦肎鹐険責骉寶;
-        DrawQuadGL(tankBounds.鎯锼颌姸禺窑冿鳱.x - num2, tankBounds.鎯锼颌姸禺窑冿鳱.z - num2, tankBounds.鎯锼颌姸禺窑冿鳱.x + num2, tankBounds.鎯锼颌姸禺窑冿鳱.z + num2, num);
+        float radius = tankBounds.插灦肎鹐険責骉寶;
+        DrawQuadGL(tankBounds.鎯锼颌姸禺窑冿鳱.x - radius, tankBounds.鎯锼颌姸禺窑冿鳱.z - radius, tankBounds.鎯锼颌姸禺窑冿鳱.x + radius, tankBounds.鎯锼颌姸禺窑冿鳱.z + radius, shadowY);
     }
 
     public static string XorText(string input)
@@ -118,15 +118,15 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 		{
 			凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.琪簻煃缴漕枥兙栘();
 			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0xF8);
-			Vector2 vector = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(true);
+			Vector2 mousePos = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(true);
 			if (lastMousePos != Vector2.zero)
 			{
-				mousePosDelta = vector - lastMousePos;
+				mousePosDelta = mousePos - lastMousePos;
 			}
-			bool flag = mousePosDelta != Vector2.zero;
+			bool mouseMoved = mousePosDelta != Vector2.zero;
 			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0xFE);
-			float num = Vector2.Distance(lastMousePos, vector);
-			lastMousePos = vector;
+			float moveDistance = Vector2.Distance(lastMousePos, mousePos);
+			lastMousePos = mousePos;
 			if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(1) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(2))
 			{
 				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x101);
@@ -148,7 +148,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 						}
 						蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x105);
 						dragDistance = 0f;
-						num = 0f;
+						moveDistance = 0f;
 						GetMouseInput();
 						cameraControl.睊鶪嬻漙礗斸詣菰(shouldShootSlot == 0 ? 1 : 2, lateColors);
 					}
@@ -158,7 +158,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 			{
 				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x10B);
 				dragDistance = 0f;
-				num = 0f;
+				moveDistance = 0f;
 			}
 			else if (shouldShootSlot >= 0)
 			{
@@ -171,10 +171,10 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 					shouldShootSlot = -1;
 				}
 			}
-			if (flag && shouldShootSlot >= 0)
+			if (mouseMoved && shouldShootSlot >= 0)
 			{
 				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x115);
-				dragDistance += num;
+				dragDistance += moveDistance;
 				GetMouseInput();
 				cameraControl.斄悷嬴龘洛螼挈鳾(shouldShootSlot == 0 ? 1 : 2, lateColors, false);
 			}
@@ -184,64 +184,64 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 				if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(lastMousePos.x, 0f, 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡() - 1f) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(lastMousePos.y, 0f, 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂() - 1f))
 				{
 					蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x11C);
-					float num2;
+					float deltaTime;
 					if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 					{
 						蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x11D);
-						float num3 = 聉鴴澫擓梒招瀵娯.羬讷貂苉荋绥欝懳();
-						if (num3 != 0f)
+						float wheel = 聉鴴澫擓梒招瀵娯.羬讷貂苉荋绥欝懳();
+						if (wheel != 0f)
 						{
-							float num4 = (num3 < 0f) ? 1.05f : 0.95f;
-							cameraControl.詯斑瞛腋閐釭池攁(num4);
+							float zoomFactor = (wheel < 0f) ? 1.05f : 0.95f;
+							cameraControl.詯斑瞛腋閐釭池攁(zoomFactor);
 						}
 					}
-					num2 = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+					deltaTime = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
 					蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x128);
 					float speedScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.圤拢邿槤綪雮輙痛();
-	                float num5 = 50f * speedScale;
-	                float num6 = 75f * speedScale;
-	                float num7 = 40f * speedScale;
-	                float num8 = 40f * speedScale;
-	                float num9 = 40f * speedScale;
+	                float upDownSpeed = 50f * speedScale;
+	                float leftRightSpeed = 75f * speedScale;
+	                float sideSpeed = 40f * speedScale;
+	                float riseSpeed = 40f * speedScale;
+	                float forwardSpeed = 40f * speedScale;
 	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.UpArrow))
 	                {
-	                    cameraControl.騙阡雸熇鳵朾泽璿(0f, -num2 * num5);
+	                    cameraControl.騙阡雸熇鳵朾泽璿(0f, -deltaTime * upDownSpeed);
 	                }
 	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.DownArrow))
 	                {
-	                    cameraControl.騙阡雸熇鳵朾泽璿(0f, num2 * num5);
+	                    cameraControl.騙阡雸熇鳵朾泽璿(0f, deltaTime * upDownSpeed);
 	                }
 	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftArrow))
 	                {
-	                    cameraControl.騙阡雸熇鳵朾泽璿(-num2 * num6, 0f);
+	                    cameraControl.騙阡雸熇鳵朾泽璿(-deltaTime * leftRightSpeed, 0f);
 	                }
 	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightArrow))
 	                {
-	                    cameraControl.騙阡雸熇鳵朾泽璿(num2 * num6, 0f);
+	                    cameraControl.騙阡雸熇鳵朾泽璿(deltaTime * leftRightSpeed, 0f);
 	                }
 	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.A))
 	                {
-	                    cameraControl.獅缮毜遲赥镺擂獚(num2 * num7, 0f, 0f);
+	                    cameraControl.獅缮毜遲赥镺擂獚(deltaTime * sideSpeed, 0f, 0f);
 	                }
 	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.D))
 	                {
-	                    cameraControl.獅缮毜遲赥镺擂獚(-num2 * num7, 0f, 0f);
+	                    cameraControl.獅缮毜遲赥镺擂獚(-deltaTime * sideSpeed, 0f, 0f);
 	                }
 	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.W))
 	                {
-	                    cameraControl.獅缮毜遲赥镺擂獚(0f, 0f, num2 * num9);
+	                    cameraControl.獅缮毜遲赥镺擂獚(0f, 0f, deltaTime * forwardSpeed);
 	                }
 	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.S))
 	                {
-	                    cameraControl.獅缮毜遲赥镺擂獚(0f, 0f, -num2 * num9);
+	                    cameraControl.獅缮毜遲赥镺擂獚(0f, 0f, -deltaTime * forwardSpeed);
 	                }
 	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.E))
 	                {
-	                    cameraControl.骕廜濦醄傾躓鉬曼(num2 * num8);
+	                    cameraControl.骕廜濦醄傾躓鉬曼(deltaTime * riseSpeed);
 	                }
 	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.Q))
 	                {
-	                    cameraControl.骕廜濦醄傾躓鉬曼(-num2 * num8);
+	                    cameraControl.骕廜濦醄傾躓鉬曼(-deltaTime * riseSpeed);
 	                }
 				}
 			}
@@ -276,7 +276,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 
         壆廒葕彻馑漳搛劔.Print(鰃靍唰釐蘓斵骦揫.藇钳皹婳娎橧蕙細() + tankBounds.插灦肎鹐険責骉寶, 0ul, 0u);
 
-        int num = (tankBounds.插灦肎鹐険責骉寶 < 10f) ? 0x80 : 0x100;
+        int textureSize = (tankBounds.插灦肎鹐険責骉寶 < 10f) ? 0x80 : 0x100;
 
         if (shadowCamera == null)
         {
@@ -295,9 +295,9 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
             helperMaterial = new Material(Shader.Find(銪恿譱蝊舽壹頖烟.漳鬨涔硩鱞鰰徏缌()));
         }
 
-        if (shadowRenderTexture == null || shadowRenderTexture.width != num)
+        if (shadowRenderTexture == null || shadowRenderTexture.width != textureSize)
         {
-			shadowRenderTexture = new RenderTexture(num, num, 16, RenderTextureFormat.ARGB32);
+			shadowRenderTexture = new RenderTexture(textureSize, textureSize, 16, RenderTextureFormat.ARGB32);
             shadowTexture = new Texture2D(shadowRenderTexture.width, shadowRenderTexture.height, TextureFormat.ARGB32, false);
             shadowRenderTexture.isPowerOfTwo = true;
             shadowRenderTexture.autoGenerateMips = false;
@@ -308,21 +308,21 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
         shadowCamera.transform.position = new Vector3(tankBounds.鎯锼颌姸禺窑冿鳱.x, tankBounds.Min.y - 5f, tankBounds.鎯锼颌姸禺窑冿鳱.z);
         tankBounds.插灦肎鹐険責骉寶 *= 1.2f;
         shadowCamera.orthographicSize = tankBounds.插灦肎鹐険責骉寶;
-        List<朒詽妞埊绖阝帽翘> list = new List<朒詽妞埊绖阝帽翘>();
+        List<朒詽妞埊绖阝帽翘> hiddenParts = new List<朒詽妞埊绖阝帽翘>();
 
 		foreach (朒詽妞埊绖阝帽翘 trailRenderer in 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.meshParts)
 		{
 			if (trailRenderer.gameObject.activeSelf && trailRenderer.憳慤荍羏麩秣綰谺(1073741824u))
 			{
 				trailRenderer.gameObject.SetActive(false);
-				list.Add(trailRenderer);
+				hiddenParts.Add(trailRenderer);
 			}
 		}
 		shadowCamera.Render();
 
-		foreach (朒詽妞埊绖阝帽翘 trailRenderer2 in list)
+		foreach (朒詽妞埊绖阝帽翘 hiddenPart in hiddenParts)
 		{
-			trailRenderer2.gameObject.SetActive(true);
+			hiddenPart.gameObject.SetActive(true);
 		}
 		CopyRenderTexture(shadowRenderTexture);
 		BlurAlpha(shadowTexture, blurIterations.GetInt(), blurExponent.粑訫匯鈕椨挢湌鱿());
@@ -375,14 +375,14 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
         }
     }
 
-    public void OnCommand(壆廒葕彻馑漳搛劔.CommandEntry aid, string[] mobil)
+    public void OnCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
     {
-        蓀蕂煜沪驆疱闬繨.CommandId authority = aid.Id;
-        if (authority == 蓀蕂煜沪驆疱闬繨.CommandId.灘岼咻孿雨绹龕鴾)
+        蓀蕂煜沪驆疱闬繨.CommandId commandId = command.Id;
+        if (commandId == 蓀蕂煜沪驆疱闬繨.CommandId.灘岼咻孿雨绹龕鴾)
         {
-            if (mobil.Length > 1)
+            if (args.Length > 1)
             {
-                SetShadowEnabled(mobil[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
+                SetShadowEnabled(args[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
             }
 			壆廒葕彻馑漳搛劔.Print(舴颃搂壱觻开垁醧.娚賞娒糴賫纄薷砥() + _drawLineMode.ToString(), 0ul, 0u);
         }
@@ -423,9 +423,9 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 		return XorText("");
 	}
 
-	public static void SetPitch2(float gitchValue)
+	public static void SetPitch2(float percent)
 	{
-		lightPitch = 400f * gitchValue / 100f - 200f;
+		lightPitch = 400f * percent / 100f - 200f;
 	}
 
 	public static void LoadShaderMaterial(string ShaderName)
@@ -524,34 +524,34 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 		return XorText("");
 	}
 
-    public static void BlurAlpha(Texture2D tabb2, int blurIterations, float blurExpo)
+    public static void BlurAlpha(Texture2D texture, int blurIterations, float blurExpo)
     {
-        Color32[] array = tabb2.GetPixels32(0);
-        Color32[] array2 = new Color32[array.Length];
+        Color32[] pixels = texture.GetPixels32(0);
+        Color32[] blurred = new Color32[pixels.Length];
         for (int i = 0; i < blurIterations; i++)
         {
-            for (int j = 3; j < tabb2.width - 4; j++)
+            for (int j = 3; j < texture.width - 4; j++)
             {
-                for (int k = 3; k < tabb2.height - 4; k++)
+                for (int k = 3; k < texture.height - 4; k++)
                 {
-                    float num = 0f;
+                    float alpha = 0f;
                     for (int l = 0; l < 7; l++)
                     {
                         for (int m = 0; m < 7; m++)
                         {
-                            num += (float)(array[j - 3 + l + (k - 3 + m) * tabb2.width].a * blurKernel[l + m * 7]);
+                            alpha += pixels[j - 3 + l + (k - 3 + m) * texture.width].a * blurKernel[l + m * 7];
                         }
                     }
-                    num = 255f * Mathf.Pow(num / 255f, blurExpo);
-                    array2[k * tabb2.width + j] = new Color32(0, 0, 0, (byte)num);
+                    alpha = 255f * Mathf.Pow(alpha / 255f, blurExpo);
+                    blurred[k * texture.width + j] = new Color32(0, 0, 0, (byte)alpha);
                 }
             }
-            Color32[] array3 = array;
-            array = array2;
-            array2 = array3;
+            Color32[] previous = pixels;
+            pixels = blurred;
+            blurred = previous;
         }
-        tabb2.SetPixels32(array);
-        tabb2.Apply();
+        texture.SetPixels32(pixels);
+        texture.Apply();
     }
 
     public void RefreshShadow()
@@ -593,9 +593,9 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 		return XorText("");
 	}
 
-	public static void SetLightDistance(float gitchValue2)
+	public static void SetLightDistance(float percent)
 	{
-		lightDistance = 5f * gitchValue2 / 100f;
+		lightDistance = 5f * percent / 100f;
 	}
 	
     public static float GetPitch2()
@@ -628,9 +628,9 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
         }
     }
 
-	public static void SetPitch(float barrelValue)
+	public static void SetPitch(float percent)
 	{
-		lightYaw = 400f * barrelValue / 100f - 200f;
+		lightYaw = 400f * percent / 100f - 200f;
 	}
 
 	public static string GetText22()
