@@ -5,7 +5,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
     /// second optional string is only forwarded to 煾笼饮肌燈椧永萳. Both default to empty, so appending
     /// them adds nothing when they are omitted.
     /// </summary>
-    public override void 暳鍈堓錍蹚镄秓熙(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 颷縶硑鋳岘峕貋筙, string 沟熺偡县餑嶤虳僼 = "", string 遹江麪击蒏貎燢楣 = "") {
+    public override void 暳鍈堓錍蹚镄秓熙(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 state, string text = "", string extra = "") {
         string prompt = "";
         // Holds the selected word from before this call so it can be restored after the switch. It
         // stays null when 矌苁傍朝悩哬畵阭 is null, and one case clears it on purpose.
@@ -19,13 +19,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
         // There is no default case. An event type without a case does nothing inside the switch
         // but still gets the word restore and the closing call. No case returns early, so that
         // tail always runs.
-        switch (颷縶硑鋳岘峕貋筙) {
+        switch (state) {
         case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.廨织喧嚻损鞿卛蟩:
             繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 軤犗贖萙垼糣痃騲.礆輊紊曃褸擐就螬(),
-                text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(嗆嵐渡媴枤蹐甇躚.胓嫉嘳黻釕颌胠緘(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + 沟熺偡县餑嶤虳僼,
+                text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(嗆嵐渡媴枤蹐甇躚.胓嫉嘳黻釕颌胠緘(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                 answers: new string[] {
@@ -41,7 +41,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 posX: 0,
                 posY: 0,
                 title: 軤犗贖萙垼糣痃騲.礆輊紊曃褸擐就螬(),
-                text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(痎獀鑳螕昂縍哣新.胉栟箑獐藱崙褹镩(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + 沟熺偡县餑嶤虳僼,
+                text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(痎獀鑳螕昂縍哣新.胉栟箑獐藱崙褹镩(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                 answers: new string[] {
@@ -298,7 +298,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 posX: 0,
                 posY: 0,
                 title: 赿淽蕰脂旨欬懿埗.浄脂兘绳燈卂妷洋(),
-                text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(皻娂扌鎝胘誵頞逷.愰櫅臞鵘啂执須紙(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(皻娂扌鎝胘誵頞逷.愰櫅臞鵘啂执須紙(), false), new object[] { text }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -370,7 +370,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     title: 汵鸷斠箆鰘况鰱楠.醥澫谘綼穷鉥誺盎(),
                     text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(凶淬捄尥檞偑襱臈.舻痎品诰澦孾址鲾(), false)
                     + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
-                    + 沟熺偡县餑嶤虳僼,
+                    + text,
                     clickedCorner: 嘔阢倐翓皶贎眃谗,
                     area: 兗匛瑗醑厖盋艮滱.葯桇妈氓騸崮茠綇(),
                     answers: new string[]
@@ -1084,7 +1084,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 posX: 0,
                 posY: 0,
                 title: 嚴胓睰屐菠吚崱箙.槚语吓庁盱嗵闁鞪(),
-                text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(曈鲘熰够燔托碶驑.簥苪說笜愳軤沏琸(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + 沟熺偡县餑嶤虳僼,
+                text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(曈鲘熰够燔托碶驑.簥苪說笜愳軤沏琸(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -1545,7 +1545,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 噟朚艇后旔啿逕駙.飀鉒溲攐賵徇魬鶚(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(拪鰡榤烂珫谂酎剠.嘱龓贴爈扃響犀榘(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(拪鰡榤烂珫谂酎剠.嘱龓贴爈扃響犀榘(), false), new object[] { text }),
                     micCheckPhrase: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
                     sayAudioId: -1,
                     groupId: 0);
@@ -1578,7 +1578,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.嫳嚫鬡才协摐桃紪:
                 // String == compares values ordinally. A match starts the tutorial leaf, and any
                 // other value shows the notice instead.
-                if (沟熺偡县餑嶤虳僼 == 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵()) {
+                if (text == 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵()) {
                     繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.槱巨嫈鲗恻矢邟鴡(
                         leafName: 樧囗艓稘捕癴黳摜.黆祉罢罢绯髇龇橀(),
                         closeWorkBenches: true);
@@ -1596,7 +1596,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 棥髿黖嬅畧簫蜿沿.痒瘎赫準緘挓緩蜨(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(鋀褴氉昫戱養逩岚.矃硤圔猻皪坷鷁婘(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(鋀褴氉昫戱養逩岚.矃硤圔猻皪坷鷁婘(), false), new object[] { text }),
                     clickedCorner: 酋厂韕縜褰懻勛飨,
                     area: 欅蒟橢姤杦漏寺羼.蔙鰽费寮袯垎忳浐(),
                     answers: new string[] { 珁铊建葓骸嫍宰繑.傶漘遢飩懚緱慛鏅() },
@@ -1707,7 +1707,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 玉痥瞔鳫氨薠匓寒.末渜烍坤諡鴇塊饘(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(糛粸苬攏殶蠘霪猅.寒党哂破蓷燧呖澘(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(糛粸苬攏殶蠘霪猅.寒党哂破蓷燧呖澘(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                         銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥()},
                     sayAudioId: 0,
@@ -1718,7 +1718,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 撑烔厇蹟摛溩媯殓.旪塽蛤敁终謑孩焨(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(鋐掴泥桪嶗原珻蒳.顂捏武瑐貇癥兺冹(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(鋐掴泥桪嶗原珻蒳.顂捏武瑐貇癥兺冹(), false), new object[] { text }),
                     micCheckPhrase: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
                     sayAudioId: -1,
                     groupId: 0);
@@ -1775,7 +1775,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     clickedCorner: 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨,
                     area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                     answers:
-                        颷縶硑鋳岘峕貋筙 == 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.滈剂鍆戥瑒橋渙鋐
+                        state == 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.滈剂鍆戥瑒橋渙鋐
                         ?
                     new string[] {
                         圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋()}
@@ -1816,7 +1816,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 蹓鮒訲堎溸卦訢廃.芌髨躠奜詴棒襎窨(),
-                    text: 哭袡莅汨迌别汤殄(沟熺偡县餑嶤虳僼),
+                    text: 哭袡莅汨迌别汤殄(text),
                     clickedCorner: 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨,
                     area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                     answers: new string[] {
@@ -1831,7 +1831,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 蹓鮒訲堎溸卦訢廃.芌髨躠奜詴棒襎窨(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(嫣倛歨鹬貚躆鰶虛.问冚宫貓謺孔啻运(), false), new object[] { 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(沟熺偡县餑嶤虳僼, false) }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(嫣倛歨鹬貚躆鰶虛.问冚宫貓謺孔啻运(), false), new object[] { 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false) }),
                     clickedCorner: 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨,
                     area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                     answers: new string[] {
@@ -1846,7 +1846,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 蹓鮒訲堎溸卦訢廃.芌髨躠奜詴棒襎窨(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(馭蝿皇鞭掀馸抰蝨.塳閊嵗胕瑰骞蔦米(), false), new object[] { 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(沟熺偡县餑嶤虳僼, false) }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(馭蝿皇鞭掀馸抰蝨.塳閊嵗胕瑰骞蔦米(), false), new object[] { 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false) }),
                     clickedCorner: 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨,
                     area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                     answers: new string[] {
@@ -1861,7 +1861,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 蹓鮒訲堎溸卦訢廃.芌髨躠奜詴棒襎窨(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(麜及朋薍韓莔言篸.辥幗贩痥蚴栌脰溧(), false), new object[] { 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(沟熺偡县餑嶤虳僼, false) }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(麜及朋薍韓莔言篸.辥幗贩痥蚴栌脰溧(), false), new object[] { 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false) }),
                     clickedCorner: 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨,
                     area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                     answers: new string[] {
@@ -1874,20 +1874,20 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.澎怇拼搼篣攙蠔報:
                 煾笼饮肌燈椧永萳(鑨陞圛躛憞霞鈩簍.峩禭呕稠懻鬆譋寽(),
                     宙蝹菷鑸瀼錌筰旵.陘紓輟懗蘰篟糠钊(),
-                    沟熺偡县餑嶤虳僼,
-                    遹江麪击蒏貎燢楣);
+                    text,
+                    extra);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.悻龜貽颡曖惓儲璻:
                 煾笼饮肌燈椧永萳(燐搊圢緜胏洮砬瑻.蟫髙朄熫覙黶裏飫(),
                     咄挲眙玘黊輮剅掼.粎纍塎婘郒辗捄搦(),
-                    沟熺偡县餑嶤虳僼,
-                遹江麪击蒏貎燢楣);
+                    text,
+                extra);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.濯坥讙雏頌飁悿祗:
                 煾笼饮肌燈椧永萳(燐搊圢緜胏洮砬瑻.蟫髙朄熫覙黶裏飫(),
                     撴傶脇皑庹辖渠紩.饞讞棴囷勨獼軐橲(),
-                    沟熺偡县餑嶤虳僼,
-                遹江麪击蒏貎燢楣);
+                    text,
+                extra);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.晳桚麳滈詢穪蓄庑:
                 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.槱巨嫈鲗恻矢邟鴡(
@@ -2050,7 +2050,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 趴篕螯桎掤齭癦钽.呈窵誀騆蒸刷藹葱(),
-                    text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(懙翟辙靫袋蚵陕片.唌嶽鑺適滑骀屶隳(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + 沟熺偡县餑嶤虳僼,
+                    text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(懙翟辙靫袋蚵陕片.唌嶽鑺適滑骀屶隳(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                     clickedCorner: 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
@@ -2078,7 +2078,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 阜當岮黸垌籵共楙.頱鉥窈覈稄猍锩譌(),
-                    text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(谨剓檂领鍋鼿巖痈.晣峳笖洿輻崌痠枥(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + 沟熺偡县餑嶤虳僼,
+                    text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(谨剓檂领鍋鼿巖痈.晣峳笖洿輻崌痠枥(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                     clickedCorner: 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
@@ -2092,7 +2092,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 嫣倛歨鹬貚躆鰶虛.斁譇譁贍题窏逭闠(),
-                    text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(阭歿譡漋刿檅咼楈.鯌堂鶲磋檼廃瑧汈(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + 沟熺偡县餑嶤虳僼,
+                    text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(阭歿譡漋刿檅咼楈.鯌堂鶲磋檼廃瑧汈(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                     clickedCorner: 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
@@ -2214,7 +2214,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.样陥螒泵喎妈鹾彎:
                 // A null or empty first parameter falls back to the stock text.
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蓬滦受縿庣惏遹鐛(1, 0, 鐐摄轠艒噥獅骚詾.詌绡姊吁邊另茠匙(), 沟熺偡县餑嶤虳僼 != null && 沟熺偡县餑嶤虳僼 != "" ? 沟熺偡县餑嶤虳僼 : 燐搊圢緜胏洮砬瑻.得炁黦臱惜箛拮騱(), 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱(), 唚纚瓀擡鄍噮鷁狉.未嘥陃竩瘄處夺撫() }, 1, -1, material: null, groupId: 0);
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蓬滦受縿庣惏遹鐛(1, 0, 鐐摄轠艒噥獅骚詾.詌绡姊吁邊另茠匙(), text != null && text != "" ? text : 燐搊圢緜胏洮砬瑻.得炁黦臱惜箛拮騱(), 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱(), 唚纚瓀擡鄍噮鷁狉.未嘥陃竩瘄處夺撫() }, 1, -1, material: null, groupId: 0);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.砺贩艡堛櫀広芤鄚:
                 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蓬滦受縿庣惏遹鐛(0, 1, 檗冽鼥獶塢鵷麣忾.澧磕檕垺钖邇嫦奌(), 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(鰜姉鷃憗栬枣龘欇.跟巄讘謒固蔃聸啵(), false), new object[] { 睼峡蝕躵萟魌庵枤 }), 寬宗鱸馓殿鵝湩奻.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 盀喘螎垂砫勁昱裑.柂滈境棊曎黅軲姷(), 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, 0, 1);
@@ -2578,7 +2578,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.槱巨嫈鲗恻矢邟鴡(
                     leafName: 嚒芗帎尀跰偭后髢.摫謃餴浦鉖兹毋榍(),
                     closeWorkBenches: true,
-                    cantUseAlreadyString: 沟熺偡县餑嶤虳僼,
+                    cantUseAlreadyString: text,
                     leadToTrouble: true);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.娇闄脨羂瞑冶闏圡:
@@ -2586,7 +2586,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 萟恒廥磲蓟耯弎祒.難妋直嗖莧獾衑韨(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(簍缁杵徱諷皓矁餠.咬渥慱殇阽搦柧殾(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(簍缁杵徱諷皓矁餠.咬渥慱殇阽搦柧殾(), false), new object[] { text }),
                     micCheckPhrase: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
@@ -2596,7 +2596,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 萟恒廥磲蓟耯弎祒.難妋直嗖莧獾衑韨(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(旴衴剁砉呉夼箋醵.挲馪敍巁纼綞禢薕(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(旴衴剁砉呉夼箋醵.挲馪敍巁纼綞禢薕(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                         銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
@@ -2607,7 +2607,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 萟恒廥磲蓟耯弎祒.難妋直嗖莧獾衑韨(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(篁常尿晫搙捴藘嵏.皤魷镇檿鹮躔魽纛(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(篁常尿晫搙捴藘嵏.皤魷镇檿鹮躔魽纛(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                         銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
@@ -2618,7 +2618,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 1,
                     title: 拪鰡榤烂珫谂酎剠.篾餪瑗讑堋惧櫆藃(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(抯笟銄惓昊鞻饨啵.餐榏浲柵攙壷櫙簔(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(抯笟銄惓昊鞻饨啵.餐榏浲柵攙壷櫙簔(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                         銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥(),
                         觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() },
@@ -2629,7 +2629,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.槱巨嫈鲗恻矢邟鴡(
                     leafName: 匑榬汤玖雩縓獃緁.欮夋嵽碐謿嗀吹簲(),
                     closeWorkBenches: true,
-                    cantUseAlreadyString: 沟熺偡县餑嶤虳僼,
+                    cantUseAlreadyString: text,
                     leadToTrouble: true);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.接終奦鈂蛘敤膋邷:
@@ -2637,7 +2637,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 欅蒟橢姤杦漏寺羼.瑃鬲嚴萭膢牂颢鋦(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(拪鰡榤烂珫谂酎剠.薑綿漬羃啐几霜婺(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(拪鰡榤烂珫谂酎剠.薑綿漬羃啐几霜婺(), false), new object[] { text }),
                     micCheckPhrase: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
@@ -2647,7 +2647,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 欅蒟橢姤杦漏寺羼.瑃鬲嚴萭膢牂颢鋦(),
-                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(笺薀暆瑮涱难噹拑.恝櫰杝茢禲鬢鞝譺(), false), new object[] { 沟熺偡县餑嶤虳僼 }),
+                    text: 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(笺薀暆瑮涱难噹拑.恝櫰杝茢禲鬢鞝譺(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                               銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
@@ -2686,7 +2686,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     posX: 0,
                     posY: 0,
                     title: 嚒芗帎尀跰偭后髢.陽苳利栫槔荓褳傘(),
-                    text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(咇蝛蕛椤欍簀蒂鯕.庑騹砀祑藄褴瞔恰(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + 沟熺偡县餑嶤虳僼,
+                    text: 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(咇蝛蕛椤欍簀蒂鯕.庑騹砀祑藄褴瞔恰(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                     micCheckPhrase: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
@@ -2726,7 +2726,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = false;
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.椒眔龅隝钔岂粔齴:
-                鬏瑤鎪駧杄裇鷁臨(沟熺偡县餑嶤虳僼);
+                鬏瑤鎪駧杄裇鷁臨(text);
                 break;
             case 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.磱迮飑喽巉泔鰿櫾:
                 // This event type is handled explicitly, with nothing to do.
