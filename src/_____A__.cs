@@ -163,11 +163,10 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
             break;
             case 播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹:
                 if(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚()) {
-                    int levelIndex = code;
                     鋐掴泥桪嶗原珻蒳 levelRenderer = (鋐掴泥桪嶗原珻蒳)(object)data;
                     // Only this one index triggers a script switch. Every other index does
                     // nothing.
-                    if (levelIndex == 370) {
+                    if (code == 370) {
                         int levelsId = levelRenderer.歧刓裋柖猧炅慞啱[levelRenderer.SelectedItem].镧揀黠腹媙惮辘柅;
                         澿菲卻晠噭泮缝炘 scriptConfig = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.场畳轔弑瓓鎈茧缹(levelsId);
                         if(scriptConfig != null)
@@ -367,7 +366,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour {
                             form.AddField(毪靜鶟冋狖紟贕轈.粽杤廝顿准娰抭泊(), token);
                             // The reply is tagged with the same status that the bean-parsing
                             // branch above handles.
-                            拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼.Send((滬陟趁魨磄賳祐鴃)抲竟鏠毋頟廳珀媓, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.囏贴埸観銿宝邫姧 + 聀谝恱炆淢餟嶵偅.欣偢藺櫮拍鵕飜樰(), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.單踺齼紐缁祅隑耡, form, (終悝赼駾収誉獇金)null, -1f);
+                            拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼.Send(抲竟鏠毋頟廳珀媓, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.囏贴埸観銿宝邫姧 + 聀谝恱炆淢餟嶵偅.欣偢藺櫮拍鵕飜樰(), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.單踺齼紐缁祅隑耡, form, (終悝赼駾収誉獇金)null, -1f);
                         }else if(code==1 && 鏵郞閔筚峱岍泬褱.稵聰蚋宮閾犘號泭()) {
                             // Saves the index so the case above can restore it.
                             萺飭镚罎娺瑃泼曄 = 雷草羇鄼柺鋖牴稻.妫楑针裃芶轛慚它;

@@ -23,8 +23,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
             {
                 return;
             }
-            string suffix = extraText;
-            string caption = entry.哩懩峁檿羣拕襴鸐 + 銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒() + suffix;
+            string caption = entry.哩懩峁檿羣拕襴鸐 + 銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒() + extraText;
             if (entry.晸蕖鄈黍黑虚洝咡())
             {
                 caption = caption + 銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(篁常尿晫搙捴藘嵏.梦抗素阹营矀攀勈(), false);
