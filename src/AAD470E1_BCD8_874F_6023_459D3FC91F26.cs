@@ -1122,13 +1122,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     // Only positive amounts add this line. Amounts of 1000 and above also get an
                     // extra suffix after the invariant-formatted number.
                     if (圷齍烂鐩媈靳葵璌 > 0) {
-                        string zentity = 圷齍烂鐩媈靳葵璌.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), System.Globalization.CultureInfo.InvariantCulture);
+                        string amountText = 圷齍烂鐩媈靳葵璌.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), System.Globalization.CultureInfo.InvariantCulture);
 
                         if (圷齍烂鐩媈靳葵璌 >= 1000) {
-                            zentity = zentity + 竂継粧紌聐牠蟊謼.峯跡赖塅恹翧坿怇();
+                            amountText = amountText + 竂継粧紌聐牠蟊謼.峯跡赖塅恹翧坿怇();
                         }
                         prompt = prompt + 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(銪恿譱蝊舽壹頖烟.磹桞鯞腙曉毥厯砰(), false), new object[] {
-                            宑襩璐劎裵澛鴒秖.習牝僑濸狟藈庄衹() + zentity + 麜及朋薍韓莔言篸.睎厨繆斫潠焯礞舃()}) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩();
+                            宑襩璐劎裵澛鴒秖.習牝僑濸狟藈庄衹() + amountText + 麜及朋薍韓莔言篸.睎厨繆斫潠焯礞舃()}) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩();
                     }
 
                     // This line is added only when the flag is set. It sits between the amount
@@ -1316,23 +1316,23 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 prompt = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(脍频骧馮飭硅吖浩.逹嗯槑鬽冾苎喵鏆(), false), new object[] { 盌靠褑肪摫欽標構, 拃嬺终垢愛倲檔畃[盌靠褑肪摫欽標構 - 1] });
                 prompt = prompt + 簍缁杵徱諷皓矁餠.犝胔顣駣粏羱陸坤();
 
-                int ii = 盌靠褑肪摫欽標構 - 1;
+                int currentIndex = 盌靠褑肪摫欽標構 - 1;
 
                 // Builds a row of seven entries, so 拃嬺终垢愛倲檔畃 needs at least seven items. The entry
-                // at index ii is wrapped in the two marker strings. Separators follow entries 0 to
-                // 5 only, six in all. Entries before ii get one kind of separator and the rest get
-                // the other. Example: ii = 2 puts the first kind after entries 0 and 1 and the
+                // at index currentIndex is wrapped in the two marker strings. Separators follow entries 0 to
+                // 5 only, six in all. Entries before currentIndex get one kind of separator and the rest get
+                // the other. Example: currentIndex = 2 puts the first kind after entries 0 and 1 and the
                 // second kind after entries 2 to 5.
                 for (int i = 0; i < 7; i++) {
-                    if (ii == i)
+                    if (currentIndex == i)
                         prompt = prompt + 機傩羼糳觢踉掌蘮.鈃嫢埄抎踼痒喻蜪();
 
                     prompt = prompt + 恬竫吭鮋誘籫聥宵.暓浖冄魫譑悻涗獛(拃嬺终垢愛倲檔畃[i]);
 
-                    if (ii == i)
+                    if (currentIndex == i)
                         prompt = prompt + 麜及朋薍韓莔言篸.睎厨繆斫潠焯礞舃();
                     if (i < 6) {
-                        if (i < ii)
+                        if (i < currentIndex)
                             prompt = prompt + 鰜姉鷃憗栬枣龘欇.楓岃羵匈飳咏嶕盐();
                         else
                             prompt = prompt + 烗爛貾莲嘁凍肟蠁.坫稟粒齍气彥籦徦();
