@@ -4,9 +4,9 @@ public class 饐惢鏃欮毤邖紤劁 {
     }
 
     public long GetValue() {
-        long num = this.encrypted ^ this.key;
-        this.SetValue(num);
-        return num;
+        long value = this.encrypted ^ this.key;
+        this.SetValue(value);
+        return value;
     }
 
     public static string Text2() {

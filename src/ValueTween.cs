@@ -130,9 +130,8 @@ public class ValueTween
 		}
 		else
 		{
-			float num = 0f;
-			bool flag = this.Delay > 0f;
-			if (flag)
+			float progress = 0f;
+			if (this.Delay > 0f)
 			{
 				this.Delay -= deltaTime;
 			}
@@ -141,58 +140,53 @@ public class ValueTween
 				this.State.Elapsed += deltaTime;
 				this.State.Finished = (this.State.Elapsed > this.State.Duration);
 				恬竫吭鮋誘籫聥宵.鳣項葩箶廍狶欳匚(ref this.State.Elapsed, this.State.Duration);
-				num = this.State.Elapsed / this.State.Duration;
+				progress = this.State.Elapsed / this.State.Duration;
 			}
-			bool flag2 = (this.State.Flags & 16384u) > 0u;
-			if (flag2)
+			if ((this.State.Flags & 16384u) > 0u)
 			{
-				num = 恬竫吭鮋誘籫聥宵.睛摰隷愳衆羟簹森(num);
+				progress = 恬竫吭鮋誘籫聥宵.睛摰隷愳衆羟簹森(progress);
 			}
-			bool flag3 = (this.State.Flags & 32768u) > 0u;
-			if (flag3)
+			if ((this.State.Flags & 32768u) > 0u)
 			{
-				bool flag4 = num < 0.2f;
-				if (flag4)
+				if (progress < 0.2f)
 				{
-					num = 1f - num / 0.2f;
+					progress = 1f - progress / 0.2f;
 				}
 				else
 				{
-					num = (num - 0.2f) / 0.8f;
+					progress = (progress - 0.2f) / 0.8f;
 				}
 			}
-			bool flag5 = (this.State.Flags & 32u) > 0u;
-			if (flag5)
+			if ((this.State.Flags & 32u) > 0u)
 			{
-				num = 1f - num;
+				progress = 1f - progress;
 			}
-			bool flag6 = (this.State.Flags & 8u) > 0u;
-			if (flag6)
+			if ((this.State.Flags & 8u) > 0u)
 			{
-				num = 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(num);
+				progress = 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(progress);
 			}
 			switch (this.State.Kind)
 			{
 			case ValueTween.ValueKind.Vector4:
-				this.State.Current.Vector4Value = UnityEngine.Vector4.Lerp(this.State.From.Vector4Value, this.State.To.Vector4Value, num);
+				this.State.Current.Vector4Value = UnityEngine.Vector4.Lerp(this.State.From.Vector4Value, this.State.To.Vector4Value, progress);
 				break;
 			case ValueTween.ValueKind.Vector3:
-				this.State.Current.Vector3Value = UnityEngine.Vector3.Lerp(this.State.From.Vector3Value, this.State.To.Vector3Value, num);
+				this.State.Current.Vector3Value = UnityEngine.Vector3.Lerp(this.State.From.Vector3Value, this.State.To.Vector3Value, progress);
 				break;
 			case ValueTween.ValueKind.Vector2:
-				this.State.Current.Vector2Value = UnityEngine.Vector2.Lerp(this.State.From.Vector2Value, this.State.To.Vector2Value, num);
+				this.State.Current.Vector2Value = UnityEngine.Vector2.Lerp(this.State.From.Vector2Value, this.State.To.Vector2Value, progress);
 				break;
 			case ValueTween.ValueKind.Float:
-				this.State.Current.FloatValue = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(this.State.From.FloatValue, this.State.To.FloatValue, num);
+				this.State.Current.FloatValue = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(this.State.From.FloatValue, this.State.To.FloatValue, progress);
 				break;
 			case ValueTween.ValueKind.UInt:
-				this.State.Current.UIntValue = 恬竫吭鮋誘籫聥宵.襉蹮簖顡泙鰢繾璄(this.State.From.UIntValue, this.State.To.UIntValue, num);
+				this.State.Current.UIntValue = 恬竫吭鮋誘籫聥宵.襉蹮簖顡泙鰢繾璄(this.State.From.UIntValue, this.State.To.UIntValue, progress);
 				break;
 			case ValueTween.ValueKind.Rotation:
 			{
 				UnityEngine.Quaternion fromRotation = new UnityEngine.Quaternion(this.State.From.Vector4Value.x, this.State.From.Vector4Value.y, this.State.From.Vector4Value.z, this.State.From.Vector4Value.w);
 				UnityEngine.Quaternion toRotation = new UnityEngine.Quaternion(this.State.To.Vector4Value.x, this.State.To.Vector4Value.y, this.State.To.Vector4Value.z, this.State.To.Vector4Value.w);
-				UnityEngine.Quaternion quaternion = UnityEngine.Quaternion.Slerp(fromRotation, toRotation, num);
+				UnityEngine.Quaternion quaternion = UnityEngine.Quaternion.Slerp(fromRotation, toRotation, progress);
 				this.State.Current.Vector4Value.Set(quaternion.x, quaternion.y, quaternion.z, quaternion.w);
 				break;
 			}

@@ -8,16 +8,14 @@ public partial class 恬竫吭鮋誘籫聥宵
 	public static 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄 愈痙叇倖詈猊霦驯(string text)
 	{
 		// The first check takes priority, so text containing both markers gets the first result.
-		bool flag = text.Contains(濧縌忿樹茀榵臑渴.頗蠝粌騕逕郐骬馶());
 		蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄 result;
-		if (flag)
+		if (text.Contains(濧縌忿樹茀榵臑渴.頗蠝粌騕逕郐骬馶()))
 		{
 			result = 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄.鞫譏耨菀饼魨鐇瘟;
 		}
 		else
 		{
-			bool flag2 = text.Contains(顇媟返烾淠蘫泆輊.旇鄛肴高纸忲尅糗());
-			if (flag2)
+			if (text.Contains(顇媟返烾淠蘫泆輊.旇鄛肴高纸忲尅糗()))
 			{
 				result = 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄.雮鬛歺苊搔艹廭瞻;
 			}
@@ -31,8 +29,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static void 烈稸傕釫鼐囧屲藚(ref double value, double minimum)
 	{
-		bool flag = value < minimum;
-		if (flag)
+		if (value < minimum)
 		{
 			value = minimum;
 		}
@@ -46,9 +43,8 @@ public partial class 恬竫吭鮋誘籫聥宵
 		float secondBottom = second.y + second.height;
 		// Edges are inclusive, so rectangles that only touch along a side or at a corner still
 		// count as overlapping.
-		bool flag = firstRight < second.x || first.x > secondRight || firstBottom < second.y || first.y > secondBottom;
 		bool result;
-		if (flag)
+		if (firstRight < second.x || first.x > secondRight || firstBottom < second.y || first.y > secondBottom)
 		{
 			result = false;
 		}
@@ -56,8 +52,8 @@ public partial class 恬竫吭鮋誘籫聥宵
 		{
 			// This repeats the separation test from the second rectangle's side. A negative width
 			// or height can make the two tests disagree, and then the result is false.
-			bool flag2 = secondRight < first.x || second.x > firstRight || secondBottom < first.y || second.y > firstBottom;
-			result = !flag2;
+			bool apartFromSecond = secondRight < first.x || second.x > firstRight || secondBottom < first.y || second.y > firstBottom;
+			result = !apartFromSecond;
 		}
 		return result;
 	}
@@ -77,8 +73,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static bool 騄讂成鵳雔嬹洙嘓(Exception exception)
 	{
-		bool flag = exception.ToString().Contains(蒎暓箕惠逘怿瞻妬.潈鐲熱輄鈒筷劻芉());
-		if (flag)
+		if (exception.ToString().Contains(蒎暓箕惠逘怿瞻妬.潈鐲熱輄鈒筷劻芉()))
 		{
 			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(趴篕螯桎掤齭癦钽.擇勳籫菔惉錘燍昙(), true, 0u, 0u);
 		}
@@ -89,18 +84,17 @@ public partial class 恬竫吭鮋誘籫聥宵
 	public static string 帷鶝奚笨瓃竣潞塄(string url)
 	{
 		int startIndex = Application.absoluteURL.IndexOf(衸郜菠塭含聾碩扽.棖谒呋巇厹墥騚恶());
-		int num = url.IndexOf(衸郜菠塭含聾碩扽.棖谒呋巇厹墥騚恶());
+		int urlIndex = url.IndexOf(衸郜菠塭含聾碩扽.棖谒呋巇厹墥騚恶());
 		// The URL is left unchanged when the marker is not in the application URL or sits at the
 		// same index in both. This throws if the marker is missing from url.
-		bool flag = startIndex < 0 || startIndex == num;
 		string result;
-		if (flag)
+		if (startIndex < 0 || startIndex == urlIndex)
 		{
 			result = url;
 		}
 		else
 		{
-			result = Application.absoluteURL.Substring(0, startIndex) + url.Substring(num);
+			result = Application.absoluteURL.Substring(0, startIndex) + url.Substring(urlIndex);
 		}
 		return result;
 	}
@@ -122,31 +116,30 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static bool 恒巏羽坙妒笅衖疉(string text)
 	{
-		double num;
-		return 恬竫吭鮋誘籫聥宵.瓁讣綕制緗鹞躽僇(text, out num);
+		double parsed;
+		return 恬竫吭鮋誘籫聥宵.瓁讣綕制緗鹞躽僇(text, out parsed);
 	}
 
 	public static string[] 蹯凷遺讠鮏融葘愇(string text)
 	{
-		List<string> list = new List<string>();
-		bool flag = false;
-		int num = 0;
-		int num2;
-		for (num2 = 0; num2 < text.Length; num2++)
+		List<string> pieces = new List<string>();
+		bool inQuotes = false;
+		int start = 0;
+		int index;
+		for (index = 0; index < text.Length; index++)
 		{
-			char c = text[num2];
+			char c = text[index];
 			if (c != '"')
 			{
 				if (c == ';')
 				{
-					if (!flag)
+					if (!inQuotes)
 					{
-						string text2 = text.Substring(num, num2 - num).Trim();
-						num = num2 + 1;
-						bool flag2 = text2 != "";
-						if (flag2)
+						string piece = text.Substring(start, index - start).Trim();
+						start = index + 1;
+						if (piece != "")
 						{
-							list.Add(text2);
+							pieces.Add(piece);
 						}
 					}
 				}
@@ -155,18 +148,17 @@ public partial class 恬竫吭鮋誘籫聥宵
 			{
 				// A quote toggles the quoted state, and semicolons inside quotes do not split. The
 				// quote characters stay in the returned pieces.
-				flag = !flag;
+				inQuotes = !inQuotes;
 			}
 		}
 		// The text after the last separator is the final piece. Empty and blank pieces are
 		// dropped, so an empty input gives an empty array.
-		string text3 = text.Substring(num, num2 - num).Trim();
-		bool flag3 = text3 != "";
-		if (flag3)
+		string lastPiece = text.Substring(start, index - start).Trim();
+		if (lastPiece != "")
 		{
-			list.Add(text3);
+			pieces.Add(lastPiece);
 		}
-		return list.ToArray();
+		return pieces.ToArray();
 	}
 
 	public static void 駔箕謣桔蠸娷铌锜(string name, string content)
@@ -185,8 +177,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static void 闇桻除髻耉沚蟅校(ref float value, float minimum)
 	{
-		bool flag = value < minimum;
-		if (flag)
+		if (value < minimum)
 		{
 			value = minimum;
 		}
@@ -194,8 +185,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static void 闇桻除髻耉沚蟅校(ref int value, int minimum)
 	{
-		bool flag = value < minimum;
-		if (flag)
+		if (value < minimum)
 		{
 			value = minimum;
 		}
@@ -208,16 +198,16 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static bool 涛贲澚础擺靼橖幓(Vector2 point, Vector2 cornerA, Vector2 cornerB, Vector2 cornerC)
 	{
-		Vector3 a = cornerA - point;
-		Vector3 a2 = cornerB - point;
-		Vector3 a3 = cornerC - point;
-		Vector3 vector = Vector3.Cross(a, a2);
-		Vector3 vector2 = Vector3.Cross(a2, a3);
-		Vector3 vector3 = Vector3.Cross(a3, a);
+		Vector3 toA = cornerA - point;
+		Vector3 toB = cornerB - point;
+		Vector3 toC = cornerC - point;
+		Vector3 crossAB = Vector3.Cross(toA, toB);
+		Vector3 crossBC = Vector3.Cross(toB, toC);
+		Vector3 crossCA = Vector3.Cross(toC, toA);
 		// The z of each cross product gives which side of an edge the point lies on. A point
 		// exactly on an edge gives a zero sign, so it only counts as inside when all three signs
 		// are zero.
-		return Mathf.Sign(vector.z) == Mathf.Sign(vector2.z) && Mathf.Sign(vector2.z) == Mathf.Sign(vector3.z);
+		return Mathf.Sign(crossAB.z) == Mathf.Sign(crossBC.z) && Mathf.Sign(crossBC.z) == Mathf.Sign(crossCA.z);
 	}
 
 	public static string 踑鸎僬赫鈣绢艂蔹()
@@ -229,25 +219,24 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		// The cast truncates toward zero, so this rounds halves up only for positive values. For
 		// example, 2.5 gives 3, but -2.5 gives -2.
-		int num = (int)value;
-		bool flag = value - (float)num >= 0.5f;
-		if (flag)
+		int rounded = (int)value;
+		if (value - (float)rounded >= 0.5f)
 		{
-			num++;
+			rounded++;
 		}
-		return num;
+		return rounded;
 	}
 
 	public static string 鰩裆涗婔鋦骅羚花(string text, char delimiter, ref int index)
 	{
 		System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-		int num = index;
-		while (num < text.Length && text[num] != delimiter)
+		int position = index;
+		while (position < text.Length && text[position] != delimiter)
 		{
-			stringBuilder.Append(text[num]);
-			num++;
+			stringBuilder.Append(text[position]);
+			position++;
 		}
-		index = num;
+		index = position;
 		return stringBuilder.ToString();
 	}
 
@@ -258,9 +247,8 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static List<object> 燘蝦缬尲傱钞誣縥(IDictionary<string, object> dictionary, string key)
 	{
-		bool flag = dictionary == null || !dictionary.ContainsKey(key);
 		List<object> result;
-		if (flag)
+		if (dictionary == null || !dictionary.ContainsKey(key))
 		{
 			result = null;
 		}
@@ -302,8 +290,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	private static string 鸴左娒滔祌各簀蓄(string value)
 	{
 		// Values shorter than 16 characters are padded to at least 16 before encryption.
-		bool flag = value.Length < 16;
-		if (flag)
+		if (value.Length < 16)
 		{
 			value = value + 相讇倓眦詩唏訶錋.灙恉桢綪琻銎坷焝() + 恬竫吭鮋誘籫聥宵.枠钐籔熹篦韟韗櫟(16 - value.Length);
 		}
@@ -326,8 +313,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static void 褛硧湆鍜汈敲軏迷(bool condition)
 	{
-		bool flag = condition;
-		if (!flag)
+		if (!condition)
 		{
 			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(翄绯凬幦爬鏡妦橣.鈡牴枡垛駯峽鐽粠(), true, 0u, 0u);
 			壆廒葕彻馑漳搛劔.PrintStackTrace("", 0u, 0u);

@@ -256,8 +256,7 @@ public class 銞抂崝桔轞匉臹吥 {
 		{
 			return null;
 		}
-		TextAsset obj = 搜泶劼粿咱铮髫撹.LoadAsset<TextAsset>(assetName);
-		return obj;
+		return 搜泶劼粿咱铮髫撹.LoadAsset<TextAsset>(assetName);
 	}
 
 	public static string 緑諳駶责醄谳証棴() {

@@ -167,28 +167,28 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// </summary>
     public static string[] 櫯剜黒讉鱵肃孼閾(string text, char separator, int maxSplits)
     {
-        List<int> list = new List<int>();
-        for (int i = 0; i < text.Length && list.Count < maxSplits; i++)
+        List<int> splitIndices = new List<int>();
+        for (int i = 0; i < text.Length && splitIndices.Count < maxSplits; i++)
         {
             if (text[i] == separator)
             {
-                list.Add(i);
+                splitIndices.Add(i);
             }
         }
-        if (list.Count == 0)
+        if (splitIndices.Count == 0)
         {
             return new string[] { text };
         }
-        string[] array = new string[list.Count + 1];
-        array[0] = text.Substring(0, list[0]);
-        for (int j = 1; j < list.Count; j++)
+        string[] pieces = new string[splitIndices.Count + 1];
+        pieces[0] = text.Substring(0, splitIndices[0]);
+        for (int j = 1; j < splitIndices.Count; j++)
         {
             // Takes the text strictly between two consecutive separators, so adjacent separators
             // give an empty string.
-            array[j] = text.Substring(list[j - 1] + 1, list[j] - list[j - 1] - 1);
+            pieces[j] = text.Substring(splitIndices[j - 1] + 1, splitIndices[j] - splitIndices[j - 1] - 1);
         }
-        array[list.Count] = text.Substring(list[list.Count - 1] + 1);
-        return array;
+        pieces[splitIndices.Count] = text.Substring(splitIndices[splitIndices.Count - 1] + 1);
+        return pieces;
     }
 
     public static string 抋儅桹款瞩砜逋吮(string prefKey, string fallback = "")
@@ -373,19 +373,19 @@ public partial class 恬竫吭鮋誘籫聥宵
         }
         壆廒葕彻馑漳搛劔.Print(倏躲兜覺砙蜑硽崿.蒁燝垊枠刨脝諼藚(), 0u, 0u);
         string[] allAssetNames = bundle.GetAllAssetNames();
-        int num = 0;
-        foreach (string arg in allAssetNames)
+        int index = 0;
+        foreach (string assetName in allAssetNames)
         {
-            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg, 0u, 0u);
-            num++;
+            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + assetName, 0u, 0u);
+            index++;
         }
         壆廒葕彻馑漳搛劔.Print(昢囪菬婭迸霝穞嵒.櫻欆鱋霚弭窡瑦条(), 0u, 0u);
         string[] allScenePaths = bundle.GetAllScenePaths();
-        num = 0;
-        foreach (string arg2 in allScenePaths)
+        index = 0;
+        foreach (string scenePath in allScenePaths)
         {
-            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + num + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + arg2, 0u, 0u);
-            num++;
+            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + scenePath, 0u, 0u);
+            index++;
         }
     }
 
@@ -479,8 +479,8 @@ public partial class 恬竫吭鮋誘籫聥宵
 
     public long 蠚菓悪隀橔訛韈鯶()
     {
-        long num = 燲濜儸吶輌廀昩脓();
-        return num << 32 | 燲濜儸吶輌廀昩脓();
+        long high = 燲濜儸吶輌廀昩脓();
+        return high << 32 | 燲濜儸吶輌廀昩脓();
     }
 
     public static void 瞭祝蕞烤锵獲菁秢(string url, uint options)
@@ -495,13 +495,13 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// </summary>
     public static bool 捔申娎哠哰瞛檡盋(Texture2D texture, string path, int quality)
     {
-        byte[] array = ImageConversion.EncodeToJPG(texture, quality);
+        byte[] jpgBytes = ImageConversion.EncodeToJPG(texture, quality);
         System.IO.FileStream fileStream = System.IO.File.Open(path, System.IO.FileMode.Create);
         if (fileStream == null)
         {
             return false;
         }
-        new System.IO.BinaryWriter(fileStream).Write(array);
+        new System.IO.BinaryWriter(fileStream).Write(jpgBytes);
         fileStream.Close();
         return true;
     }
@@ -517,14 +517,14 @@ public partial class 恬竫吭鮋誘籫聥宵
             rect = other;
             return;
         }
-        float num = 榞眝竿橜粤晒藣憨(rect.x, other.x);
-        float num2 = 榞眝竿橜粤晒藣憨(rect.y, other.y);
-        float num3 = 钗羜蘉撾鄌隤授檕(rect.x + rect.width, other.x + other.width);
-        float num4 = 钗羜蘉撾鄌隤授檕(rect.y + rect.height, other.y + other.height);
-        rect.x = num;
-        rect.y = num2;
-        rect.width = num3 - num;
-        rect.height = num4 - num2;
+        float xMin = 榞眝竿橜粤晒藣憨(rect.x, other.x);
+        float yMin = 榞眝竿橜粤晒藣憨(rect.y, other.y);
+        float xMax = 钗羜蘉撾鄌隤授檕(rect.x + rect.width, other.x + other.width);
+        float yMax = 钗羜蘉撾鄌隤授檕(rect.y + rect.height, other.y + other.height);
+        rect.x = xMin;
+        rect.y = yMin;
+        rect.width = xMax - xMin;
+        rect.height = yMax - yMin;
     }
 
     /// <summary>
@@ -533,11 +533,11 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// </summary>
     public static void 坎疁孑僩瓱慺巩駭()
     {
-        long num = GC.GetTotalMemory(false) / 1048576L;
+        long beforeCollect = GC.GetTotalMemory(false) / 1048576L;
         GC.Collect();
-        long num2 = GC.GetTotalMemory(false) / 1048576L;
+        long afterCollect = GC.GetTotalMemory(false) / 1048576L;
         long systemMemorySize = (long)SystemInfo.systemMemorySize;
-        壆廒葕彻馑漳搛劔.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(num) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(num2) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
+        壆廒葕彻馑漳搛劔.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(beforeCollect) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(afterCollect) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
     }
 
     public static string 啨勌新鈄牦憶萋斿()
@@ -559,12 +559,12 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// </summary>
     public static string 骄饒膝屉萢刀灟旮(string path)
     {
-        int num = path.LastIndexOf(銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒());
-        if (num < 0)
+        int separatorIndex = path.LastIndexOf(銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒());
+        if (separatorIndex < 0)
         {
             return path;
         }
-        return path.Substring(num + 1);
+        return path.Substring(separatorIndex + 1);
     }
 
     public static bool 触谫篥蘳顎閔瘱巕(Rect rect)
@@ -578,14 +578,14 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// </summary>
     public static float 姆梒隱楪馃轆展凈(float value, float min, float max)
     {
-        var num = max - min;
-        if (痜蒅讘否患僙憝鍶(num, 1E-06f))
+        var range = max - min;
+        if (痜蒅讘否患僙憝鍶(range, 1E-06f))
         {
             return value;
         }
         褛硧湆鍜汈敲軏迷(午咯閑掼鰱頱殜氌(value, min, max));
-        float normalized = (value - min) / num;
-        value = min + 紕憎氠哪巽辑梐趄(normalized) * num;
+        float normalized = (value - min) / range;
+        value = min + 紕憎氠哪巽辑梐趄(normalized) * range;
         return value;
     }
 

@@ -64,17 +64,17 @@ public partial class 恬竫吭鮋誘籫聥宵
 	public static string 鰩裆涗婔鋦骅羚花(string text, char[] separators, ref int index, int maxLength, int maxWidth, ulong flags)
 	{
 		System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-		int num = index;
-		while (num < text.Length && System.Array.IndexOf(separators, text[num]) < 0 && stringBuilder.Length < maxLength)
+		int position = index;
+		while (position < text.Length && System.Array.IndexOf(separators, text[position]) < 0 && stringBuilder.Length < maxLength)
 		{
-			if (maxWidth > 0 && stringBuilder.Length > 0 && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, stringBuilder.ToString() + text[num]).x > (float)maxWidth)
+			if (maxWidth > 0 && stringBuilder.Length > 0 && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, stringBuilder.ToString() + text[position]).x > (float)maxWidth)
 			{
 				break;
 			}
-			stringBuilder.Append(text[num]);
-			num++;
+			stringBuilder.Append(text[position]);
+			position++;
 		}
-		index = num;
+		index = position;
 		return stringBuilder.ToString();
 	}
 }
