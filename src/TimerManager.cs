@@ -63,7 +63,7 @@ foreach(趴篕螯桎掤齭癦钽 timer
 in this.timers){
 if(timer.籾搁鎬鷞辗拢傧曅 == eventType  
 && ReferenceEquals(timer.巢枦凝鱟峱謈碛咹, target)){
-timer.骡槛瀯淜骶黀沵蜌 |= 1U;
+timer.骡槛瀯淜骶黀沵蜌 |= FlagKilled;
 }
 }}
 
@@ -87,14 +87,14 @@ return DecodeText("");}
 foreach(趴篕螯桎掤齭癦钽 timer
 in this.timers){
 if((timer.醅鼁銍沂櫞毘塢倎 & groupMask) != 0U){
-timer.骡槛瀯淜骶黀沵蜌 |= 1U;
+timer.骡槛瀯淜骶黀沵蜌 |= FlagKilled;
 }
 }}
 
 	public uint FindTimerId(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 eventType, uint group = 0U){
 foreach(趴篕螯桎掤齭癦钽 timer
 in this.timers){
-if((timer.骡槛瀯淜骶黀沵蜌 & 1U) == 0U){
+if((timer.骡槛瀯淜骶黀沵蜌 & FlagKilled) == 0U){
 if(group == 0U || timer.醅鼁銍沂櫞毘塢倎 == group){
 if(timer.籾搁鎬鷞辗拢傧曅 == eventType){
 return timer.咆驝婽嗶節黟岈厱;}
@@ -145,10 +145,10 @@ return DecodeText("");}
 
 
 	public void ResumeTimer(uint timerId){
-SetTimerFlag(timerId, 2U, false);}
+SetTimerFlag(timerId, FlagPaused, false);}
 
 	public void PauseTimer(uint timerId){
-SetTimerFlag(timerId, 2U, true);}
+SetTimerFlag(timerId, FlagPaused, true);}
 
 	public static string GetText17(){
 return DecodeText("");}
@@ -159,7 +159,7 @@ return DecodeText("");}
 
 
 	public void KillTimer(uint timerId){
-SetTimerFlag(timerId, 1U, true);}
+SetTimerFlag(timerId, FlagKilled, true);}
 
 	public void FireTimer(趴篕螯桎掤齭癦钽 timer){
 timer.Owner.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, timer.籾搁鎬鷞辗拢傧曅, timer.巢枦凝鱟峱謈碛咹, timer.ParamA, new 霸目嚔轤焀騋彜门(timer.墶垙羺嬗辙勫糝寂));}
@@ -201,7 +201,7 @@ timer.袔跃嚁摱箁翸嵣耥 = timer.Value;
 if(timer.墶垙羺嬗辙勫糝寂 > 0){
 timer.墶垙羺嬗辙勫糝寂--;
 if(timer.墶垙羺嬗辙勫糝寂 == 0){
-timer.骡槛瀯淜骶黀沵蜌 |= 1U;
+timer.骡槛瀯淜骶黀沵蜌 |= FlagKilled;
 }
 }
 this.currentTimerId = timer.咆驝婽嗶節黟岈厱;
@@ -212,7 +212,7 @@ this.currentTimerId = 0U;
 }
 }
 for(int j = 0; j < this.timers.Count;){
-if((this.timers[j].骡槛瀯淜骶黀沵蜌 & 1U) != 0U){
+if((this.timers[j].骡槛瀯淜骶黀沵蜌 & FlagKilled) != 0U){
 this.timers.RemoveAt(j);
 }
 else{
@@ -231,7 +231,7 @@ return DecodeText("");}
 foreach(趴篕螯桎掤齭癦钽 timer
 in this.timers){
 if(timer.籾搁鎬鷞辗拢傧曅 == eventType){
-timer.骡槛瀯淜骶黀沵蜌 |= 1U;
+timer.骡槛瀯淜骶黀沵蜌 |= FlagKilled;
 }
 }}
 

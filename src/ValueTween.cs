@@ -142,11 +142,11 @@ public class ValueTween
 				恬竫吭鮋誘籫聥宵.鳣項葩箶廍狶欳匚(ref this.State.Elapsed, this.State.Duration);
 				progress = this.State.Elapsed / this.State.Duration;
 			}
-			if ((this.State.Flags & 16384u) > 0u)
+			if ((this.State.Flags & FlagCurveA) > 0u)
 			{
 				progress = 恬竫吭鮋誘籫聥宵.睛摰隷愳衆羟簹森(progress);
 			}
-			if ((this.State.Flags & 32768u) > 0u)
+			if ((this.State.Flags & FlagDipAtStart) > 0u)
 			{
 				if (progress < 0.2f)
 				{
@@ -157,11 +157,11 @@ public class ValueTween
 					progress = (progress - 0.2f) / 0.8f;
 				}
 			}
-			if ((this.State.Flags & 32u) > 0u)
+			if ((this.State.Flags & FlagReversed) > 0u)
 			{
 				progress = 1f - progress;
 			}
-			if ((this.State.Flags & 8u) > 0u)
+			if ((this.State.Flags & FlagCurveB) > 0u)
 			{
 				progress = 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(progress);
 			}
@@ -254,7 +254,7 @@ public class ValueTween
 	public void SetLinkedId(long id)
 	{
 		this.linkedId = id;
-		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref this.State.Flags, 8192u, this.linkedId != 0L);
+		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref this.State.Flags, FlagLinked, this.linkedId != 0L);
 	}
 	private void Begin(ValueTween.ValueKind kind, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel)
 	{
@@ -264,7 +264,7 @@ public class ValueTween
 		this.State.Duration = duration;
 		this.State.Channel = channel;
 		this.Delay = delay;
-		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref this.State.Flags, 2048u, this.Delay > 0f);
+		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref this.State.Flags, FlagDelayed, this.Delay > 0f);
 	}
 	private void SetImmediate(ValueTween.ValueKind kind)
 	{
