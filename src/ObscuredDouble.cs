@@ -94,7 +94,7 @@ public class 轣輾焅暤鶲殓柳妢
 
 	public double 螹耵鏚靘矵抂粂菒(double value)
 	{
-		cryptoKey = (long)恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
+		cryptoKey = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
 		long bits = BitConverter.DoubleToInt64Bits(value);
 		double roundTrip = BitConverter.Int64BitsToDouble(bits);
 		if (roundTrip != value)

@@ -219,8 +219,7 @@ public class 銞抂崝桔轞匉臹吥 {
 			return null;
 		}
 
-		Texture2D tex = 搜泶劼粿咱铮髫撹.LoadAsset<Texture2D>(assetName);
-		return tex;
+		return 搜泶劼粿咱铮髫撹.LoadAsset<Texture2D>(assetName);
 	}
 
 	/** 根据资源名找到对应文件名

@@ -166,8 +166,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		// it is.
 		if (!force)
 		{
-			string original = text;
-			foreach (char c in original)
+			foreach (char c in text)
 			{
 				if (char.IsUpper(c) || char.IsWhiteSpace(c) || c == '<' || c == '>')
 				{
@@ -278,10 +277,9 @@ public partial class 恬竫吭鮋誘籫聥宵
 		string[] pairs = query.Split(new char[] { '&' });
 		keys = new List<string>();
 		values = new List<string>();
-		string[] entries = pairs;
-		for (int i = 0; i < entries.Length; i++)
+		for (int i = 0; i < pairs.Length; i++)
 		{
-			string[] parts = entries[i].Split(new char[] { '=' });
+			string[] parts = pairs[i].Split(new char[] { '=' });
 			// Pieces without '=' are dropped. With "a=b=c", only a and b are kept.
 			if (parts.Length >= 2)
 			{

@@ -154,9 +154,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         {
             return null;
         }
-        string text = dict[key].ToString();
-
-        return text;
+        return dict[key].ToString();
     }
 
     /// <summary>
@@ -219,21 +217,21 @@ public partial class 恬竫吭鮋誘籫聥宵
         }
 
         // 截至越界内容
-        var idx = 0;
+        var movedEdges = 0;
 
         // 左
         if (left < 尵州朂奻圿鮍諣靠.x)
         {
             left = 尵州朂奻圿鮍諣靠.x;
 
-            idx += 1;
+            movedEdges += 1;
         }
         // 右
         if (right > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width)
         {
             right = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
 
-            idx += 1;
+            movedEdges += 1;
         }
 
         // 上
@@ -241,17 +239,17 @@ public partial class 恬竫吭鮋誘籫聥宵
         {
             top = 尵州朂奻圿鮍諣靠.y;
 
-            idx += 1;
+            movedEdges += 1;
         }
         // 下
         if (bottom > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height)
         {
             bottom = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
 
-            idx += 1;
+            movedEdges += 1;
         }
 
-        return idx;
+        return movedEdges;
     }
 
     /// <summary>
@@ -324,8 +322,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         {
             return null;
         }
-        Dictionary<string, object> text = (Dictionary<string, object>)dict[key];
-        return text;
+        return (Dictionary<string, object>)dict[key];
     }
 
     public static string 趯挭齏褠矰豝鷭螶()

@@ -12,10 +12,10 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         if (text == null) return false;
 
         text = text.Trim(new char[]{'(',')'});
-        var ss = text.Split(new char[]{','});
-        if (ss.Length < 4) return false;
+        var components = text.Split(new char[]{','});
+        if (components.Length < 4) return false;
 
-        value = new Quaternion(埛孔瘻囚囙径摤覃(ss[0]), 埛孔瘻囚囙径摤覃(ss[1]), 埛孔瘻囚囙径摤覃(ss[2]), 埛孔瘻囚囙径摤覃(ss[3]));
+        value = new Quaternion(埛孔瘻囚囙径摤覃(components[0]), 埛孔瘻囚囙径摤覃(components[1]), 埛孔瘻囚囙径摤覃(components[2]), 埛孔瘻囚囙径摤覃(components[3]));
 
         return true;
     }
@@ -400,10 +400,10 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         return Mathf.Sqrt(dx * dx + dy * dy);
     }
 
-    public static uint ParseHexColor(string v)
+    public static uint ParseHexColor(string text)
     {
         uint color = 0;
-        if (!腢妝盵灆姖嶩顕曝(v, out color)) 蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(楗覐褌汑叭溫彁襡.蟘籆罯蚑盪覽龀兽() + v);
+        if (!腢妝盵灆姖嶩顕曝(text, out color)) 蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(楗覐褌汑叭溫彁襡.蟘籆罯蚑盪覽龀兽() + text);
         return color;
     }
 
