@@ -108,9 +108,8 @@ public class ValueTween
 	public ValueTween.TweenState State;
 	public float GetRemainingTime()
 	{
-		bool finished = this.State.Finished;
 		float result;
-		if (finished)
+		if (this.State.Finished)
 		{
 			result = 0f;
 		}
@@ -122,9 +121,8 @@ public class ValueTween
 	}
 	public bool Update(float deltaTime, bool immediate = false)
 	{
-		bool finished = this.State.Finished;
 		bool result;
-		if (finished)
+		if (this.State.Finished)
 		{
 			result = true;
 		}
@@ -186,8 +184,8 @@ public class ValueTween
 			{
 				UnityEngine.Quaternion fromRotation = new UnityEngine.Quaternion(this.State.From.Vector4Value.x, this.State.From.Vector4Value.y, this.State.From.Vector4Value.z, this.State.From.Vector4Value.w);
 				UnityEngine.Quaternion toRotation = new UnityEngine.Quaternion(this.State.To.Vector4Value.x, this.State.To.Vector4Value.y, this.State.To.Vector4Value.z, this.State.To.Vector4Value.w);
-				UnityEngine.Quaternion quaternion = UnityEngine.Quaternion.Slerp(fromRotation, toRotation, progress);
-				this.State.Current.Vector4Value.Set(quaternion.x, quaternion.y, quaternion.z, quaternion.w);
+				UnityEngine.Quaternion rotation = UnityEngine.Quaternion.Slerp(fromRotation, toRotation, progress);
+				this.State.Current.Vector4Value.Set(rotation.x, rotation.y, rotation.z, rotation.w);
 				break;
 			}
 			}
@@ -281,8 +279,7 @@ public class ValueTween
 	}
 	public void Complete()
 	{
-		bool finished = this.State.Finished;
-		if (!finished)
+		if (!this.State.Finished)
 		{
 			this.State.Elapsed = this.State.Duration;
 			this.State.Finished = true;
