@@ -97,21 +97,21 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 
 	private void PickColor()
 	{
-		UnityEngine.Vector3 vector = (UnityEngine.Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(seeScreenCoordinate: false);
-		pickX = Mathf.RoundToInt(vector.x - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x);
-		pickY = Mathf.RoundToInt(vector.y - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y);
+		UnityEngine.Vector3 pointer = (UnityEngine.Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(seeScreenCoordinate: false);
+		pickX = Mathf.RoundToInt(pointer.x - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x);
+		pickY = Mathf.RoundToInt(pointer.y - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y);
 		pickY = Mathf.RoundToInt((float)pickY * 320f / 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height);
 		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref pickX, 0, 337);
 		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref pickY, 0, 320);
-		Color 目标颜色 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.入撫墓灾帆陃垦餻.火蒡謉激猣騍肏茭[0].GetPixel(pickX, 511 - pickY);
-		if (!(目标颜色.a < 0.2f))
+		Color pickedColor = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.入撫墓灾帆陃垦餻.火蒡謉激猣騍肏茭[0].GetPixel(pickX, 511 - pickY);
+		if (!(pickedColor.a < 0.2f))
 		{
-			目标颜色.a = 1f;
-			target.咛搧蟆碶啅達聏旯(目标颜色);
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.r = 目标颜色.r;
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.g = 目标颜色.g;
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.b = 目标颜色.b;
-			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.腢魾虾錸攗醋浱譆.TryGetValue(恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞), out Vector2 值))
+			pickedColor.a = 1f;
+			target.咛搧蟆碶啅達聏旯(pickedColor);
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.r = pickedColor.r;
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.g = pickedColor.g;
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.b = pickedColor.b;
+			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.腢魾虾錸攗醋浱譆.TryGetValue(恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞), out Vector2 existing))
 			{
 				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.腢魾虾錸攗醋浱譆.Add(恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞), new UnityEngine.Vector2(pickX, pickY));
 			}

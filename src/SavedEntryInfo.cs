@@ -170,18 +170,18 @@ public class SavedEntryInfo
 		HasValidMode = false;
 		if (components.Length > 8)
 		{
-			int チンギス = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[8]);
-			HasValidMode = チンギス >= 0 && チンギス < 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.碧湿拤跎匇縙柒塅;
+			int nMode = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[8]);
+			HasValidMode = nMode >= 0 && nMode < 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.碧湿拤跎匇縙柒塅;
 		}
 
 		if (components.Length > 10 && totalCount > 0)
 		{
-			int チンギス = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[9]);
-			int もうひとり = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[10]);
-			if (もうひとり >= 0)
-				DisplayText = DisplayText + 穧瑾驿阵嶱慲誹漫.繤銢暈姛睛恘怆蓶() + (もうひとり+1).ToString();
-			int nPercentage = UnityEngine.Mathf.RoundToInt((float)チンギス * 100f / (2 * totalCount));
-			if (チンギス > 0)
+			int nPoints = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[9]);
+			int nIndex = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[10]);
+			if (nIndex >= 0)
+				DisplayText = DisplayText + 穧瑾驿阵嶱慲誹漫.繤銢暈姛睛恘怆蓶() + (nIndex+1).ToString();
+			int nPercentage = UnityEngine.Mathf.RoundToInt((float)nPoints * 100f / (2 * totalCount));
+			if (nPoints > 0)
 				DisplayText = DisplayText + 珍夑羥豉唧诖釸発.垸騶譂璜膪籥紭谞() + nPercentage + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡();
 		}
 

@@ -40,13 +40,13 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 
 	public int TotalHeight(int count = 9999) // total_height
 	{
-		int num = 0;
+		int total = 0;
 		恬竫吭鮋誘籫聥宵.螯蜖疕篷籒昰裎建(ref count, ItemCount);
 		for (int i = 0; i < count; i++)
 		{
-			num += CellHeight(i); // cell_h
+			total += CellHeight(i); // cell_h
 		}
-		return num;
+		return total;
 	}
 
 	public override int GetContentSize() // content_height;
@@ -193,16 +193,16 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 		}
 		SelectedItem = index;
 		ScrollVelocity = 0f;
-		int height2 = TotalHeight(9999);
+		int totalHeight = TotalHeight(9999);
 		Rect rect = GetViewRect();
-		if (height2 < rect.height)
+		if (totalHeight < rect.height)
 		{
 			ScrollPosition = 0f;
 			return;
 		}
-		float num = height2 - (int)rect.height;
+		float maxScroll = totalHeight - (int)rect.height;
 		ScrollPosition = TotalHeight(index) - (rect.height - CellHeight(index)) / 2f;
-		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref ScrollPosition, 0, num);
+		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref ScrollPosition, 0, maxScroll);
 	}
 
 	public static string GetString11()
@@ -217,13 +217,13 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 
 	public void MoveSelection(int delta) // 次に移動する
 	{
-		int num = SelectedItem + delta;
-		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num, 0, ItemCount - 1);
-		if (num == SelectedItem)
+		int index = SelectedItem + delta;
+		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref index, 0, ItemCount - 1);
+		if (index == SelectedItem)
 		{
 			return;
 		}
-		Select(num);
+		Select(index);
 	}
 
 	public override void 挳椒槠莟溷紲嗓蝇() // on_update
@@ -266,19 +266,19 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 
 	private int IndexAtPosition(float posY)
 	{
-		int num = -1;
-		float num2 = GetViewRect().y - ScrollPosition;
-		for (int i = 0; i < ItemCount && num < 0; i++)
+		int index = -1;
+		float top = GetViewRect().y - ScrollPosition;
+		for (int i = 0; i < ItemCount && index < 0; i++)
 		{
-			int num3 = CellHeight(i);
-			float num4 = num2 + num3;
-			if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(posY, num2, num4))
+			int cellHeight = CellHeight(i);
+			float bottom = top + cellHeight;
+			if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(posY, top, bottom))
 			{
-				num = i;
+				index = i;
 			}
-			num2 = num4;
+			top = bottom;
 		}
-		return num;
+		return index;
 	}
 
 	public static string GetString15()
@@ -294,8 +294,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	public override bool 臾塮惾欯瀚厗嵨潶() // on_left_mouse_down
 	{
 		base.臾塮惾欯瀚厗嵨潶();
-		int num = IndexAtPosition(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false).y);
-		HoverIndex = num; // hover_index
+		HoverIndex = IndexAtPosition(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false).y); // hover_index
 		return true;
 	}
 

@@ -6,11 +6,11 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 	{
 		this.LastUpdateFrame = Time.frameCount;
 		Rect rect = this.GetViewRect();
-		Vector2 lhs = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+		Vector2 pointer = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
 		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鲗箦雤武紂勴劊秇() < 蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃)
 		{
 			this.ScrollVelocity = 0f;
-			this.OnClick((int)(lhs.x - rect.x), (int)(lhs.y - rect.y));
+			this.OnClick((int)(pointer.x - rect.x), (int)(pointer.y - rect.y));
 		}
 		this.DragTracker.肽菢崫噇嵇右麟鯀(true);
 	}
@@ -44,24 +44,24 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 	public void ApplyScroll(float delta, int contentSize)
 	{
 		Rect rect = this.GetViewRect();
-		float num = (!this.Horizontal) ? rect.height : rect.width;
-		float num2 = this.ScrollPosition + num;
-		int value = contentSize - (int)num;
-		恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref value, 0);
+		float viewSize = (!this.Horizontal) ? rect.height : rect.width;
+		float viewEnd = this.ScrollPosition + viewSize;
+		int maxScroll = contentSize - (int)viewSize;
+		恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref maxScroll, 0);
 		if (this.ScrollPosition < 0f && delta < 0f)
 		{
-			float num3 = -this.ScrollPosition / 60f;
-			恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num3, 0f, 1f);
-			delta *= 1f - num3;
+			float resistance = -this.ScrollPosition / EdgeResistance;
+			恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref resistance, 0f, 1f);
+			delta *= 1f - resistance;
 		}
 		else
 		{
-			float num4 = contentSize > num ? (num2 - contentSize) : this.ScrollPosition;
-			if (num4 > 0f && delta > 0f)
+			float overscroll = contentSize > viewSize ? (viewEnd - contentSize) : this.ScrollPosition;
+			if (overscroll > 0f && delta > 0f)
 			{
-				float num5 = num4 / 60f;
-				恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num5, 0f, 1f);
-				delta *= 1f - num5;
+				float resistance = overscroll / EdgeResistance;
+				恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref resistance, 0f, 1f);
+				delta *= 1f - resistance;
 			}
 		}
 		this.ScrollPosition += 0.5f * delta;
@@ -69,32 +69,32 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 
 	public override void 懑癓糅煺膥检喙溊(Vector2 dragDelta)
 	{
-		float num = (!this.Horizontal) ? dragDelta.y : dragDelta.x;
-		this.ScrollVelocity = this.DragTracker.鯟憞哎偓鶠艿臘瓬(new Vector2(0f, -num)).y;
+		float axisDelta = (!this.Horizontal) ? dragDelta.y : dragDelta.x;
+		this.ScrollVelocity = this.DragTracker.鯟憞哎偓鶠艿臘瓬(new Vector2(0f, -axisDelta)).y;
 		this.ApplyScroll(this.ScrollVelocity, this.GetContentSize());
 	}
 
 	public void 桤腂読禟浛膿誨鑊()
 	{
 		Rect rect = this.GetViewRect();
-		float num = (!this.Horizontal) ? rect.height : rect.width;
-		int num2 = this.GetContentSize();
+		float viewSize = (!this.Horizontal) ? rect.height : rect.width;
+		int contentSize = this.GetContentSize();
 		if (this.ScrollPosition < 0f)
 		{
 			this.ScrollVelocity = -this.ScrollPosition * 0.125f;
 		}
-		int num3 = (int)(this.ScrollPosition + num);
-		int num4 = (int)(num2 - num);
-		恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref num4, 0);
-		float num5 = (num2 > num) ? (num3 - num2) : this.ScrollPosition;
-		if (num5 > 0f)
+		int viewEnd = (int)(this.ScrollPosition + viewSize);
+		int maxScroll = (int)(contentSize - viewSize);
+		恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref maxScroll, 0);
+		float overscroll = (contentSize > viewSize) ? (viewEnd - contentSize) : this.ScrollPosition;
+		if (overscroll > 0f)
 		{
-			this.ScrollVelocity = -num5 * 0.125f;
+			this.ScrollVelocity = -overscroll * 0.125f;
 		}
 		float previousPosition = this.ScrollPosition;
 		if (!恬竫吭鮋誘籫聥宵.痜蒅讘否患僙憝鍶(this.ScrollVelocity, 1E-06f))
 		{
-			this.ApplyScroll(this.ScrollVelocity, num2);
+			this.ApplyScroll(this.ScrollVelocity, contentSize);
 			this.ScrollVelocity *= 0.95f;
 		}
 		if (previousPosition < 0f && this.ScrollPosition > 0f)
@@ -102,9 +102,9 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 			this.ScrollPosition = 0f;
 			this.ScrollVelocity = 0f;
 		}
-		if (previousPosition > (float)num4 && this.ScrollPosition < (float)num4)
+		if (previousPosition > (float)maxScroll && this.ScrollPosition < (float)maxScroll)
 		{
-			this.ScrollPosition = (float)num4;
+			this.ScrollPosition = (float)maxScroll;
 			this.ScrollVelocity = 0f;
 		}
 	}
@@ -116,31 +116,31 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 			return;
 		}
 		Rect rect = this.GetViewRect();
-		int value = this.GetContentSize();
-		this.scrollbarVisible = ((float)value > rect.height);
+		int contentSize = this.GetContentSize();
+		this.scrollbarVisible = ((float)contentSize > rect.height);
 		if (!this.scrollbarVisible)
 		{
 			return;
 		}
 		float height = rect.height;
-		float num = height - (float)(2 * this.ScrollbarMargin);
-		float num2 = num * num / (float)value;
-		float num3 = num * this.ScrollPosition / (float)value;
-		if (num3 < 0f)
+		float trackHeight = height - (float)(2 * this.ScrollbarMargin);
+		float thumbHeight = trackHeight * trackHeight / (float)contentSize;
+		float thumbTop = trackHeight * this.ScrollPosition / (float)contentSize;
+		if (thumbTop < 0f)
 		{
-			num2 += num3;
-			num3 = 0f;
+			thumbHeight += thumbTop;
+			thumbTop = 0f;
 		}
-		float num4 = num3 + num2 - height;
-		if (num4 > 0f)
+		float overflow = thumbTop + thumbHeight - height;
+		if (overflow > 0f)
 		{
-			num2 -= num4;
+			thumbHeight -= overflow;
 		}
-		if (num2 > 0f)
+		if (thumbHeight > 0f)
 		{
 			Color color = this.ScrollbarColor;
 			color.a *= 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒().a;
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(rect.x + rect.width - (float)this.ScrollbarWidth - 1f + (float)this.ScrollbarOffsetX, rect.y + num3 + (float)this.ScrollbarMargin, (float)this.ScrollbarWidth, (float)((int)num2), color, true);
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(rect.x + rect.width - (float)this.ScrollbarWidth - 1f + (float)this.ScrollbarOffsetX, rect.y + thumbTop + (float)this.ScrollbarMargin, (float)this.ScrollbarWidth, (float)((int)thumbHeight), color, true);
 		}
 	}
 

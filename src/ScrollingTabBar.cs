@@ -27,21 +27,21 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
 
     public override void OnClick(int localX, int localY)
     {
-        int num = localX + (int)ScrollPosition;
-        int num2 = -1;
+        int x = localX + (int)ScrollPosition;
+        int tabIndex = -1;
         for (int i = 0; i < Tabs.Length; i++)
         {
-            int num3 = Tabs[i].憧硒収螥汕勡腘棙();
-            if (num < num3)
+            int tabWidth = Tabs[i].憧硒収螥汕勡腘棙();
+            if (x < tabWidth)
             {
-                num2 = i;
+                tabIndex = i;
                 break;
             }
-            num -= num3;
+            x -= tabWidth;
         }
-        if (num2 >= 0)
+        if (tabIndex >= 0)
         {
-            殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.勍綇韋浠頌錯袁圌, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 機傩羼糳觢踉掌蘮(殟虖进迲螸朥聚棑, num2));
+            殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.勍綇韋浠頌錯袁圌, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 機傩羼糳觢踉掌蘮(殟虖进迲螸朥聚棑, tabIndex));
         }
     }
 
@@ -160,16 +160,16 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
 
     public void ScrollToTab(int tabIndex)
     {
-        int num = 0;
+        int centre = 0;
         for (int i = 0; i < tabIndex; i++)
         {
-            num += this.Tabs[i].憧硒収螥汕勡腘棙();
+            centre += this.Tabs[i].憧硒収螥汕勡腘棙();
         }
-        num += this.Tabs[tabIndex].憧硒収螥汕勡腘棙() / 2;
-        float num2 = (float)num - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width / 2f;
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref num2, 0f, (float)this.TotalWidth - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
+        centre += this.Tabs[tabIndex].憧硒収螥汕勡腘棙() / 2;
+        float target = (float)centre - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width / 2f;
+        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref target, 0f, (float)this.TotalWidth - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
         this.scrollFrom = ScrollPosition;
-        this.scrollTo = num2;
+        this.scrollTo = target;
         this.isScrolling = true;
         this.scrollProgress = 0f;
     }
@@ -200,34 +200,34 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
             }
         }
         this.桤腂読禟浛膿誨鑊();
-        int num = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x - ScrollPosition);
-        int num2 = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
-        bool flag = false;
-        bool flag2 = false;
+        int x = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x - ScrollPosition);
+        int right = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
+        bool hiddenLeft = false;
+        bool hiddenRight = false;
         foreach (兎衽噾麸爝璔厶狾 tab in this.Tabs)
         {
-            if (num > num2)
+            if (x > right)
             {
-                flag2 = true;
+                hiddenRight = true;
                 break;
             }
             int blockWidth = (int)(tab.頕腽鈰鰙宂傛騔蟚.鲉驪術靳倪情癃占(0).須养錎扩圿麽噐罁 * tab.滞籲銃碖钜諝諏釣);
-            if (num + blockWidth > 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x)
+            if (x + blockWidth > 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x)
             {
-                tab.頕腽鈰鰙宂傛騔蟚.練瘥蟳蒏麨憓厬屿((float)num, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 0, tab.簲鼳偵兩鮵襆圚瀀, tab.滞籲銃碖钜諝諏釣, null);
+                tab.頕腽鈰鰙宂傛騔蟚.練瘥蟳蒏麨憓厬屿((float)x, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 0, tab.簲鼳偵兩鮵襆圚瀀, tab.滞籲銃碖钜諝諏釣, null);
             }
             else
             {
-                flag = true;
+                hiddenLeft = true;
             }
-            num += blockWidth;
+            x += blockWidth;
         }
-        if (flag)
+        if (hiddenLeft)
         {
             繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.屽劬涩媱馍媗匷捽, true);
             簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 0, UnityEngine.Color.white, 1f, null);
         }
-        if (flag2)
+        if (hiddenRight)
         {
             繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width - 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.屽劬涩媱馍媗匷捽, true);
             簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width - 16f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 1, UnityEngine.Color.white, 1f, null);
