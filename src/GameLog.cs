@@ -4,7 +4,7 @@ public partial class 蝠砌兙际勺鳉崰癐
 {
 	private const int RecentCodeCount = 10;
 
-	private static int[] recentCodes = new int[10];
+	private static int[] recentCodes = new int[RecentCodeCount];
 
 	private static int nextCodeIndex = 0;
 
@@ -71,20 +71,20 @@ public partial class 蝠砌兙际勺鳉崰癐
 
 	public static string 欥臩勰爂飵棠蛤囸()
 	{
-		string text = "";
-		for (int i = 1; i <= 10; i++)
+		string codes = "";
+		for (int i = 1; i <= RecentCodeCount; i++)
 		{
-			int num = nextCodeIndex - i;
-			if (num < 0)
+			int index = nextCodeIndex - i;
+			if (index < 0)
 			{
-				num += 10;
+				index += RecentCodeCount;
 			}
 			if (i > 1)
 			{
-				text += 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
+				codes += 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
 			}
-			text += recentCodes[num];
+			codes += recentCodes[index];
 		}
-		return text;
+		return codes;
 	}
 }

@@ -141,7 +141,6 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			this.titleBarHeight = this.titleTextHeight + 2 * this.verticalPadding;
 			this.buttonBarHeight = this.buttonTextHeight + 2 * this.verticalPadding;
 			this.SetPadding(-1, -1, -1, -1);
-			繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
 			uint handle;
 			if (dialogHandle <= 0u)
 			{
@@ -151,7 +150,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			{
 				handle = dialogHandle;
 			}
-			manager.曙迮篿晈鋝鹋彏詋(handle, true);
+			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.曙迮篿晈鋝鹋彏詋(handle, true);
 			result = true;
 		}
 		return result;

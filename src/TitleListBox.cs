@@ -71,62 +71,61 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 		DrawItemBackground(index, rect);
 		TitleData titleData = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.GetTitle(index);
 		Color color = Color.white;
-		Color color2 = 蓀蕂煜沪驆疱闬繨.Colors.DescriptionText;
+		Color descriptionColor = 蓀蕂煜沪驆疱闬繨.Colors.DescriptionText;
 		if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.DisplayMode == 蓀蕂煜沪驆疱闬繨.ListMode.Acquired)
 		{
 			if (titleData.IsActive)
 			{
 				color = 蓀蕂煜沪驆疱闬繨.Colors.Highlight;
-				color2 = 蓀蕂煜沪驆疱闬繨.Colors.HighlightDescription;
+				descriptionColor = 蓀蕂煜沪驆疱闬繨.Colors.HighlightDescription;
 			}
 		}
 		else if (titleData.IsEquipped)
 		{
 			color = 蓀蕂煜沪驆疱闬繨.Colors.Highlight;
-			color2 = 蓀蕂煜沪驆疱闬繨.Colors.HighlightDescription;
+			descriptionColor = 蓀蕂煜沪驆疱闬繨.Colors.HighlightDescription;
 		}
 		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(titleData.Label, rect.x, rect.y + 2f, 12f, Color.white, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.MiddleLeft);
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.NameText, titleData.Name, 528384UL, 0);
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.ConditionText, titleData.Condition, 528385UL, 0);
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.DescriptionText, titleData.Description, 524288UL, 0);
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref titleData.EffectText, titleData.Effect, 524289UL, 0);
-		ulong key = 528384UL;
-		Color color4 = color;
+		Color nameColor = color;
 		if (titleData.Tooltip != null)
 		{
-			Vector2 vector = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
-			vector.x -= 20f + rect.x + (float)iconColumnWidth;
-			vector.y -= rect.y;
-			bool flag2 = 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(vector.x, 0f, (float)titleData.NameText.眇麫裇薻巜椑劸砱) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(vector.y, 0f, (float)(titleData.NameText.冹蓔轃鏱搖焋潄痟 + 3));
-			if (flag2)
+			Vector2 pointer = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+			pointer.x -= 20f + rect.x + (float)iconColumnWidth;
+			pointer.y -= rect.y;
+			bool overName = 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(pointer.x, 0f, (float)titleData.NameText.眇麫裇薻巜椑劸砱) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(pointer.y, 0f, (float)(titleData.NameText.冹蓔轃鏱搖焋潄痟 + 3));
+			if (overName)
 			{
 				TooltipText = titleData.Tooltip;
 			}
 			if (!titleData.IsEquipped)
 			{
-				color4 = (flag2 ? 蓀蕂煜沪驆疱闬繨.Colors.LinkHover : 蓀蕂煜沪驆疱闬繨.Colors.Link);
+				nameColor = (overName ? 蓀蕂煜沪驆疱闬繨.Colors.LinkHover : 蓀蕂煜沪驆疱闬繨.Colors.Link);
 			}
 		}
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, color4, key);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, nameColor, 528384UL);
 		if (titleData.IconIndex >= 0)
 		{
 			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TitleIcons.練瘥蟳蒏麨憓厬屿(rect.x + 20f, rect.y + 2f, titleData.IconIndex, 蓀蕂煜沪驆疱闬繨.Colors.Icon, 1f, null);
 		}
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.ConditionText, color, 528385UL);
-		int num = (int)(rect.x + rect.width - 80f);
+		int markX = (int)(rect.x + rect.width - 80f);
 		if (showPrimaryMark && titleData.HasPrimaryMark)
 		{
-			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿((float)num, (float)((int)rect.y), PrimaryMark.GetSprite(), 蓀蕂煜沪驆疱闬繨.Colors.Mark, 0.75f, null);
-			num -= 20;
+			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿((float)markX, (float)((int)rect.y), PrimaryMark.GetSprite(), 蓀蕂煜沪驆疱闬繨.Colors.Mark, 0.75f, null);
+			markX -= 20;
 		}
 		if (showSecondaryMark && titleData.HasSecondaryMark)
 		{
-			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿((float)num, (float)((int)rect.y), SecondaryMark.GetSprite(), 蓀蕂煜沪驆疱闬繨.Colors.Mark, 0.75f, null);
-			num -= 20;
+			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿((float)markX, (float)((int)rect.y), SecondaryMark.GetSprite(), 蓀蕂煜沪驆疱闬繨.Colors.Mark, 0.75f, null);
+			markX -= 20;
 		}
 		rect.y += (float)LineHeight;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.DescriptionText, color2, 524288UL);
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.EffectText, color2, 524289UL);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.DescriptionText, descriptionColor, 524288UL);
+		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, titleData.EffectText, descriptionColor, 524289UL);
 	}
 
     public static string GetText12()
@@ -140,9 +139,9 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 		showPrimaryMark = primaryMark;
 		showSecondaryMark = secondaryMark;
 		iconColumnWidth = 0;
-		for (int num = 0; num < ItemCount; num++)
+		for (int index = 0; index < ItemCount; index++)
 		{
-			TitleData titleData = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.GetTitle(num);
+			TitleData titleData = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.GetTitle(index);
 			if (titleData.IconIndex >= 0)
 			{
 				恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref iconColumnWidth, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TitleIcons.鲉驪術靳倪情癃占(titleData.IconIndex).須养錎扩圿麽噐罁);

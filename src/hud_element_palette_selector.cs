@@ -88,8 +88,7 @@ public class 蹓鮒訲堎溸卦訢廃 : 痗贌限當鱗巐蔧飈
         glyphSet = glyphs;
         itemIds = ids;
         height = 0;
-        int[] array = itemIds;
-        foreach (int id in array)
+        foreach (int id in itemIds)
         {
             餉瞙蒇缏豳翯哾臶 size = glyphSet.鲉驪術靳倪情癃占(id);
             恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref height, size.搏蒳鸮续哃尊觬轄);

@@ -36,7 +36,7 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 		for (int i = 0; i < this.瞒鋡组嬝檿辺桽噕.Length; i++)
 		{
 			茑旻瑭庛眐邌藋探 element = this.瞒鋡组嬝檿辺桽噕[i];
-			float x = (float)element.夑蔼蓗嗛揫繆詪斆 + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x;
+			float x = element.夑蔼蓗嗛揫繆詪斆 + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x;
 			float y = (float)element.狸祷穓如挴腶岸樜 + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y - offsetY;
 			if (element.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.壸蛝塍柵孅悪晙齠)
 			{
@@ -45,7 +45,7 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 					簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.慄腓憾琗嗌敼嗻匯.練瘥蟳蒏麨憓厬屿((float)((int)x), (float)((int)y), element.褬趜绤蟀桼竹觳芐, baseColor, 1f, null);
 				}
 			}
-			else if (恬竫吭鮋誘籫聥宵.蒇螏嫇瞽帾艙緌缷(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, x, y, (float)element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻))
+			else if (恬竫吭鮋誘籫聥宵.蒇螏嫇瞽帾艙緌缷(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, x, y, element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻))
 			{
 				Color color = baseColor;
 				if (element.髾樠瑵痤鄤幆掶碆 != 0u)
@@ -76,7 +76,7 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 					{
 						element.袗骆褳詷盝琧耺娋 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疽骜醫歬鮑锻禒沸;
 					}
-					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(x, y + (float)element.荏梩嫐脟显黆鑵帻, (float)element.喿偑藣摆婕褳礣嘂, 1f, color, true);
+					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(x, y + (float)element.荏梩嫐脟显黆鑵帻, element.喿偑藣摆婕褳礣嘂, 1f, color, true);
 				}
 				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)x), (float)((int)y), element.杙窖鹯毴齔醣怱績, color, element.匔霪埦彍觙盼麬觚);
 			}
@@ -240,7 +240,7 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 		{
 			if (!(element.媸鳆岂浱嶃兆汫譥 == "") && element.媸鳆岂浱嶃兆汫譥 != null)
 			{
-				float distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(new Rect((float)殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + (float)element.夑蔼蓗嗛揫繆詪斆, (float)殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + (float)element.狸祷穓如挴腶岸樜, (float)element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻), position);
+				float distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(new Rect(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + element.夑蔼蓗嗛揫繆詪斆, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + (float)element.狸祷穓如挴腶岸樜, element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻), position);
 				if (!(distance > 皤衹禁嘙蛌埔逭栽.懊穔抩禍靰睄铝壂))
 				{
 					this.nearbyLinks.Add(new 哺甝桅撓霦胴膈喷.LinkDistance(element, distance));
