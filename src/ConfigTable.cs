@@ -47,16 +47,16 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
 
     public int[] GetIntArray(string key, char separator)
     {
-        string[] array = GetValueOrDefault(key, "").Split(new char[]
+        string[] parts = GetValueOrDefault(key, "").Split(new char[]
         {
             separator
         }, StringSplitOptions.RemoveEmptyEntries);
-        List<int> list = new System.Collections.Generic.List<int>();
-        foreach (string val in array)
+        List<int> numbers = new System.Collections.Generic.List<int>();
+        foreach (string part in parts)
         {
-            list.Add(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(val));
+            numbers.Add(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(part));
         }
-        return list.ToArray();
+        return numbers.ToArray();
     }
 
     public static string GetText2()
@@ -122,53 +122,53 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
 
     public void DumpToLog()
     {
-        int num = 0;
-        int num2 = 0;
-        int num3 = 0;
-        int num4 = 壆廒葕彻馑漳搛劔.Instance.MaxLines.GetInt();
+        int firstPrefixCount = 0;
+        int secondPrefixCount = 0;
+        int thirdPrefixCount = 0;
+        int maxLines = 壆廒葕彻馑漳搛劔.Instance.MaxLines.GetInt();
         uint textColor = 2164260863U;
-        foreach (KeyValuePair<string, string> keyValuePair in Values)
+        foreach (KeyValuePair<string, string> entry in Values)
         {
-            if (!(keyValuePair.Key == 趕近眩槢灋誫虽遜.荦檖釣鄏阘帛鱑嵺()) && !(keyValuePair.Key == 滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸()))
+            if (!(entry.Key == 趕近眩槢灋誫虽遜.荦檖釣鄏阘帛鱑嵺()) && !(entry.Key == 滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸()))
             {
-                if (keyValuePair.Key.IndexOf(皻娂扌鎝胘誵頞逷.訍嗠飕欤茿字弍鮔()) == 0)
+                if (entry.Key.IndexOf(皻娂扌鎝胘誵頞逷.訍嗠飕欤茿字弍鮔()) == 0)
                 {
-                    num++;
-                    if (num > num4)
+                    firstPrefixCount++;
+                    if (firstPrefixCount > maxLines)
                     {
                         continue;
                     }
                 }
-                if (keyValuePair.Key.IndexOf(蹓鮒訲堎溸卦訢廃.擙巁联預搓嬻壊坎()) == 0)
+                if (entry.Key.IndexOf(蹓鮒訲堎溸卦訢廃.擙巁联預搓嬻壊坎()) == 0)
                 {
-                    num2++;
-                    if (num2 > num4)
+                    secondPrefixCount++;
+                    if (secondPrefixCount > maxLines)
                     {
                         continue;
                     }
                 }
-                if (keyValuePair.Key.IndexOf(埢嫬豩肓簤汳涙恽.篂凙偋灭蜮未稹喡()) == 0)
+                if (entry.Key.IndexOf(埢嫬豩肓簤汳涙恽.篂凙偋灭蜮未稹喡()) == 0)
                 {
-                    num3++;
-                    if (num3 > num4)
+                    thirdPrefixCount++;
+                    if (thirdPrefixCount > maxLines)
                     {
                         continue;
                     }
                 }
-                壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + keyValuePair.Key + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + keyValuePair.Value, 0UL, textColor);
+                壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + entry.Key + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + entry.Value, 0UL, textColor);
             }
         }
-        if (num > 0)
+        if (firstPrefixCount > 0)
         {
-            壆廒葕彻馑漳搛劔.Print(櫼豝铰蟹糐讌肊灴.桴滈柘纖軑濚隤韺() + num, 0UL, textColor);
+            壆廒葕彻馑漳搛劔.Print(櫼豝铰蟹糐讌肊灴.桴滈柘纖軑濚隤韺() + firstPrefixCount, 0UL, textColor);
         }
-        if (num2 > 0)
+        if (secondPrefixCount > 0)
         {
-            壆廒葕彻馑漳搛劔.Print(趕近眩槢灋誫虽遜.墢譇膔蛯塈挐噐逕() + num2, 0UL, textColor);
+            壆廒葕彻馑漳搛劔.Print(趕近眩槢灋誫虽遜.墢譇膔蛯塈挐噐逕() + secondPrefixCount, 0UL, textColor);
         }
-        if (num3 > 0)
+        if (thirdPrefixCount > 0)
         {
-            壆廒葕彻馑漳搛劔.Print(鋀褴氉昫戱養逩岚.愧棇灈紻稭烄邢箔() + num3, 0UL, textColor);
+            壆廒葕彻馑漳搛劔.Print(鋀褴氉昫戱養逩岚.愧棇灈紻稭烄邢箔() + thirdPrefixCount, 0UL, textColor);
         }
     }
 
@@ -179,22 +179,21 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
 
     public byte[] GetBytes(string key)
     {
-        string text = GetValueOrDefault(key, "");
-        if (text == "")
+        string hex = GetValueOrDefault(key, "");
+        if (hex == "")
         {
             return null;
         }
-        int num = (text.IndexOf(驥惁曅赜偘甈鴤收.壷樞牬痳抿庉趠熨()) == 0) ? 2 : 0;
-        byte[] array = new byte[(text.Length - num) / 2];
-        int num2 = 0;
-        while (num < text.Length)
+        int position = (hex.IndexOf(驥惁曅赜偘甈鴤收.壷樞牬痳抿庉趠熨()) == 0) ? 2 : 0;
+        byte[] bytes = new byte[(hex.Length - position) / 2];
+        int byteIndex = 0;
+        while (position < hex.Length)
         {
-            string s = text.Substring(num, 2);
-            array[num2] = byte.Parse(s, NumberStyles.HexNumber);
-            num2++;
-            num += 2;
+            bytes[byteIndex] = byte.Parse(hex.Substring(position, 2), NumberStyles.HexNumber);
+            byteIndex++;
+            position += 2;
         }
-        return array;
+        return bytes;
     }
 
     public static string GetText6()
@@ -209,12 +208,12 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
 
     public double GetDouble(string key, double defaultValue = 0.0)
     {
-        string text;
-        if (!Values.TryGetValue(key, out text))
+        string value;
+        if (!Values.TryGetValue(key, out value))
         {
             return defaultValue;
         }
-        return 恬竫吭鮋誘籫聥宵.覀軓觗蕍圣綰忓匮(text);
+        return 恬竫吭鮋誘籫聥宵.覀軓觗蕍圣綰忓匮(value);
     }
 
     public static string GetText8()

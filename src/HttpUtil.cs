@@ -121,14 +121,14 @@ public class 拪鰡榤烂珫谂酎剠
 			return;
 		}
 		lastUpdateFrame = Time.frameCount;
-		int num = 0;
-		while (num < requests.Count)
+		int index = 0;
+		while (index < requests.Count)
 		{
-			痎獀鑳螕昂縍哣新 request = requests[num];
+			痎獀鑳螕昂縍哣新 request = requests[index];
 			if (request.IsDone())
 			{
 				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3028, 朁郿梨霢蹕碣鋒鮇.叏繌咮氭嘟枙茞驛() + request.Id + 磵熎柢鉜蘋冋耱鏨.螮骓黋奨泡杞姹隧() + request.瓍胁膉鮋歉蠣緯籞());
-				requests.RemoveAt(num);
+				requests.RemoveAt(index);
 				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3030, "");
 				if (request.峷齡癛榃馒喊奔擌 != null)
 				{
@@ -144,11 +144,11 @@ public class 拪鰡榤烂珫谂酎剠
 				{
 					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
 				}
-				requests.RemoveAt(num);
+				requests.RemoveAt(index);
 			}
 			else
 			{
-				num++;
+				index++;
 			}
 		}
 	}

@@ -15,10 +15,10 @@ public class StageIndex
 
 	public StageIndex(string text)
 	{
-		string[] array = text.Split(new char[2] { 'f', 'F' }, StringSplitOptions.RemoveEmptyEntries);
-		string[] array2 = array[0].Split(new char[2] { '-', ',' }, StringSplitOptions.RemoveEmptyEntries);
-		Major = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array2[0]);
-		Minor = ((array2.Length > 1) ? 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array2[1]) : 0);
-		Extra = ((array.Length > 1) ? 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[1]) : 0);
+		string[] parts = text.Split(new char[2] { 'f', 'F' }, StringSplitOptions.RemoveEmptyEntries);
+		string[] numbers = parts[0].Split(new char[2] { '-', ',' }, StringSplitOptions.RemoveEmptyEntries);
+		Major = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(numbers[0]);
+		Minor = ((numbers.Length > 1) ? 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(numbers[1]) : 0);
+		Extra = ((parts.Length > 1) ? 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(parts[1]) : 0);
 	}
 }
