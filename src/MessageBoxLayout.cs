@@ -76,10 +76,10 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			this.windowArg = windowArg;
 			this.textOffsetX = 0;
 			this.textOffsetY = 0;
-			this.buttonSpacing = 2;
-			this.sectionSpacing = 2;
-			this.horizontalPadding = 9;
-			this.verticalPadding = 5;
+			this.buttonSpacing = DefaultButtonSpacing;
+			this.sectionSpacing = DefaultSectionSpacing;
+			this.horizontalPadding = DefaultHorizontalPadding;
+			this.verticalPadding = DefaultVerticalPadding;
 			this.contentWidth = initialWidth;
 			this.bodyHeight = initialHeight;
 			this.textRuns = null;
@@ -128,7 +128,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 					恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.maxButtonWidth, Mathf.RoundToInt(width));
 				}
 			}
-			if ((this.options & 1ul) != 0ul)
+			if ((this.options & OptionGridButtons) != 0ul)
 			{
 				this.buttonsSize.x = (float)minWidth;
 			}
@@ -219,7 +219,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogHeight, this.titleBarHeight + this.sectionSpacing + this.bodyHeight + this.sectionSpacing + this.buttonBarHeight);
 		int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - this.dialogWidth) / 2 + this.offsetX;
 		int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - this.dialogHeight) / 2 + this.offsetY;
-		if ((this.options & 1ul) != 0ul)
+		if ((this.options & OptionGridButtons) != 0ul)
 		{
 			top -= 2 * this.buttonBarHeight;
 		}
@@ -303,7 +303,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 				{
 					size.x += this.buttonProvider.蜓磞衠翲蘅棖閙嘩(k);
 				}
-				if ((this.options & 1ul) != 0ul)
+				if ((this.options & OptionGridButtons) != 0ul)
 				{
 					size.x = (float)(this.dialogWidth / 2 - 1);
 				}
@@ -351,7 +351,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
 				}
 				buttonLeft += (int)size.x + this.buttonSpacing;
-				if ((this.options & 1ul) != 0ul && (k + 1) % 2 == 0)
+				if ((this.options & OptionGridButtons) != 0ul && (k + 1) % 2 == 0)
 				{
 					buttonTop += this.buttonBarHeight + this.sectionSpacing;
 					buttonLeft = left;
