@@ -90,7 +90,7 @@ public class 鰎磤纮芷窪蒵瞩桹 : 瀷逹禥餇濥焾僊囁
 
 	public 鰎磤纮芷窪蒵瞩桹()
 	{
-		StateColors = new 镳譁扙凖樧槮魬麤[4];
+		StateColors = new 镳譁扙凖樧槮魬麤[StateCount];
 		StateColors[0] = new 镳譁扙凖樧槮魬麤(2150811903u, 2149147776u);
 		StateColors[1] = new 镳譁扙凖樧槮魬麤(4281518335u, 4279854208u);
 		StateColors[2] = new 镳譁扙凖樧槮魬麤(4278190080u, 4278190080u);

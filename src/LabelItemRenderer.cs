@@ -103,13 +103,12 @@ public partial class 瀷逹禥餇濥焾僊囁 : 個鱜沈蠥鐤沊醳蕶
 
 	public void DrawBackground(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 item)
 	{
-		int stateIndex = (int)state;
 		Color color = new Color(1f, 1f, 1f, item.黊縩矔画蟾徚跮锒().a);
 		if ((item.沍醰偻忓蟻垳無枋 & 2199023255552uL) == 0L)
 		{
 			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(item.刱鏇槀幪陘鐤洒祀.x + 3f, item.刱鏇槀幪陘鐤洒祀.y + 3f, item.刱鏇槀幪陘鐤洒祀.width, item.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.犠踩愱石蟀罰骛鑊 * color, true);
 		}
-		StateColors[stateIndex].隬渶糑锎赪証阾豈(item.刱鏇槀幪陘鐤洒祀, item.黊縩矔画蟾徚跮锒() * GetOpacityScale());
+		StateColors[(int)state].隬渶糑锎赪証阾豈(item.刱鏇槀幪陘鐤洒祀, item.黊縩矔画蟾徚跮锒() * GetOpacityScale());
 		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(item.刱鏇槀幪陘鐤洒祀, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color);
 	}
 

@@ -71,13 +71,10 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 
 	public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 control)
 	{
-				int stateIndex = (int) state;
-
 				UnityEngine.Color alphaTint = new UnityEngine.Color(1.0f, 1.0f, 1.0f, control.黊縩矔画蟾徚跮锒().a);
 				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(control.刱鏇槀幪陘鐤洒祀.x + 3.0f, control.刱鏇槀幪陘鐤洒祀.y + 3.0f, control.刱鏇槀幪陘鐤洒祀.width, control.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.犠踩愱石蟀罰骛鑊 * alphaTint, true);
 
-				UnityEngine.Color baseColor = control.黊縩矔画蟾徚跮锒();
-				backgrounds[stateIndex].隬渶糑锎赪証阾豈(control.刱鏇槀幪陘鐤洒祀, baseColor * alphaTint);
+				backgrounds[(int) state].隬渶糑锎赪証阾豈(control.刱鏇槀幪陘鐤洒祀, control.黊縩矔画蟾徚跮锒() * alphaTint);
 				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(control.刱鏇槀幪陘鐤洒祀, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
 
 				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(control.刱鏇槀幪陘鐤洒祀, 1.0f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * alphaTint);
