@@ -136,8 +136,7 @@ public class 懙翟辙靫袋蚵陕片
             string[] dateParts = fields[7].Split('-');
             if (!(dateParts.Length < 2))
             {
-                string year = dateParts[0];
-                string dateText = new DateTime(2010, 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(dateParts[1]), 1).ToString(褦洭蓋砪噢厇褊項.蹼鎲桁兺釞闥鳭碮(), CultureInfo.InvariantCulture) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + year;
+                string dateText = new DateTime(2010, 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(dateParts[1]), 1).ToString(褦洭蓋砪噢厇褊項.蹼鎲桁兺釞闥鳭碮(), CultureInfo.InvariantCulture) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + dateParts[0];
                 
                 if (!shortFormat)
                     dateText = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(珁铊建葓骸嫍宰繑.奠閔罰蟞塼癟鞿将(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + dateText;
@@ -231,9 +230,9 @@ public class 懙翟辙靫袋蚵陕片
         {
             int priceX = (int)(area.x + area.width - 焘惥鵋繲戔衣簎蟊.眇麫裇薻巜椑劸砱 - 4);
             if (僲筃縲廰鰀闭喭聾 == 0) priceX -= 46;
-            Color c = faded;
-            if (僲筃縲廰鰀闭喭聾 > 0) c = new Color(0f, 1f, 0f, alpha * 0.75f);
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(priceX, textY, 焘惥鵋繲戔衣簎蟊, c, 0);
+            Color priceColor = faded;
+            if (僲筃縲廰鰀闭喭聾 > 0) priceColor = new Color(0f, 1f, 0f, alpha * 0.75f);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(priceX, textY, 焘惥鵋繲戔衣簎蟊, priceColor, 0);
         }
         
         textWidth = (int)(area.width - 134);
@@ -276,7 +275,7 @@ public class 懙翟辙靫袋蚵陕片
         
         if (鶐譮謌芴趐貥氎汸)
         {
-            Color c = new Color(1, 1, 1, alpha * 0.75f);
+            Color thumbColor = new Color(1, 1, 1, alpha * 0.75f);
             for (int index = 0; index < 糰揬潆榒鼱衩鬰飏; index++)
             {
                 Rect thumbRect = new Rect(textX, textY, 128, 64);
@@ -285,7 +284,7 @@ public class 懙翟辙靫袋蚵陕片
                 bool hovered = thumbRect.Contains(mouse);
                 if (hovered) hoveredScreenshot = index;
                 
-                郁轋惗軅肭儾粶厺.抂鰵温瘦闈鏠疐栵(screenshotIds[index], thumbRect, placeholder, hovered ? opaque : c);
+                郁轋惗軅肭儾粶厺.抂鰵温瘦闈鏠疐栵(screenshotIds[index], thumbRect, placeholder, hovered ? opaque : thumbColor);
                 
                 textX += 130;
             }
