@@ -4,19 +4,19 @@ public partial class EntryComparer : IComparer<ScoreEntry>
 {
 	public int Compare(ScoreEntry first, ScoreEntry second)
 	{
-		int num = 0;
+		int result = 0;
 		if (first.Score < second.Score)
 		{
-			num = -1;
+			result = -1;
 		}
 		else if (first.Score > second.Score)
 		{
-			num = 1;
+			result = 1;
 		}
 		if (!SortSettings.Instance.IsAscending())
 		{
-			num = -num;
+			result = -result;
 		}
-		return num;
+		return result;
 	}
 }

@@ -14,11 +14,11 @@ public partial class EntryComparer : System.Collections.Generic.IComparer<鞪倃
 
     public int Compare(鞪倃弙瑏钩謆具瀓 left, 鞪倃弙瑏钩謆具瀓 right)
     {
-        int num = string.Compare(left.脞遲蝰蝇震靧湌崸, right.脞遲蝰蝇震靧湌崸);
+        int nameOrder = string.Compare(left.脞遲蝰蝇震靧湌崸, right.脞遲蝰蝇震靧湌崸);
         int result;
-        if (num != 0)
+        if (nameOrder != 0)
         {
-            result = num;
+            result = nameOrder;
         }
         else
         {

@@ -8,16 +8,16 @@ public class EntryRegistry
 
 	public void RemoveFinished()
 	{
-		int num = 0;
-		while (num < items.Count)
+		int index = 0;
+		while (index < items.Count)
 		{
-			if (items[num].蓬蛗瀅辒秀垔縿璙())
+			if (items[index].蓬蛗瀅辒秀垔縿璙())
 			{
-				items.RemoveAt(num);
+				items.RemoveAt(index);
 			}
 			else
 			{
-				num++;
+				index++;
 			}
 		}
 	}

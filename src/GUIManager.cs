@@ -8,7 +8,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         this.癴璢膉浕悶羊椾祈.Clear();
         this.垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, 簛鍏鰿阎挱绛奪嗛>();
-        string[] array = asset.text.Split(new char[]
+        string[] lines = asset.text.Split(new char[]
         {
             '\n',
             '\r'
@@ -20,12 +20,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             '"'
         };
         int i = 0;
-        while (i < array.Length)
+        while (i < lines.Length)
         {
-            string text = array[i].Trim();
+            string line = lines[i].Trim();
             // Lines shorter than three characters cannot hold a key, an equals sign and a value;
             // lines starting with // are comments.
-            if (text.Length < 3 || (text[0] == '/' && text[1] == '/'))
+            if (line.Length < 3 || (line[0] == '/' && line[1] == '/'))
             {
                 i++;
             }
@@ -33,37 +33,37 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             {
                 // A kept line is assumed to contain '='; if it has none, IndexOf returns -1 and
                 // Substring throws.
-                int num = text.IndexOf('=');
-                string text2 = text.Substring(0, num).Trim(trimChars);
-                string text3 = text.Substring(num + 1).Trim(trimChars);
+                int equalsIndex = line.IndexOf('=');
+                string key = line.Substring(0, equalsIndex).Trim(trimChars);
+                string value = line.Substring(equalsIndex + 1).Trim(trimChars);
                 i++;
                 // Following lines without '=' continue the value and are appended with no
                 // separator, until the next key line or a // comment line.
-                while (i < array.Length)
+                while (i < lines.Length)
                 {
-                    if (array[i].IndexOf('=') >= 0)
+                    if (lines[i].IndexOf('=') >= 0)
                     {
                         break;
                     }
-                    string text4 = array[i].Trim(trimChars);
-                    if (text4.Length > 1 && text4[0] == '/' && text4[1] == '/')
+                    string continuation = lines[i].Trim(trimChars);
+                    if (continuation.Length > 1 && continuation[0] == '/' && continuation[1] == '/')
                     {
                         break;
                     }
-                    text3 += text4;
+                    value += continuation;
                     i++;
                 }
                 // Keys are stored lower-case, so lookups must lower-case too; e.g. "Title" and
                 // "TITLE" both become "title".
-                text2 = text2.ToLower();
+                key = key.ToLower();
                 // On a duplicate key the first entry wins and later ones are ignored.
-                if (!this.癴璢膉浕悶羊椾祈.ContainsKey(text2))
+                if (!this.癴璢膉浕悶羊椾祈.ContainsKey(key))
                 {
                     // Substitutions run only on values that are actually stored, after
                     // continuation lines are joined; a blank mark matches nothing.
-                    text3 = 嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏() == "" ? text3 : text3.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
-                    text3 = 殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺() == "" ? text3 : text3.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
-                    this.癴璢膉浕悶羊椾祈.Add(text2, text3);
+                    value = 嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏() == "" ? value : value.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
+                    value = 殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺() == "" ? value : value.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
+                    this.癴璢膉浕悶羊椾祈.Add(key, value);
                 }
             }
         }
@@ -90,16 +90,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             stringSize.y = (float)height;
             flags |= 4UL;
         }
-        int num = (int)stringSize.x;
+        int textWidth = (int)stringSize.x;
         // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
         // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
         switch (halign)
         {
             case 0:
-                x -= num / 2;
+                x -= textWidth / 2;
                 break;
             case 1:
-                x -= num;
+                x -= textWidth;
                 break;
         }
         嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);

@@ -50,26 +50,26 @@ public class HydraBubble
 		else
 		{
 			Stage nextStage = stage;
-			float num = timeRemaining;
-			while (num < 0f)
+			float remaining = timeRemaining;
+			while (remaining < 0f)
 			{
 				switch (nextStage)
 				{
 				case Stage.Idle:
 					nextStage = Stage.FirstStage;
-					num += stageDuration;
+					remaining += stageDuration;
 					break;
 				case Stage.FirstStage:
 					nextStage = Stage.SecondStage;
-					num += stageDuration;
+					remaining += stageDuration;
 					break;
 				case Stage.SecondStage:
 					nextStage = Stage.Idle;
-					num += idleDuration;
+					remaining += idleDuration;
 					break;
 				}
 			}
-			SetStage(nextStage, num);
+			SetStage(nextStage, remaining);
 		}
 		return true;
 	}

@@ -3,55 +3,55 @@ using UnityEngine;
 public class TabButton : 卦馺鷺遱矸椐獼薐 {
     public override void 嫬慝薯墇瑜瘥呹半() {
         Rect rect = this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀;
-        int val = ((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
-        rect.y = this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + (this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height - val) / 2f;
-        rect.height = ((float)val);
-        簛鍏鰿阎挱绛奪嗛 res = null;
-        簛鍏鰿阎挱绛奪嗛 res2 = null;
-        Color rap = 蓀蕂煜沪驆疱闬繨.Colors.TabNormal;
-        Color color = 蓀蕂煜沪驆疱闬繨.Colors.TabExpiring;
-        bool phs = false;
-        ulong num = 0UL;
-        string str = "";
-        int num2 = -1;
+        int iconSize = ((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
+        rect.y = this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + (this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height - iconSize) / 2f;
+        rect.height = ((float)iconSize);
+        簛鍏鰿阎挱绛奪嗛 icon = null;
+        簛鍏鰿阎挱绛奪嗛 overlay = null;
+        Color tint = 蓀蕂煜沪驆疱闬繨.Colors.TabNormal;
+        Color expiringColor = 蓀蕂煜沪驆疱闬繨.Colors.TabExpiring;
+        bool expiring = false;
+        ulong drawFlags = 0UL;
+        string caption = "";
+        int badge = -1;
         this.SelectTab(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.SelectedTab);
         RegisteredTab registeredTab = null;
 
         if (this.tabIndex == 0) {
             if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId < 0) {
-                rap = Color.white;
-                num |= 4096UL;
+                tint = Color.white;
+                drawFlags |= 4096UL;
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIcon, (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIconName), num, val);
-            res = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIcon;
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainOverlay, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.GetOverlayName(), num, 0);
-            res2        = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainOverlay;
-            str         = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainCaption;
-            num2        = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainBadge;
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIcon, (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIconName), drawFlags, iconSize);
+            icon = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIcon;
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainOverlay, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.GetOverlayName(), drawFlags, 0);
+            overlay        = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainOverlay;
+            caption         = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainCaption;
+            badge        = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainBadge;
         }
         else if (this.tabIndex <= 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count) {
             registeredTab = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs[this.tabIndex - 1];
             if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId == registeredTab.ContainerId && registeredTab.OwnedIndex >= 0) {
-                rap = Color.white;
-                num |= 4096UL;
+                tint = Color.white;
+                drawFlags |= 4096UL;
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref registeredTab.Icon, registeredTab.IconName, num, val);
-            res         = registeredTab.Icon;
-            str         = registeredTab.Caption;
-            num2        = registeredTab.Badge;
-            phs         = (registeredTab.SecondsLeft < 3600);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref registeredTab.Icon, registeredTab.IconName, drawFlags, iconSize);
+            icon         = registeredTab.Icon;
+            caption         = registeredTab.Caption;
+            badge        = registeredTab.Badge;
+            expiring         = (registeredTab.SecondsLeft < 3600);
             if (registeredTab.OwnedIndex >= 0) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref registeredTab.Overlay, registeredTab.OverlayName, num, 0);
-                res2 = registeredTab.Overlay;
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref registeredTab.Overlay, registeredTab.OverlayName, drawFlags, 0);
+                overlay = registeredTab.Overlay;
             }
             else {
                 if (!Features.IsEnabled(512U)) {
-                    res2 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鷀墊镍膑莀蟰訪鱗(IconNames.Lock(), num, 0);
+                    overlay = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鷀墊镍膑莀蟰訪鱗(IconNames.Lock(), drawFlags, 0);
                 }
                 else {
-                    res2 = null;
+                    overlay = null;
                 }
-                phs = false;
+                expiring = false;
             }
         }
         bool flag = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.笼袙羉甗鮏妄年惺.Count <= 0U && ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
@@ -62,29 +62,29 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
             flag2 = false;
         }
         if (flag) {
-            rap.a *= 1.5f;
+            tint.a *= 1.5f;
         }
-        Texts.DrawTooltip(this.label, rect, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TooltipFont, rap);
-        if (num2 >= 0) {
-            int num3 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(BadgeSpriteText.Prefix() + num2);
-            餉瞙蒇缏豳翯哾臶 spriteFrame = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(num3);
+        Texts.DrawTooltip(this.label, rect, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TooltipFont, tint);
+        if (badge >= 0) {
+            int badgeSprite = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(BadgeSpriteText.Prefix() + badge);
+            餉瞙蒇缏豳翯哾臶 spriteFrame = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(badgeSprite);
             Color col = 蓀蕂煜沪驆疱闬繨.Colors.Badge;
 
-            col.a *= rap.a;
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(rect.x + rect.width - spriteFrame.須养錎扩圿麽噐罁, rect.y + rect.height - spriteFrame.搏蒳鸮续哃尊觬轄, num3, col, 1f, null);
+            col.a *= tint.a;
+            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(rect.x + rect.width - spriteFrame.須养錎扩圿麽噐罁, rect.y + rect.height - spriteFrame.搏蒳鸮续哃尊觬轄, badgeSprite, col, 1f, null);
         }
-        if (str != "") {
-            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(str, rect.x, rect.y + (float)val - 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, rap, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.僳右儃帇飦珐眻躆);
+        if (caption != "") {
+            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(caption, rect.x, rect.y + (float)iconSize - 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, tint, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.僳右儃帇飦珐眻躆);
         }
-        if (res != null) {
-            Color col2 = (phs ? color : rap);
+        if (icon != null) {
+            Color col2 = (expiring ? expiringColor : tint);
             if (flag | flag2) {
                 col2 = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4278231295U);
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x), (float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y - 1), res, col2, num);
-            rect.y += (float)val;
-            if (res2 != null) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, res2, col2, num | 1UL);
+            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x), (float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y - 1), icon, col2, drawFlags);
+            rect.y += (float)iconSize;
+            if (overlay != null) {
+                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, overlay, col2, drawFlags | 1UL);
             }
         }
     }//Draw

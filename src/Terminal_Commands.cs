@@ -611,12 +611,12 @@ public partial class Terminal : TerminalBase
                 Object[] found = Object.FindObjectsOfType(objectType);
                 List<string> names = new List<string>();
                 Dictionary<string, int> counts = new Dictionary<string, int>();
-                foreach (Object obj in found)
+                foreach (Object foundObject in found)
                 {
                     if (listAll)
-                        names.Add(obj.GetType() + ConsoleText.TypeNameSeparator() + obj.name);
+                        names.Add(foundObject.GetType() + ConsoleText.TypeNameSeparator() + foundObject.name);
 
-                    string typeKey = obj.GetType().ToString();
+                    string typeKey = foundObject.GetType().ToString();
                     if (counts.ContainsKey(typeKey))
                         counts[typeKey]++;
                     else

@@ -355,9 +355,9 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		if (controlId == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙)
 		{
 			繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
-			uint num = manager.祜罝闝左傯晎軵圎 + 1;
-			manager.祜罝闝左傯晎軵圎 = num;
-			assignedId = num;
+			uint nextId = manager.祜罝闝左傯晎軵圎 + 1;
+			manager.祜罝闝左傯晎軵圎 = nextId;
+			assignedId = nextId;
 		}
 		else
 		{
