@@ -62,16 +62,14 @@ public partial class EntryComparer : System.Collections.Generic.IComparer<憤贙
 
     public int Compare(憤贙篊嬝槁弰蛉脤 first, 憤贙篊嬝槁弰蛉脤 second)
     {
-        bool flag = first.逈品邃狪斬艌啦兎.Count > second.逈品邃狪斬艌啦兎.Count;
         int result;
-        if (flag)
+        if (first.逈品邃狪斬艌啦兎.Count > second.逈品邃狪斬艌啦兎.Count)
         {
             result = -1;
         }
         else
         {
-            bool flag2 = first.逈品邃狪斬艌啦兎.Count < second.逈品邃狪斬艌啦兎.Count;
-            if (flag2)
+            if (first.逈品邃狪斬艌啦兎.Count < second.逈品邃狪斬艌啦兎.Count)
             {
                 result = 1;
             }
