@@ -19,9 +19,9 @@ public class StageConfig
 			if (states != null)
 			{
 				string text = "";
-				foreach (int num in states)
+				foreach (int state in states)
 				{
-					text += ((num != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
+					text += ((state != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
 				}
 				壆廒葕彻馑漳搛劔.Print(segment.Name + Strings04.Separator() + text, 0UL, 0U);
 			}
@@ -49,34 +49,34 @@ public class StageConfig
 		}
 		else if ((segment.Name == Strings06.SplitSegmentName() && this.HasEvent(GameData.EventType.SplitStart)) || (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered)))
 		{
-			int num = segment.GetPartCount();
-			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref num, 2);
-			segment.States = new int[num];
+			int partCount = segment.GetPartCount();
+			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref partCount, 2);
+			segment.States = new int[partCount];
 			segment.States[0] = 2;
 		}
 		segment.ChannelA = (segment.ChannelB = -1);
-		int[] array = config.ColorARGBVal(name + Strings08.ChannelSuffix());
-		if (array != null)
+		int[] channels = config.ColorARGBVal(name + Strings08.ChannelSuffix());
+		if (channels != null)
 		{
-			if (array.Length != 0)
+			if (channels.Length != 0)
 			{
-				segment.ChannelA = array[0];
+				segment.ChannelA = channels[0];
 			}
-			if (array.Length > 1)
+			if (channels.Length > 1)
 			{
-				segment.ChannelB = array[1];
+				segment.ChannelB = channels[1];
 			}
 		}
 		if (segment.States == null)
 		{
 			if ((segment.LoopFlags & 64U) != 0U)
 			{
-				int num2 = segment.GetPartCount();
-				if (num2 < 1)
+				int partCount = segment.GetPartCount();
+				if (partCount < 1)
 				{
 					return;
 				}
-				segment.States = new int[num2];
+				segment.States = new int[partCount];
 				segment.States[0] = 2;
 				if ((segment.LoopFlags & 128U) == 0U)
 				{
@@ -115,13 +115,13 @@ public class StageConfig
 		{
 			if (segment.States != null)
 			{
-				bool flag = false;
+				bool groupLabelAdded = false;
 				for (int i = 0; i < segment.States.Length; i++)
 				{
-					string text2 = (segment.Labels != null) ? segment.Labels[i] : segment.Label;
-					if (!(text2 == Strings14.HiddenLabel()))
+					string label = (segment.Labels != null) ? segment.Labels[i] : segment.Label;
+					if (!(label == Strings14.HiddenLabel()))
 					{
-						if (text2 == null)
+						if (label == null)
 						{
 							if (segment.Name == Strings15.MultiSegmentName()
 								&& this.GetPlayerCount() > 1)
@@ -130,23 +130,23 @@ public class StageConfig
 								{
 									continue;
 								}
-								text2 = Strings16.PlayerLabelPrefix() + this.players[i - 1].RoundCount;
+								label = Strings16.PlayerLabelPrefix() + this.players[i - 1].RoundCount;
 							}
-							if (text2 == null)
+							if (label == null)
 							{
 								continue;
 							}
 						}
 						if (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered))
 						{
-							text2 = text2 + Strings04.Separator() + (i + 1).ToString();
+							label = label + Strings04.Separator() + (i + 1).ToString();
 						}
-						if (segment.States.Length > 1 && segment.Labels != null && !flag)
+						if (segment.States.Length > 1 && segment.Labels != null && !groupLabelAdded)
 						{
 							text = text + Strings17.GroupLabelPrefix() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(segment.Label, false);
-							flag = true;
+							groupLabelAdded = true;
 						}
-						凶淬捄尥檞偑襱臈.AppendStatus(ref text, text2, segment.States[i] != 0, flag);
+						凶淬捄尥檞偑襱臈.AppendStatus(ref text, label, segment.States[i] != 0, groupLabelAdded);
 					}
 				}
 			}
@@ -196,32 +196,32 @@ public class StageConfig
 			segment.Name = name;
 			segment.Kind = segment.GetKind(name);
 			segment.IsInherited = false;
-			string[] array = text.Split(new char[]
+			string[] fields = text.Split(new char[]
 			{
 				' ',
 				'\t'
 			}, StringSplitOptions.RemoveEmptyEntries);
-			segment.Start = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[0]));
-			segment.End = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[1]));
+			segment.Start = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[0]));
+			segment.End = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[1]));
 			segment.Margin = 0;
 			if (config.ParseInt(name + Strings18.MarginSuffix(), ref segment.Margin))
 			{
 				segment.Margin = Mathf.RoundToInt(0.1f + this.scale * (float)segment.Margin);
 			}
-			segment.Speed = ((array.Length > 2) ? 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(array[2]) : 0f);
-			if (array.Length > 3)
+			segment.Speed = ((fields.Length > 2) ? 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(fields[2]) : 0f);
+			if (fields.Length > 3)
 			{
-				string[] array2 = array[3].Split(new char[]
+				string[] objectNames = fields[3].Split(new char[]
 				{
 					','
 				}, StringSplitOptions.RemoveEmptyEntries);
-				segment.Objects = new GameObject[array2.Length];
-				for (int i = 0; i < array2.Length; i++)
+				segment.Objects = new GameObject[objectNames.Length];
+				for (int i = 0; i < objectNames.Length; i++)
 				{
-					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetObjectWithName(array2[i], 0, false);
+					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetObjectWithName(objectNames[i], 0, false);
 					if (meshRenderer == null)
 					{
-						Debug.LogWarning(Strings19.MissingObjectPrefix() + array2[i] + Strings20.MissingObjectInfix() + name);
+						Debug.LogWarning(Strings19.MissingObjectPrefix() + objectNames[i] + Strings20.MissingObjectInfix() + name);
 					}
 					else
 					{
@@ -245,10 +245,10 @@ public class StageConfig
 			config.GetValue(name + Strings25.LabelSuffix(), ref segment.Label);
 			if ((segment.LoopFlags & 64U) != 0U)
 			{
-				string text2 = null;
-				if (config.GetValue(name + Strings05.LabelsSuffix(), ref text2))
+				string labelList = null;
+				if (config.GetValue(name + Strings05.LabelsSuffix(), ref labelList))
 				{
-					segment.Labels = text2.Split(new char[]
+					segment.Labels = labelList.Split(new char[]
 					{
 						','
 					});
@@ -296,21 +296,21 @@ public class StageConfig
 
 	public int CountOpenStates()
 	{
-		int num = 0;
+		int openCount = 0;
 		foreach (Segment segment in this.segments)
 		{
 			if (segment.States != null && (segment.Name != Strings15.MultiSegmentName() || this.GetPlayerCount() >= 2))
 			{
-				foreach (int num2 in segment.States)
+				foreach (int state in segment.States)
 				{
-					if (num2 == 0)
+					if (state == 0)
 					{
-						num++;
+						openCount++;
 					}
 				}
 			}
 		}
-		return num;
+		return openCount;
 	}
 
 	public static string Text06()
@@ -385,12 +385,12 @@ public class StageConfig
 				this.slots[i].Reset();
 			}
 		}
-		Segment[] array2 = this.extraSegments;
-		if (array2 != null)
+		Segment[] extras = this.extraSegments;
+		if (extras != null)
 		{
-			for (int j = 0; j < array2.Length; j++)
+			for (int j = 0; j < extras.Length; j++)
 			{
-				array2[j].Reset();
+				extras[j].Reset();
 			}
 		}
 	}
@@ -417,8 +417,8 @@ public class StageConfig
 			Segment segment = this.slots[15];
 			if (segment != null)
 			{
-				float num = this.tickRate * (float)this.durationTicks;
-				segment.Speed = (float)(segment.End - segment.Start) / num;
+				float totalTime = this.tickRate * (float)this.durationTicks;
+				segment.Speed = (float)(segment.End - segment.Start) / totalTime;
 				return;
 			}
 			Debug.LogWarning(Strings23.MissingTimedSlot());
@@ -559,21 +559,21 @@ public class StageConfig
 		{
 			return null;
 		}
-		int num = Array.IndexOf<string>(GameData.Tables.SlotNames, name);
-		if (num >= 0)
+		int index = Array.IndexOf<string>(GameData.Tables.SlotNames, name);
+		if (index >= 0)
 		{
-			return this.slots[num];
+			return this.slots[index];
 		}
 		if (this.extraSegments != null)
 		{
-			num = 0;
-			while (num < this.extraSegments.Length)
+			index = 0;
+			while (index < this.extraSegments.Length)
 			{
-				if (this.extraSegments[num].Name == name)
+				if (this.extraSegments[index].Name == name)
 				{
-					return this.extraSegments[num];
+					return this.extraSegments[index];
 				}
-				num++;
+				index++;
 			}
 		}
 		string text = name;

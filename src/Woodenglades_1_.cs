@@ -340,13 +340,13 @@ public class DestroyRockets : MonoBehaviour
 		// several of its colliders is pushed and hit once per collider.
 		foreach (Collider collider in Physics.OverlapSphere(base.transform.position, this.explosionRadius))
 		{
-			Rigidbody component = collider.GetComponent<Rigidbody>();
-			if (component)
+			Rigidbody body = collider.GetComponent<Rigidbody>();
+			if (body)
 			{
-				component.AddExplosionForce(this.explosionPower, base.transform.position, this.explosionRadius);
+				body.AddExplosionForce(this.explosionPower, base.transform.position, this.explosionRadius);
 				// The damage is always 1, which passes the damage >= 1 check in the receivers;
 				// parents of the body are reached too.
-				component.SendMessageUpwards("ApplyHit", 1, SendMessageOptions.DontRequireReceiver);
+				body.SendMessageUpwards("ApplyHit", 1, SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		this.KillRocket();
