@@ -366,7 +366,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 Print(ConsoleText.UnknownVar() + args[1]);
                 return;
             }
-            if (variable.HasFlag(1u)) {
+            if (variable.HasFlag(ConsoleVar.FirstFlag)) {
                 Print(ConsoleText.VarLocked());
                 return;
             }
@@ -399,7 +399,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 ConsoleVar variable = pair.Value;
                 // Numbers start at 1 and go only to variables whose name starts with the prefix
                 // and that set takes: not locked (flag bit 1).
-                if (!variable.HasFlag(1u) && variable.GetName().IndexOf(args[1]) == 0) {
+                if (!variable.HasFlag(ConsoleVar.FirstFlag) && variable.GetName().IndexOf(args[1]) == 0) {
                     Print(number.ToString() + ConsoleText.IndexSeparator() + variable.Describe());
                     variable.ListIndex = number++;
                 }
@@ -1023,7 +1023,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         if (variable == null) {
             return;
         }
-        variable.SetFlags(1u, !enabled);
+        variable.SetFlags(ConsoleVar.FirstFlag, !enabled);
         if (!enabled) {
             variable.SetValue(value, true);
         }
