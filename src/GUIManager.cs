@@ -145,38 +145,38 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             }
             icon = this.聬棙絣稧河琐帠嬪;
         }
-        Color color = new Color(1f, 1f, 1f, alpha);
-        Color color2 = color;
+        Color iconColor = new Color(1f, 1f, 1f, alpha);
+        Color frameColor = iconColor;
         // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
         // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
         if (!position.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false)))
         {
-            color2 *= 0.9f;
+            frameColor *= 0.9f;
         }
         else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
         {
-            color2 *= 1.2f;
+            frameColor *= 1.2f;
         }
-        this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * color2);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
-        this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
+        this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * frameColor);
+        this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * frameColor);
+        this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * iconColor, 524294UL);
     }
 
     public void 顧釕鏏屪駻蹽瘘咰(uint group_id)
     {
         // Matches are collected first so that UpdateElement can change the element list without
         // disturbing this scan.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        List<嘡趟辋钩紐臫蔓蓙> matches = new List<嘡趟辋钩紐臫蔓蓙>();
         for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
         {
             if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
             {
-                list.Add(this.挥棊徇贂墺詸錟艴[i]);
+                matches.Add(this.挥棊徇贂墺詸錟艴[i]);
             }
         }
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < matches.Count; i++)
         {
-            this.UpdateElement(list[i]);
+            this.UpdateElement(matches[i]);
         }
     }
 

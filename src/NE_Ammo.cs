@@ -227,21 +227,21 @@ public static class NE_Ammo
 	/// </summary>
 	public static string[] get_menu_entries(ammo_validator_t proc)
 	{
-		List<string> list = new List<string>();
+		List<string> entries = new List<string>();
 		foreach (KeyValuePair<AMMO_TYPE, ammo_info_t> ammo_info in ammo_infos)
 		{
 			// A null proc means every entry is listed, including the AMMO_TYPE.None row. Otherwise
 			// proc is called once per table entry with its key.
 			if (proc == null || proc(ammo_info.Key))
 			{
-				list.Add(ammo_info.Value.get_menu_entry());
+				entries.Add(ammo_info.Value.get_menu_entry());
 			}
 		}
 		// Sorting uses the default string comparer, so the order follows the current culture and
 		// not the table order. Callers must map a choice back by its text through
 		// get_by_menu_entry, not by its index.
-		list.Sort();
-		return list.ToArray();
+		entries.Sort();
+		return entries.ToArray();
 	}
 
 	public static AMMO_TYPE get_by_menu_entry(string entry)

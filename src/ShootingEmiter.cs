@@ -27,10 +27,10 @@ public class ShootingEmiter : MonoBehaviour
         // Spread is acuracy tenths of a degree of yaw, e.g. acuracy 15 gives a 1.5 degree offset.
         delta = acuracy * 0.1f;
         transform.localEulerAngles = new Vector3(0, delta, 0);
-        int val = Random.Range(0, 100);
+        int spinAngle = Random.Range(0, 100);
         // Spins the emitter base by a random 0 to 99 degrees every frame, so the ray's roll
         // differs from shot to shot.
-        rayEmitBase.transform.Rotate(0, 0, val);
+        rayEmitBase.transform.Rotate(0, 0, spinAngle);
         hitParticles.Stop();
 
         // A shot fires only on the frame where actionCounter is 1; FireOneShot then sets it back

@@ -838,88 +838,88 @@ public class StageConfig
 			this.altSegmentE = this.LoadSegment(config, Strings12.AltSegmentEName(), false, null);
 		}
 		this.MergeMissing(ref this.multiSegment, ref this.pairedSegment);
-		int num = 0;
-		while (num < this.slots.Length)
+		int slotIndex = 0;
+		while (slotIndex < this.slots.Length)
 		{
-			bool disabled = GameData.Tables.SlotInfos[num].RequiredFlags != 0U && (this.flags & GameData.Tables.SlotInfos[num].RequiredFlags) == 0U;
-			this.slots[num] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + (num + 1));
-			if (this.slots[num] == null)
+			bool disabled = GameData.Tables.SlotInfos[slotIndex].RequiredFlags != 0U && (this.flags & GameData.Tables.SlotInfos[slotIndex].RequiredFlags) == 0U;
+			this.slots[slotIndex] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + (slotIndex + 1));
+			if (this.slots[slotIndex] == null)
 			{
-				this.slots[num] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + GameData.Tables.SlotNames[num]);
-				if (this.slots[num] == null && num == 3)
+				this.slots[slotIndex] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + GameData.Tables.SlotNames[slotIndex]);
+				if (this.slots[slotIndex] == null && slotIndex == 3)
 				{
-					this.slots[num] = this.LoadSlotSegment(config, Strings89.FallbackSlotName());
+					this.slots[slotIndex] = this.LoadSlotSegment(config, Strings89.FallbackSlotName());
 				}
 			}
-			if (this.slots[num] != null)
+			if (this.slots[slotIndex] != null)
 			{
-				this.slots[num].IsDisabled = disabled;
+				this.slots[slotIndex].IsDisabled = disabled;
 			}
 			if (disabled)
 			{
-				this.segments.Remove(this.slots[num]);
+				this.segments.Remove(this.slots[slotIndex]);
 			}
-			num++;
+			slotIndex++;
 		}
 		string text = "";
 		if (config.GetValue(Strings90.ExtraSegmentsKey(), ref text))
 		{
-			string[] array = text.Split(new char[]
+			string[] extraNames = text.Split(new char[]
 			{
 				','
 			}, StringSplitOptions.RemoveEmptyEntries);
-			if (array.Length != 0)
+			if (extraNames.Length != 0)
 			{
-				this.extraSegments = new Segment[array.Length];
-				for (int i = 0; i < array.Length; i++)
+				this.extraSegments = new Segment[extraNames.Length];
+				for (int i = 0; i < extraNames.Length; i++)
 				{
-					this.extraSegments[i] = this.LoadSegment(config, array[i], false, null);
+					this.extraSegments[i] = this.LoadSegment(config, extraNames[i], false, null);
 				}
 			}
 		}
 		this.roundCount = 10;
 		config.ParseInt(PlayerSetup.RoundCountKey(), ref this.roundCount);
-		long num2 = 300L;
-		config.ParseLong(Strings91.TickLengthKey(), ref num2);
-		this.tickRate = 1f / ((float)num2 / 60f);
-		int[] array2 = config.ColorARGBVal(Strings92.LimitsKey());
-		if (array2 != null)
+		long tickLength = 300L;
+		config.ParseLong(Strings91.TickLengthKey(), ref tickLength);
+		this.tickRate = 1f / ((float)tickLength / 60f);
+		int[] limits = config.ColorARGBVal(Strings92.LimitsKey());
+		if (limits != null)
 		{
-			if (array2.Length != 0)
+			if (limits.Length != 0)
 			{
-				this.limitMinA = array2[0];
+				this.limitMinA = limits[0];
 			}
-			if (array2.Length > 1)
+			if (limits.Length > 1)
 			{
-				this.limitMaxA = array2[1];
+				this.limitMaxA = limits[1];
 			}
-			if (array2.Length > 2)
+			if (limits.Length > 2)
 			{
-				this.limitMinB = array2[2];
+				this.limitMinB = limits[2];
 			}
 			else
 			{
 				this.limitMinB = this.limitMinA;
 			}
-			if (array2.Length > 3)
+			if (limits.Length > 3)
 			{
-				this.limitMaxB = array2[3];
+				this.limitMaxB = limits[3];
 			}
 			else
 			{
 				this.limitMaxB = this.limitMaxA;
 			}
-			if (array2.Length > 4)
+			if (limits.Length > 4)
 			{
-				this.limitExtraA = array2[4];
+				this.limitExtraA = limits[4];
 			}
 			else
 			{
 				this.limitExtraA = 0;
 			}
-			if (array2.Length > 5)
+			if (limits.Length > 5)
 			{
-				this.limitExtraB = array2[5];
+				this.limitExtraB = limits[5];
 			}
 			else
 			{
@@ -959,8 +959,8 @@ public class StageConfig
 		config.FillFloats(Strings103.RangeBKey(), this.rangeB);
 		config.FillFloats(Strings104.RangeAKey(), this.rangeA);
 		this.UpdateTimedSpeed();
-		int num3 = this.GetPlayerCount();
-		for (int i = 0; i < num3; i++)
+		int playerCount = this.GetPlayerCount();
+		for (int i = 0; i < playerCount; i++)
 		{
 			string playerText = "";
 			if (config.GetValue(Strings47.PlayerKeyPrefix() + (i + 1), ref playerText))
@@ -972,104 +972,104 @@ public class StageConfig
 				this.SetDefaultEffectNames(i);
 			}
 		}
-		string text2 = "";
+		string blockHeader = "";
 		凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.EventIndex = 0;
 		int j = 0;
 		for (;;)
 		{
-			string text3 = "";
-			string text4 = "";
-			if (!config.GetEntry(j, out text3, out text4))
+			string key = "";
+			string value = "";
+			if (!config.GetEntry(j, out key, out value))
 			{
 				break;
 			}
-			if (text3.IndexOf('{') >= 0 || text4.IndexOf('{') >= 0)
+			if (key.IndexOf('{') >= 0 || value.IndexOf('{') >= 0)
 			{
-				text2 = text3;
-				int num4 = text2.IndexOf('{');
-				if (num4 >= 0)
+				blockHeader = key;
+				int braceIndex = blockHeader.IndexOf('{');
+				if (braceIndex >= 0)
 				{
-					text2 = text2.Substring(num4);
+					blockHeader = blockHeader.Substring(braceIndex);
 				}
-				text2 = text2.Trim();
+				blockHeader = blockHeader.Trim();
 			}
-			else if (text3.IndexOf('}') >= 0)
+			else if (key.IndexOf('}') >= 0)
 			{
-				text2 = "";
+				blockHeader = "";
 			}
-			else if (text3[0] == '#')
+			else if (key[0] == '#')
 			{
-				int num5 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(text3.Substring(1));
-				string[] array3 = text4.Split(new char[]
+				int position = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(key.Substring(1));
+				string[] eventFields = value.Split(new char[]
 				{
 					' ',
 					'\t'
 				}, StringSplitOptions.RemoveEmptyEntries);
-				if (array3 != null && array3.Length != 0)
+				if (eventFields != null && eventFields.Length != 0)
 				{
 					StageEvent stageEvent = new StageEvent();
-					stageEvent.TargetName = text2;
-					stageEvent.Type = GameData.Tables.ParseEventType(array3[0]);
+					stageEvent.TargetName = blockHeader;
+					stageEvent.Type = GameData.Tables.ParseEventType(eventFields[0]);
 					if (stageEvent.Type == GameData.EventType.None)
 					{
-						壆廒葕彻馑漳搛劔.Print(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
+						壆廒葕彻馑漳搛劔.Print(StageEvent.UnknownTypeMessage() + eventFields[0], 0UL, 0U);
 					}
 					else
 					{
-						stageEvent.Position = Mathf.RoundToInt(this.scale * (float)num5);
-						string text5 = (array3.Length > 1) ? array3[1] : "";
-						string text6 = (array3.Length > 2) ? array3[2] : "";
-						string text7 = (array3.Length > 3) ? array3[3] : "";
-						if (text5 != "" && text5[0] == '/' && text5[1] == '/')
+						stageEvent.Position = Mathf.RoundToInt(this.scale * (float)position);
+						string eventText = (eventFields.Length > 1) ? eventFields[1] : "";
+						string targetName = (eventFields.Length > 2) ? eventFields[2] : "";
+						string query = (eventFields.Length > 3) ? eventFields[3] : "";
+						if (eventText != "" && eventText[0] == '/' && eventText[1] == '/')
 						{
-							text5 = "";
-							text6 = "";
-							text7 = "";
+							eventText = "";
+							targetName = "";
+							query = "";
 						}
-						if (text6 != "" && text6[0] == '/' && text6[1] == '/')
+						if (targetName != "" && targetName[0] == '/' && targetName[1] == '/')
 						{
-							text6 = "";
-							text7 = "";
+							targetName = "";
+							query = "";
 						}
-						if (text7 != "" && text7[0] == '/' && text7[1] == '/')
+						if (query != "" && query[0] == '/' && query[1] == '/')
 						{
-							text7 = "";
+							query = "";
 						}
-						if (text5 != "" && text5[0] == '?')
+						if (eventText != "" && eventText[0] == '?')
 						{
-							text7 = text5;
-							text5 = "";
-							text6 = "";
+							query = eventText;
+							eventText = "";
+							targetName = "";
 						}
-						if (text6 != "" && text6[0] == '?')
+						if (targetName != "" && targetName[0] == '?')
 						{
-							text7 = text6;
-							text6 = "";
+							query = targetName;
+							targetName = "";
 						}
-						if (text5 != "")
+						if (eventText != "")
 						{
-							stageEvent.Text = text5.Replace('%', ' ');
+							stageEvent.Text = eventText.Replace('%', ' ');
 						}
-						if (text6 != "")
+						if (targetName != "")
 						{
-							stageEvent.TargetName = text6;
+							stageEvent.TargetName = targetName;
 						}
-						if (text7 != "" && text7[0] == '?')
+						if (query != "" && query[0] == '?')
 						{
-							text7 = text7.Substring(1);
-							string[] array4 = text7.Split(new char[]
+							query = query.Substring(1);
+							string[] parameters = query.Split(new char[]
 							{
 								'&'
 							});
-							foreach (string text8 in array4)
+							foreach (string parameter in parameters)
 							{
-								string[] array6 = text8.Split(new char[]
+								string[] pair = parameter.Split(new char[]
 								{
 									'='
 								});
-								if (array6 != null && array6[0] == Strings91.ParameterKey())
+								if (pair != null && pair[0] == Strings91.ParameterKey())
 								{
-									stageEvent.SetParameter(array6[1]);
+									stageEvent.SetParameter(pair[1]);
 								}
 							}
 						}
@@ -1077,33 +1077,33 @@ public class StageConfig
 						if (stageEvent.Type == GameData.EventType.Begin)
 						{
 							Segment segment = this.FindSegment(Strings39.NamePrefix() + stageEvent.TargetName);
-							float num6 = (segment != null) ? (0.05f * segment.Speed) : 2f;
-							恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref num6, 1f);
-							int num7 = stageEvent.Position + Mathf.RoundToInt(num6);
-							if (segment != null && num7 >= segment.End)
+							float endOffset = (segment != null) ? (0.05f * segment.Speed) : 2f;
+							恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref endOffset, 1f);
+							int endPosition = stageEvent.Position + Mathf.RoundToInt(endOffset);
+							if (segment != null && endPosition >= segment.End)
 							{
-								num7 = segment.End;
+								endPosition = segment.End;
 							}
-							StageEvent stageEvent2 = new StageEvent();
-							stageEvent2.Type = GameData.EventType.End;
-							stageEvent2.Position = num7;
-							stageEvent2.Text = stageEvent.Text;
-							stageEvent2.TargetName = stageEvent.TargetName;
-							stageEvent2.Flags = (GameData.EventFlagAuto | GameData.EventFlagHidden);
-							this.events.Add(stageEvent2);
+							StageEvent endEvent = new StageEvent();
+							endEvent.Type = GameData.EventType.End;
+							endEvent.Position = endPosition;
+							endEvent.Text = stageEvent.Text;
+							endEvent.TargetName = stageEvent.TargetName;
+							endEvent.Flags = (GameData.EventFlagAuto | GameData.EventFlagHidden);
+							this.events.Add(endEvent);
 						}
 					}
 				}
 			}
 			j++;
 		}
-		Segment[] array7 = this.slots;
-		for (int i = 0; i < array7.Length; i++)
+		Segment[] slotSegments = this.slots;
+		for (int i = 0; i < slotSegments.Length; i++)
 		{
-			Segment segment2 = array7[i];
-			if (segment2 != null)
+			Segment slotSegment = slotSegments[i];
+			if (slotSegment != null)
 			{
-				this.InitStates(segment2, config);
+				this.InitStates(slotSegment, config);
 			}
 		}
 		if ((this.extraFlags & 256U) != 0U)

@@ -498,8 +498,8 @@ public class HandsWawing : MonoBehaviour
 
 	private void FixedUpdate()
 	{
-		Vector3 vector = this.pos0.TransformPoint(0f, 0f, 0f);
-		Vector3 vector3 = this.pos2.TransformPoint(0f, 0f, 0f);
+		Vector3 restPosition = this.pos0.TransformPoint(0f, 0f, 0f);
+		Vector3 firingPosition = this.pos2.TransformPoint(0f, 0f, 0f);
 		Vector3 localEulerAngles = base.transform.localEulerAngles;
 		this.counter++;
 		// The sway runs once every delley fixed steps; at 0 it runs every step.
@@ -512,7 +512,7 @@ public class HandsWawing : MonoBehaviour
 				// Resting restores the step interval to 5, undoing the speed-up of the later
 				// phases.
 				this.delley = 5;
-				base.transform.position = Vector3.SmoothDamp(base.transform.position, vector, ref this.netral, 0.5f);
+				base.transform.position = Vector3.SmoothDamp(base.transform.position, restPosition, ref this.netral, 0.5f);
 				this.angX = 0f;
 				this.angY = 0f;
 				this.angZ = 0f;
@@ -597,7 +597,7 @@ public class HandsWawing : MonoBehaviour
 		if (LevelManager.fireTip == 2 && Input.GetMouseButton(0) && LevelManager.caseCount > 0)
 		{
 			// netral is the SmoothDamp velocity shared by every move toward pos0 and pos2.
-			base.transform.position = Vector3.SmoothDamp(base.transform.position, vector3, ref this.netral, 0.4f);
+			base.transform.position = Vector3.SmoothDamp(base.transform.position, firingPosition, ref this.netral, 0.4f);
 			this.angX -= this.angDelta;
 			localEulerAngles = base.transform.localEulerAngles;
 			localEulerAngles.x = this.angX;
@@ -608,7 +608,7 @@ public class HandsWawing : MonoBehaviour
 		}
 		if (LevelManager.fireTip == 2)
 		{
-			base.transform.position = Vector3.SmoothDamp(base.transform.position, vector, ref this.netral, 0.1f);
+			base.transform.position = Vector3.SmoothDamp(base.transform.position, restPosition, ref this.netral, 0.1f);
 			if (Input.GetMouseButtonUp(0))
 			{
 				// Releasing the button restarts the timeline, so the hands go back to rest first.

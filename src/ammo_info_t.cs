@@ -35,11 +35,11 @@ public class ammo_info_t
 
     public string get_group_name()
     {
-        string str = group.ToString();
+        string groupName = group.ToString();
         // Enum member names cannot start with a digit, so a leading underscore is dropped before
         // underscores become spaces. Throws if the enum value's name were empty.
-        if (str[0] == '_') { str = str.Substring(1); }
-        return str.Replace('_', ' ');
+        if (groupName[0] == '_') { groupName = groupName.Substring(1); }
+        return groupName.Replace('_', ' ');
     }
 
     public string get_menu_entry()
