@@ -52,7 +52,7 @@ public class T_SET_MANAGER : MonoBehaviour
     {
         contrIndex = setIndex;
 
-        actionDelley += (float)Time.deltaTime;
+        actionDelley += Time.deltaTime;
 
         if (targetType == 3)
         {

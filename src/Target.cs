@@ -81,7 +81,7 @@ public class Target : MonoBehaviour
         holeType = hole;
 
         Vector3 position = transform.position;
-        actionDelley += (float)Time.deltaTime;
+        actionDelley += Time.deltaTime;
 
         //游꿢 TYPE 0. Fallen target.
         if (targetType == 0)
