@@ -41,9 +41,9 @@ public class WOG : MonoBehaviour
 
 		// AddComponent calls Awake on the new component at once, so each part added below already
 		// sees instance and canvas set.
-		GameObject Eu = GameObject.Find(CameraNameSource.Value());
+		GameObject cameraObject = GameObject.Find(CameraNameSource.Value());
 		StartupTrace.Step(53, "");
-		Eu.AddComponent<CameraRig>();
+		cameraObject.AddComponent<CameraRig>();
 		StartupTrace.Step(54, "");
 		WOG.canvas = new 軸渭诟原塤嚙闈脣( CanvasArgSource.Value(), WOG.CanvasSize, WOG.CanvasSize, false );
 		StartupTrace.Step(55, "");
@@ -53,17 +53,17 @@ public class WOG : MonoBehaviour
 		StartupTrace.Step(56, "");
 		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 182f, 256f, 10f, BarColorSource.Value(), 1f);
 		StartupTrace.Step(57, "");
-		GameObject LigG = GameObject.Find(LightRootNameSource.Value());
+		GameObject lightRoot = GameObject.Find(LightRootNameSource.Value());
 		StartupTrace.Step(59, "");
-		LightC chG = LigG.AddComponent<LightC>();
+		LightC lightController = lightRoot.AddComponent<LightC>();
 		StartupTrace.Step(60, "");
-		chG.primaryLight = GameObject.Find(PrimaryLightNameSource.Value()).GetComponent<Light>();
+		lightController.primaryLight = GameObject.Find(PrimaryLightNameSource.Value()).GetComponent<Light>();
 		StartupTrace.Step(61, "");
-		chG.secondaryLight = GameObject.Find(SecondaryLightNameSource.Value()).GetComponent<Light>();
+		lightController.secondaryLight = GameObject.Find(SecondaryLightNameSource.Value()).GetComponent<Light>();
 		StartupTrace.Step(62, "");
 		// A name that is not found already throws above, so this check only catches an object
 		// found without a Light.
-		if (chG.primaryLight == null)
+		if (lightController.primaryLight == null)
 		{
 			StartupTrace.Error(MissingLightMessageSource.Value());
 		}
