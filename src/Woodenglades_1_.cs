@@ -49,9 +49,9 @@ public class WOG : MonoBehaviour
 		StartupTrace.Step(55, "");
 		// Adds the background region (rows 0 to 179) and the bar region (rows 182 to 191); rows 180,
 		// 181 and 192 to 255 belong to neither.
-		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 256f, 180f, BackgroundColorSource.Value(), 1f);
+		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 0f, WOG.CanvasSize, WOG.ViewHeight, BackgroundColorSource.Value(), 1f);
 		StartupTrace.Step(56, "");
-		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 182f, 256f, 10f, BarColorSource.Value(), 1f);
+		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 182f, WOG.CanvasSize, 10f, BarColorSource.Value(), 1f);
 		StartupTrace.Step(57, "");
 		GameObject lightRoot = GameObject.Find(LightRootNameSource.Value());
 		StartupTrace.Step(59, "");
