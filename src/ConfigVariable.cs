@@ -253,8 +253,7 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
 
     public string GetValueText() {
         string format = FloatFormatText.Format();
-        VariableType currentType = type;
-        switch (currentType) {
+        switch (type) {
             case VariableType.String: {
                 return stringValue;
             }

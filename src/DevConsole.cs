@@ -606,9 +606,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             if (args.Length > 1) {
                 target.SetActive(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0);
             }
-            string label = ConsoleText.ToggleObjectLabel();
-            bool active = target.activeSelf;
-            Print(label + active.ToString());
+            Print(ConsoleText.ToggleObjectLabel() + target.activeSelf.ToString());
             break;
         }
         case 蓀蕂煜沪驆疱闬繨.CommandId.FeatureEnable:
@@ -1818,8 +1816,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         // While Backspace is held, one character is removed every 0.1 s. After more than 10
         // repeats (about a second) the whole input is cleared.
         if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.Backspace) && input.Length > 0 && now - lastBackspace > 0.1f) {
-            int length = input.Length;
-            input = input.Substring(0, length - 1);
+            input = input.Substring(0, input.Length - 1);
             lastBackspace = now;
             backspaceRepeat++;
             if (backspaceRepeat > 10) {
