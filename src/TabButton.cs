@@ -54,14 +54,14 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
                 expiring = false;
             }
         }
-        bool flag = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.笼袙羉甗鮏妄年惺.Count <= 0U && ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
-        bool flag2 = ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.踦墥媣子陝锎揣怪, this.殟虖进迲螸朥聚棑);
+        bool hovered = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.笼袙羉甗鮏妄年惺.Count <= 0U && ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
+        bool focused = ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.踦墥媣子陝锎揣怪, this.殟虖进迲螸朥聚棑);
 
-        if (flag && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count)) {
-            flag = false;
-            flag2 = false;
+        if (hovered && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count)) {
+            hovered = false;
+            focused = false;
         }
-        if (flag) {
+        if (hovered) {
             tint.a *= 1.5f;
         }
         Texts.DrawTooltip(this.label, rect, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TooltipFont, tint);
@@ -78,7 +78,7 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         }
         if (icon != null) {
             Color col2 = (expiring ? expiringColor : tint);
-            if (flag | flag2) {
+            if (hovered | focused) {
                 col2 = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4278231295U);
             }
             繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x), (float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y - 1), icon, col2, drawFlags);
