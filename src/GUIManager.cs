@@ -8,7 +8,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         this.癴璢膉浕悶羊椾祈.Clear();
         this.垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, 簛鍏鰿阎挱绛奪嗛>();
-        string[] array = asset.text.Split(new char[]
+        string[] lines = asset.text.Split(new char[]
         {
             '\n',
             '\r'
@@ -20,12 +20,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             '"'
         };
         int i = 0;
-        while (i < array.Length)
+        while (i < lines.Length)
         {
-            string text = array[i].Trim();
+            string line = lines[i].Trim();
             // Lines shorter than three characters cannot hold a key, an equals sign and a value;
             // lines starting with // are comments.
-            if (text.Length < 3 || (text[0] == '/' && text[1] == '/'))
+            if (line.Length < 3 || (line[0] == '/' && line[1] == '/'))
             {
                 i++;
             }
@@ -33,37 +33,37 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             {
                 // A kept line is assumed to contain '='; if it has none, IndexOf returns -1 and
                 // Substring throws.
-                int num = text.IndexOf('=');
-                string text2 = text.Substring(0, num).Trim(trimChars);
-                string text3 = text.Substring(num + 1).Trim(trimChars);
+                int equalsIndex = line.IndexOf('=');
+                string key = line.Substring(0, equalsIndex).Trim(trimChars);
+                string value = line.Substring(equalsIndex + 1).Trim(trimChars);
                 i++;
                 // Following lines without '=' continue the value and are appended with no
                 // separator, until the next key line or a // comment line.
-                while (i < array.Length)
+                while (i < lines.Length)
                 {
-                    if (array[i].IndexOf('=') >= 0)
+                    if (lines[i].IndexOf('=') >= 0)
                     {
                         break;
                     }
-                    string text4 = array[i].Trim(trimChars);
-                    if (text4.Length > 1 && text4[0] == '/' && text4[1] == '/')
+                    string continuation = lines[i].Trim(trimChars);
+                    if (continuation.Length > 1 && continuation[0] == '/' && continuation[1] == '/')
                     {
                         break;
                     }
-                    text3 += text4;
+                    value += continuation;
                     i++;
                 }
                 // Keys are stored lower-case, so lookups must lower-case too; e.g. "Title" and
                 // "TITLE" both become "title".
-                text2 = text2.ToLower();
+                key = key.ToLower();
                 // On a duplicate key the first entry wins and later ones are ignored.
-                if (!this.癴璢膉浕悶羊椾祈.ContainsKey(text2))
+                if (!this.癴璢膉浕悶羊椾祈.ContainsKey(key))
                 {
                     // Substitutions run only on values that are actually stored, after
                     // continuation lines are joined; a blank mark matches nothing.
-                    text3 = 嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏() == "" ? text3 : text3.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
-                    text3 = 殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺() == "" ? text3 : text3.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
-                    this.癴璢膉浕悶羊椾祈.Add(text2, text3);
+                    value = 嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏() == "" ? value : value.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
+                    value = 殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺() == "" ? value : value.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
+                    this.癴璢膉浕悶羊椾祈.Add(key, value);
                 }
             }
         }
@@ -90,16 +90,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             stringSize.y = (float)height;
             flags |= 4UL;
         }
-        int num = (int)stringSize.x;
+        int textWidth = (int)stringSize.x;
         // halign 0 centres on x and 1 right-aligns to x; any other value leaves x as the left
         // edge. For a 60-pixel string at x=100, align 0 gives x=70 and align 1 gives x=40.
         switch (halign)
         {
             case 0:
-                x -= num / 2;
+                x -= textWidth / 2;
                 break;
             case 1:
-                x -= num;
+                x -= textWidth;
                 break;
         }
         嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
@@ -145,38 +145,38 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             }
             icon = this.聬棙絣稧河琐帠嬪;
         }
-        Color color = new Color(1f, 1f, 1f, alpha);
-        Color color2 = color;
+        Color iconColor = new Color(1f, 1f, 1f, alpha);
+        Color frameColor = iconColor;
         // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
         // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
         if (!position.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false)))
         {
-            color2 *= 0.9f;
+            frameColor *= 0.9f;
         }
         else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
         {
-            color2 *= 1.2f;
+            frameColor *= 1.2f;
         }
-        this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * color2);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color2);
-        this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * color, 524294UL);
+        this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * frameColor);
+        this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * frameColor);
+        this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * iconColor, 524294UL);
     }
 
     public void 顧釕鏏屪駻蹽瘘咰(uint group_id)
     {
         // Matches are collected first so that UpdateElement can change the element list without
         // disturbing this scan.
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        List<嘡趟辋钩紐臫蔓蓙> matches = new List<嘡趟辋钩紐臫蔓蓙>();
         for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
         {
             if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
             {
-                list.Add(this.挥棊徇贂墺詸錟艴[i]);
+                matches.Add(this.挥棊徇贂墺詸錟艴[i]);
             }
         }
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < matches.Count; i++)
         {
-            this.UpdateElement(list[i]);
+            this.UpdateElement(matches[i]);
         }
     }
 

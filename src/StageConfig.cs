@@ -19,9 +19,9 @@ public class StageConfig
 			if (states != null)
 			{
 				string text = "";
-				foreach (int num in states)
+				foreach (int state in states)
 				{
-					text += ((num != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
+					text += ((state != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
 				}
 				壆廒葕彻馑漳搛劔.Print(segment.Name + Strings04.Separator() + text, 0UL, 0U);
 			}
@@ -49,34 +49,34 @@ public class StageConfig
 		}
 		else if ((segment.Name == Strings06.SplitSegmentName() && this.HasEvent(GameData.EventType.SplitStart)) || (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered)))
 		{
-			int num = segment.GetPartCount();
-			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref num, 2);
-			segment.States = new int[num];
+			int partCount = segment.GetPartCount();
+			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref partCount, 2);
+			segment.States = new int[partCount];
 			segment.States[0] = 2;
 		}
 		segment.ChannelA = (segment.ChannelB = -1);
-		int[] array = config.ColorARGBVal(name + Strings08.ChannelSuffix());
-		if (array != null)
+		int[] channels = config.ColorARGBVal(name + Strings08.ChannelSuffix());
+		if (channels != null)
 		{
-			if (array.Length != 0)
+			if (channels.Length != 0)
 			{
-				segment.ChannelA = array[0];
+				segment.ChannelA = channels[0];
 			}
-			if (array.Length > 1)
+			if (channels.Length > 1)
 			{
-				segment.ChannelB = array[1];
+				segment.ChannelB = channels[1];
 			}
 		}
 		if (segment.States == null)
 		{
 			if ((segment.LoopFlags & 64U) != 0U)
 			{
-				int num2 = segment.GetPartCount();
-				if (num2 < 1)
+				int partCount = segment.GetPartCount();
+				if (partCount < 1)
 				{
 					return;
 				}
-				segment.States = new int[num2];
+				segment.States = new int[partCount];
 				segment.States[0] = 2;
 				if ((segment.LoopFlags & 128U) == 0U)
 				{
@@ -115,13 +115,13 @@ public class StageConfig
 		{
 			if (segment.States != null)
 			{
-				bool flag = false;
+				bool groupLabelAdded = false;
 				for (int i = 0; i < segment.States.Length; i++)
 				{
-					string text2 = (segment.Labels != null) ? segment.Labels[i] : segment.Label;
-					if (!(text2 == Strings14.HiddenLabel()))
+					string label = (segment.Labels != null) ? segment.Labels[i] : segment.Label;
+					if (!(label == Strings14.HiddenLabel()))
 					{
-						if (text2 == null)
+						if (label == null)
 						{
 							if (segment.Name == Strings15.MultiSegmentName()
 								&& this.GetPlayerCount() > 1)
@@ -130,23 +130,23 @@ public class StageConfig
 								{
 									continue;
 								}
-								text2 = Strings16.PlayerLabelPrefix() + this.players[i - 1].RoundCount;
+								label = Strings16.PlayerLabelPrefix() + this.players[i - 1].RoundCount;
 							}
-							if (text2 == null)
+							if (label == null)
 							{
 								continue;
 							}
 						}
 						if (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered))
 						{
-							text2 = text2 + Strings04.Separator() + (i + 1).ToString();
+							label = label + Strings04.Separator() + (i + 1).ToString();
 						}
-						if (segment.States.Length > 1 && segment.Labels != null && !flag)
+						if (segment.States.Length > 1 && segment.Labels != null && !groupLabelAdded)
 						{
 							text = text + Strings17.GroupLabelPrefix() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(segment.Label, false);
-							flag = true;
+							groupLabelAdded = true;
 						}
-						凶淬捄尥檞偑襱臈.AppendStatus(ref text, text2, segment.States[i] != 0, flag);
+						凶淬捄尥檞偑襱臈.AppendStatus(ref text, label, segment.States[i] != 0, groupLabelAdded);
 					}
 				}
 			}
@@ -196,32 +196,32 @@ public class StageConfig
 			segment.Name = name;
 			segment.Kind = segment.GetKind(name);
 			segment.IsInherited = false;
-			string[] array = text.Split(new char[]
+			string[] fields = text.Split(new char[]
 			{
 				' ',
 				'\t'
 			}, StringSplitOptions.RemoveEmptyEntries);
-			segment.Start = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[0]));
-			segment.End = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[1]));
+			segment.Start = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[0]));
+			segment.End = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[1]));
 			segment.Margin = 0;
 			if (config.ParseInt(name + Strings18.MarginSuffix(), ref segment.Margin))
 			{
 				segment.Margin = Mathf.RoundToInt(0.1f + this.scale * (float)segment.Margin);
 			}
-			segment.Speed = ((array.Length > 2) ? 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(array[2]) : 0f);
-			if (array.Length > 3)
+			segment.Speed = ((fields.Length > 2) ? 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(fields[2]) : 0f);
+			if (fields.Length > 3)
 			{
-				string[] array2 = array[3].Split(new char[]
+				string[] objectNames = fields[3].Split(new char[]
 				{
 					','
 				}, StringSplitOptions.RemoveEmptyEntries);
-				segment.Objects = new GameObject[array2.Length];
-				for (int i = 0; i < array2.Length; i++)
+				segment.Objects = new GameObject[objectNames.Length];
+				for (int i = 0; i < objectNames.Length; i++)
 				{
-					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetObjectWithName(array2[i], 0, false);
+					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetObjectWithName(objectNames[i], 0, false);
 					if (meshRenderer == null)
 					{
-						Debug.LogWarning(Strings19.MissingObjectPrefix() + array2[i] + Strings20.MissingObjectInfix() + name);
+						Debug.LogWarning(Strings19.MissingObjectPrefix() + objectNames[i] + Strings20.MissingObjectInfix() + name);
 					}
 					else
 					{
@@ -245,10 +245,10 @@ public class StageConfig
 			config.GetValue(name + Strings25.LabelSuffix(), ref segment.Label);
 			if ((segment.LoopFlags & 64U) != 0U)
 			{
-				string text2 = null;
-				if (config.GetValue(name + Strings05.LabelsSuffix(), ref text2))
+				string labelList = null;
+				if (config.GetValue(name + Strings05.LabelsSuffix(), ref labelList))
 				{
-					segment.Labels = text2.Split(new char[]
+					segment.Labels = labelList.Split(new char[]
 					{
 						','
 					});
@@ -296,21 +296,21 @@ public class StageConfig
 
 	public int CountOpenStates()
 	{
-		int num = 0;
+		int openCount = 0;
 		foreach (Segment segment in this.segments)
 		{
 			if (segment.States != null && (segment.Name != Strings15.MultiSegmentName() || this.GetPlayerCount() >= 2))
 			{
-				foreach (int num2 in segment.States)
+				foreach (int state in segment.States)
 				{
-					if (num2 == 0)
+					if (state == 0)
 					{
-						num++;
+						openCount++;
 					}
 				}
 			}
 		}
-		return num;
+		return openCount;
 	}
 
 	public static string Text06()
@@ -385,12 +385,12 @@ public class StageConfig
 				this.slots[i].Reset();
 			}
 		}
-		Segment[] array2 = this.extraSegments;
-		if (array2 != null)
+		Segment[] extras = this.extraSegments;
+		if (extras != null)
 		{
-			for (int j = 0; j < array2.Length; j++)
+			for (int j = 0; j < extras.Length; j++)
 			{
-				array2[j].Reset();
+				extras[j].Reset();
 			}
 		}
 	}
@@ -417,8 +417,8 @@ public class StageConfig
 			Segment segment = this.slots[15];
 			if (segment != null)
 			{
-				float num = this.tickRate * (float)this.durationTicks;
-				segment.Speed = (float)(segment.End - segment.Start) / num;
+				float totalTime = this.tickRate * (float)this.durationTicks;
+				segment.Speed = (float)(segment.End - segment.Start) / totalTime;
 				return;
 			}
 			Debug.LogWarning(Strings23.MissingTimedSlot());
@@ -559,21 +559,21 @@ public class StageConfig
 		{
 			return null;
 		}
-		int num = Array.IndexOf<string>(GameData.Tables.SlotNames, name);
-		if (num >= 0)
+		int index = Array.IndexOf<string>(GameData.Tables.SlotNames, name);
+		if (index >= 0)
 		{
-			return this.slots[num];
+			return this.slots[index];
 		}
 		if (this.extraSegments != null)
 		{
-			num = 0;
-			while (num < this.extraSegments.Length)
+			index = 0;
+			while (index < this.extraSegments.Length)
 			{
-				if (this.extraSegments[num].Name == name)
+				if (this.extraSegments[index].Name == name)
 				{
-					return this.extraSegments[num];
+					return this.extraSegments[index];
 				}
-				num++;
+				index++;
 			}
 		}
 		string text = name;
@@ -838,88 +838,88 @@ public class StageConfig
 			this.altSegmentE = this.LoadSegment(config, Strings12.AltSegmentEName(), false, null);
 		}
 		this.MergeMissing(ref this.multiSegment, ref this.pairedSegment);
-		int num = 0;
-		while (num < this.slots.Length)
+		int slotIndex = 0;
+		while (slotIndex < this.slots.Length)
 		{
-			bool disabled = GameData.Tables.SlotInfos[num].RequiredFlags != 0U && (this.flags & GameData.Tables.SlotInfos[num].RequiredFlags) == 0U;
-			this.slots[num] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + (num + 1));
-			if (this.slots[num] == null)
+			bool disabled = GameData.Tables.SlotInfos[slotIndex].RequiredFlags != 0U && (this.flags & GameData.Tables.SlotInfos[slotIndex].RequiredFlags) == 0U;
+			this.slots[slotIndex] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + (slotIndex + 1));
+			if (this.slots[slotIndex] == null)
 			{
-				this.slots[num] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + GameData.Tables.SlotNames[num]);
-				if (this.slots[num] == null && num == 3)
+				this.slots[slotIndex] = this.LoadSlotSegment(config, Strings09.SlotPrefix() + GameData.Tables.SlotNames[slotIndex]);
+				if (this.slots[slotIndex] == null && slotIndex == 3)
 				{
-					this.slots[num] = this.LoadSlotSegment(config, Strings89.FallbackSlotName());
+					this.slots[slotIndex] = this.LoadSlotSegment(config, Strings89.FallbackSlotName());
 				}
 			}
-			if (this.slots[num] != null)
+			if (this.slots[slotIndex] != null)
 			{
-				this.slots[num].IsDisabled = disabled;
+				this.slots[slotIndex].IsDisabled = disabled;
 			}
 			if (disabled)
 			{
-				this.segments.Remove(this.slots[num]);
+				this.segments.Remove(this.slots[slotIndex]);
 			}
-			num++;
+			slotIndex++;
 		}
 		string text = "";
 		if (config.GetValue(Strings90.ExtraSegmentsKey(), ref text))
 		{
-			string[] array = text.Split(new char[]
+			string[] extraNames = text.Split(new char[]
 			{
 				','
 			}, StringSplitOptions.RemoveEmptyEntries);
-			if (array.Length != 0)
+			if (extraNames.Length != 0)
 			{
-				this.extraSegments = new Segment[array.Length];
-				for (int i = 0; i < array.Length; i++)
+				this.extraSegments = new Segment[extraNames.Length];
+				for (int i = 0; i < extraNames.Length; i++)
 				{
-					this.extraSegments[i] = this.LoadSegment(config, array[i], false, null);
+					this.extraSegments[i] = this.LoadSegment(config, extraNames[i], false, null);
 				}
 			}
 		}
 		this.roundCount = 10;
 		config.ParseInt(PlayerSetup.RoundCountKey(), ref this.roundCount);
-		long num2 = 300L;
-		config.ParseLong(Strings91.TickLengthKey(), ref num2);
-		this.tickRate = 1f / ((float)num2 / 60f);
-		int[] array2 = config.ColorARGBVal(Strings92.LimitsKey());
-		if (array2 != null)
+		long tickLength = 300L;
+		config.ParseLong(Strings91.TickLengthKey(), ref tickLength);
+		this.tickRate = 1f / ((float)tickLength / 60f);
+		int[] limits = config.ColorARGBVal(Strings92.LimitsKey());
+		if (limits != null)
 		{
-			if (array2.Length != 0)
+			if (limits.Length != 0)
 			{
-				this.limitMinA = array2[0];
+				this.limitMinA = limits[0];
 			}
-			if (array2.Length > 1)
+			if (limits.Length > 1)
 			{
-				this.limitMaxA = array2[1];
+				this.limitMaxA = limits[1];
 			}
-			if (array2.Length > 2)
+			if (limits.Length > 2)
 			{
-				this.limitMinB = array2[2];
+				this.limitMinB = limits[2];
 			}
 			else
 			{
 				this.limitMinB = this.limitMinA;
 			}
-			if (array2.Length > 3)
+			if (limits.Length > 3)
 			{
-				this.limitMaxB = array2[3];
+				this.limitMaxB = limits[3];
 			}
 			else
 			{
 				this.limitMaxB = this.limitMaxA;
 			}
-			if (array2.Length > 4)
+			if (limits.Length > 4)
 			{
-				this.limitExtraA = array2[4];
+				this.limitExtraA = limits[4];
 			}
 			else
 			{
 				this.limitExtraA = 0;
 			}
-			if (array2.Length > 5)
+			if (limits.Length > 5)
 			{
-				this.limitExtraB = array2[5];
+				this.limitExtraB = limits[5];
 			}
 			else
 			{
@@ -959,8 +959,8 @@ public class StageConfig
 		config.FillFloats(Strings103.RangeBKey(), this.rangeB);
 		config.FillFloats(Strings104.RangeAKey(), this.rangeA);
 		this.UpdateTimedSpeed();
-		int num3 = this.GetPlayerCount();
-		for (int i = 0; i < num3; i++)
+		int playerCount = this.GetPlayerCount();
+		for (int i = 0; i < playerCount; i++)
 		{
 			string playerText = "";
 			if (config.GetValue(Strings47.PlayerKeyPrefix() + (i + 1), ref playerText))
@@ -972,104 +972,104 @@ public class StageConfig
 				this.SetDefaultEffectNames(i);
 			}
 		}
-		string text2 = "";
+		string blockHeader = "";
 		凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.EventIndex = 0;
 		int j = 0;
 		for (;;)
 		{
-			string text3 = "";
-			string text4 = "";
-			if (!config.GetEntry(j, out text3, out text4))
+			string key = "";
+			string value = "";
+			if (!config.GetEntry(j, out key, out value))
 			{
 				break;
 			}
-			if (text3.IndexOf('{') >= 0 || text4.IndexOf('{') >= 0)
+			if (key.IndexOf('{') >= 0 || value.IndexOf('{') >= 0)
 			{
-				text2 = text3;
-				int num4 = text2.IndexOf('{');
-				if (num4 >= 0)
+				blockHeader = key;
+				int braceIndex = blockHeader.IndexOf('{');
+				if (braceIndex >= 0)
 				{
-					text2 = text2.Substring(num4);
+					blockHeader = blockHeader.Substring(braceIndex);
 				}
-				text2 = text2.Trim();
+				blockHeader = blockHeader.Trim();
 			}
-			else if (text3.IndexOf('}') >= 0)
+			else if (key.IndexOf('}') >= 0)
 			{
-				text2 = "";
+				blockHeader = "";
 			}
-			else if (text3[0] == '#')
+			else if (key[0] == '#')
 			{
-				int num5 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(text3.Substring(1));
-				string[] array3 = text4.Split(new char[]
+				int position = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(key.Substring(1));
+				string[] eventFields = value.Split(new char[]
 				{
 					' ',
 					'\t'
 				}, StringSplitOptions.RemoveEmptyEntries);
-				if (array3 != null && array3.Length != 0)
+				if (eventFields != null && eventFields.Length != 0)
 				{
 					StageEvent stageEvent = new StageEvent();
-					stageEvent.TargetName = text2;
-					stageEvent.Type = GameData.Tables.ParseEventType(array3[0]);
+					stageEvent.TargetName = blockHeader;
+					stageEvent.Type = GameData.Tables.ParseEventType(eventFields[0]);
 					if (stageEvent.Type == GameData.EventType.None)
 					{
-						壆廒葕彻馑漳搛劔.Print(StageEvent.UnknownTypeMessage() + array3[0], 0UL, 0U);
+						壆廒葕彻馑漳搛劔.Print(StageEvent.UnknownTypeMessage() + eventFields[0], 0UL, 0U);
 					}
 					else
 					{
-						stageEvent.Position = Mathf.RoundToInt(this.scale * (float)num5);
-						string text5 = (array3.Length > 1) ? array3[1] : "";
-						string text6 = (array3.Length > 2) ? array3[2] : "";
-						string text7 = (array3.Length > 3) ? array3[3] : "";
-						if (text5 != "" && text5[0] == '/' && text5[1] == '/')
+						stageEvent.Position = Mathf.RoundToInt(this.scale * (float)position);
+						string eventText = (eventFields.Length > 1) ? eventFields[1] : "";
+						string targetName = (eventFields.Length > 2) ? eventFields[2] : "";
+						string query = (eventFields.Length > 3) ? eventFields[3] : "";
+						if (eventText != "" && eventText[0] == '/' && eventText[1] == '/')
 						{
-							text5 = "";
-							text6 = "";
-							text7 = "";
+							eventText = "";
+							targetName = "";
+							query = "";
 						}
-						if (text6 != "" && text6[0] == '/' && text6[1] == '/')
+						if (targetName != "" && targetName[0] == '/' && targetName[1] == '/')
 						{
-							text6 = "";
-							text7 = "";
+							targetName = "";
+							query = "";
 						}
-						if (text7 != "" && text7[0] == '/' && text7[1] == '/')
+						if (query != "" && query[0] == '/' && query[1] == '/')
 						{
-							text7 = "";
+							query = "";
 						}
-						if (text5 != "" && text5[0] == '?')
+						if (eventText != "" && eventText[0] == '?')
 						{
-							text7 = text5;
-							text5 = "";
-							text6 = "";
+							query = eventText;
+							eventText = "";
+							targetName = "";
 						}
-						if (text6 != "" && text6[0] == '?')
+						if (targetName != "" && targetName[0] == '?')
 						{
-							text7 = text6;
-							text6 = "";
+							query = targetName;
+							targetName = "";
 						}
-						if (text5 != "")
+						if (eventText != "")
 						{
-							stageEvent.Text = text5.Replace('%', ' ');
+							stageEvent.Text = eventText.Replace('%', ' ');
 						}
-						if (text6 != "")
+						if (targetName != "")
 						{
-							stageEvent.TargetName = text6;
+							stageEvent.TargetName = targetName;
 						}
-						if (text7 != "" && text7[0] == '?')
+						if (query != "" && query[0] == '?')
 						{
-							text7 = text7.Substring(1);
-							string[] array4 = text7.Split(new char[]
+							query = query.Substring(1);
+							string[] parameters = query.Split(new char[]
 							{
 								'&'
 							});
-							foreach (string text8 in array4)
+							foreach (string parameter in parameters)
 							{
-								string[] array6 = text8.Split(new char[]
+								string[] pair = parameter.Split(new char[]
 								{
 									'='
 								});
-								if (array6 != null && array6[0] == Strings91.ParameterKey())
+								if (pair != null && pair[0] == Strings91.ParameterKey())
 								{
-									stageEvent.SetParameter(array6[1]);
+									stageEvent.SetParameter(pair[1]);
 								}
 							}
 						}
@@ -1077,33 +1077,33 @@ public class StageConfig
 						if (stageEvent.Type == GameData.EventType.Begin)
 						{
 							Segment segment = this.FindSegment(Strings39.NamePrefix() + stageEvent.TargetName);
-							float num6 = (segment != null) ? (0.05f * segment.Speed) : 2f;
-							恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref num6, 1f);
-							int num7 = stageEvent.Position + Mathf.RoundToInt(num6);
-							if (segment != null && num7 >= segment.End)
+							float endOffset = (segment != null) ? (0.05f * segment.Speed) : 2f;
+							恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref endOffset, 1f);
+							int endPosition = stageEvent.Position + Mathf.RoundToInt(endOffset);
+							if (segment != null && endPosition >= segment.End)
 							{
-								num7 = segment.End;
+								endPosition = segment.End;
 							}
-							StageEvent stageEvent2 = new StageEvent();
-							stageEvent2.Type = GameData.EventType.End;
-							stageEvent2.Position = num7;
-							stageEvent2.Text = stageEvent.Text;
-							stageEvent2.TargetName = stageEvent.TargetName;
-							stageEvent2.Flags = (GameData.EventFlagAuto | GameData.EventFlagHidden);
-							this.events.Add(stageEvent2);
+							StageEvent endEvent = new StageEvent();
+							endEvent.Type = GameData.EventType.End;
+							endEvent.Position = endPosition;
+							endEvent.Text = stageEvent.Text;
+							endEvent.TargetName = stageEvent.TargetName;
+							endEvent.Flags = (GameData.EventFlagAuto | GameData.EventFlagHidden);
+							this.events.Add(endEvent);
 						}
 					}
 				}
 			}
 			j++;
 		}
-		Segment[] array7 = this.slots;
-		for (int i = 0; i < array7.Length; i++)
+		Segment[] slotSegments = this.slots;
+		for (int i = 0; i < slotSegments.Length; i++)
 		{
-			Segment segment2 = array7[i];
-			if (segment2 != null)
+			Segment slotSegment = slotSegments[i];
+			if (slotSegment != null)
 			{
-				this.InitStates(segment2, config);
+				this.InitStates(slotSegment, config);
 			}
 		}
 		if ((this.extraFlags & 256U) != 0U)

@@ -41,29 +41,29 @@ public class WOG : MonoBehaviour
 
 		// AddComponent calls Awake on the new component at once, so each part added below already
 		// sees instance and canvas set.
-		GameObject Eu = GameObject.Find(CameraNameSource.Value());
+		GameObject cameraObject = GameObject.Find(CameraNameSource.Value());
 		StartupTrace.Step(53, "");
-		Eu.AddComponent<CameraRig>();
+		cameraObject.AddComponent<CameraRig>();
 		StartupTrace.Step(54, "");
 		WOG.canvas = new 軸渭诟原塤嚙闈脣( CanvasArgSource.Value(), WOG.CanvasSize, WOG.CanvasSize, false );
 		StartupTrace.Step(55, "");
 		// Adds the background region (rows 0 to 179) and the bar region (rows 182 to 191); rows 180,
 		// 181 and 192 to 255 belong to neither.
-		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 256f, 180f, BackgroundColorSource.Value(), 1f);
+		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 0f, WOG.CanvasSize, WOG.ViewHeight, BackgroundColorSource.Value(), 1f);
 		StartupTrace.Step(56, "");
-		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 182f, 256f, 10f, BarColorSource.Value(), 1f);
+		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 182f, WOG.CanvasSize, 10f, BarColorSource.Value(), 1f);
 		StartupTrace.Step(57, "");
-		GameObject LigG = GameObject.Find(LightRootNameSource.Value());
+		GameObject lightRoot = GameObject.Find(LightRootNameSource.Value());
 		StartupTrace.Step(59, "");
-		LightC chG = LigG.AddComponent<LightC>();
+		LightC lightController = lightRoot.AddComponent<LightC>();
 		StartupTrace.Step(60, "");
-		chG.primaryLight = GameObject.Find(PrimaryLightNameSource.Value()).GetComponent<Light>();
+		lightController.primaryLight = GameObject.Find(PrimaryLightNameSource.Value()).GetComponent<Light>();
 		StartupTrace.Step(61, "");
-		chG.secondaryLight = GameObject.Find(SecondaryLightNameSource.Value()).GetComponent<Light>();
+		lightController.secondaryLight = GameObject.Find(SecondaryLightNameSource.Value()).GetComponent<Light>();
 		StartupTrace.Step(62, "");
 		// A name that is not found already throws above, so this check only catches an object
 		// found without a Light.
-		if (chG.primaryLight == null)
+		if (lightController.primaryLight == null)
 		{
 			StartupTrace.Error(MissingLightMessageSource.Value());
 		}
@@ -340,13 +340,13 @@ public class DestroyRockets : MonoBehaviour
 		// several of its colliders is pushed and hit once per collider.
 		foreach (Collider collider in Physics.OverlapSphere(base.transform.position, this.explosionRadius))
 		{
-			Rigidbody component = collider.GetComponent<Rigidbody>();
-			if (component)
+			Rigidbody body = collider.GetComponent<Rigidbody>();
+			if (body)
 			{
-				component.AddExplosionForce(this.explosionPower, base.transform.position, this.explosionRadius);
+				body.AddExplosionForce(this.explosionPower, base.transform.position, this.explosionRadius);
 				// The damage is always 1, which passes the damage >= 1 check in the receivers;
 				// parents of the body are reached too.
-				component.SendMessageUpwards("ApplyHit", 1, SendMessageOptions.DontRequireReceiver);
+				body.SendMessageUpwards("ApplyHit", 1, SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		this.KillRocket();
@@ -498,8 +498,8 @@ public class HandsWawing : MonoBehaviour
 
 	private void FixedUpdate()
 	{
-		Vector3 vector = this.pos0.TransformPoint(0f, 0f, 0f);
-		Vector3 vector3 = this.pos2.TransformPoint(0f, 0f, 0f);
+		Vector3 restPosition = this.pos0.TransformPoint(0f, 0f, 0f);
+		Vector3 firingPosition = this.pos2.TransformPoint(0f, 0f, 0f);
 		Vector3 localEulerAngles = base.transform.localEulerAngles;
 		this.counter++;
 		// The sway runs once every delley fixed steps; at 0 it runs every step.
@@ -512,7 +512,7 @@ public class HandsWawing : MonoBehaviour
 				// Resting restores the step interval to 5, undoing the speed-up of the later
 				// phases.
 				this.delley = 5;
-				base.transform.position = Vector3.SmoothDamp(base.transform.position, vector, ref this.netral, 0.5f);
+				base.transform.position = Vector3.SmoothDamp(base.transform.position, restPosition, ref this.netral, 0.5f);
 				this.angX = 0f;
 				this.angY = 0f;
 				this.angZ = 0f;
@@ -597,7 +597,7 @@ public class HandsWawing : MonoBehaviour
 		if (LevelManager.fireTip == 2 && Input.GetMouseButton(0) && LevelManager.caseCount > 0)
 		{
 			// netral is the SmoothDamp velocity shared by every move toward pos0 and pos2.
-			base.transform.position = Vector3.SmoothDamp(base.transform.position, vector3, ref this.netral, 0.4f);
+			base.transform.position = Vector3.SmoothDamp(base.transform.position, firingPosition, ref this.netral, 0.4f);
 			this.angX -= this.angDelta;
 			localEulerAngles = base.transform.localEulerAngles;
 			localEulerAngles.x = this.angX;
@@ -608,7 +608,7 @@ public class HandsWawing : MonoBehaviour
 		}
 		if (LevelManager.fireTip == 2)
 		{
-			base.transform.position = Vector3.SmoothDamp(base.transform.position, vector, ref this.netral, 0.1f);
+			base.transform.position = Vector3.SmoothDamp(base.transform.position, restPosition, ref this.netral, 0.1f);
 			if (Input.GetMouseButtonUp(0))
 			{
 				// Releasing the button restarts the timeline, so the hands go back to rest first.
