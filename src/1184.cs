@@ -1,9 +1,9 @@
 using System;
 using UnityEngine;
 
-public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+public partial class MainGameController : AccessoryBase
 {
-    public void 琪簻煃缴漕枥兙栘()
+    public void TickGame()
     {
         try
         {
@@ -17,37 +17,37 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             }
             if (!歠礷搐黍閆挹荳噗())
             {
-                弖壨溭鳆鈬毤焒蘨 += 宒背瑝塡儶翽猸崥();
+                playTime += GetFrameDeltaTime();
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1566);
-            double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+            GameLog.RecordCode(1566);
+            double now = Util.GetRealTime();
             // Runs only when the field is set and more than 0.5 has passed since the stored time.
             if (meshRenderers != null && now - 棩荷禕龐攴鵅态愲 > 0.5)
             {
                 室膟鏞炿鰁秇鰦麆();
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1571);
-            拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼.粬蟐砩聨餢嶁懊矝();
+            GameLog.RecordCode(1571);
+            HttpRequestQueue.SharedQueue.UpdateRequests();
             // Returning here also skips the marker positions and every later step.
             if (!硺饪卿訽篸讍凼灇)
             {
                 return;
             }
-            if (楚瓈攱鱈埾蛑竎鏝.诐圥覙啔胹滦熛脤())
+            if (楚瓈攱鱈埾蛑竎鏝.GetBool())
             {
                 if (狸踎蟃鮊殜謚湵鯿 != null)
                 {
-                    壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(桑倨袹魠帏螯瘑濤.血瘐阳耡鬊歙韁袱(), 禗狈垰跁錳弥莒偵.報貲憓祣蹯曘舌蜓() + 狸踎蟃鮊殜謚湵鯿.儚釦熉鯏僙頫岾疏() + 啂閟隟僼捤騣鎵瑧() + 狸踎蟃鮊殜謚湵鯿.transform.eulerAngles + 啂閟隟僼捤騣鎵瑧() + 狸踎蟃鮊殜謚湵鯿.transform.hasChanged);
+                    DeveloperConsole.ShowWatch(桑倨袹魠帏螯瘑濤.血瘐阳耡鬊歙韁袱(), 禗狈垰跁錳弥莒偵.報貲憓祣蹯曘舌蜓() + 狸踎蟃鮊殜謚湵鯿.儚釦熉鯏僙頫岾疏() + 啂閟隟僼捤騣鎵瑧() + 狸踎蟃鮊殜謚湵鯿.transform.eulerAngles + 啂閟隟僼捤騣鎵瑧() + 狸踎蟃鮊殜謚湵鯿.transform.hasChanged);
                 }
-                壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(鎝椩絉朒笵媆悄襇.嬌刮郙閕樑隰箠猳(), 牚蟹谦鐠欄彩煖齰.跢焠贅啑蝀怸槓禇() + 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() + 睽鮥僅廇欢矢噖膏.攖嵾肯棺櫷覦竀惏.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 骼粷謃茿蛿鲥添橻.崁睏饘点剼緁汮睞() + 睽鮥僅廇欢矢噖膏.鸰絁闖騫搃鍆鴕焩.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() + 睽鮥僅廇欢矢噖膏.濊遗敒釦倲顬譏筿.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()));
+                DeveloperConsole.ShowWatch(鎝椩絉朒笵媆悄襇.嬌刮郙閕樑隰箠猳(), 牚蟹谦鐠欄彩煖齰.跢焠贅啑蝀怸槓禇() + 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() + 睽鮥僅廇欢矢噖膏.攖嵾肯棺櫷覦竀惏.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 骼粷謃茿蛿鲥添橻.崁睏饘点剼緁汮睞() + 睽鮥僅廇欢矢噖膏.鸰絁闖騫搃鍆鴕焩.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() + 睽鮥僅廇欢矢噖膏.濊遗敒釦倲顬譏筿.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()));
             }
-            暜娯睡秧炈茂屳瘜.聽瘚籆啲圄筂麪檴(恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃());
+            暜娯睡秧炈茂屳瘜.聽瘚籆啲圄筂麪檴(Util.DeltaTime());
             // Dividing is only done above 2.0, so the divisor is never zero. With 10 and 4 the
             // ratio is 0.5 * 10 / 4 = 1.25. The target is only raised, never lowered, and both
             // sources are reset to zero afterwards.
             if (暜娯睡秧炈茂屳瘜.GetValue() > 2.0)
             {
-                double ratio = 0.5f * 葽舝錔堏臂殗妕唻.钛彈鐁竏莕僘藊緔() / 暜娯睡秧炈茂屳瘜.GetValue();
+                double ratio = 0.5f * 葽舝錔堏臂殗妕唻.GetIntValue() / 暜娯睡秧炈茂屳瘜.GetValue();
                 if (ratio > 抾書凇錐遖臁默牐.GetValue())
                 {
                     抾書凇錐遖臁默牐.螹耵鏚靘矵抂粂菒(ratio);
@@ -55,13 +55,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 葽舝錔堏臂殗妕唻.SetValue(0);
                 暜娯睡秧炈茂屳瘜.螹耵鏚靘矵抂粂菒(0.0);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1599);
+            GameLog.RecordCode(1599);
             胬鼣骱敻詀垆忁橕();
-            if (兖釄竢磩猻駤儲悶)
+            if (screenshotRequested)
             {
-                銛彫抳斃隠泲康墠();
+                StartScreenshot();
             }
-            if (!壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
+            if (!DeveloperConsole.IsConsoleVisible())
             {
                 if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0))
                 {
@@ -74,104 +74,104 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     鱨籍桘鞴迯鹮硕埶();
                 }
             }
-            if (衪瑕闒孲劏隘酢趶.诐圥覙啔胹滦熛脤() && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && !艸窟縙邹蘇绷匮躏() && 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.鱔賐耀扭饤潁褨樎() == 0)
+            if (衪瑕闒孲劏隘酢趶.GetBool() && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && !艸窟縙邹蘇绷匮躏() && 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.鱔賐耀扭饤潁褨樎() == 0)
             {
-                GameObject picked = 誑矚搙惖奷娑瞐艵(false, false, 65535);
+                GameObject picked = PickObjectUnderMouse(false, false, 65535);
                 if (picked != null)
                 {
-                    枎萈桗窼厱鏕叄麊(picked.GetComponent<MeshRenderer>());
+                    SelectRenderer(picked.GetComponent<MeshRenderer>());
                 }
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1637);
-            switch (鼵嘊織喫羠閨畘讴)
+            GameLog.RecordCode(1637);
+            switch (gameState)
             {
-                case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
-                case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
-                    switch (艦磕衍闞褝臨越愴)
+                case GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
+                case GameDefinitions.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
+                    switch (gameMode)
                     {
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗:
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹:
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡:
                             铱廸勿鲻尢烺鱈观(彁恔椾庺聣穅血膕);
                             break;
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧:
                             铱廸勿鲻尢烺鱈观(墿瑊噑逄耻鵊鏯臶);
                             break;
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊:
                             铱廸勿鲻尢烺鱈观(珬汹僉悢舫鸄谬末);
                             break;
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩:
                             铱廸勿鲻尢烺鱈观(肬畃譗呴嶓騏澜审() ? 簖灌豏戲膲羋毚樜 : 殪形渮畔努鑍兛釣);
                             break;
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.嵻处黻阛愎纲睫屼:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.嵻处黻阛愎纲睫屼:
                             铱廸勿鲻尢烺鱈观(朋缧漯馷覷旘辅湯);
                             break;
-                        case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤:
+                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤:
                             break;
                     }
                     break;
-                case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鶸嵡縔禩褰媙栚敟:
+                case GameDefinitions.吾鵘勛璼傱櫒矇聫.鶸嵡縔禩褰媙栚敟:
                     // Once 3 seconds have built up without the check succeeding, the else branch
                     // leaves this mode.
                     蹰县艕靡賻暸悅痘 += Time.deltaTime;
                     酟檎甹賻毗笽透抦.午暣皝邑饆谖鱽疫();
                     if (珍夑羥豉唧诖釸発.曡堛鵩浒癡堇攢靄(false))
                     {
-                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.迊粡鉴圗蔿晹蹇曒();
+                        GameGui.Singleton.HideWaitBox();
                         蕈肀悼鲸疕懼負鳻(1);
-                        焸髃邖轝烤痽壳顒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.虎壸遜脒怢鱭鶰灾, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false, "");
+                        焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId.虎壸遜脒怢鱭鶰灾, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false, "");
                     }
                     else if (蹰县艕靡賻暸悅痘 > 3f)
                     {
-                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.迊粡鉴圗蔿晹蹇曒();
-                        趇槁埂鰬埜蚫缢色(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.觰鍜堀孻羥鎫咊堧, "");
+                        GameGui.Singleton.HideWaitBox();
+                        SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.觰鍜堀孻羥鎫咊堧, "");
                     }
                     break;
             }
-            bool isBlocked = 艸窟縙邹蘇绷匮躏() || 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔() != 0;
+            bool isBlocked = 艸窟縙邹蘇绷匮躏() || GameGui.Singleton.GetCurrentGroup() != 0;
             if (isBlocked)
             {
-                if (!悩洴嫸恈棎蚒莹致)
+                if (!cameraViewSaved)
                 {
-                    悩洴嫸恈棎蚒莹致 = true;
+                    cameraViewSaved = true;
                     // Keeps the current value when blocking starts, so it can be handed back when
                     // blocking ends. The flag makes this happen only once per blocked stretch.
                     帀駐沨創猪潠傧簒.暨狆殥毦曞藼姸崯(邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl);
                 }
             }
-            else if (悩洴嫸恈棎蚒莹致)
+            else if (cameraViewSaved)
             {
                 // The flag is cleared even when the restore below is skipped, so a skipped restore
                 // is never retried.
-                悩洴嫸恈棎蚒莹致 = false;
-                if (鎙慅洏颊鰲瓴輳昪.诐圥覙啔胹滦熛脤() && !皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.瀒蔍溔寁圇旐綂钔() && (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖))
+                cameraViewSaved = false;
+                if (鎙慅洏颊鰲瓴輳昪.GetBool() && !UiCamera.ActiveCamera.瀒蔍溔寁圇旐綂钔() && (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖))
                 {
                     邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.廽驎棪缨猔羞筁竽(帀駐沨創猪潠傧簒);
-                    瘺揩拢襪絠罷纽峾 = 0f;
+                    cameraShake = 0f;
                 }
             }
             // The decay is per frame, not per second. Starting from -12, about 139 frames pass
             // before the magnitude drops below 0.01.
-            if (Mathf.Abs(瘺揩拢襪絠罷纽峾) > 0.01)
+            if (Mathf.Abs(cameraShake) > 0.01)
             {
-                float shake = 瘺揩拢襪絠罷纽峾 * 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-                if (鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.葉顼素喆蒤隼栘屦)
+                float shake = cameraShake * Util.DeltaTime();
+                if (gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.葉顼素喆蒤隼栘屦)
                 {
                     shake *= 0.5f;
                 }
                 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.稦囡鶂嬜寏閣咠邙(shake);
-                瘺揩拢襪絠罷纽峾 *= 0.95f;
+                cameraShake *= 0.95f;
             }
             // While this holds, the value is set back to -12 every frame, so decay only starts
             // once the condition ends.
-            if ((耡忞妇藃刄苨僛迢 & 0x10) != 0 || (isBlocked && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && 鼵嘊織喫羠閨畘讴 != 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.柣犔嶾駙饔鏎好襰 && 鼵嘊織喫羠閨畘讴 != 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.妮釋咷鍑禝揉因嵹 && 鼵嘊織喫羠閨畘讴 != 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.筗纃覜催嬾梡鏉怿 && 鼵嘊織喫羠閨畘讴 != 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.烸媸睒贯礴綄皫鯖 && !珍夑羥豉唧诖釸発.苤廖徯辮溌翧鎂蕺() && !畼錻錜蚜痰岦鐑苶()))
+            if ((耡忞妇藃刄苨僛迢 & 0x10) != 0 || (isBlocked && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && gameState != GameDefinitions.吾鵘勛璼傱櫒矇聫.柣犔嶾駙饔鏎好襰 && gameState != GameDefinitions.吾鵘勛璼傱櫒矇聫.妮釋咷鍑禝揉因嵹 && gameState != GameDefinitions.吾鵘勛璼傱櫒矇聫.筗纃覜催嬾梡鏉怿 && gameState != GameDefinitions.吾鵘勛璼傱櫒矇聫.烸媸睒贯礴綄皫鯖 && !珍夑羥豉唧诖釸発.苤廖徯辮溌翧鎂蕺() && !畼錻錜蚜痰岦鐑苶()))
             {
-                瘺揩拢襪絠罷纽峾 = -12f;
+                cameraShake = -12f;
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1705);
-            float deltaTime = 宒背瑝塡儶翽猸崥();
+            GameLog.RecordCode(1705);
+            float deltaTime = GetFrameDeltaTime();
             if (!艸窟縙邹蘇绷匮躏() && !畼錻錜蚜痰岦鐑苶())
             {
                 double t = deltaTime;
@@ -179,32 +179,32 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 // by the factor.
                 if (!缡傧鼬叏階讹鸺獒())
                 {
-                    t *= 嚒吲蹖昮珮枾铔娍.GetValue();
+                    t *= gameTimeScale.GetValue();
                 }
-                switch (鼵嘊織喫羠閨畘讴)
+                switch (gameState)
                 {
-                    case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
+                    case GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
                         豀郞煖絽綂洣嗨戢.聽瘚籆啲圄筂麪檴(t);
                         break;
-                    case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
+                    case GameDefinitions.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
                         謱脛傕緄廧脸哕唈.聽瘚籆啲圄筂麪檴(t);
                         break;
                 }
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1719);
-            纎落漰尵蝳簲煣謶();
-            switch (鼵嘊織喫羠閨畘讴)
+            GameLog.RecordCode(1719);
+            UpdateRunningBars();
+            switch (gameState)
             {
-                case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
-                    if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
+                case GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
+                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
                     {
                         璯甂馫饅勬翦紁飣();
                     }
-                    if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
+                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
                     {
                         嬢岘搈阠舷豸懪把();
                     }
-                    if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩)
+                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩)
                     {
                         if (!歠礷搐黍閆挹荳噗() && 妰县櫟竢溌浶哮搦())
                         {
@@ -226,7 +226,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                                     屎偺览怊蛜陲糺嵷 = false;
                                     if ((呿杰兹嘠遁洨璠袪 & 0x20000000u) != 0)
                                     {
-                                        砞藥积枤戲瑤倐酠(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.贽覊韛岺泲柿灩綴);
+                                        砞藥积枤戲瑤倐酠(GameDefinitions.Defs.贽覊韛岺泲柿灩綴);
                                     }
                                     // This break leaves the outer switch, not the while loop
                                     // above, so the calls after this block, including the one at
@@ -256,85 +256,85 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     }
                     湭腽锓扬咭嶫蛿拘();
                     break;
-                case 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
-                    if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
+                case GameDefinitions.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
+                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
                     {
                         璯甂馫饅勬翦紁飣();
                     }
-                    if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
+                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
                     {
                         嬢岘搈阠舷豸懪把();
                     }
                     湭腽锓扬咭嶫蛿拘();
                     break;
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1775);
+            GameLog.RecordCode(1775);
             if ((耡忞妇藃刄苨僛迢 & 2) != 0)
             {
-                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1779);
+                GameLog.RecordCode(1779);
                 // If the call returns 1, the colour is (0.55, 0.65, 0, 1).
                 float pulse = 0.45f * 邙統裑温苟鈬黌気(true);
                 Color value = new Color(0.1f + pulse, 0.2f + pulse, 0f, 1f);
                 邓徻玥曜冧桫頡贶.SetColor(胞轹癯艛庺顯誄逾.匥龈踂麏谷攇矬艐(), value);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1784);
+            GameLog.RecordCode(1784);
             // Runs once; the flag stays set for the rest of this object's life.
             if (!眾颌懀憩筳鍱辳迳)
             {
-                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1787);
+                GameLog.RecordCode(1787);
                 眾颌懀憩筳鍱辳迳 = true;
-                鷉绍罃臬怿樤赿扎();
+                ApplyLightSettings();
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1791);
+            GameLog.RecordCode(1791);
             鏵蚕椓摇郟饀嗣泘();
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1794);
+            GameLog.RecordCode(1794);
             // State 1 moves to 2 only once the list is empty, so this block runs once per entry
             // into state 1. The first pass takes one branch; later passes take the other, because
             // the flag is never cleared here.
             if (鮡賖熂婪鬬灦祽齞 == 1 && 焬恦纟齲陼渿喀羮.Count == 0)
             {
-                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1796);
+                GameLog.RecordCode(1796);
                 鮡賖熂婪鬬灦祽齞 = 2;
                 猟盜跭包杌蒘麢豯 = true;
-                壆廒葕彻馑漳搛劔.Print(卂鏱症嗞嵳蓽澍軫.輭攻祂捝袈刨頍孔(), 0uL, 0u);
+                DeveloperConsole.Print(卂鏱症嗞嵳蓽澍軫.輭攻祂捝袈刨頍孔(), 0uL, 0u);
                 if (!祯悾皭燓鹀懪鑞僿)
                 {
                     祯悾皭燓鹀懪鑞僿 = true;
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.杚稩滗峧惿廝法瓨(false);
+                    簖袪偠粿遖壞哥県.AppInstance.杚稩滗峧惿廝法瓨(false);
                 }
                 else
                 {
-                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禦暟暡囱跙劯薈麷(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.竁隋攡嬕钁汆弲獳);
+                    GameGui.Singleton.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.竁隋攡嬕钁汆弲獳);
                 }
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1814);
-            顓妙隶枇恑毈嫠玗.鞷潼龛幆砒蓙遛蒪.圵梣鵎摥唣罺鷅诨(芜涒鞧蹰鬉朋暔撏 == null, 弖壨溭鳆鈬毤焒蘨);
+            GameLog.RecordCode(1814);
+            MarkerList.鞷潼龛幆砒蓙遛蒪.TickMarkers(currentBreakObject == null, playTime);
             if (姦埌摺閹増绵賱氖 != null)
             {
-                foreach (簍缁杵徱諷皓矁餠 item in 戚訰弼婌爖婿击煻)
+                foreach (簍缁杵徱諷皓矁餠 item in runningBars)
                 {
                     item.藋遅嫚郹鮝捋苨猚 = Camera.main.WorldToScreenPoint(item.镘歾铅鶃豴瑴多瓓);
                     // Subtracting from the height moves the origin to the top edge. Unity screen
                     // points start at the bottom left.
-                    item.藋遅嫚郹鮝捋苨猚.y = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂() - item.藋遅嫚郹鮝捋苨猚.y;
+                    item.藋遅嫚郹鮝捋苨猚.y = Util.ScreenHeight() - item.藋遅嫚郹鮝捋苨猚.y;
                     // With a scale of 1.5 the margin is 48 pixels. Both axes are kept at least
                     // that far from the screen edges.
                     float margin = 32f * 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.斯馈帎盳倦騚蝻娢();
-                    恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref item.藋遅嫚郹鮝捋苨猚.x, margin, 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡() - margin);
-                    恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref item.藋遅嫚郹鮝捋苨猚.y, margin, 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂() - margin);
+                    Util.ClampToRange(ref item.藋遅嫚郹鮝捋苨猚.x, margin, Util.ScreenWidth() - margin);
+                    Util.ClampToRange(ref item.藋遅嫚郹鮝捋苨猚.y, margin, Util.ScreenHeight() - margin);
                 }
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1836);
-            if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤)
+            GameLog.RecordCode(1836);
+            if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤)
             {
-                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1838);
+                GameLog.RecordCode(1838);
                 硞拸鸶搾贁躤畟唄.晎礱槆媁玭槸纉螧();
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(1841);
+            GameLog.RecordCode(1841);
         }
         catch (Exception e)
         {
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(1847, e.ToString());
+            簖袪偠粿遖壞哥県.AppInstance.ReportError(1847, e.ToString());
         }
     }
 
@@ -342,7 +342,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
         // True only when the instance exists and its field equals the empty string; a null field
         // gives false.
-        return 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.懠竻铛禩潶姚蠳畀 == "";
+        return 簖袪偠粿遖壞哥県.AppInstance != null && 簖袪偠粿遖壞哥県.AppInstance.懠竻铛禩潶姚蠳畀 == "";
     }
 
     private bool 其塀秊忲營檴味襢()
@@ -355,26 +355,26 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return true;
     }
 
-    public void 煉噣撠托缾蔐耎镆()
+    public void RemoveSelectedPart()
     {
         // A non-empty list blocks removal unless the check passes.
-        if (戚訰弼婌爖婿击煻.Count != 0 && !鷢愑鳣敀馁瓧猹薋())
+        if (runningBars.Count != 0 && !鷢愑鳣敀馁瓧猹薋())
         {
             return;
         }
-        if (狌赑偀挰飚齺槤呞 == null)
+        if (selectedObject == null)
         {
             return;
         }
-        GameObject target = 狌赑偀挰飚齺槤呞;
+        GameObject target = selectedObject;
         簍缁杵徱諷皓矁餠 marker = target.GetComponent<簍缁杵徱諷皓矁餠>();
         marker.羼嗃斮買瘑毨硎屘();
-        畝鑥襍薗倸弔蚼虞(鎓烤霐判噈籕燎隶.怠瑵癷靘襖碯忒捡() + marker.烺怃赞翡砗韵茉郧, true);
+        NotifyMessage(鎓烤霐判噈籕燎隶.怠瑵癷靘襖碯忒捡() + marker.烺怃赞翡砗韵茉郧, true);
         marker.壼牂唱吘谥襄煜途(false);
         臣彰懵艭輻玛陆膥(target, false, 1u, marker.蔧癘祋瀁垬悮犼癆());
         // Clears bit 0 and keeps all other bits.
         marker.榔貃碱嵝羏匪褞泙 &= uint.MaxValue - 1;
-        豾穐鈠駐匰澍桓圌(狌赑偀挰飚齺槤呞, -1);
-        餏怣裶玀坥检鏺鄾.Add(籇麑邡蠷幉果嚦吀());
+        StartBar(selectedObject, -1);
+        餏怣裶玀坥检鏺鄾.Add(GetSelectedPartInfo());
     }
 }

@@ -7,25 +7,25 @@ using UnityEngine.Rendering;
 /// Breakable vehicle add-on. It owns the list of break objects, the damage groups and the mesh part
 /// arrays; Release drops all of them, so it must not be followed by further calls.
 /// </summary>
-public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
+public partial class AccessoryBase : MonoBehaviour
 {
-    public 擰揑弲炷颛蒳磸忘()
+    public AccessoryBase()
     {
-        breakObjects = new List<白卺嘱灴欕鰬鏸譶>();
+        breakObjects = new List<AnimationCounter>();
         damageGroups = new 殷暻邑簢玷嚧遶擶();
-        芜涒鞧蹰鬉朋暔撏 = null;
+        currentBreakObject = null;
         mainRenderer = null;
         meshRenderers = null;
-        化瞑鎛岣詑刻玓僎 = null;
+        partInfos = null;
         meshParts = null;
     }
     /// <summary>
     /// Sub-part cleanup runs before the references are nulled; calling Release twice throws because
-    /// 化瞑鎛岣詑刻玓僎 is then null.
+    /// partInfos is then null.
     /// </summary>
     public virtual void Release()
     {
-        foreach (簍缁杵徱諷皓矁餠 partInfo in 化瞑鎛岣詑刻玓僎)
+        foreach (簍缁杵徱諷皓矁餠 partInfo in partInfos)
         {
             partInfo.槴蔓鞑顉奏奏摬膍();
         }
@@ -35,11 +35,11 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         }
         damageGroups.摶諦鷪泍鹣厞嶃蓉();
         breakObjects = null;
-        芜涒鞧蹰鬉朋暔撏 = null;
+        currentBreakObject = null;
         mainRenderer = null;
         damageGroups = null;
         meshRenderers = null;
-        化瞑鎛岣詑刻玓僎 = null;
+        partInfos = null;
         meshParts = null;
     }
     /// <summary>
@@ -49,7 +49,7 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     public void Initialise()
     {
         damageGroups.穢舧嵍垔錽碆庣火(this);
-        handle = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
+        handle = DeveloperConsole.AddVar(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), GameDefinitions.VariableType.Int, 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
         meshRenderers = base.GetComponentsInChildren<MeshRenderer>();
         foreach (MeshRenderer meshRenderer in meshRenderers)
         {
@@ -78,29 +78,29 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         // has moved into slot i, so incrementing there would skip it.
         while (i < breakObjects.Count)
         {
-            白卺嘱灴欕鰬鏸譶 breakObject = breakObjects[i];
-            芜涒鞧蹰鬉朋暔撏 = breakObject;
+            AnimationCounter breakObject = breakObjects[i];
+            currentBreakObject = breakObject;
             float elapsed = breakObject.current - breakObject.minFrame;
             float span = breakObject.maxFrame - breakObject.minFrame;
             // Progress as a percentage of the span above the base field; for example base 10,
             // current 40 and end 110 gives 30 * 100 / 100 = 30. An end equal to the base divides
             // by zero and gives infinity or NaN, which is used only in the log text.
             float percent = elapsed * 100f / span;
-            if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.潅韒聎襺跧棬禁坄.诐圥覙啔胹滦熛脤())
+            if (MainGameController.ActiveController.潅韒聎襺跧棬禁坄.GetBool())
             {
-                壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.minFrame + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.current.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + breakObject.maxFrame + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
+                DeveloperConsole.ShowWatch("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.minFrame + RichTextView.饎纊澚鯫蒻赣擇袕() + breakObject.current.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + RichTextView.饎纊澚鯫蒻赣擇袕() + breakObject.maxFrame + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
             }
             // The tick runs before 裒着藮餴撁旚發僁 so the damage amount read on the next line reflects
             // this frame's deltaTime.
-            breakObject.摆鍭郝躵倰谂硠骋(deltaTime, false);
-            this.裒着藮餴撁旚發僁(breakObject.呆硓迕帱獉艐崗矹(), breakObject.attachedObjects, null, breakObject.馣妾攫镎敛橴胿堈);
-            eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.覇锯礬鰋鵸嵇洵怤, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
+            breakObject.AdvanceFrames(deltaTime, false);
+            this.裒着藮餴撁旚發僁(breakObject.CurrentFrame(), breakObject.attachedObjects, null, breakObject.馣妾攫镎敛橴胿堈);
+            eventDispatcher.HandleEvent(播坫匟栚晷雷瘁夵.覇锯礬鰋鵸嵇洵怤, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
             // When this flag is set the piece has broken: a detached object is produced, and the
             // entry leaves the list unless bit 1 of its flags is set, in which case it stays and
             // is ticked again next frame.
             if (breakObject.stopped)
             {
-                白卺嘱灴欕鰬鏸譶 detachedObject = breakObject.誘杅塦矀詽粡繭虚();
+                AnimationCounter detachedObject = breakObject.CopyCounter();
                 if ((breakObject.tag & 1U) == 0U)
                 {
                     breakObjects.RemoveAt(i);
@@ -112,20 +112,20 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
                 // This runs after the list is updated, so anything it triggers sees the list
                 // without the removed entry.
                 detachedObject.FireFinishEvent();
-                eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.醓徻擪襹劏膂檆輴, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
+                eventDispatcher.HandleEvent(播坫匟栚晷雷瘁夵.醓徻擪襹劏膂檆輴, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
             }
             else
             {
                 i++;
             }
         }
-        芜涒鞧蹰鬉朋暔撏 = null;
+        currentBreakObject = null;
         // The "none left" event fires only on a tick that started with at least one entry, because
         // the method returns early on an empty list; it also fires on each later tick only if
         // entries were re-added.
         if (breakObjects.Count == 0)
         {
-            eventDispatcher.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.襉橙榠椲闡阭兺鎺, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, null);
+            eventDispatcher.HandleEvent(播坫匟栚晷雷瘁夵.襉橙榠椲闡阭兺鎺, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, null);
         }
     }
     public void 臣彰懵艭輻玛陆膥(GameObject target, bool hidden, uint flags, bool recursive)
@@ -172,7 +172,7 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         }
         if (warnIfMissing && startIndex == 0)
         {
-            蝠砌兙际勺鳉崰癐.灞坵准偧擷歒叓悜("GameObjectUtility::GetObjectWithName - Could not find " + name);
+            GameLog.LogWarningMessage("GameObjectUtility::GetObjectWithName - Could not find " + name);
         }
         lastFoundIndex = -1;
         return null;
@@ -272,9 +272,9 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
         }
         return null;
     }
-    public 白卺嘱灴欕鰬鏸譶 FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type)
+    public AnimationCounter FindBreakObjectByType(GameDefinitions.EventChannel type)
     {
-        foreach (白卺嘱灴欕鰬鏸譶 breakObject in breakObjects)
+        foreach (AnimationCounter breakObject in breakObjects)
         {
             if (breakObject.finishEventTarget == type)
             {
@@ -298,7 +298,7 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
             }
         }
     }
-    public void RemoveBreakObject(白卺嘱灴欕鰬鏸譶 breakObject)
+    public void RemoveBreakObject(AnimationCounter breakObject)
     {
         if (breakObject != null)
         {
@@ -309,9 +309,9 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     {
         breakObjects.Clear();
     }
-    public 白卺嘱灴欕鰬鏸譶 FindActiveBreakObject(string name)
+    public AnimationCounter FindActiveBreakObject(string name)
     {
-        foreach (白卺嘱灴欕鰬鏸譶 breakObject in breakObjects)
+        foreach (AnimationCounter breakObject in breakObjects)
         {
             if (breakObject.馣妾攫镎敛橴胿堈 == name && !breakObject.stopped)
             {
@@ -331,19 +331,19 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     /// Returns null and logs if an entry with this name is still unbroken; an entry that has
     /// already broken under the same name does not block adding a new one.
     /// </summary>
-    public 白卺嘱灴欕鰬鏸譶 AddBreakObject(string name, GameObject[] objects, int value1, int value2, int value3, int value4, float amount, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type, 觃柮飴鲦愞濃崎擗 owner, 播坫匟栚晷雷瘁夵 eventType = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
+    public AnimationCounter AddBreakObject(string name, GameObject[] objects, int value1, int value2, int value3, int value4, float amount, GameDefinitions.EventChannel type, 觃柮飴鲦愞濃崎擗 owner, 播坫匟栚晷雷瘁夵 eventType = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
     {
         if (this.FindActiveBreakObject(name) != null)
         {
-            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰("Cannot add AccessoryBreakObject for " + name);
+            GameLog.LogErrorMessage("Cannot add AccessoryBreakObject for " + name);
             return null;
         }
-        白卺嘱灴欕鰬鏸譶 breakObject = new 白卺嘱灴欕鰬鏸譶(eventDispatcher);
+        AnimationCounter breakObject = new AnimationCounter(eventDispatcher);
         breakObject.Reset();
-        breakObject.疧铹貗譯鳠您洴暔(name);
+        breakObject.SetLabel(name);
         breakObject.attachedObjects = objects;
         breakObject.Setup(value1, value2, value3, value4, amount);
-        breakObject.梹聶椝坮阃駒嘏巛(type, owner, eventType);
+        breakObject.SetFinishEvent(type, owner, eventType);
         this.breakObjects.Add(breakObject);
         return breakObject;
     }
@@ -364,7 +364,7 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
             GameObject found = null;
             foreach (Transform child in current.transform)
             {
-                if (恬竫吭鮋誘籫聥宵.陊鼂蒵渍嚋蝺浨緼(child.name) == segments[i])
+                if (Util.陊鼂蒵渍嚋蝺浨緼(child.name) == segments[i])
                 {
                     found = child.gameObject;
                     break;
@@ -372,7 +372,7 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
             }
             if (found == null)
             {
-                蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰("Accessory.GetSubMeshInfo - Error finding part for " + path + " - Tried to find " + segments[i]);
+                GameLog.LogErrorMessage("Accessory.GetSubMeshInfo - Error finding part for " + path + " - Tried to find " + segments[i]);
                 return null;
             }
             current = found;
@@ -426,9 +426,9 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
             this.ApplyDamageStep(j, partName, false, -1f, true);
         }
     }
-    public 白卺嘱灴欕鰬鏸譶 FindBreakObjectByPrefix(string prefix)
+    public AnimationCounter FindBreakObjectByPrefix(string prefix)
     {
-        foreach (白卺嘱灴欕鰬鏸譶 breakObject in breakObjects)
+        foreach (AnimationCounter breakObject in breakObjects)
         {
             if (breakObject.馣妾攫镎敛橴胿堈.IndexOf(prefix) == 0)
             {
@@ -439,11 +439,11 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
     }
     public void UpdateBreakObjects()
     {
-        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 == null)
+        if (MainGameController.ActiveController == null)
         {
             return;
         }
-        this.TickBreakObjects(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.宒背瑝塡儶翽猸崥());
+        this.TickBreakObjects(MainGameController.ActiveController.GetFrameDeltaTime());
     }
     public void 裒着藮餴撁旚發僁(float amount, 簍缁杵徱諷皓矁餠 part, string groupName)
     {
@@ -530,7 +530,7 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
 
     public MeshRenderer[] meshRenderers;
 
-    public 簍缁杵徱諷皓矁餠[] 化瞑鎛岣詑刻玓僎;
+    public 簍缁杵徱諷皓矁餠[] partInfos;
 
     protected float damageAmount;
 
@@ -538,13 +538,13 @@ public partial class 擰揑弲炷颛蒳磸忘 : MonoBehaviour
 
     public 朒詽妞埊绖阝帽翘[] meshParts;
 
-    public static 滬陟趁魨磄賳祐鴃 eventDispatcher;
+    public static EventListener eventDispatcher;
 
-    public 白卺嘱灴欕鰬鏸譶 芜涒鞧蹰鬉朋暔撏;
+    public AnimationCounter currentBreakObject;
 
     public 殷暻邑簢玷嚧遶擶 damageGroups;
 
-    public List<白卺嘱灴欕鰬鏸譶> breakObjects;
+    public List<AnimationCounter> breakObjects;
 
     public ConsoleVar handle;
 

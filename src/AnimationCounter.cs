@@ -1,8 +1,8 @@
 using UnityEngine;
 
-public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
+public class AnimationCounter : 霸目嚔轤焀騋彜门
 {
-	public 滬陟趁魨磄賳祐鴃 owner;
+	public EventListener owner;
 	public string 馣妾攫镎敛橴胿堈;
 	public int minFrame;
 	public int maxFrame;
@@ -13,8 +13,8 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 	public int pauseCount;
 	public bool triggered;
 	public 播坫匟栚晷雷瘁夵 finishEventKind;
-	public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 finishEventTarget;
-	public 白卺嘱灴欕鰬鏸譶 linked;
+	public GameDefinitions.EventChannel finishEventTarget;
+	public AnimationCounter linked;
 	public uint tag;
 	public float current;
 	public 觃柮飴鲦愞濃崎擗 finishEventData;
@@ -48,7 +48,7 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 	{
 			current = previous = 0.0f;
 			finishEventKind = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖;
-			finishEventTarget = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖;
+			finishEventTarget = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖;
 			finishEventData = null;
 			minFrame = 0;
 			maxFrame = 0;
@@ -91,15 +91,15 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public 白卺嘱灴欕鰬鏸譶(滬陟趁魨磄賳祐鴃 counterOwner)
+	public AnimationCounter(EventListener counterOwner)
 	{
 		owner = counterOwner;
 		Reset();
 	}
 
-	public  白卺嘱灴欕鰬鏸譶 誘杅塦矀詽粡繭虚()
+	public  AnimationCounter CopyCounter()
 	{
-			return new 白卺嘱灴欕鰬鏸譶(owner)
+			return new AnimationCounter(owner)
 			{
 				current = current,
 				previous = previous,
@@ -120,7 +120,7 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 			};
 	}
 
-	public float 呆硓迕帱獉艐崗矹()
+	public float CurrentFrame()
 	{
 			if (frames == null)
 			{
@@ -139,7 +139,7 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public void 疧铹貗譯鳠您洴暔(string text)
+	public void SetLabel(string text)
 	{
 			馣妾攫镎敛橴胿堈 = text;
 	}
@@ -156,7 +156,7 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 
 	public void Randomize()
 	{
-			current = minFrame + 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓() % (maxFrame - minFrame);
+			current = minFrame + Util.Global.燲濜儸吶輌廀昩脓() % (maxFrame - minFrame);
 			previous = current - 1.0f;
 	}
 
@@ -213,13 +213,13 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 
 	public void FireFinishEvent()
 	{
-			if (finishEventTarget == 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+			if (finishEventTarget == GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)
 			{
 				return;
 			}
 			if (owner != null)
 			{
-				owner.潠殧閾箦缉颽睖鰗(finishEventKind, finishEventTarget, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
+				owner.HandleEvent(finishEventKind, finishEventTarget, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
 			}
 	}
 
@@ -245,7 +245,7 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public void 摆鍭郝躵倰谂硠骋(float deltaTime, bool fireEvents)
+	public void AdvanceFrames(float deltaTime, bool fireEvents)
 	{
 			if (stopped || pauseCount > 0 || triggered)
 			{
@@ -277,7 +277,7 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 					triggered = true;
 					if (owner != null)
 					{
-						owner.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.钌垳岳雜尳浃懧禒, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
+						owner.HandleEvent(播坫匟栚晷雷瘁夵.钌垳岳雜尳浃懧禒, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
 						return;
 					}
 				}
@@ -306,7 +306,7 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 					triggered = true;
 					if (owner != null)
 					{
-						owner.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.钌垳岳雜尳浃懧禒, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
+						owner.HandleEvent(播坫匟栚晷雷瘁夵.钌垳岳雜尳浃懧禒, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
 					}
 				}
 			}
@@ -332,14 +332,14 @@ public class 白卺嘱灴欕鰬鏸譶 : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public void 梹聶椝坮阃駒嘏巛(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 target, 觃柮飴鲦愞濃崎擗 data, 播坫匟栚晷雷瘁夵 kind = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
+	public void SetFinishEvent(GameDefinitions.EventChannel target, 觃柮飴鲦愞濃崎擗 data, 播坫匟栚晷雷瘁夵 kind = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
 	{
 			finishEventTarget = target;
 			finishEventData = data;
 			finishEventKind = kind;
 	}
 
-	public 白卺嘱灴欕鰬鏸譶(滬陟趁魨磄賳祐鴃 counterOwner, int minimum, int maximum, int loops, float frameSpeed, uint counterTag = 0u)
+	public AnimationCounter(EventListener counterOwner, int minimum, int maximum, int loops, float frameSpeed, uint counterTag = 0u)
 	{
 		Reset();
 		owner = counterOwner;

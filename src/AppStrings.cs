@@ -691,7 +691,7 @@ public partial class 濴枤翤奁諼縝鰠韵
 	}
 }
 
-public partial class 瀷逹禥餇濥焾僊囁
+public partial class GradientButtonSkin
 {
 	public static string 旃舺贬聪涣璮慿鱥()
 	{
@@ -1827,7 +1827,7 @@ public partial class ConstantsCPP
 	}
 }
 
-public partial class 恬竫吭鮋誘籫聥宵
+public partial class Util
 {
 	/// <summary>The id a request names, 0 for text that is not a number.</summary>
 	public static uint ParseID(string text)
@@ -1846,7 +1846,7 @@ public partial class 機傩羼糳觢踉掌蘮
 {
 }
 
-public partial class 瀷逹禥餇濥焾僊囁
+public partial class GradientButtonSkin
 {
 }
 
@@ -1883,7 +1883,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	}
 }
 
-public partial class 擰揑弲炷颛蒳磸忘
+public partial class AccessoryBase
 {
 	public static string 痭戅鍫谽幨韟娞熌()
 	{

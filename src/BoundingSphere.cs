@@ -33,7 +33,7 @@ public class BoundingSphere
 		float distanceAB = Vector3.Distance(pointA, pointB);
 		float distanceBC = Vector3.Distance(pointB, pointC);
 		float distanceCA = Vector3.Distance(pointC, pointA);
-		float longest = 恬竫吭鮋誘籫聥宵.Max3(distanceAB, distanceBC, distanceCA);
+		float longest = Util.Max3(distanceAB, distanceBC, distanceCA);
 		this.Radius = longest * 0.5f;
 		if (longest == distanceAB)
 		{
@@ -53,7 +53,7 @@ public class BoundingSphere
 	{
 		Vector3 direction = other.Center - this.Center;
 		float distance = direction.magnitude;
-		bool isConcentric = 恬竫吭鮋誘籫聥宵.痜蒅讘否患僙憝鍶(distance, 1E-06f);
+		bool isConcentric = Util.IsNearZero(distance, 1E-06f);
 		int result;
 		if (isConcentric)
 		{
@@ -100,11 +100,11 @@ public class BoundingSphere
 	{
 		Vector3 direction = other.Center - this.Center;
 		float distance = direction.magnitude;
-		bool isConcentric = 恬竫吭鮋誘籫聥宵.痜蒅讘否患僙憝鍶(distance, 1E-06f);
+		bool isConcentric = Util.IsNearZero(distance, 1E-06f);
 		bool result;
 		if (isConcentric)
 		{
-			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.Radius, other.Radius);
+			Util.烈稸傕釫鼐囧屲藚(ref this.Radius, other.Radius);
 			result = true;
 		}
 		else
@@ -224,7 +224,7 @@ public class BoundingSphere
 							bool isOtherProcessed = processed[m] > 0U;
 							if (!isOtherProcessed)
 							{
-								恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(pointCount < capacity);
+								Util.AssertTrue(pointCount < capacity);
 								BoundingSphere second = spheres[m];
 								int relation = first.GetOuterPoints(second, ref points, writeIndex);
 								bool secondInside = relation == 1;
@@ -240,10 +240,10 @@ public class BoundingSphere
 										processed[l] = 1U;
 										break;
 									}
-									恬竫吭鮋誘籫聥宵.豙火摼霭罪鉪徨敌(ref minimum, points[writeIndex]);
-									恬竫吭鮋誘籫聥宵.豙火摼霭罪鉪徨敌(ref minimum, points[writeIndex + 1]);
-									恬竫吭鮋誘籫聥宵.楛璗抲澔揨割摩覆(ref maximum, points[writeIndex]);
-									恬竫吭鮋誘籫聥宵.楛璗抲澔揨割摩覆(ref maximum, points[writeIndex + 1]);
+									Util.豙火摼霭罪鉪徨敌(ref minimum, points[writeIndex]);
+									Util.豙火摼霭罪鉪徨敌(ref minimum, points[writeIndex + 1]);
+									Util.楛璗抲澔揨割摩覆(ref maximum, points[writeIndex]);
+									Util.楛璗抲澔揨割摩覆(ref maximum, points[writeIndex + 1]);
 									writeIndex += 2;
 									pointCount += 2;
 									break;
@@ -252,14 +252,14 @@ public class BoundingSphere
 						}
 					}
 				}
-				恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(pointCount > 0);
+				Util.AssertTrue(pointCount > 0);
 				this.Center = 0.5f * (minimum + maximum);
 				float maxSquaredDistance = 0f;
 				for (int n = 0; n < pointCount; n++)
 				{
 					Vector3 offset = points[n] - this.Center;
 					float sqrMagnitude = offset.sqrMagnitude;
-					恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref maxSquaredDistance, sqrMagnitude);
+					Util.烈稸傕釫鼐囧屲藚(ref maxSquaredDistance, sqrMagnitude);
 				}
 				this.Radius = Mathf.Sqrt(maxSquaredDistance);
 			}
@@ -316,7 +316,7 @@ public class BoundingSphere
 	{
 		this.Center = box.GetCenter();
 		Vector3 size = box.GetNearToFar();
-		this.Radius = 0.5f * 恬竫吭鮋誘籫聥宵.Max3(size.x, size.y, size.z);
+		this.Radius = 0.5f * Util.Max3(size.x, size.y, size.z);
 	}
 
 	public static string Decode(string input)
@@ -388,10 +388,10 @@ public class BoundingSphere
 		{
 			Vector3 direction = sphere.Center - this.Center;
 			float distance = direction.magnitude;
-			bool isConcentric = 恬竫吭鮋誘籫聥宵.痜蒅讘否患僙憝鍶(distance, 1E-06f);
+			bool isConcentric = Util.IsNearZero(distance, 1E-06f);
 			if (isConcentric)
 			{
-				恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.Radius, sphere.Radius);
+				Util.烈稸傕釫鼐囧屲藚(ref this.Radius, sphere.Radius);
 			}
 			else
 			{
@@ -409,7 +409,7 @@ public class BoundingSphere
 						Vector3 nearPoint = this.Center - this.Radius * direction;
 						Vector3 farPoint = sphere.Center + sphere.Radius * direction;
 						float x = (distance + this.Radius + sphere.Radius) * 0.5f;
-						恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref x, this.Radius);
+						Util.烈稸傕釫鼐囧屲藚(ref x, this.Radius);
 						this.Radius = x;
 						this.Center = 0.5f * (nearPoint + farPoint);
 					}

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
+public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
 {
 	private enum DrawLineModeEnum
 	{
@@ -15,7 +15,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 	public const int ConstantC = 14402;
 	public const int ConstantD = 10105;
 	public const char ConstantChar = 'H';
-	public 鹼莑稝猘倒錻藆紽 cameraControl;
+	public TouchCameraController cameraControl;
     private DrawLineModeEnum _drawLineMode;
     private ConsoleVar firstSetting;
     private ConsoleVar secondSetting;
@@ -45,8 +45,8 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
         {
             return;
         }
-        Material material = 皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧;
-        material.color = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.壤瓿山馥悳痱瘾淎;
+        Material material = UiCamera.旕隅桋吇奫婼玹鑧;
+        material.color = GameDefinitions.Defs.壤瓿山馥悳痱瘾淎;
         material.mainTexture = shadowTexture;
         material.SetPass(0);
         float radius = tankBounds.插灦肎鹐険責骉寶;
@@ -113,26 +113,26 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 	private void Update()
 	{
 		cameraControl.淑歟地憇痃颪瞮昨();
-		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0xF5);
-		if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null)
+		GameLog.RecordCode(0xF5);
+		if (MainGameController.ActiveController != null)
 		{
-			凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.琪簻煃缴漕枥兙栘();
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0xF8);
-			Vector2 mousePos = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(true);
+			MainGameController.ActiveController.TickGame();
+			GameLog.RecordCode(0xF8);
+			Vector2 mousePos = UiCamera.GetMousePosition(true);
 			if (lastMousePos != Vector2.zero)
 			{
 				mousePosDelta = mousePos - lastMousePos;
 			}
 			bool mouseMoved = mousePosDelta != Vector2.zero;
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0xFE);
+			GameLog.RecordCode(0xFE);
 			float moveDistance = Vector2.Distance(lastMousePos, mousePos);
 			lastMousePos = mousePos;
 			if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(1) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(2))
 			{
-				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x101);
-				if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
+				GameLog.RecordCode(0x101);
+				if (!GameGui.Singleton.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 				{
-					if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.璿酾鍔澻扺瑄老扱())
+					if (MainGameController.ActiveController.璿酾鍔澻扺瑄老扱())
 					{
 						if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(0))
 						{
@@ -146,57 +146,57 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 						{
 							shouldShootSlot = 2;
 						}
-						蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x105);
+						GameLog.RecordCode(0x105);
 						dragDistance = 0f;
 						moveDistance = 0f;
 						GetMouseInput();
-						cameraControl.睊鶪嬻漙礗斸詣菰(shouldShootSlot == 0 ? 1 : 2, lateColors);
+						cameraControl.BeginTouches(shouldShootSlot == 0 ? 1 : 2, lateColors);
 					}
 				}
 			}
 			else if (聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0) || 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) || 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(2))
 			{
-				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x10B);
+				GameLog.RecordCode(0x10B);
 				dragDistance = 0f;
 				moveDistance = 0f;
 			}
 			else if (shouldShootSlot >= 0)
 			{
-				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x10E);
+				GameLog.RecordCode(0x10E);
 				if (!聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(shouldShootSlot))
 				{
-					蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x10F);
+					GameLog.RecordCode(0x10F);
 					GetMouseInput();
-					cameraControl.谍婣眭歮裎胒插嶝(0, lateColors);
+					cameraControl.EndTouches(0, lateColors);
 					shouldShootSlot = -1;
 				}
 			}
 			if (mouseMoved && shouldShootSlot >= 0)
 			{
-				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x115);
+				GameLog.RecordCode(0x115);
 				dragDistance += moveDistance;
 				GetMouseInput();
-				cameraControl.斄悷嬴龘洛螼挈鳾(shouldShootSlot == 0 ? 1 : 2, lateColors, false);
+				cameraControl.MoveTouches(shouldShootSlot == 0 ? 1 : 2, lateColors, false);
 			}
-			if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null && 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.璿酾鍔澻扺瑄老扱() && !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
+			if (MainGameController.ActiveController != null && MainGameController.ActiveController.璿酾鍔澻扺瑄老扱() && !DeveloperConsole.IsConsoleVisible())
 			{
-				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x11A);
-				if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(lastMousePos.x, 0f, 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡() - 1f) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(lastMousePos.y, 0f, 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂() - 1f))
+				GameLog.RecordCode(0x11A);
+				if (Util.IsInRange(lastMousePos.x, 0f, Util.ScreenWidth() - 1f) && Util.IsInRange(lastMousePos.y, 0f, Util.ScreenHeight() - 1f))
 				{
-					蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x11C);
+					GameLog.RecordCode(0x11C);
 					float deltaTime;
-					if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
+					if (!GameGui.Singleton.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 					{
-						蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x11D);
+						GameLog.RecordCode(0x11D);
 						float wheel = 聉鴴澫擓梒招瀵娯.羬讷貂苉荋绥欝懳();
 						if (wheel != 0f)
 						{
 							float zoomFactor = (wheel < 0f) ? 1.05f : 0.95f;
-							cameraControl.詯斑瞛腋閐釭池攁(zoomFactor);
+							cameraControl.StartZoomPulse(zoomFactor);
 						}
 					}
-					deltaTime = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-					蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x128);
+					deltaTime = Util.DeltaTime();
+					GameLog.RecordCode(0x128);
 					float speedScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.圤拢邿槤綪雮輙痛();
 	                float upDownSpeed = 50f * speedScale;
 	                float leftRightSpeed = 75f * speedScale;
@@ -246,12 +246,12 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 				}
 			}
 		}
-		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x13F);
+		GameLog.RecordCode(0x13F);
 		cameraControl.忉嗞贓含扸绻薽謊(base.transform);
 		
 		if (mainLight != null)
 		{
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(0x141);
+			GameLog.RecordCode(0x141);
 
             mainLight.transform.position = cameraControl.狓增鬿隖芨皼睐溓(-lightYaw, lightPitch);
 			mainLight.transform.LookAt(cameraControl.憊龓升扖韯茨欚沍(lightDistance));
@@ -265,16 +265,16 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 	
 	private void DrawBullet()
     {
-        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 == null)
+        if (MainGameController.ActiveController == null)
         {
             return;
         }
         tankBounds = new 棥髿黖嬅畧簫蜿沿();
-		凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.氡镾鞤喉毅壗鮖蹼(前瑵枚芅舠蘋摼鳇.褔羮陣潣死兦鏕竘(), 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.gameObject, ref tankBounds, 0);
+		MainGameController.ActiveController.氡镾鞤喉毅壗鮖蹼(前瑵枚芅舠蘋摼鳇.褔羮陣潣死兦鏕竘(), MainGameController.ActiveController.gameObject, ref tankBounds, 0);
 
 		tankBounds.蘤瑑菋劧萩輟鞧圁();
 
-        壆廒葕彻馑漳搛劔.Print(鰃靍唰釐蘓斵骦揫.藇钳皹婳娎橧蕙細() + tankBounds.插灦肎鹐険責骉寶, 0ul, 0u);
+        DeveloperConsole.Print(鰃靍唰釐蘓斵骦揫.藇钳皹婳娎橧蕙細() + tankBounds.插灦肎鹐険責骉寶, 0ul, 0u);
 
         int textureSize = (tankBounds.插灦肎鹐険責骉寶 < 10f) ? 0x80 : 0x100;
 
@@ -285,7 +285,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
                 typeof(Camera),
                 typeof(Skybox)
             }).GetComponentInChildren<Camera>();
-			恬竫吭鮋誘籫聥宵.帏凋椸鯑輟禾逾襾(shadowCamera, CameraClearFlags.SolidColor);
+			Util.帏凋椸鯑輟禾逾襾(shadowCamera, CameraClearFlags.SolidColor);
 			shadowCamera.hideFlags = HideFlags.DontSave;
             shadowCamera.backgroundColor = Color.clear;
             shadowCamera.orthographic = true;
@@ -310,7 +310,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
         shadowCamera.orthographicSize = tankBounds.插灦肎鹐険責骉寶;
         List<朒詽妞埊绖阝帽翘> hiddenParts = new List<朒詽妞埊绖阝帽翘>();
 
-		foreach (朒詽妞埊绖阝帽翘 trailRenderer in 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.meshParts)
+		foreach (朒詽妞埊绖阝帽翘 trailRenderer in MainGameController.ActiveController.meshParts)
 		{
 			if (trailRenderer.gameObject.activeSelf && trailRenderer.憳慤荍羏麩秣綰谺(1073741824u))
 			{
@@ -336,9 +336,9 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
             base.OnPostRender();
 			int frameCount = Time.frameCount;
 
-            if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null)
+            if (MainGameController.ActiveController != null)
             {
-                凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.奿橰纍酣悒螤啁斉();
+                MainGameController.ActiveController.奿橰纍酣悒螤啁斉();
             }
 
             if (桡嬥縸饰韫聡薁噩 != null)
@@ -350,12 +350,12 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 
 				if (_drawLineMode == DrawLineModeEnum.Requested)
 				{
-					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.槱巨嫈鲗恻矢邟鴡(劭夙椎贮轆橿禫鮨.蛋姩猒陗喤暪鞑隯(), false, "", true);
+					GameGui.Singleton.ShowWaitBox(劭夙椎贮轆橿禫鮨.蛋姩猒陗喤暪鞑隯(), false, "", true);
 					_drawLineMode = DrawLineModeEnum.Capturing;
 				}
 				else if (_drawLineMode == DrawLineModeEnum.Capturing)
 				{
-					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.迊粡鉴圗蔿晹蹇曒();
+					GameGui.Singleton.HideWaitBox();
 					DrawBullet();
 				}
 
@@ -363,28 +363,28 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 				{
 					IndirectLight();
 				}
-				桡嬥縸饰韫聡薁噩.cameraControl.鯦怬栢霨鳎鴫聜空();
+				桡嬥縸饰韫聡薁噩.cameraControl.DrawGroundGrid();
 			}
         }
         catch (System.Exception ex)
         {
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+            if (簖袪偠粿遖壞哥県.AppInstance != null)
             {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(390, ex.ToString());
+                簖袪偠粿遖壞哥県.AppInstance.ReportError(390, ex.ToString());
             }
         }
     }
 
-    public void OnCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
+    public void OnCommand(DeveloperConsole.CommandEntry command, string[] args)
     {
-        蓀蕂煜沪驆疱闬繨.CommandId commandId = command.Id;
-        if (commandId == 蓀蕂煜沪驆疱闬繨.CommandId.灘岼咻孿雨绹龕鴾)
+        GameDefinitions.CommandId commandId = command.Id;
+        if (commandId == GameDefinitions.CommandId.灘岼咻孿雨绹龕鴾)
         {
             if (args.Length > 1)
             {
                 SetShadowEnabled(args[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
             }
-			壆廒葕彻馑漳搛劔.Print(舴颃搂壱觻开垁醧.娚賞娒糴賫纄薷砥() + _drawLineMode.ToString(), 0ul, 0u);
+			DeveloperConsole.Print(舴颃搂壱觻开垁醧.娚賞娒糴賫纄薷砥() + _drawLineMode.ToString(), 0ul, 0u);
         }
     }
 
@@ -394,15 +394,15 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
         {
             shouldShootSlot = 2;
         }
-        lateColors[0].恞鱹蚨贃甸噃兇鞔.Set(lastMousePos.x, lastMousePos.y);
+        lateColors[0].TouchPosition.Set(lastMousePos.x, lastMousePos.y);
 
         if (shouldShootSlot == 2)
         {
-            lateColors[1].恞鱹蚨贃甸噃兇鞔.Set(lastMousePos.x, -lastMousePos.y);
+            lateColors[1].TouchPosition.Set(lastMousePos.x, -lastMousePos.y);
         }
         if (shouldShootSlot == 1)
         {
-            lateColors[1].恞鱹蚨贃甸噃兇鞔.Set(lastMousePos.x + 100f, lastMousePos.y + 100f);
+            lateColors[1].TouchPosition.Set(lastMousePos.x + 100f, lastMousePos.y + 100f);
         }
     }
 
@@ -410,7 +410,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 	{
 		if (MaterialPreview == null)
 		{
-			MaterialPreview = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(憎夲葪畮吓镠场跉.鸢鑄朰赽摺馠曇奒());
+			MaterialPreview = Util.畈吚頉噏繢涼椙湫(憎夲葪畮吓镠场跉.鸢鑄朰赽摺馠曇奒());
 		}
 		if (ShaderMaterial == null)
 		{
@@ -434,7 +434,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 		{
 			return;
 		}
-		ShaderMaterial = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(ShaderName);
+		ShaderMaterial = Util.畈吚頉噏繢涼椙湫(ShaderName);
 	}
 
 	public static string GetText06()
@@ -497,16 +497,16 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
         桡嬥縸饰韫聡薁噩 = this;
         base.gameObject.AddComponent<AudioSource>();
         base.GetComponent<AudioSource>().volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.籶匛攈撘裰硱儉茴();
-        cameraControl = new 鹼莑稝猘倒錻藆紽();
+        cameraControl = new TouchCameraController();
         LoadMaterials();
         commandHandler = new 径捂睘賈琕鯱猫瑲();
-        壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(奮确廷茏韾鉺蔟覡.室框硁馽翜粀刔桙(), commandHandler, 蓀蕂煜沪驆疱闬繨.CommandId.灘岼咻孿雨绹龕鴾);
-        firstSetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(棥髿黖嬅畧簫蜿沿.諱幤霝廯澘運瑺愳(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 1f.ToString());
-        secondSetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(卂鏱症嗞嵳蓽澍軫.櫆版惑鄙餵逄术谾(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 50f.ToString());
-        QualityMode = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(壦呖椭挴呫鶸悒耉.憡淍袭渵楈爫铯宜(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 0.3f.ToString());
-        scalePower = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(圀肂嫗铌襔嫸牧渿.虊葦湗珆贔昱入洴(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵());
-        blurIterations = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(銞抂崝桔轞匉臹吥.藹瓕寊姕浡芮骜眓(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 萟恒廥磲蓟耯弎祒.朩帯瓺霘對禵揈奡());
-        blurExponent = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(氯礐慨緙犝姴剾夔.糾飰炐赙譃釮躇攷(), 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, 淪儳躑尙崹捡班笪.降溶帉狵岱湕哲麎());
+        DeveloperConsole.AddCommandHandler(奮确廷茏韾鉺蔟覡.室框硁馽翜粀刔桙(), commandHandler, GameDefinitions.CommandId.灘岼咻孿雨绹龕鴾);
+        firstSetting = DeveloperConsole.AddVar(棥髿黖嬅畧簫蜿沿.諱幤霝廯澘運瑺愳(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 1f.ToString());
+        secondSetting = DeveloperConsole.AddVar(卂鏱症嗞嵳蓽澍軫.櫆版惑鄙餵逄术谾(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 50f.ToString());
+        QualityMode = DeveloperConsole.AddVar(壦呖椭挴呫鶸悒耉.憡淍袭渵楈爫铯宜(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 0.3f.ToString());
+        scalePower = DeveloperConsole.AddVar(MessageBoxLayout.虊葦湗珆贔昱入洴(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵());
+        blurIterations = DeveloperConsole.AddVar(AssetBundleIndex.藹瓕寊姕浡芮骜眓(), GameDefinitions.VariableType.Int, 萟恒廥磲蓟耯弎祒.朩帯瓺霘對禵揈奡());
+        blurExponent = DeveloperConsole.AddVar(氯礐慨緙犝姴剾夔.糾飰炐赙譃釮躇攷(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 淪儳躑尙崹捡班笪.降溶帉狵岱湕哲麎());
     }
 
 	public void SetShadowEnabled(bool enabled)
@@ -643,7 +643,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : 赐鉩兟髬韕涥艺慚
 		return XorText("");
 	}
 	
-	private 卆鼝宨馬绱鉃廧粳[] lateColors = new 卆鼝宨馬绱鉃廧粳[2];
+	private TouchSnapshot[] lateColors = new TouchSnapshot[2];
 
     private int shouldShootSlot = -1;
 

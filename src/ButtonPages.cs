@@ -4,15 +4,15 @@ using System.Collections.Generic;
 /// <summary>The tab the button renderer shows pressed: the one open now.</summary>
 public partial class 愰檫緼泬瘫咒驶鹤
 {
-	public static 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 邩啵弟樧楿髉迷飛;
+	public static GameDefinitions.UiElementId 邩啵弟樧楿髉迷飛;
 }
 
 /// <summary>The tabs that are pages of the button 睞沛翑瑢倝趯冼嶚: it shows pressed while one of them is open.</summary>
 public partial class 曤覚錫婉唢讏尪殺
 {
-	public static List<蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠> Pages = new List<蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠>();
+	public static List<GameDefinitions.UiElementId> Pages = new List<GameDefinitions.UiElementId>();
 
-	public static bool 蟼魦剚鷔竚鄖翶詬(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 tab)
+	public static bool 蟼魦剚鷔竚鄖翶詬(GameDefinitions.UiElementId tab)
 	{
 		return Pages.Contains(tab);
 	}
@@ -21,22 +21,22 @@ public partial class 曤覚錫婉唢讏尪殺
 /// <summary>The tabs that are pages of the button 胝駄灸犠覀蹿堈谀: it shows pressed while one of them is open.</summary>
 public partial class 埢嫬豩肓簤汳涙恽
 {
-	public static List<蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠> Pages = new List<蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠>();
+	public static List<GameDefinitions.UiElementId> Pages = new List<GameDefinitions.UiElementId>();
 
-	public static bool 葭鰓递稾厘悠霻踔(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 tab)
+	public static bool 葭鰓递稾厘悠霻踔(GameDefinitions.UiElementId tab)
 	{
 		return Pages.Contains(tab);
 	}
 }
 
-public partial class 蓀蕂煜沪驆疱闬繨
+public partial class GameDefinitions
 {
 	public partial class 茏歉狔夷嚩偰浌秝
 	{
 		/// <summary>Draws the resource's picture, the sprite of its key in the app's icon atlas, scaled to the width.</summary>
 		public void 鞲鱎稵國肎欸暔冥(float x, float y, float width, float alpha, bool blend, bool frame)
 		{
-			軸渭诟原塤嚙闈脣 atlas = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺;
+			軸渭诟原塤嚙闈脣 atlas = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺;
 			int index = atlas.楊蓔鐩驼颾簄狽钟(key);
 			餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(index);
 			float scale = (sprite == null || sprite.須养錎扩圿麽噐罁 == 0) ? 1f : width / sprite.須养錎扩圿麽噐罁;

@@ -31,13 +31,13 @@ public class ClothRowDrawer : 個鱜沈蠥鐤沊醳蕶
 		return Decode("");
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 row)
+	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 row)
 	{
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(row.刱鏇槀幪陘鐤洒祀, 3998240848u);
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.領臩卷堏指楲豖氿(row.刱鏇槀幪陘鐤洒祀, 13u);
-		Rect textRect = row.刱鏇槀幪陘鐤洒祀;
+		GameGui.Singleton.FillRect(row.controlRect, 3998240848u);
+		GameGui.Singleton.DrawBevel(row.controlRect, 13u);
+		Rect textRect = row.controlRect;
 		textRect.x += 4f;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(textRect, row.textLayout, (state == default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)) ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.玊嬠墺靔识堝錙豨 : 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4278231295u), row.沍醰偻忓蟻垳無枋);
+		GameGui.Singleton.DrawTextLayout(textRect, row.textLayout, (state == default(GameGui.ControlVisualState)) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Util.UIntToColor(4278231295u), row.沍醰偻忓蟻垳無枋);
 	}
 
 	public static string GetText4()

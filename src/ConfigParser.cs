@@ -21,7 +21,7 @@ public class ConfigParser
     public bool Parse(string s, ref Vector2 v)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return false;
-        float[] q = 恬竫吭鮋誘籫聥宵.InParseFloatAr(parm);
+        float[] q = Util.InParseFloatAr(parm);
         if(q==null)return false;
         v.x = q[0];
         if (q.Length > 1) v.y = q[1];
@@ -37,7 +37,7 @@ public class ConfigParser
     public bool Parse(string s, ref Vector3 v)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return false;
-        float[] q = 恬竫吭鮋誘籫聥宵.InParseFloatAr(parm);
+        float[] q = Util.InParseFloatAr(parm);
         if (q == null) return false;
         v.x = q[0];
         if (q.Length > 1) v.y = q[1];
@@ -51,7 +51,7 @@ public class ConfigParser
     public bool ParseInt(string s, ref int i)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return false;
-        i = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(parm);
+        i = Util.ParseIntOrZero(parm);
         return true;
     }
     public static string Text1() { return Decode(":YD^G["); }
@@ -62,7 +62,7 @@ public class ConfigParser
         {
             return false;
         }
-        ri = 恬竫吭鮋誘籫聥宵.InClamp(恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ri, 0f, 65535f)); i = (ushort)ri;
+        ri = Util.InClamp(Util.ClampToRange(ri, 0f, 65535f)); i = (ushort)ri;
         return true;
     }
     public static string Text2() { return Decode("YB^E^"); }
@@ -135,7 +135,7 @@ public class ConfigParser
         {
             return false;
         }
-        ri = 恬竫吭鮋誘籫聥宵.InClamp(恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ri, short.MinValue, short.MaxValue)); v = (short)ri;
+        ri = Util.InClamp(Util.ClampToRange(ri, short.MinValue, short.MaxValue)); v = (short)ri;
         return true;
     }
     public bool GetEntry(int i, out string w, out string desc)
@@ -171,7 +171,7 @@ public class ConfigParser
         uint hexv = 0;
         if (ColorParse(s, ref hexv))
         {
-            v = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(hexv);
+            v = Util.UIntToColor(hexv);
             return true;
         }
         return false;
@@ -179,7 +179,7 @@ public class ConfigParser
     public bool Parse(string s, ref Vector4 v)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return false;
-        float[] q = 恬竫吭鮋誘籫聥宵.InParseFloatAr(parm);
+        float[] q = Util.InParseFloatAr(parm);
         if (q == null) return false;
         v.x = q[0];
         if (q.Length > 1) v.y = q[1];
@@ -190,7 +190,7 @@ public class ConfigParser
     public bool ParseFloat(string s, ref float v)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return false;
-        v = 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(parm);
+        v = Util.ParseFloatOrZero(parm);
         return true;
     }
     public static string Text9() { return Decode("J]_BN"); }
@@ -198,7 +198,7 @@ public class ConfigParser
     public bool ParseRange(string s, ref long l, ref long r)
     {
         string parm = ""; if (!GetValue(s, ref parm)) { return false; }
-        long[] q = 恬竫吭鮋誘籫聥宵.InParseLong(parm);
+        long[] q = Util.InParseLong(parm);
         if (q == null) { return false;
         }
         if (q.Length < 2) { return false; }
@@ -209,12 +209,12 @@ public class ConfigParser
     public int[] ColorARGBVal(string s)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return null;
-        return 恬竫吭鮋誘籫聥宵.碲簏烟桬猊挘擪聏(parm);
+        return Util.碲簏烟桬猊挘擪聏(parm);
     }
     public int FillInts(string s, int[] pc)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return 0;
-        int[] q = 恬竫吭鮋誘籫聥宵.碲簏烟桬猊挘擪聏(parm);
+        int[] q = Util.碲簏烟桬猊挘擪聏(parm);
         if (q == null) return 0;
         for (int i = 0; i < Mathf.Min(q.Length, pc.Length); i++)
             pc[i] = q[i];
@@ -228,7 +228,7 @@ public class ConfigParser
     public bool ColorParse(string s, float[] f)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return false;
-        uint[] q = 恬竫吭鮋誘籫聥宵.InParseUIntAr(parm);
+        uint[] q = Util.InParseUIntAr(parm);
         if (q == null) return false;
         SetRgba(f, 1f, 1f, 1f, 1f);
         for (int i = 0; i < Mathf.Min(4, q.Length); i++)
@@ -239,7 +239,7 @@ public class ConfigParser
     {
         string parm = "";
          if (!GetValue(s, ref parm)) return false;
-        int[] ri = 恬竫吭鮋誘籫聥宵.碲簏烟桬猊挘擪聏(parm);
+        int[] ri = Util.碲簏烟桬猊挘擪聏(parm);
         if (ri == null) { return false; }
         switch (ri.Length)
         {
@@ -253,7 +253,7 @@ public class ConfigParser
     public int FillFloats(string s, float[] f)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return 0;
-        float[] q = 恬竫吭鮋誘籫聥宵.InParseFloatAr(parm);
+        float[] q = Util.InParseFloatAr(parm);
         if (q == null) return 0;
         for (int i = 0; i < Mathf.Min(q.Length, f.Length); i++)
             f[i] = q[i];
@@ -276,7 +276,7 @@ public class ConfigParser
     public bool ColorParse(string s, ref uint hexv)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return false;
-        uint[] v = 恬竫吭鮋誘籫聥宵.InParseUIntAr(parm);
+        uint[] v = Util.InParseUIntAr(parm);
         if (v == null) return false;
         uint r = v[0];
         uint g = (v.Length > 1 ? v[1] : 0);
@@ -290,7 +290,7 @@ public class ConfigParser
     public bool ParseUInt(string s, ref uint v)
     {
         string parm = ""; if (!GetValue(s, ref parm)) return false;
-        v = 恬竫吭鮋誘籫聥宵.InParseUInt(parm);
+        v = Util.InParseUInt(parm);
         return true;
     }
     public bool GetValue(string s, ref string worp)
@@ -307,7 +307,7 @@ public class ConfigParser
         {
             return false;
         }
-        ri = 恬竫吭鮋誘籫聥宵.InClamp(恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ri, 0, 255)); v = (byte)ri;
+        ri = Util.InClamp(Util.ClampToRange(ri, 0, 255)); v = (byte)ri;
         return true;
     }
     public static string FactorAKey() { return ""; }

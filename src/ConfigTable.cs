@@ -54,7 +54,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
         List<int> numbers = new System.Collections.Generic.List<int>();
         foreach (string part in parts)
         {
-            numbers.Add(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(part));
+            numbers.Add(Util.ParseIntOrZero(part));
         }
         return numbers.ToArray();
     }
@@ -125,11 +125,11 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
         int firstPrefixCount = 0;
         int secondPrefixCount = 0;
         int thirdPrefixCount = 0;
-        int maxLines = 壆廒葕彻馑漳搛劔.Instance.MaxLines.GetInt();
+        int maxLines = DeveloperConsole.Instance.MaxLines.GetInt();
         uint textColor = 2164260863U;
         foreach (KeyValuePair<string, string> entry in Values)
         {
-            if (!(entry.Key == 趕近眩槢灋誫虽遜.荦檖釣鄏阘帛鱑嵺()) && !(entry.Key == 滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸()))
+            if (!(entry.Key == 趕近眩槢灋誫虽遜.荦檖釣鄏阘帛鱑嵺()) && !(entry.Key == EventListener.祸掹黴喙屴倾坐譸()))
             {
                 if (entry.Key.IndexOf(皻娂扌鎝胘誵頞逷.訍嗠飕欤茿字弍鮔()) == 0)
                 {
@@ -139,7 +139,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
                         continue;
                     }
                 }
-                if (entry.Key.IndexOf(蹓鮒訲堎溸卦訢廃.擙巁联預搓嬻壊坎()) == 0)
+                if (entry.Key.IndexOf(GlyphPaletteRow.擙巁联預搓嬻壊坎()) == 0)
                 {
                     secondPrefixCount++;
                     if (secondPrefixCount > maxLines)
@@ -155,20 +155,20 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
                         continue;
                     }
                 }
-                壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + entry.Key + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + entry.Value, 0UL, textColor);
+                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + entry.Key + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + entry.Value, 0UL, textColor);
             }
         }
         if (firstPrefixCount > 0)
         {
-            壆廒葕彻馑漳搛劔.Print(櫼豝铰蟹糐讌肊灴.桴滈柘纖軑濚隤韺() + firstPrefixCount, 0UL, textColor);
+            DeveloperConsole.Print(櫼豝铰蟹糐讌肊灴.桴滈柘纖軑濚隤韺() + firstPrefixCount, 0UL, textColor);
         }
         if (secondPrefixCount > 0)
         {
-            壆廒葕彻馑漳搛劔.Print(趕近眩槢灋誫虽遜.墢譇膔蛯塈挐噐逕() + secondPrefixCount, 0UL, textColor);
+            DeveloperConsole.Print(趕近眩槢灋誫虽遜.墢譇膔蛯塈挐噐逕() + secondPrefixCount, 0UL, textColor);
         }
         if (thirdPrefixCount > 0)
         {
-            壆廒葕彻馑漳搛劔.Print(鋀褴氉昫戱養逩岚.愧棇灈紻稭烄邢箔() + thirdPrefixCount, 0UL, textColor);
+            DeveloperConsole.Print(鋀褴氉昫戱養逩岚.愧棇灈紻稭烄邢箔() + thirdPrefixCount, 0UL, textColor);
         }
     }
 
@@ -213,7 +213,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
         {
             return defaultValue;
         }
-        return 恬竫吭鮋誘籫聥宵.覀軓觗蕍圣綰忓匮(value);
+        return Util.ParseDoubleOrZero(value);
     }
 
     public static string GetText8()

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using UnityEngine;
-using static 蓀蕂煜沪驆疱闬繨;
+using static GameDefinitions;
 
 public partial class ConsoleVar : IComparable<ConsoleVar> {
     public const int ConstantA = 14348;
@@ -47,17 +47,17 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
     public float LerpByPercent(float low, float mid, float high) {
         float percent = 粑訫匯鈕椨挢湌鱿();
         if (!(percent < 50f)) {
-            return 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(mid, high, (percent - 50f) / 50f);
+            return Util.LerpFloat(mid, high, (percent - 50f) / 50f);
         }
-        return 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(low, mid, percent / 50f);
+        return Util.LerpFloat(low, mid, percent / 50f);
     }
 
     public static string EncodedText01() {
         return DecodeText("");
     }
 
-    public Color 嗏瀱秎櫔耯訊炄賣(float alphaScale) {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Color);
+    public Color GetColorWithAlpha(float alphaScale) {
+        Util.AssertTrue(type == VariableType.Color);
         Color result = colorValue;
         result.a *= alphaScale;
         return result;
@@ -87,10 +87,10 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
         name = variableName;
         type = variableType;
         if (!SetValue(defaultValue, false)) {
-            壆廒葕彻馑漳搛劔.Print(InvalidValueText.Prefix() + defaultValue + TypeText.ForType() + variableType + VariableText.ForVariable() + variableName, 0ul, 0u);
+            DeveloperConsole.Print(InvalidValueText.Prefix() + defaultValue + TypeText.ForType() + variableType + VariableText.ForVariable() + variableName, 0ul, 0u);
         }
-        if (!壆廒葕彻馑漳搛劔.IsTestMode() && 恬竫吭鮋誘籫聥宵.辡彠屒夝曫匉挬龍(name)) {
-            string storedValue = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(name, "Loc:");
+        if (!DeveloperConsole.IsTestMode() && Util.HasStoredValue(name)) {
+            string storedValue = Util.GetStoredValue(name, "Loc:");
             SetValue(storedValue, false);
         }
     }
@@ -112,12 +112,12 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
     }
 
     public float 粑訫匯鈕椨挢湌鱿() {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.字鲵唧萺虹牰羝雴);
+        Util.AssertTrue(type == VariableType.字鲵唧萺虹牰羝雴);
         return floatValue;
     }
 
     public string GetString() {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.String);
+        Util.AssertTrue(type == VariableType.String);
         return stringValue;
     }
 
@@ -125,13 +125,13 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
         return DecodeText("\0\"7\x002F2");
     }
 
-    public bool 诐圥覙啔胹滦熛脤() {
+    public bool GetBool() {
         return GetInt() != 0;
     }
 
     public void SetBit(int bit, bool on) {
         int value = GetInt();
-        恬竫吭鮋誘籫聥宵.SetMaskBits(ref value, bit, on);
+        Util.SetMaskBits(ref value, bit, on);
         SetValue(value.ToString(), true);
     }
 
@@ -149,11 +149,11 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
                     break;
                 }
                 case VariableType.Int: {
-                    ok = 恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(value, out intValue);
+                    ok = Util.TryParseInt(value, out intValue);
                     break;
                 }
                 case VariableType.字鲵唧萺虹牰羝雴: {
-                    ok = 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(value, out floatValue);
+                    ok = Util.TryParseFloat(value, out floatValue);
                     break;
                 }
                 case VariableType.Color: {
@@ -161,14 +161,14 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
                         uint packed = uint.MaxValue;
                         string hex = value.Substring(2);
                         if (uint.TryParse(hex, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out packed)) {
-                            colorValue = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(packed);
+                            colorValue = Util.UIntToColor(packed);
                         } else {
-                            壆廒葕彻馑漳搛劔.Print(InvalidHexText.Prefix() + hex + HexErrorSuffixText.Suffix(), 0ul, 0u);
+                            DeveloperConsole.Print(InvalidHexText.Prefix() + hex + HexErrorSuffixText.Suffix(), 0ul, 0u);
                         }
                     } else {
                         parts = value.Split(new char[] { ' ' });
                         if (parts.Length < 4) {
-                            壆廒葕彻馑漳搛劔.Print(InvalidColorText.Prefix() + value, 0ul, 0u);
+                            DeveloperConsole.Print(InvalidColorText.Prefix() + value, 0ul, 0u);
                             ok = false;
                             break;
                         }
@@ -176,38 +176,38 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
                         int green;
                         int blue;
                         int alpha;
-                        if (!恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(parts[0], out red) || !恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(parts[1], out green) || !恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(parts[2], out blue) || !恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(parts[3], out alpha)) {
+                        if (!Util.TryParseInt(parts[0], out red) || !Util.TryParseInt(parts[1], out green) || !Util.TryParseInt(parts[2], out blue) || !Util.TryParseInt(parts[3], out alpha)) {
                             ok = false;
                             break;
                         }
                         colorValue = new Color(red / 255f, green / 255f, blue / 255f, alpha / 255f);
                     }
-                    packedColor = 恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(colorValue);
+                    packedColor = Util.ColorToUInt(colorValue);
                     break;
                 }
                 case VariableType.Vector2: {
                     parts = value.Split(new char[] { ' ' });
-                    ok = 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[0], out vector2Value.x) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out vector2Value.y);
+                    ok = Util.TryParseFloat(parts[0], out vector2Value.x) && Util.TryParseFloat(parts[1], out vector2Value.y);
                     break;
                 }
                 case VariableType.Vector3: {
                     parts = value.Split(new char[] { ' ' });
-                    ok = 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[0], out vector3Value.x) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out vector3Value.y) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[2], out vector3Value.z);
+                    ok = Util.TryParseFloat(parts[0], out vector3Value.x) && Util.TryParseFloat(parts[1], out vector3Value.y) && Util.TryParseFloat(parts[2], out vector3Value.z);
                     break;
                 }
                 case VariableType.Vector4: {
                     parts = value.Split(new char[] { ' ' });
-                    ok = 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[0], out vector4Value.x) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out vector4Value.y) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[2], out vector4Value.z) && 恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[3], out vector4Value.w);
+                    ok = Util.TryParseFloat(parts[0], out vector4Value.x) && Util.TryParseFloat(parts[1], out vector4Value.y) && Util.TryParseFloat(parts[2], out vector4Value.z) && Util.TryParseFloat(parts[3], out vector4Value.w);
                     break;
                 }
             }
             if (save) {
-                恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(name, GetValueText());
+                Util.StoreValue(name, GetValueText());
             }
             return ok;
         } catch (Exception exception) {
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(7469, exception.ToString());
+            if (簖袪偠粿遖壞哥県.AppInstance != null) {
+                簖袪偠粿遖壞哥県.AppInstance.ReportError(7469, exception.ToString());
             }
             return false;
         }
@@ -218,7 +218,7 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
     }
 
     public int GetInt() {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Int);
+        Util.AssertTrue(type == VariableType.Int);
         return intValue;
     }
 
@@ -228,17 +228,17 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
 
     public void ToggleBit(int bit) {
         int value = GetInt();
-        恬竫吭鮋誘籫聥宵.諞歴蓹隵椹簶渴娨(ref value, bit);
+        Util.諞歴蓹隵椹簶渴娨(ref value, bit);
         SetValue(value.ToString(), true);
     }
 
     public Vector3 GetVector3() {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Vector3);
+        Util.AssertTrue(type == VariableType.Vector3);
         return vector3Value;
     }
 
     public Vector2 GetVector2() {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Vector2);
+        Util.AssertTrue(type == VariableType.Vector2);
         return vector2Value;
     }
 
@@ -246,8 +246,8 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
         return DecodeText("*O_{}\'7ehq\r");
     }
 
-    public uint 鐺塥裐巇觚熃幙抪() {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Color);
+    public uint GetPackedColor() {
+        Util.AssertTrue(type == VariableType.Color);
         return packedColor;
     }
 
@@ -265,13 +265,13 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
             }
             case VariableType.Color: {
                 int red = (int)(255f * colorValue.r);
-                恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref red, 0, 255);
+                Util.ClampToRange(ref red, 0, 255);
                 int green = (int)(255f * colorValue.g);
-                恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref green, 0, 255);
+                Util.ClampToRange(ref green, 0, 255);
                 int blue = (int)(255f * colorValue.b);
-                恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref blue, 0, 255);
+                Util.ClampToRange(ref blue, 0, 255);
                 int alpha = (int)(255f * colorValue.a);
-                恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref alpha, 0, 255);
+                Util.ClampToRange(ref alpha, 0, 255);
                 uint packed = (uint)(alpha << 24 | blue << 16 | green << 8 | red);
                 return HexText.Prefix() + packed.ToString(HexFormatText.Format());
             }
@@ -291,8 +291,8 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
     }
 
     public bool Toggle() {
-        SetValue(诐圥覙啔胹滦熛脤() ? OffText.Value() : OnText.Value(), true);
-        return 诐圥覙啔胹滦熛脤();
+        SetValue(GetBool() ? OffText.Value() : OnText.Value(), true);
+        return GetBool();
     }
 
     public bool HasFlag(uint flag) {
@@ -300,7 +300,7 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
     }
 
     public void SetFlags(uint flag, bool on) {
-        恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref flags, flag, on);
+        Util.奯挥塦铲儺箐砳捄(ref flags, flag, on);
     }
 
     public static string EncodedText09() {
@@ -320,7 +320,7 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
     }
 
     public Vector4 GetVector4() {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Vector4);
+        Util.AssertTrue(type == VariableType.Vector4);
         return vector4Value;
     }
 
@@ -348,8 +348,8 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
         return DecodeText("[^R\\$RqR]&g\x001o");
     }
 
-    public Color 憪做啠尒缫鞢餛潂() {
-        恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(type == VariableType.Color);
+    public Color GetColorValue() {
+        Util.AssertTrue(type == VariableType.Color);
         return colorValue;
     }
 

@@ -106,7 +106,7 @@ public class Marker
 /// <summary>The printed name of a variable type.</summary>
 public static class VariableTypeNames
 {
-    public static string GetName(蓀蕂煜沪驆疱闬繨.VariableType type)
+    public static string GetName(GameDefinitions.VariableType type)
     {
         return type.ToString();
     }
@@ -287,7 +287,7 @@ public static class Tools
     }
 }
 
-public partial class 蓀蕂煜沪驆疱闬繨
+public partial class GameDefinitions
 {
     /// <summary>Colours of the console's boxes and of the bag's tabs, and colours written as hex.</summary>
     public static class Colors

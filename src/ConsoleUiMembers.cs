@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// Members of the UI manager 繂瞁夎躖粢閁昃鳳, the UI camera 皤衹禁嘙蛌埔逭栽, the font 朁郿梨霢蹕碣鋒鮇 and the text layout
+// Members of the UI manager GameGui, the UI camera UiCamera, the font 朁郿梨霢蹕碣鋒鮇 and the text layout
 // 簛鍏鰿阎挱绛奪嗛 that only the console (src/DevConsole.cs) calls and none of their parts declares, written from the
 // console's calls. They come into the build with the UI manager.
-public partial class 繂瞁夎躖粢閁昃鳳
+public partial class GameGui
 {
 	public bool DebugOptionA;
 
@@ -44,12 +44,12 @@ public partial class 繂瞁夎躖粢閁昃鳳
 	/// <summary>Keeps the level, under the key the console's level command reads back.</summary>
 	public void SetLevel(int level)
 	{
-		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(ConsoleText.LevelPrefKey(), level);
+		Util.噚科逭墠腟皐睒葻(ConsoleText.LevelPrefKey(), level);
 	}
 
 	public Color GetClearColor()
 	{
-		Camera camera = 皤衹禁嘙蛌埔逭栽.渑娫雈鳎楂缬譣嚝();
+		Camera camera = UiCamera.渑娫雈鳎楂缬譣嚝();
 		if (camera == null)
 		{
 			return Color.black;
@@ -68,7 +68,7 @@ public partial class 繂瞁夎躖粢閁昃鳳
 	}
 }
 
-public partial class 皤衹禁嘙蛌埔逭栽
+public partial class UiCamera
 {
 	private static float pixelScale = 1f;
 
@@ -150,15 +150,15 @@ public static class UiLayout
 {
 	public static void Rebuild()
 	{
-		皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.跀颿邬贈借曗坹馑("", true, true);
+		UiCamera.ActiveCamera.跀颿邬贈借曗坹馑("", true, true);
 	}
 }
 
 /// <summary>The UI camera's console command handler: its commands go to the camera in the scene.</summary>
-public partial class 蛧嵬氕奎汙茊偬跲 : 滬陟趁魨磄賳祐鴃
+public partial class 蛧嵬氕奎汙茊偬跲 : EventListener
 {
-	public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
+	public override void ExecuteCommand(DeveloperConsole.CommandEntry command, string[] args)
 	{
-		皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.銫媒熖康司韞馪蝬(command, args);
+		UiCamera.ActiveCamera.銫媒熖康司韞馪蝬(command, args);
 	}
 }

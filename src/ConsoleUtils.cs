@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// Members of the utility class 恬竫吭鮋誘籫聥宵 that the console (src/DevConsole.cs) and its config reader
+// Members of the utility class Util that the console (src/DevConsole.cs) and its config reader
 // (src/ConfigParser.cs) call and no part of the class declares, written from those callers.
-public partial class 恬竫吭鮋誘籫聥宵
+public partial class Util
 {
 	private bool textInputSuspended;
 
@@ -21,7 +21,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		int[] values = new int[parts.Length];
 		for (int i = 0; i < parts.Length; i++)
 		{
-			if (!蕹澛馃洒鋈韡雼躯(parts[i], out values[i]))
+			if (!TryParseInt(parts[i], out values[i]))
 			{
 				return null;
 			}
@@ -35,7 +35,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		float[] values = new float[parts.Length];
 		for (int i = 0; i < parts.Length; i++)
 		{
-			if (!趉嫁浢瞟央暋缟艨(parts[i], out values[i]))
+			if (!TryParseFloat(parts[i], out values[i]))
 			{
 				return null;
 			}
@@ -49,7 +49,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		uint[] values = new uint[parts.Length];
 		for (int i = 0; i < parts.Length; i++)
 		{
-			if (!頞梲襟屁婗戼鮗釜(parts[i], out values[i]))
+			if (!TryParseUInt(parts[i], out values[i]))
 			{
 				return null;
 			}
@@ -74,7 +74,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	public static uint InParseUInt(string text)
 	{
 		uint result;
-		頞梲襟屁婗戼鮗釜(text, out result);
+		TryParseUInt(text, out result);
 		return result;
 	}
 

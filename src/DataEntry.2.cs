@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 趴篕螯桎掤齭癦钽
+public class TimerEntry
 {
 	public const int CodeA = 288;
 
@@ -14,25 +14,25 @@ public class 趴篕螯桎掤齭癦钽
 
 	public const int CodeF = 108;
 
-	public 滬陟趁魨磄賳祐鴃 Owner;
+	public EventListener Owner;
 
-	public uint 咆驝婽嗶節黟岈厱;
+	public uint TimerId;
 
 	public float Value;
 
-	public float 袔跃嚁摱箁翸嵣耥;
+	public float Remaining;
 
 	public 播坫匟栚晷雷瘁夵 State;
 
-	public 觃柮飴鲦愞濃崎擗 巢枦凝鱟峱謈碛咹;
+	public 觃柮飴鲦愞濃崎擗 EventTarget;
 
-	public uint 骡槛瀯淜骶黀沵蜌;
+	public uint StatusBits;
 
-	public uint 醅鼁銍沂櫞毘塢倎;
+	public uint TimerGroup;
 
-	public int 墶垙羺嬗辙勫糝寂;
+	public int RepeatCount;
 
-	public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 籾搁鎬鷞辗拢傧曅;
+	public GameDefinitions.EventChannel EventKind;
 
 	public int ParamA;
 
@@ -75,19 +75,19 @@ public class 趴篕螯桎掤齭癦钽
 		return new string(value);
 	}
 
-	public 趴篕螯桎掤齭癦钽(滬陟趁魨磄賳祐鴃 owner, uint id, float value, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, 播坫匟栚晷雷瘁夵 state)
+	public TimerEntry(EventListener owner, uint id, float value, GameDefinitions.EventChannel category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, 播坫匟栚晷雷瘁夵 state)
 	{
 		Owner = owner;
-		咆驝婽嗶節黟岈厱 = id;
+		TimerId = id;
 		State = state;
 		Value = value;
-		籾搁鎬鷞辗拢傧曅 = category;
+		EventKind = category;
 		ParamA = paramA;
 		ParamB = paramB;
-		醅鼁銍沂櫞毘塢倎 = flags;
-		巢枦凝鱟峱謈碛咹 = target;
-		墶垙羺嬗辙勫糝寂 = level;
-		骡槛瀯淜骶黀沵蜌 = 0u;
+		TimerGroup = flags;
+		EventTarget = target;
+		RepeatCount = level;
+		StatusBits = 0u;
 	}
 
 	public static string GetString6()

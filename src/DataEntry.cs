@@ -7,12 +7,12 @@ public class DataEntry {
 	public int ValueY;
 	public DataEntry(string line) {
 		string[] parts = line.Split(new char[]{' '});
-		恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷((parts.Length >= 6));
+		Util.AssertTrue((parts.Length >= 6));
 		Name = parts[0];
 		Group = parts[1];
 		File = parts[2];
-		ValueX = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(parts[3]);
-		ValueY = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(parts[4]);
+		ValueX = Util.ParseIntOrZero(parts[3]);
+		ValueY = Util.ParseIntOrZero(parts[4]);
 		Hash = 0u;
 		if (parts.Length > 5) {
 			uint.TryParse(parts[5], System.Globalization.NumberStyles.HexNumber, null, out Hash);

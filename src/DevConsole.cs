@@ -4,7 +4,7 @@ using System.Globalization;
 using System.IO;
 using UnityEngine;
 
-public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
+public partial class DeveloperConsole : EventListener {
     public const uint FlagAllLines = 1u;
     public const uint FlagWriteFile = 2u;
     public const uint FlagUnityLog = 4u;
@@ -62,9 +62,9 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     /// The constructor assigns Instance itself, so the last console constructed is the one the
     /// static methods use.
     /// </summary>
-    public static 壆廒葕彻馑漳搛劔 Instance = new 壆廒葕彻馑漳搛劔();
+    public static DeveloperConsole Instance = new DeveloperConsole();
 
-    public 壆廒葕彻馑漳搛劔() {
+    public DeveloperConsole() {
         // This is set first because the prints and RegisterCommand further down go through
         // Instance.
         Instance = this;
@@ -95,61 +95,61 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         backspaceRepeat = 0;
         currentNamespace = "";
         completion = "";
-        AddCommand(ConsoleText.CmdHelp(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Help);
-        AddCommand(ConsoleText.CmdHelpAll(), this, 蓀蕂煜沪驆疱闬繨.CommandId.HelpAll);
-        AddCommand(ConsoleText.CmdClear(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Clear);
-        AddCommand(ConsoleText.CmdQuit(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Quit);
-        AddCommand(ConsoleText.CmdClose(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Close);
-        AddCommand(ConsoleText.CmdNamespaces(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Namespaces);
-        AddCommand(ConsoleText.CmdCreateVar(), this, 蓀蕂煜沪驆疱闬繨.CommandId.CreateVar);
-        AddCommand(ConsoleText.CmdSet(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Set);
-        AddCommand(ConsoleText.CmdFind(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Find);
-        AddCommand(ConsoleText.CmdListVars(), this, 蓀蕂煜沪驆疱闬繨.CommandId.ListVars);
-        AddCommand(ConsoleText.CmdEcho(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Echo);
-        AddCommand(ConsoleText.CmdNotify(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Notify);
-        AddCommand(ConsoleText.CmdAlias(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Alias);
-        AddCommand(ConsoleText.CmdOpen(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Open);
-        AddCommand(ConsoleText.CmdCrosshair(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Crosshair);
-        AddCommand(ConsoleText.CmdDumpLog(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DumpLog);
-        AddCommand(ConsoleText.CmdFullscreen(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen);
-        AddCommand(ConsoleText.CmdScreenInfo(), this, 蓀蕂煜沪驆疱闬繨.CommandId.ScreenInfo);
-        AddCommand(ConsoleText.CmdShowFps(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FpsDisplay);
-        AddCommand(ConsoleText.CmdReserved(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Reserved);
-        AddCommand(ConsoleText.CmdOptionG(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionG);
-        AddCommand(ConsoleText.CmdCleanup(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Cleanup);
-        AddCommand(ConsoleText.CmdSystemInfo(), this, 蓀蕂煜沪驆疱闬繨.CommandId.SystemInfo);
-        AddCommand(ConsoleText.CmdCameraInfo(), this, 蓀蕂煜沪驆疱闬繨.CommandId.CameraInfo);
-        AddCommand(ConsoleText.CmdRunTools(), this, 蓀蕂煜沪驆疱闬繨.CommandId.RunTools);
-        AddCommand(ConsoleText.CmdResolution(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Resolution);
-        AddCommand(ConsoleText.CmdViewport(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Viewport);
-        AddCommand(ConsoleText.CmdPixelScale(), this, 蓀蕂煜沪驆疱闬繨.CommandId.PixelScale);
-        AddCommand(ConsoleText.CmdUiScale(), this, 蓀蕂煜沪驆疱闬繨.CommandId.UiScale);
-        AddCommand(ConsoleText.CmdLaunch(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Launch);
-        AddCommand(ConsoleText.CmdFeatureEnable(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FeatureEnable);
-        AddCommand(ConsoleText.CmdFeatureActive(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FeatureActive);
-        AddCommand(ConsoleText.CmdFrameRate(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FrameRate);
-        AddCommand(ConsoleText.CmdCacheInfo(), this, 蓀蕂煜沪驆疱闬繨.CommandId.CacheInfo);
-        AddCommand(ConsoleText.CmdClearCache(), this, 蓀蕂煜沪驆疱闬繨.CommandId.ClearCache);
-        AddCommand(ConsoleText.CmdServer(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Server);
-        AddCommand(ConsoleText.CmdMarkers(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Markers);
-        AddCommand(ConsoleText.CmdLevel(), this, 蓀蕂煜沪驆疱闬繨.CommandId.Level);
-        AddCommand(ConsoleText.CmdOptionA(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionA);
-        AddCommand(ConsoleText.CmdOptionB(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionB);
-        AddCommand(ConsoleText.CmdOptionC(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionC);
-        AddCommand(ConsoleText.CmdOptionD(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionD);
-        AddCommand(ConsoleText.CmdOptionE(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionE);
-        AddCommand(ConsoleText.CmdOptionF(), this, 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionF);
-        AddCommand(ConsoleText.CmdToggleObject(), this, 蓀蕂煜沪驆疱闬繨.CommandId.ToggleObject);
-        AddCommand(ConsoleText.CmdMaskBit(), this, 蓀蕂煜沪驆疱闬繨.CommandId.MaskBit);
-        AddCommand(ConsoleText.CmdRunInBackground(), this, 蓀蕂煜沪驆疱闬繨.CommandId.RunInBackground);
-        薀弽貗欇厚徃锃駦(ConsoleText.CmdFileTest(), this, 蓀蕂煜沪驆疱闬繨.CommandId.FileTest);
-        AddCommand(ConsoleText.CmdTouchPad(), this, 蓀蕂煜沪驆疱闬繨.CommandId.TouchPad);
-        CrosshairX = CreateVar(ConsoleText.VarCrosshairX(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.CrosshairDefault());
-        CrosshairY = CreateVar(ConsoleText.VarCrosshairY(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.CrosshairDefault());
-        LogToFile = CreateVar(ConsoleText.VarLogToFile(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.FalseValue());
-        MaxLines = CreateVar(ConsoleText.VarMaxLines(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.MaxLinesDefault());
-        DebugMode = CreateVar(ConsoleText.VarDebugMode(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.FalseValue());
-        VerboseLog = CreateVar(ConsoleText.VarVerbose(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, ConsoleText.FalseValue());
+        AddCommand(ConsoleText.CmdHelp(), this, GameDefinitions.CommandId.Help);
+        AddCommand(ConsoleText.CmdHelpAll(), this, GameDefinitions.CommandId.HelpAll);
+        AddCommand(ConsoleText.CmdClear(), this, GameDefinitions.CommandId.Clear);
+        AddCommand(ConsoleText.CmdQuit(), this, GameDefinitions.CommandId.Quit);
+        AddCommand(ConsoleText.CmdClose(), this, GameDefinitions.CommandId.Close);
+        AddCommand(ConsoleText.CmdNamespaces(), this, GameDefinitions.CommandId.Namespaces);
+        AddCommand(ConsoleText.CmdCreateVar(), this, GameDefinitions.CommandId.CreateVar);
+        AddCommand(ConsoleText.CmdSet(), this, GameDefinitions.CommandId.Set);
+        AddCommand(ConsoleText.CmdFind(), this, GameDefinitions.CommandId.Find);
+        AddCommand(ConsoleText.CmdListVars(), this, GameDefinitions.CommandId.ListVars);
+        AddCommand(ConsoleText.CmdEcho(), this, GameDefinitions.CommandId.Echo);
+        AddCommand(ConsoleText.CmdNotify(), this, GameDefinitions.CommandId.Notify);
+        AddCommand(ConsoleText.CmdAlias(), this, GameDefinitions.CommandId.Alias);
+        AddCommand(ConsoleText.CmdOpen(), this, GameDefinitions.CommandId.Open);
+        AddCommand(ConsoleText.CmdCrosshair(), this, GameDefinitions.CommandId.Crosshair);
+        AddCommand(ConsoleText.CmdDumpLog(), this, GameDefinitions.CommandId.DumpLog);
+        AddCommand(ConsoleText.CmdFullscreen(), this, GameDefinitions.CommandId.Fullscreen);
+        AddCommand(ConsoleText.CmdScreenInfo(), this, GameDefinitions.CommandId.ScreenInfo);
+        AddCommand(ConsoleText.CmdShowFps(), this, GameDefinitions.CommandId.FpsDisplay);
+        AddCommand(ConsoleText.CmdReserved(), this, GameDefinitions.CommandId.Reserved);
+        AddCommand(ConsoleText.CmdOptionG(), this, GameDefinitions.CommandId.DebugOptionG);
+        AddCommand(ConsoleText.CmdCleanup(), this, GameDefinitions.CommandId.Cleanup);
+        AddCommand(ConsoleText.CmdSystemInfo(), this, GameDefinitions.CommandId.SystemInfo);
+        AddCommand(ConsoleText.CmdCameraInfo(), this, GameDefinitions.CommandId.CameraInfo);
+        AddCommand(ConsoleText.CmdRunTools(), this, GameDefinitions.CommandId.RunTools);
+        AddCommand(ConsoleText.CmdResolution(), this, GameDefinitions.CommandId.Resolution);
+        AddCommand(ConsoleText.CmdViewport(), this, GameDefinitions.CommandId.Viewport);
+        AddCommand(ConsoleText.CmdPixelScale(), this, GameDefinitions.CommandId.PixelScale);
+        AddCommand(ConsoleText.CmdUiScale(), this, GameDefinitions.CommandId.UiScale);
+        AddCommand(ConsoleText.CmdLaunch(), this, GameDefinitions.CommandId.Launch);
+        AddCommand(ConsoleText.CmdFeatureEnable(), this, GameDefinitions.CommandId.FeatureEnable);
+        AddCommand(ConsoleText.CmdFeatureActive(), this, GameDefinitions.CommandId.FeatureActive);
+        AddCommand(ConsoleText.CmdFrameRate(), this, GameDefinitions.CommandId.FrameRate);
+        AddCommand(ConsoleText.CmdCacheInfo(), this, GameDefinitions.CommandId.CacheInfo);
+        AddCommand(ConsoleText.CmdClearCache(), this, GameDefinitions.CommandId.ClearCache);
+        AddCommand(ConsoleText.CmdServer(), this, GameDefinitions.CommandId.Server);
+        AddCommand(ConsoleText.CmdMarkers(), this, GameDefinitions.CommandId.Markers);
+        AddCommand(ConsoleText.CmdLevel(), this, GameDefinitions.CommandId.Level);
+        AddCommand(ConsoleText.CmdOptionA(), this, GameDefinitions.CommandId.DebugOptionA);
+        AddCommand(ConsoleText.CmdOptionB(), this, GameDefinitions.CommandId.DebugOptionB);
+        AddCommand(ConsoleText.CmdOptionC(), this, GameDefinitions.CommandId.DebugOptionC);
+        AddCommand(ConsoleText.CmdOptionD(), this, GameDefinitions.CommandId.DebugOptionD);
+        AddCommand(ConsoleText.CmdOptionE(), this, GameDefinitions.CommandId.DebugOptionE);
+        AddCommand(ConsoleText.CmdOptionF(), this, GameDefinitions.CommandId.DebugOptionF);
+        AddCommand(ConsoleText.CmdToggleObject(), this, GameDefinitions.CommandId.ToggleObject);
+        AddCommand(ConsoleText.CmdMaskBit(), this, GameDefinitions.CommandId.MaskBit);
+        AddCommand(ConsoleText.CmdRunInBackground(), this, GameDefinitions.CommandId.RunInBackground);
+        AddCommandHandler(ConsoleText.CmdFileTest(), this, GameDefinitions.CommandId.FileTest);
+        AddCommand(ConsoleText.CmdTouchPad(), this, GameDefinitions.CommandId.TouchPad);
+        CrosshairX = CreateVar(ConsoleText.VarCrosshairX(), GameDefinitions.VariableType.Int, ConsoleText.CrosshairDefault());
+        CrosshairY = CreateVar(ConsoleText.VarCrosshairY(), GameDefinitions.VariableType.Int, ConsoleText.CrosshairDefault());
+        LogToFile = CreateVar(ConsoleText.VarLogToFile(), GameDefinitions.VariableType.Int, ConsoleText.FalseValue());
+        MaxLines = CreateVar(ConsoleText.VarMaxLines(), GameDefinitions.VariableType.Int, ConsoleText.MaxLinesDefault());
+        DebugMode = CreateVar(ConsoleText.VarDebugMode(), GameDefinitions.VariableType.Int, ConsoleText.FalseValue());
+        VerboseLog = CreateVar(ConsoleText.VarVerbose(), GameDefinitions.VariableType.Int, ConsoleText.FalseValue());
         // Logging to the file is forced on when the page URL contains the token.
         if (Application.absoluteURL.IndexOf(ConsoleText.LogToFileUrlToken()) >= 0) {
             Debug.Log(ConsoleText.LogToFileUrlMessage());
@@ -157,7 +157,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
         // The saved mode is stored under the show-fps command name, the same key the command
         // writes.
-        FpsMode = 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(ConsoleText.CmdShowFps(), 0);
+        FpsMode = Util.碾綃焐琡翃籍角繠(ConsoleText.CmdShowFps(), 0);
         try {
             File.Delete(Application.dataPath + ConsoleText.DumpFileName());
         } catch (Exception) {
@@ -215,7 +215,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     /// </summary>
     private void SetScroll(float value) {
         scroll = value;
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref scroll, 0f, (float)(lines.Count - 1));
+        Util.ClampToRange(ref scroll, 0f, (float)(lines.Count - 1));
     }
 
     public static void WriteToLogFile(string text) {
@@ -238,7 +238,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static ConsoleVar AddInt(string name, string defaultValue) {
-        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.Int, defaultValue);
+        return AddVar(name, GameDefinitions.VariableType.Int, defaultValue);
     }
 
     public static void ClearLines() {
@@ -254,12 +254,12 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static void Announce(string text) {
-        桾祮峿眾洩蛎诈撊(text, true, 0u, 0u);
+        PrintNotification(text, true, 0u, 0u);
     }
 
-    public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry entry, string[] args) {
+    public override void ExecuteCommand(DeveloperConsole.CommandEntry entry, string[] args) {
         switch (entry.Id) {
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Help: {
+        case GameDefinitions.CommandId.Help: {
             Print(ConsoleText.HelpHeader());
             if (currentNamespace == "") {
                 foreach (CommandEntry command in commands) {
@@ -281,7 +281,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             }
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.HelpAll: {
+        case GameDefinitions.CommandId.HelpAll: {
             Print(ConsoleText.HelpAllHeader());
             foreach (CommandEntry command in commands) {
                 if (command.Enabled) {
@@ -290,37 +290,37 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             }
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Clear:
+        case GameDefinitions.CommandId.Clear:
             ClearLines();
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Find:
+        case GameDefinitions.CommandId.Find:
             Search(args.Length > 1 ? args[1] : "", true);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Close:
+        case GameDefinitions.CommandId.Close:
             Hide();
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Namespaces:
+        case GameDefinitions.CommandId.Namespaces:
             foreach (string name in namespaces) {
                 Print(name);
             }
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.CreateVar: {
+        case GameDefinitions.CommandId.CreateVar: {
             if (args.Length > 3) {
-                蓀蕂煜沪驆疱闬繨.VariableType type;
+                GameDefinitions.VariableType type;
                 if (args[2] == ConsoleText.TypeBool()) {
-                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Bool;
+                    type = GameDefinitions.VariableType.Bool;
                 } else if (args[2] == ConsoleText.TypeInt()) {
-                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Int;
+                    type = GameDefinitions.VariableType.Int;
                 } else if (args[2] == ConsoleText.TypeFloat()) {
-                    type = 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴;
+                    type = GameDefinitions.VariableType.字鲵唧萺虹牰羝雴;
                 } else if (args[2] == ConsoleText.TypeLong()) {
-                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Long;
+                    type = GameDefinitions.VariableType.Long;
                 } else if (args[2] == ConsoleText.TypeString()) {
-                    type = 蓀蕂煜沪驆疱闬繨.VariableType.String;
+                    type = GameDefinitions.VariableType.String;
                 } else if (args[2] == ConsoleText.TypeColor()) {
-                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Color;
+                    type = GameDefinitions.VariableType.Color;
                 } else if (args[2] == ConsoleText.TypeVector()) {
-                    type = 蓀蕂煜沪驆疱闬繨.VariableType.Vector;
+                    type = GameDefinitions.VariableType.Vector;
                 } else {
                     Print(ConsoleText.UnknownType() + args[2]);
                     return;
@@ -348,7 +348,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Print(ConsoleText.CreateVarUsage());
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Set: {
+        case GameDefinitions.CommandId.Set: {
             if (args.Length == 1) {
                 Print(ConsoleText.SetUsage());
                 return;
@@ -357,7 +357,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             int index = 0;
             // A numeric argument is always treated as a list number, so a variable whose name
             // parses as a number cannot be reached by name here.
-            if (恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(args[1], out index)) {
+            if (Util.TryParseInt(args[1], out index)) {
                 variable = FindVarByIndex(index);
             } else {
                 variable = FindVar(args[1]);
@@ -384,7 +384,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Print(variable.Describe());
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.ListVars: {
+        case GameDefinitions.CommandId.ListVars: {
             foreach (KeyValuePair<string, ConsoleVar> pair in Vars) {
                 // Every list number is cleared first, so numbers from an earlier listing cannot
                 // reach the set command.
@@ -406,7 +406,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             }
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Alias: {
+        case GameDefinitions.CommandId.Alias: {
             if (args.Length < 2) {
                 Print(ConsoleText.AliasUsage1());
                 Print(ConsoleText.AliasUsage2());
@@ -436,18 +436,18 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Print(ConsoleText.AliasAdded() + aliasName + ConsoleText.AliasAddedMiddle() + script + ConsoleText.AliasAddedEnd(), 0ul, 0x40FFFFFFu);
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Open:
+        case GameDefinitions.CommandId.Open:
             if (args.Length > 1) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肋猳畴钪圆絋煙姕(args[1], "", true, 0u);
-                if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 == null) {
+                GameGui.Singleton.肋猳畴钪圆絋煙姕(args[1], "", true, 0u);
+                if (GameGui.ScreenHandler == null) {
                     break;
                 }
-                繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, 0, null);
+                GameGui.ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
                 return;
             }
             Print(ConsoleText.OpenUsage());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Echo: {
+        case GameDefinitions.CommandId.Echo: {
             string text = "";
             for (int i = 1; i < args.Length; i++) {
                 text = text + args[i] + ConsoleText.Separator();
@@ -455,15 +455,15 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Print(text);
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Notify: {
+        case GameDefinitions.CommandId.Notify: {
             string text = "";
             for (int i = 1; i < args.Length; i++) {
                 text = text + args[i] + ConsoleText.Separator();
             }
-            桾祮峿眾洩蛎诈撊(text, true, 0u, 0u);
+            PrintNotification(text, true, 0u, 0u);
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Crosshair:
+        case GameDefinitions.CommandId.Crosshair:
             // Any other argument count resets both coordinates to the default.
             if (args.Length == 3) {
                 CrosshairX.SetValue(args[1], true);
@@ -474,13 +474,13 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             }
             RunHook(ConsoleText.HookCrosshair());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.DumpLog:
+        case GameDefinitions.CommandId.DumpLog:
             try {
                 string path = Application.persistentDataPath + ConsoleText.DumpFileName();
                 // The dump appends, so repeated dumps add to the same file.
                 using (StreamWriter writer = new StreamWriter(path, true)) {
                     foreach (簛鍏鰿阎挱绛奪嗛 line in lines) {
-                        writer.WriteLine(line.壢蕔冚讻壽瞪紑碩);
+                        writer.WriteLine(line.layoutText);
                     }
                 }
                 Print(ConsoleText.DumpDone() + path);
@@ -488,39 +488,39 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 Print(ConsoleText.DumpFailed() + e.ToString());
             }
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen:
+        case GameDefinitions.CommandId.Fullscreen:
             ToggleFullscreen(entry.Id.ToString());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.ScreenInfo:
+        case GameDefinitions.CommandId.ScreenInfo:
             PrintScreenInfo();
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Cleanup:
-            恬竫吭鮋誘籫聥宵.坎疁孑僩瓱慺巩駭();
+        case GameDefinitions.CommandId.Cleanup:
+            Util.坎疁孑僩瓱慺巩駭();
             Print(ConsoleText.CleanupDone());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.FpsDisplay:
+        case GameDefinitions.CommandId.FpsDisplay:
             if (args.Length > 1) {
-                FpsMode = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+                FpsMode = Util.ParseIntOrZero(args[1]);
             }
-            恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(ConsoleText.CmdShowFps(), FpsMode);
+            Util.噚科逭墠腟皐睒葻(ConsoleText.CmdShowFps(), FpsMode);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.CacheInfo:
+        case GameDefinitions.CommandId.CacheInfo:
             PrintCacheInfo();
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.ClearCache: {
+        case GameDefinitions.CommandId.ClearCache: {
             string label = ConsoleText.ClearCacheLabel();
             bool cleared = Caching.ClearCache();
             Print(label + cleared.ToString());
             ExecuteScript(ConsoleText.CmdCacheInfo());
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.TouchPad:
+        case GameDefinitions.CommandId.TouchPad:
             if (touch_pad_t.me == null) {
                 Print(ConsoleText.TouchPadMissing());
                 return;
             }
             if (args.Length >= 5) {
-                touch_pad_t.me.set_params(恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]), 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[2]), 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[3]), 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[4]));
+                touch_pad_t.me.set_params(Util.ParseFloatOrZero(args[1]), Util.ParseFloatOrZero(args[2]), Util.ParseFloatOrZero(args[3]), Util.ParseFloatOrZero(args[4]));
             } else {
                 Print(ConsoleText.TouchPadUsage() + 1f + ConsoleText.TouchPadUsage2() + 50f + ConsoleText.TouchPadUsage3() + 0.3f + ConsoleText.TouchPadUsage4() + 0.25f + ConsoleText.BracketClose());
             }
@@ -529,56 +529,56 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Print(ConsoleText.TouchAccelFactor() + touch_pad_t.me.accel_factor);
             Print(ConsoleText.TouchSlowDelay() + touch_pad_t.me.slow_delay);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionA:
+        case GameDefinitions.CommandId.DebugOptionA:
             if (args.Length > 1) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionA = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
+                GameGui.Singleton.DebugOptionA = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionALabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionA.ToString());
+            Print(ConsoleText.OptionALabel() + GameGui.Singleton.DebugOptionA.ToString());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionB:
+        case GameDefinitions.CommandId.DebugOptionB:
             if (args.Length > 1) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionB = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
+                GameGui.Singleton.DebugOptionB = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionBLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionB.ToString());
+            Print(ConsoleText.OptionBLabel() + GameGui.Singleton.DebugOptionB.ToString());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionC:
+        case GameDefinitions.CommandId.DebugOptionC:
             if (args.Length > 1) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionC = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
+                GameGui.Singleton.DebugOptionC = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionCLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionC.ToString());
+            Print(ConsoleText.OptionCLabel() + GameGui.Singleton.DebugOptionC.ToString());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionD:
+        case GameDefinitions.CommandId.DebugOptionD:
             if (args.Length > 1) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionD = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
+                GameGui.Singleton.DebugOptionD = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionDLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionD.ToString());
+            Print(ConsoleText.OptionDLabel() + GameGui.Singleton.DebugOptionD.ToString());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionE:
+        case GameDefinitions.CommandId.DebugOptionE:
             if (args.Length > 1) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionE = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
+                GameGui.Singleton.DebugOptionE = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionELabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionE.ToString());
+            Print(ConsoleText.OptionELabel() + GameGui.Singleton.DebugOptionE.ToString());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionF:
+        case GameDefinitions.CommandId.DebugOptionF:
             if (args.Length > 1) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionF = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
+                GameGui.Singleton.DebugOptionF = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionFLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionF.ToString());
+            Print(ConsoleText.OptionFLabel() + GameGui.Singleton.DebugOptionF.ToString());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.DebugOptionG:
+        case GameDefinitions.CommandId.DebugOptionG:
             if (args.Length > 1) {
                 // Unlike the other options, a negative number turns this one off.
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionG = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) > 0;
+                GameGui.Singleton.DebugOptionG = Util.ParseIntOrZero(args[1]) > 0;
             }
-            Print(ConsoleText.OptionGLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugOptionG.ToString());
+            Print(ConsoleText.OptionGLabel() + GameGui.Singleton.DebugOptionG.ToString());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.FileTest:
+        case GameDefinitions.CommandId.FileTest:
             TestFileAccess(Application.dataPath + ConsoleText.TestFileData(), true);
             TestFileAccess(Application.streamingAssetsPath + ConsoleText.TestFileStreaming(), true);
             TestFileAccess(Application.persistentDataPath + ConsoleText.TestFilePersistent(), true);
             TestFileAccess(Application.temporaryCachePath + ConsoleText.TestFileTemp(), true);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.RunInBackground: {
+        case GameDefinitions.CommandId.RunInBackground: {
             if (args.Length > 1) {
                 Application.runInBackground = args[1] == ConsoleText.TrueValue();
             }
@@ -587,29 +587,29 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Print(label + state.ToString());
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.MaskBit: {
+        case GameDefinitions.CommandId.MaskBit: {
             if (args.Length < 2) {
                 Print(ConsoleText.MaskUsage());
                 return;
             }
-            int bit = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+            int bit = Util.ParseIntOrZero(args[1]);
             if (args.Length > 2) {
-                int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
+                int value = Util.ParseIntOrZero(args[2]);
                 // C# uses only the low 5 bits of a uint shift count, so bit 33 acts on bit 1.
-                恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugMask, 1u << bit, value != 0);
+                Util.奯挥塦铲儺箐砳捄(ref GameGui.Singleton.DebugMask, 1u << bit, value != 0);
             }
-            Print(ConsoleText.MaskBitLabel() + bit + ConsoleText.MaskBitState() + ((繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DebugMask & (1u << bit)) != 0 ? ConsoleText.OnText() : ConsoleText.OffText()));
+            Print(ConsoleText.MaskBitLabel() + bit + ConsoleText.MaskBitState() + ((GameGui.Singleton.DebugMask & (1u << bit)) != 0 ? ConsoleText.OnText() : ConsoleText.OffText()));
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.ToggleObject: {
+        case GameDefinitions.CommandId.ToggleObject: {
             GameObject target = GameObject.Find(ConsoleText.ToggleObjectName());
             if (args.Length > 1) {
-                target.SetActive(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0);
+                target.SetActive(Util.ParseIntOrZero(args[1]) != 0);
             }
             Print(ConsoleText.ToggleObjectLabel() + target.activeSelf.ToString());
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.FeatureEnable:
+        case GameDefinitions.CommandId.FeatureEnable:
             if (args.Length > 1) {
                 // Any value other than the false text enables it.
                 FeatureSwitch.SetEnabled(args[1] != ConsoleText.FalseValue());
@@ -617,75 +617,75 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             }
             Print(ConsoleText.FeatureLabel() + (FeatureSwitch.IsEnabled() ? ConsoleText.OnText() : ConsoleText.OffText()));
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.FeatureActive:
+        case GameDefinitions.CommandId.FeatureActive:
             // With no argument this deactivates.
             FeatureSwitch.SetActive(args.Length > 1 && args[1] != ConsoleText.FalseValue());
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Launch:
+        case GameDefinitions.CommandId.Launch:
             if (args.Length < 2) {
                 Print(ConsoleText.LaunchUsage());
                 return;
             }
             Print(ConsoleText.LaunchLabel() + args[1]);
-            恬竫吭鮋誘籫聥宵.恞沾彔讝藳隂毕脴(args[1], args.Length > 2 ? args[2] == ConsoleText.TrueValue() : false);
+            Util.恞沾彔讝藳隂毕脴(args[1], args.Length > 2 ? args[2] == ConsoleText.TrueValue() : false);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.FrameRate:
+        case GameDefinitions.CommandId.FrameRate:
             if (args.Length > 1) {
-                Application.targetFrameRate = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+                Application.targetFrameRate = Util.ParseIntOrZero(args[1]);
                 if (args.Length > 2) {
-                    QualitySettings.vSyncCount = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
+                    QualitySettings.vSyncCount = Util.ParseIntOrZero(args[2]);
                 }
             }
             Print(ConsoleText.FrameRateLabel() + Application.targetFrameRate);
             Print(ConsoleText.VSyncLabel() + QualitySettings.vSyncCount);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Resolution: {
+        case GameDefinitions.CommandId.Resolution: {
             if (args.Length < 3) {
                 Print(ConsoleText.ResolutionUsage());
-                Print(ConsoleText.WindowSizeLabel() + 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡() + ConsoleText.SizeSeparator() + 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂());
+                Print(ConsoleText.WindowSizeLabel() + Util.ScreenWidth() + ConsoleText.SizeSeparator() + Util.ScreenHeight());
                 return;
             }
-            int width = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
-            int height = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
+            int width = Util.ParseIntOrZero(args[1]);
+            int height = Util.ParseIntOrZero(args[2]);
             // The current fullscreen state is kept when no third argument is given.
             bool fullScreen = args.Length > 3 ? args[3] == ConsoleText.TrueValue() : Screen.fullScreen;
             Print(ConsoleText.SetResolutionLabel() + width + ConsoleText.SizeSeparator() + height + ConsoleText.ResolutionFullscreenLabel() + fullScreen.ToString());
             Screen.SetResolution(width, height, fullScreen);
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Viewport: {
+        case GameDefinitions.CommandId.Viewport: {
             if (args.Length < 3) {
                 Print(ConsoleText.ViewportUsage());
-                Print(ConsoleText.ViewportWindowLabel() + 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡() + ConsoleText.SizeSeparator() + 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂());
+                Print(ConsoleText.ViewportWindowLabel() + Util.ScreenWidth() + ConsoleText.SizeSeparator() + Util.ScreenHeight());
                 return;
             }
-            int width = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
-            int height = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
+            int width = Util.ParseIntOrZero(args[1]);
+            int height = Util.ParseIntOrZero(args[2]);
             Print(ConsoleText.ViewportLabel() + width + ConsoleText.SizeSeparator() + height);
-            Camera camera = 皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.GetComponent<Camera>();
+            Camera camera = UiCamera.ActiveCamera.GetComponent<Camera>();
             camera.pixelRect = new Rect(0f, 0f, (float)width, (float)height);
             // Integer division: a height of 601 gives an orthographic size of 300.
             camera.orthographicSize = (float)(height / 2);
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.PixelScale:
+        case GameDefinitions.CommandId.PixelScale:
             if (args.Length >= 2) {
-                皤衹禁嘙蛌埔逭栽.PixelScale = 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]);
+                UiCamera.PixelScale = Util.ParseFloatOrZero(args[1]);
                 return;
             }
-            Print(ConsoleText.PixelScaleLabel() + 皤衹禁嘙蛌埔逭栽.PixelScale);
+            Print(ConsoleText.PixelScaleLabel() + UiCamera.PixelScale);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.UiScale:
+        case GameDefinitions.CommandId.UiScale:
             if (args.Length >= 2) {
-                皤衹禁嘙蛌埔逭栽.UiScale = 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]);
+                UiCamera.UiScale = Util.ParseFloatOrZero(args[1]);
                 return;
             }
-            Print(ConsoleText.UiScaleLabel() + 皤衹禁嘙蛌埔逭栽.UiScale);
+            Print(ConsoleText.UiScaleLabel() + UiCamera.UiScale);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.SystemInfo:
+        case GameDefinitions.CommandId.SystemInfo:
             PrintSystemInfo();
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.CameraInfo:
+        case GameDefinitions.CommandId.CameraInfo:
             if (args.Length > 1) {
                 if (args[1] == ConsoleText.MainCameraName()) {
                     PrintCameraInfo(ConsoleText.MainCameraName(), Camera.main);
@@ -701,23 +701,23 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             PrintCameraInfo(ConsoleText.MainCameraName(), Camera.main);
             PrintCameraInfo(ConsoleText.CurrentCameraName(), Camera.current);
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.RunTools:
+        case GameDefinitions.CommandId.RunTools:
             Tools.Run();
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Quit:
-            恬竫吭鮋誘籫聥宵.Quit();
+        case GameDefinitions.CommandId.Quit:
+            Util.Quit();
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Level:
+        case GameDefinitions.CommandId.Level:
             if (args.Length < 2) {
-                Print(ConsoleText.LevelLabel() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(ConsoleText.LevelPrefKey(), 0));
+                Print(ConsoleText.LevelLabel() + Util.碾綃焐琡翃籍角繠(ConsoleText.LevelPrefKey(), 0));
                 return;
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.SetLevel(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]));
+            GameGui.Singleton.SetLevel(Util.ParseIntOrZero(args[1]));
             break;
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Markers: {
+        case GameDefinitions.CommandId.Markers: {
             int count = 0;
-            for (int i = 0; i < 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.Markers.Count; i++) {
-                Marker marker = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.Markers[i];
+            for (int i = 0; i < GameGui.Singleton.Markers.Count; i++) {
+                Marker marker = GameGui.Singleton.Markers[i];
                 if (marker.IsActive()) {
                     Print(string.Concat(new string[]{count.ToString(), ConsoleText.IndexSeparator(), marker.X.ToString(), ConsoleText.Separator(), marker.Y.ToString(), ConsoleText.Separator(), marker.GetColor().ToString()}));
                     count++;
@@ -725,16 +725,16 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             }
             // The total counts inactive markers too, while the numbers above count only active
             // ones.
-            Print(ConsoleText.MarkerCountLabel() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.Markers.Count);
+            Print(ConsoleText.MarkerCountLabel() + GameGui.Singleton.Markers.Count);
             break;
         }
-        case 蓀蕂煜沪驆疱闬繨.CommandId.Server:
+        case GameDefinitions.CommandId.Server:
             StartServer(args.Length > 1 ? args[1] : null);
             break;
         }
     }
 
-    public static void 薀弽貗欇厚徃锃駦(string name, 滬陟趁魨磄賳祐鴃 handler, 蓀蕂煜沪驆疱闬繨.CommandId id) {
+    public static void AddCommandHandler(string name, EventListener handler, GameDefinitions.CommandId id) {
         Instance.AddCommand(name, handler, id);
     }
 
@@ -747,7 +747,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
     }
 
-    public static void 犒愰櫵繙琏搥旞邎(string text) {
+    public static void PrintLog(string text) {
         Print(text);
     }
 
@@ -755,7 +755,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     /// The console takes 75% of the layout height. At 720 px that is 540 px, or 30 lines of 18 px.
     /// </summary>
     public static int GetConsoleHeight() {
-        return (int)(皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() * 0.75f);
+        return (int)(UiCamera.GetViewHeight() * 0.75f);
     }
 
     private void HistoryNext() {
@@ -771,7 +771,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
     }
 
-    public static bool 魧无鱌匢恸杢铚邃() {
+    public static bool IsConsoleVisible() {
         return Instance.visible;
     }
 
@@ -783,26 +783,26 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         bool suspended;
         // Before the engine exists, plain text is stored with no layout; DrawPanel lays it out
         // later.
-        if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 == null) {
+        if (GameGui.Singleton == null) {
             簛鍏鰿阎挱绛奪嗛 line = new 簛鍏鰿阎挱绛奪嗛();
-            line.壢蕔冚讻壽瞪紑碩 = text;
-            line.郃媁弌订帚潴鍩焎 = color;
+            line.layoutText = text;
+            line.layoutColorId = color;
             lines.Add(line);
             return;
         }
-        朁郿梨霢蹕碣鋒鮇 font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0ul);
-        suspended = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.IsSuspended();
+        朁郿梨霢蹕碣鋒鮇 font = GameGui.Singleton.GetFont(0ul);
+        suspended = Util.Global.IsSuspended();
         if (font == null) {
-            lines.Add(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
+            lines.Add(GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
         } else {
-            if (!皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.叝锚管酸姵糟诈矊()) {
-                皤衹禁嘙蛌埔逭栽.檥粢捾識阸襫儔炩.跀颿邬贈借曗坹馑(ConsoleText.ViewSetupReason(), true, false);
+            if (!UiCamera.ActiveCamera.叝锚管酸姵糟诈矊()) {
+                UiCamera.ActiveCamera.跀颿邬贈借曗坹馑(ConsoleText.ViewSetupReason(), true, false);
             }
-            lines.Add(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(text, 0ul, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), color));
+            lines.Add(GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(text, 0ul, UiCamera.GetViewWidth(), color));
         }
         // Restores the text-input suspended state, which may have changed while the line was being
         // created.
-        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.SetSuspended(suspended);
+        Util.Global.SetSuspended(suspended);
     }
 
     public static void Print(string text, ulong flags = 0UL, uint color = 0u) {
@@ -818,11 +818,11 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static ConsoleVar AddString(string name, string defaultValue) {
-        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.String, defaultValue);
+        return AddVar(name, GameDefinitions.VariableType.String, defaultValue);
     }
 
     public static ConsoleVar AddVector(string name, string defaultValue) {
-        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.Vector, defaultValue);
+        return AddVar(name, GameDefinitions.VariableType.Vector, defaultValue);
     }
 
     /// <summary>
@@ -864,19 +864,19 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         Print(ConsoleText.HardwareHeader());
         Print(ConsoleText.OsLabel() + SystemInfo.operatingSystem);
         Print(ConsoleText.CpuLabel() + SystemInfo.processorType + ConsoleText.CpuCountLabel() + SystemInfo.processorCount + ConsoleText.CpuFrequencyLabel() + SystemInfo.processorFrequency);
-        Print(ConsoleText.MemoryLabel() + 恬竫吭鮋誘籫聥宵.暓浖冄魫譑悻涗獛(SystemInfo.systemMemorySize) + ConsoleText.VideoMemoryLabel() + 恬竫吭鮋誘籫聥宵.暓浖冄魫譑悻涗獛(SystemInfo.graphicsMemorySize));
+        Print(ConsoleText.MemoryLabel() + Util.暓浖冄魫譑悻涗獛(SystemInfo.systemMemorySize) + ConsoleText.VideoMemoryLabel() + Util.暓浖冄魫譑悻涗獛(SystemInfo.graphicsMemorySize));
         Print(ConsoleText.GraphicsTypeLabel() + SystemInfo.graphicsDeviceType + ConsoleText.GraphicsNameLabel() + SystemInfo.graphicsDeviceName);
         Print(ConsoleText.GraphicsVendorLabel() + SystemInfo.graphicsDeviceVendor + ConsoleText.GraphicsThreadedLabel() + SystemInfo.graphicsMultiThreaded.ToString());
         Print(ConsoleText.GraphicsVersionLabel() + SystemInfo.graphicsDeviceVersion);
         Print(ConsoleText.ShaderLevelLabel() + SystemInfo.graphicsShaderLevel);
-        physicalWidth = 皤衹禁嘙蛌埔逭栽.忽崑衽尀椘肾譎适();
-        physicalHeight = 皤衹禁嘙蛌埔逭栽.GetPhysicalHeight();
-        dpi = 皤衹禁嘙蛌埔逭栽.孆樦渁忸叽珴秆峑();
-        Print(ConsoleText.NativeSizeLabel() + 皤衹禁嘙蛌埔逭栽.NativeWidth + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.NativeHeight + ConsoleText.ScaleLabel() + 皤衹禁嘙蛌埔逭栽.NativeScale);
-        Print(ConsoleText.VirtualSizeLabel() + 皤衹禁嘙蛌埔逭栽.VirtualWidth + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.VirtualHeight + ConsoleText.ScreenSizeLabel() + 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔());
-        Print(ConsoleText.CurrentResolutionLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height + ConsoleText.ScaleLabel() + 皤衹禁嘙蛌埔逭栽.Scale + ConsoleText.BracketOpen() + 皤衹禁嘙蛌埔逭栽.SafeWidth() + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.SafeHeight() + ConsoleText.BracketClose());
-        Print(ConsoleText.PhysicalSizeLabel() + physicalWidth + ConsoleText.SizeSeparator() + physicalHeight + ConsoleText.DpiLabel() + dpi.ToString(ConsoleText.DpiFormat()) + ConsoleText.DeviceLabel() + 恬竫吭鮋誘籫聥宵.GetDeviceScale() + 皤衹禁嘙蛌埔逭栽.Orientation() + ConsoleText.FullscreenInfoLabel() + Screen.fullScreen.ToString() + ConsoleText.BackgroundInfoLabel() + Application.runInBackground.ToString());
-        Print(ConsoleText.ClearColorLabel() + 蓀蕂煜沪驆疱闬繨.Colors.ToHex(皤衹禁嘙蛌埔逭栽.ClearColor) + ConsoleText.ClearColorSeparator() + 蓀蕂煜沪驆疱闬繨.Colors.ToHexAlt(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.GetClearColor()));
+        physicalWidth = UiCamera.忽崑衽尀椘肾譎适();
+        physicalHeight = UiCamera.GetPhysicalHeight();
+        dpi = UiCamera.孆樦渁忸叽珴秆峑();
+        Print(ConsoleText.NativeSizeLabel() + UiCamera.NativeWidth + ConsoleText.SizeSeparator() + UiCamera.NativeHeight + ConsoleText.ScaleLabel() + UiCamera.NativeScale);
+        Print(ConsoleText.VirtualSizeLabel() + UiCamera.VirtualWidth + ConsoleText.SizeSeparator() + UiCamera.VirtualHeight + ConsoleText.ScreenSizeLabel() + UiCamera.GetViewWidth() + ConsoleText.SizeSeparator() + UiCamera.GetViewHeight());
+        Print(ConsoleText.CurrentResolutionLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height + ConsoleText.ScaleLabel() + UiCamera.Scale + ConsoleText.BracketOpen() + UiCamera.SafeWidth() + ConsoleText.SizeSeparator() + UiCamera.SafeHeight() + ConsoleText.BracketClose());
+        Print(ConsoleText.PhysicalSizeLabel() + physicalWidth + ConsoleText.SizeSeparator() + physicalHeight + ConsoleText.DpiLabel() + dpi.ToString(ConsoleText.DpiFormat()) + ConsoleText.DeviceLabel() + Util.GetDeviceScale() + UiCamera.Orientation() + ConsoleText.FullscreenInfoLabel() + Screen.fullScreen.ToString() + ConsoleText.BackgroundInfoLabel() + Application.runInBackground.ToString());
+        Print(ConsoleText.ClearColorLabel() + GameDefinitions.Colors.ToHex(UiCamera.ClearColor) + ConsoleText.ClearColorSeparator() + GameDefinitions.Colors.ToHexAlt(GameGui.Singleton.GetClearColor()));
         features = "";
         if (SystemInfo.supportsShadows) {
             features += ConsoleText.FeatureShadows();
@@ -919,28 +919,28 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     /// Registers a command and returns its id, or Invalid when the name is already taken or has
     /// more than one namespace part.
     /// </summary>
-    private 蓀蕂煜沪驆疱闬繨.CommandId AddCommand(string name, 滬陟趁魨磄賳祐鴃 handler, 蓀蕂煜沪驆疱闬繨.CommandId id) {
+    private GameDefinitions.CommandId AddCommand(string name, EventListener handler, GameDefinitions.CommandId id) {
         CommandEntry entry;
         string[] parts;
         string namespaceName;
         // Auto ids are handed out upward from one past the starting counter, so the first is
         // 65536, the next 65537, and so on.
-        if (id == 蓀蕂煜沪驆疱闬繨.CommandId.Auto) {
+        if (id == GameDefinitions.CommandId.Auto) {
             nextCommandId = nextCommandId + 1u;
-            id = (蓀蕂煜沪驆疱闬繨.CommandId)(int)nextCommandId;
+            id = (GameDefinitions.CommandId)(int)nextCommandId;
         }
         entry = new CommandEntry(name, handler, id);
         // A match found by the binary search means the exact name is already registered. The
         // existing entry is kept and the new handler is dropped.
         if (commands.BinarySearch(entry) >= 0) {
-            return 蓀蕂煜沪驆疱闬繨.CommandId.Invalid;
+            return GameDefinitions.CommandId.Invalid;
         }
         // Empty pieces are removed before counting. "a:b" gives two parts, while "a:b:c" gives
         // three and is refused.
         parts = name.Split(new char[]{':'}, StringSplitOptions.RemoveEmptyEntries);
         if (parts.Length > 2) {
-            蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(ConsoleText.InvalidCommandName() + name + ConsoleText.InvalidCommandParts() + parts.Length);
-            return 蓀蕂煜沪驆疱闬繨.CommandId.Invalid;
+            GameLog.LogMessage(ConsoleText.InvalidCommandName() + name + ConsoleText.InvalidCommandParts() + parts.Length);
+            return GameDefinitions.CommandId.Invalid;
         }
         commands.Add(entry);
         // The list is re-sorted after every add because the binary searches need sorted input.
@@ -1009,7 +1009,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static ConsoleVar AddColor(string name, string defaultValue) {
-        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.Color, defaultValue);
+        return AddVar(name, GameDefinitions.VariableType.Color, defaultValue);
     }
 
     /// <summary>
@@ -1061,7 +1061,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
         // The toggle key is ignored while LockToggle is in effect.
         if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.BackQuote) && !toggleLocked) {
-            if (魧无鱌匢恸杢铚邃()) {
+            if (IsConsoleVisible()) {
                 Hide();
             } else {
                 Show();
@@ -1072,7 +1072,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             bool rightControl = 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightControl);
             if (leftControl | rightControl) {
                 // The fullscreen hotkey works only when there is no menu or the menu is idle.
-                if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 == null || 繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.IsAvailable()) {
+                if (GameGui.ScreenHandler == null || GameGui.ScreenHandler.IsAvailable()) {
                     ToggleFullscreen(ConsoleText.FullscreenHotkeyReason() + leftControl.ToString() + rightControl.ToString());
                 }
             }
@@ -1084,8 +1084,8 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static void ShowError(string text) {
-        蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(text);
-        桾祮峿眾洩蛎诈撊(text, true, 0u, 0u);
+        GameLog.LogMessage(text);
+        PrintNotification(text, true, 0u, 0u);
     }
 
     public static void PrintCameraInfo(string label, Camera camera) {
@@ -1127,7 +1127,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
     }
 
-    public static void 桾祮峿眾洩蛎诈撊(ConsoleVar level, string text, int minLevel = 1) {
+    public static void PrintNotification(ConsoleVar level, string text, int minLevel = 1) {
         // The message is dropped when the variable's int value is below minLevel.
         if (level.GetInt() < minLevel) {
             return;
@@ -1165,8 +1165,8 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             return;
         }
         if (fullscreen) {
-            windowedWidth = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
-            windowedHeight = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+            windowedWidth = Util.ScreenWidth();
+            windowedHeight = Util.ScreenHeight();
             Print(ConsoleText.FullscreenSwitchLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height);
             Screen.SetResolution(Screen.currentResolution.width, Screen.currentResolution.height, true);
         } else {
@@ -1191,7 +1191,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         if (report) {
             Print(ConsoleText.TestFileLabel() + path + ConsoleText.MessageEnd());
         }
-        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(7884);
+        GameLog.RecordCode(7884);
         try {
             if (File.Exists(path)) {
                 if (report) {
@@ -1225,8 +1225,8 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 Print(ConsoleText.TestFileError() + e.ToString());
             }
             string message = e.ToString();
-            if (!恬竫吭鮋誘籫聥宵.騄讂成鵳雔嬹洙嘓(e) && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(7909, message);
+            if (!Util.騄讂成鵳雔嬹洙嘓(e) && 簖袪偠粿遖壞哥県.AppInstance != null) {
+                簖袪偠粿遖壞哥県.AppInstance.ReportError(7909, message);
             }
             return false;
         }
@@ -1238,7 +1238,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
 
     public void SetWatch(string key, string text) {
         if (text.IndexOf('$') == 0) {
-            text = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
+            text = Util.FormatDuration(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
         }
         WatchEntry watch;
         if (!watches.TryGetValue(key, out watch)) {
@@ -1255,7 +1255,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         Print(ConsoleText.ScreenHeader());
         Print(ConsoleText.ScreenFullscreenRequested() + fullscreenRequested.ToString());
         Print(ConsoleText.ScreenFullscreen() + Screen.fullScreen.ToString());
-        Print(ConsoleText.ScreenSize() + 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() + ConsoleText.SizeSeparator() + 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔());
+        Print(ConsoleText.ScreenSize() + UiCamera.GetViewWidth() + ConsoleText.SizeSeparator() + UiCamera.GetViewHeight());
         Print(ConsoleText.ScreenCurrent() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height);
     }
 
@@ -1273,7 +1273,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         // default color. VerboseLog is read only when this flag is set, so the earlier unflagged
         // prints in the constructor never touch it.
         if ((flags & FlagVerbose) != 0ul) {
-            if (!VerboseLog.诐圥覙啔胹滦熛脤()) {
+            if (!VerboseLog.GetBool()) {
                 return;
             }
             if (color == 0u) {
@@ -1283,14 +1283,14 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         printing = true;
         // A leading '$' is replaced by the elapsed time since startup followed by a separator.
         if (text.IndexOf('$') == 0) {
-            text = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
+            text = Util.FormatDuration(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
         }
         if (text.IndexOf(ConsoleText.ErrorPrefix()) == 0) {
-            蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(text);
+            GameLog.LogMessage(text);
         }
         // Any one of the variable, the per-call flag or the command-line switch turns on file
         // output. The null check covers prints made in the constructor before LogToFile exists.
-        bool writeToFile = LogToFile != null && LogToFile.诐圥覙啔胹滦熛脤() || (flags & FlagWriteFile) != 0ul || fileLogArg;
+        bool writeToFile = LogToFile != null && LogToFile.GetBool() || (flags & FlagWriteFile) != 0ul || fileLogArg;
         if ((flags & FlagUnityLog) != 0ul) {
             Debug.Log(text);
         }
@@ -1328,7 +1328,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     /// saved to history; lines that come from scripts and aliases are not.
     /// </summary>
     private void ExecuteLine(string line, bool fromUser = false) {
-        foreach (string part in 恬竫吭鮋誘籫聥宵.蹯凷遺讠鮏融葘愇(line)) {
+        foreach (string part in Util.SplitOnSemicolons(line)) {
             string command = part;
             bool namespaceAdded = false;
             int colon = command.IndexOf(':');
@@ -1347,12 +1347,12 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 command = command.Substring(1);
             }
             if (fromUser) {
-                lines.Add(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(command, 0ul, 0, 0u));
-                if (LogToFile.诐圥覙啔胹滦熛脤()) {
-                    蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(ConsoleText.InputPrefix() + command);
+                lines.Add(GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(command, 0ul, 0, 0u));
+                if (LogToFile.GetBool()) {
+                    GameLog.LogMessage(ConsoleText.InputPrefix() + command);
                 }
             }
-            string[] args = 恬竫吭鮋誘籫聥宵.SplitArguments(command);
+            string[] args = Util.SplitArguments(command);
             string historyLine = command;
             // The separator on its own leaves the current namespace.
             if (args[0] == ConsoleText.NamespaceSeparator()) {
@@ -1417,8 +1417,8 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             }
             if (fromUser) {
                 history.Add(historyLine);
-                if (LogToFile.诐圥覙啔胹滦熛脤()) {
-                    蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(ConsoleText.InputPrefix() + historyLine);
+                if (LogToFile.GetBool()) {
+                    GameLog.LogMessage(ConsoleText.InputPrefix() + historyLine);
                 }
             }
         }
@@ -1429,12 +1429,12 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     /// end.
     /// </summary>
     private void Draw() {
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.InConsoleDraw = true;
+        GameGui.Singleton.InConsoleDraw = true;
         try {
             int top;
-            if (魧无鱌匢恸杢铚邃()) {
+            if (IsConsoleVisible()) {
                 int lineCount = GetVisibleLineCount();
-                DrawPanel(new Rect(0f, 0f, (float)皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), (float)(lineCount * LineHeight)));
+                DrawPanel(new Rect(0f, 0f, (float)UiCamera.GetViewWidth(), (float)(lineCount * LineHeight)));
             }
             top = 0;
             DrawWatches(ref top);
@@ -1442,16 +1442,16 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             if (FpsMode > 0) {
                 // The FPS box sits 70 px from the right edge. Its background is 2 px larger on
                 // each side than the text area.
-                int x = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 70;
+                int x = UiCamera.GetViewWidth() - 70;
                 int y = 2;
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁((float)(x - 2), (float)(y - 2), 72f, 20f, 蓀蕂煜沪驆疱闬繨.Colors.FpsBackground, true);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋((float)x, (float)y, Fps.Text, 蓀蕂煜沪驆疱闬繨.Colors.FpsText, 528384ul);
+                GameGui.Singleton.FillRect((float)(x - 2), (float)(y - 2), 72f, 20f, GameDefinitions.Colors.FpsBackground, true);
+                GameGui.Singleton.DrawText((float)x, (float)y, Fps.Text, GameDefinitions.Colors.FpsText, 528384ul);
             }
         } catch (Exception e) {
             Debug.LogError(ConsoleText.DrawError());
             Debug.LogError(e.ToString());
         }
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.InConsoleDraw = false;
+        GameGui.Singleton.InConsoleDraw = false;
     }
 
     /// <summary>
@@ -1462,7 +1462,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         if (watches.Count == 0) {
             return;
         }
-        朁郿梨霢蹕碣鋒鮇 font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0ul);
+        朁郿梨霢蹕碣鋒鮇 font = GameGui.Singleton.GetFont(0ul);
         int width = 0;
         int height = 0;
         Color background, foreground;
@@ -1472,36 +1472,36 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         foreach (KeyValuePair<string, WatchEntry> pair in watches) {
             string text = pair.Value.Text;
             if (text.IndexOf(ConsoleText.FormatMarker()) >= 0) {
-                text = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(text, new object[]{pair.Value.Count});
+                text = Util.FormatPlaceholders(text, new object[]{pair.Value.Count});
             }
             Vector2 size = font.桟欬鈏善羽燊逶曌(text);
             height += 2 + (int)size.y;
-            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref width, (int)size.x);
+            Util.闇桻除髻耉沚蟅校(ref width, (int)size.x);
         }
         // Removes the 2 px gap that was added after the last entry. The rectangle then adds 2 px
         // of padding on each side.
         height -= 2;
-        background = 蓀蕂煜沪驆疱闬繨.Colors.PanelBackground;
+        background = GameDefinitions.Colors.PanelBackground;
         foreground = Color.red;
         area = new Rect(0f, 0f, (float)(width + 4), (float)(height + 4));
         // The panel becomes half transparent while the mouse is over it, so the game can be seen
         // underneath.
-        if (area.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false))) {
+        if (area.Contains(UiCamera.GetMousePosition(false))) {
             background.a *= 0.5f;
             foreground.a *= 0.5f;
         }
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area, background);
+        GameGui.Singleton.FillRect(area, background);
         x = (int)area.x + 2;
         y = (int)area.y + 2;
         expired = null;
         foreach (KeyValuePair<string, WatchEntry> pair in watches) {
             string text = pair.Value.Text;
             if (text.IndexOf(ConsoleText.FormatMarker()) >= 0) {
-                text = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(text, new object[]{pair.Value.Count});
+                text = Util.FormatPlaceholders(text, new object[]{pair.Value.Count});
             }
             Vector2 size = font.Draw(x, y, text, foreground);
             y += (int)size.y + 2;
-            pair.Value.Age += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+            pair.Value.Age += Util.DeltaTime();
             // Count goes back to 0 after each draw, so the format placeholder shows the number of
             // updates since the last draw. A watch that is not updated within 5 s is removed.
             pair.Value.Count = 0u;
@@ -1571,7 +1571,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
     }
 
-    public static ConsoleVar 廞猜眉迍惕緤蒕素(string name, 蓀蕂煜沪驆疱闬繨.VariableType type, string defaultValue) {
+    public static ConsoleVar AddVar(string name, GameDefinitions.VariableType type, string defaultValue) {
         return Instance.CreateVar(name, type, defaultValue);
     }
 
@@ -1589,7 +1589,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             searchHits.Clear();
         }
         for (int i = 0; i < lines.Count; i++) {
-            if (lines[i] != null && lines[i].壢蕔冚讻壽瞪紑碩 != null && lines[i].壢蕔冚讻壽瞪紑碩.ToLower().Contains(text)) {
+            if (lines[i] != null && lines[i].layoutText != null && lines[i].layoutText.ToLower().Contains(text)) {
                 // Hits are stored as fractions of the log length (line 50 of 200 is 0.25), so the
                 // scrollbar can place a marker without knowing pixel sizes.
                 searchHits.Add((float)i / (float)lines.Count);
@@ -1615,9 +1615,9 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         Instance.notifications.Clear();
     }
 
-    public static void 桾祮峿眾洩蛎诈撊(string text, bool print = true, uint flags = 0u, uint color = 0u) {
+    public static void PrintNotification(string text, bool print = true, uint flags = 0u, uint color = 0u) {
         if (text.IndexOf('$') == 0) {
-            text = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
+            text = Util.FormatDuration(Time.realtimeSinceStartup, true) + ConsoleText.Separator() + text.Substring(1);
         }
         // With print set to false and the console hidden, the text appears only as a pop-up
         // notification.
@@ -1648,7 +1648,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static ConsoleVar AddLong(string name, string defaultValue) {
-        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.Long, defaultValue);
+        return AddVar(name, GameDefinitions.VariableType.Long, defaultValue);
     }
 
     /// <summary>
@@ -1660,7 +1660,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public static ConsoleVar AddFloat(string name, string defaultValue) {
-        return 廞猜眉迍惕緤蒕素(name, 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, defaultValue);
+        return AddVar(name, GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, defaultValue);
     }
 
     private ConsoleVar FindVarByIndex(int index) {
@@ -1679,7 +1679,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             return true;
         }
         if (Instance != null) {
-            if (Instance.debugArg || Instance.DebugMode.诐圥覙啔胹滦熛脤()) {
+            if (Instance.debugArg || Instance.DebugMode.GetBool()) {
                 return true;
             }
         }
@@ -1693,7 +1693,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         if (condition == null) {
             return;
         }
-        if (!condition.诐圥覙啔胹滦熛脤()) {
+        if (!condition.GetBool()) {
             return;
         }
         PrintLine(text, flags, color);
@@ -1706,7 +1706,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         if (notifications.Count == 0) {
             return;
         }
-        float delta = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+        float delta = Util.DeltaTime();
         // If this runs more than once in a frame, time is added to the ages only once per frame.
         if (lastNotificationFrame == Time.frameCount) {
             delta = 0f;
@@ -1723,22 +1723,22 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 i++;
             }
         }
-        朁郿梨霢蹕碣鋒鮇 font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(36992ul);
+        朁郿梨霢蹕碣鋒鮇 font = GameGui.Singleton.GetFont(36992ul);
         int lineHeight = (int)font.桟欬鈏善羽燊逶曌(ConsoleText.NotificationSample()).y;
         // Only the newest notifications that fit below top are drawn. With height 720, top 100 and
         // 20 px lines, 31 fit; of 40 notifications, drawing starts at index 9.
-        int fit = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - top) / lineHeight;
+        int fit = (UiCamera.GetViewHeight() - top) / lineHeight;
         int first = notifications.Count - fit;
-        恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref first, 0);
-        Vector2 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+        Util.闇桻除髻耉沚蟅校(ref first, 0);
+        Vector2 mouse = UiCamera.GetMousePosition(false);
         for (i = first; i < notifications.Count; i++) {
             Vector2 size = font.桟欬鈏善羽燊逶曌(notifications[i].Text);
             Rect area = new Rect(0f, (float)top, size.x, size.y);
-            Color background = 蓀蕂煜沪驆疱闬繨.Colors.PanelBackground;
+            Color background = GameDefinitions.Colors.PanelBackground;
             if (area.Contains(mouse)) {
                 background.a *= 0.5f;
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area, background);
+            GameGui.Singleton.FillRect(area, background);
             font.Draw(0f, top, notifications[i].Text, Color.yellow);
             top = top + (int)size.y;
         }
@@ -1753,7 +1753,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     /// which case only a warning is printed. varCreated tells the caller which of the two cases
     /// happened.
     /// </summary>
-    private ConsoleVar CreateVar(string name, 蓀蕂煜沪驆疱闬繨.VariableType type, string defaultValue) {
+    private ConsoleVar CreateVar(string name, GameDefinitions.VariableType type, string defaultValue) {
         ConsoleVar variable = FindVar(name);
         if (variable != null) {
             if (variable.GetVarType() != type) {
@@ -1769,7 +1769,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
     }
 
     public void RemoveLastLineIf(string prefix) {
-        if (lines.Count > 0 && lines[lines.Count - 1].壢蕔冚讻壽瞪紑碩.StartsWith(prefix)) {
+        if (lines.Count > 0 && lines[lines.Count - 1].layoutText.StartsWith(prefix)) {
             lines.RemoveAt(lines.Count - 1);
         }
     }
@@ -1786,7 +1786,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
     }
 
-    public static void 歷惑泂梇酇氫岮苴(string key, string text) {
+    public static void ShowWatch(string key, string text) {
         Instance.SetWatch(key, text);
     }
 
@@ -1805,7 +1805,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         int height = GetConsoleHeight();
         int visibleLines = height / LineHeight;
         submit = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Return);
-        double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+        double now = Util.GetRealTime();
         if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Backspace)) {
             // A fresh press resets the repeat count and the timestamp, so the first character goes
             // at once.
@@ -1842,7 +1842,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         // closes the console does not end up in the input.
         if (!聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.BackQuote)) {
             string composition;
-            string typed = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.儾謔繤鲎慻蓴釿馇(out composition);
+            string typed = Util.Global.儾謔繤鲎慻蓴釿馇(out composition);
             for (int i = 0; i < typed.Length; i++) {
                 char c = typed[i];
                 // Only printable ASCII is accepted. Control characters such as Return and
@@ -1865,25 +1865,25 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.PageDown)) {
             PageDown();
         }
-        wheel = 繂瞁夎躖粢閁昃鳳.藐迉悟蟹症蚛褃颛(true);
+        wheel = GameGui.藐迉悟蟹症蚛褃颛(true);
         if (wheel != 0f) {
-            wheel = 繂瞁夎躖粢閁昃鳳.藐迉悟蟹症蚛褃颛(true);
+            wheel = GameGui.藐迉悟蟹症蚛褃颛(true);
             // Scrolls at least one line per wheel event. A delta of 0.34 gives 3 lines, and the
             // sign sets the direction.
             int step = Mathf.RoundToInt(Mathf.Abs(wheel * 10f));
-            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref step, 1);
+            Util.闇桻除髻耉沚蟅校(ref step, 1);
             ScrollBy(Math.Sign(wheel) * step);
         }
         // The clickable strips for the scrollbar arrows exist only when the log is longer than the
         // panel, which is also when the scrollbar is drawn.
         if (lines.Count > visibleLines) {
-            float left = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 10 - 2;
-            float right = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 2 + 2;
-            Vector3 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
-            if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.MouseDown && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(mouse.x, left, right)) {
-                if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(mouse.y, 0f, 12f)) {
+            float left = UiCamera.GetViewWidth() - 10 - 2;
+            float right = UiCamera.GetViewWidth() - 2 + 2;
+            Vector3 mouse = UiCamera.GetMousePosition(false);
+            if (GameGui.Singleton.MouseDown && Util.IsInRange(mouse.x, left, right)) {
+                if (Util.IsInRange(mouse.y, 0f, 12f)) {
                     PageUp();
-                } else if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(mouse.y, (float)(height - 10 - 2), (float)(height - 2 + 2))) {
+                } else if (Util.IsInRange(mouse.y, (float)(height - 10 - 2), (float)(height - 2 + 2))) {
                     PageDown();
                 }
             }
@@ -1905,9 +1905,9 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             Color textColor = new Color(1f, 1f, 0f, 0.75f);
             int height = (int)area.height;
             int visibleLines = GetVisibleLineCount();
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area, new Color(0.25f, 0f, 0f, 0.85f));
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
-            double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+            GameGui.Singleton.FillRect(area, new Color(0.25f, 0f, 0f, 0.85f));
+            GameGui.Singleton.FillRect(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
+            double now = Util.GetRealTime();
             // The cursor blinks by toggling every 0.35 s while the panel is drawn.
             if (now - lastBlink > 0.35f) {
                 lastBlink = now;
@@ -1917,12 +1917,12 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             if (completion != "") {
                 // The completion is drawn at the prompt's position, and the prompt is then drawn
                 // over it. Only the untyped rest of the completion stays visible, faded.
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
+                GameGui.Singleton.DrawText(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
+            GameGui.Singleton.DrawText(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
             if (statusText != "") {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x + area.width - statusLine.眇麫裇薻巜椑劸砱, area.y + area.height + 1f, statusLine, textColor, 0ul);
+                GameGui.Singleton.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
+                GameGui.Singleton.DrawTextLayout(area.x + area.width - statusLine.measuredWidth, area.y + area.height + 1f, statusLine, textColor, 0ul);
             }
             // Lines are drawn from the bottom of the panel upward, starting scroll lines above the
             // newest one.
@@ -1936,15 +1936,15 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                         // Lines that were added before the engine existed have no layout yet. They
                         // are laid out here at the panel width and swapped into the same slot.
                         if (line.handler == null) {
-                            line = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(line.壢蕔冚讻壽瞪紑碩, 0ul, (int)area.width, 0u);
+                            line = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(line.layoutText, 0ul, (int)area.width, 0u);
                             lines.RemoveAt(index);
                             lines.Insert(index, line);
                         }
                         float y = area.y + offset + 1f;
-                        if (searchText != "" && line.壢蕔冚讻壽瞪紑碩.ToLower().Contains(searchText.ToLower())) {
-                            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(area.x, y, area.width - 20f, 18f, 蓀蕂煜沪驆疱闬繨.Colors.Highlight, true);
+                        if (searchText != "" && line.layoutText.ToLower().Contains(searchText.ToLower())) {
+                            GameGui.Singleton.FillRect(area.x, y, area.width - 20f, 18f, GameDefinitions.Colors.Highlight, true);
                         }
-                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(area.x, y, line, textColor, 0ul);
+                        GameGui.Singleton.DrawTextLayout(area.x, y, line, textColor, 0ul);
                     }
                 }
                 index--;
@@ -1961,27 +1961,27 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
                 // The thumb top is measured from the top, while scroll counts from the bottom, so
                 // the offset is subtracted. At scroll 0 the thumb sits at the foot of the track.
                 float thumbTop = trackHeight - thumbHeight - thumbOffset;
-                恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref thumbTop, 0f);
+                Util.闇桻除髻耉沚蟅校(ref thumbTop, 0f);
                 float barX = area.x + area.width - 10f;
                 float barWidth = 6f;
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar, true);
+                GameGui.Singleton.FillRect(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, GameDefinitions.Colors.Scrollbar, true);
                 float arrowLeft = barX - 1f;
                 float arrowRight = barX + barWidth + 1f;
                 float arrowMiddle = barX + barWidth / 2f;
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, 蓀蕂煜沪驆疱闬繨.Colors.Scrollbar);
+                GameGui.Singleton.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, GameDefinitions.Colors.Scrollbar);
+                GameGui.Singleton.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, GameDefinitions.Colors.Scrollbar);
                 if (searchHits != null) {
                     foreach (float hit in searchHits) {
                         // Hit fractions count from the oldest line, which is drawn at the top, so
                         // they map straight onto the track below the 13 px arrow area.
-                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
+                        GameGui.Singleton.FillRect(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
                     }
                 }
             }
             // The crosshair is drawn only when both coordinates are positive.
             if (CrosshairX.GetInt() > 0 && CrosshairY.GetInt() > 0) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁((float)CrosshairX.GetInt(), 0f, 2f, (float)皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), Color.yellow, true);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(0f, (float)CrosshairY.GetInt(), (float)皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 2f, Color.yellow, true);
+                GameGui.Singleton.FillRect((float)CrosshairX.GetInt(), 0f, 2f, (float)UiCamera.GetViewHeight(), Color.yellow, true);
+                GameGui.Singleton.FillRect(0f, (float)CrosshairY.GetInt(), (float)UiCamera.GetViewWidth(), 2f, Color.yellow, true);
             }
         } catch (Exception e) {
             Debug.LogError(ConsoleText.PanelDrawError());
@@ -1989,8 +1989,8 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
     }
 
-    public static void 歷惑泂梇酇氫岮苴(ConsoleVar condition, string key, string text) {
-        if (!condition.诐圥覙啔胹滦熛脤()) {
+    public static void ShowWatch(ConsoleVar condition, string key, string text) {
+        if (!condition.GetBool()) {
             return;
         }
         Instance.SetWatch(key, text);
@@ -2012,11 +2012,11 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         }
     }
 
-    public class CommandEntry : IComparable<壆廒葕彻馑漳搛劔.CommandEntry> {
+    public class CommandEntry : IComparable<DeveloperConsole.CommandEntry> {
         public string Name;
-        public 蓀蕂煜沪驆疱闬繨.CommandId Id;
+        public GameDefinitions.CommandId Id;
         public bool Enabled;
-        public 滬陟趁魨磄賳祐鴃 Handler;
+        public EventListener Handler;
 
         public string GetNamespace() {
             int colon = Name.IndexOf(':');
@@ -2036,7 +2036,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
         /// duplicate check in AddCommand and the lookup in ExecuteLine binary-search it, so this
         /// comparison is the ordering those searches depend on.
         /// </summary>
-        public int CompareTo(壆廒葕彻馑漳搛劔.CommandEntry other) {
+        public int CompareTo(DeveloperConsole.CommandEntry other) {
             bool hasNamespace = Name.IndexOf(':') >= 0;
             bool otherHasNamespace = other.Name.IndexOf(':') >= 0;
             if (hasNamespace == otherHasNamespace) {
@@ -2048,7 +2048,7 @@ public partial class 壆廒葕彻馑漳搛劔 : 滬陟趁魨磄賳祐鴃 {
             return -1;
         }
 
-        public CommandEntry(string name, 滬陟趁魨磄賳祐鴃 handler, 蓀蕂煜沪驆疱闬繨.CommandId id) {
+        public CommandEntry(string name, EventListener handler, GameDefinitions.CommandId id) {
             Name = name;
             Handler = handler;
             Id = id;

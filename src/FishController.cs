@@ -2,19 +2,19 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+public partial class MainGameController : AccessoryBase
 {
     public void InitShinyRainbowWorld()
     {
         // This runs once only. The flag is set before any work is done, so a repeat call does
         // nothing.
-        if (忳淎黚講鰔噐碶刅)
+        if (shinyColorsApplied)
             return;
-        忳淎黚講鰔噐碶刅 = true;
-        System.Random savedRandom = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華;
+        shinyColorsApplied = true;
+        System.Random savedRandom = Util.Global.朶哚囹港褤黉憋華;
         // A fixed seed of 999 gives the same shiny colours on every run. The shared generator is
         // saved first and put back further down, so other code keeps its own sequence.
-        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華 = new System.Random(999);
+        Util.Global.朶哚囹港褤黉憋華 = new System.Random(999);
         List<朒詽妞埊绖阝帽翘> shinyGroup = new List<朒詽妞埊绖阝帽翘>();
         for (int i = 0; i < meshParts.Length; i++)
         {
@@ -24,17 +24,17 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             if (!(ctrl.娽勩漠葍塃罯籦驿 != Color.clear) && !ctrl.憳慤荍羏麩秣綰谺(1u << 26))
             {
                 shinyGroup.Clear();
-                镝綛媖坞綼咋财湍(shinyGroup, ctrl, 0, false);
+                CollectPartGroup(shinyGroup, ctrl, 0, false);
                 // The hue can be anything from 0 to 1. Saturation and value are drawn between
                 // their configured bounds.
-                Color newColor = Color.HSVToRGB(恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(0f, 1f), 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(燍吆呝隤赈闣鬠嵜, 茯炰戧獆叕濢綈颒), 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(妲澣銘匥雖淗谜崐, 岮鐃榭捉孥浇膁贾));
+                Color newColor = Color.HSVToRGB(Util.Global.RandomFloat(0f, 1f), Util.Global.RandomFloat(燍吆呝隤赈闣鬠嵜, 茯炰戧獆叕濢綈颒), Util.Global.RandomFloat(妲澣銘匥雖淗谜崐, 岮鐃榭捉孥浇膁贾));
                 foreach (朒詽妞埊绖阝帽翘 member in shinyGroup)
                 {
                     member.娽勩漠葍塃罯籦驿 = newColor;
                 }
             }
         }
-        壆廒葕彻馑漳搛劔.犒愰櫵繙琏搥旞邎(濧縌忿樹茀榵臑渴.姅曏芞頛鋕罬誌绵());
+        DeveloperConsole.PrintLog(濧縌忿樹茀榵臑渴.姅曏芞頛鋕罬誌绵());
         // Entries with bit 26 take their parent's colour. This happens after the groups are
         // coloured, so they follow the final colour. An entry with no parent keeps its own colour.
         foreach (朒詽妞埊绖阝帽翘 part in meshParts)
@@ -48,82 +48,82 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 }
             }
         }
-        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華 = savedRandom;
-        壆廒葕彻馑漳搛劔.犒愰櫵繙琏搥旞邎(饐惢鏃欮毤邖紤劁.牫肙班秩台腊鎩镳());
+        Util.Global.朶哚囹港褤黉憋華 = savedRandom;
+        DeveloperConsole.PrintLog(ObscuredLong.牫肙班秩台腊鎩镳());
     }
 
     private bool TryStrike()
     {
-        壆廒葕彻馑漳搛劔.Print(宙蝹菷鑸瀼錌筰旵.無砤著劮嵨湜黱燩(), 16ul, 0u);
+        DeveloperConsole.Print(宙蝹菷鑸瀼錌筰旵.無砤著劮嵨湜黱燩(), 16ul, 0u);
         眲曜哰毩焭劝遑兗 = false;
-        switch (艦磕衍闞褝臨越愴)
+        switch (gameMode)
         {
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗:
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹:
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡:
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗:
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹:
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡:
                 // The strike is only accepted when the value is exactly 1. It is then replaced by
                 // a random value between 7 and 9.
-                if (嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿() == 1f)
+                if (gameTimeScale.GetValueAsFloat() == 1f)
                 {
-                    嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.怣鏷鎲焰迿轔髚幑(7f, 9f));
-                    洛搗霪啕榀矴膛杲(false);
+                    gameTimeScale.螹耵鏚靘矵抂粂菒(Util.Global.RandomFloat(7f, 9f));
+                    ShowModeOverlay(false);
                     眲曜哰毩焭劝遑兗 = true;
                     return true;
                 }
                 return false;
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
                 if (姦埌摺閹増绵賱氖 == null)
                     return false;
-                if (嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿() != 1f)
+                if (gameTimeScale.GetValueAsFloat() != 1f)
                     return false;
                 break;
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊:
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊:
                 return false;
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧:
-                if (脑頻臧蕨洪锕鸹賯 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽)
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧:
+                if (脑頻臧蕨洪锕鸹賯 != GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽)
                     return false;
-                if (姦埌摺閹増绵賱氖 == null || 嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿() != 1f)
+                if (姦埌摺閹増绵賱氖 == null || gameTimeScale.GetValueAsFloat() != 1f)
                     return false;
                 break;
             default:
                 return false;
         }
-        簍缁杵徱諷皓矁餠 ctrl = 曼溦酥拶鈞帑昰脅();
+        簍缁杵徱諷皓矁餠 ctrl = GetSingleRunningBar();
         if (ctrl == null)
             return false;
         float hitWidth = ctrl.斃翬鯂唷夃鈜踷阺();
         float targetRatio = ctrl.牫蚉躢袦蘑謹糬逫();
         // A negative direction mirrors the target, so a ratio of 0.3 becomes 0.7. OnGUI2 mirrors
         // the same way, so the ring matches what is tested.
-        if (籰訜洢讻竌曇胶攘 < 0)
+        if (barDirection < 0)
             targetRatio = 1f - targetRatio;
-        float target = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(ctrl.餾抙搧鲌魝勒孓剓, ctrl.鹗染敭咥釉扔鵛湨, targetRatio);
+        float target = Util.LerpFloat(ctrl.餾抙搧鲌魝勒孓剓, ctrl.鹗染敭咥釉扔鵛湨, targetRatio);
         float offset = ctrl.篼嘤庥惫搪襵払敗 - target;
         // OnGUI2 reads this position to draw the strike marker.
-        趰帋禝抌瓅皇隟婜 = ctrl.篼嘤庥惫搪襵払敗;
+        lastStrikePosition = ctrl.篼嘤庥惫搪襵払敗;
         // The bounds count as hits. With a target of 5 and a width of 1, a position of 5.8 hits
         // and 6.2 misses.
         if (Mathf.Abs(offset) <= hitWidth)
         {
-            if (梥惈咯复実垵媫烗.诐圥覙啔胹滦熛脤())
+            if (梥惈咯复実垵媫烗.GetBool())
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.饛墤袤羥箫湼饴砛(鰬种埰硦鍡鎌袩婰);
+                GameGui.Singleton.PlayUiSound(鰬种埰硦鍡鎌袩婰);
             }
-            嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(3d);
+            gameTimeScale.螹耵鏚靘矵抂粂菒(3d);
             湿磗謿懻眛鎍鶪刧.獅恂齣毘詤赲悗髀(1);
-            畝鑥襍薗倸弔蚼虞(string.Concat(竂継粧紌聐牠蟊謼.峯跡赖塅恹翧坿怇(), ctrl.烺怃赞翡砗韵茉郧), true);
+            NotifyMessage(string.Concat(竂継粧紌聐牠蟊謼.峯跡赖塅恹翧坿怇(), ctrl.烺怃赞翡砗韵茉郧), true);
         }
         else
         {
-            if (梥惈咯复実垵媫烗.诐圥覙啔胹滦熛脤())
+            if (梥惈咯复実垵媫烗.GetBool())
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.饛墤袤羥箫湼饴砛(鹢礁嚴彞踲遫闬璆);
+                GameGui.Singleton.PlayUiSound(鹢礁嚴彞踲遫闬璆);
             }
-            嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(0.9f);
-            欼堒闙竆跲墖忆砆.螹耵鏚靘矵抂粂菒(0.25);
+            gameTimeScale.螹耵鏚靘矵抂粂菒(0.9f);
+            missPenaltyTime.螹耵鏚靘矵抂粂菒(0.25);
             裭隮傟壧巓鮎埉袥.獅恂齣毘詤赲悗髀(1);
-            畝鑥襍薗倸弔蚼虞(string.Concat(哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕(), ctrl.烺怃赞翡砗韵茉郧), true);
+            NotifyMessage(string.Concat(RichTextView.饎纊澚鯫蒻赣擇袕(), ctrl.烺怃赞翡砗韵茉郧), true);
         }
         玄闇墜歱恳辤蒆覊();
         // A value of zero or above is reset to 0, which restarts the fade in OnGUI2. A negative
@@ -133,31 +133,31 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             ctrl.灲絴濁蕔妀当鵸齠 = 0f;
         }
         眲曜哰毩焭劝遑兗 = true;
-        壆廒葕彻馑漳搛劔.Print(蔎謤姘半嘅蝯橈噉.宪昴恎褬渪膺汧敋(), 16ul, 0u);
+        DeveloperConsole.Print(蔎謤姘半嘅蝯橈噉.宪昴恎褬渪膺汧敋(), 16ul, 0u);
         return true;
     }
 
     private bool IsShinyEnabled()
     {
         // Both bits of mask 9 (bits 0 and 3) must be set, not just one.
-        return 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩 && (雤蛄鋝燇癣凴崛醇 & 9u) == 9u;
+        return gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩 && (雤蛄鋝燇癣凴崛醇 & 9u) == 9u;
     }
 
     private bool ShouldRegisterFish()
     {
-        return 芜涒鞧蹰鬉朋暔撏 != null && 芜涒鞧蹰鬉朋暔撏.finishEventTarget == 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.欯狹薯朤霓友饤偯;
+        return currentBreakObject != null && currentBreakObject.finishEventTarget == GameDefinitions.EventChannel.欯狹薯朤霓友饤偯;
     }
 
     public bool E_SuccessFishRegister(bool forcesFinish, bool forcesRelease = false)
     {
         // While this list has entries, nothing is registered and the call reports false.
-        if (戚訰弼婌爖婿击煻.Count != 0)
+        if (runningBars.Count != 0)
         {
             return false;
         }
-        if (狌赑偀挰飚齺槤呞 != null && 糮痵迤辕弁熉矙魈)
+        if (selectedObject != null && 糮痵迤辕弁熉矙魈)
         {
-            赚媿钵檛熯踿禗鑔(驣钣捋囝鵐堛偡譺(), 0.5f, 椘趯鍭蹯溍鹠院奛(狌赑偀挰飚齺槤呞));
+            赚媿钵檛熯踿禗鑔(驣钣捋囝鵐堛偡譺(), 0.5f, 椘趯鍭蹯溍鹠院奛(selectedObject));
         }
         else
         {
@@ -168,12 +168,12 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             }
             // On a forced finish in these categories the catch is abandoned, and the method
             // returns false even though a fish exists.
-            if ((艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊) && 輮详礽擒榧羘刷關.椱迊鼢頣域叚固挞(0) && forcesFinish)
+            if ((gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊) && 輮详礽擒榧羘刷關.MatchesValue(0) && forcesFinish)
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(false);
-                镰狹隥踄崗戟厮趉();
+                GameGui.Singleton.粆筧臘膚稿翇蹊狝(false);
+                ClearBarsAndSelection();
                 贳鸣烬檤澹栦铂灦(麜及朋薍韓莔言篸.聹猱魠虋韽恉鑥熘());
-                趇槁埂鰬埜蚫缢色(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.时罠纩巜玴陣刴晏, "");
+                SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.时罠纩巜玴陣刴晏, "");
                 return false;
             }
             bool shinyEnabled = 蔷冰霎祏籞戻狍嵕();
@@ -187,7 +187,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             {
                 潀羿沉靽戦虣砯嫡();
             }
-            if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
+            if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
             {
                 // The same amount of 30 is added and then shown in the message.
                 int bonus = 30;
@@ -201,8 +201,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 }
                 贳鸣烬檤澹栦铂灦(牚蟹谦鐠欄彩煖齰.僸隢夤滔髌蘺鵩辢() + bonus.ToString());
             }
-            奬恥獔瞕掕窹絓畕(fish, false, 銞抂崝桔轞匉臹吥.艥裷硜梜朇萸薪綶(), true, forcesRelease);
-            簍缁杵徱諷皓矁餠 partInfo = 籇麑邡蠷幉果嚦吀();
+            奬恥獔瞕掕窹絓畕(fish, false, AssetBundleIndex.艥裷硜梜朇萸薪綶(), true, forcesRelease);
+            簍缁杵徱諷皓矁餠 partInfo = GetSelectedPartInfo();
             if (partInfo != null)
             {
                 partInfo.镘歾铅鶃豴瑴多瓓 = partInfo.蛔嶂棔兖郇鶡輍裢();
@@ -224,7 +224,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
         埙瀢摯拎楸鵌勦廚 = 癔剱蜽雁颎欋呖塜.紾飸尞鼑臥峜线男();
         睽鮥僅廇欢矢噖膏.让錫铠鰂檰玿肵琟 = uint.MaxValue;
-        面寙鴞肻鉶入緉匓();
+        ClearShinyColors();
         禵隺貭莧镤彈鶟筞(false);
     }
 
@@ -261,10 +261,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             base.gameObject.transform.position = Vector3.zero;
         }
         棥髿黖嬅畧簫蜿沿 result = new 棥髿黖嬅畧簫蜿沿();
-        氡镾鞤喉毅壗鮖蹼(瀷逹禥餇濥焾僊囁.垳柨薌既秘兌霴唄(), base.gameObject, ref result, 0);
+        氡镾鞤喉毅壗鮖蹼(GradientButtonSkin.垳柨薌既秘兌霴唄(), base.gameObject, ref result, 0);
         result.蘤瑑菋劧萩輟鞧圁();
         result.罷辚閲珩疀瀻叇漭 *= 2.5f;
-        恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref result.罷辚閲珩疀瀻叇漭, 癔剱蜽雁颎欋呖塜.磾銪魳朇挆榙錌蛬[0]);
+        Util.闇桻除髻耉沚蟅校(ref result.罷辚閲珩疀瀻叇漭, 癔剱蜽雁颎欋呖塜.磾銪魳朇挆榙錌蛬[0]);
         // strengthScale is applied after the call with the first entry, so that call does not see
         // it.
         result.罷辚閲珩疀瀻叇漭 *= strengthScale;
@@ -274,7 +274,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public void OnGUI2(Rect rect)
     {
-        簍缁杵徱諷皓矁餠 ctrl = 曼溦酥拶鈞帑昰脅();
+        簍缁杵徱諷皓矁餠 ctrl = GetSingleRunningBar();
         if (ctrl == null)
             return;
         Vector3 screenPos = ctrl.藋遅嫚郹鮝捋苨猚;
@@ -295,16 +295,16 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         if (zoneEnd > range)
             zoneEnd = range;
         float shinyProgressScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.斯馈帎盳倦騚蝻娢();
-        if (皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖())
+        if (UiCamera.IsHighDensity())
             shinyProgressScale *= 2f;
         // The radii are 10 and 32, scaled, and doubled again when that check is true.
         int barRadiusSmall = Mathf.RoundToInt(10f * shinyProgressScale);
         int barRadiusLarge = Mathf.RoundToInt(32f * shinyProgressScale);
-        瞱竌頧袩淰羊蟫鯒 = 1f;
+        ringAlpha = 1f;
         if (ctrl.灲絴濁蕔妀当鵸齠 < 0f)
         {
             float position = ctrl.篼嘤庥惫搪襵払敗;
-            if (籰訜洢讻竌曇胶攘 < 0)
+            if (barDirection < 0)
             {
                 position = ctrl.餾抙搧鲌魝勒孓剓 + (ctrl.鹗染敭咥釉扔鵛湨 - position);
             }
@@ -317,49 +317,49 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         if (ctrl.灲絴濁蕔妀当鵸齠 >= 0f)
         {
             // Alpha is 1 - 2t, so it reaches 0 at t = 0.5. Nothing is drawn after that.
-            瞱竌頧袩淰羊蟫鯒 = 1f - 2f * ctrl.灲絴濁蕔妀当鵸齠;
-            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref 瞱竌頧袩淰羊蟫鯒, 0f);
-            if (瞱竌頧袩淰羊蟫鯒 == 0f)
+            ringAlpha = 1f - 2f * ctrl.灲絴濁蕔妀当鵸齠;
+            Util.闇桻除髻耉沚蟅校(ref ringAlpha, 0f);
+            if (ringAlpha == 0f)
             {
                 return;
             }
-            ctrl.灲絴濁蕔妀当鵸齠 += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+            ctrl.灲絴濁蕔妀当鵸齠 += Util.DeltaTime();
         }
-        瞱竌頧袩淰羊蟫鯒 *= 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.暺繅睹鯺褶竫钔蛩();
-        float gUIScale = 嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿();
-        Color backColor = 瑀絸炘鯺撈磿囨鱁.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
-        Color fillColor = 繵芹顂霈鈳昤糎某.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        ringAlpha *= 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.暺繅睹鯺褶竫钔蛩();
+        float gUIScale = gameTimeScale.GetValueAsFloat();
+        Color backColor = 瑀絸炘鯺撈磿囨鱁.GetColorWithAlpha(ringAlpha);
+        Color fillColor = 繵芹顂霈鈳昤糎某.GetColorWithAlpha(ringAlpha);
         if (gUIScale < 1f)
         {
-            fillColor = 菪堅耥糷儿滉聀揼.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+            fillColor = 菪堅耥糷儿滉聀揼.GetColorWithAlpha(ringAlpha);
         }
         else if (gUIScale > 1f)
         {
-            fillColor = 踸萵籖缆柺庥嚽袠.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+            fillColor = 踸萵籖缆柺庥嚽袠.GetColorWithAlpha(ringAlpha);
         }
-        Color zoneColor = 喴播漞孋蝾韱竤剅.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
+        Color zoneColor = 喴播漞孋蝾韱竤剅.GetColorWithAlpha(ringAlpha);
         zoneColor.a *= 0.5f;
-        Color markerColor = gUIScale > 1f ? 鉖缠嚩榠荸峧扸迈.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒) : 陿爔点筅骵憈燷舑.嗏瀱秎櫔耯訊炄賣(瞱竌頧袩淰羊蟫鯒);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, backColor, null);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
+        Color markerColor = gUIScale > 1f ? 鉖缠嚩榠荸峧扸迈.GetColorWithAlpha(ringAlpha) : 陿爔点筅骵憈燷舑.GetColorWithAlpha(ringAlpha);
+        GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, backColor, null);
+        GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
         float ratio = (ctrl.篼嘤庥惫搪襵払敗 - ctrl.餾抙搧鲌魝勒孓剓) / range;
-        if (籰訜洢讻竌曇胶攘 < 0)
+        if (barDirection < 0)
         {
             ratio = 1f - ratio;
         }
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * ratio, 40, fillColor, null);
+        GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * ratio, 40, fillColor, null);
         // The zone is drawn again over the fill so it stays visible.
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
-        if (趰帋禝抌瓅皇隟婜 >= 0f)
+        GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
+        if (lastStrikePosition >= 0f)
         {
-            ratio = (趰帋禝抌瓅皇隟婜 - ctrl.餾抙搧鲌魝勒孓剓) / range;
-            if (籰訜洢讻竌曇胶攘 < 0)
+            ratio = (lastStrikePosition - ctrl.餾抙搧鲌魝勒孓剓) / range;
+            if (barDirection < 0)
             {
                 ratio = 1f - ratio;
             }
             float strikeAngle = 360f * ratio;
             // The strike marker is a 6° arc centred on the last strike.
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.勝鈒阰肅庒姎蜠祇(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, strikeAngle - 3f, strikeAngle + 3f, 40, markerColor, null);
+            GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, strikeAngle - 3f, strikeAngle + 3f, 40, markerColor, null);
         }
     }
 
@@ -368,7 +368,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         // The 27 group slots are scanned. The group whose mask equals groupMask is skipped.
         for (int i = 0; i < 27; i++)
         {
-            瓘帝餱啹眇蝅搞鲥 group = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.桀撧吆怟睒踘碆蛼[i];
+            瓘帝餱啹眇蝅搞鲥 group = GameDefinitions.Defs.桀撧吆怟睒踘碆蛼[i];
             if (group.窯秎嶻螅餓靝杣穤 != groupMask && (呿杰兹嘠遁洨璠袪 & group.窯秎嶻螅餓靝杣穤) != 0u)
             {
                 嵟汈顠傘鱲藿荗嘥 groupSetting = 癔剱蜽雁颎欋呖塜.閏閻欢迗致鷋鞁穱[i];
@@ -386,15 +386,15 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         int index = 愤餶軷瞲錿筏讹綏();
         癔剱蜽雁颎欋呖塜.召醓烔潁儂韎准馸[index] += passedTime;
         拴黂蚥鰼洣迩斳逪();
-        if (!鴋陘骖郹譢花焻擵(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.勳泲冧驽竬闆腣斒))
+        if (!鴋陘骖郹譢花焻擵(GameDefinitions.EventChannel.勳泲冧驽竬闆腣斒))
         {
-            跎夑紈豒簣鬤瀂鴧(1f, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.勳泲冧驽竬闆腣斒, null, 1, 0f, 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
+            跎夑紈豒簣鬤瀂鴧(1f, GameDefinitions.EventChannel.勳泲冧驽竬闆腣斒, null, 1, 0f, 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
         }
     }
 
     private bool IsFixedTensionCategory()
     {
-        return 艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 && 脑頻臧蕨洪锕鸹賯 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽);
+        return gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 && 脑頻臧蕨洪锕鸹賯 == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽);
     }
 
     private 鞪倃弙瑏钩謆具瀓 FindEntryById(int id)
@@ -415,21 +415,21 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         base.gameObject.transform.position = Vector3.zero;
     }
 
-    private void StepThroughRange(白卺嘱灴欕鰬鏸譶 segment, int from, int to)
+    private void StepThroughRange(AnimationCounter segment, int from, int to)
     {
         if (to == from)
             return;
         // The walk goes in either direction. It excludes from and includes to.
         int step = from <= to ? 1 : -1;
-        float savedProgress = 弖壨溭鳆鈬毤焒蘨;
+        float savedProgress = playTime;
         for (int index = from + step; index != to + step && index != -999; index += step)
         {
             // Progress is interpolated by where index sits between the segment ends. The saved
             // value is put back after the loop.
-            弖壨溭鳆鈬毤焒蘨 = 桠籭瀁殟熓肷呧絇 + 旖済鞝炱堌貃艋鮌 * (index - segment.minFrame) / (segment.maxFrame - segment.minFrame);
+            playTime = 桠籭瀁殟熓肷呧絇 + 旖済鞝炱堌貃艋鮌 * (index - segment.minFrame) / (segment.maxFrame - segment.minFrame);
             ApplyDamageStep(index, segment.馣妾攫镎敛橴胿堈, false, step, true);
         }
-        弖壨溭鳆鈬毤焒蘨 = savedProgress;
+        playTime = savedProgress;
         if (堜骎倯淛薢替弲蜮 != null && (int)segment.current > 堜骎倯淛薢替弲蜮.搡览雌霩衕抾櫶阓)
         {
             堜骎倯淛薢替弲蜮.榖捊菫雳摁罉费嗽.殻涉梬襼朹凢蓱毩(false, 1u);

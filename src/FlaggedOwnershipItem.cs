@@ -52,7 +52,7 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 
 	public override void 挳椒槠莟溷紲嗓蝇()
 	{
-		if (!殟虖进迲螸朥聚棑.籛貭譯棶忱趞鳃唵())
+		if (!殟虖进迲螸朥聚棑.IsInteractive())
 		{
 			if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 268435456L) != 0)
 			{
@@ -61,19 +61,19 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 		}
 		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x200000L) != 0)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.财鄹趇鰦鋴蒣啽苦(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			GameGui.Singleton.财鄹趇鰦鋴蒣啽苦(殟虖进迲螸朥聚棑, transferOwn: true, -1);
 		}
 		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x400000L) != 0)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.熱硙涜莀蟖専郙岽(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			GameGui.Singleton.熱硙涜莀蟖専郙岽(殟虖进迲螸朥聚棑, transferOwn: true, -1);
 		}
 		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x800000L) != 0)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蛊旹浲貲敥摹蜮帧(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			GameGui.Singleton.蛊旹浲貲敥摹蜮帧(殟虖进迲螸朥聚棑, transferOwn: true, -1);
 		}
 		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x20000000L) != 0)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.诞汪獍雮浱巽烹浲(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			GameGui.Singleton.诞汪獍雮浱巽烹浲(殟虖进迲螸朥聚棑, transferOwn: true, -1);
 		}
 	}
 
@@ -84,7 +84,7 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 
 	public override bool 岺勘密騥坿踞枿窰()
 	{
-		if (殟虖进迲螸朥聚棑.鶀嶷鴖癙隘岇鄉尥())
+		if (殟虖进迲螸朥聚棑.IsAnimating())
 		{
 			return false;
 		}
@@ -108,7 +108,7 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 
 	public override bool 餳鉑榬鐜坢鲓蟣嫃()
 	{
-		if (殟虖进迲螸朥聚棑.鶀嶷鴖癙隘岇鄉尥())
+		if (殟虖进迲螸朥聚棑.IsAnimating())
 		{
 			return false;
 		}

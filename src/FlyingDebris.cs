@@ -42,7 +42,7 @@ public class FlyingDebris
 		this.Gravity = gravity;
 		this.Visible = visible;
 		Vector3 center = this.Mesh.bounds.center;
-		this.CenterOffset = 恬竫吭鮋誘籫聥宵.誷哰沑滟桸进让嬴(-center.x, -center.y, -center.z);
+		this.CenterOffset = Util.誷哰沑滟桸进让嬴(-center.x, -center.y, -center.z);
 	}
 
 	public bool UpdateAndDraw(float time)
@@ -72,8 +72,8 @@ public class FlyingDebris
 					velocity.y -= this.Gravity * step;
 				}
 				position += velocity * (elapsed - (simulated - step));
-				Matrix4x4 translation = 恬竫吭鮋誘籫聥宵.誷哰沑滟桸进让嬴(position.x, position.y, position.z);
-				Matrix4x4 rotation = 恬竫吭鮋誘籫聥宵.蜉厹礀塝廐禕瘕腢(elapsed * this.SpinSpeed, this.SpinAxis);
+				Matrix4x4 translation = Util.誷哰沑滟桸进让嬴(position.x, position.y, position.z);
+				Matrix4x4 rotation = Util.蜉厹礀塝廐禕瘕腢(elapsed * this.SpinSpeed, this.SpinAxis);
 				Matrix4x4 matrix = translation * rotation * this.CenterOffset;
 				Material[] sharedMaterials = this.Source.GetComponent<Renderer>().sharedMaterials;
 				GL.Color(new Color(1f, 1f, 1f, 1f));

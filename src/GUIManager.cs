@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
     private void 瀖穐鮹诬摼套豓化(TextAsset asset)
     {
-        this.癴璢膉浕悶羊椾祈.Clear();
+        this.textTable.Clear();
         this.垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, 簛鍏鰿阎挱绛奪嗛>();
         string[] lines = asset.text.Split(new char[]
         {
@@ -57,21 +57,21 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 // "TITLE" both become "title".
                 key = key.ToLower();
                 // On a duplicate key the first entry wins and later ones are ignored.
-                if (!this.癴璢膉浕悶羊椾祈.ContainsKey(key))
+                if (!this.textTable.ContainsKey(key))
                 {
                     // Substitutions run only on values that are actually stored, after
                     // continuation lines are joined; a blank mark matches nothing.
                     value = 嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏() == "" ? value : value.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
                     value = 殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺() == "" ? value : value.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
-                    this.癴璢膉浕悶羊椾祈.Add(key, value);
+                    this.textTable.Add(key, value);
                 }
             }
         }
     }
 
-    public int 栳籡极妸桇覝嘷葋(Rect rect, string text, Color color, ulong flags = 0UL)
+    public int DrawText(Rect rect, string text, Color color, ulong flags = 0UL)
     {
-        朁郿梨霢蹕碣鋒鮇 guifont = this.疇葯艻覄雄書柧跍(flags);
+        朁郿梨霢蹕碣鋒鮇 guifont = this.GetFont(flags);
         if (guifont == null)
         {
             return 0;
@@ -79,10 +79,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return guifont.PrintCentered(rect, text, color, flags);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
+    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(GameDefinitions.UiElementId id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
     {
-        string translated = this.肢龛缽馺湉蕋濺狒(txt, false);
-        Vector2 stringSize = this.鎗鉭鷛為遐馦嘒绕(flags, translated);
+        string translated = this.TranslateText(txt, false);
+        Vector2 stringSize = this.MeasureText(flags, translated);
         // A requested height taller than the measured text raises the label height and sets flag
         // bit 4.
         if ((float)height > stringSize.y)
@@ -102,39 +102,39 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 x -= textWidth;
                 break;
         }
-        嘡趟辋钩紐臫蔓蓙 uilabel = this.觀掽澿嬂鷉訕夲膚(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
+        嘡趟辋钩紐臫蔓蓙 uilabel = this.AddLabel(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
+        uilabel.hoverTint = crop_col;
         return uilabel;
     }
 
-    public void 誫塡栃狌繬荛椐寸(float x, float y, 簛鍏鰿阎挱绛奪嗛 texture, Color col, ulong flags = 0UL)
+    public void DrawTextLayout(float x, float y, 簛鍏鰿阎挱绛奪嗛 texture, Color col, ulong flags = 0UL)
     {
         if (texture == null)
         {
             return;
         }
         // A non-zero colour id on the texture replaces the caller's colour.
-        if (texture.郃媁弌订帚潴鍩焎 != 0U)
+        if (texture.layoutColorId != 0U)
         {
-            col = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(texture.郃媁弌订帚潴鍩焎);
+            col = Util.UIntToColor(texture.layoutColorId);
         }
         if (texture.data != null)
         {
             // The mask clears the low four flag bits before drawing.
-            texture.data.Draw(new Rect(x, y, (float)texture.眇麫裇薻巜椑劸砱, (float)texture.冹蓔轃鏱搖焋潄痟), texture, col, flags & 18446744073709551600UL);
+            texture.data.Draw(new Rect(x, y, (float)texture.measuredWidth, (float)texture.measuredHeight), texture, col, flags & 18446744073709551600UL);
             return;
         }
         // A texture with no quad is drawn as its text instead.
-        this.栳籡极妸桇覝嘷葋(x, y, texture.壢蕔冚讻壽瞪紑碩, col, flags);
+        this.DrawText(x, y, texture.layoutText, col, flags);
     }
 
-    public int 栳籡极妸桇覝嘷葋(float x, float y, string text, Color color, ulong flags = 0UL)
+    public int DrawText(float x, float y, string text, Color color, ulong flags = 0UL)
     {
         // The 100x100 rect is a fixed area for the text; the low four flag bits are cleared.
-        return this.栳籡极妸桇覝嘷葋(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
+        return this.DrawText(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
     }
 
-    public void 髓璓竎廥駑搊慶蝵(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
+    public void DrawIconButton(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
     {
         // A missing icon falls back to a texture fetched on first use and cached.
         if (icon == null)
@@ -149,29 +149,29 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         Color frameColor = iconColor;
         // Outside the rect the frame is dimmed to 0.9; inside while pressed it is brightened to
         // 1.2; hover without press keeps 1.0. The icon itself always uses the unscaled colour.
-        if (!position.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false)))
+        if (!position.Contains(UiCamera.GetMousePosition(false)))
         {
             frameColor *= 0.9f;
         }
-        else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.朿瞥敛許瑾鱽怊麨[0] == 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
+        else if (GameGui.Singleton.朿瞥敛許瑾鱽怊麨[0] == GameDefinitions.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
         {
             frameColor *= 1.2f;
         }
-        this.扸魽圓墂峣鴯雧鷁(position, 蓀蕂煜沪驆疱闬繨.Colors.Shadow * frameColor);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * frameColor);
-        this.誫塡栃狌繬荛椐寸(position, icon, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(this.禐镻鍩吆冱歜漏折) * iconColor, 524294UL);
+        this.FillRect(position, GameDefinitions.Colors.Shadow * frameColor);
+        this.鼯覚剉鹒櫲殷戵楳(position, 1f, Util.UIntToColor(GameGui.Singleton.爈赀谮鶋箓飻蜘煮) * frameColor);
+        this.DrawTextLayout(position, icon, Util.UIntToColor(this.禐镻鍩吆冱歜漏折) * iconColor, 524294UL);
     }
 
-    public void 顧釕鏏屪駻蹽瘘咰(uint group_id)
+    public void UpdateGroup(uint group_id)
     {
         // Matches are collected first so that UpdateElement can change the element list without
         // disturbing this scan.
         List<嘡趟辋钩紐臫蔓蓙> matches = new List<嘡趟辋钩紐臫蔓蓙>();
-        for (int i = this.挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        for (int i = this.uiElements.Count - 1; i >= 0; i--)
         {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id)
+            if (this.uiElements[i].鴎嘢衿钟袏輿爔磎 == group_id)
             {
-                matches.Add(this.挥棊徇贂墺詸錟艴[i]);
+                matches.Add(this.uiElements[i]);
             }
         }
         for (int i = 0; i < matches.Count; i++)
@@ -180,50 +180,50 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         }
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(GameDefinitions.UiElementId id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
     {
         // The box goes to the Background id; only the label carries the caller's id and is
         // returned.
-        this.螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
-        return this.觀掽澿嬂鷉訕夲膚(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
+        this.CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, width, height, box_col, 0UL, depth);
+        return this.AddLabel(id, x + margin, y, width - 2 * margin, height, txt, col, flags, depth);
     }
 
-    public void 臖沾跳揿蔣瀛挊胇(string text)
+    public void SetMessageBoxText(string text)
     {
         // Does nothing until the status field is non-zero.
-        if (this.鴗礦鴓糠輐郀虹矅 == 0U)
+        if (this.messageBoxGroup == 0U)
         {
             return;
         }
-        this.騡齦烗徎鰍攵鸭骺.敾煇籠腝箏纤堻银(text);
+        this.騡齦烗徎鰍攵鸭骺.SetText(text);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
     {
-        嘡趟辋钩紐臫蔓蓙 uilabel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
+        嘡趟辋钩紐臫蔓蓙 uilabel = GameGui.Singleton.AddLabel(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
         uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
-        uilabel.忍露柉厹濽剢騿腼 = crop_col;
+        uilabel.hoverTint = crop_col;
         return uilabel;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 CreateWindow(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 CreateWindow(GameDefinitions.UiElementId id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
     {
         嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
-        element.芤駂猛泗賤峲惎葤 = window;
-        // The window and element point at each other; 隳驅隉惠匘磨蹈詺 then calls OnAttached.
+        element.inputHandler = window;
+        // The window and element point at each other; AddElement then calls OnAttached.
         window.殟虖进迲螸朥聚棑 = element;
-        this.隳驅隉惠匘磨蹈詺(element);
+        this.AddElement(element);
         return element;
     }
 
-    public void SetElementColor(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, Color color)
+    public void SetElementColor(GameDefinitions.UiElementId id, Color color)
     {
-        嘡趟辋钩紐臫蔓蓙 element = this.涵軎煡糀杷擉槊穊(id);
+        嘡趟辋钩紐臫蔓蓙 element = this.FindElement(id);
         if (element == null)
         {
             return;
         }
-        element.咛搧蟆碶啅達聏旯(color);
+        element.SetNormalColor(color);
     }
 
     public bool IsInitialized()
@@ -231,19 +231,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return this.摸蠚麲笋椶殇慣縣;
     }
 
-    private int RemoveChildren(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 parent_id)
+    private int RemoveChildren(GameDefinitions.UiElementId parent_id)
     {
         int i = 0;
         int removed = 0;
         // The index advances only when nothing was removed, because removal shifts the next
         // element into slot i.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        while (i < this.uiElements.Count)
         {
-            if (this.挥棊徇贂墺詸錟艴[i].潦鉵涬蟔汬鱮揑灥 == parent_id)
+            if (this.uiElements[i].linkedControlId == parent_id)
             {
                 // Descendants are removed depth-first before their parent. Only direct children
                 // are counted in the return value.
-                this.RemoveChildren(this.挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠);
+                this.RemoveChildren(this.uiElements[i].琥沓摶狧粓鍨犘簠);
                 this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
                 removed++;
             }
@@ -255,7 +255,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return removed;
     }
 
-    public 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬 GetScreenLayout()
+    public GameDefinitions.滷偊祒许燮鰯臽胬 GetScreenLayout()
     {
         return this.緅齎懚粤鍑藷趆藼;
     }
@@ -278,12 +278,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public void ClearTrackedItems()
     {
-        this.漮珪竴说竝奂邁恫.Clear();
+        this.toastQueue.Clear();
     }
 
-    public void 瓇嶸邼渚紇唸渶牭(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, bool enable)
+    public void 瓇嶸邼渚紇唸渶牭(GameDefinitions.UiElementId id, bool enable)
     {
-        嘡趟辋钩紐臫蔓蓙 element = this.涵軎煡糀杷擉槊穊(id);
+        嘡趟辋钩紐臫蔓蓙 element = this.FindElement(id);
         if (element == null)
         {
             return;
@@ -291,47 +291,47 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         element.媯笤镳斻粍豜掬繸 = enable;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 隳驅隉惠匘磨蹈詺(嘡趟辋钩紐臫蔓蓙 element)
+    public 嘡趟辋钩紐臫蔓蓙 AddElement(嘡趟辋钩紐臫蔓蓙 element)
     {
         // A duplicate id is logged and the existing element is returned, so the new element is
         // never added or attached.
-        嘡趟辋钩紐臫蔓蓙 existing = this.涵軎煡糀杷擉槊穊(element.琥沓摶狧粓鍨犘簠);
+        嘡趟辋钩紐臫蔓蓙 existing = this.FindElement(element.琥沓摶狧粓鍨犘簠);
         if (existing != null)
         {
-            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(string.Concat(憤贙篊嬝槁弰蛉脤.營醤種縓萦盡僝惿(), element.琥沓摶狧粓鍨犘簠, 簠葬脵夸瀑鳦胷鶩.饛簁凩孯轢蟃巸噮()));
+            GameLog.LogErrorMessage(string.Concat(憤贙篊嬝槁弰蛉脤.營醤種縓萦盡僝惿(), element.琥沓摶狧粓鍨犘簠, 簠葬脵夸瀑鳦胷鶩.饛簁凩孯轢蟃巸噮()));
             return existing;
         }
-        this.挥棊徇贂墺詸錟艴.Add(element);
-        if (element.芤駂猛泗賤峲惎葤 != null)
+        this.uiElements.Add(element);
+        if (element.inputHandler != null)
         {
-            element.芤駂猛泗賤峲惎葤.哬贺颊駰肰濖猷蕤();
+            element.inputHandler.哬贺颊駰肰濖猷蕤();
         }
         // Layout is refreshed after every single add.
-        this.鐸底薊鐊扭軔掣霋();
+        this.ResetHover();
         return element;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 CreateWindowControl(GameDefinitions.UiElementId id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
     {
         嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
-        element.芤駂猛泗賤峲惎葤 = window;
+        element.inputHandler = window;
         window.殟虖进迲螸朥聚棑 = element;
-        蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(2185, "");
-        this.隳驅隉惠匘磨蹈詺(element);
+        GameLog.ReportCode(2185, "");
+        this.AddElement(element);
         return element;
     }
 
     public void ResetElements()
     {
         // The reset is skipped entirely while window 1050 exists.
-        if (this.卜巓露貐綀肂観鰎(1050U) != null)
+        if (this.FindGroupElement(1050U) != null)
         {
             return;
         }
-        this.挥棊徇贂墺詸錟艴.Clear();
-        this.笼袙羉甗鮏妄年惺.Clear();
-        this.肂屶醒膒骉膵蔍穤 = 0U;
-        this.鴗礦鴓糠輐郀虹矅 = 0U;
+        this.uiElements.Clear();
+        this.modalStack.Clear();
+        this.currentGroup = 0U;
+        this.messageBoxGroup = 0U;
         this.粆筧臘膚稿翇蹊狝(false);
     }
 
@@ -339,9 +339,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         int i = 0;
         // As in RemoveChildren, i advances only when nothing is removed at that index.
-        while (i < this.挥棊徇贂墺詸錟艴.Count)
+        while (i < this.uiElements.Count)
         {
-            if (this.挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == group_id && this.挥棊徇贂墺詸錟艴[i].controlType == kind)
+            if (this.uiElements[i].鴎嘢衿钟袏輿爔磎 == group_id && this.uiElements[i].controlType == kind)
             {
                 this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
             }
@@ -350,17 +350,17 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 i++;
             }
         }
-        this.鐸底薊鐊扭軔掣霋();
+        this.ResetHover();
     }
 
     private void DetachElement(嘡趟辋钩紐臫蔓蓙 element, string reason)
     {
         // A modal element that is being detached has its modal state cleared first.
-        if (this.踦墥媣子陝锎揣怪 != null && (object)this.踦墥媣子陝锎揣怪 == (object)element)
+        if (this.focusElement != null && (object)this.focusElement == (object)element)
         {
-            this.藑翖戢洤蔒緋鑒簸(null, false);
+            this.SetFocus(null, false);
         }
-        this.挥棊徇贂墺詸錟艴.Remove(element);
+        this.uiElements.Remove(element);
     }
 
     public void SetupGrid(int columns, int rows, int cell_width, int cell_height, int spacing, uint flags)
@@ -375,7 +375,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.钏剬倇夿葥踝懘鹱 = flags;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddIcon(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 AddIcon(GameDefinitions.UiElementId id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
     {
         if (icon == null)
         {
@@ -383,16 +383,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         }
         // The element starts out screen-sized; UpdateElement is then called right after it is
         // added.
-        嘡趟辋钩紐臫蔓蓙 uipicture = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), "", flags, depth);
+        嘡趟辋钩紐臫蔓蓙 uipicture = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, UiCamera.GetViewWidth(), UiCamera.GetViewHeight(), "", flags, depth);
         uipicture.m_icon = icon;
         uipicture.m_padding = padding;
-        uipicture.咛搧蟆碶啅達聏旯(color);
-        this.隳驅隉惠匘磨蹈詺(uipicture);
+        uipicture.SetNormalColor(color);
+        this.AddElement(uipicture);
         this.UpdateElement(uipicture);
         return uipicture;
     }
 
-    public void 領臩卷堏指楲豖氿(Rect rect, uint sides)
+    public void DrawBevel(Rect rect, uint sides)
     {
         float x = rect.x;
         float y = rect.y;
@@ -403,28 +403,28 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         // rect.
         if ((sides & 4U) != 0U)
         {
-            this.扸魽圓墂峣鴯雧鷁(x, y, 1f, height, 蓀蕂煜沪驆疱闬繨.Colors.VerticalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 2f, 1f, height - 2f, 蓀蕂煜沪驆疱闬繨.Colors.VerticalInner, true);
+            this.FillRect(x, y, 1f, height, GameDefinitions.Colors.VerticalOuter, true);
+            this.FillRect(x + 1f, y + 2f, 1f, height - 2f, GameDefinitions.Colors.VerticalInner, true);
         }
         if ((sides & 8U) != 0U)
         {
-            this.扸魽圓墂峣鴯雧鷁(x + width, y, 1f, height, 蓀蕂煜沪驆疱闬繨.Colors.VerticalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + width - 1f, y + 2f, 1f, height - 2f, 蓀蕂煜沪驆疱闬繨.Colors.VerticalInner, true);
+            this.FillRect(x + width, y, 1f, height, GameDefinitions.Colors.VerticalOuter, true);
+            this.FillRect(x + width - 1f, y + 2f, 1f, height - 2f, GameDefinitions.Colors.VerticalInner, true);
         }
         if ((sides & 1U) != 0U)
         {
-            this.扸魽圓墂峣鴯雧鷁(x, y, width, 1f, 蓀蕂煜沪驆疱闬繨.Colors.HorizontalOuter, true);
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + 1f, width - 1f, 1f, 蓀蕂煜沪驆疱闬繨.Colors.HorizontalInner, true);
+            this.FillRect(x, y, width, 1f, GameDefinitions.Colors.HorizontalOuter, true);
+            this.FillRect(x + 1f, y + 1f, width - 1f, 1f, GameDefinitions.Colors.HorizontalInner, true);
         }
         if ((sides & 2U) != 0U)
         {
-            this.扸魽圓墂峣鴯雧鷁(x + 1f, y + height, width - 2f, 1f, 蓀蕂煜沪驆疱闬繨.Colors.HorizontalInner, true);
-            this.扸魽圓墂峣鴯雧鷁(x, y + height - 1f, width, 1f, 蓀蕂煜沪驆疱闬繨.Colors.HorizontalOuter, true);
+            this.FillRect(x + 1f, y + height, width - 2f, 1f, GameDefinitions.Colors.HorizontalInner, true);
+            this.FillRect(x, y + height - 1f, width, 1f, GameDefinitions.Colors.HorizontalOuter, true);
         }
     }
 
     public 嘡趟辋钩紐臫蔓蓙 GetRootElement()
     {
-        return this.穫鸚耼泵閑璽晊薄;
+        return this.dragElement;
     }
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 蝠砌兙际勺鳉崰癐
+public partial class GameLog
 {
 	private const int RecentCodeCount = 10;
 
@@ -17,13 +17,13 @@ public partial class 蝠砌兙际勺鳉崰癐
 	{
 	}
 
-	public static void 鮎塸觻睩轏設哃妄(int code = -1, string message = "")
+	public static void ReportCode(int code = -1, string message = "")
 	{
-		娊殯膳貃鬂専粹偛(code);
-		if (code >= 0 && 壆廒葕彻馑漳搛劔.IsDebug())
+		RecordCode(code);
+		if (code >= 0 && DeveloperConsole.IsDebug())
 		{
-			string report = 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + 岔廖鳑埭屚骙曎楃.荦疍晁阬渁繸咃砩() + code + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + message;
-			壆廒葕彻馑漳搛劔.Print(report, 2uL, 2164260608u);
+			string report = Util.FormatDuration(Time.realtimeSinceStartup, true) + 岔廖鳑埭屚骙曎楃.荦疍晁阬渁繸咃砩() + code + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + message;
+			DeveloperConsole.Print(report, 2uL, 2164260608u);
 			Debug.Log(report);
 		}
 	}
@@ -33,18 +33,18 @@ public partial class 蝠砌兙际勺鳉崰癐
 		Debug.LogError(message, context);
 	}
 
-	public static void 娊殯膳貃鬂専粹偛(int code = -1)
+	public static void RecordCode(int code = -1)
 	{
 		recentCodes[nextCodeIndex] = code;
 		nextCodeIndex = (nextCodeIndex + 1) % RecentCodeCount;
 	}
 
-	public static void 灞坵准偧擷歒叓悜(object message)
+	public static void LogWarningMessage(object message)
 	{
 		Debug.LogWarning(message.ToString());
 	}
 
-	public static void 鵝璴郎删软耓龊羰(object message)
+	public static void LogErrorMessage(object message)
 	{
 		Debug.LogError(message);
 	}
@@ -54,7 +54,7 @@ public partial class 蝠砌兙际勺鳉崰癐
 		Debug.LogWarning(message.ToString(), context);
 	}
 
-	public static void 蓥郦筼锳缻縐籈駄(object message)
+	public static void LogMessage(object message)
 	{
 		Debug.Log(message);
 	}
@@ -69,7 +69,7 @@ public partial class 蝠砌兙际勺鳉崰癐
 		return "";
 	}
 
-	public static string 欥臩勰爂飵棠蛤囸()
+	public static string GetRecentCodes()
 	{
 		string codes = "";
 		for (int i = 1; i <= RecentCodeCount; i++)
@@ -81,7 +81,7 @@ public partial class 蝠砌兙际勺鳉崰癐
 			}
 			if (i > 1)
 			{
-				codes += 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
+				codes += RichTextView.饎纊澚鯫蒻赣擇袕();
 			}
 			codes += recentCodes[index];
 		}

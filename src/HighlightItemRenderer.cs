@@ -1,4 +1,4 @@
-public class 鰎磤纮芷窪蒵瞩桹 : 瀷逹禥餇濥焾僊囁
+public class NormalButtonSkin : GradientButtonSkin
 {
 	public const int Reserved1 = 12202;
 
@@ -88,7 +88,7 @@ public class 鰎磤纮芷窪蒵瞩桹 : 瀷逹禥餇濥焾僊囁
 		return DecodeStyleString("");
 	}
 
-	public 鰎磤纮芷窪蒵瞩桹()
+	public NormalButtonSkin()
 	{
 		StateColors = new 镳譁扙凖樧槮魬麤[StateCount];
 		StateColors[0] = new 镳譁扙凖樧槮魬麤(2150811903u, 2149147776u);
@@ -97,5 +97,5 @@ public class 鰎磤纮芷窪蒵瞩桹 : 瀷逹禥餇濥焾僊囁
 		StateColors[3] = new 镳譁扙凖樧槮魬麤(FourthStateFillColor, 3995082784u);
 	}
 
-	public static 鰎磤纮芷窪蒵瞩桹 嫻鏘箱朸泛顣镙鶂 = new 鰎磤纮芷窪蒵瞩桹();
+	public static NormalButtonSkin SharedSkin = new NormalButtonSkin();
 }

@@ -1,5 +1,5 @@
-public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
-    private 卆鼝宨馬绱鉃廧粳[] startTouches = new 卆鼝宨馬绱鉃廧粳[8];
+public partial class TouchCameraController : CameraMotionController  {
+    private TouchSnapshot[] startTouches = new TouchSnapshot[8];
     public const int 歏櫮找隥滝眦魫倓=3196;
     public static float 记芎裙颺甍艾輎眯=0;
     private static UnityEngine.Material debugMarkerMaterial = null;
@@ -7,7 +7,7 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
     public static UnityEngine.RaycastHit 楼航殼螒峫倗貫縝;
     private uint gestureFlags = 呢孖訝臥欣咁吕鄝;
     public const uint 鄯筇勱圀裠羬毚熗=1;
-    private 卆鼝宨馬绱鉃廧粳[] lastTouches = new 卆鼝宨馬绱鉃廧粳[8];
+    private TouchSnapshot[] lastTouches = new TouchSnapshot[8];
     private uint lastSwipe = 1;
     private UnityEngine.Vector2 dragScale = new UnityEngine.Vector2(0.75f, 0.75f);
     private UnityEngine.Vector2 swipeScale = new UnityEngine.Vector2(1f, 1f);
@@ -48,7 +48,7 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
     public void 硟籔犒视旼擃詰咚(int count, UnityEngine.Vector2[] positions, uint flags) {
         touchCount = 0;
         System.Array.Copy(positions, lastTouches, count);
-        touchEndTime= 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+        touchEndTime= Util.GetRealTime();
     }
     public static string 筘趌嶃庰圭楷軱瑀() {
         return 盚碉耑渡僁呍艍哪("");
@@ -66,35 +66,35 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
         return 盚碉耑渡僁呍艍哪("");
     }
     public void 軲襏诐唐藄潉纻詟(uint flag, bool enabled) {
-        恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref gestureFlags, flag, enabled);
+        Util.奯挥塦铲儺箐砳捄(ref gestureFlags, flag, enabled);
     }
     public static string 瘐馇厈殓廞蛶纣琩() {
         return 盚碉耑渡僁呍艍哪("");
     }
-    public void 谍婣眭歮裎胒插嶝(int count, 卆鼝宨馬绱鉃廧粳[] touches) {
+    public void EndTouches(int count, TouchSnapshot[] touches) {
         敡酩眮魶崳漥堄纈.肽菢崫噇嵇右麟鯀(true);
         受凕訨絖頹贙虡慃.肽菢崫噇嵇右麟鯀(true);
         if(touchCount == 1) {
             if (handledGestures != 0) {
-                if (UnityEngine.Vector2.Distance(lastTouches[0].恞鱹蚨贃甸噃兇鞔, startTouches[0].恞鱹蚨贃甸噃兇鞔) < 10f) {
+                if (UnityEngine.Vector2.Distance(lastTouches[0].TouchPosition, startTouches[0].TouchPosition) < 10f) {
                     handledGestures = 0;
                 }
             }
         }
         touchCount = 0;
         System.Array.Copy(touches, lastTouches, count);
-        touchEndTime = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+        touchEndTime = Util.GetRealTime();
     }
     public static string 弸盇鲬陠驙澄詋潊() {
         return 盚碉耑渡僁呍艍哪("");
     }
-    public UnityEngine.GameObject 濠坃珷泝狀撌鑩擒(float screenX, float screenY, out float distance
+    public UnityEngine.GameObject PickObjectAt(float screenX, float screenY, out float distance
 	                                      , out UnityEngine.Vector2 offset, out UnityEngine.Vector3 hitPoint
 	                                      , int ringCount, float radius
 	                                      , 糛粸苬攏殶蠘霪猅 filter, int layerMask
 	                                      , float maxDistance) {
-        if (皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖()) {
-            float scale = 皤衹禁嘙蛌埔逭栽.跕釦檧绹儶寐蟞坯();
+        if (UiCamera.IsHighDensity()) {
+            float scale = UiCamera.跕釦檧绹儶寐蟞坯();
             ringCount = UnityEngine.Mathf.RoundToInt(scale *ringCount);
             radius *= scale;
         }
@@ -104,14 +104,14 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
         distance = 0;
         offset = UnityEngine.Vector2.zero;
         hitPoint = UnityEngine.Vector3.zero;
-        恬竫吭鮋誘籫聥宵.湭櫽韍痳娹睸缯糬();
+        Util.UnixSeconds();
         hitCandidates.Clear();
         int markerIndex = 0, rejectedCount = 0;
         for (int ring = 0; ring <= ringCount; ring++) {
             float t = ringCount > 0 ? (float)ring / (float)ringCount : 0f;
             float ringRadius = radius * t;
-            int pointCount = 恬竫吭鮋誘籫聥宵.倖盅澅袞痍弽癞骻(6.2831855f * ringRadius / ringStep);
-            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref pointCount, 1);
+            int pointCount = Util.倖盅澅袞痍弽癞骻(6.2831855f * ringRadius / ringStep);
+            Util.闇桻除髻耉沚蟅校(ref pointCount, 1);
             for (int i = 0; i < pointCount; i++) {
                 sampleCount++;
                 float angle = i * 6.2831855f / pointCount;
@@ -138,7 +138,7 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
                     continue;
                 }
                 UnityEngine.GameObject target = filter != null ? filter.勯粳苞捳褦电愘羼(hitObject) : hitObject;
-                if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.萏鳀咇嬛积扁邭撬.诐圥覙啔胹滦熛脤()) {
+                if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.萏鳀咇嬛积扁邭撬.GetBool()) {
                     if (debugMarkers.Count == markerIndex) {
                         UnityEngine.GameObject marker = UnityEngine.GameObject.CreatePrimitive(UnityEngine.PrimitiveType.Cube);
                         UnityEngine.Object.Destroy(marker.GetComponent<UnityEngine.Collider>());
@@ -166,12 +166,12 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
                               , dx *dx+dy *dy, valid);
                         hitCandidates.Add(candidate);
                     } else {
-                        恬竫吭鮋誘籫聥宵.螯蜖疕篷籒昰裎建(ref existing.虮蟝沑葞郘耛懣賹, hitDistance);
+                        Util.螯蜖疕篷籒昰裎建(ref existing.虮蟝沑葞郘耛懣賹, hitDistance);
                     }
                 }
             }
         }
-        if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.萏鳀咇嬛积扁邭撬.诐圥覙啔胹滦熛脤()) {
+        if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.萏鳀咇嬛积扁邭撬.GetBool()) {
             for (int i = markerIndex; i < debugMarkers.Count; i++) {
                 debugMarkers[i].SetActive(false);
             }
@@ -184,7 +184,7 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
             }
         }
         if (rejectedCount > 0) {
-            壆廒葕彻馑漳搛劔.Print(餉瞙蒇缏豳翯哾臶.树逜颙泩爆浺鴋取()+rejectedCount, 0, 0);
+            DeveloperConsole.Print(餉瞙蒇缏豳翯哾臶.树逜颙泩爆浺鴋取()+rejectedCount, 0, 0);
         }
         if (hitCandidates.Count == 0) {
             return null;
@@ -205,7 +205,7 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
     public static string 肊湖霢鹨犪寅頢蟢() {
         return 盚碉耑渡僁呍艍哪("");
     }
-    public void 罈鷥麢綦榏擻鋿彤(uint flags) {
+    public void SetGestureFlags(uint flags) {
         gestureFlags &= ~呢孖訝臥欣咁吕鄝;
         gestureFlags |= flags;
     }
@@ -221,37 +221,37 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
     public static string 篹甚坦泫托憍骯澙() {
         return 盚碉耑渡僁呍艍哪("");
     }
-    public void 睊鶪嬻漙礗斸詣菰(int count, 卆鼝宨馬绱鉃廧粳[] touches) {
+    public void BeginTouches(int count, TouchSnapshot[] touches) {
         System.Array.Copy(touches, lastTouches, count);
         System.Array.Copy(touches, startTouches, count);
         touchCount = count;
-        touchStartTime = 恬竫吭鮋誘籫聥宵.湭櫽韍痳娹睸缯糬();
+        touchStartTime = Util.UnixSeconds();
         touchEndTime = -999;
         lastSwipeTime = -999;
         if (count == 1) {
             handledGestures = 0;
         }
     }
-    public uint 斄悷嬴龘洛螼挈鳾(int count, 卆鼝宨馬绱鉃廧粳[] touches, bool force = false) {
-        if (!force && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.遫鬠漉栚砈馈笃哹() != null) {
+    public uint MoveTouches(int count, TouchSnapshot[] touches, bool force = false) {
+        if (!force && GameGui.Singleton.遫鬠漉栚砈馈笃哹() != null) {
             return 0;
         }
         if ((handledGestures & 1024) != 0) {
             return 0;
         }
         uint result = 0;
-        double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+        double now = Util.GetRealTime();
         if (now - lastMoveTime > 0.5f) {
             moveStartTime = now;
         }
         lastMoveTime = now;
         double moveProgress = (now - moveStartTime) / 0.5f;
-        恬竫吭鮋誘籫聥宵.鳣項葩箶廍狶欳匚(ref moveProgress, 1);
+        Util.鳣項葩箶廍狶欳匚(ref moveProgress, 1);
 
         switch (count) {
         case 1:
-            if ((gestureFlags & 潁觏氵蕜论藭覫屲) != 0 && 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼() - touchEndTime > 0.5f && !(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.剥籜屵铣延痡藳艓() < 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.痁蕉辚銙讨嚛镭錁.粑訫匯鈕椨挢湌鱿())) {
-                UnityEngine.Vector2 drag = touches[0].恞鱹蚨贃甸噃兇鞔 - lastTouches[0].恞鱹蚨贃甸噃兇鞔;
+            if ((gestureFlags & 潁觏氵蕜论藭覫屲) != 0 && Util.GetRealTime() - touchEndTime > 0.5f && !(GameGui.Singleton.剥籜屵铣延痡藳艓() < 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.痁蕉辚銙讨嚛镭錁.粑訫匯鈕椨挢湌鱿())) {
+                UnityEngine.Vector2 drag = touches[0].TouchPosition - lastTouches[0].TouchPosition;
                 if ((gestureFlags & 鄯筇勱圀裠羬毚熗) == 0) {
                     drag.x = 0;
                 }
@@ -259,13 +259,13 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
                     drag.y = 0;
                 }
                 if ((drag.x != 0 || drag.y != 0) ) {
-                    float speedFactor = UnityEngine.Mathf.Sqrt(恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃() * 30);
+                    float speedFactor = UnityEngine.Mathf.Sqrt(Util.DeltaTime() * 30);
                     drag *= 0.5f * speedFactor;
                     drag.x *= -dragScale.x;
                     drag.y *= -dragScale.y;
                     float timeScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.窎悙耙萳堗嘸垺蠻(touchStartTime);
-                    疱縊皿偲厈鉯汄範(drag* timeScale);
-                    凶淬捄尥檞偑襱臈.羖癝蓪擖鋱齞寮岖(false);
+                    StartAutoMove(drag* timeScale);
+                    MainGameController.羖癝蓪擖鋱齞寮岖(false);
                     result = 2;
                 }
             }
@@ -273,44 +273,44 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
         case 2:
             if ((gestureFlags & 瘼呬铝茭镴磀跣旔) != 0) {
                 UnityEngine.Vector2 fingerDelta =  new UnityEngine.Vector2(0, 0);
-                uint swipe = 恬竫吭鮋誘籫聥宵.酀鴏臾胃崥哔嬅揻(lastTouches, touches, ref fingerDelta);
+                uint swipe = Util.酀鴏臾胃崥哔嬅揻(lastTouches, touches, ref fingerDelta);
                 if (swipe == 512) {
                     return result;
                 }
                 if (swipe == 鰌崲巭歼劰偝鍛绀) {
                     if ((gestureFlags & 鰌崲巭歼劰偝鍛绀) != 0) {
-                        double sinceLastSwipe = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼() - lastSwipeTime;
+                        double sinceLastSwipe = Util.GetRealTime() - lastSwipeTime;
                         if (swipe == lastSwipe || !(sinceLastSwipe < 0.5)) {
                             lastSwipe = swipe;
-                            lastSwipeTime = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
-                            float frameFactor = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃()/0.033333335f;
+                            lastSwipeTime = Util.GetRealTime();
+                            float frameFactor = Util.DeltaTime()/0.033333335f;
                             fingerDelta  *= 0.1f* frameFactor;
                             fingerDelta.x *= swipeScale.x;
                             fingerDelta.y *= swipeScale.y;
                             UnityEngine.Vector2 swipeVelocity = fingerDelta * 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.窎悙耙萳堗嘸垺蠻(touchStartTime);
                             if(swipeVelocity.magnitude>10) {
-                                壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(刕紱车欥韎鄷従峭.踎笌顚莣黦巨蘓荈()+swipeVelocity+脍频骧馮飭硅吖浩.纮狸硽鳸聙锏拼蹀()+sinceLastSwipe.ToString(阜當岮黸垌籵共楙.汳瀐圅岺幱胹鴏唂()), true, 0, 0);
-                                壆廒葕彻馑漳搛劔.Print(朁郿梨霢蹕碣鋒鮇.欎譲枰颽肄罄厃玾(), 0, 0);
-                                壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+lastTouches[0].劫燊鏎湭湨艟綼靾(), 0, 0);
-                                壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+lastTouches[1].劫燊鏎湭湨艟綼靾(), 0, 0);
-                                壆廒葕彻馑漳搛劔.Print(蝠砌兙际勺鳉崰癐.欥臩勰爂飵棠蛤囸(), 0, 0);
-                                壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+touches[0].劫燊鏎湭湨艟綼靾(), 0, 0);
-                                壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+touches[1].劫燊鏎湭湨艟綼靾(), 0, 0);
+                                DeveloperConsole.PrintNotification(刕紱车欥韎鄷従峭.踎笌顚莣黦巨蘓荈()+swipeVelocity+脍频骧馮飭硅吖浩.纮狸硽鳸聙锏拼蹀()+sinceLastSwipe.ToString(阜當岮黸垌籵共楙.汳瀐圅岺幱胹鴏唂()), true, 0, 0);
+                                DeveloperConsole.Print(朁郿梨霢蹕碣鋒鮇.欎譲枰颽肄罄厃玾(), 0, 0);
+                                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+lastTouches[0].ToDebugText(), 0, 0);
+                                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+lastTouches[1].ToDebugText(), 0, 0);
+                                DeveloperConsole.Print(GameLog.GetRecentCodes(), 0, 0);
+                                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+touches[0].ToDebugText(), 0, 0);
+                                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+touches[1].ToDebugText(), 0, 0);
                             }
-                            舤硌咂訐踅僚摴棤(swipeVelocity);
-                            凶淬捄尥檞偑襱臈.羖癝蓪擖鋱齞寮岖(true);
+                            StartKnockback(swipeVelocity);
+                            MainGameController.羖癝蓪擖鋱齞寮岖(true);
                             result = 鰌崲巭歼劰偝鍛绀;
                         }
                     }
                 } else if (swipe == 詣抮驕極搴閚竛灬 || swipe ==128 || swipe ==256) {
                     if ((gestureFlags & 詣抮驕極搴閚竛灬) != 0) {
                         swipe = 詣抮驕極搴閚竛灬;
-                        if(swipe==lastSwipe || !(恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼()-lastSwipeTime<0.5f)){
+                        if(swipe==lastSwipe || !(Util.GetRealTime()-lastSwipeTime<0.5f)){
                         lastSwipe = swipe;
-                        lastSwipeTime = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+                        lastSwipeTime = Util.GetRealTime();
                             float fingerShift = fingerDelta.x;
-                            詯斑瞛腋閐釭池攁(fingerShift);
-                            凶淬捄尥檞偑襱臈.羖癝蓪擖鋱齞寮岖(true);
+                            StartZoomPulse(fingerShift);
+                            MainGameController.羖癝蓪擖鋱齞寮岖(true);
                             result = 詣抮驕極搴閚竛灬;
                         }
                     }
@@ -331,7 +331,7 @@ public partial class 鹼莑稝猘倒錻藆紽 : 澡籟臇惌己錦祷埑  {
     public static string 楔鵻奉瞤嗫焊檚豭() {
         return 盚碉耑渡僁呍艍哪("");
     }
-    public uint 蝳庤鏖爞炥塶獵選() {
+    public uint GetGestureFlags() {
         return gestureFlags;
     }
     private 咇蝛蕛椤欍簀蒂鯕 FindCandidate(UnityEngine.GameObject target) {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Networking;
 
-public class 拪鰡榤烂珫谂酎剠
+public class HttpRequestQueue
 {
 	public const int ReservedValue1 = 1414;
 
@@ -14,11 +14,11 @@ public class 拪鰡榤烂珫谂酎剠
 	public const int ReservedValue4 = 145;
 
 	[NonSerialized]
-	public List<痎獀鑳螕昂縍哣新> requests = new System.Collections.Generic.List<痎獀鑳螕昂縍哣新>();
+	public List<WebRequestHandle> requests = new System.Collections.Generic.List<WebRequestHandle>();
 
 	private int lastUpdateFrame;
 
-	public static 拪鰡榤烂珫谂酎剠 糿绌嫡鄙芈灐呗樼 = new 拪鰡榤烂珫谂酎剠();
+	public static HttpRequestQueue SharedQueue = new HttpRequestQueue();
 
 	public static string GetText1()
 	{
@@ -35,9 +35,9 @@ public class 拪鰡榤烂珫谂酎剠
 		return Decode("");
 	}
 
-	public int Send(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	public int Send(EventListener owner, string url, GameDefinitions.EventChannel handler, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout = -1f)
 	{
-		return Send(new 痎獀鑳螕昂縍哣新(owner, url, handler, form, listener, timeout));
+		return Send(new WebRequestHandle(owner, url, handler, form, listener, timeout));
 	}
 
 	public static string GetText4()
@@ -55,9 +55,9 @@ public class 拪鰡榤烂珫谂酎剠
 		return Decode("");
 	}
 
-	private int Send(痎獀鑳螕昂縍哣新 request)
+	private int Send(WebRequestHandle request)
 	{
-		if (痎獀鑳螕昂縍哣新.UseUnityWebRequest())
+		if (WebRequestHandle.UseUnityWebRequest())
 		{
 			if (request.Request.downloadHandler == null)
 			{
@@ -79,9 +79,9 @@ public class 拪鰡榤烂珫谂酎剠
 		return Decode("");
 	}
 
-	public int Send(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler)
+	public int Send(EventListener owner, string url, GameDefinitions.EventChannel handler)
 	{
-		return Send(new 痎獀鑳螕昂縍哣新(owner, url, handler));
+		return Send(new WebRequestHandle(owner, url, handler));
 	}
 
 	public static string GetText9()
@@ -114,7 +114,7 @@ public class 拪鰡榤烂珫谂酎剠
 		return Decode("");
 	}
 
-	public void 粬蟐砩聨餢嶁懊矝()
+	public void UpdateRequests()
 	{
 		if (lastUpdateFrame == Time.frameCount)
 		{
@@ -124,25 +124,25 @@ public class 拪鰡榤烂珫谂酎剠
 		int index = 0;
 		while (index < requests.Count)
 		{
-			痎獀鑳螕昂縍哣新 request = requests[index];
+			WebRequestHandle request = requests[index];
 			if (request.IsDone())
 			{
-				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3028, 朁郿梨霢蹕碣鋒鮇.叏繌咮氭嘟枙茞驛() + request.Id + 磵熎柢鉜蘋冋耱鏨.螮骓黋奨泡杞姹隧() + request.瓍胁膉鮋歉蠣緯籞());
+				GameLog.ReportCode(3028, 朁郿梨霢蹕碣鋒鮇.叏繌咮氭嘟枙茞驛() + request.Id + 磵熎柢鉜蘋冋耱鏨.螮骓黋奨泡杞姹隧() + request.GetUrl());
 				requests.RemoveAt(index);
-				蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3030, "");
-				if (request.峷齡癛榃馒喊奔擌 != null)
+				GameLog.ReportCode(3030, "");
+				if (request.RequestOwner != null)
 				{
-					蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3032, "");
-					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
-					蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(3034, "");
+					GameLog.ReportCode(3032, "");
+					request.RequestOwner.HandleEvent(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
+					GameLog.ReportCode(3034, "");
 				}
 			}
 			else if (request.Timeout > 0f && Time.time - request.StartTime > request.Timeout)
 			{
-				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(NameColorPicker.GetRequestTimeoutText() + request.瓍胁膉鮋歉蠣緯籞(), print: true, 0u, 0u);
-				if (request.峷齡癛榃馒喊奔擌 != null)
+				DeveloperConsole.PrintNotification(NameColorPicker.GetRequestTimeoutText() + request.GetUrl(), print: true, 0u, 0u);
+				if (request.RequestOwner != null)
 				{
-					request.峷齡癛榃馒喊奔擌.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
+					request.RequestOwner.HandleEvent(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
 				}
 				requests.RemoveAt(index);
 			}
@@ -200,9 +200,9 @@ public class 拪鰡榤烂珫谂酎剠
 		return Decode("");
 	}
 
-	public int Send(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler, byte[] body, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	public int Send(EventListener owner, string url, GameDefinitions.EventChannel handler, byte[] body, 終悝赼駾収誉獇金 listener, float timeout = -1f)
 	{
-		return Send(new 痎獀鑳螕昂縍哣新(owner, url, handler, body, listener, timeout));
+		return Send(new WebRequestHandle(owner, url, handler, body, listener, timeout));
 	}
 
 	public static string GetText22()
@@ -215,10 +215,10 @@ public class 拪鰡榤烂珫谂酎剠
 		return Decode("");
 	}
 
-	public int SendTextureRequest(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 handler)
+	public int SendTextureRequest(EventListener owner, string url, GameDefinitions.EventChannel handler)
 	{
-		痎獀鑳螕昂縍哣新 request = new 痎獀鑳螕昂縍哣新(owner, url, handler);
-		if (痎獀鑳螕昂縍哣新.UseUnityWebRequest())
+		WebRequestHandle request = new WebRequestHandle(owner, url, handler);
+		if (WebRequestHandle.UseUnityWebRequest())
 		{
 			request.Request.downloadHandler = new UnityEngine.Networking.DownloadHandlerTexture();
 		}

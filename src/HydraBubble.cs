@@ -27,7 +27,7 @@ public class HydraBubble
 		{
 			return false;
 		}
-		timeRemaining -= 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+		timeRemaining -= Util.DeltaTime();
 		if (timeRemaining >= 0f)
 		{
 			return false;
@@ -79,9 +79,9 @@ public class HydraBubble
 		switch (stage)
 		{
 		case Stage.FirstStage:
-			return 0.5f + 0.5f * 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(timeRemaining / stageDuration, 0f, 1f);
+			return 0.5f + 0.5f * Util.ClampToRange(timeRemaining / stageDuration, 0f, 1f);
 		case Stage.SecondStage:
-			return 0.5f * 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(timeRemaining / stageDuration, 0f, 1f);
+			return 0.5f * Util.ClampToRange(timeRemaining / stageDuration, 0f, 1f);
 		default:
 			return 1f;
 		}
@@ -111,9 +111,9 @@ public class HydraBubble
 		switch (stage)
 		{
 		case Stage.FirstStage:
-			return 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(timeRemaining / stageDuration, 0f, 1f));
+			return Util.EaseInOutQuad(Util.ClampToRange(timeRemaining / stageDuration, 0f, 1f));
 		case Stage.SecondStage:
-			return 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(1f - timeRemaining / stageDuration, 0f, 1f));
+			return Util.EaseInOutQuad(Util.ClampToRange(1f - timeRemaining / stageDuration, 0f, 1f));
 		default:
 			return 1f;
 		}

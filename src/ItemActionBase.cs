@@ -1,8 +1,8 @@
 using UnityEngine;
 
-public partial class 滬陟趁魨磄賳祐鴃
+public partial class EventListener
 {
-	public 滬陟趁魨磄賳祐鴃()
+	public EventListener()
 	{
 	}
 
@@ -10,7 +10,7 @@ public partial class 滬陟趁魨磄賳祐鴃
 	{
 	}
 
-	public virtual int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+	public virtual int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
 	{
 		return 0;
 	}
@@ -25,7 +25,7 @@ public partial class 滬陟趁魨磄賳祐鴃
 		return true;
 	}
 
-	public virtual void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+	public virtual void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
 	{
 	}
 
@@ -34,7 +34,7 @@ public partial class 滬陟趁魨磄賳祐鴃
 		return false;
 	}
 
-	public virtual 個鱜沈蠥鐤沊醳蕶 褜铞购陦楽諤刉鐺(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot)
+	public virtual 個鱜沈蠥鐤沊醳蕶 GetControlSkin(GameDefinitions.UiElementId slot)
 	{
 		return null;
 	}
@@ -43,7 +43,7 @@ public partial class 滬陟趁魨磄賳祐鴃
 	{
 	}
 
-	public virtual void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] arguments)
+	public virtual void ExecuteCommand(DeveloperConsole.CommandEntry command, string[] arguments)
 	{
 	}
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 犣璼燓穫韉胅翎癇
+public class DialogContent
 {
 	public const uint Mask2149147776 = 2149147776u;
 
@@ -31,11 +31,11 @@ public class 犣璼燓穫韉胅翎癇
 		return XorDecode("");
 	}
 
-	public virtual void 鼴婾跫騪撪迠秾奀(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind, int value, uint id)
+	public virtual void 鼴婾跫騪撪迠秾奀(GameDefinitions.UiElementId kind, int value, uint id)
 	{
 	}
 
-	public virtual int 渝崊痈樯曕瞆晞倎()
+	public virtual int GetContentWidth()
 	{
 		return 0;
 	}
@@ -60,7 +60,7 @@ public class 犣璼燓穫韉胅翎癇
 		return XorDecode("");
 	}
 
-	public virtual bool 虸螄桠狅痮魬械疆()
+	public virtual bool HasContent()
 	{
 		return true;
 	}
@@ -82,7 +82,7 @@ public class 犣璼燓穫韉胅翎癇
 		return XorDecode("");
 	}
 
-	public virtual 嘡趟辋钩紐臫蔓蓙 烖垞覼櫉馋軏芼巩(int index, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind, int first, int second, Vector2 position, string name, ulong ownerId, uint id)
+	public virtual 嘡趟辋钩紐臫蔓蓙 CreateButton(int index, GameDefinitions.UiElementId kind, int first, int second, Vector2 position, string name, ulong ownerId, uint id)
 	{
 		return null;
 	}
@@ -102,7 +102,7 @@ public class 犣璼燓穫韉胅翎癇
 		return XorDecode("");
 	}
 
-	public virtual int 蜓磞衠翲蘅棖閙嘩(int index)
+	public virtual int GetButtonExtraWidth(int index)
 	{
 		return 0;
 	}
@@ -166,7 +166,7 @@ public class 犣璼燓穫韉胅翎癇
 		return XorDecode("");
 	}
 
-	public virtual int 靸鎝覇糪瘒祮秀囱()
+	public virtual int GetContentHeight()
 	{
 		return 0;
 	}

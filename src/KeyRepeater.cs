@@ -14,7 +14,7 @@ public class KeyRepeater
 
 	public bool IsTriggered()
 	{
-		if (壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃())
+		if (DeveloperConsole.IsConsoleVisible())
 		{
 			return false;
 		}
@@ -30,11 +30,11 @@ public class KeyRepeater
 			repeatCount = 0;
 			timer = -1f;
 		}
-		timer -= 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+		timer -= Util.DeltaTime();
 		if (timer < 0f)
 		{
 			fired = true;
-			timer = ((repeatCount <= 0) ? 蓀蕂煜沪驆疱闬繨.宷要潋鱇皚氱毋绯 : 蓀蕂煜沪驆疱闬繨.瀎欋垢壇昉譛釅斧);
+			timer = ((repeatCount <= 0) ? GameDefinitions.宷要潋鱇皚氱毋绯 : GameDefinitions.瀎欋垢壇昉譛釅斧);
 			repeatCount++;
 		}
 		return fired;

@@ -1,6 +1,6 @@
 public class KindTextPair
 {
-	public 蓀蕂煜沪驆疱闬繨.跃暝谊啄耼茦偟翍 kind;
+	public GameDefinitions.跃暝谊啄耼茦偟翍 kind;
 
 	public const int Constant2368 = 2368;
 
@@ -57,7 +57,7 @@ return DecodeText("");}
 return DecodeText("");}
 
 
-	public KindTextPair(蓀蕂煜沪驆疱闬繨.跃暝谊啄耼茦偟翍 kind, string text){
+	public KindTextPair(GameDefinitions.跃暝谊啄耼茦偟翍 kind, string text){
 this.kind = kind;
 this.text = text;}
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 瀷逹禥餇濥焾僊囁 : 個鱜沈蠥鐤沊醳蕶
+public partial class GradientButtonSkin : 個鱜沈蠥鐤沊醳蕶
 {
 	public const float InversePi = 0.31830987f;
 
@@ -23,37 +23,37 @@ public partial class 瀷逹禥餇濥焾僊囁 : 個鱜沈蠥鐤沊醳蕶
 		return 1f;
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 item)
+	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 item)
 	{
-		Color color = new Color(1f, 1f, 1f, item.黊縩矔画蟾徚跮锒().a);
+		Color color = new Color(1f, 1f, 1f, item.GetNormalColor().a);
 		DrawBackground(state, item);
-		Rect rect = item.刱鏇槀幪陘鐤洒祀;
-		if (item.岒芅蠰幇釄熙珍晫 != null && item.椳庁芡嚒擰蝂牛鷋 >= 0)
+		Rect rect = item.controlRect;
+		if (item.岒芅蠰幇釄熙珍晫 != null && item.atlasSpriteIndex >= 0)
 		{
-			餉瞙蒇缏豳翯哾臶 icon = item.岒芅蠰幇釄熙珍晫.鲉驪術靳倪情癃占(item.椳庁芡嚒擰蝂牛鷋);
+			餉瞙蒇缏豳翯哾臶 icon = item.岒芅蠰幇釄熙珍晫.鲉驪術靳倪情癃占(item.atlasSpriteIndex);
 			int padding = item.濃欽硛菨貁橌謌鸤;
-			int iconX = (int)(item.刱鏇槀幪陘鐤洒祀.x + (float)padding);
-			int iconY = (int)(item.刱鏇槀幪陘鐤洒祀.y + (item.刱鏇槀幪陘鐤洒祀.height - icon.搏蒳鸮续哃尊觬轄) / 2f);
-			item.岒芅蠰幇釄熙珍晫.練瘥蟳蒏麨憓厬屿(iconX, iconY, item.椳庁芡嚒擰蝂牛鷋, color, 1f, null);
+			int iconX = (int)(item.controlRect.x + (float)padding);
+			int iconY = (int)(item.controlRect.y + (item.controlRect.height - icon.搏蒳鸮续哃尊觬轄) / 2f);
+			item.岒芅蠰幇釄熙珍晫.練瘥蟳蒏麨憓厬屿(iconX, iconY, item.atlasSpriteIndex, color, 1f, null);
 			rect.x += icon.須养錎扩圿麽噐罁 + (float)padding;
 			rect.width -= icon.須养錎扩圿麽噐罁 + (float)padding;
 		}
-		Color textColor = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折) * color * GetOpacityScale();
-		if (state == 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.坯蕨龒陴焋脡吲荺)
+		Color textColor = Util.UIntToColor(GameGui.Singleton.禐镻鍩吆冱歜漏折) * color * GetOpacityScale();
+		if (state == GameGui.ControlVisualState.坯蕨龒陴焋脡吲荺)
 		{
 			textColor *= 0.75f;
 		}
-		if (item.缩賂壞哑貏遥藩斍.IndexOf('|') < 0)
+		if (item.controlText.IndexOf('|') < 0)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, item.textLayout, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
+			GameGui.Singleton.DrawTextLayout(rect, item.textLayout, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
 			return;
 		}
-		string[] lines = item.缩賂壞哑貏遥藩斍.Split('|');
+		string[] lines = item.controlText.Split('|');
 		Rect position = rect;
 		position.height /= 2f;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(position, lines[0], textColor, 528394uL);
+		GameGui.Singleton.DrawText(position, lines[0], textColor, 528394uL);
 		position.y += position.height + 2f;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(position, lines[1], textColor, 524290uL);
+		GameGui.Singleton.DrawText(position, lines[1], textColor, 524290uL);
 	}
 
 	public static string GetString01()
@@ -101,15 +101,15 @@ public partial class 瀷逹禥餇濥焾僊囁 : 個鱜沈蠥鐤沊醳蕶
 		return DecodeString("");
 	}
 
-	public void DrawBackground(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 item)
+	public void DrawBackground(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 item)
 	{
-		Color color = new Color(1f, 1f, 1f, item.黊縩矔画蟾徚跮锒().a);
+		Color color = new Color(1f, 1f, 1f, item.GetNormalColor().a);
 		if ((item.沍醰偻忓蟻垳無枋 & 2199023255552uL) == 0L)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(item.刱鏇槀幪陘鐤洒祀.x + 3f, item.刱鏇槀幪陘鐤洒祀.y + 3f, item.刱鏇槀幪陘鐤洒祀.width, item.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.犠踩愱石蟀罰骛鑊 * color, true);
+			GameGui.Singleton.FillRect(item.controlRect.x + 3f, item.controlRect.y + 3f, item.controlRect.width, item.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * color, true);
 		}
-		StateColors[(int)state].隬渶糑锎赪証阾豈(item.刱鏇槀幪陘鐤洒祀, item.黊縩矔画蟾徚跮锒() * GetOpacityScale());
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(item.刱鏇槀幪陘鐤洒祀, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * color);
+		StateColors[(int)state].DrawGradient(item.controlRect, item.GetNormalColor() * GetOpacityScale());
+		GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(item.controlRect, 1f, Util.UIntToColor(GameGui.Singleton.爈赀谮鶋箓飻蜘煮) * color);
 	}
 
 	public static string GetString10()

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 圀肂嫗铌襔嫸牧渿
+public partial class MessageBoxLayout
 {
 	public const int TopOffset = 65;
 	public string[] buttonLabels;
@@ -24,7 +24,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 	private int sectionSpacing;
 	private int horizontalPadding;
 	private int verticalPadding;
-	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] buttonKinds;
+	public GameDefinitions.UiElementId[] buttonKinds;
 	public const int LayoutId = 2410;
 	private 茑旻瑭庛眐邌藋探[] textRuns;
 	public 朁郿梨霢蹕碣鋒鮇 titleFont;
@@ -42,7 +42,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 	public ulong titleFontFlags;
 	public ulong buttonFontFlags;
 	public ulong bodyFontFlags;
-	private 犣璼燓穫韉胅翎癇 buttonProvider;
+	private DialogContent buttonProvider;
 	private int titleBarHeight;
 	private int titleTextHeight;
 	private int buttonBarHeight;
@@ -52,25 +52,25 @@ public partial class 圀肂嫗铌襔嫸牧渿
 	public int dialogHeight;
 	private string title;
 	public const int DefaultSectionSpacing = 2;
-	public Color 岼瞼虑墶毟鄕塔姚;
+	public Color dialogTextColor;
 	public const int DefaultVerticalPadding = 5;
 	public int offsetX;
 	public int offsetY;
 
-	public 圀肂嫗铌襔嫸牧渿()
+	public MessageBoxLayout()
 	{
 	}
 
-	public bool 鴴礛猿建战姅罯鑃(int windowId, int windowArg, string titleKey, string[] buttonKeys, int initialWidth, int initialHeight, ulong styleFlags, uint dialogHandle, int minWidth, ulong options = 0UL, 犣璼燓穫韉胅翎癇 buttonProvider = null)
+	public bool CreateDialog(int windowId, int windowArg, string titleKey, string[] buttonKeys, int initialWidth, int initialHeight, ulong styleFlags, uint dialogHandle, int minWidth, ulong options = 0UL, DialogContent buttonProvider = null)
 	{
 		bool result;
-		if (dialogHandle > 0u && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(dialogHandle) != null)
+		if (dialogHandle > 0u && GameGui.Singleton.FindGroupElement(dialogHandle) != null)
 		{
 			result = false;
 		}
 		else
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
+			GameGui.Singleton.粆筧臘膚稿翇蹊狝(true);
 			this.buttonProvider = buttonProvider;
 			this.windowId = windowId;
 			this.windowArg = windowArg;
@@ -83,17 +83,17 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			this.contentWidth = initialWidth;
 			this.bodyHeight = initialHeight;
 			this.textRuns = null;
-			this.岼瞼虑墶毟鄕塔姚 = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折);
+			this.dialogTextColor = Util.UIntToColor(GameGui.Singleton.禐镻鍩吆冱歜漏折);
 			this.buttonKinds = null;
 			this.options = options;
 			this.styleFlags = styleFlags;
-			this.title = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(titleKey, false);
+			this.title = GameGui.Singleton.TranslateText(titleKey, false);
 			if (buttonKeys != null)
 			{
 				this.buttonLabels = new string[buttonKeys.Length];
 				for (int i = 0; i < this.buttonLabels.Length; i++)
 				{
-					this.buttonLabels[i] = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(buttonKeys[i], false);
+					this.buttonLabels[i] = GameGui.Singleton.TranslateText(buttonKeys[i], false);
 				}
 			}
 			else
@@ -103,9 +103,9 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			this.titleFontFlags = 528384ul | this.styleFlags;
 			this.bodyFontFlags = 524288ul | this.styleFlags;
 			this.buttonFontFlags = 528384ul | this.styleFlags;
-			this.titleFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.titleFontFlags);
-			this.bodyFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.bodyFontFlags);
-			this.buttonFont = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(this.buttonFontFlags);
+			this.titleFont = GameGui.Singleton.GetFont(this.titleFontFlags);
+			this.bodyFont = GameGui.Singleton.GetFont(this.bodyFontFlags);
+			this.buttonFont = GameGui.Singleton.GetFont(this.buttonFontFlags);
 			this.titleCharSize = this.titleFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
 			this.bodyLineSize = this.bodyFont.桟欬鈏善羽燊逶曌(礞爉駆辑繷羰鯢癧.蚸缰醁茧躁纩馸欤());
 			this.buttonCharSize = this.buttonFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
@@ -121,11 +121,11 @@ public partial class 圀肂嫗铌襔嫸牧渿
 					float width = labelSize.x + 2f * this.buttonCharSize.x + (float)this.buttonSpacing;
 					if (this.buttonProvider != null)
 					{
-						width += this.buttonProvider.蜓磞衠翲蘅棖閙嘩(i);
+						width += this.buttonProvider.GetButtonExtraWidth(i);
 					}
 					this.buttonsSize.x = this.buttonsSize.x + width;
-					恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.buttonsSize.y, labelSize.y);
-					恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.maxButtonWidth, Mathf.RoundToInt(width));
+					Util.烈稸傕釫鼐囧屲藚(ref this.buttonsSize.y, labelSize.y);
+					Util.烈稸傕釫鼐囧屲藚(ref this.maxButtonWidth, Mathf.RoundToInt(width));
 				}
 			}
 			if ((this.options & OptionGridButtons) != 0ul)
@@ -137,20 +137,20 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			this.dialogHeight = 0;
 			this.titleTextHeight = (int)this.titleSize.y;
 			this.buttonTextHeight = (int)this.buttonsSize.y;
-			恬竫吭鮋誘籫聥宵.鳣項葩箶廍狶欳匚(ref this.dialogWidth, this.GetMaxDialogWidth());
+			Util.鳣項葩箶廍狶欳匚(ref this.dialogWidth, this.GetMaxDialogWidth());
 			this.titleBarHeight = this.titleTextHeight + 2 * this.verticalPadding;
 			this.buttonBarHeight = this.buttonTextHeight + 2 * this.verticalPadding;
 			this.SetPadding(-1, -1, -1, -1);
 			uint handle;
 			if (dialogHandle <= 0u)
 			{
-				handle = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.竢戧鶦萗藪浿咟眩++;
+				handle = GameGui.Singleton.竢戧鶦萗藪浿咟眩++;
 			}
 			else
 			{
 				handle = dialogHandle;
 			}
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.曙迮篿晈鋝鹋彏詋(handle, true);
+			GameGui.Singleton.曙迮篿晈鋝鹋彏詋(handle, true);
 			result = true;
 		}
 		return result;
@@ -181,11 +181,11 @@ public partial class 圀肂嫗铌襔嫸牧渿
 		return this.horizontalPadding;
 	}
 
-	public Vector2 罡褟蟸梦捒暺櫣譥(string textKey, int extraWidth = 0)
+	public Vector2 SetBodyText(string textKey, int extraWidth = 0)
 	{
-		string text = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(textKey, false);
+		string text = GameGui.Singleton.TranslateText(textKey, false);
 		this.textHeight = 0;
-		this.textRuns = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.盈幔舥鑫簢艦昻讧(this.bodyFontFlags, text, this.dialogWidth + extraWidth, ref this.contentWidth, out this.textHeight, null, false);
+		this.textRuns = GameGui.Singleton.盈幔舥鑫簢艦昻讧(this.bodyFontFlags, text, this.dialogWidth + extraWidth, ref this.contentWidth, out this.textHeight, null, false);
 		Vector2 size = new Vector2((float)this.contentWidth, (float)this.textHeight);
 		this.contentWidth += this.textOffsetX;
 		this.dialogWidth = Mathf.Max(2 * this.horizontalPadding + this.contentWidth, 2 * this.horizontalPadding + this.minContentWidth);
@@ -201,24 +201,24 @@ public partial class 圀肂嫗铌襔嫸牧渿
 		return size;
 	}
 
-	public void 悄嗙篭迤划偊茏峖(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
+	public void ShowDialog(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
 	{
-		嘡趟辋钩紐臫蔓蓙[] elements = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涫堖劖貒籱陂員猨(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+		嘡趟辋钩紐臫蔓蓙[] elements = GameGui.Singleton.涫堖劖貒籱陂員猨(GameGui.Singleton.GetCurrentGroup());
 		Rect rect = new Rect(0f, 0f, 1f, 1f);
 		if (elements != null)
 		{
 			foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
 			{
-				恬竫吭鮋誘籫聥宵.摬鵥褖偹刾斛獞堻(ref rect, element.刱鏇槀幪陘鐤洒祀);
+				Util.GrowToInclude(ref rect, element.controlRect);
 			}
 			rect.height += (float)(2 * this.verticalPadding);
-			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.contentWidth, (int)rect.width);
-			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.bodyHeight, (int)rect.height);
+			Util.烈稸傕釫鼐囧屲藚(ref this.contentWidth, (int)rect.width);
+			Util.烈稸傕釫鼐囧屲藚(ref this.bodyHeight, (int)rect.height);
 		}
-		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogWidth, this.contentWidth + 2 * this.horizontalPadding);
-		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref this.dialogHeight, this.titleBarHeight + this.sectionSpacing + this.bodyHeight + this.sectionSpacing + this.buttonBarHeight);
-		int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - this.dialogWidth) / 2 + this.offsetX;
-		int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - this.dialogHeight) / 2 + this.offsetY;
+		Util.烈稸傕釫鼐囧屲藚(ref this.dialogWidth, this.contentWidth + 2 * this.horizontalPadding);
+		Util.烈稸傕釫鼐囧屲藚(ref this.dialogHeight, this.titleBarHeight + this.sectionSpacing + this.bodyHeight + this.sectionSpacing + this.buttonBarHeight);
+		int left = (UiCamera.GetViewWidth() - this.dialogWidth) / 2 + this.offsetX;
+		int top = (UiCamera.GetViewHeight() - this.dialogHeight) / 2 + this.offsetY;
 		if ((this.options & OptionGridButtons) != 0ul)
 		{
 			top -= 2 * this.buttonBarHeight;
@@ -231,15 +231,15 @@ public partial class 圀肂嫗铌襔嫸牧渿
 		int buttonTop = bodyTop + this.bodyHeight + this.sectionSpacing;
 		if (top >= 0)
 		{
-			this.titleBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, top, this.dialogWidth, this.titleBarHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.愷撏閝蘣烄誵豥篴, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			this.titleBackground = GameGui.Singleton.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, top, this.dialogWidth, this.titleBarHeight, GameGui.Singleton.愷撏閝蘣烄誵豥篴, 524288ul | this.styleFlags, GameGui.Singleton.GetCurrentGroup());
 			this.titleSize.x = (float)(this.dialogWidth - 2 * this.horizontalPadding);
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.岼瞼虑墶毟鄕塔姚, this.titleFontFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+			GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.dialogTextColor, this.titleFontFlags, GameGui.Singleton.GetCurrentGroup());
 		}
 		else
 		{
 			this.titleBackground = null;
 		}
-		this.bodyBackground = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, bodyTop, this.dialogWidth, this.bodyHeight, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 524288ul | this.styleFlags, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+		this.bodyBackground = GameGui.Singleton.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, bodyTop, this.dialogWidth, this.bodyHeight, GameGui.Singleton.僖榊飝慀鶅森挘摺, 524288ul | this.styleFlags, GameGui.Singleton.GetCurrentGroup());
 		if (this.textRuns != null)
 		{
 			int totalLength = 0;
@@ -253,23 +253,23 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			柭嵞鹴铱瞅葈敔铃 batch = (totalLength > 100) ? new 柭嵞鹴铱瞅葈敔铃() : null;
 			if (batch != null)
 			{
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 0, 0, batch, 0ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+				GameGui.Singleton.CreateWindowControl(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 0, 0, batch, 0ul, GameGui.Singleton.GetCurrentGroup());
 			}
 			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
 			{
 				if (run.徱睃嶕史劓穒鍘怞 == 0)
 				{
-					Color color = (run.髾樠瑵痤鄤幆掶碆 > 0u) ? 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(run.髾樠瑵痤鄤幆掶碆) : this.岼瞼虑墶毟鄕塔姚;
+					Color color = (run.髾樠瑵痤鄤幆掶碆 > 0u) ? Util.UIntToColor(run.髾樠瑵痤鄤幆掶碆) : this.dialogTextColor;
 					int x = Mathf.RoundToInt(run.夑蔼蓗嗛揫繆詪斆) + left + this.horizontalPadding + this.textOffsetX;
 					int y = run.狸祷穓如挴腶岸樜 + bodyTop + this.verticalPadding + this.textOffsetY;
 					嘡趟辋钩紐臫蔓蓙 runElement;
 					if (run.媸鳆岂浱嶃兆汫譥 == null)
 					{
-						runElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.喿偑藣摆婕褳礣嘂), run.荏梩嫐脟显黆鑵帻, run.稟擅檰妀椻鍰甌薔, color, run.匔霪埦彍觙盼麬觚 | 2147483648ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+						runElement = GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.喿偑藣摆婕褳礣嘂), run.荏梩嫐脟显黆鑵帻, run.稟擅檰妀椻鍰甌薔, color, run.匔霪埦彍觙盼麬觚 | 2147483648ul, GameGui.Singleton.GetCurrentGroup());
 					}
 					else
 					{
-						runElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.泉砒急骨诗絜躃咒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.稟擅檰妀椻鍰甌薔, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鷧綐萏炀匐鬌趟肅, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.翌砖堮喡熱犯攵慒, run.匔霪埦彍觙盼麬觚 | 2147483648ul | 1073741824ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+						runElement = GameGui.Singleton.泉砒急骨诗絜躃咒(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.稟擅檰妀椻鍰甌薔, GameDefinitions.Defs.鷧綐萏炀匐鬌趟肅, GameDefinitions.Defs.翌砖堮喡熱犯攵慒, run.匔霪埦彍觙盼麬觚 | 2147483648ul | 1073741824ul, GameGui.Singleton.GetCurrentGroup());
 						runElement.撒鴝蕶癣軟騍嚫雇 = run.媸鳆岂浱嶃兆汫譥;
 					}
 					if (batch != null)
@@ -286,9 +286,9 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			int elementTop = bodyTop + this.verticalPadding;
 			foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
 			{
-				element.刱鏇槀幪陘鐤洒祀.x += (float)elementLeft;
-				element.刱鏇槀幪陘鐤洒祀.y += (float)elementTop;
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.皸呙桁檩閴謕嗤溎(element);
+				element.controlRect.x += (float)elementLeft;
+				element.controlRect.y += (float)elementTop;
+				GameGui.Singleton.RemoveElement(element);
 			}
 		}
 		if (this.buttonLabels != null && this.buttonLabels.Length > 0)
@@ -301,7 +301,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 				Vector2 size = this.buttonFont.桟欬鈏善羽燊逶曌(this.buttonLabels[k]);
 				if (this.buttonProvider != null)
 				{
-					size.x += this.buttonProvider.蜓磞衠翲蘅棖閙嘩(k);
+					size.x += this.buttonProvider.GetButtonExtraWidth(k);
 				}
 				if ((this.options & OptionGridButtons) != 0ul)
 				{
@@ -324,31 +324,31 @@ public partial class 圀肂嫗铌襔嫸牧渿
 					size.x = (float)(left + this.dialogWidth - buttonLeft);
 				}
 				size.y = (float)this.buttonBarHeight;
-				蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind = (this.buttonKinds != null) ? this.buttonKinds[k] : ((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(-1));
+				GameDefinitions.UiElementId kind = (this.buttonKinds != null) ? this.buttonKinds[k] : ((GameDefinitions.UiElementId)(-1));
 				嘡趟辋钩紐臫蔓蓙 button = null;
 				if (this.buttonProvider != null)
 				{
-					button = this.buttonProvider.烖垞覼櫉馋軏芼巩(k, kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+					button = this.buttonProvider.CreateButton(k, kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, GameGui.Singleton.GetCurrentGroup());
 				}
 				if (button == null)
 				{
-					button = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+					button = GameGui.Singleton.AddButton(kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, GameGui.Singleton.GetCurrentGroup());
 				}
 				if (k == primaryButtonIndex)
 				{
-					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
+					button.際刌鎓橖攲若訲跠 = GameGui.Singleton.鴝髗尓蛈齹菇穐掎;
 				}
 				else if (k == secondaryButtonIndex)
 				{
-					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.幵栜徐齨裄颪鐖蜘;
+					button.際刌鎓橖攲若訲跠 = GameGui.Singleton.幵栜徐齨裄颪鐖蜘;
 				}
 				else
 				{
-					button.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嵾翈娪鲉栮銪滅稘;
+					button.際刌鎓橖攲若訲跠 = GameGui.Singleton.嵾翈娪鲉栮銪滅稘;
 				}
 				if (k == 0)
 				{
-					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
+					GameGui.Singleton.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
 				}
 				buttonLeft += (int)size.x + this.buttonSpacing;
 				if ((this.options & OptionGridButtons) != 0ul && (k + 1) % 2 == 0)
@@ -359,33 +359,33 @@ public partial class 圀肂嫗铌襔嫸牧渿
 			}
 			if (this.buttonProvider != null)
 			{
-				this.buttonProvider.鼴婾跫騪撪迠秾奀(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鍙憅鋟樎秵籰竸潝(), this.buttonLabels.Length, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔());
+				this.buttonProvider.鼴婾跫騪撪迠秾奀(GameGui.Singleton.鍙憅鋟樎秵籰竸潝(), this.buttonLabels.Length, GameGui.Singleton.GetCurrentGroup());
 			}
 		}
 		if (listener != null)
 		{
 			listener.戼環芪搫寣槀胛鯒();
 		}
-		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.唲衃岵煁猬詤篬滴)
+		if (GameGui.Singleton.唲衃岵煁猬詤篬滴)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.櫎遖瞃蓬緙褽擴咎(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔(), 0.25f);
+			GameGui.Singleton.櫎遖瞃蓬緙褽擴咎(GameGui.Singleton.GetCurrentGroup(), 0.25f);
 		}
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.请喹瑨濅夽匵嬢慜(this.windowId, this.windowArg);
+		GameGui.Singleton.MarkDialogButtons(this.windowId, this.windowArg);
 	}
 
 	public static string GetEncodedString1()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString2()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public int GetMaxDialogWidth()
 	{
-		return 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 2 * this.horizontalPadding - 10;
+		return UiCamera.GetViewWidth() - 2 * this.horizontalPadding - 10;
 	}
 
 	public int GetButtonBarHeight()
@@ -393,7 +393,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 		return this.buttonBarHeight;
 	}
 
-	public int 务暲麇吒嶩屶剹嚯()
+	public int GetVerticalPadding()
 	{
 		return this.verticalPadding;
 	}
@@ -403,7 +403,7 @@ public partial class 圀肂嫗铌襔嫸牧渿
 		return this.verticalPadding + this.textOffsetY;
 	}
 
-	public int 酯穽喤滞繶町骈庥(ref int y, float lines = 1f)
+	public int AdvanceLine(ref int y, float lines = 1f)
 	{
 		y = y + (int)(lines * this.bodyLineSize.y);
 		return y;
@@ -423,67 +423,67 @@ public partial class 圀肂嫗铌襔嫸牧渿
 
 	public static string GetEncodedString3()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString4()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString5()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString6()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString7()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString8()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString9()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString10()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString11()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString12()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString13()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString14()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string GetEncodedString15()
 	{
-		return 圀肂嫗铌襔嫸牧渿.DecodeText("");
+		return MessageBoxLayout.DecodeText("");
 	}
 
 	public static string 嫙狛鯻瞨哤沯琬快()

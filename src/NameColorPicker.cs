@@ -45,10 +45,10 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 
 	public override void 嫬慝薯墇瑜瘥呹半()
 	{
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.入撫墓灾帆陃垦餻.凟棼眙镭噚宸垬昑(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, 0, 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒());
-		恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀);
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.入撫墓灾帆陃垦餻.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + pickX - 9f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + pickY * 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height / 320f - 9f, 圀肂嫗铌襔嫸牧渿.嫙狛鯻瞨哤沯琬快(), 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒());
-		恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
+		GameGui.Singleton.入撫墓灾帆陃垦餻.凟棼眙镭噚宸垬昑(殟虖进迲螸朥聚棑.controlRect, 0, 殟虖进迲螸朥聚棑.GetNormalColor());
+		Util.Global.SetClipping(殟虖进迲螸朥聚棑.controlRect);
+		GameGui.Singleton.入撫墓灾帆陃垦餻.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x + pickX - 9f, 殟虖进迲螸朥聚棑.controlRect.y + pickY * 殟虖进迲螸朥聚棑.controlRect.height / 320f - 9f, MessageBoxLayout.嫙狛鯻瞨哤沯琬快(), 殟虖进迲螸朥聚棑.GetNormalColor());
+		Util.Global.SuspendClipping();
 	}
 
 	public static string GetRequestTimeoutText()
@@ -97,23 +97,23 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 
 	private void PickColor()
 	{
-		UnityEngine.Vector3 pointer = (UnityEngine.Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(seeScreenCoordinate: false);
-		pickX = Mathf.RoundToInt(pointer.x - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x);
-		pickY = Mathf.RoundToInt(pointer.y - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y);
-		pickY = Mathf.RoundToInt((float)pickY * 320f / 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height);
-		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref pickX, 0, 337);
-		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref pickY, 0, 320);
-		Color pickedColor = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.入撫墓灾帆陃垦餻.火蒡謉激猣騍肏茭[0].GetPixel(pickX, 511 - pickY);
+		UnityEngine.Vector3 pointer = (UnityEngine.Vector3)UiCamera.GetMousePosition(seeScreenCoordinate: false);
+		pickX = Mathf.RoundToInt(pointer.x - 殟虖进迲螸朥聚棑.controlRect.x);
+		pickY = Mathf.RoundToInt(pointer.y - 殟虖进迲螸朥聚棑.controlRect.y);
+		pickY = Mathf.RoundToInt((float)pickY * 320f / 殟虖进迲螸朥聚棑.controlRect.height);
+		Util.ClampToRange(ref pickX, 0, 337);
+		Util.ClampToRange(ref pickY, 0, 320);
+		Color pickedColor = GameGui.Singleton.入撫墓灾帆陃垦餻.火蒡謉激猣騍肏茭[0].GetPixel(pickX, 511 - pickY);
 		if (!(pickedColor.a < 0.2f))
 		{
 			pickedColor.a = 1f;
-			target.咛搧蟆碶啅達聏旯(pickedColor);
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.r = pickedColor.r;
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.g = pickedColor.g;
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞.b = pickedColor.b;
-			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.腢魾虾錸攗醋浱譆.TryGetValue(恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞), out Vector2 existing))
+			target.SetNormalColor(pickedColor);
+			GameGui.Singleton.匓觲繓寙繊根薣逞.r = pickedColor.r;
+			GameGui.Singleton.匓觲繓寙繊根薣逞.g = pickedColor.g;
+			GameGui.Singleton.匓觲繓寙繊根薣逞.b = pickedColor.b;
+			if (!GameGui.Singleton.腢魾虾錸攗醋浱譆.TryGetValue(Util.ColorToUInt(GameGui.Singleton.匓觲繓寙繊根薣逞), out Vector2 existing))
 			{
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.腢魾虾錸攗醋浱譆.Add(恬竫吭鮋誘籫聥宵.痝鹱菢睮漆塐巯藁(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞), new UnityEngine.Vector2(pickX, pickY));
+				GameGui.Singleton.腢魾虾錸攗醋浱譆.Add(Util.ColorToUInt(GameGui.Singleton.匓觲繓寙繊根薣逞), new UnityEngine.Vector2(pickX, pickY));
 			}
 		}
 	}

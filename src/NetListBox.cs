@@ -5,6 +5,6 @@ public partial class 鋐掴泥桪嶗原珻蒳
 	/// </summary>
 	public string 詍枯鞶硇敱緇駺袠()
 	{
-		return 歧刓裋柖猧炅慞啱[SelectedItem].漘瓳楣蹧瞒蠚蜩謍.壢蕔冚讻壽瞪紑碩;
+		return 歧刓裋柖猧炅慞啱[SelectedItem].漘瓳楣蹧瞒蠚蜩謍.layoutText;
 	}
 }

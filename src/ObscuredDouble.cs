@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 
-public class 轣輾焅暤鶲殓柳妢
+public class ObscuredDouble
 {
 	private long encryptedValue;
 
@@ -57,12 +57,12 @@ public class 轣輾焅暤鶲殓柳妢
 		return 螹耵鏚靘矵抂粂菒(GetValue() + amount);
 	}
 
-	public float 帯焏緼鼏癑酉畋噿()
+	public float GetValueAsFloat()
 	{
 		return (float)GetValue();
 	}
 
-	public 轣輾焅暤鶲殓柳妢(double initialValue = 0.0)
+	public ObscuredDouble(double initialValue = 0.0)
 	{
 		螹耵鏚靘矵抂粂菒(initialValue);
 	}
@@ -94,12 +94,12 @@ public class 轣輾焅暤鶲殓柳妢
 
 	public double 螹耵鏚靘矵抂粂菒(double value)
 	{
-		cryptoKey = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
+		cryptoKey = Util.Global.RandomLong();
 		long bits = BitConverter.DoubleToInt64Bits(value);
 		double roundTrip = BitConverter.Int64BitsToDouble(bits);
 		if (roundTrip != value)
 		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(屘徶潑嶤摌殉鍕帢.豤癆暼慪嶖翔邾灚() + value.ToString() + 欅蒟橢姤杦漏寺羼.材鷅娍笿揯輀蕲勀() + roundTrip.ToString(), print: true);
+			DeveloperConsole.PrintNotification(KeyValueLine.豤癆暼慪嶖翔邾灚() + value.ToString() + 欅蒟橢姤杦漏寺羼.材鷅娍笿揯輀蕲勀() + roundTrip.ToString(), print: true);
 		}
 		encryptedValue = (long)((ulong)bits ^ (ulong)cryptoKey);
 		return value;

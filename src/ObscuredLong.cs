@@ -1,4 +1,4 @@
-public class 饐惢鏃欮毤邖紤劁 {
+public class ObscuredLong {
     public static string Text1() {
         return Decode("");
     }
@@ -65,8 +65,8 @@ public class 饐惢鏃欮毤邖紤劁 {
         return Decode("");
     }
 
-    public 饐惢鏃欮毤邖紤劁(long initialValue = 0L) {
-        this.key = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
+    public ObscuredLong(long initialValue = 0L) {
+        this.key = Util.Global.RandomLong();
         this.encrypted = initialValue ^ this.key;
     }
 
@@ -75,8 +75,8 @@ public class 饐惢鏃欮毤邖紤劁 {
     }
 
     public void SetValue(long value) {
-        if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.鵁偨垠蛋秓埠狋踎(100) > 75) {
-            this.key = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.蠚菓悪隀橔訛韈鯶();
+        if (Util.Global.RandomBelow(100) > 75) {
+            this.key = Util.Global.RandomLong();
         }
         this.encrypted = value ^ this.key;
     }

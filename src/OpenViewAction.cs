@@ -117,11 +117,11 @@ internal class OpenViewAction : 卦馺鷺遱矸椐獼薐 {
 
         controller.汉皎葖腙滥艆讥僾(
             false, 
-            殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, 
+            殟虖进迲螸朥聚棑.controlRect, 
             1, 
             磵熎柢鉜蘋冋耱鏨.蒼坄熋幝礷蔧讲拓.脖徶塄蕃股权腃甈, 
             flag, 
-            殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒().a, 
+            殟虖进迲螸朥聚棑.GetNormalColor().a, 
             true, 
             true);
     }

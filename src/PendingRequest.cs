@@ -1,9 +1,9 @@
 public class PendingRequest {
 	public uint Id;
 	public bool Handled;
-	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 Kind;
+	public GameDefinitions.UiElementId Kind;
 	public uint Target;
-	public PendingRequest(uint id, uint target, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind) {
+	public PendingRequest(uint id, uint target, GameDefinitions.UiElementId kind) {
 		Id = id;
 		Target = target;
 		Kind = kind;

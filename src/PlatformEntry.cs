@@ -9,7 +9,7 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 
 	public string Label;
 
-	public 滬陟趁魨磄賳祐鴃 Owner;
+	public EventListener Owner;
 
 	public const char Separator = ':';
 
@@ -19,9 +19,9 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 
 	public string[] Values;
 
-	public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 Kind;
+	public GameDefinitions.EventChannel Kind;
 
-	public 蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿 Platform;
+	public GameDefinitions.匒醿踎拨抉圗荀瞿 Platform;
 
 	public const int Reserved4 = 4880;
 
@@ -71,7 +71,7 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 		return Decode("");
 	}
 
-	public PlatformEntry(滬陟趁魨磄賳祐鴃 owner, 蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿 platform, int id, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, string label, string[] keys, string[] values)
+	public PlatformEntry(EventListener owner, GameDefinitions.匒醿踎拨抉圗荀瞿 platform, int id, GameDefinitions.EventChannel kind, string label, string[] keys, string[] values)
 	{
 		Owner = owner;
 		Platform = platform;
@@ -153,22 +153,22 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 		{
 			return null;
 		}
-		string platformName = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.郜雝鸞蕏麹毀榗嗁(Platform);
+		string platformName = GameDefinitions.Defs.郜雝鸞蕏麹毀榗嗁(Platform);
 		string platformId = null;
 		switch (Platform)
 		{
-		case 蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.倕椚檳皐謻硽嫄篲:
-		case 蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.巟媁萏薖璼簑郡欞:
-		case 蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.諂栨荻汅嗖詀轜唿:
+		case GameDefinitions.匒醿踎拨抉圗荀瞿.倕椚檳皐謻硽嫄篲:
+		case GameDefinitions.匒醿踎拨抉圗荀瞿.巟媁萏薖璼簑郡欞:
+		case GameDefinitions.匒醿踎拨抉圗荀瞿.諂栨荻汅嗖詀轜唿:
 			platformId = 鋐掴泥桪嶗原珻蒳.蒣鶻媖忤畩裌髎絺();
 			break;
-		case 蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.斜誱瑗浢嶆瓾玷媸:
+		case GameDefinitions.匒醿踎拨抉圗荀瞿.斜誱瑗浢嶆瓾玷媸:
 			platformId = GetValue(鋀褴氉昫戱養逩岚.鴈祸銟筣禊滺锠璴());
 			break;
-		case 蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.袜籛潩澮餁頄肍鰧:
+		case GameDefinitions.匒醿踎拨抉圗荀瞿.袜籛潩澮餁頄肍鰧:
 			platformId = GetValue(鋀褴氉昫戱養逩岚.鴈祸銟筣禊滺锠璴());
 			break;
-		case 蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.棾祥籶抳嶽炢鮿嗇:
+		case GameDefinitions.匒醿踎拨抉圗荀瞿.棾祥籶抳嶽炢鮿嗇:
 			platformId = GetValue(鋀褴氉昫戱養逩岚.鴈祸銟筣禊滺锠璴());
 			break;
 		}
@@ -176,7 +176,7 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 		{
 			return platformId;
 		}
-		return 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(UnityEngine.SystemInfo.deviceUniqueIdentifier + user + platformName + platformId);
+		return Util.Md5Hex(UnityEngine.SystemInfo.deviceUniqueIdentifier + user + platformName + platformId);
 	}
 
 	public static string String15()

@@ -7,9 +7,9 @@ public class PlayerAction : 卦馺鷺遱矸椐獼薐
 
 	public override void 挳椒槠莟溷紲嗓蝇()
 	{
-		if (殟虖进迲螸朥聚棑.籛貭譯棶忱趞鳃唵())
+		if (殟虖进迲螸朥聚棑.IsInteractive())
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.藑翖戢洤蔒緋鑒簸(殟虖进迲螸朥聚棑, true);
+			GameGui.Singleton.SetFocus(殟虖进迲螸朥聚棑, true);
 		}
 	}
 

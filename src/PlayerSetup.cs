@@ -27,7 +27,7 @@ public class PlayerSetup
 		}, StringSplitOptions.RemoveEmptyEntries);
 		if (array.Length > 0)
 		{
-			this.RoundCount = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(array[0]);
+			this.RoundCount = Util.ParseIntOrZero(array[0]);
 		}
 		if (array.Length > 1)
 		{

@@ -56,11 +56,11 @@ public class Prank : PrankBase
 
 	public override void Execute()
 	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(15932, ValueSource.GetValue());
+		GameLog.ReportCode(15932, ValueSource.GetValue());
 		Owner.Handler.Reset();
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(15934, "");
+		GameLog.ReportCode(15934, "");
 		Context.Worker.Run();
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(15936, StatusSource.GetStatus());
+		GameLog.ReportCode(15936, StatusSource.GetStatus());
 	}
 
 	public static string GetString9()

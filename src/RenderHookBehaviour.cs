@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public class 赐鉩兟髬韕涥艺慚 : MonoBehaviour
+public class RenderHookBehaviour : MonoBehaviour
 {
 	public 珍夑羥豉唧诖釸発 RenderHandler;
 
@@ -35,9 +35,9 @@ public class 赐鉩兟髬韕涥艺慚 : MonoBehaviour
 		}
 		catch (Exception ex)
 		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			if (簖袪偠粿遖壞哥県.AppInstance != null)
 			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(356, ex.ToString());
+				簖袪偠粿遖壞哥県.AppInstance.ReportError(356, ex.ToString());
 			}
 		}
 	}
@@ -58,9 +58,9 @@ public class 赐鉩兟髬韕涥艺慚 : MonoBehaviour
 		}
 		catch (Exception ex)
 		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			if (簖袪偠粿遖壞哥県.AppInstance != null)
 			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(345, ex.ToString());
+				簖袪偠粿遖壞哥県.AppInstance.ReportError(345, ex.ToString());
 			}
 		}
 	}

@@ -1,6 +1,6 @@
 // Hidden-string getters that files and members brought back into the build call and no piece had, blank: the bundle
-// catalogue 銞抂崝桔轞匉臹吥 (src/________.14.cs), the utility class's per-frame clock 鮬棂惒颗漭鵺脰蜥, URL open
-// 瞭祝蕞烤锵獲菁秢 and device variant text, and the trace log's report 欥臩勰爂飵棠蛤囸.
+// catalogue AssetBundleIndex (src/________.14.cs), the utility class's per-frame clock UpdateDeltaTime, URL open
+// 瞭祝蕞烤锵獲菁秢 and device variant text, and the trace log's report GetRecentCodes.
 public partial class 勮揝稞瘪恲纍哧枬
 {
 	public static string 籼成韁鶻欯旞晌杍()

@@ -121,13 +121,13 @@ public class SavedEntryInfo
 		FilePath = (slotIndex + 1) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + components[0];
 
 		int nHorizonalResolution;
-		if (!恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(components[2], out nHorizonalResolution))
+		if (!Util.TryParseInt(components[2], out nHorizonalResolution))
 			return 2;
 
 		SizeText = nHorizonalResolution.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), System.Globalization.CultureInfo.InvariantCulture);
 
 		double nTimestamp;
-		if (!恬竫吭鮋誘籫聥宵.瓁讣綕制緗鹞躽僇(components[1], out nTimestamp))
+		if (!Util.TryParseDouble(components[1], out nTimestamp))
 			return 3;
 
 		Timestamp = (int)nTimestamp;
@@ -135,29 +135,29 @@ public class SavedEntryInfo
 		System.DateTime dtForCreation = new System.DateTime(1970, 1, 1);
 		dtForCreation = dtForCreation.AddSeconds(nTimestamp);
 
-		if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.鵦圣隧茤炿鎡嘑皻 != 蓀蕂煜沪驆疱闬繨.稒馽雡癰谠瑠橋鮹.逼烏槞憿瞋鉦搆踣)
+		if (簖袪偠粿遖壞哥県.AppInstance.鵦圣隧茤炿鎡嘑皻 != GameDefinitions.稒馽雡癰谠瑠橋鮹.逼烏槞憿瞋鉦搆踣)
 		{
 			DateText = dtForCreation.ToString(跙飙诔櫋姣鯆釰徲.帝蟋鲌鬟縏羐葫裖());
 		}
 		else
 		{
 			int nYearsAgo, nMonthsAgo, nDaysAgo, nHoursAgo, nMinutesAgo;
-			恬竫吭鮋誘籫聥宵.凞创黁暤囏懿鹆档(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.鳔颗蛙鴮羸扳翤鏚 - (int)nTimestamp, out nYearsAgo, out nMonthsAgo, out nDaysAgo, out nHoursAgo, out nMinutesAgo);
+			Util.SplitDuration(簖袪偠粿遖壞哥県.AppInstance.鳔颗蛙鴮羸扳翤鏚 - (int)nTimestamp, out nYearsAgo, out nMonthsAgo, out nDaysAgo, out nHoursAgo, out nMinutesAgo);
 			if (nMonthsAgo > 0)
-				DateText = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(趴篕螯桎掤齭癦钽.锕绹鯧糵樁迱錾骸(), false), nMonthsAgo, nDaysAgo);
+				DateText = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(TimerEntry.锕绹鯧糵樁迱錾骸(), false), nMonthsAgo, nDaysAgo);
 			else
-				DateText = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(哺甝桅撓霦胴膈喷.庐溛壌唢鑟蠶脿鈿(), false), nDaysAgo);
+				DateText = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(RichTextView.庐溛壌唢鑟蠶脿鈿(), false), nDaysAgo);
 		}
 
 		Name = components[4];
 
-		恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(components[5], out Version);
+		Util.TryParseInt(components[5], out Version);
 
 		float fexposure;
-		if (!恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(components[3], out fexposure))
+		if (!Util.TryParseFloat(components[3], out fexposure))
 			return 6;
 
-		DisplayText = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(溽輯賖吖羐懶枆凳.柀谔畒崫翆虓翵靽(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(fexposure, true);
+		DisplayText = GameGui.Singleton.TranslateText(溽輯賖吖羐懶枆凳.柀谔畒崫翆虓翵靽(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + Util.FormatDuration(fexposure, true);
 		if (Name != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴())
 			DisplayText = DisplayText + 咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + Name + 卦馺鷺遱矸椐獼薐.襝煁暡齼愝慫澳彃();
 
@@ -170,14 +170,14 @@ public class SavedEntryInfo
 		HasValidMode = false;
 		if (components.Length > 8)
 		{
-			int nMode = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[8]);
-			HasValidMode = nMode >= 0 && nMode < 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.碧湿拤跎匇縙柒塅;
+			int nMode = Util.ParseIntOrZero(components[8]);
+			HasValidMode = nMode >= 0 && nMode < GameDefinitions.Defs.碧湿拤跎匇縙柒塅;
 		}
 
 		if (components.Length > 10 && totalCount > 0)
 		{
-			int nPoints = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[9]);
-			int nIndex = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[10]);
+			int nPoints = Util.ParseIntOrZero(components[9]);
+			int nIndex = Util.ParseIntOrZero(components[10]);
 			if (nIndex >= 0)
 				DisplayText = DisplayText + 穧瑾驿阵嶱慲誹漫.繤銢暈姛睛恘怆蓶() + (nIndex+1).ToString();
 			int nPercentage = UnityEngine.Mathf.RoundToInt((float)nPoints * 100f / (2 * totalCount));
@@ -187,10 +187,10 @@ public class SavedEntryInfo
 
 		if (components.Length > 11)
 		{
-			LinkedId = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(components[11]);
+			LinkedId = Util.ParseIntOrZero(components[11]);
 
 			if (LinkedId >= 0)
-				LinkedIndex = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟(毪靜鶟冋狖紟贕轈.涁雙正罟馥瑒醈堉() + LinkedId);
+				LinkedIndex = 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟(毪靜鶟冋狖紟贕轈.涁雙正罟馥瑒醈堉() + LinkedId);
 		}
 
 		if (components.Length > 12)

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Object = System.Object;
 
-public class ScrollListWindow : 誌爷撮邵籂讟穙珙
+public class ScrollListWindow : ScrollView
 {
 	public const int CheckValue = 13839;
 	protected int ExtraValue;
@@ -20,7 +20,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 
 	public override Rect GetViewRect() // frame_viewport
 	{
-		Rect result = 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀; // frame.position
+		Rect result = 殟虖进迲螸朥聚棑.controlRect; // frame.position
 		result.x += FramePaddingH;
 		result.width -= 2 * FramePaddingH;
 		result.y += FramePaddingV;
@@ -41,7 +41,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	public int TotalHeight(int count = 9999) // total_height
 	{
 		int total = 0;
-		恬竫吭鮋誘籫聥宵.螯蜖疕篷籒昰裎建(ref count, ItemCount);
+		Util.螯蜖疕篷籒昰裎建(ref count, ItemCount);
 		for (int i = 0; i < count; i++)
 		{
 			total += CellHeight(i); // cell_h
@@ -56,7 +56,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 
 	public virtual void OnSelectionChanged() // on_selection_changed();
 	{
-		殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, (int)殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, this);
+		殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, this);
 	}
 
 	public virtual void DrawItem(int index, Rect pos) // draw_item(int index, Rect pos)
@@ -122,21 +122,21 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	public int FramePaddingH = 3; // frame_padding_h
 	public override void 嫬慝薯墇瑜瘥呹半() // on_paint
 	{
-		桤腂読禟浛膿誨鑊();
+		UpdateInertia();
 
 		// Draw background frame
 		if (ShowFrame)
 		{
-			Rect outframe = new Rect(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀); // frame
+			Rect outframe = new Rect(殟虖进迲螸朥聚棑.controlRect); // frame
 			outframe.x -= 2;
 			outframe.y -= 2;
 			outframe.width += 4;
 			outframe.height += 4;
-			float frame_alpha = 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒().a;
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.痈叭耄荣锶岰籃鼺(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, frame_alpha * Alpha);
+			float frame_alpha = 殟虖进迲螸朥聚棑.GetNormalColor().a;
+			GameGui.Singleton.痈叭耄荣锶岰籃鼺(殟虖进迲螸朥聚棑.controlRect, frame_alpha * Alpha);
 			Color inframecolor = Color.white;
 			inframecolor.a *= 0.3f * frame_alpha;
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, 1f, inframecolor);
+			GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(殟虖进迲螸朥聚棑.controlRect, 1f, inframecolor);
 		}
 
 		Rect scroll_view_pos = GetViewRect();
@@ -157,7 +157,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 		Rect objectpos; // position
 		objectpos = new Rect(0, 0, 1, 1);
 		float posmax = scroll_view_pos.y + scroll_view_pos.height;
-		恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(scroll_view_pos);
+		Util.Global.SetClipping(scroll_view_pos);
 		for (int cellIndex = renderIndex; y < posmax && cellIndex < ItemCount; cellIndex++)
 		{
 			cell_h = CellHeight(cellIndex);
@@ -165,8 +165,8 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 			DrawItem(cellIndex, objectpos);
 			y += cell_h;
 		}
-		恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
-		槸檤麠胃梸颏曔硑(); // end_of_paint
+		Util.Global.SuspendClipping();
+		DrawScrollbar(); // end_of_paint
 	}
 
 	public static string GetString8()
@@ -187,7 +187,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	public void Select(int index) // 選択
 	{
 		// select(int index)
-		if (恬竫吭鮋誘籫聥宵.瀈杧昚辄撫晄咰毺(index, 0, ItemCount - 1))
+		if (Util.IsOutOfRange(index, 0, ItemCount - 1))
 		{
 			return;
 		}
@@ -202,7 +202,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 		}
 		float maxScroll = totalHeight - (int)rect.height;
 		ScrollPosition = TotalHeight(index) - (rect.height - CellHeight(index)) / 2f;
-		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref ScrollPosition, 0, maxScroll);
+		Util.ClampToRange(ref ScrollPosition, 0, maxScroll);
 	}
 
 	public static string GetString11()
@@ -218,7 +218,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	public void MoveSelection(int delta) // 次に移動する
 	{
 		int index = SelectedItem + delta;
-		恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref index, 0, ItemCount - 1);
+		Util.ClampToRange(ref index, 0, ItemCount - 1);
 		if (index == SelectedItem)
 		{
 			return;
@@ -229,7 +229,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	public override void 挳椒槠莟溷紲嗓蝇() // on_update
 	{
 		base.挳椒槠莟溷紲嗓蝇();
-		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鲗箦雤武紂勴劊秇() < 蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 && HoverIndex >= 0)
+		if (GameGui.Singleton.鲗箦雤武紂勴劊秇() < GameDefinitions.鎦籠鰌砆釐栒崂豃 && HoverIndex >= 0)
 		{
 			SelectedItem = HoverIndex;
 			OnSelectionChanged();
@@ -272,7 +272,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 		{
 			int cellHeight = CellHeight(i);
 			float bottom = top + cellHeight;
-			if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(posY, top, bottom))
+			if (Util.IsInRange(posY, top, bottom))
 			{
 				index = i;
 			}
@@ -294,7 +294,7 @@ public class ScrollListWindow : 誌爷撮邵籂讟穙珙
 	public override bool 臾塮惾欯瀚厗嵨潶() // on_left_mouse_down
 	{
 		base.臾塮惾欯瀚厗嵨潶();
-		HoverIndex = IndexAtPosition(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false).y); // hover_index
+		HoverIndex = IndexAtPosition(UiCamera.GetMousePosition(false).y); // hover_index
 		return true;
 	}
 

@@ -1,13 +1,13 @@
 using UnityEngine;
 
-public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
+public partial class ScrollView : 卦馺鷺遱矸椐獼薐
 {
 	public override void 挳椒槠莟溷紲嗓蝇()
 	{
 		this.LastUpdateFrame = Time.frameCount;
 		Rect rect = this.GetViewRect();
-		Vector2 pointer = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
-		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鲗箦雤武紂勴劊秇() < 蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃)
+		Vector2 pointer = UiCamera.GetMousePosition(false);
+		if (GameGui.Singleton.鲗箦雤武紂勴劊秇() < GameDefinitions.鎦籠鰌砆釐栒崂豃)
 		{
 			this.ScrollVelocity = 0f;
 			this.OnClick((int)(pointer.x - rect.x), (int)(pointer.y - rect.y));
@@ -17,7 +17,7 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 
 	public virtual Rect GetViewRect()
 	{
-		return 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀;
+		return 殟虖进迲螸朥聚棑.controlRect;
 	}
 
 	public override void 漖濹驛委杯邿児聬(float wheelDelta)
@@ -47,11 +47,11 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 		float viewSize = (!this.Horizontal) ? rect.height : rect.width;
 		float viewEnd = this.ScrollPosition + viewSize;
 		int maxScroll = contentSize - (int)viewSize;
-		恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref maxScroll, 0);
+		Util.闇桻除髻耉沚蟅校(ref maxScroll, 0);
 		if (this.ScrollPosition < 0f && delta < 0f)
 		{
 			float resistance = -this.ScrollPosition / EdgeResistance;
-			恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref resistance, 0f, 1f);
+			Util.ClampToRange(ref resistance, 0f, 1f);
 			delta *= 1f - resistance;
 		}
 		else
@@ -60,7 +60,7 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 			if (overscroll > 0f && delta > 0f)
 			{
 				float resistance = overscroll / EdgeResistance;
-				恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref resistance, 0f, 1f);
+				Util.ClampToRange(ref resistance, 0f, 1f);
 				delta *= 1f - resistance;
 			}
 		}
@@ -74,7 +74,7 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 		this.ApplyScroll(this.ScrollVelocity, this.GetContentSize());
 	}
 
-	public void 桤腂読禟浛膿誨鑊()
+	public void UpdateInertia()
 	{
 		Rect rect = this.GetViewRect();
 		float viewSize = (!this.Horizontal) ? rect.height : rect.width;
@@ -85,14 +85,14 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 		}
 		int viewEnd = (int)(this.ScrollPosition + viewSize);
 		int maxScroll = (int)(contentSize - viewSize);
-		恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref maxScroll, 0);
+		Util.闇桻除髻耉沚蟅校(ref maxScroll, 0);
 		float overscroll = (contentSize > viewSize) ? (viewEnd - contentSize) : this.ScrollPosition;
 		if (overscroll > 0f)
 		{
 			this.ScrollVelocity = -overscroll * 0.125f;
 		}
 		float previousPosition = this.ScrollPosition;
-		if (!恬竫吭鮋誘籫聥宵.痜蒅讘否患僙憝鍶(this.ScrollVelocity, 1E-06f))
+		if (!Util.IsNearZero(this.ScrollVelocity, 1E-06f))
 		{
 			this.ApplyScroll(this.ScrollVelocity, contentSize);
 			this.ScrollVelocity *= 0.95f;
@@ -109,7 +109,7 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 		}
 	}
 
-	protected void 槸檤麠胃梸颏曔硑()
+	protected void DrawScrollbar()
 	{
 		if (this.ScrollbarWidth <= 0)
 		{
@@ -139,8 +139,8 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 		if (thumbHeight > 0f)
 		{
 			Color color = this.ScrollbarColor;
-			color.a *= 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒().a;
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(rect.x + rect.width - (float)this.ScrollbarWidth - 1f + (float)this.ScrollbarOffsetX, rect.y + thumbTop + (float)this.ScrollbarMargin, (float)this.ScrollbarWidth, (float)((int)thumbHeight), color, true);
+			color.a *= 殟虖进迲螸朥聚棑.GetNormalColor().a;
+			GameGui.Singleton.FillRect(rect.x + rect.width - (float)this.ScrollbarWidth - 1f + (float)this.ScrollbarOffsetX, rect.y + thumbTop + (float)this.ScrollbarMargin, (float)this.ScrollbarWidth, (float)((int)thumbHeight), color, true);
 		}
 	}
 
@@ -162,7 +162,7 @@ public partial class 誌爷撮邵籂讟穙珙 : 卦馺鷺遱矸椐獼薐
 
 	public int ScrollbarWidth = 4;
 
-	public Color ScrollbarColor = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭;
+	public Color ScrollbarColor = GameDefinitions.Defs.喂篏缛名頩暩娗咭;
 
 	public const int ReservedValue1 = 3451;
 

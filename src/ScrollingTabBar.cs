@@ -1,4 +1,4 @@
-public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
+public class ScrollingTabBar : ScrollView
 {
     private float scrollFrom;
 
@@ -41,7 +41,7 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
         }
         if (tabIndex >= 0)
         {
-            殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.勍綇韋浠頌錯袁圌, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 機傩羼糳觢踉掌蘮(殟虖进迲螸朥聚棑, tabIndex));
+            殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.勍綇韋浠頌錯袁圌, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new 機傩羼糳觢踉掌蘮(殟虖进迲螸朥聚棑, tabIndex));
         }
     }
 
@@ -129,10 +129,10 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
         {
             this.TotalWidth += t.憧硒収螥汕勡腘棙();
         }
-        if ((float)this.TotalWidth < 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width)
+        if ((float)this.TotalWidth < 殟虖进迲螸朥聚棑.controlRect.width)
         {
-            殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x += (殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width - (float)this.TotalWidth) * 0.5f;
-            殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width = (float)this.TotalWidth;
+            殟虖进迲螸朥聚棑.controlRect.x += (殟虖进迲螸朥聚棑.controlRect.width - (float)this.TotalWidth) * 0.5f;
+            殟虖进迲螸朥聚棑.controlRect.width = (float)this.TotalWidth;
         }
     }
 
@@ -166,8 +166,8 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
             centre += this.Tabs[i].憧硒収螥汕勡腘棙();
         }
         centre += this.Tabs[tabIndex].憧硒収螥汕勡腘棙() / 2;
-        float target = (float)centre - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width / 2f;
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref target, 0f, (float)this.TotalWidth - 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
+        float target = (float)centre - 殟虖进迲螸朥聚棑.controlRect.width / 2f;
+        Util.ClampToRange(ref target, 0f, (float)this.TotalWidth - 殟虖进迲螸朥聚棑.controlRect.width);
         this.scrollFrom = ScrollPosition;
         this.scrollTo = target;
         this.isScrolling = true;
@@ -188,10 +188,10 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
     {
         if (this.isScrolling)
         {
-            this.scrollProgress += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
+            this.scrollProgress += Util.DeltaTime();
             if (this.scrollProgress < 1f)
             {
-                ScrollPosition = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(this.scrollFrom, this.scrollTo, 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(this.scrollProgress));
+                ScrollPosition = Util.LerpFloat(this.scrollFrom, this.scrollTo, Util.EaseInOutQuad(this.scrollProgress));
             }
             else
             {
@@ -199,9 +199,9 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
                 this.isScrolling = false;
             }
         }
-        this.桤腂読禟浛膿誨鑊();
-        int x = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x - ScrollPosition);
-        int right = (int)(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
+        this.UpdateInertia();
+        int x = (int)(殟虖进迲螸朥聚棑.controlRect.x - ScrollPosition);
+        int right = (int)(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width);
         bool hiddenLeft = false;
         bool hiddenRight = false;
         foreach (兎衽噾麸爝璔厶狾 tab in this.Tabs)
@@ -212,9 +212,9 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
                 break;
             }
             int blockWidth = (int)(tab.頕腽鈰鰙宂傛騔蟚.鲉驪術靳倪情癃占(0).須养錎扩圿麽噐罁 * tab.滞籲銃碖钜諝諏釣);
-            if (x + blockWidth > 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x)
+            if (x + blockWidth > 殟虖进迲螸朥聚棑.controlRect.x)
             {
-                tab.頕腽鈰鰙宂傛騔蟚.練瘥蟳蒏麨憓厬屿((float)x, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 0, tab.簲鼳偵兩鮵襆圚瀀, tab.滞籲銃碖钜諝諏釣, null);
+                tab.頕腽鈰鰙宂傛騔蟚.練瘥蟳蒏麨憓厬屿((float)x, 殟虖进迲螸朥聚棑.controlRect.y, 0, tab.簲鼳偵兩鮵襆圚瀀, tab.滞籲銃碖钜諝諏釣, null);
             }
             else
             {
@@ -224,13 +224,13 @@ public class ScrollingTabBar : 誌爷撮邵籂讟穙珙
         }
         if (hiddenLeft)
         {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.屽劬涩媱馍媗匷捽, true);
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 0, UnityEngine.Color.white, 1f, null);
+            GameGui.Singleton.FillRect(殟虖进迲螸朥聚棑.controlRect.x, 殟虖进迲螸朥聚棑.controlRect.y, 18f, 殟虖进迲螸朥聚棑.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
+            簖袪偠粿遖壞哥県.AppInstance.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x, 殟虖进迲螸朥聚棑.controlRect.y, 0, UnityEngine.Color.white, 1f, null);
         }
         if (hiddenRight)
         {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width - 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 18f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.屽劬涩媱馍媗匷捽, true);
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width - 16f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y, 1, UnityEngine.Color.white, 1f, null);
+            GameGui.Singleton.FillRect(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width - 18f, 殟虖进迲螸朥聚棑.controlRect.y, 18f, 殟虖进迲螸朥聚棑.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
+            簖袪偠粿遖壞哥県.AppInstance.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width - 16f, 殟虖进迲螸朥聚棑.controlRect.y, 1, UnityEngine.Color.white, 1f, null);
         }
     }
 

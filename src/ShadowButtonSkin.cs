@@ -69,15 +69,15 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 			return DecodeText("");
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 control)
+	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 control)
 	{
-				UnityEngine.Color alphaTint = new UnityEngine.Color(1.0f, 1.0f, 1.0f, control.黊縩矔画蟾徚跮锒().a);
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(control.刱鏇槀幪陘鐤洒祀.x + 3.0f, control.刱鏇槀幪陘鐤洒祀.y + 3.0f, control.刱鏇槀幪陘鐤洒祀.width, control.刱鏇槀幪陘鐤洒祀.height, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.犠踩愱石蟀罰骛鑊 * alphaTint, true);
+				UnityEngine.Color alphaTint = new UnityEngine.Color(1.0f, 1.0f, 1.0f, control.GetNormalColor().a);
+				GameGui.Singleton.FillRect(control.controlRect.x + 3.0f, control.controlRect.y + 3.0f, control.controlRect.width, control.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * alphaTint, true);
 
-				backgrounds[(int) state].隬渶糑锎赪証阾豈(control.刱鏇槀幪陘鐤洒祀, control.黊縩矔画蟾徚跮锒() * alphaTint);
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(control.刱鏇槀幪陘鐤洒祀, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
+				backgrounds[(int) state].DrawGradient(control.controlRect, control.GetNormalColor() * alphaTint);
+				GameGui.Singleton.DrawTextLayout(control.controlRect, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
 
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(control.刱鏇槀幪陘鐤洒祀, 1.0f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.爈赀谮鶋箓飻蜘煮) * alphaTint);
+				GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(control.controlRect, 1.0f, Util.UIntToColor(GameGui.Singleton.爈赀谮鶋箓飻蜘煮) * alphaTint);
 	}
 
 	public static string EncodedText12()
@@ -112,7 +112,7 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 		backgrounds[1] = new 镳譁扙凖樧槮魬麤(1694498815u, 1686143104u);
 		backgrounds[2] = new 镳譁扙凖樧槮魬麤(2365587455u, 2357231744u);
 
-		labelColor = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折);
+		labelColor = Util.UIntToColor(GameGui.Singleton.禐镻鍩吆冱歜漏折);
 	}
 
 	public static string EncodedText17()

@@ -12,7 +12,7 @@ public class StageConfig
 
 	public void LogStates()
 	{
-		壆廒葕彻馑漳搛劔.Print(Strings01.StatesHeader(), 0UL, 0U);
+		DeveloperConsole.Print(Strings01.StatesHeader(), 0UL, 0U);
 		foreach (Segment segment in this.segments)
 		{
 			int[] states = segment.States;
@@ -23,7 +23,7 @@ public class StageConfig
 				{
 					text += ((state != 0) ? Strings02.DoneMark() : Strings03.OpenMark());
 				}
-				壆廒葕彻馑漳搛劔.Print(segment.Name + Strings04.Separator() + text, 0UL, 0U);
+				DeveloperConsole.Print(segment.Name + Strings04.Separator() + text, 0UL, 0U);
 			}
 		}
 	}
@@ -50,7 +50,7 @@ public class StageConfig
 		else if ((segment.Name == Strings06.SplitSegmentName() && this.HasEvent(GameData.EventType.SplitStart)) || (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered)))
 		{
 			int partCount = segment.GetPartCount();
-			恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref partCount, 2);
+			Util.烈稸傕釫鼐囧屲藚(ref partCount, 2);
 			segment.States = new int[partCount];
 			segment.States[0] = 2;
 		}
@@ -143,10 +143,10 @@ public class StageConfig
 						}
 						if (segment.States.Length > 1 && segment.Labels != null && !groupLabelAdded)
 						{
-							text = text + Strings17.GroupLabelPrefix() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(segment.Label, false);
+							text = text + Strings17.GroupLabelPrefix() + GameGui.Singleton.TranslateText(segment.Label, false);
 							groupLabelAdded = true;
 						}
-						凶淬捄尥檞偑襱臈.AppendStatus(ref text, label, segment.States[i] != 0, groupLabelAdded);
+						MainGameController.AppendStatus(ref text, label, segment.States[i] != 0, groupLabelAdded);
 					}
 				}
 			}
@@ -201,14 +201,14 @@ public class StageConfig
 				' ',
 				'\t'
 			}, StringSplitOptions.RemoveEmptyEntries);
-			segment.Start = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[0]));
-			segment.End = Mathf.RoundToInt(0.1f + this.scale * 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[1]));
+			segment.Start = Mathf.RoundToInt(0.1f + this.scale * Util.ParseIntOrZero(fields[0]));
+			segment.End = Mathf.RoundToInt(0.1f + this.scale * Util.ParseIntOrZero(fields[1]));
 			segment.Margin = 0;
 			if (config.ParseInt(name + Strings18.MarginSuffix(), ref segment.Margin))
 			{
 				segment.Margin = Mathf.RoundToInt(0.1f + this.scale * (float)segment.Margin);
 			}
-			segment.Speed = ((fields.Length > 2) ? 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(fields[2]) : 0f);
+			segment.Speed = ((fields.Length > 2) ? Util.ParseFloatOrZero(fields[2]) : 0f);
 			if (fields.Length > 3)
 			{
 				string[] objectNames = fields[3].Split(new char[]
@@ -218,7 +218,7 @@ public class StageConfig
 				segment.Objects = new GameObject[objectNames.Length];
 				for (int i = 0; i < objectNames.Length; i++)
 				{
-					MeshRenderer meshRenderer = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetObjectWithName(objectNames[i], 0, false);
+					MeshRenderer meshRenderer = MainGameController.ActiveController.GetObjectWithName(objectNames[i], 0, false);
 					if (meshRenderer == null)
 					{
 						Debug.LogWarning(Strings19.MissingObjectPrefix() + objectNames[i] + Strings20.MissingObjectInfix() + name);
@@ -495,7 +495,7 @@ public class StageConfig
 		{
 			output.AppendLine(prefix + Strings31.DumpPairPrefix() + segment.EndPositions[0] + Strings04.Separator() + segment.EndPositions[1]);
 		}
-		if ((segment.LoopFlags & 64U) != 0U || 恬竫吭鮋誘籫聥宵.AnyNonZero(segment.CameraPositions) || 恬竫吭鮋誘籫聥宵.AnyNonZero(segment.CameraTargets))
+		if ((segment.LoopFlags & 64U) != 0U || Util.AnyNonZero(segment.CameraPositions) || Util.AnyNonZero(segment.CameraTargets))
 		{
 			output.AppendLine(prefix + Strings32.DumpCameraPrefix() + segment.CameraPositions[0] + Strings04.Separator() + segment.CameraPositions[1] + Strings04.Separator() + segment.CameraPositions[2] + Strings04.Separator() + segment.CameraPositions[3] + Strings04.Separator() + segment.CameraPositions[4] + Strings04.Separator() + segment.CameraPositions[5] + Strings04.Separator() + segment.CameraPositions[6] + Strings04.Separator() + segment.CameraPositions[7]);
 			output.AppendLine(prefix + Strings33.DumpCameraTargetPrefix() + segment.CameraTargets[0] + Strings04.Separator() + segment.CameraTargets[1] + Strings04.Separator() + segment.CameraTargets[2] + Strings04.Separator() + segment.CameraTargets[3] + Strings04.Separator() + segment.CameraTargets[4] + Strings04.Separator() + segment.CameraTargets[5] + Strings04.Separator() + segment.CameraTargets[6] + Strings04.Separator() + segment.CameraTargets[7]);
@@ -697,7 +697,7 @@ public class StageConfig
 		{
 			return this.groupE.Third;
 		}
-		if (text == 凶淬捄尥檞偑襱臈.GroupEFourthName())
+		if (text == MainGameController.GroupEFourthName())
 		{
 			return this.groupE.Fourth;
 		}
@@ -770,7 +770,7 @@ public class StageConfig
 	{
 		ConfigParser config = new ConfigParser(path, false);
 		this.scale = 1f;
-		config.ParseInt(凶淬捄尥檞偑襱臈.SettingAKey(), ref this.settingA);
+		config.ParseInt(MainGameController.SettingAKey(), ref this.settingA);
 		config.ParseInt(Strings47.SettingBKey(), ref this.settingB);
 		config.ParseFloat(Strings77.ScaleKey(), ref this.scale);
 		config.Parse(Strings78.CameraOffsetKey(), ref this.cameraOffset);
@@ -823,7 +823,7 @@ public class StageConfig
 			this.groupE.First = this.LoadSegment(config, Strings63.GroupEFirstName(), true, null);
 			this.groupE.Second = this.LoadSegment(config, Strings64.GroupESecondName(), false, null);
 			this.groupE.Third = this.LoadSegment(config, Strings19.GroupEThirdName(), false, null);
-			this.groupE.Fourth = this.LoadSegment(config, 凶淬捄尥檞偑襱臈.GroupEFourthName(), false, null);
+			this.groupE.Fourth = this.LoadSegment(config, MainGameController.GroupEFourthName(), false, null);
 			this.groupC.First = this.LoadSegment(config, Strings65.GroupCFirstName(), false, this.baseSegment);
 			this.groupC.Second = this.LoadSegment(config, Strings54.GroupCSecondName(), false, this.baseSegmentB);
 			this.groupC.Third = this.LoadSegment(config, Strings46.GroupCThirdName(), false, this.baseSegment);
@@ -973,7 +973,7 @@ public class StageConfig
 			}
 		}
 		string blockHeader = "";
-		凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.EventIndex = 0;
+		MainGameController.ActiveController.EventIndex = 0;
 		int j = 0;
 		for (;;)
 		{
@@ -999,7 +999,7 @@ public class StageConfig
 			}
 			else if (key[0] == '#')
 			{
-				int position = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(key.Substring(1));
+				int position = Util.ParseIntOrZero(key.Substring(1));
 				string[] eventFields = value.Split(new char[]
 				{
 					' ',
@@ -1012,7 +1012,7 @@ public class StageConfig
 					stageEvent.Type = GameData.Tables.ParseEventType(eventFields[0]);
 					if (stageEvent.Type == GameData.EventType.None)
 					{
-						壆廒葕彻馑漳搛劔.Print(StageEvent.UnknownTypeMessage() + eventFields[0], 0UL, 0U);
+						DeveloperConsole.Print(StageEvent.UnknownTypeMessage() + eventFields[0], 0UL, 0U);
 					}
 					else
 					{
@@ -1078,7 +1078,7 @@ public class StageConfig
 						{
 							Segment segment = this.FindSegment(Strings39.NamePrefix() + stageEvent.TargetName);
 							float endOffset = (segment != null) ? (0.05f * segment.Speed) : 2f;
-							恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref endOffset, 1f);
+							Util.烈稸傕釫鼐囧屲藚(ref endOffset, 1f);
 							int endPosition = stageEvent.Position + Mathf.RoundToInt(endOffset);
 							if (segment != null && endPosition >= segment.End)
 							{
@@ -1155,7 +1155,7 @@ public class StageConfig
 	{
 		if ((this.flags & 16U) != 0U)
 		{
-			return this.players[凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.GetPlayerIndex()].RoundCount;
+			return this.players[MainGameController.ActiveController.GetPlayerIndex()].RoundCount;
 		}
 		return this.roundCount;
 	}
@@ -1403,7 +1403,7 @@ public class StageConfig
 		Strings58.GroupBFourthName(),
 		Strings63.GroupEFirstName(),
 		Strings64.GroupESecondName(),
-		凶淬捄尥檞偑襱臈.GroupEFourthName(),
+		MainGameController.GroupEFourthName(),
 		Strings65.GroupCFirstName(),
 		Strings54.GroupCSecondName(),
 		Strings46.GroupCThirdName(),

@@ -17,8 +17,8 @@ public class StageIndex
 	{
 		string[] parts = text.Split(new char[2] { 'f', 'F' }, StringSplitOptions.RemoveEmptyEntries);
 		string[] numbers = parts[0].Split(new char[2] { '-', ',' }, StringSplitOptions.RemoveEmptyEntries);
-		Major = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(numbers[0]);
-		Minor = ((numbers.Length > 1) ? 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(numbers[1]) : 0);
-		Extra = ((parts.Length > 1) ? 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(parts[1]) : 0);
+		Major = Util.ParseIntOrZero(numbers[0]);
+		Minor = ((numbers.Length > 1) ? Util.ParseIntOrZero(numbers[1]) : 0);
+		Extra = ((parts.Length > 1) ? Util.ParseIntOrZero(parts[1]) : 0);
 	}
 }

@@ -13,13 +13,13 @@ public class StateColorStyle : 個鱜沈蠥鐤沊醳蕶
 		SetColors(fills, outlines, texts);
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
+	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 element)
 	{
 		int stateIndex = (int)state;
-		float a = element.黊縩矔画蟾徚跮锒().a;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(element.刱鏇槀幪陘鐤洒祀, 恬竫吭鮋誘籫聥宵.鰊謷鄁霋傆莕斕盕(fillColors[stateIndex], a));
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(element.刱鏇槀幪陘鐤洒祀, 1f, 恬竫吭鮋誘籫聥宵.鰊謷鄁霋傆莕斕盕(outlineColors[stateIndex], a));
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(element.刱鏇槀幪陘鐤洒祀, element.缩賂壞哑貏遥藩斍, 恬竫吭鮋誘籫聥宵.鰊謷鄁霋傆莕斕盕(textColors[stateIndex], a), element.沍醰偻忓蟻垳無枋);
+		float a = element.GetNormalColor().a;
+		GameGui.Singleton.FillRect(element.controlRect, Util.ScaleAlpha(fillColors[stateIndex], a));
+		GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(element.controlRect, 1f, Util.ScaleAlpha(outlineColors[stateIndex], a));
+		GameGui.Singleton.DrawText(element.controlRect, element.controlText, Util.ScaleAlpha(textColors[stateIndex], a), element.沍醰偻忓蟻垳無枋);
 	}
 
 	protected void SetColors(Color[] fills, Color[] outlines, Color[] texts)

@@ -69,12 +69,12 @@ public class StateHandler : 臈袞刂灸嫲饺砗陹
 
 	public override void 凾糂顋駶递盌倦捨()
 	{
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.軛唕員蹙朙鋥撦锵();
-		簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.叵譈嬂躬殣磘虬忇(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, "", "", false);
+		GameGui.Singleton.軛唕員蹙朙鋥撦锵();
+		簖袪偠粿遖壞哥県.AppInstance.叵譈嬂躬殣磘虬忇(GameDefinitions.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, "", "", false);
 		if (IsPending)
 		{
 			IsPending = false;
-			簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, "");
+			簖袪偠粿遖壞哥県.AppInstance.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, "");
 		}
 	}
 

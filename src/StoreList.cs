@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// <summary>The store's list of entries.</summary>
 public partial class 徇顩汝搯地獖垻竡
 {
-	public List<懙翟辙靫袋蚵陕片> 燲杇囘嶏排浉釚缳 = new List<懙翟辙靫袋蚵陕片>();
+	public List<StoreEntry> 燲杇囘嶏排浉釚缳 = new List<StoreEntry>();
 
 	public static string 塨楗硄壭飲篟鹱桿()
 	{

@@ -2,51 +2,51 @@ using UnityEngine;
 
 public class TabButton : 卦馺鷺遱矸椐獼薐 {
     public override void 嫬慝薯墇瑜瘥呹半() {
-        Rect rect = this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀;
-        int iconSize = ((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width);
-        rect.y = this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + (this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height - iconSize) / 2f;
+        Rect rect = this.殟虖进迲螸朥聚棑.controlRect;
+        int iconSize = ((int)this.殟虖进迲螸朥聚棑.controlRect.width);
+        rect.y = this.殟虖进迲螸朥聚棑.controlRect.y + (this.殟虖进迲螸朥聚棑.controlRect.height - iconSize) / 2f;
         rect.height = ((float)iconSize);
         簛鍏鰿阎挱绛奪嗛 icon = null;
         簛鍏鰿阎挱绛奪嗛 overlay = null;
-        Color tint = 蓀蕂煜沪驆疱闬繨.Colors.TabNormal;
-        Color expiringColor = 蓀蕂煜沪驆疱闬繨.Colors.TabExpiring;
+        Color tint = GameDefinitions.Colors.TabNormal;
+        Color expiringColor = GameDefinitions.Colors.TabExpiring;
         bool expiring = false;
         ulong drawFlags = 0UL;
         string caption = "";
         int badge = -1;
-        this.SelectTab(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.SelectedTab);
+        this.SelectTab(簖袪偠粿遖壞哥県.AppInstance.SelectedTab);
         RegisteredTab registeredTab = null;
 
         if (this.tabIndex == 0) {
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId < 0) {
+            if (簖袪偠粿遖壞哥県.AppInstance.OpenContainerId < 0) {
                 tint = Color.white;
                 drawFlags |= 4096UL;
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIcon, (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIconName), drawFlags, iconSize);
-            icon = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainIcon;
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainOverlay, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.GetOverlayName(), drawFlags, 0);
-            overlay        = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainOverlay;
-            caption         = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainCaption;
-            badge        = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainBadge;
+            GameGui.Singleton.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.AppInstance.Bag.MainIcon, (簖袪偠粿遖壞哥県.AppInstance.Bag.MainIconName), drawFlags, iconSize);
+            icon = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainIcon;
+            GameGui.Singleton.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.AppInstance.Bag.MainOverlay, 簖袪偠粿遖壞哥県.AppInstance.Bag.GetOverlayName(), drawFlags, 0);
+            overlay        = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainOverlay;
+            caption         = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainCaption;
+            badge        = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainBadge;
         }
-        else if (this.tabIndex <= 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count) {
-            registeredTab = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs[this.tabIndex - 1];
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId == registeredTab.ContainerId && registeredTab.OwnedIndex >= 0) {
+        else if (this.tabIndex <= 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count) {
+            registeredTab = 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs[this.tabIndex - 1];
+            if (簖袪偠粿遖壞哥県.AppInstance.OpenContainerId == registeredTab.ContainerId && registeredTab.OwnedIndex >= 0) {
                 tint = Color.white;
                 drawFlags |= 4096UL;
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref registeredTab.Icon, registeredTab.IconName, drawFlags, iconSize);
+            GameGui.Singleton.塏荔鏦茷婫統紛边(ref registeredTab.Icon, registeredTab.IconName, drawFlags, iconSize);
             icon         = registeredTab.Icon;
             caption         = registeredTab.Caption;
             badge        = registeredTab.Badge;
             expiring         = (registeredTab.SecondsLeft < 3600);
             if (registeredTab.OwnedIndex >= 0) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.塏荔鏦茷婫統紛边(ref registeredTab.Overlay, registeredTab.OverlayName, drawFlags, 0);
+                GameGui.Singleton.塏荔鏦茷婫統紛边(ref registeredTab.Overlay, registeredTab.OverlayName, drawFlags, 0);
                 overlay = registeredTab.Overlay;
             }
             else {
                 if (!Features.IsEnabled(512U)) {
-                    overlay = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鷀墊镍膑莀蟰訪鱗(IconNames.Lock(), drawFlags, 0);
+                    overlay = GameGui.Singleton.鷀墊镍膑莀蟰訪鱗(IconNames.Lock(), drawFlags, 0);
                 }
                 else {
                     overlay = null;
@@ -54,24 +54,24 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
                 expiring = false;
             }
         }
-        bool hovered = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.笼袙羉甗鮏妄年惺.Count <= 0U && ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
-        bool focused = ReferenceEquals(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.踦墥媣子陝锎揣怪, this.殟虖进迲螸朥聚棑);
+        bool hovered = GameGui.Singleton.modalStack.Count <= 0U && ReferenceEquals(GameGui.Singleton.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
+        bool focused = ReferenceEquals(GameGui.Singleton.focusElement, this.殟虖进迲螸朥聚棑);
 
-        if (hovered && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count)) {
+        if (hovered && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count)) {
             hovered = false;
             focused = false;
         }
         if (hovered) {
             tint.a *= 1.5f;
         }
-        Texts.DrawTooltip(this.label, rect, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.TooltipFont, tint);
+        Texts.DrawTooltip(this.label, rect, 簖袪偠粿遖壞哥県.AppInstance.TooltipFont, tint);
         if (badge >= 0) {
-            int badgeSprite = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(BadgeSpriteText.Prefix() + badge);
-            餉瞙蒇缏豳翯哾臶 spriteFrame = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(badgeSprite);
-            Color col = 蓀蕂煜沪驆疱闬繨.Colors.Badge;
+            int badgeSprite = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(BadgeSpriteText.Prefix() + badge);
+            餉瞙蒇缏豳翯哾臶 spriteFrame = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(badgeSprite);
+            Color col = GameDefinitions.Colors.Badge;
 
             col.a *= tint.a;
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(rect.x + rect.width - spriteFrame.須养錎扩圿麽噐罁, rect.y + rect.height - spriteFrame.搏蒳鸮续哃尊觬轄, badgeSprite, col, 1f, null);
+            簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(rect.x + rect.width - spriteFrame.須养錎扩圿麽噐罁, rect.y + rect.height - spriteFrame.搏蒳鸮续哃尊觬轄, badgeSprite, col, 1f, null);
         }
         if (caption != "") {
             繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(caption, rect.x, rect.y + (float)iconSize - 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, tint, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.僳右儃帇飦珐眻躆);
@@ -79,12 +79,12 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         if (icon != null) {
             Color col2 = (expiring ? expiringColor : tint);
             if (hovered | focused) {
-                col2 = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4278231295U);
+                col2 = Util.UIntToColor(4278231295U);
             }
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x), (float)((int)this.殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y - 1), icon, col2, drawFlags);
+            GameGui.Singleton.DrawTextLayout((float)((int)this.殟虖进迲螸朥聚棑.controlRect.x), (float)((int)this.殟虖进迲螸朥聚棑.controlRect.y - 1), icon, col2, drawFlags);
             rect.y += (float)iconSize;
             if (overlay != null) {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, overlay, col2, drawFlags | 1UL);
+                GameGui.Singleton.DrawTextLayout(rect, overlay, col2, drawFlags | 1UL);
             }
         }
     }//Draw
@@ -96,13 +96,13 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         this.selectedTab = selected;
         this.tabIndex = this.tabOffset + this.selectedTab;
         if (this.tabIndex == 0) {
-            this.label = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.MainLabelKey, false);
+            this.label = GameGui.Singleton.TranslateText(簖袪偠粿遖壞哥県.AppInstance.Bag.MainLabelKey, false);
             return;
         }
-        if (this.tabIndex <= 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count) {
-            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs[this.tabIndex - 1].LabelKey;
-            this.label = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false);
-            蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(336, (LogPrefixText.Get() + this.label) + LogSeparator.Get() + text);
+        if (this.tabIndex <= 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count) {
+            string text = 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs[this.tabIndex - 1].LabelKey;
+            this.label = GameGui.Singleton.TranslateText(text, false);
+            GameLog.ReportCode(336, (LogPrefixText.Get() + this.label) + LogSeparator.Get() + text);
             return;
         }
         this.label = null;
@@ -113,22 +113,22 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
     }
 
     public override bool 遦筽旃滺梳鰵魂薌() {
-        if (!簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.IsActionAllowed(ActionNames.BagTab())) {
+        if (!簖袪偠粿遖壞哥県.AppInstance.IsActionAllowed(ActionNames.BagTab())) {
             return true;
         }
-        int index = this.tabOffset + 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.SelectedTab;
+        int index = this.tabOffset + 簖袪偠粿遖壞哥県.AppInstance.SelectedTab;
 
         if (index == 0) {
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId > 0) {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainer(null);
+            if (簖袪偠粿遖壞哥県.AppInstance.OpenContainerId > 0) {
+                簖袪偠粿遖壞哥県.AppInstance.OpenContainer(null);
             }
         }
-        else if (index <= 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs.Count) {
-            RegisteredTab tab = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.Bag.Tabs[index - 1];
+        else if (index <= 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count) {
+            RegisteredTab tab = 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs[index - 1];
             if (tab.OwnedIndex >= 0) {
-                if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.OpenContainerId != tab.ContainerId) {
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.ShowMessage(蓀蕂煜沪驆疱闬繨.Messages.OpeningContainer, "");
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.OpenContainer, new string[] { ContainerParam.Name(), KindParam.Name() }, new string[] { tab.ContainerId.ToString(), tab.Kind.ToString() });
+                if (簖袪偠粿遖壞哥県.AppInstance.OpenContainerId != tab.ContainerId) {
+                    簖袪偠粿遖壞哥県.AppInstance.ShowMessage(GameDefinitions.Messages.OpeningContainer, "");
+                    簖袪偠粿遖壞哥県.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.OpenContainer, new string[] { ContainerParam.Name(), KindParam.Name() }, new string[] { tab.ContainerId.ToString(), tab.Kind.ToString() });
                 }
             }
             else {
@@ -136,7 +136,7 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
             }
         }
         else {
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.ShowMessage(蓀蕂煜沪驆疱闬繨.Messages.TabUnavailable, "");
+            簖袪偠粿遖壞哥県.AppInstance.ShowMessage(GameDefinitions.Messages.TabUnavailable, "");
         }
         return true;
     }//OnClick

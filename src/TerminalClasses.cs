@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine;
 
 // The command terminal's own classes and the filter executer, written from their callers. They print through the
-// console 壆廒葕彻馑漳搛劔 and the terminal is a console command handler, so this file is in the build with the console
+// console DeveloperConsole and the terminal is a console command handler, so this file is in the build with the console
 // (src/DevConsole.cs) and the terminal (src/Terminal_Commands.cs).
 
 /// <summary>
@@ -85,7 +85,7 @@ public class PlayerRecord
 
 	public void PrintInfo()
 	{
-		壆廒葕彻馑漳搛劔.Print(this.Name + " " + this.Id + " " + this.DisplayTag + " " + this.Points + " " + this.Rating, 0UL, 0U);
+		DeveloperConsole.Print(this.Name + " " + this.Id + " " + this.DisplayTag + " " + this.Points + " " + this.Rating, 0UL, 0U);
 	}
 }
 
@@ -247,7 +247,7 @@ public static class Diagnostics
 
 	public static void Dump()
 	{
-		壆廒葕彻馑漳搛劔.Print(logTraffic + " " + logEvents, 0UL, 0U);
+		DeveloperConsole.Print(logTraffic + " " + logEvents, 0UL, 0U);
 	}
 }
 
@@ -310,7 +310,7 @@ public class TerminalBase : MonoBehaviour
 	{
 		for (int i = 1; i < args.Length; i++)
 		{
-			壆廒葕彻馑漳搛劔.Instance.ExecuteScript(args[i]);
+			DeveloperConsole.Instance.ExecuteScript(args[i]);
 		}
 	}
 
@@ -327,7 +327,7 @@ public class TerminalBase : MonoBehaviour
 			}
 			return;
 		}
-		壆廒葕彻馑漳搛劔.Instance.ExecuteScript(File.ReadAllText(path));
+		DeveloperConsole.Instance.ExecuteScript(File.ReadAllText(path));
 	}
 }
 
@@ -434,7 +434,7 @@ public partial class Terminal
 	public PlayerRecord ResolvePlayer(string text)
 	{
 		int id;
-		if (恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(text, out id))
+		if (Util.TryParseInt(text, out id))
 		{
 			return FindPlayerById(id);
 		}
@@ -451,8 +451,8 @@ public partial class Terminal
 		{
 			lines.Add(record.Id + " " + record.Name + " " + record.Tag + " " + record.Points);
 		}
-		恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(PlayersKey(), string.Join("\n", lines.ToArray()));
-		恬竫吭鮋誘籫聥宵.畓覲颲茜讜儬囡贾();
+		Util.StoreValue(PlayersKey(), string.Join("\n", lines.ToArray()));
+		Util.SavePrefs();
 	}
 
 	public void RegisterPlayer(int id, bool select, bool notify, bool silent)
@@ -553,8 +553,8 @@ public partial class Terminal
 	{
 		if (save)
 		{
-			恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(OverlayKey(), OverlayOption.Get());
-			恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(HintsKey(), HintsOption.Get());
+			Util.噚科逭墠腟皐睒葻(OverlayKey(), OverlayOption.Get());
+			Util.噚科逭墠腟皐睒葻(HintsKey(), HintsOption.Get());
 		}
 	}
 
@@ -645,7 +645,7 @@ public partial class Terminal
 		{
 			generators[index] = seed;
 		}
-		壆廒葕彻馑漳搛劔.Print(index + " " + generators[index], 0UL, 0U);
+		DeveloperConsole.Print(index + " " + generators[index], 0UL, 0U);
 	}
 
 	public void StartGeneration(GenerationRequest request)
@@ -729,11 +729,11 @@ public partial class Terminal
 	/// <summary>
 	/// The console calls a command's handler; this one hands the command to its terminal.
 	/// </summary>
-	public class CommandHandler : 滬陟趁魨磄賳祐鴃
+	public class CommandHandler : EventListener
 	{
 		public Terminal owner;
 
-		public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry entry, string[] args)
+		public override void ExecuteCommand(DeveloperConsole.CommandEntry entry, string[] args)
 		{
 			owner.ExecuteCommand(entry, args);
 		}
@@ -741,86 +741,86 @@ public partial class Terminal
 
 	public CommandHandler commandHandler;
 
-	public static readonly KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>[] Commands = new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>[]
+	public static readonly KeyValuePair<string, GameDefinitions.CommandId>[] Commands = new KeyValuePair<string, GameDefinitions.CommandId>[]
 	{
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Connections(), 蓀蕂煜沪驆疱闬繨.CommandId.Connections),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Teams(), 蓀蕂煜沪驆疱闬繨.CommandId.Teams),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Info(), 蓀蕂煜沪驆疱闬繨.CommandId.Info),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.AddPlayer(), 蓀蕂煜沪驆疱闬繨.CommandId.AddPlayer),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Stats(), 蓀蕂煜沪驆疱闬繨.CommandId.Stats),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.ResetRound(), 蓀蕂煜沪驆疱闬繨.CommandId.ResetRound),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Status(), 蓀蕂煜沪驆疱闬繨.CommandId.Status),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.ToggleOverlay(), 蓀蕂煜沪驆疱闬繨.CommandId.ToggleOverlay),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.ToggleHints(), 蓀蕂煜沪驆疱闬繨.CommandId.ToggleHints),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Menu(), 蓀蕂煜沪驆疱闬繨.CommandId.Menu),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.ResetScale(), 蓀蕂煜沪驆疱闬繨.CommandId.ResetScale),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.ClearCache(), 蓀蕂煜沪驆疱闬繨.CommandId.ClearCache),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Feedback(), 蓀蕂煜沪驆疱闬繨.CommandId.Feedback),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Replay(), 蓀蕂煜沪驆疱闬繨.CommandId.Replay),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Record(), 蓀蕂煜沪驆疱闬繨.CommandId.Record),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Ping(), 蓀蕂煜沪驆疱闬繨.CommandId.Ping),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Ready(), 蓀蕂煜沪驆疱闬繨.CommandId.Ready),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Join(), 蓀蕂煜沪驆疱闬繨.CommandId.Join),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Map(), 蓀蕂煜沪驆疱闬繨.CommandId.Map),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Website(), 蓀蕂煜沪驆疱闬繨.CommandId.Website),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Scene(), 蓀蕂煜沪驆疱闬繨.CommandId.Scene),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Promote(), 蓀蕂煜沪驆疱闬繨.CommandId.Promote),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Mute(), 蓀蕂煜沪驆疱闬繨.CommandId.Mute),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Lock(), 蓀蕂煜沪驆疱闬繨.CommandId.Lock),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Unlock(), 蓀蕂煜沪驆疱闬繨.CommandId.Unlock),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Announce(), 蓀蕂煜沪驆疱闬繨.CommandId.Announce),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.SetInt(), 蓀蕂煜沪驆疱闬繨.CommandId.SetInt),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.SetFloat(), 蓀蕂煜沪驆疱闬繨.CommandId.SetFloat),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.SetString(), 蓀蕂煜沪驆疱闬繨.CommandId.SetString),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Filter(), 蓀蕂煜沪驆疱闬繨.CommandId.Filter),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Memory(), 蓀蕂煜沪驆疱闬繨.CommandId.Memory),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Batch(), 蓀蕂煜沪驆疱闬繨.CommandId.Batch),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Exec(), 蓀蕂煜沪驆疱闬繨.CommandId.Exec),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Fullscreen(), 蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.UnloadAssets(), 蓀蕂煜沪驆疱闬繨.CommandId.UnloadAssets),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Hierarchy(), 蓀蕂煜沪驆疱闬繨.CommandId.Hierarchy),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Objects(), 蓀蕂煜沪驆疱闬繨.CommandId.Objects),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Play(), 蓀蕂煜沪驆疱闬繨.CommandId.Play),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Restart(), 蓀蕂煜沪驆疱闬繨.CommandId.Restart),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Quit(), 蓀蕂煜沪驆疱闬繨.CommandId.Quit),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.DebugMode(), 蓀蕂煜沪驆疱闬繨.CommandId.DebugMode),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Load(), 蓀蕂煜沪驆疱闬繨.CommandId.Load),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.LoadAsset(), 蓀蕂煜沪驆疱闬繨.CommandId.LoadAsset),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Remote(), 蓀蕂煜沪驆疱闬繨.CommandId.Remote),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Invite(), 蓀蕂煜沪驆疱闬繨.CommandId.Invite),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.RestartServer(), 蓀蕂煜沪驆疱闬繨.CommandId.RestartServer),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Ban(), 蓀蕂煜沪驆疱闬繨.CommandId.Ban),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Unban(), 蓀蕂煜沪驆疱闬繨.CommandId.Unban),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.ResetSelection(), 蓀蕂煜沪驆疱闬繨.CommandId.ResetSelection),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Save(), 蓀蕂煜沪驆疱闬繨.CommandId.Save),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Reload(), 蓀蕂煜沪驆疱闬繨.CommandId.Reload),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.NextTurn(), 蓀蕂煜沪驆疱闬繨.CommandId.NextTurn),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.PrevTurn(), 蓀蕂煜沪驆疱闬繨.CommandId.PrevTurn),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.EndTurn(), 蓀蕂煜沪驆疱闬繨.CommandId.EndTurn),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Settings(), 蓀蕂煜沪驆疱闬繨.CommandId.Settings),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Reconnect(), 蓀蕂煜沪驆疱闬繨.CommandId.Reconnect),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Lobby(), 蓀蕂煜沪驆疱闬繨.CommandId.Lobby),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Host(), 蓀蕂煜沪驆疱闬繨.CommandId.Host),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.ResetPlayer(), 蓀蕂煜沪驆疱闬繨.CommandId.ResetPlayer),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Match(), 蓀蕂煜沪驆疱闬繨.CommandId.Match),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.LogTraffic(), 蓀蕂煜沪驆疱闬繨.CommandId.LogTraffic),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.LogEvents(), 蓀蕂煜沪驆疱闬繨.CommandId.LogEvents),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.DumpLog(), 蓀蕂煜沪驆疱闬繨.CommandId.DumpLog),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Spectate(), 蓀蕂煜沪驆疱闬繨.CommandId.Spectate),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Credits(), 蓀蕂煜沪驆疱闬繨.CommandId.Credits),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.SyncVars(), 蓀蕂煜沪驆疱闬繨.CommandId.SyncVars),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Preset(), 蓀蕂煜沪驆疱闬繨.CommandId.Preset),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Volume(), 蓀蕂煜沪驆疱闬繨.CommandId.Volume),
-		new KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId>(TerminalCommandText.Regenerate(), 蓀蕂煜沪驆疱闬繨.CommandId.Regenerate),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Connections(), GameDefinitions.CommandId.Connections),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Teams(), GameDefinitions.CommandId.Teams),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Info(), GameDefinitions.CommandId.Info),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.AddPlayer(), GameDefinitions.CommandId.AddPlayer),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Stats(), GameDefinitions.CommandId.Stats),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.ResetRound(), GameDefinitions.CommandId.ResetRound),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Status(), GameDefinitions.CommandId.Status),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.ToggleOverlay(), GameDefinitions.CommandId.ToggleOverlay),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.ToggleHints(), GameDefinitions.CommandId.ToggleHints),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Menu(), GameDefinitions.CommandId.Menu),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.ResetScale(), GameDefinitions.CommandId.ResetScale),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.ClearCache(), GameDefinitions.CommandId.ClearCache),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Feedback(), GameDefinitions.CommandId.Feedback),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Replay(), GameDefinitions.CommandId.Replay),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Record(), GameDefinitions.CommandId.Record),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Ping(), GameDefinitions.CommandId.Ping),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Ready(), GameDefinitions.CommandId.Ready),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Join(), GameDefinitions.CommandId.Join),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Map(), GameDefinitions.CommandId.Map),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Website(), GameDefinitions.CommandId.Website),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Scene(), GameDefinitions.CommandId.Scene),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Promote(), GameDefinitions.CommandId.Promote),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Mute(), GameDefinitions.CommandId.Mute),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Lock(), GameDefinitions.CommandId.Lock),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Unlock(), GameDefinitions.CommandId.Unlock),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Announce(), GameDefinitions.CommandId.Announce),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.SetInt(), GameDefinitions.CommandId.SetInt),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.SetFloat(), GameDefinitions.CommandId.SetFloat),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.SetString(), GameDefinitions.CommandId.SetString),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Filter(), GameDefinitions.CommandId.Filter),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Memory(), GameDefinitions.CommandId.Memory),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Batch(), GameDefinitions.CommandId.Batch),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Exec(), GameDefinitions.CommandId.Exec),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Fullscreen(), GameDefinitions.CommandId.Fullscreen),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.UnloadAssets(), GameDefinitions.CommandId.UnloadAssets),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Hierarchy(), GameDefinitions.CommandId.Hierarchy),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Objects(), GameDefinitions.CommandId.Objects),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Play(), GameDefinitions.CommandId.Play),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Restart(), GameDefinitions.CommandId.Restart),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Quit(), GameDefinitions.CommandId.Quit),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.DebugMode(), GameDefinitions.CommandId.DebugMode),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Load(), GameDefinitions.CommandId.Load),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.LoadAsset(), GameDefinitions.CommandId.LoadAsset),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Remote(), GameDefinitions.CommandId.Remote),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Invite(), GameDefinitions.CommandId.Invite),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.RestartServer(), GameDefinitions.CommandId.RestartServer),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Ban(), GameDefinitions.CommandId.Ban),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Unban(), GameDefinitions.CommandId.Unban),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.ResetSelection(), GameDefinitions.CommandId.ResetSelection),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Save(), GameDefinitions.CommandId.Save),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Reload(), GameDefinitions.CommandId.Reload),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.NextTurn(), GameDefinitions.CommandId.NextTurn),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.PrevTurn(), GameDefinitions.CommandId.PrevTurn),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.EndTurn(), GameDefinitions.CommandId.EndTurn),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Settings(), GameDefinitions.CommandId.Settings),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Reconnect(), GameDefinitions.CommandId.Reconnect),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Lobby(), GameDefinitions.CommandId.Lobby),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Host(), GameDefinitions.CommandId.Host),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.ResetPlayer(), GameDefinitions.CommandId.ResetPlayer),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Match(), GameDefinitions.CommandId.Match),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.LogTraffic(), GameDefinitions.CommandId.LogTraffic),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.LogEvents(), GameDefinitions.CommandId.LogEvents),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.DumpLog(), GameDefinitions.CommandId.DumpLog),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Spectate(), GameDefinitions.CommandId.Spectate),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Credits(), GameDefinitions.CommandId.Credits),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.SyncVars(), GameDefinitions.CommandId.SyncVars),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Preset(), GameDefinitions.CommandId.Preset),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Volume(), GameDefinitions.CommandId.Volume),
+		new KeyValuePair<string, GameDefinitions.CommandId>(TerminalCommandText.Regenerate(), GameDefinitions.CommandId.Regenerate),
 	};
 
 	private void Awake()
 	{
 		commandHandler = new CommandHandler();
 		commandHandler.owner = this;
-		foreach (KeyValuePair<string, 蓀蕂煜沪驆疱闬繨.CommandId> command in Commands)
+		foreach (KeyValuePair<string, GameDefinitions.CommandId> command in Commands)
 		{
-			壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(command.Key, commandHandler, command.Value);
+			DeveloperConsole.AddCommandHandler(command.Key, commandHandler, command.Value);
 		}
 	}
 }
@@ -829,26 +829,26 @@ public partial class Terminal
 /// Runs the registered filters: a command or an event handed to it goes to each filter in turn; an event's result is
 /// the last filter's.
 /// </summary>
-public class FiltersExecuter : 滬陟趁魨磄賳祐鴃
+public class FiltersExecuter : EventListener
 {
 	public static FiltersExecuter Instance = new FiltersExecuter();
 
-	public List<滬陟趁魨磄賳祐鴃> filters = new List<滬陟趁魨磄賳祐鴃>();
+	public List<EventListener> filters = new List<EventListener>();
 
-	public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry source, string[] arguments)
+	public override void ExecuteCommand(DeveloperConsole.CommandEntry source, string[] arguments)
 	{
-		foreach (滬陟趁魨磄賳祐鴃 filter in filters)
+		foreach (EventListener filter in filters)
 		{
 			filter.ExecuteCommand(source, arguments);
 		}
 	}
 
-	public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 options = null, int index = 0, 霸目嚔轤焀騋彜门 callback = null)
+	public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 options = null, int index = 0, 霸目嚔轤焀騋彜门 callback = null)
 	{
 		int result = 0;
-		foreach (滬陟趁魨磄賳祐鴃 filter in filters)
+		foreach (EventListener filter in filters)
 		{
-			result = filter.潠殧閾箦缉颽睖鰗(target, mode, options, index, callback);
+			result = filter.HandleEvent(target, mode, options, index, callback);
 		}
 		return result;
 	}

@@ -8,41 +8,41 @@ using UnityEngine.SceneManagement;
 public partial class Terminal : TerminalBase
 {
     // Commands that may be used while the game is neither in sandbox nor offline.
-    static readonly HashSet<蓀蕂煜沪驆疱闬繨.CommandId> commandsAllowedInAnyState = new HashSet<蓀蕂煜沪驆疱闬繨.CommandId>
+    static readonly HashSet<GameDefinitions.CommandId> commandsAllowedInAnyState = new HashSet<GameDefinitions.CommandId>
     {
-        蓀蕂煜沪驆疱闬繨.CommandId.Restart,
-        蓀蕂煜沪驆疱闬繨.CommandId.Status,
-        蓀蕂煜沪驆疱闬繨.CommandId.Objects,
-        蓀蕂煜沪驆疱闬繨.CommandId.Hierarchy,
-        蓀蕂煜沪驆疱闬繨.CommandId.UnloadAssets,
-        蓀蕂煜沪驆疱闬繨.CommandId.Preset,
-        蓀蕂煜沪驆疱闬繨.CommandId.Feedback,
-        蓀蕂煜沪驆疱闬繨.CommandId.Reload,
-        蓀蕂煜沪驆疱闬繨.CommandId.ResetRound,
-        蓀蕂煜沪驆疱闬繨.CommandId.LoadAsset,
-        蓀蕂煜沪驆疱闬繨.CommandId.NextTurn,
-        蓀蕂煜沪驆疱闬繨.CommandId.PrevTurn,
-        蓀蕂煜沪驆疱闬繨.CommandId.EndTurn,
-        蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen,
-        蓀蕂煜沪驆疱闬繨.CommandId.Settings,
-        蓀蕂煜沪驆疱闬繨.CommandId.Lobby,
-        蓀蕂煜沪驆疱闬繨.CommandId.Website,
-        蓀蕂煜沪驆疱闬繨.CommandId.Reconnect,
-        蓀蕂煜沪驆疱闬繨.CommandId.Echo,
-        蓀蕂煜沪驆疱闬繨.CommandId.Batch,
-        蓀蕂煜沪驆疱闬繨.CommandId.Exec,
-        蓀蕂煜沪驆疱闬繨.CommandId.Regenerate,
-        蓀蕂煜沪驆疱闬繨.CommandId.Help,
-        蓀蕂煜沪驆疱闬繨.CommandId.SyncVars,
-        蓀蕂煜沪驆疱闬繨.CommandId.Memory,
-        蓀蕂煜沪驆疱闬繨.CommandId.History,
-        蓀蕂煜沪驆疱闬繨.CommandId.Clear,
-        蓀蕂煜沪驆疱闬繨.CommandId.Load,
-        蓀蕂煜沪驆疱闬繨.CommandId.Credits,
-        蓀蕂煜沪驆疱闬繨.CommandId.Remote,
-        蓀蕂煜沪驆疱闬繨.CommandId.Alias,
-        蓀蕂煜沪驆疱闬繨.CommandId.Stats,
-        蓀蕂煜沪驆疱闬繨.CommandId.Volume
+        GameDefinitions.CommandId.Restart,
+        GameDefinitions.CommandId.Status,
+        GameDefinitions.CommandId.Objects,
+        GameDefinitions.CommandId.Hierarchy,
+        GameDefinitions.CommandId.UnloadAssets,
+        GameDefinitions.CommandId.Preset,
+        GameDefinitions.CommandId.Feedback,
+        GameDefinitions.CommandId.Reload,
+        GameDefinitions.CommandId.ResetRound,
+        GameDefinitions.CommandId.LoadAsset,
+        GameDefinitions.CommandId.NextTurn,
+        GameDefinitions.CommandId.PrevTurn,
+        GameDefinitions.CommandId.EndTurn,
+        GameDefinitions.CommandId.Fullscreen,
+        GameDefinitions.CommandId.Settings,
+        GameDefinitions.CommandId.Lobby,
+        GameDefinitions.CommandId.Website,
+        GameDefinitions.CommandId.Reconnect,
+        GameDefinitions.CommandId.Echo,
+        GameDefinitions.CommandId.Batch,
+        GameDefinitions.CommandId.Exec,
+        GameDefinitions.CommandId.Regenerate,
+        GameDefinitions.CommandId.Help,
+        GameDefinitions.CommandId.SyncVars,
+        GameDefinitions.CommandId.Memory,
+        GameDefinitions.CommandId.History,
+        GameDefinitions.CommandId.Clear,
+        GameDefinitions.CommandId.Load,
+        GameDefinitions.CommandId.Credits,
+        GameDefinitions.CommandId.Remote,
+        GameDefinitions.CommandId.Alias,
+        GameDefinitions.CommandId.Stats,
+        GameDefinitions.CommandId.Volume
     };
 
     /// <summary>
@@ -51,9 +51,9 @@ public partial class Terminal : TerminalBase
     /// nothing. The admin and server checks inside each case are separate from this state gate and
     /// apply on top of it.
     /// </summary>
-    public void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry parsed, string[] args)
+    public void ExecuteCommand(DeveloperConsole.CommandEntry parsed, string[] args)
     {
-        蓀蕂煜沪驆疱闬繨.CommandId command = parsed.Id;
+        GameDefinitions.CommandId command = parsed.Id;
         // The gate runs before any argument is read, so a refused command never touches args.
         // Adding a command to the set above is enough to make it usable online and in game;
         // removing one limits it to Sandbox and Offline.
@@ -61,7 +61,7 @@ public partial class Terminal : TerminalBase
             currentState != GameTypes.GameState.Offline &&
             !commandsAllowedInAnyState.Contains(command))
         {
-            壆廒葕彻馑漳搛劔.Print(ConsoleText.NotAllowedInState(), 0ul, 0u);
+            DeveloperConsole.Print(ConsoleText.NotAllowedInState(), 0ul, 0u);
             return;
         }
 
@@ -72,63 +72,63 @@ public partial class Terminal : TerminalBase
 
         switch (command)
         {
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Connections:
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.ConnectionsHeader(), 0ul, 0u);
+            case GameDefinitions.CommandId.Connections:
+                DeveloperConsole.Print(ConsoleText.ConnectionsHeader(), 0ul, 0u);
                 for (int i = 0; i < connectedPlayers.Count; i++)
                 {
-                    壆廒葕彻馑漳搛劔.Print(i + ConsoleText.ListSeparator() + connectedPlayers[i].Address + ConsoleText.KeyValueSeparator() + connectedPlayers[i].Name, 0ul, 0u);
+                    DeveloperConsole.Print(i + ConsoleText.ListSeparator() + connectedPlayers[i].Address + ConsoleText.KeyValueSeparator() + connectedPlayers[i].Name, 0ul, 0u);
                 }
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Teams:
+            case GameDefinitions.CommandId.Teams:
                 foreach (Team team in teams)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.TeamPrefix() + team.Name + ConsoleText.IdOpen() + team.GetLeaderName() + ConsoleText.TeamSuffix(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.TeamPrefix() + team.Name + ConsoleText.IdOpen() + team.GetLeaderName() + ConsoleText.TeamSuffix(), 0ul, 0u);
                     foreach (PlayerRecord member in team.Members)
                     {
-                        壆廒葕彻馑漳搛劔.Print(ConsoleText.MemberPrefix() + member.Name, 0ul, 0u);
+                        DeveloperConsole.Print(ConsoleText.MemberPrefix() + member.Name, 0ul, 0u);
                     }
                 }
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Info:
+            case GameDefinitions.CommandId.Info:
             {
                 // With a name argument the lookup replaces the selection entirely. An unknown name
                 // prints the not-found message even when a player is selected.
                 PlayerRecord target = args.Length > 1 ? FindPlayerByName(args[1]) : selected;
                 if (target == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.InfoNotFound(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.InfoNotFound(), 0ul, 0u);
                     return;
                 }
                 target.PrintInfo();
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.AddPlayer:
+            case GameDefinitions.CommandId.AddPlayer:
             {
                 if (!ServerAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoServerRights(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.NoServerRights(), 0ul, 0u);
                     return;
                 }
                 if (args.Length < 3)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.AddPlayerUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.AddPlayerUsage(), 0ul, 0u);
                     return;
                 }
                 // The id and name must both be unused before anything is created. Otherwise one of
                 // two players sharing an id or name could no longer be found by lookup.
-                int newId = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+                int newId = Util.ParseIntOrZero(args[1]);
                 string newName = args[2];
                 if (FindPlayerById(newId) != null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.IdPrefix() + newId + ConsoleText.AlreadyExists(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.IdPrefix() + newId + ConsoleText.AlreadyExists(), 0ul, 0u);
                     return;
                 }
                 if (FindPlayerByName(newName) != null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NamePrefix() + newName + ConsoleText.AlreadyExists(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.NamePrefix() + newName + ConsoleText.AlreadyExists(), 0ul, 0u);
                     return;
                 }
                 // The record is created empty, then filled in after Initialize.
@@ -153,13 +153,13 @@ public partial class Terminal : TerminalBase
                 // player when it is registered.
                 SavePlayers();
                 RegisterPlayer(newId, true, true, false);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerAdded1(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerAdded2(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerAdded3(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.PlayerAdded1(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.PlayerAdded2(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.PlayerAdded3(), 0ul, 0u);
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Stats:
+            case GameDefinitions.CommandId.Stats:
             {
                 int totalPoints = 0;
                 int humanPoints = 0;
@@ -202,41 +202,41 @@ public partial class Terminal : TerminalBase
                         countedPlayers++;
                     }
                 }
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsHeader(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsTotal() + countedPlayers + ConsoleText.PointsOpen() + totalPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture) + ConsoleText.PointsClose(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsHumans() + humanCount + ConsoleText.PointsOpen() + humanPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsBots() + botCount + ConsoleText.PointsOpen() + botPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsBanned() + bannedCount, 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsSuspended() + suspendedCount, 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.TeamsHeader(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.StatsHeader(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.StatsTotal() + countedPlayers + ConsoleText.PointsOpen() + totalPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture) + ConsoleText.PointsClose(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.StatsHumans() + humanCount + ConsoleText.PointsOpen() + humanPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.StatsBots() + botCount + ConsoleText.PointsOpen() + botPoints.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.StatsBanned() + bannedCount, 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.StatsSuspended() + suspendedCount, 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.TeamsHeader(), 0ul, 0u);
                 foreach (Team team in teams)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.StatsTeamPrefix() + team.Name + ConsoleText.ListSeparator() + team.Members.Count + ConsoleText.PointsOpen() + team.Score.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture) + ConsoleText.PointsClose(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.StatsTeamPrefix() + team.Name + ConsoleText.ListSeparator() + team.Members.Count + ConsoleText.PointsOpen() + team.Score.ToString(ConsoleText.NumberFormat(), CultureInfo.InvariantCulture) + ConsoleText.PointsClose(), 0ul, 0u);
                 }
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.ResetRound:
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.ResettingRound(), 0ul, 0u);
+            case GameDefinitions.CommandId.ResetRound:
+                DeveloperConsole.Print(ConsoleText.ResettingRound(), 0ul, 0u);
                 game.SetRound(0);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.RoundReset(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.RoundReset(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Status:
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.StatusHeader(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.VersionLabel() + TerminalBase.GetVersion(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.PlatformLabel() + TerminalBase.GetPlatform(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.StateLabel() + GameTypes.Naming.GetStateName(currentState), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.ConnectionLabel() + GetConnectionInfo(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.SessionLabel() + sessionName, 0ul, 0u);
+            case GameDefinitions.CommandId.Status:
+                DeveloperConsole.Print(ConsoleText.StatusHeader(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.VersionLabel() + TerminalBase.GetVersion(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.PlatformLabel() + TerminalBase.GetPlatform(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.StateLabel() + GameTypes.Naming.GetStateName(currentState), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.ConnectionLabel() + GetConnectionInfo(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.SessionLabel() + sessionName, 0ul, 0u);
                 if (game != null)
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.MapLabel() + game.mapName, 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.MapLabel() + game.mapName, 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.ToggleOverlay:
+            case GameDefinitions.CommandId.ToggleOverlay:
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 // The option is treated as holding 0 or 1, and 1 - x flips between them. A stored
@@ -245,10 +245,10 @@ public partial class Terminal : TerminalBase
                 ApplyOptions(true);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.ToggleHints:
+            case GameDefinitions.CommandId.ToggleHints:
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 // This uses the same 0/1 flip as the overlay option.
@@ -256,37 +256,37 @@ public partial class Terminal : TerminalBase
                 ApplyOptions(true);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Menu:
-                壆廒葕彻馑漳搛劔.Hide();
+            case GameDefinitions.CommandId.Menu:
+                DeveloperConsole.Hide();
                 ChangeState(GameTypes.GameState.MainMenu, true);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.ResetScale:
+            case GameDefinitions.CommandId.ResetScale:
                 // This resets the scale to 2 and prints it.
                 uiScale = 2f;
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.ScalePrefix() + uiScale + ConsoleText.ScaleSuffix(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.ScalePrefix() + uiScale + ConsoleText.ScaleSuffix(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.ClearCache:
+            case GameDefinitions.CommandId.ClearCache:
                 // The last bundle and texture references are cleared together with the cache list,
                 // so nothing keeps a reference to an entry that has been cleared.
                 AssetCache.lastBundle = null;
                 AssetCache.lastTexture = null;
                 cachedAssets.Clear();
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.CacheCleared(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.CacheCleared(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Feedback:
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Replay:
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Record:
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.NotAvailable(), 0ul, 0u);
+            case GameDefinitions.CommandId.Feedback:
+            case GameDefinitions.CommandId.Replay:
+            case GameDefinitions.CommandId.Record:
+                DeveloperConsole.Print(ConsoleText.NotAvailable(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Ping:
+            case GameDefinitions.CommandId.Ping:
                 SendRequest(GameTypes.RequestType.Ping, null, null);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Ready:
+            case GameDefinitions.CommandId.Ready:
             {
                 // With no argument the player is marked ready with the Yes value. Any argument is
                 // sent as it stands.
@@ -295,10 +295,10 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Join:
+            case GameDefinitions.CommandId.Join:
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.JoinUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.JoinUsage(), 0ul, 0u);
                     return;
                 }
                 SendRequest(GameTypes.RequestType.JoinRoom, new string[] { ConsoleText.RoomKey() }, new string[] { args[1] });
@@ -307,33 +307,33 @@ public partial class Terminal : TerminalBase
                 SetState(GameTypes.GameState.Joining, "");
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Map:
+            case GameDefinitions.CommandId.Map:
                 if (game == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoGame(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.NoGame(), 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.MapUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.MapUsage(), 0ul, 0u);
                     return;
                 }
                 // The loading status is shown before LoadMap is called, so it is visible while the
                 // map loads.
-                壆廒葕彻馑漳搛劔.Instance.SetStatus(false, ConsoleText.LoadingMap(), false);
+                DeveloperConsole.Instance.SetStatus(false, ConsoleText.LoadingMap(), false);
                 game.LoadMap(args[1]);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Website:
-                恬竫吭鮋誘籫聥宵.恞沾彔讝藳隂毕脴(links[0]);
+            case GameDefinitions.CommandId.Website:
+                Util.恞沾彔讝藳隂毕脴(links[0]);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Scene:
+            case GameDefinitions.CommandId.Scene:
             {
                 GameTypes.SceneId scene;
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.SceneUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.SceneUsage(), 0ul, 0u);
                     return;
                 }
                 // Scene names must match the console texts exactly. Anything else prints the usage
@@ -356,35 +356,35 @@ public partial class Terminal : TerminalBase
                     scene = GameTypes.SceneId.Results;
                 else
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.UnknownScene() + args[1], 0ul, 0u);
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.SceneUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.UnknownScene() + args[1], 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.SceneUsage(), 0ul, 0u);
                     return;
                 }
                 LoadScene(scene, SceneTransition.Fade, false, 0u);
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Promote:
+            case GameDefinitions.CommandId.Promote:
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (selected == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoPlayerSelected(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.NoPlayerSelected(), 0ul, 0u);
                     return;
                 }
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.PromotingPrefix() + selected.Name + ConsoleText.IdOpen() + selected.Id + ConsoleText.IdClose(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.RequestSent(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.PromotingPrefix() + selected.Name + ConsoleText.IdOpen() + selected.Id + ConsoleText.IdClose(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.RequestSent(), 0ul, 0u);
                 SendRequest(GameTypes.RequestType.Promote, new string[] { ConsoleText.PlayerIdKey() }, new string[] { selected.Id.ToString() });
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Mute:
+            case GameDefinitions.CommandId.Mute:
             {
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length > 1)
@@ -393,73 +393,73 @@ public partial class Terminal : TerminalBase
                     // a name key in players. A player whose name is all digits can therefore only
                     // be found through the selection.
                     int playerId = -1;
-                    if (恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(args[1], out playerId))
+                    if (Util.TryParseInt(args[1], out playerId))
                     {
-                        壆廒葕彻馑漳搛劔.Print(ConsoleText.LookingUpId() + playerId, 0ul, 0u);
+                        DeveloperConsole.Print(ConsoleText.LookingUpId() + playerId, 0ul, 0u);
                         selected = FindPlayerById(playerId);
                         if (selected == null)
                         {
-                            壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerNotFound(), 0ul, 0u);
+                            DeveloperConsole.Print(ConsoleText.PlayerNotFound(), 0ul, 0u);
                             return;
                         }
                     }
                     else
                     {
-                        壆廒葕彻馑漳搛劔.Print(ConsoleText.LookingUpName() + args[1], 0ul, 0u);
+                        DeveloperConsole.Print(ConsoleText.LookingUpName() + args[1], 0ul, 0u);
                         if (!players.TryGetValue(args[1], out selected))
                         {
-                            壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerNotFound(), 0ul, 0u);
+                            DeveloperConsole.Print(ConsoleText.PlayerNotFound(), 0ul, 0u);
                             return;
                         }
                     }
                 }
                 else if (selected == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoPlayerSelected(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.NoPlayerSelected(), 0ul, 0u);
                     return;
                 }
                 // Muting toggles: a player who is already muted gets an Unmute request, and any
                 // other player gets Mute.
                 GameTypes.RequestType muteRequest = IsMuted(true, selected.Id, false, true) ? GameTypes.RequestType.Unmute : GameTypes.RequestType.Mute;
-                壆廒葕彻馑漳搛劔.Print(muteRequest + ConsoleText.MuteTarget() + selected.Name + ConsoleText.IdOpen() + selected.Id + ConsoleText.IdClose(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.RequestSent(), 0ul, 0u);
+                DeveloperConsole.Print(muteRequest + ConsoleText.MuteTarget() + selected.Name + ConsoleText.IdOpen() + selected.Id + ConsoleText.IdClose(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.RequestSent(), 0ul, 0u);
                 SendRequest(muteRequest, new string[] { ConsoleText.PlayerIdKey() }, new string[] { selected.Id.ToString() });
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Lock:
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Unlock:
+            case GameDefinitions.CommandId.Lock:
+            case GameDefinitions.CommandId.Unlock:
             {
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 // Lock and Unlock share one case. The command id picks the request type.
-                GameTypes.RequestType lockRequest = command == 蓀蕂煜沪驆疱闬繨.CommandId.Lock ? GameTypes.RequestType.LockRoom : GameTypes.RequestType.UnlockRoom;
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.LockRequestSent(), 0ul, 0u);
+                GameTypes.RequestType lockRequest = command == GameDefinitions.CommandId.Lock ? GameTypes.RequestType.LockRoom : GameTypes.RequestType.UnlockRoom;
+                DeveloperConsole.Print(ConsoleText.LockRequestSent(), 0ul, 0u);
                 SendRequest(lockRequest, null, null);
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Announce:
+            case GameDefinitions.CommandId.Announce:
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.AnnounceUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.AnnounceUsage(), 0ul, 0u);
                     return;
                 }
                 SendRequest(GameTypes.RequestType.Announce, new string[] { ConsoleText.MessageKey() }, new string[] { args[1] });
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.SetInt:
+            case GameDefinitions.CommandId.SetInt:
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 // With a value the preference is set first. Either way, the stored value is read
@@ -469,87 +469,87 @@ public partial class Terminal : TerminalBase
                 {
                     int intValue;
                     // A value that does not parse leaves the stored preference unchanged.
-                    if (!恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(args[2], out intValue))
+                    if (!Util.TryParseInt(args[2], out intValue))
                     {
-                        壆廒葕彻馑漳搛劔.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
+                        DeveloperConsole.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
                         return;
                     }
-                    恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(args[1], intValue);
+                    Util.噚科逭墠腟皐睒葻(args[1], intValue);
                 }
-                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(args[1], 0), 0ul, 0u);
+                DeveloperConsole.Print(args[1] + ConsoleText.Equals() + Util.碾綃焐琡翃籍角繠(args[1], 0), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.SetFloat:
+            case GameDefinitions.CommandId.SetFloat:
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length >= 3)
                 {
                     float floatValue;
-                    if (!恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(args[2], out floatValue))
+                    if (!Util.TryParseFloat(args[2], out floatValue))
                     {
-                        壆廒葕彻馑漳搛劔.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
+                        DeveloperConsole.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
                         return;
                     }
-                    恬竫吭鮋誘籫聥宵.SetFloatValue(args[1], floatValue);
+                    Util.SetFloatValue(args[1], floatValue);
                 }
-                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + 恬竫吭鮋誘籫聥宵.GetFloatValue(args[1], 0f), 0ul, 0u);
+                DeveloperConsole.Print(args[1] + ConsoleText.Equals() + Util.GetFloatValue(args[1], 0f), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.SetString:
+            case GameDefinitions.CommandId.SetString:
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length >= 3)
                 {
-                    恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(args[1], args[2]);
+                    Util.StoreValue(args[1], args[2]);
                 }
-                壆廒葕彻馑漳搛劔.Print(args[1] + ConsoleText.Equals() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(args[1], ""), 0ul, 0u);
+                DeveloperConsole.Print(args[1] + ConsoleText.Equals() + Util.GetStoredValue(args[1], ""), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Filter:
+            case GameDefinitions.CommandId.Filter:
                 // No argument sets an empty filter.
                 logFilter = args.Length > 1 ? args[1] : "";
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.FilterPrefix() + logFilter + ConsoleText.FilterSuffix(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.FilterPrefix() + logFilter + ConsoleText.FilterSuffix(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Memory:
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.SystemMemory() + 恬竫吭鮋誘籫聥宵.FormatNumber(SystemInfo.systemMemorySize) + ConsoleText.Megabytes(), 0ul, 0u);
+            case GameDefinitions.CommandId.Memory:
+                DeveloperConsole.Print(ConsoleText.SystemMemory() + Util.FormatNumber(SystemInfo.systemMemorySize) + ConsoleText.Megabytes(), 0ul, 0u);
                 // The heap size is shown in MB, with bytes divided by 1048576. It is read before
                 // and after a forced full collection so the amount freed can be seen.
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.HeapBefore() + 恬竫吭鮋誘籫聥宵.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.HeapBefore() + Util.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
                 System.GC.Collect();
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.HeapAfter() + 恬竫吭鮋誘籫聥宵.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.HeapAfter() + Util.FormatNumber(System.GC.GetTotalMemory(false) / 1048576L) + ConsoleText.Megabytes(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Batch:
+            case GameDefinitions.CommandId.Batch:
                 TerminalBase.RunBatch(args);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Exec:
+            case GameDefinitions.CommandId.Exec:
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.ExecUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.ExecUsage(), 0ul, 0u);
                     return;
                 }
                 TerminalBase.ExecuteFile(args[1], true);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Fullscreen:
+            case GameDefinitions.CommandId.Fullscreen:
                 // Fullscreen turns on only when the argument is exactly Yes. Any other argument,
                 // or none, turns it off.
                 SetFullscreen(args.Length > 1 && args[1] == ConsoleText.Yes());
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.UnloadAssets:
+            case GameDefinitions.CommandId.UnloadAssets:
                 Resources.UnloadUnusedAssets();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Hierarchy:
+            case GameDefinitions.CommandId.Hierarchy:
             {
                 bool recursive = false;
                 for (int i = 1; i < args.Length; i++)
@@ -572,12 +572,12 @@ public partial class Terminal : TerminalBase
                 }
                 foreach (string line in lines)
                 {
-                    壆廒葕彻馑漳搛劔.Print(line, 0ul, 0u);
+                    DeveloperConsole.Print(line, 0ul, 0u);
                 }
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Objects:
+            case GameDefinitions.CommandId.Objects:
             {
                 bool listAll = false;
                 // The default type is UnityEngine.Object, so with no type argument every loaded
@@ -602,7 +602,7 @@ public partial class Terminal : TerminalBase
                             objectType = System.Type.GetType(ConsoleText.TypeNamespace() + typeName + ConsoleText.TypeAssembly(), false);
                         if (objectType == null)
                         {
-                            壆廒葕彻馑漳搛劔.Print(ConsoleText.UnknownType() + typeName, 0ul, 0u);
+                            DeveloperConsole.Print(ConsoleText.UnknownType() + typeName, 0ul, 0u);
                             return;
                         }
                     }
@@ -623,62 +623,62 @@ public partial class Terminal : TerminalBase
                         counts.Add(typeKey, 1);
                 }
 
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.ObjectsHeader(), 0ul, 0u);
-                壆廒葕彻馑漳搛劔.Print(found.Length + ConsoleText.ObjectsFound(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.ObjectsHeader(), 0ul, 0u);
+                DeveloperConsole.Print(found.Length + ConsoleText.ObjectsFound(), 0ul, 0u);
                 // Names are sorted before they are numbered, so the index shown belongs to the
                 // sorted position.
                 names.Sort();
                 for (int i = 0; i < names.Count; i++)
                 {
-                    壆廒葕彻馑漳搛劔.Print(i + ConsoleText.ListSeparator() + names[i], 0ul, 0u);
+                    DeveloperConsole.Print(i + ConsoleText.ListSeparator() + names[i], 0ul, 0u);
                 }
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.CountsHeader(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.CountsHeader(), 0ul, 0u);
                 foreach (KeyValuePair<string, int> count in counts)
                 {
-                    壆廒葕彻馑漳搛劔.Print(count.Key + ConsoleText.KeyValueSeparator() + count.Value, 0ul, 0u);
+                    DeveloperConsole.Print(count.Key + ConsoleText.KeyValueSeparator() + count.Value, 0ul, 0u);
                 }
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Play:
+            case GameDefinitions.CommandId.Play:
                 if (selectedIndex < 0)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NothingSelected(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.NothingSelected(), 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayUsage1(), 0ul, 0u);
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayUsage2(), 0ul, 0u);
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayUsage3(), 0ul, 0u);
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayUsage4(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.PlayUsage1(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.PlayUsage2(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.PlayUsage3(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.PlayUsage4(), 0ul, 0u);
                     return;
                 }
                 SaveGame.Instance.Slots.Select(args[1], true);
-                壆廒葕彻馑漳搛劔.Hide();
-                壆廒葕彻馑漳搛劔.ClearAll();
+                DeveloperConsole.Hide();
+                DeveloperConsole.ClearAll();
                 // The Practice argument starts a practice session; any other slot argument starts
                 // a ranked one. The slot is selected first so the session starts with it.
                 StartSession(GameTypes.SceneId.Arena, selected.Name, args[1] == ConsoleText.PracticeArg() ? GameTypes.SessionMode.Practice : GameTypes.SessionMode.Ranked, true, false);
                 sessionStarted = true;
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Restart:
+            case GameDefinitions.CommandId.Restart:
                 if (!AdminAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (Session.Current == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NoSession(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.NoSession(), 0ul, 0u);
                     return;
                 }
                 // A replay session is stopped rather than restarted, whatever arguments are given.
                 if (Session.Current.Mode == GameTypes.SessionMode.Replay)
                 {
                     StopReplay(true);
-                    壆廒葕彻馑漳搛劔.Hide();
+                    DeveloperConsole.Hide();
                     return;
                 }
                 if (currentState == GameTypes.GameState.InGame)
@@ -687,41 +687,41 @@ public partial class Terminal : TerminalBase
                     // overrides one value in that order.
                     float seed = 123f;
                     if (args.Length > 1)
-                        seed = 恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]);
+                        seed = Util.ParseFloatOrZero(args[1]);
                     int width = 4;
                     if (args.Length > 2)
-                        width = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[2]);
+                        width = Util.ParseIntOrZero(args[2]);
                     int height = 5;
                     if (args.Length > 3)
-                        height = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[3]);
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.RestartSeed() + seed + ConsoleText.RestartWidth() + width + ConsoleText.RestartHeight() + height, 0ul, 0u);
+                        height = Util.ParseIntOrZero(args[3]);
+                    DeveloperConsole.Print(ConsoleText.RestartSeed() + seed + ConsoleText.RestartWidth() + width + ConsoleText.RestartHeight() + height, 0ul, 0u);
                     RestartSession(Session.Current.Mode, seed, width, height, true);
                     return;
                 }
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.RestartUnavailable(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.RestartUnavailable(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Quit:
+            case GameDefinitions.CommandId.Quit:
                 QuitGame();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.DebugMode:
+            case GameDefinitions.CommandId.DebugMode:
                 if (args.Length >= 2)
                 {
                     // Any value above 0 turns debug mode on. Zero or a negative value turns it
                     // off.
-                    debugMode = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) > 0;
+                    debugMode = Util.ParseIntOrZero(args[1]) > 0;
                     ApplyDebugMode();
                     return;
                 }
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.DebugUsage(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.DebugUsage(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Load:
+            case GameDefinitions.CommandId.Load:
             {
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.LoadUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.LoadUsage(), 0ul, 0u);
                     return;
                 }
                 string path = args[1];
@@ -730,7 +730,7 @@ public partial class Terminal : TerminalBase
                 // the language suffix and the file extension.
                 if (path[0] == '#')
                 {
-                    string language = 恬竫吭鮋誘籫聥宵.GetLanguage();
+                    string language = Util.GetLanguage();
                     if (language != "")
                         language = ConsoleText.LanguageSeparator() + language;
                     path = ConsoleText.LocalizedFolder() + language + ConsoleText.LocalizedSeparator() + path.Substring(1) + language + ConsoleText.FileExtension();
@@ -747,11 +747,11 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.LoadAsset:
+            case GameDefinitions.CommandId.LoadAsset:
             {
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.LoadAssetUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.LoadAssetUsage(), 0ul, 0u);
                     return;
                 }
                 string assetPath = args[1];
@@ -761,16 +761,16 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Remote:
+            case GameDefinitions.CommandId.Remote:
             {
                 if (!ServerAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.RemoteUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.RemoteUsage(), 0ul, 0u);
                     return;
                 }
                 // Slot 0 carries the command under the command key. Each later argument i is sent
@@ -787,56 +787,56 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Invite:
+            case GameDefinitions.CommandId.Invite:
                 if (selected == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.NothingSelected(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.NothingSelected(), 0ul, 0u);
                     return;
                 }
                 SendRequest(GameTypes.RequestType.Invite, new string[] { ConsoleText.PlayerIdKey() }, new string[] { selected.Id.ToString() });
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.RestartServer:
+            case GameDefinitions.CommandId.RestartServer:
                 if (!ServerAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 SendRequest(GameTypes.RequestType.RestartServer, null, null);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Ban:
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Unban:
+            case GameDefinitions.CommandId.Ban:
+            case GameDefinitions.CommandId.Unban:
                 if (!ServerAccess.IsGranted())
                 {
-                    壆廒葕彻馑漳搛劔.Print(noPermission, 0ul, 0u);
+                    DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.BanUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.BanUsage(), 0ul, 0u);
                     return;
                 }
                 // The name must belong to a known player before the request is sent; the request
                 // carries that player's id under the player id key.
                 if (FindPlayerByName(args[1]) == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.BanUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.BanUsage(), 0ul, 0u);
                     return;
                 }
-                SendRequest(command == 蓀蕂煜沪驆疱闬繨.CommandId.Ban ? GameTypes.RequestType.Ban : (GameTypes.RequestType)unbanRequestCode, new string[] { ConsoleText.PlayerIdKey() }, new string[] { FindPlayerByName(args[1]).Id.ToString() });
+                SendRequest(command == GameDefinitions.CommandId.Ban ? GameTypes.RequestType.Ban : (GameTypes.RequestType)unbanRequestCode, new string[] { ConsoleText.PlayerIdKey() }, new string[] { FindPlayerByName(args[1]).Id.ToString() });
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.ResetSelection:
+            case GameDefinitions.CommandId.ResetSelection:
                 SelectPlayer(0);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Save:
+            case GameDefinitions.CommandId.Save:
                 SavePlayers();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Reload:
-                壆廒葕彻馑漳搛劔.Hide();
+            case GameDefinitions.CommandId.Reload:
+                DeveloperConsole.Hide();
                 if (game != null)
                 {
                     // The reload is scheduled for the next frame, not run at once, so this console
@@ -844,26 +844,26 @@ public partial class Terminal : TerminalBase
                     game.ScheduleScene(GameTypes.SceneId.Reload, Time.frameCount + 1);
                     return;
                 }
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.NoGameToReload(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.NoGameToReload(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.NextTurn:
+            case GameDefinitions.CommandId.NextTurn:
                 game.NextTurn();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.PrevTurn:
+            case GameDefinitions.CommandId.PrevTurn:
                 game.PreviousTurn();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.EndTurn:
+            case GameDefinitions.CommandId.EndTurn:
                 game.EndTurn();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Settings:
+            case GameDefinitions.CommandId.Settings:
                 SetState(GameTypes.GameState.Settings, "");
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Reconnect:
+            case GameDefinitions.CommandId.Reconnect:
                 // A disconnect and session clear happen only when the client reports that specific
                 // last error. Reconnect is tried in every case.
                 if (NetworkService.Client.GetLastError() == 1063u)
@@ -874,7 +874,7 @@ public partial class Terminal : TerminalBase
                 Reconnect();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Lobby:
+            case GameDefinitions.CommandId.Lobby:
                 if (Features.IsEnabled(256u))
                 {
                     game.OpenLobby();
@@ -888,7 +888,7 @@ public partial class Terminal : TerminalBase
                 SetState(GameTypes.GameState.LobbyBrowser, "");
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Host:
+            case GameDefinitions.CommandId.Host:
                 serverAddress = args.Length > 1 ? args[1] : "";
                 // The server address is stored even when the state is not Offline and nothing else
                 // happens.
@@ -900,7 +900,7 @@ public partial class Terminal : TerminalBase
                 LocalServer.Open(4877);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.ResetPlayer:
+            case GameDefinitions.CommandId.ResetPlayer:
                 if (selected == null)
                     return;
                 selected.Rating = 0d;
@@ -910,26 +910,26 @@ public partial class Terminal : TerminalBase
                 RefreshPlayers();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Match:
+            case GameDefinitions.CommandId.Match:
             {
                 if (args.Length < 3)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.MatchUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.MatchUsage(), 0ul, 0u);
                     return;
                 }
                 PlayerRecord first = ResolvePlayer(args[1]);
                 PlayerRecord second = ResolvePlayer(args[2]);
                 if (first == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerPrefix() + args[1] + ConsoleText.NotFoundSuffix(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.PlayerPrefix() + args[1] + ConsoleText.NotFoundSuffix(), 0ul, 0u);
                     return;
                 }
                 if (second == null)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PlayerPrefix() + args[2] + ConsoleText.NotFoundSuffix(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.PlayerPrefix() + args[2] + ConsoleText.NotFoundSuffix(), 0ul, 0u);
                     return;
                 }
-                壆廒葕彻馑漳搛劔.Hide();
+                DeveloperConsole.Hide();
                 SetState(GameTypes.GameState.MatchSetup, "");
                 // Spectating is turned on unless the fourth argument is exactly Yes. Once set,
                 // this case never sets it back to false.
@@ -939,44 +939,44 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.LogTraffic:
+            case GameDefinitions.CommandId.LogTraffic:
                 if (args.Length > 1)
-                    Diagnostics.logTraffic = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.LogTrafficLabel() + Diagnostics.logTraffic.ToString(), 0ul, 0u);
+                    Diagnostics.logTraffic = Util.ParseIntOrZero(args[1]) != 0;
+                DeveloperConsole.Print(ConsoleText.LogTrafficLabel() + Diagnostics.logTraffic.ToString(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.LogEvents:
+            case GameDefinitions.CommandId.LogEvents:
                 if (args.Length > 1)
-                    Diagnostics.logEvents = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]) != 0;
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.LogEventsLabel() + Diagnostics.logEvents.ToString(), 0ul, 0u);
+                    Diagnostics.logEvents = Util.ParseIntOrZero(args[1]) != 0;
+                DeveloperConsole.Print(ConsoleText.LogEventsLabel() + Diagnostics.logEvents.ToString(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.DumpLog:
+            case GameDefinitions.CommandId.DumpLog:
                 Diagnostics.Dump();
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Spectate:
+            case GameDefinitions.CommandId.Spectate:
                 if (args.Length < 2)
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.SpectateUsage(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.SpectateUsage(), 0ul, 0u);
                     return;
                 }
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.Spectating(), 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.Spectating(), 0ul, 0u);
                 SendRequest(GameTypes.RequestType.Spectate, new string[] { ConsoleText.RoomKey() }, new string[] { args[1] });
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Credits:
+            case GameDefinitions.CommandId.Credits:
                 foreach (string credit in new string[] { ConsoleText.Credit1(), ConsoleText.Credit2(), ConsoleText.Credit3() })
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.CreditPrefix() + credit + ConsoleText.CreditSuffix(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.CreditPrefix() + credit + ConsoleText.CreditSuffix(), 0ul, 0u);
                 }
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.SyncVars:
+            case GameDefinitions.CommandId.SyncVars:
             {
                 StringBuilder changes = new StringBuilder();
                 int localCount = 0;
-                foreach (KeyValuePair<string, ConsoleVar> entry in 壆廒葕彻馑漳搛劔.Instance.Vars)
+                foreach (KeyValuePair<string, ConsoleVar> entry in DeveloperConsole.Instance.Vars)
                 {
                     ConsoleVar variable = entry.Value;
                     // Names starting with $ are local. They are written to the preferences and
@@ -987,10 +987,10 @@ public partial class Terminal : TerminalBase
                         // Local variables are stored in the preferences instead of being sent.
                         string key = variable.GetName();
                         string value = variable.GetValueText();
-                        恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(key, value);
-                        string stored = 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(key, "");
+                        Util.StoreValue(key, value);
+                        string stored = Util.GetStoredValue(key, "");
                         if (value != stored)
-                            壆廒葕彻馑漳搛劔.Print(ConsoleText.VariableRejected() + stored, 0ul, 0u);
+                            DeveloperConsole.Print(ConsoleText.VariableRejected() + stored, 0ul, 0u);
                         localCount++;
                     }
                     else
@@ -1003,7 +1003,7 @@ public partial class Terminal : TerminalBase
                 // Preferences are saved once, after the loop, and only when at least one local
                 // variable was written.
                 if (localCount > 0)
-                    恬竫吭鮋誘籫聥宵.畓覲颲茜讜儬囡贾();
+                    Util.SavePrefs();
 
                 string payload = changes.ToString();
                 // Nothing is sent when there are no shared variables or the game is in offline
@@ -1015,54 +1015,54 @@ public partial class Terminal : TerminalBase
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Preset:
+            case GameDefinitions.CommandId.Preset:
             {
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetCurrent() + currentPreset, 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.PresetCurrent() + currentPreset, 0ul, 0u);
                 if (args.Length < 2)
                     return;
                 int presetIndex;
-                if (!恬竫吭鮋誘籫聥宵.蕹澛馃洒鋈韡雼躯(args[1], out presetIndex))
+                if (!Util.TryParseInt(args[1], out presetIndex))
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetNotNumber(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.PresetNotNumber(), 0ul, 0u);
                     return;
                 }
                 // Valid preset indexes run from 0 to presets.Length - 1.
-                if (恬竫吭鮋誘籫聥宵.瀈杧昚辄撫晄咰毺(presetIndex, 0, presets.Length - 1))
+                if (Util.IsOutOfRange(presetIndex, 0, presets.Length - 1))
                 {
-                    壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetOutOfRange(), 0ul, 0u);
+                    DeveloperConsole.Print(ConsoleText.PresetOutOfRange(), 0ul, 0u);
                     return;
                 }
                 currentPreset = presets[presetIndex];
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.PresetSet() + currentPreset, 0ul, 0u);
+                DeveloperConsole.Print(ConsoleText.PresetSet() + currentPreset, 0ul, 0u);
                 return;
             }
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Volume:
+            case GameDefinitions.CommandId.Volume:
                 if (args.Length > 1)
-                    恬竫吭鮋誘籫聥宵.SetVolume(恬竫吭鮋誘籫聥宵.埛孔瘻囚囙径摤覃(args[1]));
-                壆廒葕彻馑漳搛劔.Print(ConsoleText.VolumeLabel() + 恬竫吭鮋誘籫聥宵.GetVolume(), 0ul, 0u);
+                    Util.SetVolume(Util.ParseFloatOrZero(args[1]));
+                DeveloperConsole.Print(ConsoleText.VolumeLabel() + Util.GetVolume(), 0ul, 0u);
                 return;
 
-            case 蓀蕂煜沪驆疱闬繨.CommandId.Regenerate:
+            case GameDefinitions.CommandId.Regenerate:
                 if (args.Length > 1)
                 {
                     if (args[1] == ConsoleText.AllGenerators())
                     {
                         // Every generator gets the same fresh seed, so regenerating all of them
                         // stays consistent.
-                        int seed = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓();
+                        int seed = Util.Global.燲濜儸吶輌廀昩脓();
                         for (int i = 0; i < generators.Length; i++)
                         {
                             StartCoroutine(RunGenerator(i, seed, true));
                         }
-                        壆廒葕彻馑漳搛劔.Print(ConsoleText.RegeneratingPrefix() + generators.Length + ConsoleText.RegeneratingSuffix(), 0ul, 0u);
+                        DeveloperConsole.Print(ConsoleText.RegeneratingPrefix() + generators.Length + ConsoleText.RegeneratingSuffix(), 0ul, 0u);
                         return;
                     }
-                    StartGeneration(new GenerationRequest(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]), 0, false));
+                    StartGeneration(new GenerationRequest(Util.ParseIntOrZero(args[1]), 0, false));
                     return;
                 }
                 // With no argument, generator 0 runs with a new random seed.
-                StartGeneration(new GenerationRequest(0, 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.燲濜儸吶輌廀昩脓(), true));
+                StartGeneration(new GenerationRequest(0, Util.Global.燲濜儸吶輌廀昩脓(), true));
                 return;
         }
     }

@@ -18,8 +18,8 @@ public partial class 镳譁扙凖樧槮魬麤 {
     }
     public 镳譁扙凖樧槮魬麤(uint color, uint colore) {
         colors = new List<ColorR>();
-        InsertColorAt(0, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(color));
-        InsertColorAt(100, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(colore));
+        InsertColorAt(0, Util.UIntToColor(color));
+        InsertColorAt(100, Util.UIntToColor(colore));
     }
     public void Reverse() {
         foreach (var col in colors) {
@@ -30,7 +30,7 @@ public partial class 镳譁扙凖樧槮魬麤 {
         for (int i=0; i<colors.Count - 1; i++) {
             var colF = colors[i];
             var colC = colors[i + 1];
-            if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(intensity, colF.intensity, colC.intensity)) {
+            if (Util.IsInRange(intensity, colF.intensity, colC.intensity)) {
                 float t = (intensity - colF.intensity) / (colC.intensity - colF.intensity);
                 var cRGB = colF.cRGB * (1f - t) + colC.cRGB * t;
                 var cMisc = colF.cMisc * (1f - t) + colC.cMisc * t;
@@ -81,7 +81,7 @@ public partial class 镳譁扙凖樧槮魬麤 {
         }
         return oldIntensity;
     }
-    public void 隬渶糑锎赪証阾豈(Rect rect, Color color) {
+    public void DrawGradient(Rect rect, Color color) {
         if (isFading) {
             DrawVertical(rect, color);
         } else {
@@ -89,7 +89,7 @@ public partial class 镳譁扙凖樧槮魬麤 {
         }
         DrawBorder(rect, color.a);
     }
-    public void 隬渶糑锎赪証阾豈(float x, float y, float width, float height, Color color) {
+    public void DrawGradient(float x, float y, float width, float height, Color color) {
         Rect rect = new Rect(x, y, width, height);
         if (isFading) {
             DrawVertical(rect, color);
@@ -99,14 +99,14 @@ public partial class 镳譁扙凖樧槮魬麤 {
         DrawBorder(rect, 1f);
     }
     public void DrawHorizontal(Rect rect, Color color) {
-        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
+        Matrix4x4 matrix = Matrix4x4.TRS(UiCamera.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
         DrawMatrix(matrix, color);
     }
     public void DrawHorizontal(float x, float y, float width, float height, Color color) {
         DrawHorizontal(new Rect(x, y, width, height), color);
     }
     public void DrawVertical(Rect rect, Color color) {
-        Matrix4x4 matrix = Matrix4x4.TRS(皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+        Matrix4x4 matrix = Matrix4x4.TRS(UiCamera.嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
         DrawMatrix(matrix, color);
     }
     public void DrawVertical(float x, float y, float width, float height, Color color) {
@@ -115,10 +115,10 @@ public partial class 镳譁扙凖樧槮魬麤 {
     void DrawBorder(Rect rect, float alpha = 1f) {
         Color tint = new Color(1f, 1f, 1f, alpha);
         if (borderWidth != 0u && borderColor != 0u) {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(borderColor) * tint);
+            GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, Util.UIntToColor(borderColor) * tint);
         }
         if (outlineColor != 0u) {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(rect, 1f, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(outlineColor) * tint);
+            GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(rect, 1f, Util.UIntToColor(outlineColor) * tint);
         }
     }
     void DrawMatrix(Matrix4x4 matrix, Color color) {
@@ -148,20 +148,20 @@ public partial class 镳譁扙凖樧槮魬麤 {
     }
     List<ColorR> colors;
     void Apply() {
-        皤衹禁嘙蛌埔逭栽.缮僨掠鏮蝨橿臌妿(皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧, Color.white);
-        皤衹禁嘙蛌埔逭栽.味韚髳兘踆敓鞮匫(皤衹禁嘙蛌埔逭栽.穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
+        UiCamera.缮僨掠鏮蝨橿臌妿(UiCamera.旕隅桋吇奫婼玹鑧, Color.white);
+        UiCamera.味韚髳兘踆敓鞮匫(UiCamera.穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
 
         for (int i = 0; i < colors.Count; i++) {
             ColorR tempColor = colors[i];
             float f2 = tempColor.intensity / 100f * 100f;
-            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cRGB);
-            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(0f, f2);
-            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(0f, tempColor.intensity / 100f);
-            皤衹禁嘙蛌埔逭栽.絘餞彵荨戢癄子媔(tempColor.cMisc);
-            皤衹禁嘙蛌埔逭栽.误妌容阖躮啂縨镆(100f, f2);
-            皤衹禁嘙蛌埔逭栽.偧繷姘备隀滺骢旵(1f, tempColor.intensity / 100f);
+            UiCamera.絘餞彵荨戢癄子媔(tempColor.cRGB);
+            UiCamera.误妌容阖躮啂縨镆(0f, f2);
+            UiCamera.偧繷姘备隀滺骢旵(0f, tempColor.intensity / 100f);
+            UiCamera.絘餞彵荨戢癄子媔(tempColor.cMisc);
+            UiCamera.误妌容阖躮啂縨镆(100f, f2);
+            UiCamera.偧繷姘备隀滺骢旵(1f, tempColor.intensity / 100f);
         }
-        mesh = 皤衹禁嘙蛌埔逭栽.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
+        mesh = UiCamera.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
     }
     public float InsertColorAt(float intensity, Color color) {
         foreach(var col in colors) {

@@ -45,8 +45,8 @@ public class TiledColorBuffer
 				}
 				y = index / this.TilesAcross * this.TileSize;
 				x = index % this.TilesAcross * this.TileSize;
-				width = 恬竫吭鮋誘籫聥宵.榞眝竿橜粤晒藣憨(x + this.TileSize, this.Width) - x;
-				height = 恬竫吭鮋誘籫聥宵.榞眝竿橜粤晒藣憨(y + this.TileSize, this.Height) - y;
+				width = Util.MinOf(x + this.TileSize, this.Width) - x;
+				height = Util.MinOf(y + this.TileSize, this.Height) - y;
 				return this.Tiles[index++];
 			}
 		}

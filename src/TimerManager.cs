@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using static 蓀蕂煜沪驆疱闬繨;
+using static GameDefinitions;
 
-public partial class 蓽緗頠諃鷪櫥煺頊
+public partial class TimerManager
 {
 	public const int Constant7377 = 7377;
 
@@ -26,7 +26,7 @@ public partial class 蓽緗頠諃鷪櫥煺頊
 	public const int Constant7758 = 7758;
 
 	public void KillCurrentTimer(){
-恬竫吭鮋誘籫聥宵.褛硧湆鍜汈敲軏迷(this.currentTimerId != 0U);
+Util.AssertTrue(this.currentTimerId != 0U);
 KillTimer(this.currentTimerId);}
 
 	public static string GetText01(){
@@ -34,7 +34,7 @@ return DecodeText("");}
 
 
 	public void SetGroupPaused(uint groupMask, bool paused){
-恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref this.pausedGroups, groupMask, paused);}
+Util.奯挥塦铲儺箐砳捄(ref this.pausedGroups, groupMask, paused);}
 
 	public void ClearTimers(){
 this.timers.Clear();}
@@ -48,22 +48,22 @@ return DecodeText("");}
 
 
 	public void SetTimerFlag(uint timerId, uint flag, bool enabled){
-趴篕螯桎掤齭癦钽 timer = this.FindTimer(timerId);
+TimerEntry timer = this.FindTimer(timerId);
 if(timer == null){
 return;}
 
-恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref timer.骡槛瀯淜骶黀沵蜌, flag, enabled);}
+Util.奯挥塦铲儺箐砳捄(ref timer.StatusBits, flag, enabled);}
 
 	public static string GetText04(){
 return DecodeText("");}
 
 
-	public void KillTimers(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 eventType, 觃柮飴鲦愞濃崎擗 target){
-foreach(趴篕螯桎掤齭癦钽 timer
+	public void KillTimers(GameDefinitions.EventChannel eventType, 觃柮飴鲦愞濃崎擗 target){
+foreach(TimerEntry timer
 in this.timers){
-if(timer.籾搁鎬鷞辗拢傧曅 == eventType  
-&& ReferenceEquals(timer.巢枦凝鱟峱謈碛咹, target)){
-timer.骡槛瀯淜骶黀沵蜌 |= FlagKilled;
+if(timer.EventKind == eventType  
+&& ReferenceEquals(timer.EventTarget, target)){
+timer.StatusBits |= FlagKilled;
 }
 }}
 
@@ -84,33 +84,33 @@ return DecodeText("");}
 
 
 	public void KillTimersInGroup(uint groupMask){
-foreach(趴篕螯桎掤齭癦钽 timer
+foreach(TimerEntry timer
 in this.timers){
-if((timer.醅鼁銍沂櫞毘塢倎 & groupMask) != 0U){
-timer.骡槛瀯淜骶黀沵蜌 |= FlagKilled;
+if((timer.TimerGroup & groupMask) != 0U){
+timer.StatusBits |= FlagKilled;
 }
 }}
 
-	public uint FindTimerId(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 eventType, uint group = 0U){
-foreach(趴篕螯桎掤齭癦钽 timer
+	public uint FindTimerId(GameDefinitions.EventChannel eventType, uint group = 0U){
+foreach(TimerEntry timer
 in this.timers){
-if((timer.骡槛瀯淜骶黀沵蜌 & FlagKilled) == 0U){
-if(group == 0U || timer.醅鼁銍沂櫞毘塢倎 == group){
-if(timer.籾搁鎬鷞辗拢傧曅 == eventType){
-return timer.咆驝婽嗶節黟岈厱;}
+if((timer.StatusBits & FlagKilled) == 0U){
+if(group == 0U || timer.TimerGroup == group){
+if(timer.EventKind == eventType){
+return timer.TimerId;}
 }
 }
 }
 return 0U;}
 
-	public uint 曅蹒篶旈鬃惝傓缲(滬陟趁魨磄賳祐鴃 listener, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 eventType, 
+	public uint AddTimer(EventListener listener, float delay, GameDefinitions.EventChannel eventType, 
 	int arg1, int arg2, uint group, 觃柮飴鲦愞濃崎擗 target, int repeatCount, float firstDelayOffset, 
 	播坫匟栚晷雷瘁夵 dispatchMode = 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳){
-趴篕螯桎掤齭癦钽 timer = new 趴篕螯桎掤齭癦钽(listener, nextTimerId++, delay, 
+TimerEntry timer = new TimerEntry(listener, nextTimerId++, delay, 
 	eventType, arg1, arg2, group, target, repeatCount, dispatchMode);
-timer.袔跃嚁摱箁翸嵣耥 = delay + firstDelayOffset;
+timer.Remaining = delay + firstDelayOffset;
 this.timers.Add(timer);
-return timer.咆驝婽嗶節黟岈厱;}
+return timer.TimerId;}
 
 	public static string GetText09(){
 return DecodeText("");}
@@ -161,8 +161,8 @@ return DecodeText("");}
 	public void KillTimer(uint timerId){
 SetTimerFlag(timerId, FlagKilled, true);}
 
-	public void FireTimer(趴篕螯桎掤齭癦钽 timer){
-timer.Owner.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, timer.籾搁鎬鷞辗拢傧曅, timer.巢枦凝鱟峱謈碛咹, timer.ParamA, new 霸目嚔轤焀騋彜门(timer.墶垙羺嬗辙勫糝寂));}
+	public void FireTimer(TimerEntry timer){
+timer.Owner.HandleEvent(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, timer.EventKind, timer.EventTarget, timer.ParamA, new 霸目嚔轤焀騋彜门(timer.RepeatCount));}
 
 
 	public static string GetText19(){
@@ -173,15 +173,15 @@ return DecodeText("");}
 return DecodeText("");}
 
 
-	public List<趴篕螯桎掤齭癦钽> timers = new List<趴篕螯桎掤齭癦钽>();
+	public List<TimerEntry> timers = new List<TimerEntry>();
 
 	public uint nextTimerId = 1U;
 
-	public 蓽緗頠諃鷪櫥煺頊(){
+	public TimerManager(){
 }
 
 	public void FireTimer(uint timerId){
-趴篕螯桎掤齭癦钽 timer = this.FindTimer(timerId);
+TimerEntry timer = this.FindTimer(timerId);
 if(timer == null){
 return;}
 
@@ -191,20 +191,20 @@ this.FireTimer(timer);}
 int i = 0;
 int count = this.timers.Count;
 while(i < count){
-趴篕螯桎掤齭癦钽 timer = this.timers[i++];
-if(group == 0U || timer.醅鼁銍沂櫞毘塢倎 == group){
-if((timer.骡槛瀯淜骶黀沵蜌 & 3U) == 0U 
-&& (timer.醅鼁銍沂櫞毘塢倎 & this.pausedGroups) == 0U){
-timer.袔跃嚁摱箁翸嵣耥 -= deltaTime;
-if(!(timer.袔跃嚁摱箁翸嵣耥 > 0f)){
-timer.袔跃嚁摱箁翸嵣耥 = timer.Value;
-if(timer.墶垙羺嬗辙勫糝寂 > 0){
-timer.墶垙羺嬗辙勫糝寂--;
-if(timer.墶垙羺嬗辙勫糝寂 == 0){
-timer.骡槛瀯淜骶黀沵蜌 |= FlagKilled;
+TimerEntry timer = this.timers[i++];
+if(group == 0U || timer.TimerGroup == group){
+if((timer.StatusBits & 3U) == 0U 
+&& (timer.TimerGroup & this.pausedGroups) == 0U){
+timer.Remaining -= deltaTime;
+if(!(timer.Remaining > 0f)){
+timer.Remaining = timer.Value;
+if(timer.RepeatCount > 0){
+timer.RepeatCount--;
+if(timer.RepeatCount == 0){
+timer.StatusBits |= FlagKilled;
 }
 }
-this.currentTimerId = timer.咆驝婽嗶節黟岈厱;
+this.currentTimerId = timer.TimerId;
 this.FireTimer(timer);
 this.currentTimerId = 0U;
 }
@@ -212,7 +212,7 @@ this.currentTimerId = 0U;
 }
 }
 for(int j = 0; j < this.timers.Count;){
-if((this.timers[j].骡槛瀯淜骶黀沵蜌 & FlagKilled) != 0U){
+if((this.timers[j].StatusBits & FlagKilled) != 0U){
 this.timers.RemoveAt(j);
 }
 else{
@@ -227,11 +227,11 @@ return DecodeText("");}
 return DecodeText("");}
 
 
-	public void KillTimers(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 eventType){
-foreach(趴篕螯桎掤齭癦钽 timer
+	public void KillTimers(GameDefinitions.EventChannel eventType){
+foreach(TimerEntry timer
 in this.timers){
-if(timer.籾搁鎬鷞辗拢傧曅 == eventType){
-timer.骡槛瀯淜骶黀沵蜌 |= FlagKilled;
+if(timer.EventKind == eventType){
+timer.StatusBits |= FlagKilled;
 }
 }}
 
@@ -248,10 +248,10 @@ array[i] = ch;
 }
 return new string(array);}
 
-	public 趴篕螯桎掤齭癦钽 FindTimer(uint timerId){
-foreach(趴篕螯桎掤齭癦钽 timer
+	public TimerEntry FindTimer(uint timerId){
+foreach(TimerEntry timer
 in this.timers){
-if(timer.咆驝婽嗶節黟岈厱 == timerId){
+if(timer.TimerId == timerId){
 return timer;
 }
 }
@@ -277,5 +277,5 @@ return DecodeText("");}
 return DecodeText("");}
 
 
-	public static 蓽緗頠諃鷪櫥煺頊 嶪榎踅磍聩祬橕嬥 = new 蓽緗頠諃鷪櫥煺頊();
+	public static TimerManager 嶪榎踅磍聩祬橕嬥 = new TimerManager();
 }

@@ -13,7 +13,7 @@ public class TypedEntry: 鰳妯巟癚舛嬭岉靿 {
         return Decode("");
     }
     public TypedEntry() {
-        隄齟枛珂潌偶痸谦 = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭;
+        隄齟枛珂潌偶痸谦 = GameDefinitions.Defs.喂篏缛名頩暩娗咭;
     }
     public static string GetText2() {
         return Decode("");

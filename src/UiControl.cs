@@ -8,11 +8,11 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	private Color normalColor;
 
-	public 卦馺鷺遱矸椐獼薐 芤駂猛泗賤峲惎葤;
+	public 卦馺鷺遱矸椐獼薐 inputHandler;
 
-	public Color 忍露柉厹濽剢騿腼;
+	public Color hoverTint;
 
-	public Color 傲券癨鼠娯荹獇鄺;
+	public Color pressedTint;
 
 	public const int ReservedValueC = 77;
 
@@ -30,7 +30,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public 軸渭诟原塤嚙闈脣 岒芅蠰幇釄熙珍晫;
 
-	public Rect 刱鏇槀幪陘鐤洒祀;
+	public Rect controlRect;
 
 	public Rect 譿競鈂倓瘞滀狣坼;
 
@@ -58,11 +58,11 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public uint customValue2;
 
-	public 滬陟趁魨磄賳祐鴃 鬬歆翡鋒蕒崓莮廀;
+	public EventListener 鬬歆翡鋒蕒崓莮廀;
 
 	public int lockCount;
 
-	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 琥沓摶狧粓鍨犘簠;
+	public GameDefinitions.UiElementId 琥沓摶狧粓鍨犘簠;
 
 	public const int ReservedValueG = 402;
 
@@ -88,7 +88,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public object 蠭聂嵵廂觨醽瀒秷;
 
-	public string 缩賂壞哑貏遥藩斍;
+	public string controlText;
 
 	public string 撒鴝蕶癣軟騍嚫雇;
 
@@ -100,7 +100,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public int columnIndex = -1;
 
-	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 潦鉵涬蟔汬鱮揑灥 = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+	public GameDefinitions.UiElementId linkedControlId = GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳;
 
 	public int bindingIndex = -1;
 
@@ -122,8 +122,8 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	{
 		textSize = size;
 		normalColor = normal;
-		忍露柉厹濽剢騿腼 = hover;
-		傲券癨鼠娯荹獇鄺 = pressed;
+		hoverTint = hover;
+		pressedTint = pressed;
 		paddingX = horizontalPadding;
 		paddingY = verticalPadding;
 	}
@@ -155,9 +155,9 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public bool 藐斷嘌媢刼畍牺淯()
 	{
-		if (芤駂猛泗賤峲惎葤 != null)
+		if (inputHandler != null)
 		{
-			return 芤駂猛泗賤峲惎葤.岺勘密騥坿踞枿窰();
+			return inputHandler.岺勘密騥坿踞枿窰();
 		}
 		if ((沍醰偻忓蟻垳無枋 & 0x8000000) == 0L)
 		{
@@ -182,27 +182,27 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
-	public void 敾煇籠腝箏纤堻银(string newText)
+	public void SetText(string newText)
 	{
-		if (!(缩賂壞哑貏遥藩斍 == newText))
+		if (!(controlText == newText))
 		{
-			缩賂壞哑貏遥藩斍 = newText;
-			textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(newText, 沍醰偻忓蟻垳無枋, 0, 0u);
+			controlText = newText;
+			textLayout = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(newText, 沍醰偻忓蟻垳無枋, 0, 0u);
 			if ((沍醰偻忓蟻垳無枋 & 0x8000000000L) != 0L)
 			{
-				float width = textLayout.眇麫裇薻巜椑劸砱;
-				float x = 刱鏇槀幪陘鐤洒祀.x;
+				float width = textLayout.measuredWidth;
+				float x = controlRect.x;
 				switch (沍醰偻忓蟻垳無枋 & 3)
 				{
 				case 1uL:
-					x = 刱鏇槀幪陘鐤洒祀.center.x - width;
+					x = controlRect.center.x - width;
 					break;
 				case 2uL:
-					x = 刱鏇槀幪陘鐤洒祀.center.x - width / 2f;
+					x = controlRect.center.x - width / 2f;
 					break;
 				}
-				刱鏇槀幪陘鐤洒祀.x = x;
-				刱鏇槀幪陘鐤洒祀.width = width;
+				controlRect.x = x;
+				controlRect.width = width;
 			}
 		}
 	}
@@ -253,7 +253,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
-	public bool 籛貭譯棶忱趞鳃唵()
+	public bool IsInteractive()
 	{
 		if (enabled)
 		{
@@ -272,9 +272,9 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
-	public Color 傶辋繵畟淘蚯巟鏟(Color tint)
+	public Color ApplyAlpha(Color tint)
 	{
-		Color color = 黊縩矔画蟾徚跮锒();
+		Color color = GetNormalColor();
 		tint.a *= color.a;
 		return tint;
 	}
@@ -289,20 +289,20 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
-	public Color GetColorForState(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
+	public Color GetColorForState(GameGui.ControlVisualState state)
 	{
 		switch (state)
 		{
-		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋:
+		case GameGui.ControlVisualState.郆洞缺把徏鲑啙筋:
 			return GetHoverColor();
-		case 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛:
+		case GameGui.ControlVisualState.麺懮厓很珄姁妨哛:
 			return GetPressedColor();
 		default:
-			return 黊縩矔画蟾徚跮锒();
+			return GetNormalColor();
 		}
 	}
 
-	public bool 敳鞏唳菘皧巾崴璁()
+	public bool IsVisible()
 	{
 		return (沍醰偻忓蟻垳無枋 & 0x2000000) == 0;
 	}
@@ -311,9 +311,9 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	{
 		if (hoverColorSource != null)
 		{
-			return hoverColorSource.憪做啠尒缫鞢餛潂();
+			return hoverColorSource.GetColorValue();
 		}
-		return 忍露柉厹濽剢騿腼;
+		return hoverTint;
 	}
 
 	public static string GetString17()
@@ -331,7 +331,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
-	public bool 鶀嶷鴖癙隘岇鄉尥()
+	public bool IsAnimating()
 	{
 		if (牶隆吢呡铖鸣鱷甹 != null && !牶隆吢呡铖鸣鱷甹.State.Finished)
 		{
@@ -348,13 +348,13 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return false;
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂 type, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
+	public 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂 type, GameDefinitions.UiElementId controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
 	{
 		controlType = type;
 		uint assignedId;
-		if (controlId == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙)
+		if (controlId == GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙)
 		{
-			繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+			GameGui manager = GameGui.Singleton;
 			uint nextId = manager.祜罝闝左傯晎軵圎 + 1;
 			manager.祜罝闝左傯晎軵圎 = nextId;
 			assignedId = nextId;
@@ -363,19 +363,19 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		{
 			assignedId = (uint)(int)controlId;
 		}
-		琥沓摶狧粓鍨犘簠 = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(int)assignedId;
+		琥沓摶狧粓鍨犘簠 = (GameDefinitions.UiElementId)(int)assignedId;
 		鴎嘢衿钟袏輿爔磎 = extra;
 		normalColor = Color.white;
-		忍露柉厹濽剢騿腼 = Color.white;
-		傲券癨鼠娯荹獇鄺 = Color.white;
+		hoverTint = Color.white;
+		pressedTint = Color.white;
 		沍醰偻忓蟻垳無枋 = options;
 		if (controlType != 逽邖龀剾赘儒劁騂.縏讏憁芛蘨綣潫憭 && controlType != 逽邖龀剾赘儒劁騂.玘掗岾圿槺鮊鯵遽 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
 		{
-			缩賂壞哑貏遥藩斍 = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(label, 譃夕賴臙喻沊簓鰒: false) : label;
+			controlText = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? GameGui.Singleton.TranslateText(label, 譃夕賴臙喻沊簓鰒: false) : label;
 		}
 		else
 		{
-			缩賂壞哑貏遥藩斍 = label;
+			controlText = label;
 		}
 		if (controlType != 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
 		{
@@ -386,18 +386,18 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 				{
 					layoutWidth -= 25;
 				}
-				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
+				textLayout = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
 			}
 			else
 			{
-				textLayout = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(缩賂壞哑貏遥藩斍, 沍醰偻忓蟻垳無枋, 0, 0u);
+				textLayout = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, 0, 0u);
 			}
 		}
 		if (width < 0)
 		{
 			if (textLayout != null)
 			{
-				width = textLayout.眇麫裇薻巜椑劸砱;
+				width = textLayout.measuredWidth;
 			}
 			else
 			{
@@ -412,27 +412,27 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		{
 			if (textLayout != null)
 			{
-				height = textLayout.冹蓔轃鏱搖焋潄痟;
+				height = textLayout.measuredHeight;
 			}
 			else
 			{
 				height = 10;
 			}
 		}
-		刱鏇槀幪陘鐤洒祀 = new Rect(x, y, width, height);
+		controlRect = new Rect(x, y, width, height);
 		if ((沍醰偻忓蟻垳無枋 & 0x1000000) != 0L)
 		{
-			texture = Resources.Load(哺甝桅撓霦胴膈喷.菢膕孌艶迤繃軩屼() + 缩賂壞哑貏遥藩斍, typeof(Texture2D)) as Texture2D;
+			texture = Resources.Load(RichTextView.菢膕孌艶迤繃軩屼() + controlText, typeof(Texture2D)) as Texture2D;
 		}
-		鬬歆翡鋒蕒崓莮廀 = 繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇;
-		際刌鎓橖攲若訲跠 = ((controlId != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.褜铞购陦楽諤刉鐺(controlId) : null);
+		鬬歆翡鋒蕒崓莮廀 = GameGui.ScreenHandler;
+		際刌鎓橖攲若訲跠 = ((controlId != GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.GetControlSkin(controlId) : null);
 		if (際刌鎓橖攲若訲跠 == null)
 		{
-			際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.冲鬱薲緼犔揑批愕;
+			際刌鎓橖攲若訲跠 = GameGui.Singleton.冲鬱薲緼犔揑批愕;
 		}
 		if (鬬歆翡鋒蕒崓莮廀 == null)
 		{
-			蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(烗爛貾莲嘁凍肟蠁.埀硗翨貔胵蜉峋凶());
+			GameLog.LogErrorMessage(烗爛貾莲嘁凍肟蠁.埀硗翨貔胵蜉峋凶());
 		}
 		if (controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
 		{
@@ -441,40 +441,40 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		if (controlType == 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯)
 		{
 			沍醰偻忓蟻垳無枋 |= 0x4000000;
-			芤駂猛泗賤峲惎葤 = new 旴衴剁砉呉夼箋醵();
-			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+			inputHandler = new 旴衴剁砉呉夼箋醵();
+			inputHandler.殟虖进迲螸朥聚棑 = this;
 		}
 		if (controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
 		{
 			沍醰偻忓蟻垳無枋 |= 0xC000006;
-			芤駂猛泗賤峲惎葤 = new 鏖螻啥儙匿徲沶町();
-			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+			inputHandler = new 鏖螻啥儙匿徲沶町();
+			inputHandler.殟虖进迲螸朥聚棑 = this;
 		}
 		if (controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞)
 		{
 			沍醰偻忓蟻垳無枋 |= 0x4000000;
-			芤駂猛泗賤峲惎葤 = new 屇干汝騕礨鐒掸禡();
-			芤駂猛泗賤峲惎葤.殟虖进迲螸朥聚棑 = this;
+			inputHandler = new 屇干汝騕礨鐒掸禡();
+			inputHandler.殟虖进迲螸朥聚棑 = this;
 		}
 	}
 
-	public Color 黊縩矔画蟾徚跮锒()
+	public Color GetNormalColor()
 	{
 		if (normalColorSource != null)
 		{
-			return normalColorSource.憪做啠尒缫鞢餛潂();
+			return normalColorSource.GetColorValue();
 		}
 		return normalColor;
 	}
 
-	public void 螆郎醼惒塽釫壍斈(bool value)
+	public void SetControlEnabled(bool value)
 	{
-		if (琥沓摶狧粓鍨犘簠 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺)
+		if (琥沓摶狧粓鍨犘簠 == GameDefinitions.UiElementId.銾迶崱嶘彮妘掺膺)
 		{
 			Debug.Log(皻娂扌鎝胘誵頞逷.悅蠱垻玃憆蕝玢洴() + value.ToString());
 		}
 		enabled = value;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鐸底薊鐊扭軔掣霋();
+		GameGui.Singleton.ResetHover();
 	}
 
 	public static string GetString19()
@@ -491,9 +491,9 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	{
 		if (pressedColorSource != null)
 		{
-			return pressedColorSource.憪做啠尒缫鞢餛潂();
+			return pressedColorSource.GetColorValue();
 		}
-		return 傲券癨鼠娯荹獇鄺;
+		return pressedTint;
 	}
 
 	public virtual bool IsInteractiveType()
@@ -512,10 +512,10 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public void SetHidden(bool hidden)
 	{
-		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref 沍醰偻忓蟻垳無枋, 33554432uL, hidden);
+		Util.奯挥塦铲儺箐砳捄(ref 沍醰偻忓蟻垳無枋, 33554432uL, hidden);
 	}
 
-	public void 咛搧蟆碶啅達聏旯(Color color)
+	public void SetNormalColor(Color color)
 	{
 		normalColor = color;
 	}
@@ -524,15 +524,15 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	{
 		if (source.primaryAnimation != null)
 		{
-			primaryAnimation = source.primaryAnimation.啚蜏鯙綑瘃螧偼諴();
+			primaryAnimation = source.primaryAnimation.CloneTween();
 		}
 		if (source.牶隆吢呡铖鸣鱷甹 != null)
 		{
-			牶隆吢呡铖鸣鱷甹 = source.牶隆吢呡铖鸣鱷甹.啚蜏鯙綑瘃螧偼諴();
+			牶隆吢呡铖鸣鱷甹 = source.牶隆吢呡铖鸣鱷甹.CloneTween();
 		}
 		if (source.匛颯黂踢僊墵咉蚙 != null)
 		{
-			匛颯黂踢僊墵咉蚙 = source.匛颯黂踢僊墵咉蚙.啚蜏鯙綑瘃螧偼諴();
+			匛颯黂踢僊墵咉蚙 = source.匛颯黂踢僊墵咉蚙.CloneTween();
 		}
 	}
 
@@ -544,12 +544,12 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	/// <summary>
 	/// The index of the element's sprite in its atlas 岒芅蠰幇釄熙珍晫.
 	/// </summary>
-	public int 椳庁芡嚒擰蝂牛鷋;
+	public int atlasSpriteIndex;
 
 	/// <summary>
 	/// The value the value tween 匛颯黂踢僊墵咉蚙 last gave.
 	/// </summary>
-	public float 纝鬣肃诎鰣襑囏葲;
+	public float floatTweenValue;
 
 	/// <summary>
 	/// The line width of a line element.
@@ -578,25 +578,25 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	/// <summary>
 	/// Whether a press lands on the element: a visible, active element of a kind that takes clicks.
 	/// </summary>
-	public bool 蝽倍澂美翟樜倨鯙()
+	public bool IsClickable()
 	{
-		return 敳鞏唳菘皧巾崴璁() && 籛貭譯棶忱趞鳃唵() && IsInteractiveType();
+		return IsVisible() && IsInteractive() && IsInteractiveType();
 	}
 
 	/// <summary>
 	/// The alpha a colour fade saved (flag 2097152) for a later fade that restores it (flag 1048576).
 	/// </summary>
-	public float 小臘媬殃窂谗掜撏;
+	public float savedFadeAlpha;
 
 	/// <summary>
 	/// The value of a slider element, 0 to 100.
 	/// </summary>
-	public float 啾膺雚逤槰罄更譁;
+	public float sliderPercent;
 
 	/// <summary>
 	/// The width of a slider element's knob.
 	/// </summary>
-	public int 齆感瓧脜恡燝驫芸;
+	public int knobWidth;
 
 	/// <summary>
 	/// The height of a slider element's knob.
@@ -606,7 +606,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	/// <summary>
 	/// Bits the button skin reads: 1 and 2 mark the button, 4 swaps its look.
 	/// </summary>
-	public uint 奂麺嬈傚姡黛嫞褫;
+	public uint skinFlags;
 
 	/// <summary>
 	/// The popup shown for the element: its style and the slot it shows.
@@ -624,6 +624,6 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	{
 		public ulong 沍醰偻忓蟻垳無枋;
 
-		public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 Transition;
+		public GameDefinitions.EventChannel Transition;
 	}
 }

@@ -10,22 +10,22 @@ public partial class 簛鍏鰿阎挱绛奪嗛
         switch (alignment & 3UL)
         {
             case 1:
-                x += area.width - (float)眇麫裇薻巜椑劸砱;
+                x += area.width - (float)measuredWidth;
                 break;
             case 2:
-                x += (area.width - (float)眇麫裇薻巜椑劸砱) / 2f;
+                x += (area.width - (float)measuredWidth) / 2f;
                 break;
         }
         switch (alignment & 12UL)
         {
             case 4:
-                y += (area.height - (float)冹蓔轃鏱搖焋潄痟) / 2f;
+                y += (area.height - (float)measuredHeight) / 2f;
                 break;
             case 8:
-                y += area.height - (float)冹蓔轃鏱搖焋潄痟;
+                y += area.height - (float)measuredHeight;
                 break;
         }
-        if (!皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖())
+        if (!UiCamera.IsHighDensity())
         {
             x = (int)x;
             y = (int)y;
@@ -58,9 +58,9 @@ public partial class 簛鍏鰿阎挱绛奪嗛
 
     public int secondIndex = -1;
 
-    public int 眇麫裇薻巜椑劸砱;
+    public int measuredWidth;
 
-    public int 冹蓔轃鏱搖焋潄痟;
+    public int measuredHeight;
 
     public 朁郿梨霢蹕碣鋒鮇 data;
 
@@ -73,9 +73,9 @@ public partial class 簛鍏鰿阎挱绛奪嗛
 
     public ulong 戅庲辻峓禤墧鞂葺;
 
-    public uint 郃媁弌订帚潴鍩焎;
+    public uint layoutColorId;
 
-    public string 壢蕔冚讻壽瞪紑碩;
+    public string layoutText;
 
     public static string GetString01()
     {

@@ -1,15 +1,15 @@
 using UnityEngine;
 
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
 
-	public void 勝鈒阰肅庒姎蜠祇(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
+	public void DrawArc(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
 	{
 		if (!嶒挀腱寬銠左聼吏 && !墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
-		恬竫吭鮋誘籫聥宵.BeginGL();
+		Util.BeginGL();
 		SetGLTexture(texture);
 		GL.Begin(GL.TRIANGLE_STRIP);
 		GL.Color(color);
@@ -17,7 +17,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		// The segment count scales with the sweep. Example: 64 segments over 90 degrees gives 16
 		// steps.
 		int steps = Mathf.RoundToInt(circleSegments * (sweep / 360f));
-		恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref steps, 2);
+		Util.烈稸傕釫鼐囧屲藚(ref steps, 2);
 		// This scales the texture coordinates so that the inner edge samples a smaller circle of
 		// the same texture. An outerRadius of zero gives a division by zero.
 		float radiusRatio = innerRadius / outerRadius;
@@ -40,26 +40,26 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 			GL.TexCoord2((sin + 1f) / 2f, (cos + 1f) / 2f);
 		}
 		GL.End();
-		恬竫吭鮋誘籫聥宵.硦錓太脳嘦癔塲皭();
+		Util.EndGL();
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
+	public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
 	{
 		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
 		if (spriteIndex < 0)
 		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
+			DeveloperConsole.PrintNotification(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
 			return null;
 		}
-		return 锃嘖睔賭藭荼蠨淼(controlId, x, y, atlas, spriteIndex, flags, color, alpha);
+		return AddSprite(controlId, x, y, atlas, spriteIndex, flags, color, alpha);
 	}
 
-	public void 扸魽圓墂峣鴯雧鷁(Rect rect, Color color)
+	public void FillRect(Rect rect, Color color)
 	{
-		扸魽圓墂峣鴯雧鷁(rect.x, rect.y, rect.width, rect.height, color, true);
+		FillRect(rect.x, rect.y, rect.width, rect.height, color, true);
 	}
 
-	private void 鉗衧酴榅鄀嵔戣蓒()
+	private void UpdateRunningTasks()
 	{
 		int index = 0;
 		// Removal happens in place: the index only moves forward when the task is kept, so no
@@ -90,7 +90,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
 	}
 
-	public void 誫塡栃狌繬荛椐寸(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
+	public void DrawTextLayout(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
 	{
 		if (bg != null)
 		{
@@ -108,49 +108,49 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 	public void RemoveControlsFrom(uint minSeq)
 	{
 		int index = 0;
-		while (index < 挥棊徇贂墺詸錟艴.Count)
+		while (index < uiElements.Count)
 		{
 			// Every control whose Id is at least minSeq is removed. Ids act as a creation sequence
 			// here.
-			if ((uint)挥棊徇贂墺詸錟艴[index].琥沓摶狧粓鍨犘簠 >= minSeq)
+			if ((uint)uiElements[index].琥沓摶狧粓鍨犘簠 >= minSeq)
 			{
-				RemoveElementAt(index, 蓀蕂煜沪驆疱闬繨.DefaultRemoveMode());
+				RemoveElementAt(index, GameDefinitions.DefaultRemoveMode());
 			}
 			else
 			{
 				index++;
 			}
 		}
-		鐸底薊鐊扭軔掣霋();
+		ResetHover();
 	}
 
-	private void 暗髼蘙否鋂喰洘嗈()
+	private void UpdateHover()
 	{
-		Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
-		// Hover is recomputed only when the mouse moves. 鐸底薊鐊扭軔掣霋 sets the position to zero so
+		Vector3 mousePosition = UiCamera.GetMousePosition(false);
+		// Hover is recomputed only when the mouse moves. ResetHover sets the position to zero so
 		// that the next update runs again.
 		if (mousePosition == lastMousePosition)
 		{
 			return;
 		}
 		lastMousePosition = mousePosition;
-		歔褉裴捽刊濞簋檧.Clear();
-		酝攛倐畡鼋鷾饛鏀.韦溺顾賕鯍灕毅诤 = mousePosition;
+		pressCandidates.Clear();
+		HitCandidate.韦溺顾賕鯍灕毅诤 = mousePosition;
 		// This walks from the end of the list backwards. The last index is given order 0 in the
-		// 酝攛倐畡鼋鷾饛鏀, which breaks ties.
-		for (int i = 挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+		// HitCandidate, which breaks ties.
+		for (int i = uiElements.Count - 1; i >= 0; i--)
 		{
-			嘡趟辋钩紐臫蔓蓙 control = 挥棊徇贂墺詸錟艴[i];
+			嘡趟辋钩紐臫蔓蓙 control = uiElements[i];
 			control.HoverOrder = -1;
 			if (control.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡)
 			{
 				control.HoverOrder = -1;
 			}
-			if (肂屶醒膒骉膵蔍穤 != 0u && control.鴎嘢衿钟袏輿爔磎 != 肂屶醒膒骉膵蔍穤 && (control.沍醰偻忓蟻垳無枋 & FlagIgnoreGroup) == 0)
+			if (currentGroup != 0u && control.鴎嘢衿钟袏輿爔磎 != currentGroup && (control.沍醰偻忓蟻垳無枋 & FlagIgnoreGroup) == 0)
 			{
 				continue;
 			}
-			if (!control.敳鞏唳菘皧巾崴璁() || !control.籛貭譯棶忱趞鳃唵())
+			if (!control.IsVisible() || !control.IsInteractive())
 			{
 				continue;
 			}
@@ -162,21 +162,21 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 			float distance;
 			if (control.HitPadding > 0)
 			{
-				distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(恬竫吭鮋誘籫聥宵.恭懌橦駚熨钻礴堊(control.刱鏇槀幪陘鐤洒祀, (float)control.HitPadding, (float)control.HitPadding), mousePosition);
+				distance = Util.嫴贷翽翏鯂帆痖蛨(Util.InflateRect(control.controlRect, (float)control.HitPadding, (float)control.HitPadding), mousePosition);
 			}
 			else
 			{
-				distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(control.刱鏇槀幪陘鐤洒祀, mousePosition);
+				distance = Util.嫴贷翽翏鯂帆痖蛨(control.controlRect, mousePosition);
 			}
 			if ((control.沍醰偻忓蟻垳無枋 & FlagZeroDistance) != 0)
 			{
 				distance = 0f;
 			}
 			// Written as !(distance > radius), so a NaN distance still counts as within range.
-			if (!(distance > 皤衹禁嘙蛌埔逭栽.HoverRadius))
+			if (!(distance > UiCamera.HoverRadius))
 			{
 				// An exclusive control only takes effect when the mouse is directly on it. In that
-				// case it stops the scan, so 挥棊徇贂墺詸錟艴 earlier in the list are never considered,
+				// case it stops the scan, so uiElements earlier in the list are never considered,
 				// though candidates already collected are kept.
 				if (exclusive)
 				{
@@ -186,36 +186,36 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 					}
 					break;
 				}
-				歔褉裴捽刊濞簋檧.Add(new 酝攛倐畡鼋鷾饛鏀(control, distance, 挥棊徇贂墺詸錟艴.Count - i - 1));
+				pressCandidates.Add(new HitCandidate(control, distance, uiElements.Count - i - 1));
 			}
 		}
-		歔褉裴捽刊濞簋檧.Sort();
-		for (int j = 0; j < 歔褉裴捽刊濞簋檧.Count; j++)
+		pressCandidates.Sort();
+		for (int j = 0; j < pressCandidates.Count; j++)
 		{
-			歔褉裴捽刊濞簋檧[j].剑颦渻皒鯤詇玻妮.HoverOrder = j;
+			pressCandidates[j].剑颦渻皒鯤詇玻妮.HoverOrder = j;
 		}
-		忁挊獥艵頒窊廭魾 = ((歔褉裴捽刊濞簋檧.Count > 0) ? 歔褉裴捽刊濞簋檧[0].剑颦渻皒鯤詇玻妮 : null);
+		忁挊獥艵頒窊廭魾 = ((pressCandidates.Count > 0) ? pressCandidates[0].剑颦渻皒鯤詇玻妮 : null);
 		if (忁挊獥艵頒窊廭魾 != null && DebugFlags.LogHover())
 		{
-			朁郿梨霢蹕碣鋒鮇 atlasRef = 疇葯艻覄雄書柧跍(忁挊獥艵頒窊廭魾.沍醰偻忓蟻垳無枋);
+			朁郿梨霢蹕碣鋒鮇 atlasRef = GetFont(忁挊獥艵頒窊廭魾.沍醰偻忓蟻垳無枋);
 			string message = 忁挊獥艵頒窊廭魾.琥沓摶狧粓鍨犘簠.ToString();
 			if (atlasRef != null)
 			{
 				message = message + LogSeparator.Get() + atlasRef.name;
 			}
-			message = message + LogSeparator.Get() + 忁挊獥艵頒窊廭魾.刱鏇槀幪陘鐤洒祀.ToString();
-			壆廒葕彻馑漳搛劔.Log(HoverLogTag.Get(), message);
+			message = message + LogSeparator.Get() + 忁挊獥艵頒窊廭魾.controlRect.ToString();
+			DeveloperConsole.Log(HoverLogTag.Get(), message);
 		}
 	}
 
-	public string GetControlText(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId)
+	public string GetControlText(GameDefinitions.UiElementId controlId)
 	{
-		嘡趟辋钩紐臫蔓蓙 control = 涵軎煡糀杷擉槊穊(controlId);
+		嘡趟辋钩紐臫蔓蓙 control = FindElement(controlId);
 		if (control == null)
 		{
 			return "";
 		}
-		return control.缩賂壞哑貏遥藩斍;
+		return control.controlText;
 	}
 
 	public QueuedItem[] GetQueuedItems()
@@ -227,7 +227,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		return queuedItems.ToArray();
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙[] 缃哚煥抮頑艚酐匉(int x, int y, int widthLimit, int height, int align, string[] labels, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] controlIds, Color color_up, Color color_down, ulong dwFlags, uint textcolor, int dist_between_b = 12)
+	public 嘡趟辋钩紐臫蔓蓙[] CreateButtonRow(int x, int y, int widthLimit, int height, int align, string[] labels, GameDefinitions.UiElementId[] controlIds, Color color_up, Color color_down, ulong dwFlags, uint textcolor, int dist_between_b = 12)
 	{
 		int count = labels.Length;
 		int[] widths = new int[count];
@@ -235,7 +235,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		bool hasBrackets = false;
 		for (int i = 0; i < count; i++)
 		{
-			texts[i] = 肢龛缽馺湉蕋濺狒(labels[i], false);
+			texts[i] = TranslateText(labels[i], false);
 			// The check is "> 0", so a '(' in the first position does not count, although the
 			// trimming step below would still cut it.
 			if (texts[i].IndexOf('(') > 0)
@@ -247,7 +247,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		int textWidth = 0;
 		for (int j = 0; j < count; j++)
 		{
-			widths[j] = (int)鎗鉭鷛為遐馦嘒绕(dwFlags, texts[j]).x;
+			widths[j] = (int)MeasureText(dwFlags, texts[j]).x;
 			textWidth += widths[j];
 		}
 		// Two passes at most: each pass that still does not fit divides the gap by 3 with integer
@@ -285,9 +285,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 					texts[l] = text;
 				}
 			}
-			return 缃哚煥抮頑艚酐匉(x, y, widthLimit, height, align, texts, controlIds, color_up, color_down, dwFlags, textcolor, dist_between_b);
+			return CreateButtonRow(x, y, widthLimit, height, align, texts, controlIds, color_up, color_down, dwFlags, textcolor, dist_between_b);
 		}
-		int buttonHeight = (int)鎗鉭鷛為遐馦嘒绕(dwFlags, MeasureSample.Get()).y;
+		int buttonHeight = (int)MeasureText(dwFlags, MeasureSample.Get()).y;
 		if (height > 0)
 		{
 			buttonHeight = height;
@@ -307,19 +307,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		嘡趟辋钩紐臫蔓蓙[] buttons = new 嘡趟辋钩紐臫蔓蓙[count];
 		for (int m = 0; m < count; m++)
 		{
-			蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId = controlIds != null ? controlIds[m] : 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
-			嘡趟辋钩紐臫蔓蓙 button = 觀掽澿嬂鷉訕夲膚(controlId, x, y, widths[m], buttonHeight, texts[m], Color.white, 肞蝲株砍腉吪曦猕 | dwFlags, textcolor);
-			button.咛搧蟆碶啅達聏旯(color_up);
-			button.傲券癨鼠娯荹獇鄺 = color_down;
+			GameDefinitions.UiElementId controlId = controlIds != null ? controlIds[m] : GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳;
+			嘡趟辋钩紐臫蔓蓙 button = AddLabel(controlId, x, y, widths[m], buttonHeight, texts[m], Color.white, 肞蝲株砍腉吪曦猕 | dwFlags, textcolor);
+			button.SetNormalColor(color_up);
+			button.pressedTint = color_down;
 			buttons[m] = button;
 			// The separator sits 2 pixels to the left of the middle of the gap after each button,
 			// and the last button gets none.
 			x += widths[m] + dist_between_b;
 			if (m < count - 1)
 			{
-				嘡趟辋钩紐臫蔓蓙 separator = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
-				separator.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.Colors.Separator);
-				separator.潦鉵涬蟔汬鱮揑灥 = button.琥沓摶狧粓鍨犘簠;
+				嘡趟辋钩紐臫蔓蓙 separator = AddLabel(GameDefinitions.UiElementId.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
+				separator.SetNormalColor(GameDefinitions.Colors.Separator);
+				separator.linkedControlId = button.琥沓摶狧粓鍨犘簠;
 			}
 			x += dist_between_b;
 		}
@@ -331,13 +331,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		return false;
 	}
 
-	public void 鐸底薊鐊扭軔掣霋()
+	public void ResetHover()
 	{
 		lastMousePosition = Vector3.zero;
-		歔褉裴捽刊濞簋檧.Clear();
+		pressCandidates.Clear();
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
+	public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
 	{
 		if (atlas == null)
 		{
@@ -358,12 +358,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		}
 		control = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
 		control.岒芅蠰幇釄熙珍晫 = atlas;
-		control.椳庁芡嚒擰蝂牛鷋 = spriteIndex;
+		control.atlasSpriteIndex = spriteIndex;
 		if (alpha < 1f)
 		{
-			control.咛搧蟆碶啅達聏旯(new Color(1f, 1f, 1f, alpha));
+			control.SetNormalColor(new Color(1f, 1f, 1f, alpha));
 		}
-		隳驅隉惠匘磨蹈詺(control);
+		AddElement(control);
 		return control;
 	}
 
@@ -373,15 +373,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		{
 			// progress is a percentage from 0 to 100. Example: 25 on a 200-pixel bar gives a width
 			// of 50.
-			progressBar.刱鏇槀幪陘鐤洒祀.width = progressBarWidth * progress / 100f;
-			progressLabel.缩賂壞哑貏遥藩斍 = Mathf.RoundToInt(progress).ToString() + PercentSuffix.Get();
-			progressLabel.textLayout = 篑皽鐡囋瀈粭蛯稘(progressLabel.缩賂壞哑貏遥藩斍, progressLabel.沍醰偻忓蟻垳無枋, 0, 0u);
+			progressBar.controlRect.width = progressBarWidth * progress / 100f;
+			progressLabel.controlText = Mathf.RoundToInt(progress).ToString() + PercentSuffix.Get();
+			progressLabel.textLayout = 篑皽鐡囋瀈粭蛯稘(progressLabel.controlText, progressLabel.沍醰偻忓蟻垳無枋, 0, 0u);
 		}
 	}
 
 	private void InitAtlasTable()
 	{
-		緅齎懚粤鍑藷趆藼 = 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬.Default;
+		緅齎懚粤鍑藷趆藼 = GameDefinitions.滷偊祒许燮鰯臽胬.Default;
 		// Dictionary.Add throws on a duplicate key, so every flag combination must be unique and
 		// this may run only once.
 		唙阕珣撨貐澧嫛腛.Add(AtlasKey1, new 朁郿梨霢蹕碣鋒鮇(AtlasName01.Get()));
@@ -409,8 +409,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 		return true;
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
+	public 嘡趟辋钩紐臫蔓蓙 CreateBox(GameDefinitions.UiElementId controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
 	{
-		return 螾瘅巹歰蠩賭穥倖(controlId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, color, dwFlags, textColor);
+		return CreateBox(controlId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, color, dwFlags, textColor);
 	}
 }

@@ -3,11 +3,11 @@ using UnityEngine;
 
 // Members of the UI manager that its callers use and none of its parts declares, written from those callers. The
 // rest of the missing members are listed in the README ("Files not in the build yet").
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
     private void Awake()
     {
-        矌苁傍朝悩哬畵阭 = this;
+        Singleton = this;
         InitAtlasTable();
         籎帽摆燃票躹羑椎();
     }
@@ -20,52 +20,52 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public void 顖衭悍镟哉籨浻绁()
     {
         // The toasts run their timers once a frame, before anything is painted; a finished one leaves the queue.
-        for (int i = 0; i < 漮珪竴说竝奂邁恫.Count;)
+        for (int i = 0; i < toastQueue.Count;)
         {
-            if (漮珪竴说竝奂邁恫[i].拃囹歠笖矸腃蟗邫())
+            if (toastQueue[i].拃囹歠笖矸腃蟗邫())
             {
                 i++;
             }
             else
             {
-                漮珪竴说竝奂邁恫.RemoveAt(i);
+                toastQueue.RemoveAt(i);
             }
         }
-        囻諌蘠萘舠鯒膿汽.況庍鼲蹛淐凭遞绖();
-        List<嘡趟辋钩紐臫蔓蓙> elements = new List<嘡趟辋钩紐臫蔓蓙>(挥棊徇贂墺詸錟艴);
+        ModalDim.況庍鼲蹛淐凭遞绖();
+        List<嘡趟辋钩紐臫蔓蓙> elements = new List<嘡趟辋钩紐臫蔓蓙>(uiElements);
         foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
         {
-            if (!element.敳鞏唳菘皧巾崴璁())
+            if (!element.IsVisible())
             {
                 continue;
             }
-            囻諌蘠萘舠鯒膿汽.鞼夁夭蝢劋襨覀忼(element);
-            障畛葊若蔲藵湥笌 state = 障畛葊若蔲藵湥笌.撇劇惥应拖跬恆迕;
-            if ((object)element == (object)穫鸚耼泵閑璽晊薄)
+            ModalDim.鞼夁夭蝢劋襨覀忼(element);
+            ControlVisualState state = ControlVisualState.撇劇惥应拖跬恆迕;
+            if ((object)element == (object)dragElement)
             {
-                state = 障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛;
+                state = ControlVisualState.麺懮厓很珄姁妨哛;
             }
             else if ((object)element == (object)忁挊獥艵頒窊廭魾)
             {
-                state = 障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋;
+                state = ControlVisualState.郆洞缺把徏鲑啙筋;
             }
             if (element.際刌鎓橖攲若訲跠 != null)
             {
                 element.際刌鎓橖攲若訲跠.硯屜暱阏掕婝疎寯(state, element);
             }
-            if (element.芤駂猛泗賤峲惎葤 != null)
+            if (element.inputHandler != null)
             {
-                element.芤駂猛泗賤峲惎葤.嫬慝薯墇瑜瘥呹半();
+                element.inputHandler.嫬慝薯墇瑜瘥呹半();
             }
         }
-        囻諌蘠萘舠鯒膿汽.輘撳鱠煩芧崚怖鼺();
-        壆廒葕彻馑漳搛劔.DrawConsole();
+        ModalDim.輘撳鱠煩芧崚怖鼺();
+        DeveloperConsole.DrawConsole();
     }
 
     /// <summary>The element with this id, or null.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id)
+    public 嘡趟辋钩紐臫蔓蓙 FindElement(GameDefinitions.UiElementId id)
     {
-        foreach (嘡趟辋钩紐臫蔓蓙 element in 挥棊徇贂墺詸錟艴)
+        foreach (嘡趟辋钩紐臫蔓蓙 element in uiElements)
         {
             if (element.琥沓摶狧粓鍨犘簠 == id)
             {
@@ -79,7 +79,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// The font for these text flags: the table entry whose flags are all set in them, the one with most flags
     /// winning (the entry of no flags matches any text); remembered per flags.
     /// </summary>
-    public 朁郿梨霢蹕碣鋒鮇 疇葯艻覄雄書柧跍(ulong flags)
+    public 朁郿梨霢蹕碣鋒鮇 GetFont(ulong flags)
     {
         朁郿梨霢蹕碣鋒鮇 font;
         if (瞹肢哱漥鰯潰輾狑.TryGetValue(flags, out font))
@@ -109,9 +109,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     }
 
     /// <summary>The size of text in the font of these flags.</summary>
-    public Vector2 鎗鉭鷛為遐馦嘒绕(ulong flags, string text)
+    public Vector2 MeasureText(ulong flags, string text)
     {
-        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(flags);
+        朁郿梨霢蹕碣鋒鮇 font = GetFont(flags);
         if (font == null)
         {
             return Vector2.zero;
@@ -127,17 +127,17 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
         index = -1;
-        foreach (嘡趟辋钩紐臫蔓蓙 element in 挥棊徇贂墺詸錟艴)
+        foreach (嘡趟辋钩紐臫蔓蓙 element in uiElements)
         {
-            if (肂屶醒膒骉膵蔍穤 != 0U && element.鴎嘢衿钟袏輿爔磎 != 肂屶醒膒骉膵蔍穤)
+            if (currentGroup != 0U && element.鴎嘢衿钟袏輿爔磎 != currentGroup)
             {
                 continue;
             }
-            if (!element.敳鞏唳菘皧巾崴璁() || !element.籛貭譯棶忱趞鳃唵() || !element.藐斷嘌媢刼畍牺淯())
+            if (!element.IsVisible() || !element.IsInteractive() || !element.藐斷嘌媢刼畍牺淯())
             {
                 continue;
             }
-            if ((object)element == (object)踦墥媣子陝锎揣怪)
+            if ((object)element == (object)focusElement)
             {
                 index = list.Count;
             }
@@ -146,48 +146,48 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         return list;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
+    public 嘡趟辋钩紐臫蔓蓙 AddButton(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
     {
         嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
-        隳驅隉惠匘磨蹈詺(button);
+        AddElement(button);
         return button;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
+    public 嘡趟辋钩紐臫蔓蓙 AddButton(GameDefinitions.UiElementId elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
     {
-        return 嶠睄蕷騦噞刑沈截(elementId, x, y, (int)size.x, (int)size.y, text, flags, group);
+        return AddButton(elementId, x, y, (int)size.x, (int)size.y, text, flags, group);
     }
 
     /// <summary>A plain box of one colour.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
+    public 嘡趟辋钩紐臫蔓蓙 CreateBox(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
     {
         嘡趟辋钩紐臫蔓蓙 box = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
-        box.咛搧蟆碶啅達聏旯(color);
-        隳驅隉惠匘磨蹈詺(box);
+        box.SetNormalColor(color);
+        AddElement(box);
         return box;
     }
 
     /// <summary>Fills a screen rectangle with a colour; with snap, on whole pixels unless the camera draws sub-pixel.</summary>
-    public void 扸魽圓墂峣鴯雧鷁(float x, float y, float width, float height, Color color, bool snap)
+    public void FillRect(float x, float y, float width, float height, Color color, bool snap)
     {
-        if (snap && !皤衹禁嘙蛌埔逭栽.鴱镝粁鉾倢噦属遖())
+        if (snap && !UiCamera.IsHighDensity())
         {
             x = (int)x;
             y = (int)y;
         }
-        皤衹禁嘙蛌埔逭栽.榀羛豢惧衺癲偂鐋(new Rect(x, y, width, height), null, color);
+        UiCamera.榀羛豢惧衺癲偂鐋(new Rect(x, y, width, height), null, color);
     }
 
-    public void 扸魽圓墂峣鴯雧鷁(Rect rect, uint color)
+    public void FillRect(Rect rect, uint color)
     {
-        扸魽圓墂峣鴯雧鷁(rect, 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(color));
+        FillRect(rect, Util.UIntToColor(color));
     }
 
     /// <summary>Starts the dialog group id: it becomes the current group and goes on the modal stack.</summary>
     public void 曙迮篿晈鋝鹋彏詋(uint id, bool modal)
     {
-        肂屶醒膒骉膵蔍穤 = id;
-        笼袙羉甗鮏妄年惺.Push(new 氧襙翘飣衳僼韵挬(id, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, modal));
+        currentGroup = id;
+        modalStack.Push(new ModalEntry(id, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, modal));
     }
 
     /// <summary>
@@ -195,19 +195,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// dialog builder raises a dialog's content over the backings it lays after it; a group is raised element by
     /// element).
     /// </summary>
-    public void 皸呙桁檩閴謕嗤溎(嘡趟辋钩紐臫蔓蓙 element)
+    public void RemoveElement(嘡趟辋钩紐臫蔓蓙 element)
     {
-        if (挥棊徇贂墺詸錟艴.Remove(element))
+        if (uiElements.Remove(element))
         {
-            挥棊徇贂墺詸錟艴.Add(element);
+            uiElements.Add(element);
         }
     }
 
     /// <summary>The text of a key in the language table, or the key itself.</summary>
-    public string 肢龛缽馺湉蕋濺狒(string text, bool 譃夕賴臙喻沊簓鰒)
+    public string TranslateText(string text, bool 譃夕賴臙喻沊簓鰒)
     {
         bool found;
-        return 鍈谏鶽盒叾姇褴閶(text, 譃夕賴臙喻沊簓鰒, out found);
+        return LookupText(text, 譃夕賴臙喻沊簓鰒, out found);
     }
 
     /// <summary>The text wrapped to lines no wider than maxWidth in the font of these flags.</summary>
@@ -215,7 +215,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         int widest = 0;
         int lines;
-        return 臥懽錙蓿傜飤贛钨(疇葯艻覄雄書柧跍(flags), text, (int)maxWidth, ref widest, out lines);
+        return WrapText(GetFont(flags), text, (int)maxWidth, ref widest, out lines);
     }
 
     /// <summary>A UI sound by name.</summary>
@@ -225,18 +225,18 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     }
 
     /// <summary>A panel drawn in a gradient style.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, 镳譁扙凖樧槮魬麤 style, ulong flags = 0UL, uint group = 0u)
+    public 嘡趟辋钩紐臫蔓蓙 霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, 镳譁扙凖樧槮魬麤 style, ulong flags = 0UL, uint group = 0u)
     {
         嘡趟辋钩紐臫蔓蓙 panel = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
         panel.style = style;
-        隳驅隉惠匘磨蹈詺(panel);
+        AddElement(panel);
         return panel;
     }
 
     /// <summary>
     /// The element id of slot 0: a popup's slot is an element's id less this one.
     /// </summary>
-    public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 firstSlotId;
+    public GameDefinitions.UiElementId firstSlotId;
 
     /// <summary>
     /// The pointer position hover was last worked out for.
@@ -295,20 +295,20 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>Sets the texture the GL calls that follow draw with, on the UI camera's default material.</summary>
     private void SetGLTexture(Texture texture)
     {
-        皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.mainTexture = texture;
-        皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.SetPass(0);
+        UiCamera.旕隅桋吇奫婼玹鑧.mainTexture = texture;
+        UiCamera.旕隅桋吇奫婼玹鑧.SetPass(0);
     }
 
     /// <summary>Draws the texture over the rectangle, tinted; the flags are the caller's text flags.</summary>
     public void DrawTexture(Rect rect, Texture texture, Color color, ulong flags)
     {
-        皤衹禁嘙蛌埔逭栽.鵔耦荇嚬礧螦鐋銅(rect, null, texture, color);
+        UiCamera.鵔耦荇嚬礧螦鐋銅(rect, null, texture, color);
     }
 
     /// <summary>Clears the screen: every element the manager holds is removed.</summary>
     public void 軛唕員蹙朙鋥撦锵()
     {
-        挥棊徇贂墺詸錟艴.Clear();
+        uiElements.Clear();
     }
 
     /// <summary>
@@ -317,32 +317,32 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// </summary>
     public void 轥箊戈舽靈曼眽珷()
     {
-        鐸底薊鐊扭軔掣霋();
+        ResetHover();
     }
 
     /// <summary>
     /// Dismisses the wait box: its elements and its modal entry go, no box is showing, and input goes back to the
     /// dialog under it (to all elements when there is none).
     /// </summary>
-    public void 迊粡鉴圗蔿晹蹇曒()
+    public void HideWaitBox()
     {
-        uint id = 碽鴺碱楳蹨蓒窙鐵;
-        挥棊徇贂墺詸錟艴.RemoveAll(element => element.鴎嘢衿钟袏輿爔磎 == id);
-        if (笼袙羉甗鮏妄年惺.Count > 0 && ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 == id)
+        uint id = waitBoxGroup;
+        uiElements.RemoveAll(element => element.鴎嘢衿钟袏輿爔磎 == id);
+        if (modalStack.Count > 0 && ((ModalEntry)modalStack.Peek()).孄終匽蔹爇齹蜍滥 == id)
         {
-            笼袙羉甗鮏妄年惺.Pop();
+            modalStack.Pop();
         }
-        if (肂屶醒膒骉膵蔍穤 == id)
+        if (currentGroup == id)
         {
-            肂屶醒膒骉膵蔍穤 = (笼袙羉甗鮏妄年惺.Count > 0) ? ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 : 0U;
+            currentGroup = (modalStack.Count > 0) ? ((ModalEntry)modalStack.Peek()).孄終匽蔹爇齹蜍滥 : 0U;
         }
-        碽鴺碱楳蹨蓒窙鐵 = 0U;
+        waitBoxGroup = 0U;
     }
 
     /// <summary>The elements of the group, in list order, or null when it has none.</summary>
     public List<嘡趟辋钩紐臫蔓蓙> 塠毺惀冦玩遒儬楠(uint groupId, uint flags)
     {
-        List<嘡趟辋钩紐臫蔓蓙> elements = 挥棊徇贂墺詸錟艴.FindAll(element => element.鴎嘢衿钟袏輿爔磎 == groupId);
+        List<嘡趟辋钩紐臫蔓蓙> elements = uiElements.FindAll(element => element.鴎嘢衿钟袏輿爔磎 == groupId);
         return elements.Count > 0 ? elements : null;
     }
 }

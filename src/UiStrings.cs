@@ -914,7 +914,7 @@ public static partial class ShaderLibrary
 	}
 }
 
-public partial class 蓀蕂煜沪驆疱闬繨
+public partial class GameDefinitions
 {
 	public static string DefaultRemoveMode()
 	{

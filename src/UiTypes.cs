@@ -3,7 +3,7 @@ using UnityEngine;
 
 // The UI's own classes that its callers use and no file declares, written from those callers: the element skin base,
 // the element control base, the font and the rich-text token. They come into the build with the UI manager
-// 繂瞁夎躖粢閁昃鳳, which they call.
+// GameGui, which they call.
 
 public partial class 個鱜沈蠥鐤沊醳蕶
 {
@@ -12,15 +12,15 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
 	/// src/________/ButtonRenderer.cs replace it.
 	/// </summary>
-	public virtual void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 element)
+	public virtual void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 element)
 	{
 		if (element.style != null)
 		{
-			element.style.隬渶糑锎赪証阾豈(element.刱鏇槀幪陘鐤洒祀, element.GetColorForState(state));
+			element.style.DrawGradient(element.controlRect, element.GetColorForState(state));
 		}
 		if (element.textLayout != null)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
+			GameGui.Singleton.DrawTextLayout(element.controlRect.x, element.controlRect.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
 		}
 	}
 
@@ -224,10 +224,10 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	{
 		Vector2 size = 桟欬鈏善羽燊逶曌(text);
 		簛鍏鰿阎挱绛奪嗛 layout = new 簛鍏鰿阎挱绛奪嗛();
-		layout.壢蕔冚讻壽瞪紑碩 = text;
+		layout.layoutText = text;
 		layout.戅庲辻峓禤墧鞂葺 = flags;
-		layout.眇麫裇薻巜椑劸砱 = (int)size.x;
-		layout.冹蓔轃鏱搖焋潄痟 = (int)size.y;
+		layout.measuredWidth = (int)size.x;
+		layout.measuredHeight = (int)size.y;
 		layout.data = this;
 		return layout;
 	}
@@ -235,7 +235,7 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	/// <summary>Draws a laid-out text at the corner of area.</summary>
 	public void Draw(Rect area, 簛鍏鰿阎挱绛奪嗛 layout, Color color, ulong flags)
 	{
-		DrawLine(area.x, area.y, layout.壢蕔冚讻壽瞪紑碩, color);
+		DrawLine(area.x, area.y, layout.layoutText, color);
 	}
 
 	/// <summary>Draws text centred in area; returns its width.</summary>
@@ -251,7 +251,7 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	{
 		Vector2 size = 桟欬鈏善羽燊逶曌(text);
 		Rect textRect = new Rect(area.x, area.y, size.x, size.y);
-		bool over = textRect.Contains(皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
+		bool over = textRect.Contains(UiCamera.GetMousePosition(false));
 		DrawLine(area.x, area.y, text, over ? hoverColor : color);
 		return over && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0);
 	}
@@ -452,7 +452,7 @@ public static class DebugFlags
 	}
 }
 
-public partial class 壆廒葕彻馑漳搛劔
+public partial class DeveloperConsole
 {
 
 	/// <summary>Prints the message after its tag.</summary>
@@ -463,6 +463,6 @@ public partial class 壆廒葕彻馑漳搛劔
 	/// <summary>Plays the UI sound of that name.</summary>
 	public static void PlaySound(string name, ulong flags, uint color)
 	{
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.饛墤袤羥箫湼饴砛(name, false);
+		GameGui.Singleton.PlayUiSound(name, false);
 	}
 }

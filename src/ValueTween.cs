@@ -34,7 +34,7 @@ public class ValueTween
 	{
 		public bool Finished;
 		public ValueTween.ValueKind Kind;
-		public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 Channel;
+		public GameDefinitions.EventChannel Channel;
 		public ValueTween.TweenValue From;
 		public ValueTween.TweenValue To;
 		public ValueTween.TweenValue Current;
@@ -49,7 +49,7 @@ public class ValueTween
 			this.Kind = ValueTween.ValueKind.None;
 			this.Finished = true;
 			this.Flags = flags;
-			this.Channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖;
+			this.Channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖;
 		}
 		public ValueTween.TweenState Clone()
 		{
@@ -137,12 +137,12 @@ public class ValueTween
 			{
 				this.State.Elapsed += deltaTime;
 				this.State.Finished = (this.State.Elapsed > this.State.Duration);
-				恬竫吭鮋誘籫聥宵.鳣項葩箶廍狶欳匚(ref this.State.Elapsed, this.State.Duration);
+				Util.鳣項葩箶廍狶欳匚(ref this.State.Elapsed, this.State.Duration);
 				progress = this.State.Elapsed / this.State.Duration;
 			}
 			if ((this.State.Flags & FlagCurveA) > 0u)
 			{
-				progress = 恬竫吭鮋誘籫聥宵.睛摰隷愳衆羟簹森(progress);
+				progress = Util.EaseOutQuad(progress);
 			}
 			if ((this.State.Flags & FlagDipAtStart) > 0u)
 			{
@@ -161,7 +161,7 @@ public class ValueTween
 			}
 			if ((this.State.Flags & FlagCurveB) > 0u)
 			{
-				progress = 恬竫吭鮋誘籫聥宵.紕憎氠哪巽辑梐趄(progress);
+				progress = Util.EaseInOutQuad(progress);
 			}
 			switch (this.State.Kind)
 			{
@@ -175,10 +175,10 @@ public class ValueTween
 				this.State.Current.Vector2Value = UnityEngine.Vector2.Lerp(this.State.From.Vector2Value, this.State.To.Vector2Value, progress);
 				break;
 			case ValueTween.ValueKind.Float:
-				this.State.Current.FloatValue = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(this.State.From.FloatValue, this.State.To.FloatValue, progress);
+				this.State.Current.FloatValue = Util.LerpFloat(this.State.From.FloatValue, this.State.To.FloatValue, progress);
 				break;
 			case ValueTween.ValueKind.UInt:
-				this.State.Current.UIntValue = 恬竫吭鮋誘籫聥宵.襉蹮簖顡泙鰢繾璄(this.State.From.UIntValue, this.State.To.UIntValue, progress);
+				this.State.Current.UIntValue = Util.LerpPackedColor(this.State.From.UIntValue, this.State.To.UIntValue, progress);
 				break;
 			case ValueTween.ValueKind.Rotation:
 			{
@@ -193,25 +193,25 @@ public class ValueTween
 		}
 		return result;
 	}
-	public void StartRotation(UnityEngine.Vector4 from, UnityEngine.Vector4 to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+	public void StartRotation(UnityEngine.Vector4 from, UnityEngine.Vector4 to, float duration, float delay, GameDefinitions.EventChannel channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)
 	{
 		this.Begin(ValueTween.ValueKind.Rotation, duration, delay, channel);
 		this.State.From.Vector4Value = from;
 		this.State.To.Vector4Value = to;
 		this.Update(0f, false);
 	}
-	public void 叡躴瞐玱辊跡鞬謲(UnityEngine.Vector4 from, UnityEngine.Vector4 to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+	public void StartVector4(UnityEngine.Vector4 from, UnityEngine.Vector4 to, float duration, float delay, GameDefinitions.EventChannel channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)
 	{
 		this.Begin(ValueTween.ValueKind.Vector4, duration, delay, channel);
 		this.State.From.Vector4Value = from;
 		this.State.To.Vector4Value = to;
 		this.Update(0f, false);
 	}
-	public void ReleaseChannel(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel)
+	public void ReleaseChannel(GameDefinitions.EventChannel channel)
 	{
 		if (this.State.Channel == channel)
 		{
-			this.State.Channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖;
+			this.State.Channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖;
 		}
 	}
 	public void SetVector3(UnityEngine.Vector3 value)
@@ -224,25 +224,25 @@ public class ValueTween
 		this.State.Current.FloatValue = value;
 		this.SetImmediate(ValueTween.ValueKind.Float);
 	}
-	public void StartVector2(UnityEngine.Vector2 from, UnityEngine.Vector2 to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+	public void StartVector2(UnityEngine.Vector2 from, UnityEngine.Vector2 to, float duration, float delay, GameDefinitions.EventChannel channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)
 	{
 		this.Begin(ValueTween.ValueKind.Vector2, duration, delay, channel);
 		this.State.From.Vector2Value = from;
 		this.State.To.Vector2Value = to;
 		this.Update(0f, false);
 	}
-	public void StartFloat(float from, float to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+	public void StartFloat(float from, float to, float duration, float delay, GameDefinitions.EventChannel channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)
 	{
 		this.Begin(ValueTween.ValueKind.Float, duration, delay, channel);
 		this.State.From.FloatValue = from;
 		this.State.To.FloatValue = to;
 		this.Update(0f, false);
 	}
-	public void StartFloatFromCurrent(float to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+	public void StartFloatFromCurrent(float to, float duration, float delay, GameDefinitions.EventChannel channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)
 	{
 		this.StartFloat(this.State.Current.FloatValue, to, duration, delay, channel);
 	}
-	public void StartUInt(uint from, uint to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+	public void StartUInt(uint from, uint to, float duration, float delay, GameDefinitions.EventChannel channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)
 	{
 		this.Begin(ValueTween.ValueKind.UInt, duration, delay, channel);
 		this.State.From.UIntValue = from;
@@ -252,9 +252,9 @@ public class ValueTween
 	public void SetLinkedId(long id)
 	{
 		this.linkedId = id;
-		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref this.State.Flags, FlagLinked, this.linkedId != 0L);
+		Util.奯挥塦铲儺箐砳捄(ref this.State.Flags, FlagLinked, this.linkedId != 0L);
 	}
-	private void Begin(ValueTween.ValueKind kind, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel)
+	private void Begin(ValueTween.ValueKind kind, float duration, float delay, GameDefinitions.EventChannel channel)
 	{
 		this.State.Finished = false;
 		this.State.Kind = kind;
@@ -262,7 +262,7 @@ public class ValueTween
 		this.State.Duration = duration;
 		this.State.Channel = channel;
 		this.Delay = delay;
-		恬竫吭鮋誘籫聥宵.奯挥塦铲儺箐砳捄(ref this.State.Flags, FlagDelayed, this.Delay > 0f);
+		Util.奯挥塦铲儺箐砳捄(ref this.State.Flags, FlagDelayed, this.Delay > 0f);
 	}
 	private void SetImmediate(ValueTween.ValueKind kind)
 	{
@@ -285,7 +285,7 @@ public class ValueTween
 			this.State.Finished = true;
 		}
 	}
-	public UnityEngine.Vector4 妖欆微矸漲眽瑔看()
+	public UnityEngine.Vector4 GetCurrentVector4()
 	{
 		return this.State.Current.Vector4Value;
 	}
@@ -297,11 +297,11 @@ public class ValueTween
 	{
 		return this.State.Current.Vector3Value;
 	}
-	public UnityEngine.Vector2 鉩矦詣袏复钪啴擘()
+	public UnityEngine.Vector2 GetCurrentVector2()
 	{
 		return this.State.Current.Vector2Value;
 	}
-	public float 砻卮撬鞙鎣堋镴鯨()
+	public float GetCurrentFloat()
 	{
 		return this.State.Current.FloatValue;
 	}
@@ -309,7 +309,7 @@ public class ValueTween
 	{
 		return this.State.Current.UIntValue;
 	}
-	public ValueTween 啚蜏鯙綑瘃螧偼諴()
+	public ValueTween CloneTween()
 	{
 		return new ValueTween(this.State.Flags)
 		{
@@ -329,7 +329,7 @@ public class ValueTween
 		this.State.Current.Vector2Value = value;
 		this.SetImmediate(ValueTween.ValueKind.Vector2);
 	}
-	public void StartVector3(UnityEngine.Vector3 from, UnityEngine.Vector3 to, float duration, float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)
+	public void StartVector3(UnityEngine.Vector3 from, UnityEngine.Vector3 to, float duration, float delay, GameDefinitions.EventChannel channel = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)
 	{
 		this.Begin(ValueTween.ValueKind.Vector3, duration, delay, channel);
 		this.State.From.Vector3Value = from;

@@ -5,7 +5,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 using UnityEngine.Networking;
 
-public class 痎獀鑳螕昂縍哣新
+public class WebRequestHandle
 {
 	public const int ValueA = 3996;
 
@@ -21,13 +21,13 @@ public class 痎獀鑳螕昂縍哣新
 
 	public UnityEngine.Networking.UnityWebRequest Request;
 
-	public 滬陟趁魨磄賳祐鴃 峷齡癛榃馒喊奔擌;
+	public EventListener RequestOwner;
 
 	public float Timeout;
 
 	public UnityEngine.WWW Www;
 
-	public 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 Kind;
+	public GameDefinitions.EventChannel Kind;
 
 	public const int ValueD = 1000;
 
@@ -78,7 +78,7 @@ public class 痎獀鑳螕昂縍哣新
 
 	public static bool UseUnityWebRequest()
 	{
-		return 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.醆镪単溘辋梿屃昧.诐圥覙啔胹滦熛脤();
+		return 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.醆镪単溘辋梿屃昧.GetBool();
 	}
 
 	public static string Decode(string input)
@@ -93,11 +93,11 @@ public class 痎獀鑳螕昂縍哣新
 		return new string(array);
 	}
 
-	public 痎獀鑳螕昂縍哣新(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, string resourceType)
+	public WebRequestHandle(EventListener owner, string url, GameDefinitions.EventChannel kind, string resourceType)
 	{
 		if (UseUnityWebRequest())
 		{
-			if (resourceType == 赿淽蕰脂旨欬懿埗.蒮綗杇躘堒斂鰧櫔())
+			if (resourceType == TriangleRasterizer.蒮綗杇躘堒斂鰧櫔())
 			{
 				Request = UnityEngine.Networking.UnityWebRequestTexture.GetTexture(url);
 			}
@@ -113,7 +113,7 @@ public class 痎獀鑳螕昂縍哣新
 		Init(owner, kind, null, -1f);
 	}
 
-	public 痎獀鑳螕昂縍哣新(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, byte[] data, 終悝赼駾収誉獇金 listener, float timeout)
+	public WebRequestHandle(EventListener owner, string url, GameDefinitions.EventChannel kind, byte[] data, 終悝赼駾収誉獇金 listener, float timeout)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -131,7 +131,7 @@ public class 痎獀鑳螕昂縍哣新
 		return Decode("");
 	}
 
-	public 痎獀鑳螕昂縍哣新(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind)
+	public WebRequestHandle(EventListener owner, string url, GameDefinitions.EventChannel kind)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -144,17 +144,17 @@ public class 痎獀鑳螕昂縍哣新
 		Init(owner, kind, null, -1f);
 	}
 
-	private void Init(滬陟趁魨磄賳祐鴃 owner, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	private void Init(EventListener owner, GameDefinitions.EventChannel kind, 終悝赼駾収誉獇金 listener, float timeout = -1f)
 	{
 		Id = nextId++;
-		峷齡癛榃馒喊奔擌 = owner;
+		RequestOwner = owner;
 		Kind = kind;
 		Listener = listener;
 		Timeout = timeout;
 		StartTime = UnityEngine.Time.time;
 	}
 
-	public string 哇蹐纵落錆軨瓴靑()
+	public string GetResponseText()
 	{
 		if (Request != null)
 		{
@@ -173,7 +173,7 @@ public class 痎獀鑳螕昂縍哣新
 		return Decode("");
 	}
 
-	public string 璥窭戜羞鲘槩鏔殿()
+	public string GetError()
 	{
 		if (Request == null)
 		{
@@ -222,7 +222,7 @@ public class 痎獀鑳螕昂縍哣新
 			UnityEngine.Networking.DownloadHandlerTexture downloadHandlerTexture = Request.downloadHandler as UnityEngine.Networking.DownloadHandlerTexture;
 			if (downloadHandlerTexture == null)
 			{
-				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(鎝椩絉朒笵媆悄襇.懋礚陯阔麜瞦局喉() + Request.url, true, 0u, 0u);
+				DeveloperConsole.PrintNotification(鎝椩絉朒笵媆悄襇.懋礚陯阔麜瞦局喉() + Request.url, true, 0u, 0u);
 				return null;
 			}
 			return downloadHandlerTexture.texture;
@@ -240,7 +240,7 @@ public class 痎獀鑳螕昂縍哣新
 		return Decode("");
 	}
 
-	public 痎獀鑳螕昂縍哣新(滬陟趁魨磄賳祐鴃 owner, string url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout)
+	public WebRequestHandle(EventListener owner, string url, GameDefinitions.EventChannel kind, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -258,7 +258,7 @@ public class 痎獀鑳螕昂縍哣新
 		return Decode("");
 	}
 
-	public string 瓍胁膉鮋歉蠣緯籞()
+	public string GetUrl()
 	{
 		if (Request == null)
 		{

@@ -3,7 +3,7 @@ using UnityEngine;
 
 // The widgets' own classes that callers use and no file declares, written from those callers: the list box and its
 // item, the wrapped list with its row base, the tab, the tab payload and the dialog picture (the store list is in src/StoreList.cs). They come
-// into the build with the UI manager 繂瞁夎躖粢閁昃鳳, which they call.
+// into the build with the UI manager GameGui, which they call.
 
 /// <summary>One row of a list box: its label and a number the owner attaches (a mark, a level id).</summary>
 public class 褦洭蓋砪噢厇褊項
@@ -51,12 +51,12 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	/// <summary>Fills the list with one row a string, in the font of flags, and selects a row.</summary>
 	public void 鬳薉澛膜喟韨頩崻(List<string> items, int selected, ulong flags)
 	{
-		LineHeight = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(flags).緟醬鵗暶鼙紩罀虛() + 2;
+		LineHeight = GameGui.Singleton.GetFont(flags).緟醬鵗暶鼙紩罀虛() + 2;
 		歧刓裋柖猧炅慞啱 = new 褦洭蓋砪噢厇褊項[items.Count];
 		for (int i = 0; i < items.Count; i++)
 		{
 			歧刓裋柖猧炅慞啱[i] = new 褦洭蓋砪噢厇褊項();
-			歧刓裋柖猧炅慞啱[i].漘瓳楣蹧瞒蠚蜩謍 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(items[i], flags, 0, 0u);
+			歧刓裋柖猧炅慞啱[i].漘瓳楣蹧瞒蠚蜩謍 = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(items[i], flags, 0, 0u);
 		}
 		ItemCount = items.Count;
 		SelectedItem = selected;
@@ -72,14 +72,14 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	{
 		if (index == SelectedItem)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(rect, 殟虖进迲螸朥聚棑.傶辋繵畟淘蚯巟鏟(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.軰泝璷军頺凭粺咥));
+			GameGui.Singleton.FillRect(rect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
 		}
 	}
 
 	public override void DrawItem(int index, Rect rect)
 	{
 		DrawItemBackground(index, rect);
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
+		GameGui.Singleton.DrawTextLayout(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.GetNormalColor(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
 	}
 
 	public static string 靡谺忛傡愘排閗瓛()
@@ -117,7 +117,7 @@ public partial class 逴褗祏兝魋鷄滤捨 : ScrollListWindow
 	/// <summary>The clicked row takes the click at the pointer, then the listener hears of it.</summary>
 	public override void OnSelectionChanged()
 	{
-		rows[SelectedItem].唅橓劸奜祗趾阣鞨((Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
+		rows[SelectedItem].唅橓劸奜祗趾阣鞨((Vector3)UiCamera.GetMousePosition(false));
 		base.OnSelectionChanged();
 	}
 }
@@ -175,7 +175,7 @@ public partial class 機傩羼糳觢踉掌蘮 : 霸目嚔轤焀騋彜门
 }
 
 /// <summary>A dialog's picture: one sprite of an atlas at a scale, tint and material.</summary>
-public partial class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
+public partial class 礞爉駆辑繷羰鯢癧 : DialogContent
 {
 	protected 軸渭诟原塤嚙闈脣 atlas;
 
@@ -205,17 +205,17 @@ public partial class 礞爉駆辑繷羰鯢癧 : 犣璼燓穫韉胅翎癇
 		this.material = material;
 	}
 
-	public override bool 虸螄桠狅痮魬械疆()
+	public override bool HasContent()
 	{
 		return atlas != null && sprite >= 0;
 	}
 
-	public override int 渝崊痈樯曕瞆晞倎()
+	public override int GetContentWidth()
 	{
 		return (int)(atlas.鲉驪術靳倪情癃占(sprite).須养錎扩圿麽噐罁 * scale);
 	}
 
-	public override int 靸鎝覇糪瘒祮秀囱()
+	public override int GetContentHeight()
 	{
 		return (int)(atlas.鲉驪術靳倪情癃占(sprite).搏蒳鸮续哃尊觬轄 * scale);
 	}

@@ -16,14 +16,14 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 		菀淙漠砏輿縜癭虡 = "";
 		if (groupIDs != null && groupIDs != "") {
 
-			壆廒葕彻馑漳搛劔.Print(壆廒葕彻馑漳搛劔.Prefix + groupIDs + NervousSystem.kGroupIDsLengthLabel + groupIDs.Length.ToString(), 0ul, 0u);
+			DeveloperConsole.Print(DeveloperConsole.Prefix + groupIDs + NervousSystem.kGroupIDsLengthLabel + groupIDs.Length.ToString(), 0ul, 0u);
 			var sourceNeuronGroupList = Constants.kSourceGroupListStart;
 	
 			string[] splittedString = groupIDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 			var alreadyProcessedNeurons = new List<uint>();
 			var separator = NervousSystem.kGroupIDDelimiter;
 			foreach (var rawGroupID in splittedString) {
-				var neuronGroupID = 恬竫吭鮋誘籫聥宵.ParseID(rawGroupID);
+				var neuronGroupID = Util.ParseID(rawGroupID);
 				// Repeated IDs are skipped, so "3,3,5" lists two groups and the separator goes in
 				// only from the second distinct entry on.
 				if (!alreadyProcessedNeurons.Contains(neuronGroupID)) {
@@ -38,19 +38,19 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 				}
 			}
 			sourceNeuronGroupList += NervousSystem.kGroupDelimiter;	
-			菀淙漠砏輿縜癭虡 = 菀淙漠砏輿縜癭虡 + Constants.kValue + 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(Constants.kStringFormat, false), new object[] { sourceNeuronGroupList });	
+			菀淙漠砏輿縜癭虡 = 菀淙漠砏輿縜癭虡 + Constants.kValue + Util.FormatPlaceholders(GameGui.Singleton.TranslateText(Constants.kStringFormat, false), new object[] { sourceNeuronGroupList });	
 		}
 
 		int geneCount = rIndices.GetIntValueOrDefault(Constants.kWriteGenomeCount, 0);
 		// A request that names one gene type but gives no count is treated as a single-gene write.
 		if (geneCount == 0 && rIndices.GetValueOrDefault(Constants.kWriteGenome3, "") != "") {
 			geneCount = 1;
-			壆廒葕彻馑漳搛劔.Print(Constants.kSingleGeneMessage, 0ul, 0u);
+			DeveloperConsole.Print(Constants.kSingleGeneMessage, 0ul, 0u);
 		}
 		// Stops with an error only when there is neither a gene count nor a group list, so a list
 		// alone still proceeds to store and apply.
 		if (geneCount == 0 && 菀淙漠砏輿縜癭虡 == "") {
-			壆廒葕彻馑漳搛劔.Print(Constants.kWriteGenomeError, 0ul, 0u);
+			DeveloperConsole.Print(Constants.kWriteGenomeError, 0ul, 0u);
 			return;
 		}
 
@@ -58,7 +58,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 		貲趑氉悷匟噙翌昽.weightTo = rIndices.GetIntValueOrDefault(Constants.kWeightToKey, 0);
 		貲趑氉悷匟噙翌昽.geneTable.Parse(rIndices.GetValueOrDefault(Constants.kGeneTableKey, ""));
 		貲趑氉悷匟噙翌昽.latentConstructionVariable = rIndices.GetFloatValueOrDefault(Constants.kLatentConstructionVariableKey, 0f);
-		貲趑氉悷匟噙翌昽.stamp = 恬竫吭鮋誘籫聥宵.湭櫽韍痳娹睸缯糬();
+		貲趑氉悷匟噙翌昽.stamp = Util.UnixSeconds();
 		貲趑氉悷匟噙翌昽.SetValue(rIndices.GetValueOrDefault(Constants.kWriteGenome2, ""));
 		byte[] genomeData = rIndices.GetBytes(Constants.kGenomeDataKey);
 		// Genome bytes are replaced only when the request carries them; otherwise the stored bytes
@@ -78,27 +78,27 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 		int weightTo = rIndices.GetIntValueOrDefault(Constants.kWeightToKey, 0);
 		if (geneCount == 1) {
 	        string targetGeneType = rIndices.GetValueOrDefault(Constants.kWriteGenome3, "").ToUpper();
-			壆廒葕彻馑漳搛劔.Print(Constants.kGeneTypeMessage + targetGeneType, 0ul, 0u);
+			DeveloperConsole.Print(Constants.kGeneTypeMessage + targetGeneType, 0ul, 0u);
 			NervousSystem.NeuronGroup adapter = NervousSystem.GetNeuronGroupByName(targetGeneType);
 			煻嫨鬪鶁渘栩鉰铮 = adapter;
 			if (adapter != null) {
 		    	if (targetGeneType == ConstantsBrain.kNumeFertilityID()) {
-		    		謦貴蘮枟飐颒蕒傚 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(Constants.kNumeFertilityText, false);
+		    		謦貴蘮枟飐颒蕒傚 = GameGui.Singleton.TranslateText(Constants.kNumeFertilityText, false);
 		    	} else if (targetGeneType == ConstantsBrain.kNumeFertilityWhenMaleID()) {
-		    		謦貴蘮枟飐颒蕒傚 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(Constants.kNumeFertilityWhenMaleText, false);
+		    		謦貴蘮枟飐颒蕒傚 = GameGui.Singleton.TranslateText(Constants.kNumeFertilityWhenMaleText, false);
 		    	} else if (targetGeneType == ConstantsBrain.kNumeLatentConstructionVariableID()) {
-	    			謦貴蘮枟飐颒蕒傚 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(蛞姘贡蓖溶唋臑娑 ? Constants.kFullGenomeText : NervousSystem.kLatentConstructionText, false);
+	    			謦貴蘮枟飐颒蕒傚 = GameGui.Singleton.TranslateText(蛞姘贡蓖溶唋臑娑 ? Constants.kFullGenomeText : NervousSystem.kLatentConstructionText, false);
 		    	} else if (targetGeneType.IndexOf(ConstantsCPP.kWeightFromID()) == 0) {
-					謦貴蘮枟飐颒蕒傚 = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(Constants.kWeightFromText, false), new object[] { adapter.GetDisplayName(), weightFrom.ToString(Constants.kNumberFormat, CultureInfo.InvariantCulture) });
+					謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(Constants.kWeightFromText, false), new object[] { adapter.GetDisplayName(), weightFrom.ToString(Constants.kNumberFormat, CultureInfo.InvariantCulture) });
 				} else if (targetGeneType.IndexOf(ConstantsCPP.kWeightToID()) == 0) {
-					謦貴蘮枟飐颒蕒傚 = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(Constants.kWeightToText, false), new object[] { adapter.GetDisplayName(), weightTo.ToString(Constants.kNumberFormat, CultureInfo.InvariantCulture) });
+					謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(Constants.kWeightToText, false), new object[] { adapter.GetDisplayName(), weightTo.ToString(Constants.kNumberFormat, CultureInfo.InvariantCulture) });
 				} else {
 					bool pAlreadyProcessed;
-					謦貴蘮枟飐颒蕒傚 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鍈谏鶽盒叾姇褴閶(NervousSystem.kGroupLookupPrefix + targetGeneType.ToLower(), false, out pAlreadyProcessed);
+					謦貴蘮枟飐颒蕒傚 = GameGui.Singleton.LookupText(NervousSystem.kGroupLookupPrefix + targetGeneType.ToLower(), false, out pAlreadyProcessed);
 					// With no localized entry for the group, the generic unknown-gene text is
 					// filled with the group name.
 					if (!pAlreadyProcessed) {
-						謦貴蘮枟飐颒蕒傚 = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(Constants.kUnknownGeneText, false), new object[] { Constants.kGroupListOpen + adapter.GetName() + NervousSystem.kGroupDelimiter });
+						謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(Constants.kUnknownGeneText, false), new object[] { Constants.kGroupListOpen + adapter.GetName() + NervousSystem.kGroupDelimiter });
 					}
 				}
 				Write(NervousSystem.WriteGenomeResult.Accepted, "");
@@ -111,7 +111,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 			return;
 		}
 
-		壆廒葕彻馑漳搛劔.Print(Constants.kWriteGenomeCountMessage + geneCount.ToString(), 0ul, 0u);
+		DeveloperConsole.Print(Constants.kWriteGenomeCountMessage + geneCount.ToString(), 0ul, 0u);
 		煻嫨鬪鶁渘栩鉰铮 = null;
 		string targetNeuronGroupList = Constants.kGroupListOpen;
 		var processedGroups = new List<NervousSystem.NeuronGroup>();
@@ -121,7 +121,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 			// A name with no group yields null; a second unknown name matches that null and is
 			// reported as a duplicate.
 			if (processedGroups.Contains(targetGroup)) {
-				壆廒葕彻馑漳搛劔.Print(geneType + Constants.kDuplicateGeneSuffix, 0ul, 0u);
+				DeveloperConsole.Print(geneType + Constants.kDuplicateGeneSuffix, 0ul, 0u);
 			} else {
 				processedGroups.Add(targetGroup);
 				煻嫨鬪鶁渘栩鉰铮 = targetGroup;
@@ -135,7 +135,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 		targetNeuronGroupList += NervousSystem.kGroupDelimiter;
 		// Cleared after the loop, so a multi-gene write leaves no single target set.
 		煻嫨鬪鶁渘栩鉰铮 = null;
-		謦貴蘮枟飐颒蕒傚 = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(Constants.kGeneListText, false), new object[] { targetNeuronGroupList });
+		謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(Constants.kGeneListText, false), new object[] { targetNeuronGroupList });
 		Write(NervousSystem.WriteGenomeResult.Accepted, "");
 	}
 }

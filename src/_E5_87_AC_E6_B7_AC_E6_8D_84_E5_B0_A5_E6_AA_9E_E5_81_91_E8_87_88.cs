@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+public partial class MainGameController : AccessoryBase
 {
     /// <summary>
     /// Looks up the texture's key in the source set, then returns the texture under the same key in
@@ -9,10 +9,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     /// key is missing from the target set. The reverse lookup scans the whole source dictionary. If
     /// the texture appears under several keys, the first one enumerated wins.
     /// </summary>
-    public Texture2D 雬杞垧旅瘪魷焤郋(Texture2D texture, 猇戧饡曖體琾鷗慿 sourceSet, 猇戧饡曖體琾鷗慿 targetSet)
+    public Texture2D SwapTextureSet(Texture2D texture, 猇戧饡曖體琾鷗慿 sourceSet, 猇戧饡曖體琾鷗慿 targetSet)
     {
-        Dictionary<string, Texture2D> sourceTextures = 蓙忄姹慽辇璹黏雑(sourceSet);
-        Dictionary<string, Texture2D> targetTextures = 蓙忄姹慽辇璹黏雑(targetSet);
+        Dictionary<string, Texture2D> sourceTextures = GetTextureSet(sourceSet);
+        Dictionary<string, Texture2D> targetTextures = GetTextureSet(targetSet);
         string key = null;
 
         foreach (KeyValuePair<string, Texture2D> entry in sourceTextures)
@@ -26,21 +26,21 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         if (key == null)
         {
-            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)sourceSet).ToString() + 妨顇鐳跢婊籆苭襓.旭嫨關肴蛞幫鳥唣(), true, 0U, 0U);
+            DeveloperConsole.PrintNotification(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)sourceSet).ToString() + 妨顇鐳跢婊籆苭襓.旭嫨關肴蛞幫鳥唣(), true, 0U, 0U);
             return null;
         }
         Texture2D result = null;
         if (!targetTextures.TryGetValue(key, out result))
         {
-            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)targetSet).ToString() + 蓀蕂煜沪驆疱闬繨.移雔禞倒樵涾浶噊(), true, 0U, 0U);
+            DeveloperConsole.PrintNotification(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)targetSet).ToString() + GameDefinitions.移雔禞倒樵涾浶噊(), true, 0U, 0U);
             return null;
         }
         return result;
     }
 
-    private void 驅軠髈忡奟紮穝擳(string values)
+    private void ParseLevelStats(string values)
     {
-        int[] stats = 恬竫吭鮋誘籫聥宵.碲簏烟桬猊挘擪聏(values);
+        int[] stats = Util.碲簏烟桬猊挘擪聏(values);
         // With fewer than six values, all six stats keep their old values. Values beyond the sixth
         // are ignored.
         if (stats.Length < 6)
@@ -63,19 +63,19 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             // -2.
             source.塋寭筚赛鄟裘嚻旹 = (int)amount;
         }
-        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(眬顠蹎楚莫褘擽璥, 逨敞鏣铧渮辜娊枻.躹汘鵔嗽淏錕錺剮() + amount.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + (source != null ? source.name : 椕聹琈洆徖扥徴臅.莁巄鳑脤麭閽锦瓹()) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + reason.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 1);
+        DeveloperConsole.PrintNotification(眬顠蹎楚莫褘擽璥, 逨敞鏣铧渮辜娊枻.躹汘鵔嗽淏錕錺剮() + amount.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + (source != null ? source.name : 椕聹琈洆徖扥徴臅.莁巄鳑脤麭閽锦瓹()) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + reason.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 1);
 
         ApplyDamageStep((int)amount, "", false, reason, true);
         裒着藮餴撁旚發僁(amount, source, (source != null) ? source.迚鮷筁漓萋獧婠咰 : null);
     }
 
-    public static void 鷉绍罃臬怿樤赿扎()
+    public static void ApplyLightSettings()
     {
         float kelvin = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.棤帟疃蹿鳜盗禿汩.GetInt();
         // Zero or negative values fall back to two fixed colours.
         if (kelvin > 0f)
         {
-            Color lightColor = 恬竫吭鮋誘籫聥宵.村鞱珳毫晿騭轐掚(kelvin);
+            Color lightColor = Util.村鞱珳毫晿騭轐掚(kelvin);
             // For channel values in 0..1 the square root raises green, e.g. 0.25 becomes 0.5.
             lightColor.g = Mathf.Pow(lightColor.g, 0.5f);
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = lightColor;
@@ -84,8 +84,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
         else
         {
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4285587455U);
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4290310143U);
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = Util.UIntToColor(4285587455U);
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Util.UIntToColor(4290310143U);
         }
         float intensityScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.襃羫藙袸巰蹀覇轂.粑訫匯鈕椨挢湌鱿();
         // The second light is always about 2.94 times brighter than the first. With a scale of 1,
@@ -97,13 +97,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     public void 蛇闤鳾貋燨錻硩标()
     {
         栣神莈紊舣喜軬邑(1U);
-        if (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
+        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
         {
             bool flag = (耡忞妇藃刄苨僛迢 & 32U) > 0U;
             bool flag2 = 糮痵迤辕弁熉矙魈;
             if (flag2 || flag)
             {
-                foreach (簍缁杵徱諷皓矁餠 unit in 化瞑鎛岣詑刻玓僎)
+                foreach (簍缁杵徱諷皓矁餠 unit in partInfos)
                 {
                     朒詽妞埊绖阝帽翘 part = unit.GetComponent<朒詽妞埊绖阝帽翘>();
                     if (part)
@@ -170,10 +170,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return !葉鹢潦袥煃忒蒭擞() && (((呿杰兹嘠遁洨璠袪 & 8U) <= 0U || (耡忞妇藃刄苨僛迢 & 1024U) <= 0U) && ((癔剱蜽雁颎欋呖塜.儅憨錅剁訋憤旘娞 & 16384U) <= 0U || (呿杰兹嘠遁洨璠袪 & 8U) > 0U) && (癔剱蜽雁颎欋呖塜.啞壋箆敒椐蹀餖繂 == null || !癔剱蜽雁颎欋呖塜.啞壋箆敒椐蹀餖繂.蚷暉騟菮盝韹榨誆) && 埙瀢摯拎楸鵌勦廚 > 0);
     }
 
-    public bool 趇槁埂鰬埜蚫缢色(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 state, string argument = "")
+    public bool SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫 state, string argument = "")
     {
         // The state is stored before the handler runs, and the method always returns true.
-        鼵嘊織喫羠閨畘讴 = state;
+        gameState = state;
         斴輿騙恗崇屦繊疻(state, argument);
         return true;
     }
@@ -186,10 +186,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
         // Only the first field is null-checked, but all four are released and cleared, so a second
         // call returns early.
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(庤耄嘤笽帓殀迒珚);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(炐弅狩蠢蓝啺苇腆);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(涂拲囓鐤胫胤坛謐);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(貌痦倭蜪铽曗銪舐);
+        GameGui.Singleton.凞雋澣卾旹墲刽齾(庤耄嘤笽帓殀迒珚);
+        GameGui.Singleton.凞雋澣卾旹墲刽齾(炐弅狩蠢蓝啺苇腆);
+        GameGui.Singleton.凞雋澣卾旹墲刽齾(涂拲囓鐤胫胤坛謐);
+        GameGui.Singleton.凞雋澣卾旹墲刽齾(貌痦倭蜪铽曗銪舐);
         庤耄嘤笽帓殀迒珚 = null;
         炐弅狩蠢蓝啺苇腆 = null;
         涂拲囓鐤胫胤坛謐 = null;
@@ -202,12 +202,12 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         劥宋賭竉冽绵醿塚.獅恂齣毘詤赲悗髀(1);
         if (shouldRegister)
         {
-            string text = 煶漟臿沉拼褳膠瘫.捁觫孙赾笥朠鏱鸉() + 劥宋賭竉冽绵醿塚.钛彈鐁竏莕僘藊緔() + 褦洭蓋砪噢厇褊項.稘蜂食贳餯钗骆歨() + reason;
-            if (戚訰弼婌爖婿击煻.Count > 0)
+            string text = 煶漟臿沉拼褳膠瘫.捁觫孙赾笥朠鏱鸉() + 劥宋賭竉冽绵醿塚.GetIntValue() + 褦洭蓋砪噢厇褊項.稘蜂食贳餯钗骆歨() + reason;
+            if (runningBars.Count > 0)
             {
-                text = text + 相讇倓眦詩唏訶錋.鸮境輤刏壃盻鱳燨() + 戚訰弼婌爖婿击煻[0].name;
+                text = text + 相讇倓眦詩唏訶錋.鸮境輤刏壃盻鱳燨() + runningBars[0].name;
             }
-            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(窡遐差驺罄泾翁餉, text, 1);
+            DeveloperConsole.PrintNotification(窡遐差驺罄泾翁餉, text, 1);
         }
         // The follow-up runs only when the state flips from true to false across the call above.
         if (shouldRegister && !髊稹湄叩硲弊顐峿())
@@ -220,7 +220,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
         foreach (鞪倃弙瑏钩謆具瀓 entry in 癔剱蜽雁颎欋呖塜.鏏縸疨溍蹖愸蒩勩)
         {
-            if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(entry.鄴餵懟鐈绫洤鷰枷, target.瀏肯盛壈鵖蛚馪耝, target.眊賾咢塗宧捽银矌) && 恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌((int)entry.敬鳹栙璩諹铦潟籦, 1, 45))
+            if (Util.IsInRange(entry.鄴餵懟鐈绫洤鷰枷, target.瀏肯盛壈鵖蛚馪耝, target.眊賾咢塗宧捽银矌) && Util.IsInRange((int)entry.敬鳹栙璩諹铦潟籦, 1, 45))
             {
                 return true;
             }
@@ -232,54 +232,54 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
     }
 
-    public void 洛搗霪啕榀矴膛杲(bool show)
+    public void ShowModeOverlay(bool show)
     {
-        if (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹 && 艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡)
+        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡)
         {
             return;
         }
-        嘡趟辋钩紐臫蔓蓙 topItem = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.蹍錕菛瀈氁驎镚柣);
-        嘡趟辋钩紐臫蔓蓙 bottomItem = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.囮醼娯嵢邌嵫汄脑);
+        嘡趟辋钩紐臫蔓蓙 topItem = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.蹍錕菛瀈氁驎镚柣);
+        嘡趟辋钩紐臫蔓蓙 bottomItem = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.囮醼娯嵢邌嵫汄脑);
         if (topItem == null || bottomItem == null)
         {
             return;
         }
-        if (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 & show)
+        if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 & show)
         {
-            show = (曼溦酥拶鈞帑昰脅() != null);
+            show = (GetSingleRunningBar() != null);
         }
         if (show)
         {
-            嘡趟辋钩紐臫蔓蓙 overlay = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.揭酦鵹鋧氤概堈坻);
+            嘡趟辋钩紐臫蔓蓙 overlay = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻);
             if (overlay == null)
             {
-                overlay = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.揭酦鵹鋧氤概堈坻, topItem.刱鏇槀幪陘鐤洒祀, (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? 檗冽鼥獶塢鵷麣忾.翌殉恔牗胋帨馥饼() : 朁郿梨霢蹕碣鋒鮇.螽泉哒鬋诧勅晹奰(), 甩逖桺奵苓錬鰻鹹, 1021U);
-                overlay.咛搧蟆碶啅達聏旯((艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? new Color(1f, 0.75f, 0.75f, 1f) : new Color(0.75f, 0.75f, 1f, 1f));
+                overlay = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, topItem.controlRect, (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? 檗冽鼥獶塢鵷麣忾.翌殉恔牗胋帨馥饼() : 朁郿梨霢蹕碣鋒鮇.螽泉哒鬋诧勅晹奰(), 甩逖桺奵苓錬鰻鹹, 1021U);
+                overlay.SetNormalColor((gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? new Color(1f, 0.75f, 0.75f, 1f) : new Color(0.75f, 0.75f, 1f, 1f));
             }
             else
             {
-                overlay.螆郎醼惒塽釫壍斈(true);
+                overlay.SetControlEnabled(true);
             }
-            overlay.刱鏇槀幪陘鐤洒祀 = topItem.刱鏇槀幪陘鐤洒祀;
+            overlay.controlRect = topItem.controlRect;
             // The overlay spans from the top item's top edge to the bottom item's bottom edge,
             // e.g. 100 to 180 gives a height of 80.
-            overlay.刱鏇槀幪陘鐤洒祀.height = bottomItem.刱鏇槀幪陘鐤洒祀.yMax - topItem.刱鏇槀幪陘鐤洒祀.yMin;
-            int neededWidth = overlay.textLayout.眇麫裇薻巜椑劸砱 + 8;
+            overlay.controlRect.height = bottomItem.controlRect.yMax - topItem.controlRect.yMin;
+            int neededWidth = overlay.textLayout.measuredWidth + 8;
             // Widens to the left so the right edge stays fixed, e.g. width 50 with a need of 70
             // shifts x left by 20.
-            if ((float)neededWidth > overlay.刱鏇槀幪陘鐤洒祀.width)
+            if ((float)neededWidth > overlay.controlRect.width)
             {
-                overlay.刱鏇槀幪陘鐤洒祀.x -= (float)neededWidth - overlay.刱鏇槀幪陘鐤洒祀.width;
-                overlay.刱鏇槀幪陘鐤洒祀.width = (float)neededWidth;
+                overlay.controlRect.x -= (float)neededWidth - overlay.controlRect.width;
+                overlay.controlRect.width = (float)neededWidth;
             }
         }
         else
         {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鄹谤鶿笎牄荚炄哑(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.揭酦鵹鋧氤概堈坻, false);
+            GameGui.Singleton.鄹谤鶿笎牄荚炄哑(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, false);
         }
         // The two items are hidden while the overlay shows, and shown again when it hides.
-        topItem.螆郎醼惒塽釫壍斈(!show);
-        bottomItem.螆郎醼惒塽釫壍斈(!show);
+        topItem.SetControlEnabled(!show);
+        bottomItem.SetControlEnabled(!show);
     }
 
     private bool 鄉隭童胱剞詃赔弚()
@@ -314,7 +314,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         璯甂馫饅勬翦紁飣();
         if (active)
         {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.噤掔魯鳧贋报塳嶕(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(揆猒蕙趄弶穏峦澭.民懎嗗琨卉鱇堀搎(), false), 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() / 2, 524288UL, 5f, 1053u, 25, 10, 繂瞁夎躖粢閁昃鳳.庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞);
+            GameGui.Singleton.ShowToast(GameGui.Singleton.TranslateText(揆猒蕙趄弶穏峦澭.民懎嗗琨卉鱇堀搎(), false), GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, UiCamera.GetViewWidth() / 2, 524288UL, 5f, 1053u, 25, 10, GameGui.ToastMode.疠桨鰄聳餤墩拊鉞);
         }
     }
 }

@@ -1,22 +1,22 @@
 using System.Collections.Generic;
 
-public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
+public partial class GameGui : UnityEngine.MonoBehaviour {
     private void 捊鬯諗矎鳅謊嘟眐(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
         // The bundle is stored even when null. The source is created only for a loaded bundle, and
         // the final call runs in either case.
-        臑渿龅羖琺弸鈽族 = bundle;
+        musicBundle = bundle;
         if (bundle != null) {
-            背剜圅僃汱曹梛嘋 = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
-            背剜圅僃汱曹梛嘋.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
-            壆廒葕彻馑漳搛劔.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
+            musicSource = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
+            musicSource.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
+            DeveloperConsole.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
             if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩()) {
-                壆廒葕彻馑漳搛劔.Print(抯笟銄惓昊鞻饨啵.各嬺踹槁寛唯蟞鏙(), 0ul, 0);
-                背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴());
-                背剜圅僃汱曹梛嘋.Play();
+                DeveloperConsole.Print(抯笟銄惓昊鞻饨啵.各嬺踹槁寛唯蟞鏙(), 0ul, 0);
+                musicSource.clip = (UnityEngine.AudioClip)musicBundle.LoadAsset(撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴());
+                musicSource.Play();
             }
-            壆廒葕彻馑漳搛劔.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
+            DeveloperConsole.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
         }
-        矌苁傍朝悩哬畵阭.顧釕鏏屪駻蹽瘘咰(1065u);
+        Singleton.UpdateGroup(1065u);
     }
 
     public 軸渭诟原塤嚙闈脣 GetSharedList() {
@@ -25,19 +25,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             return 入撫墓灾帆陃垦餻;
         }
         入撫墓灾帆陃垦餻 = new 軸渭诟原塤嚙闈脣(玉痥瞔鳫氨薠匓寒.鹔趏膊闦潍弄蒯辧(), -1, -1, 337, 320, false);
-        入撫墓灾帆陃垦餻.浍闇蚷鮶巅棿筷鏺(0.0f, 320.0f, 14.0f, 14.0f, 圀肂嫗铌襔嫸牧渿.嫙狛鯻瞨哤沯琬快(), 1.0f);
+        入撫墓灾帆陃垦餻.浍闇蚷鮶巅棿筷鏺(0.0f, 320.0f, 14.0f, 14.0f, MessageBoxLayout.嫙狛鯻瞨哤沯琬快(), 1.0f);
         return 入撫墓灾帆陃垦餻;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height, string text,
+    public 嘡趟辋钩紐臫蔓蓙 AddLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string text,
         UnityEngine.Color color, ulong flags = 0, uint layerId = 0) {
         if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0) {
-            text = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(text, false);
+            text = Singleton.TranslateText(text, false);
         }
 
         if (width == 0 || (flags & 恲豔鑜駅哨蹂埾漶) != 0) {
             flags |= 恲豔鑜駅哨蹂埾漶;
-            width = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
+            width = (int)Singleton.MeasureText(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
 
             // Low two bits choose the horizontal anchor. With 1, x is the right edge; with 2, it
             // is the centre. For example, width 60 with 2 moves x by 30.
@@ -47,10 +47,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             }
         }
         if (height == 0) {
-            height = (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).y;
+            height = (int)Singleton.MeasureText(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).y;
 
             // With 4, y is the vertical centre; with 8, it is the bottom edge.
-            switch (flags & 儯跺冁傼魝奌観濵) {
+            switch (flags & FlagVerticalAlignMask) {
                 case 4ul: y -= height / 2; break;
                 case 8ul: y -= height; break;
             }
@@ -63,43 +63,43 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, id, x,
             y, width, height, text, flags | 鏵鉣哢鸮椝虽皷殄, layerId);
 
-        label.咛搧蟆碶啅達聏旯(color);
-        隳驅隉惠匘磨蹈詺(label);
+        label.SetNormalColor(color);
+        AddElement(label);
 
         return label;
     }
 
-    public UnityEngine.Color GetElementColor(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
-        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
+    public UnityEngine.Color GetElementColor(GameDefinitions.UiElementId id) {
+        嘡趟辋钩紐臫蔓蓙 element = FindElement(id);
         // Magenta marks an unknown id.
-        return element == null ? UnityEngine.Color.magenta : element.黊縩矔画蟾徚跮锒();
+        return element == null ? UnityEngine.Color.magenta : element.GetNormalColor();
     }
 
-    public uint 徿辧鳅褨窯鶛碝莔() {
-        return 肂屶醒膒骉膵蔍穤;
+    public uint GetCurrentGroup() {
+        return currentGroup;
     }
 
     public void 鼯覚剉鹒櫲殷戵楳(UnityEngine.Rect rect, float thickness, UnityEngine.Color color) {
         鼯覚剉鹒櫲殷戵楳(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height, thickness, color);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddImage(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y, int width, int height,
+    public 嘡趟辋钩紐臫蔓蓙 AddImage(GameDefinitions.UiElementId id, int x, int y, int width, int height,
         圊恴幹脓粿吙啅樃 image, ulong flags = 0, uint layerId = 0) {
-        return 硸袞鞤呻轄颣創奖(id, x, y, width,
+        return CreateWindowControl(id, x, y, width,
             height, image, flags, layerId);
     }
 
-    public int GetElementTextWidth(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
-        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
-        return element == null ? 0 : (int)鎗鉭鷛為遐馦嘒绕(element.沍醰偻忓蟻垳無枋, element.缩賂壞哑貏遥藩斍).x;
+    public int GetElementTextWidth(GameDefinitions.UiElementId id) {
+        嘡趟辋钩紐臫蔓蓙 element = FindElement(id);
+        return element == null ? 0 : (int)MeasureText(element.沍醰偻忓蟻垳無枋, element.controlText).x;
     }
     public 嘡趟辋钩紐臫蔓蓙[] AddMenuColumn(int x, int y, int width, int height, string[] labels, string[] commands, UnityEngine.Color color, UnityEngine.Color selectedColor, ulong flags, uint layerId) {
         // i is not advanced after a removal, because the next entry has shifted into slot i.
         // commands must be at least as long as labels.
         for (int i = 0; i < labels.Length;) {
             if (commands[i] == "") {
-                labels = 恬竫吭鮋誘籫聥宵.彚聹趶魁擤焝滻檃(labels, i);
-                commands = 恬竫吭鮋誘籫聥宵.彚聹趶魁擤焝滻檃(commands, i);
+                labels = Util.彚聹趶魁擤焝滻檃(labels, i);
+                commands = Util.彚聹趶魁擤焝滻檃(commands, i);
             } else {
                 i++;
             }
@@ -109,7 +109,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             return null;
         }
 
-        嘡趟辋钩紐臫蔓蓙[] items = 缃哚煥抮頑艚酐匉(x, y, width, 0, height, labels, null, color, selectedColor, flags, layerId, 12);
+        嘡趟辋钩紐臫蔓蓙[] items = CreateButtonRow(x, y, width, 0, height, labels, null, color, selectedColor, flags, layerId, 12);
         for (int i = 0; i < items.Length; i++) {
             // Commands are matched to items by index, which relies on the filtered labels and
             // commands staying aligned.
@@ -119,7 +119,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return items;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, int x, int y,
+    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(GameDefinitions.UiElementId id, int x, int y,
         int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
         嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
             width, height, out rows, flags, layerId);
@@ -141,7 +141,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
                 rowItems.Add(index++);
             }
 
-            rows.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(source, rowItems.ToArray(), 0));
+            rows.瘝璆肸笚慦瞞懊媎(new GlyphPaletteRow(source, rowItems.ToArray(), 0));
             // ToArray has already copied the indices, so the buffer can be reused for the next
             // row.
             rowItems.Clear();
@@ -154,11 +154,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         UnityEngine.TextAsset asset = null;
         // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
         // is used as the fallback. The result is null if both fail.
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.摅齧緜頃羽垻秀湭 > 矌苁傍朝悩哬畵阭.馧嶰晛魠轌筒鎻挰) {
-            string assetPath = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
-            string text = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.陗螊阒珅靮瀣讵豖(assetPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+        if (簖袪偠粿遖壞哥県.AppInstance != null && 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue != null && 簖袪偠粿遖壞哥県.AppInstance.摅齧緜頃羽垻秀湭 > Singleton.馧嶰晛魠轌筒鎻挰) {
+            string assetPath = 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+            string text = 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue.FindAssetName(assetPath, AssetBundleIndex.AssetKind.挀洑鶪朢牦詘铯英);
             if (text != null) {
-                asset = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.挹駚蚕熦晜滒濁觔.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
+                asset = 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
                 if (asset != null) {
                     return asset;
                 }
@@ -168,90 +168,90 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         return asset;
     }
 
-    public void 锲腭豾猃麉瑾鵓圚(string prompt, string closeClick = "", string closeVoice = "", 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 closeWorkbench = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
+    public void ShowMessageBox(string prompt, string closeClick = "", string closeVoice = "", GameDefinitions.UiElementId closeWorkbench = GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, bool throwWorker = false) {
         // With a box already open, only the two texts are replaced; the size, the frame and any
         // button stay as they were.
-        if (鴗礦鴓糠輐郀虹矅 != 0) {
-            臖沾跳揿蔣瀛挊胇(prompt);
+        if (messageBoxGroup != 0) {
+            SetMessageBoxText(prompt);
             隁囩搈鷠枓経唾癀(closeClick);
             return;
         }
-        prompt = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(prompt, false);
+        prompt = Singleton.TranslateText(prompt, false);
 
-        鴗礦鴓糠輐郀虹矅 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(鴗礦鴓糠輐郀虹矅, throwWorker);
+        messageBoxGroup = 竢戧鶦萗藪浿咟眩++;
+        曙迮篿晈鋝鹋彏詋(messageBoxGroup, throwWorker);
 
-        const int boxWidth = 湗歕唤槡閆耏曮潵;
+        const int boxWidth = DefaultDialogWidth;
         int boxHeight = 100;
         // A button needs both non-empty text and a non-default id.
-        bool hasButton = closeVoice != "" && closeWorkbench != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳;
+        bool hasButton = closeVoice != "" && closeWorkbench != GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳;
         if (hasButton) {
             boxHeight += 40;
         }
 
         // Centred on screen. For example, a box height of 140 on a screen 600 high gives boxY =
         // 230.
-        int boxX = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
-        int boxY = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
+        int boxX = (UiCamera.GetViewWidth() - boxWidth) / 2;
+        int boxY = (UiCamera.GetViewHeight() - boxHeight) / 2;
         int innerX = boxX + 4;
         int innerY = boxY + 4 + 36;
         int innerWidth = boxWidth - 8;
         int innerHeight = 30;
 
-        矌苁傍朝悩哬畵阭.霋瀲笐鯋趣灒輪荂(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, 矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺, 0ul, 肂屶醒膒骉膵蔍穤);
+        Singleton.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, Singleton.僖榊飝慀鶅森挘摺, 0ul, currentGroup);
         prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
-        騡齦烗徎鰍攵鸭骺 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, 肂屶醒膒骉膵蔍穤));
-        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
+        騡齦烗徎鰍攵鸭骺 = AddElement(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, currentGroup));
+        AddFrame(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, GameDefinitions.Defs.汘悹钎女睮赲夗莌, 0, currentGroup);
         // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
         innerX += 4;
         innerY += 4;
         innerWidth -= 8;
         innerHeight -= 8;
-        螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.它辧礋骐閇殩諡慧, 0, 肂屶醒膒骉膵蔍穤);
-        瀡泎餶檦勆惢登犴 = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.汘悹钎女睮赲夗莌, 0, 肂屶醒膒骉膵蔍穤);
-        劗杍鼇服寈宧瘎鈖 = 觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱, 524294, 肂屶醒膒骉膵蔍穤);
-        甉阊嬀蹡摐跈籇勱 = 隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, 肂屶醒膒骉膵蔍穤));
-        甉阊嬀蹡摐跈籇勱.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
+        CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, GameDefinitions.Defs.它辧礋骐閇殩諡慧, 0, currentGroup);
+        瀡泎餶檦勆惢登犴 = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, GameDefinitions.Defs.汘悹钎女睮赲夗莌, 0, currentGroup);
+        劗杍鼇服寈宧瘎鈖 = AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", GameDefinitions.Defs.鯿各瓺宎綞礐躏晱, 524294, currentGroup);
+        甉阊嬀蹡摐跈籇勱 = AddElement(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, currentGroup));
+        甉阊嬀蹡摐跈籇勱.SetNormalColor(GameDefinitions.Defs.喂篏缛名頩暩娗咭);
         if (hasButton) {
-            string translatedButtonText = 矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(closeVoice, false);
+            string translatedButtonText = Singleton.TranslateText(closeVoice, false);
             // The button is twice the text width, capped at the box width. At boxY+98 with height
             // 25 it fits within the 140 px box.
-            int buttonWidth = 2 * (int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0, translatedButtonText).x;
+            int buttonWidth = 2 * (int)Singleton.MeasureText(0, translatedButtonText).x;
             if (buttonWidth > boxWidth) {
                 buttonWidth = boxWidth;
             }
-            嘡趟辋钩紐臫蔓蓙 button = 嶠睄蕷騦噞刑沈截(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, 肂屶醒膒骉膵蔍穤);
-            button.際刌鎓橖攲若訲跠 = 矌苁傍朝悩哬畵阭.鴝髗尓蛈齹菇穐掎;
+            嘡趟辋钩紐臫蔓蓙 button = AddButton(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, currentGroup);
+            button.際刌鎓橖攲若訲跠 = Singleton.鴝髗尓蛈齹菇穐掎;
         }
 
         氬簪嗡縑捒泄毥揬 = innerWidth;
         騠蹿渁闰罓匧祡忞 = false;
     }
 
-    public void 幓箥囸碾砹啁棓鈼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, string text) {
-        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
+    public void 幓箥囸碾砹啁棓鈼(GameDefinitions.UiElementId id, string text) {
+        嘡趟辋钩紐臫蔓蓙 element = FindElement(id);
         if (element == null) {
             return;
         }
-        element.敾煇籠腝箏纤堻银(text);
+        element.SetText(text);
     }
 
     private void RemoveElementAt(int index, string reason) {
         // Focus is cleared before removal so that it never refers to an element that is no longer
         // in the list.
-        if (踦墥媣子陝锎揣怪 != null && ReferenceEquals(踦墥媣子陝锎揣怪, 挥棊徇贂墺詸錟艴[index])) {
-            藑翖戢洤蔒緋鑒簸(null, false);
+        if (focusElement != null && ReferenceEquals(focusElement, uiElements[index])) {
+            SetFocus(null, false);
         }
 
-        挥棊徇贂墺詸錟艴.RemoveAt(index);
+        uiElements.RemoveAt(index);
     }
 
-    public bool IsElementEnabled(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id) {
-        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(id);
+    public bool IsElementEnabled(GameDefinitions.UiElementId id) {
+        嘡趟辋钩紐臫蔓蓙 element = FindElement(id);
         return element != null && element.媯笤镳斻粍豜掬繸;
     }
 
-    public void 屢闽疤僴淅礫嶰塇(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] ids, int x, int y, int width, int height, string[] labels, UnityEngine.Color color,
+    public void 屢闽疤僴淅礫嶰塇(GameDefinitions.UiElementId[] ids, int x, int y, int width, int height, string[] labels, UnityEngine.Color color,
         ulong flags = 0, uint layerId = 0) {
         // Rounding each edge rather than each width makes the widths add up exactly to width.
         // Example: width 100 with 3 ids gives edges 0, 33, 67, 100 and widths 33, 34, 33. labels
@@ -260,7 +260,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         float position = x;
         for (int i = 0; i < ids.Length; i++) {
             int left = UnityEngine.Mathf.RoundToInt(position);
-            矌苁傍朝悩哬畵阭.馎蕨祶凬惌赮牠馀(ids[i], left, y, UnityEngine.Mathf.RoundToInt(position + step) - left, height, labels[i], color, false, (肞蝲株砍腉吪曦猕) | flags, layerId);
+            Singleton.馎蕨祶凬惌赮牠馀(ids[i], left, y, UnityEngine.Mathf.RoundToInt(position + step) - left, height, labels[i], color, false, (肞蝲株砍腉吪曦猕) | flags, layerId);
             position += step;
         }
     }
@@ -272,7 +272,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         }
 
         簛鍏鰿阎挱绛奪嗛 layout = null;
-        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(flags);
+        朁郿梨霢蹕碣鋒鮇 font = GetFont(flags);
 
         // The font path is used only when the text lacks the marker string; otherwise the text is
         // measured as a single block and maxWidth is not applied.
@@ -288,24 +288,24 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
                 // itself.
                 if ((flags & 蔄抈鄅螚榊胣卺袸) != 0) {
                     UnityEngine.Vector2 size = font.桟欬鈏善羽燊逶曌(衸郜菠塭含聾碩扽.闽蕰篡惜濆塳袃欭());
-                    layout.冹蓔轃鏱搖焋潄痟 = (int)size.y;
+                    layout.measuredHeight = (int)size.y;
                 }
             }
         } else {
             layout = new 簛鍏鰿阎挱绛奪嗛();
-            layout.壢蕔冚讻壽瞪紑碩 = text;
+            layout.layoutText = text;
             layout.戅庲辻峓禤墧鞂葺 = flags;
-            UnityEngine.Vector2 size = 鎗鉭鷛為遐馦嘒绕(flags, text);
-            layout.眇麫裇薻巜椑劸砱 = (int)size.x;
-            layout.冹蓔轃鏱搖焋潄痟 = (int)size.y;
+            UnityEngine.Vector2 size = MeasureText(flags, text);
+            layout.measuredWidth = (int)size.x;
+            layout.measuredHeight = (int)size.y;
             if ((flags & 蔄抈鄅螚榊胣卺袸) != 0) {
-                size = 鎗鉭鷛為遐馦嘒绕(flags, 衸郜菠塭含聾碩扽.闽蕰篡惜濆塳袃欭());
-                layout.冹蓔轃鏱搖焋潄痟 = (int)size.y;
+                size = MeasureText(flags, 衸郜菠塭含聾碩扽.闽蕰篡惜濆塳袃欭());
+                layout.measuredHeight = (int)size.y;
             }
         }
 
         if (layout != null) {
-            layout.郃媁弌订帚潴鍩焎 = tag;
+            layout.layoutColorId = tag;
             layout.袋僱篏摴肒賲鑾抪 = maxWidth;
         }
 
@@ -318,21 +318,21 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         // Wraps from the last focusable element back to the first; for example, index 2 of 3
         // becomes 0. The list must not be empty, or the modulo divides by zero.
         focusIndex = (focusIndex + 1) % focusable.Count;
-        藑翖戢洤蔒緋鑒簸(focusable[focusIndex], false);
+        SetFocus(focusable[focusIndex], false);
     }
 
     private void 秌初貛秲戬宐澑屯() {
         int activeCount = 0;
         int i = 0;
-        float deltaTime = 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-        while (i < 挥棊徇贂墺詸錟艴.Count) {
-            嘡趟辋钩紐臫蔓蓙 element = 挥棊徇贂墺詸錟艴[i];
+        float deltaTime = Util.DeltaTime();
+        while (i < uiElements.Count) {
+            嘡趟辋钩紐臫蔓蓙 element = uiElements[i];
 
             if (element.primaryAnimation != null && !element.primaryAnimation.State.Finished) {
                 element.primaryAnimation.Update(deltaTime, false);
 
-                element.刱鏇槀幪陘鐤洒祀.x = element.primaryAnimation.鉩矦詣袏复钪啴擘().x;
-                element.刱鏇槀幪陘鐤洒祀.y = element.primaryAnimation.鉩矦詣袏复钪啴擘().y;
+                element.controlRect.x = element.primaryAnimation.GetCurrentVector2().x;
+                element.controlRect.y = element.primaryAnimation.GetCurrentVector2().y;
 
                 activeCount++;
 
@@ -347,7 +347,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             if (element.牶隆吢呡铖鸣鱷甹 != null && !element.牶隆吢呡铖鸣鱷甹.State.Finished) {
                 element.牶隆吢呡铖鸣鱷甹.Update(deltaTime, false);
                 element.normalColorSource = null;
-                element.咛搧蟆碶啅達聏旯((UnityEngine.Color)element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
+                element.SetNormalColor((UnityEngine.Color)element.牶隆吢呡铖鸣鱷甹.GetCurrentVector4());
 
                 activeCount++;
 
@@ -359,7 +359,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
             if (element.匛颯黂踢僊墵咉蚙 != null && !element.匛颯黂踢僊墵咉蚙.State.Finished) {
                 element.匛颯黂踢僊墵咉蚙.Update(deltaTime, false);
-                element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
+                element.floatTweenValue = element.匛颯黂踢僊墵咉蚙.GetCurrentFloat();
 
                 activeCount++;
 
@@ -375,7 +375,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         }
 
         if (activeCount > 0) {
-            鐸底薊鐊扭軔掣霋();
+            ResetHover();
             肿蘅獈祪掴漩楶舺();
         }
     }

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 
-public class 綾胳騒慇焌玱篖芌
+public class LazyMaterial
 {
     public const int 搢袽裲痲啞垕碇犔 = 4491;
     public const char 讈胓悺齨覕嵧彧渽 = '\t';
@@ -19,7 +19,7 @@ public class 綾胳騒慇焌玱篖芌
     private string resourcePath;
     private bool loadFailed;
 
-    public Material 粳箴薚旝泞脙堝鈀()
+    public Material GetMaterial()
     {
         if (this.loadFailed)
         {
@@ -33,22 +33,22 @@ public class 綾胳騒慇焌玱篖芌
         this.loadFailed = (this.cachedMaterial == null);
         if (this.loadFailed)
         {
-            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(溽輯賖吖羐懶枆凳.艧崕呂崪槞愖猖麮() + this.resourcePath);
+            GameLog.LogErrorMessage(溽輯賖吖羐懶枆凳.艧崕呂崪槞愖猖麮() + this.resourcePath);
         }
         return this.cachedMaterial;
     }
 
-    public string 惫屦貂鞲鞺燠綻螎()
+    public string GetResourcePath()
     {
         return this.resourcePath;
     }
 
-    public 綾胳騒慇焌玱篖芌(string path)
+    public LazyMaterial(string path)
     {
         this.cachedMaterial = null;
         this.loadFailed = false;
         this.resourcePath = path;
-        ItemRegistry.糳缌蕒蝘贏冶欱霸.夰麦坖艿蓗玳襭僠(this);
+        ItemRegistry.糳缌蕒蝘贏冶欱霸.AddMaterial(this);
     }
 
     public static string 婺搆擘鍬牎胲嘳蘹(string encoded)

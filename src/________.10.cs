@@ -3,25 +3,25 @@ using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
 
-public partial class 恬竫吭鮋誘籫聥宵
+public partial class Util
 {
-	public static 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄 愈痙叇倖詈猊霦驯(string text)
+	public static GameDefinitions.礊樣遲虯庒鲌颎恄 愈痙叇倖詈猊霦驯(string text)
 	{
 		// The first check takes priority, so text containing both markers gets the first result.
-		蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄 result;
+		GameDefinitions.礊樣遲虯庒鲌颎恄 result;
 		if (text.Contains(濧縌忿樹茀榵臑渴.頗蠝粌騕逕郐骬馶()))
 		{
-			result = 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄.鞫譏耨菀饼魨鐇瘟;
+			result = GameDefinitions.礊樣遲虯庒鲌颎恄.鞫譏耨菀饼魨鐇瘟;
 		}
 		else
 		{
 			if (text.Contains(顇媟返烾淠蘫泆輊.旇鄛肴高纸忲尅糗()))
 			{
-				result = 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄.雮鬛歺苊搔艹廭瞻;
+				result = GameDefinitions.礊樣遲虯庒鲌颎恄.雮鬛歺苊搔艹廭瞻;
 			}
 			else
 			{
-				result = 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄.可曼敪曌崕鎷搻菊;
+				result = GameDefinitions.礊樣遲虯庒鲌颎恄.可曼敪曌崕鎷搻菊;
 			}
 		}
 		return result;
@@ -35,7 +35,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 	}
 
-	public static bool 蒇螏嫇瞽帾艙緌缷(Rect first, Rect second)
+	public static bool RectsOverlap(Rect first, Rect second)
 	{
 		float firstRight = first.x + first.width;
 		float firstBottom = first.y + first.height;
@@ -61,12 +61,12 @@ public partial class 恬竫吭鮋誘籫聥宵
 	/// <summary>
 	/// Whether the rectangle overlaps the one at x, y of the given size.
 	/// </summary>
-	public static bool 蒇螏嫇瞽帾艙緌缷(Rect first, float x, float y, float width, float height)
+	public static bool RectsOverlap(Rect first, float x, float y, float width, float height)
 	{
-		return 蒇螏嫇瞽帾艙緌缷(first, new Rect(x, y, width, height));
+		return RectsOverlap(first, new Rect(x, y, width, height));
 	}
 
-	public static bool 瓁讣綕制緗鹞躽僇(string text, out double value)
+	public static bool TryParseDouble(string text, out double value)
 	{
 		return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 	}
@@ -75,7 +75,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		if (exception.ToString().Contains(蒎暓箕惠逘怿瞻妬.潈鐲熱輄鈒筷劻芉()))
 		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(趴篕螯桎掤齭癦钽.擇勳籫菔惉錘燍昙(), true, 0u, 0u);
+			DeveloperConsole.PrintNotification(TimerEntry.擇勳籫菔惉錘燍昙(), true, 0u, 0u);
 		}
 		// This always returns false, even when the exception matches.
 		return false;
@@ -99,7 +99,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return result;
 	}
 
-	public static void 畓覲颲茜讜儬囡贾()
+	public static void SavePrefs()
 	{
 		PlayerPrefs.Save();
 	}
@@ -117,10 +117,10 @@ public partial class 恬竫吭鮋誘籫聥宵
 	public static bool 恒巏羽坙妒笅衖疉(string text)
 	{
 		double parsed;
-		return 恬竫吭鮋誘籫聥宵.瓁讣綕制緗鹞躽僇(text, out parsed);
+		return Util.TryParseDouble(text, out parsed);
 	}
 
-	public static string[] 蹯凷遺讠鮏融葘愇(string text)
+	public static string[] SplitOnSemicolons(string text)
 	{
 		List<string> pieces = new List<string>();
 		bool inQuotes = false;
@@ -161,10 +161,10 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return pieces.ToArray();
 	}
 
-	public static void 駔箕謣桔蠸娷铌锜(string name, string content)
+	public static void StoreValue(string name, string content)
 	{
-		string key = 恬竫吭鮋誘籫聥宵.黨艭袅畏壭槂妐槕(name);
-		string value = 恬竫吭鮋誘籫聥宵.鸴左娒滔祌各簀蓄(content);
+		string key = Util.黨艭袅畏壭槂妐槕(name);
+		string value = Util.鸴左娒滔祌各簀蓄(content);
 		PlayerPrefs.SetString(key, value);
 	}
 
@@ -172,7 +172,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		// Returns a factor between (100 - percent) / 100 and (100 + percent) / 100. For example,
 		// 10 gives roughly 0.9 to 1.1.
-		return 0.01f * 怣鏷鎲焰迿轔髚幑(100f - percent, 100f + percent);
+		return 0.01f * RandomFloat(100f - percent, 100f + percent);
 	}
 
 	public static void 闇桻除髻耉沚蟅校(ref float value, float minimum)
@@ -191,7 +191,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 	}
 
-	public static bool 勡妻瘝扟濨踗醁巁(string text, out ulong value)
+	public static bool TryParseULong(string text, out ulong value)
 	{
 		return ulong.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
 	}
@@ -212,7 +212,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static string 踑鸎僬赫鈣绢艂蔹()
 	{
-		return 恬竫吭鮋誘籫聥宵.荝糝杸翺癉蘰釬赞("攧维苭囧遀娳糗");
+		return Util.荝糝杸翺癉蘰釬赞("攧维苭囧遀娳糗");
 	}
 
 	public static int 倖盅澅袞痍弽癞骻(float value)
@@ -242,7 +242,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static void 鏕誖鬵嗯诡臡恩缉(string text)
 	{
-		恬竫吭鮋誘籫聥宵.岻饌橶曨稂鸭鵞江 += text;
+		Util.岻饌橶曨稂鸭鵞江 += text;
 	}
 
 	public static List<object> 燘蝦缬尲傱钞誣縥(IDictionary<string, object> dictionary, string key)
@@ -272,16 +272,16 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 	}
 
-	public static uint 痝鹱菢睮漆塐巯藁(Color color)
+	public static uint ColorToUInt(Color color)
 	{
 		int red = (int)(color.r * 255f);
-		硞頪镤絚瞋剸攘衤(ref red, 0, 255);
+		ClampToRange(ref red, 0, 255);
 		int green = (int)(color.g * 255f);
-		硞頪镤絚瞋剸攘衤(ref green, 0, 255);
+		ClampToRange(ref green, 0, 255);
 		int blue = (int)(color.b * 255f);
-		硞頪镤絚瞋剸攘衤(ref blue, 0, 255);
+		ClampToRange(ref blue, 0, 255);
 		int alpha = (int)(color.a * 255f);
-		硞頪镤絚瞋剸攘衤(ref alpha, 0, 255);
+		ClampToRange(ref alpha, 0, 255);
 		// Red goes in the low byte and alpha in the high byte. For example, opaque red packs to
 		// 0xFF0000FF.
 		return (uint)(red | green << 8 | blue << 16 | alpha << 24);
@@ -292,11 +292,11 @@ public partial class 恬竫吭鮋誘籫聥宵
 		// Values shorter than 16 characters are padded to at least 16 before encryption.
 		if (value.Length < 16)
 		{
-			value = value + 相讇倓眦詩唏訶錋.灙恉桢綪琻銎坷焝() + 恬竫吭鮋誘籫聥宵.枠钐籔熹篦韟韗櫟(16 - value.Length);
+			value = value + 相讇倓眦詩唏訶錋.灙恉桢綪琻銎坷焝() + Util.枠钐籔熹篦韟韗櫟(16 - value.Length);
 		}
 		// The key includes the device identifier, so a stored value only decrypts on the same
 		// device.
-		return 恬竫吭鮋誘籫聥宵.已鬽鹾嬶畄恩捊噞(value, 婸鳏軂告耯弦醆唨.榞猝觛滴懠淵坁鮊() + SystemInfo.deviceUniqueIdentifier);
+		return Util.已鬽鹾嬶畄恩捊噞(value, 婸鳏軂告耯弦醆唨.榞猝觛滴懠淵坁鮊() + SystemInfo.deviceUniqueIdentifier);
 	}
 
 	public static void 奯挥塦铲儺箐砳捄(ref uint flags, uint mask, bool set)
@@ -311,12 +311,12 @@ public partial class 恬竫吭鮋誘籫聥宵
 		}
 	}
 
-	public static void 褛硧湆鍜汈敲軏迷(bool condition)
+	public static void AssertTrue(bool condition)
 	{
 		if (!condition)
 		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(翄绯凬幦爬鏡妦橣.鈡牴枡垛駯峽鐽粠(), true, 0u, 0u);
-			壆廒葕彻馑漳搛劔.PrintStackTrace("", 0u, 0u);
+			DeveloperConsole.PrintNotification(翄绯凬幦爬鏡妦橣.鈡牴枡垛駯峽鐽粠(), true, 0u, 0u);
+			DeveloperConsole.PrintStackTrace("", 0u, 0u);
 		}
 	}
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class 顓妙隶枇恑毈嫠玗
+public class MarkerList
 {
 
 	public static string 燍縹鰖蜧灇梌覡砖()
@@ -30,13 +30,13 @@ public class 顓妙隶枇恑毈嫠玗
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public void 鷧籾幭黕頌筣藬暎(string prefix, bool enabled)
+	public void EnableMarkersByPrefix(string prefix, bool enabled)
 	{
-		for (int i = 0; i < this.蚦嶭鐏檭畣僤椘轛.Count; i++)
+		for (int i = 0; i < this.markerEntries.Count; i++)
 		{
-			if (this.蚦嶭鐏檭畣僤椘轛[i].嚕滜眱阺庛踼鞍浆.IndexOf(prefix) == 0)
+			if (this.markerEntries[i].嚕滜眱阺庛踼鞍浆.IndexOf(prefix) == 0)
 			{
-				this.蚦嶭鐏檭畣僤椘轛[i].揺绶毃旺罫泼挝陛 = enabled;
+				this.markerEntries[i].揺绶毃旺罫泼挝陛 = enabled;
 			}
 		}
 	}
@@ -46,13 +46,13 @@ public class 顓妙隶枇恑毈嫠玗
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public 铩炆叾郇鞊藠唚栔 髵毕鶲綑鎒豧帟雀(string prefix)
+	public 铩炆叾郇鞊藠唚栔 FindMarkerByPrefix(string prefix)
 	{
-		for (int i = 0; i < this.蚦嶭鐏檭畣僤椘轛.Count; i++)
+		for (int i = 0; i < this.markerEntries.Count; i++)
 		{
-			if (this.蚦嶭鐏檭畣僤椘轛[i].嚕滜眱阺庛踼鞍浆.IndexOf(prefix) == 0)
+			if (this.markerEntries[i].嚕滜眱阺庛踼鞍浆.IndexOf(prefix) == 0)
 			{
-				return this.蚦嶭鐏檭畣僤椘轛[i];
+				return this.markerEntries[i];
 			}
 		}
 		return null;
@@ -103,7 +103,7 @@ public class 顓妙隶枇恑毈嫠玗
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public 顓妙隶枇恑毈嫠玗()
+	public MarkerList()
 	{
 	}
 
@@ -119,14 +119,14 @@ public class 顓妙隶枇恑毈嫠玗
 		return new string(array);
 	}
 
-	public void 禉鐌闝荐襙爖紜馈(铩炆叾郇鞊藠唚栔 entry)
+	public void AddMarker(铩炆叾郇鞊藠唚栔 entry)
 	{
-		if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null && 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.eulerAngles.x != 0f)
+		if (MainGameController.ActiveController != null && MainGameController.ActiveController.transform.eulerAngles.x != 0f)
 		{
-			entry.磸鸼澧戡孞鑊种硠 = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformPoint(entry.磸鸼澧戡孞鑊种硠);
-			entry.厭溆膭窒蒨窷贑蜓 = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.transform.TransformDirection(entry.厭溆膭窒蒨窷贑蜓);
+			entry.磸鸼澧戡孞鑊种硠 = MainGameController.ActiveController.transform.TransformPoint(entry.磸鸼澧戡孞鑊种硠);
+			entry.厭溆膭窒蒨窷贑蜓 = MainGameController.ActiveController.transform.TransformDirection(entry.厭溆膭窒蒨窷贑蜓);
 		}
-		this.蚦嶭鐏檭畣僤椘轛.Add(entry);
+		this.markerEntries.Add(entry);
 	}
 
 	public static string 綳涹舳椥涧燕碖燃()
@@ -134,13 +134,13 @@ public class 顓妙隶枇恑毈嫠玗
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public 铩炆叾郇鞊藠唚栔 釦饲噜蘜曁堌翶逵(string name)
+	public 铩炆叾郇鞊藠唚栔 FindMarker(string name)
 	{
-		for (int i = 0; i < this.蚦嶭鐏檭畣僤椘轛.Count; i++)
+		for (int i = 0; i < this.markerEntries.Count; i++)
 		{
-			if (this.蚦嶭鐏檭畣僤椘轛[i].嚕滜眱阺庛踼鞍浆 == name)
+			if (this.markerEntries[i].嚕滜眱阺庛踼鞍浆 == name)
 			{
-				return this.蚦嶭鐏檭畣僤椘轛[i];
+				return this.markerEntries[i];
 			}
 		}
 		return null;
@@ -171,9 +171,9 @@ public class 顓妙隶枇恑毈嫠玗
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public void 圜覂桳蓗恲姌沍婪()
+	public void ClearMarkers()
 	{
-		this.蚦嶭鐏檭畣僤椘轛.Clear();
+		this.markerEntries.Clear();
 	}
 
 	public static string 苸咫簜嶴軻昗餒翓()
@@ -186,13 +186,13 @@ public class 顓妙隶枇恑毈嫠玗
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public void 圵梣鵎摥唣罺鷅诨(bool remove, float time)
+	public void TickMarkers(bool remove, float time)
 	{
-		for (int i = 0; i < this.蚦嶭鐏檭畣僤椘轛.Count; i++)
+		for (int i = 0; i < this.markerEntries.Count; i++)
 		{
-			if (this.蚦嶭鐏檭畣僤椘轛[i].淡矞篿莟釷鶤辵设(time) & remove)
+			if (this.markerEntries[i].淡矞篿莟釷鶤辵设(time) & remove)
 			{
-				this.蚦嶭鐏檭畣僤椘轛.RemoveAt(i);
+				this.markerEntries.RemoveAt(i);
 				i--;
 			}
 		}
@@ -208,7 +208,7 @@ public class 顓妙隶枇恑毈嫠玗
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public List<铩炆叾郇鞊藠唚栔> 蚦嶭鐏檭畣僤椘轛 = new List<铩炆叾郇鞊藠唚栔>();
+	public List<铩炆叾郇鞊藠唚栔> markerEntries = new List<铩炆叾郇鞊藠唚栔>();
 
 	public const int 粭葿塕璿鳱摙奄桾 = 1203;
 
@@ -218,5 +218,5 @@ public class 顓妙隶枇恑毈嫠玗
 
 	public const float 鸧昈藲官沀裍槯刐 = 1.6f;
 
-	public static 顓妙隶枇恑毈嫠玗 鞷潼龛幆砒蓙遛蒪 = new 顓妙隶枇恑毈嫠玗();
+	public static MarkerList 鞷潼龛幆砒蓙遛蒪 = new MarkerList();
 }

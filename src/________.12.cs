@@ -1,51 +1,51 @@
 using System;
 using UnityEngine;
 
-public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
+public partial class TabPanel : MonoBehaviour
 {
     /// <summary>
     /// Builds the side panel for the selected tab and current mode. It colours the tab strip,
     /// computes a shared grid, and lays out rows top-down with y as the running cursor. It then
     /// runs the closing refresh steps. Exceptions are caught and reported, never rethrown.
     /// </summary>
-    public void 凑噕蛌鰙贅嵴犢葚()
+    public void RebuildPanel()
     {
         try
         {
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(510);
+            GameLog.RecordCode(510);
             // Highlight the selected tab in green and give the others the default colours. Tabs
             // the lookup cannot find are skipped.
-            foreach (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 tabType in 萖縍訖萅翩咉喉汏)
+            foreach (GameDefinitions.UiElementId tabType in TabIds)
             {
-                嘡趟辋钩紐臫蔓蓙 tab = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(tabType);
+                嘡趟辋钩紐臫蔓蓙 tab = GameGui.Singleton.FindElement(tabType);
                 if (tab != null)
                 {
-                    tab.忍露柉厹濽剢騿腼 = tabType == 鍲橏儯螂怊鐨箼熔 ? Color.green : 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶;
-                    tab.咛搧蟆碶啅達聏旯(tabType == 鍲橏儯螂怊鐨箼熔 ? Color.green : 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭);
+                    tab.hoverTint = tabType == CurrentTab ? Color.green : GameDefinitions.Defs.硵渂箟斁嵌镮璽苶;
+                    tab.SetNormalColor(tabType == CurrentTab ? Color.green : GameDefinitions.Defs.喂篏缛名頩暩娗咭);
                 }
             }
-            嘡趟辋钩紐臫蔓蓙 panel = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.雯犿騥関倛场斁帹);
+            嘡趟辋钩紐臫蔓蓙 panel = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.雯犿騥関倛场斁帹);
             // Inset the panel rect by the margin on every side, and keep 35 extra px free at the
             // bottom. Example: rect (10, 20, 300, 400) with margin 5 gives left 15, top 25, width
             // 290, height 400 - 10 - 35 = 355.
-            int left = (int)panel.刱鏇槀幪陘鐤洒祀.x + 覙媸巿騘嗿誉窵恄;
-            int top = (int)panel.刱鏇槀幪陘鐤洒祀.y + 覙媸巿騘嗿誉窵恄;
-            int width = (int)panel.刱鏇槀幪陘鐤洒祀.width - 2 * 覙媸巿騘嗿誉窵恄;
-            int height = (int)panel.刱鏇槀幪陘鐤洒祀.height - 2 * 覙媸巿騘嗿誉窵恄 - 35;
+            int left = (int)panel.controlRect.x + 覙媸巿騘嗿誉窵恄;
+            int top = (int)panel.controlRect.y + 覙媸巿騘嗿誉窵恄;
+            int width = (int)panel.controlRect.width - 2 * 覙媸巿騘嗿誉窵恄;
+            int height = (int)panel.controlRect.height - 2 * 覙媸巿騘嗿誉窵恄 - 35;
             // The selected tab must be in the tab list. Otherwise IndexOf returns -1, the header
             // lookup below throws, and the catch handles it.
-            int typeIndex = Array.IndexOf(萖縍訖萅翩咉喉汏, 鍲橏儯螂怊鐨箼熔);
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(1027u);
-            Color textColor = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶;
+            int typeIndex = Array.IndexOf(TabIds, CurrentTab);
+            GameGui.Singleton.其攀壹綕钄痏钢跏(1027u);
+            Color textColor = GameDefinitions.Defs.硵渂箟斁嵌镮璽苶;
             int rowHeight = 20;
             // Rows are 20 px high with a 2 px gap, so consecutive rows start 22 px apart.
             int rowStep = rowHeight + 2;
             int y = top;
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(531);
+            GameLog.RecordCode(531);
             if (辫絭櫐燦峅燰葦杓)
             {
                 // The optional header row pushes content down by 22 px, the same as one rowStep.
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, top - 2, -1, -1, 氯礐慨緙犝姴剾夔.鐊蓦焿媍櫮躏鼰宧() + 菛膶累赂霒姏隇驅[typeIndex], textColor, 0ul, 1027u);
+                GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, top - 2, -1, -1, 氯礐慨緙犝姴剾夔.鐊蓦焿媍櫮躏鼰宧() + TabTitles[typeIndex], textColor, 0ul, 1027u);
                 y += 22;
             }
             // The label column is 70 px wide. Bars start right after it, and label text gets 2 px
@@ -58,11 +58,11 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
             // Example: width 290 gives barWidth 220 and labelTextWidth 68, so wideLabelWidth is 68
             // + 156 = 224. The icon then spans left + 226 to left + 290.
             int wideLabelWidth = labelTextWidth + (barWidth - 64);
-            Color legendColor = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.蛪謴悼鳚甗苪恔譬;
+            Color legendColor = GameDefinitions.Defs.蛪謴悼鳚甗苪恔譬;
             // The three bar colours are the same base at 0.8, 0.9 and 1.0 strength.
-            Color barColor = 恬竫吭鮋誘籫聥宵.訛稓騬拭摒欀澃苕(恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4286644223u), 0.8f);
-            Color barColorMid = 恬竫吭鮋誘籫聥宵.訛稓騬拭摒欀澃苕(barColor, 0.9f);
-            Color barColorFull = 恬竫吭鮋誘籫聥宵.訛稓騬拭摒欀澃苕(barColor, 1f);
+            Color barColor = Util.ScaleRgb(Util.UIntToColor(4286644223u), 0.8f);
+            Color barColorMid = Util.ScaleRgb(barColor, 0.9f);
+            Color barColorFull = Util.ScaleRgb(barColor, 1f);
             // The right half is placed flush with the right edge, which leaves a gap in the
             // middle. Example: width 290 gives halfWidth 144 and rightHalfLeft = left + 146, a 2
             // px gap. Width 291 gives a 3 px gap.
@@ -75,377 +75,377 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
             int lastRowY = top + height - rowHeight + 1;
             int secondLastRowY = top + height - rowHeight - rowStep + 1;
             int thirdLastRowY = top + height - rowHeight - 2 * rowStep + 1;
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(550);
+            GameLog.RecordCode(550);
             // For these three tabs, a zero value shows only a message. All content is skipped,
             // including the call just before the end of the else branch. The two steps after it
             // still run.
-            if ((鍲橏儯螂怊鐨箼熔 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.琂钤緊鴔僇緷娟瘹 || 鍲橏儯螂怊鐨箼熔 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.鬵鏛撹萃翬鄦頝鵽 || 鍲橏儯螂怊鐨箼熔 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.葿粒暮讽絚蠳鱱鎙) && 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() == 0)
+            if ((CurrentTab == GameDefinitions.UiElementId.琂钤緊鴔僇緷娟瘹 || CurrentTab == GameDefinitions.UiElementId.鬵鏛撹萃翬鄦頝鵽 || CurrentTab == GameDefinitions.UiElementId.葿粒暮讽絚蠳鱱鎙) && MainGameController.ActiveController.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() == 0)
             {
-                string message = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(釟狂族敖纽慚冁滤.宆炲鎔畧銡邫髴倽(), false);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, message, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                string message = GameGui.Singleton.TranslateText(釟狂族敖纽慚冁滤.宆炲鎔畧銡邫髴倽(), false);
+                GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, message, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
             }
             else
             {
-                蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(555, "");
+                GameLog.ReportCode(555, "");
                 // Reused for whichever control needs a colour or property set after creation. Only
                 // the latest assignment matters at each use.
                 嘡趟辋钩紐臫蔓蓙 control;
-                switch (鍲橏儯螂怊鐨箼熔)
+                switch (CurrentTab)
                 {
-                    case 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.琂钤緊鴔僇緷娟瘹:
-                        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(558);
+                    case GameDefinitions.UiElementId.琂钤緊鴔僇緷娟瘹:
+                        GameLog.RecordCode(558);
                         // The same check guards the two tabs that follow. When it fails, only a
                         // message is shown.
-                        if (!凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
+                        if (!MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
                         {
-                            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                            GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, GameGui.Singleton.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                         }
                         else
                         {
-                            switch (慥姥簉毛鈟瀔勵鐉)
+                            switch (CurrentPageMode)
                             {
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.嘓皽據拝嚼兌枎瓾:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(566);
-                                    string info = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(橲儶聋峍鹃梶詚黤.郘剪鈞曡靶鷐垵斍(), false);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.嘓皽據拝嚼兌枎瓾:
+                                    GameLog.RecordCode(566);
+                                    string info = GameGui.Singleton.TranslateText(橲儶聋峍鹃梶詚黤.郘剪鈞曡靶鷐垵斍(), false);
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     // Jump past the text to the fixed bottom rows. The first
                                     // button lands on the second-last row and the next on the
                                     // last, whatever the text length.
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 愿碽留庤姶劷瀘暄.锨瓘獷库逷猔晈鍇(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.green);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 愿碽留庤姶劷瀘暄.锨瓘獷库逷猔晈鍇(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.green);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, 白卺嘱灴欕鰬鏸譶.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, AnimationCounter.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.摅蝿辘矦最妣階芸:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(576);
-                                    string notice = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(笺薀暆瑮涱难噹拑.卹替臹命糍謑额薷(), false);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.摅蝿辘矦最妣階芸:
+                                    GameLog.RecordCode(576);
+                                    string notice = GameGui.Singleton.TranslateText(TextureScrollTask.卹替臹命糍謑额薷(), false);
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.green);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.green);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.斀烙鄆諽捛瞾蟵狻, left, y, width, rowHeight, 唚纚瓀擡鄍噮鷁狉.屍爞辔焉敢啢瘢挝(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.斀烙鄆諽捛瞾蟵狻, left, y, width, rowHeight, 唚纚瓀擡鄍噮鷁狉.屍爞辔焉敢啢瘢挝(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.弰耛驶晷陠鴃螃肔:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(586);
-                                    string warning = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.弰耛驶晷陠鴃螃肔:
+                                    GameLog.RecordCode(586);
+                                    string warning = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 趕近眩槢灋誫虽遜.鷔篬幺籝窄倌嶅甁(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.red);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 趕近眩槢灋誫虽遜.鷔篬幺籝窄倌嶅甁(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.red);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.騄淅泒峖蛍蚦瘱蔨, left, y, width, rowHeight, 痖漐欀湧瞓褯遌尧.審殀磧萩硆鐥鮔吼(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.騄淅泒峖蛍蚦瘱蔨, left, y, width, rowHeight, 痖漐欀湧瞓褯遌尧.審殀磧萩硆鐥鮔吼(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.寊鵎湦鎲櫍鱇籌洵:
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.蒪膏思辥馍呮蠤鬖:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(597);
+                                case TabPanel.PageMode.寊鵎湦鎲櫍鱇籌洵:
+                                case TabPanel.PageMode.蒪膏思辥馍呮蠤鬖:
+                                    GameLog.RecordCode(597);
                                     // The level is carried in the alpha channel. The bar below
                                     // shows it as 100 * a, so a = 0.35 draws 35.
-                                    Color level = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(0);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
-                                    嘡趟辋钩紐臫蔓蓙 swatch = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
+                                    Color level = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(0);
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
+                                    嘡趟辋钩紐臫蔓蓙 swatch = GameGui.Singleton.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
                                     y += rowStep;
                                     // Color is a struct, so setting a here changes only this copy.
                                     // The swatch is drawn fully opaque, and level.a still holds
                                     // the value for the bar.
-                                    Color swatchColor = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(0);
+                                    Color swatchColor = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(0);
                                     swatchColor.a = 1f;
-                                    swatch.咛搧蟆碶啅達聏旯(swatchColor);
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(604);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.狞栛栵曛悮酨営才(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
+                                    swatch.SetNormalColor(swatchColor);
+                                    GameLog.RecordCode(604);
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
+                                    GameGui.Singleton.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.屢闽疤僴淅礫嶰塇(new 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] { 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.黜隰緷腒隶漆豧濞, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.赃駦怉孃朜陌撎鷵 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), 齜葫挠詗癟筫镨裢.穆铋耷別騗榹暁燣() }, legendColor, 0ul, 1027u);
+                                    GameGui.Singleton.屢闽疤僴淅礫嶰塇(new GameDefinitions.UiElementId[] { GameDefinitions.UiElementId.黜隰緷腒隶漆豧濞, GameDefinitions.UiElementId.赃駦怉孃朜陌撎鷵 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), 齜葫挠詗癟筫镨裢.穆铋耷別騗榹暁燣() }, legendColor, 0ul, 1027u);
                                     y += rowStep;
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(611);
-                                    if (慥姥簉毛鈟瀔勵鐉 == 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.蒪膏思辥馍呮蠤鬖)
+                                    GameLog.RecordCode(611);
+                                    if (CurrentPageMode == TabPanel.PageMode.蒪膏思辥馍呮蠤鬖)
                                     {
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.攘岈夈惩沑叱膝琦, rightHalfLeft, y, halfWidth, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.red);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.攘岈夈惩沑叱膝琦, rightHalfLeft, y, halfWidth, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.red);
                                         y += rowStep;
                                         y = secondLastRowY;
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 愿碽留庤姶劷瀘暄.锨瓘獷库逷猔晈鍇(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.green);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 愿碽留庤姶劷瀘暄.锨瓘獷库逷猔晈鍇(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.green);
                                         y += rowStep;
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, 白卺嘱灴欕鰬鏸譶.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, AnimationCounter.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
                                     }
                                     else
                                     {
                                         // In the other mode, a single button takes the last row.
                                         y = lastRowY;
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.穊镪瘎欧澾繖簨倓, left, y, width, rowHeight, 韱忠砆哺痺浔躎蕣.艡圿癸揰暒嶘綞驅(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.穊镪瘎欧澾繖簨倓, left, y, width, rowHeight, 韱忠砆哺痺浔躎蕣.艡圿癸揰暒嶘綞驅(), 0ul, 1027u);
                                     }
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(631);
+                                    GameLog.RecordCode(631);
                                     break;
                             }
                         }
                         break;
-                    case 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.鬵鏛撹萃翬鄦頝鵽:
-                        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(636);
-                        if (!凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
+                    case GameDefinitions.UiElementId.鬵鏛撹萃翬鄦頝鵽:
+                        GameLog.RecordCode(636);
+                        if (!MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
                         {
-                            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                            GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, GameGui.Singleton.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                         }
                         else
                         {
-                            switch (慥姥簉毛鈟瀔勵鐉)
+                            switch (CurrentPageMode)
                             {
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.嘓皽據拝嚼兌枎瓾:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(643);
-                                    string info = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(貗澈腹詭錒褊摱礧.洵怐趌巽劜恋魪墆(), false);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.嘓皽據拝嚼兌枎瓾:
+                                    GameLog.RecordCode(643);
+                                    string info = GameGui.Singleton.TranslateText(貗澈腹詭錒褊摱礧.洵怐趌巽劜恋魪墆(), false);
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 蓘蘛鮍蒼遭漗榨椧.砛沰酬眗酴蔏殥鉋(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.green);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 蓘蘛鮍蒼遭漗榨椧.砛沰酬眗酴蔏殥鉋(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.green);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, 白卺嘱灴欕鰬鏸譶.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, AnimationCounter.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.摅蝿辘矦最妣階芸:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(653);
-                                    string notice = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(鎓烤霐判噈籕燎隶.迓忥邍懄釪麗荗燔(), false);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.摅蝿辘矦最妣階芸:
+                                    GameLog.RecordCode(653);
+                                    string notice = GameGui.Singleton.TranslateText(鎓烤霐判噈籕燎隶.迓忥邍懄釪麗荗燔(), false);
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.green);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.green);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.斀烙鄆諽捛瞾蟵狻, left, y, width, rowHeight, 唚纚瓀擡鄍噮鷁狉.屍爞辔焉敢啢瘢挝(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.斀烙鄆諽捛瞾蟵狻, left, y, width, rowHeight, 唚纚瓀擡鄍噮鷁狉.屍爞辔焉敢啢瘢挝(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.弰耛驶晷陠鴃螃肔:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(663);
-                                    string warning = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.弰耛驶晷陠鴃螃肔:
+                                    GameLog.RecordCode(663);
+                                    string warning = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.red);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.red);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.騄淅泒峖蛍蚦瘱蔨, left, y, width, rowHeight, 誌爷撮邵籂讟穙珙.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.騄淅泒峖蛍蚦瘱蔨, left, y, width, rowHeight, ScrollView.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.寊鵎湦鎲櫍鱇籌洵:
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.蒪膏思辥馍呮蠤鬖:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(674);
+                                case TabPanel.PageMode.寊鵎湦鎲櫍鱇籌洵:
+                                case TabPanel.PageMode.蒪膏思辥馍呮蠤鬖:
+                                    GameLog.RecordCode(674);
                                     // Index 1 here, where the first tab reads index 0 and the
                                     // third reads index 2. Each tab shows its own entry.
-                                    Color level = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(1);
-                                    float speed = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.嚣狹嬡橄烴荢鸣橇();
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, wideLabelWidth, -1, 鰃靍唰釐蘓斵骦揫.茦湊客慝豰夏笃崍(), textColor, 512ul, 1027u);
+                                    Color level = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(1);
+                                    float speed = MainGameController.ActiveController.荄枨图縭餑敹论喒.嚣狹嬡橄烴荢鸣橇();
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, wideLabelWidth, -1, 鰃靍唰釐蘓斵骦揫.茦湊客慝豰夏笃崍(), textColor, 512ul, 1027u);
                                     int iconSize = 0;
-                                    軸渭诟原塤嚙闈脣 icon = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.獡礙洭螥鐒秵琰锇(瑣惦澏鸒笑茴譍牒.羼絿踑鲬玵甘骋劌(), 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.堞留鋟櫾鰰途赔絓(), out iconSize);
+                                    軸渭诟原塤嚙闈脣 icon = MainGameController.ActiveController.荄枨图縭餑敹论喒.獡礙洭螥鐒秵琰锇(瑣惦澏鸒笑茴譍牒.羼絿踑鲬玵甘骋劌(), MainGameController.ActiveController.荄枨图縭餑敹论喒.堞留鋟櫾鰰途赔絓(), out iconSize);
                                     // The icon sits right-aligned in the 64 px slot reserved by
                                     // wideLabelWidth. y then advances 66 rather than rowStep, to
                                     // clear the icon's height.
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.彎蟱媼届郴曾瓠萹, barLeft + barWidth - 64, y, icon, iconSize, 134217728ul, 1027u, 1f);
-                                    control.忍露柉厹濽剢騿腼 = Color.white;
+                                    control = GameGui.Singleton.AddSprite(GameDefinitions.UiElementId.彎蟱媼届郴曾瓠萹, barLeft + barWidth - 64, y, icon, iconSize, 134217728ul, 1027u, 1f);
+                                    control.hoverTint = Color.white;
                                     y += 66;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
-                                    嘡趟辋钩紐臫蔓蓙 swatch = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
+                                    嘡趟辋钩紐臫蔓蓙 swatch = GameGui.Singleton.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
                                     y += rowStep;
-                                    Color swatchColor = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(1);
+                                    Color swatchColor = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(1);
                                     swatchColor.a = 1f;
-                                    swatch.咛搧蟆碶啅達聏旯(swatchColor);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.狞栛栵曛悮酨営才(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
+                                    swatch.SetNormalColor(swatchColor);
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
+                                    GameGui.Singleton.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 嘡趟辋钩紐臫蔓蓙.定讑靈騊鉥馨蔪鹡(), textColor, 512ul, 1027u);
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 嘡趟辋钩紐臫蔓蓙.定讑靈騊鉥馨蔪鹡(), textColor, 512ul, 1027u);
                                     // Maps speed from the range 0.2 to 10 onto 0 to 100. Example:
                                     // 0.2 gives 0, 5.1 gives 50, 10 gives 100. Values outside that
                                     // range give a percentage below 0 or above 100.
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.狞栛栵曛悮酨営才(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.煜验橉痕杙咽黪罱, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * (speed - 0.2f) / 9.8f, 0ul, 1027u, 6, 3);
+                                    GameGui.Singleton.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.煜验橉痕杙咽黪罱, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * (speed - 0.2f) / 9.8f, 0ul, 1027u, 6, 3);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.屢闽疤僴淅礫嶰塇(new 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] { 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.黜隰緷腒隶漆豧濞, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.赃駦怉孃朜陌撎鷵 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), 齜葫挠詗癟筫镨裢.穆铋耷別騗榹暁燣() }, legendColor, 0ul, 1027u);
+                                    GameGui.Singleton.屢闽疤僴淅礫嶰塇(new GameDefinitions.UiElementId[] { GameDefinitions.UiElementId.黜隰緷腒隶漆豧濞, GameDefinitions.UiElementId.赃駦怉孃朜陌撎鷵 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), 齜葫挠詗癟筫镨裢.穆铋耷別騗榹暁燣() }, legendColor, 0ul, 1027u);
                                     y += rowStep;
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(701);
-                                    if (慥姥簉毛鈟瀔勵鐉 == 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.蒪膏思辥馍呮蠤鬖)
+                                    GameLog.RecordCode(701);
+                                    if (CurrentPageMode == TabPanel.PageMode.蒪膏思辥馍呮蠤鬖)
                                     {
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 径捂睘賈琕鯱猫瑲.悻傺菤龂堌見岵髇(), textColor, 512ul, 1027u);
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.馎蕨祶凬惌赮牠馀(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.芲岣娫劫泵絤輻拭, barLeft, y, barWidth, 20, "", barColor, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.犩藏畣啹枷昆糟燹(), 524290ul, 1027u);
+                                        GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 径捂睘賈琕鯱猫瑲.悻傺菤龂堌見岵髇(), textColor, 512ul, 1027u);
+                                        GameGui.Singleton.馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId.芲岣娫劫泵絤輻拭, barLeft, y, barWidth, 20, "", barColor, MainGameController.ActiveController.荄枨图縭餑敹论喒.犩藏畣啹枷昆糟燹(), 524290ul, 1027u);
                                         y += rowStep;
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.攘岈夈惩沑叱膝琦, rightHalfLeft, y, halfWidth, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.red);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.攘岈夈惩沑叱膝琦, rightHalfLeft, y, halfWidth, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.red);
                                         y += rowStep;
                                         y = secondLastRowY;
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 蓘蘛鮍蒼遭漗榨椧.砛沰酬眗酴蔏殥鉋(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.green);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 蓘蘛鮍蒼遭漗榨椧.砛沰酬眗酴蔏殥鉋(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.green);
                                         y += rowStep;
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, 白卺嘱灴欕鰬鏸譶.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, AnimationCounter.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
                                     }
                                     else
                                     {
                                         y = lastRowY;
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.穊镪瘎欧澾繖簨倓, left, y, width, rowHeight, 韱忠砆哺痺浔躎蕣.艡圿癸揰暒嶘綞驅(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.穊镪瘎欧澾繖簨倓, left, y, width, rowHeight, 韱忠砆哺痺浔躎蕣.艡圿癸揰暒嶘綞驅(), 0ul, 1027u);
                                     }
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(723);
+                                    GameLog.RecordCode(723);
                                     break;
                             }
                         }
                         break;
-                    case 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.葿粒暮讽絚蠳鱱鎙:
-                        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(728);
+                    case GameDefinitions.UiElementId.葿粒暮讽絚蠳鱱鎙:
+                        GameLog.RecordCode(728);
                         // This small 30 x 18 button is placed 3 px inside the top-right corner of
                         // the raw panel rect. It ignores the margin-inset area used by everything
                         // else. It is drawn before the check below, so it shows in both outcomes.
-                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.馎蕨祶凬惌赮牠馀(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.髵宾踶柝啀簜犗竟, (int)(panel.刱鏇槀幪陘鐤洒祀.x + panel.刱鏇槀幪陘鐤洒祀.width) - 30 - 3, (int)panel.刱鏇槀幪陘鐤洒祀.y + 3, 30, 18, 瓘帝餱啹眇蝅搞鲥.欃阤蚹廟悽鮡溤鵪(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.蛪謴悼鳚甗苪恔譬, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.植祳袶瑲際瞞嵰嵵.诐圥覙啔胹滦熛脤(), 9007199254740992ul, 1027u);
-                        if (!凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
+                        GameGui.Singleton.馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId.髵宾踶柝啀簜犗竟, (int)(panel.controlRect.x + panel.controlRect.width) - 30 - 3, (int)panel.controlRect.y + 3, 30, 18, 瓘帝餱啹眇蝅搞鲥.欃阤蚹廟悽鮡溤鵪(), GameDefinitions.Defs.蛪謴悼鳚甗苪恔譬, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.植祳袶瑲際瞞嵰嵵.GetBool(), 9007199254740992ul, 1027u);
+                        if (!MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
                         {
-                            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                            GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, GameGui.Singleton.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                         }
                         else
                         {
-                            switch (慥姥簉毛鈟瀔勵鐉)
+                            switch (CurrentPageMode)
                             {
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.嘓皽據拝嚼兌枎瓾:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(739);
-                                    string info = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(絓跼峑槰债稱葹集.榐甴榶璖危炆箳韘(), false);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.嘓皽據拝嚼兌枎瓾:
+                                    GameLog.RecordCode(739);
+                                    string info = GameGui.Singleton.TranslateText(絓跼峑槰债稱葹集.榐甴榶璖危炆箳韘(), false);
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 聀谝恱炆淢餟嶵偅.瓟恣年痟霦媍聆傟(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.green);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 聀谝恱炆淢餟嶵偅.瓟恣年痟霦媍聆傟(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.green);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, 白卺嘱灴欕鰬鏸譶.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, AnimationCounter.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.摅蝿辘矦最妣階芸:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(749);
-                                    string notice = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(傉酻骋寣詐嚊砥鲯.話頀設鵷笘海祀蚼(), false);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.摅蝿辘矦最妣階芸:
+                                    GameLog.RecordCode(749);
+                                    string notice = GameGui.Singleton.TranslateText(ObscuredString.話頀設鵷笘海祀蚼(), false);
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.green);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.green);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.斀烙鄆諽捛瞾蟵狻, left, y, width, rowHeight, 唚纚瓀擡鄍噮鷁狉.屍爞辔焉敢啢瘢挝(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.斀烙鄆諽捛瞾蟵狻, left, y, width, rowHeight, 唚纚瓀擡鄍噮鷁狉.屍爞辔焉敢啢瘢挝(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.弰耛驶晷陠鴃螃肔:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(759);
-                                    string warning = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                case TabPanel.PageMode.弰耛驶晷陠鴃螃肔:
+                                    GameLog.RecordCode(759);
+                                    string warning = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.red);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.red);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.騄淅泒峖蛍蚦瘱蔨, left, y, width, rowHeight, 誌爷撮邵籂讟穙珙.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.騄淅泒峖蛍蚦瘱蔨, left, y, width, rowHeight, ScrollView.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
                                     break;
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.寊鵎湦鎲櫍鱇籌洵:
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.蒪膏思辥馍呮蠤鬖:
+                                case TabPanel.PageMode.寊鵎湦鎲櫍鱇籌洵:
+                                case TabPanel.PageMode.蒪膏思辥馍呮蠤鬖:
                                 // Only this tab accepts the third mode in this group. In the other
                                 // tabs, that mode matches no case and adds nothing.
-                                case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.鹝瀲点飇鑘曈帓虳:
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(771);
-                                    Color level = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(2);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, wideLabelWidth, -1, 鰃靍唰釐蘓斵骦揫.茦湊客慝豰夏笃崍(), textColor, 512ul, 1027u);
+                                case TabPanel.PageMode.鹝瀲点飇鑘曈帓虳:
+                                    GameLog.RecordCode(771);
+                                    Color level = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(2);
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, wideLabelWidth, -1, 鰃靍唰釐蘓斵骦揫.茦湊客慝豰夏笃崍(), textColor, 512ul, 1027u);
                                     int iconSize = 0;
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(775);
-                                    軸渭诟原塤嚙闈脣 icon = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.獡礙洭螥鐒秵琰锇(翄绯凬幦爬鏡妦橣.鱩紺鄣呖巸劇娂圎(), 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.蠿勣峢喱薃革釭馁(), out iconSize);
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.彎蟱媼届郴曾瓠萹, barLeft + barWidth - 64, y, icon, iconSize, 134217728ul, 1027u, 1f);
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(778);
-                                    control.忍露柉厹濽剢騿腼 = Color.white;
+                                    GameLog.RecordCode(775);
+                                    軸渭诟原塤嚙闈脣 icon = MainGameController.ActiveController.荄枨图縭餑敹论喒.獡礙洭螥鐒秵琰锇(翄绯凬幦爬鏡妦橣.鱩紺鄣呖巸劇娂圎(), MainGameController.ActiveController.荄枨图縭餑敹论喒.蠿勣峢喱薃革釭馁(), out iconSize);
+                                    control = GameGui.Singleton.AddSprite(GameDefinitions.UiElementId.彎蟱媼届郴曾瓠萹, barLeft + barWidth - 64, y, icon, iconSize, 134217728ul, 1027u, 1f);
+                                    GameLog.RecordCode(778);
+                                    control.hoverTint = Color.white;
                                     y += 66;
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(781);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
-                                    嘡趟辋钩紐臫蔓蓙 swatch = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
+                                    GameLog.RecordCode(781);
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
+                                    嘡趟辋钩紐臫蔓蓙 swatch = GameGui.Singleton.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
                                     y += rowStep;
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(784);
-                                    Color swatchColor = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(2);
+                                    GameLog.RecordCode(784);
+                                    Color swatchColor = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(2);
                                     swatchColor.a = 1f;
-                                    swatch.咛搧蟆碶啅達聏旯(swatchColor);
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(788);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(791);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.狞栛栵曛悮酨営才(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
+                                    swatch.SetNormalColor(swatchColor);
+                                    GameLog.RecordCode(788);
+                                    GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
+                                    GameLog.RecordCode(791);
+                                    GameGui.Singleton.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
                                     y += rowStep;
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(793);
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.屢闽疤僴淅礫嶰塇(new 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠[] { 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.黜隰緷腒隶漆豧濞, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.閲跄帥復嵄誷艟璇 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), 軸渭诟原塤嚙闈脣.幕欥闔阧晉楀楖祗() }, legendColor, 0ul, 1027u);
+                                    GameLog.RecordCode(793);
+                                    GameGui.Singleton.屢闽疤僴淅礫嶰塇(new GameDefinitions.UiElementId[] { GameDefinitions.UiElementId.黜隰緷腒隶漆豧濞, GameDefinitions.UiElementId.閲跄帥復嵄誷艟璇 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), 軸渭诟原塤嚙闈脣.幕欥闔阧晉楀楖祗() }, legendColor, 0ul, 1027u);
                                     y += rowStep;
-                                    蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(799, "");
+                                    GameLog.ReportCode(799, "");
                                     // The slider row and the pair of half-width buttons appear
                                     // only in these two modes. Both modes then set y again in the
                                     // branch below.
-                                    if (慥姥簉毛鈟瀔勵鐉 == 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.寊鵎湦鎲櫍鱇籌洵 || 慥姥簉毛鈟瀔勵鐉 == 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.鹝瀲点飇鑘曈帓虳)
+                                    if (CurrentPageMode == TabPanel.PageMode.寊鵎湦鎲櫍鱇籌洵 || CurrentPageMode == TabPanel.PageMode.鹝瀲点飇鑘曈帓虳)
                                     {
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 畛鷚彪踭禚襛覺馠.騼餛逋蕬躏摖姄裏(), textColor, 512ul, 1027u);
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.狞栛栵曛悮酨営才(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.钆餶全駘燓娛脴寨, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 恬竫吭鮋誘籫聥宵.蠢蝇粮曅瓙葽璵潴(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.益幒鎲髻斕奨牍魌()), 34359738368ul, 1027u, 6, 3);
+                                        GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 畛鷚彪踭禚襛覺馠.騼餛逋蕬躏摖姄裏(), textColor, 512ul, 1027u);
+                                        GameGui.Singleton.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.钆餶全駘燓娛脴寨, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, Util.蠢蝇粮曅瓙葽璵潴(MainGameController.ActiveController.荄枨图縭餑敹论喒.益幒鎲髻斕奨牍魌()), 34359738368ul, 1027u, 6, 3);
                                         y += rowStep;
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.捣碏廲瘆豂盁蒌噽, left, y, halfWidth, rowHeight, 栂蓡耵鼫即鏵竦嬱.矌瀏鯴賾螇玙噕跈(), 0ul, 1027u);
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.眾卖蓱鸫鋿猩幛呩, rightHalfLeft, y, halfWidth, rowHeight, 嚴胓睰屐菠吚崱箙.篪縇涄风虵该邕埆(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.捣碏廲瘆豂盁蒌噽, left, y, halfWidth, rowHeight, 栂蓡耵鼫即鏵竦嬱.矌瀏鯴賾螇玙噕跈(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.眾卖蓱鸫鋿猩幛呩, rightHalfLeft, y, halfWidth, rowHeight, 嚴胓睰屐菠吚崱箙.篪縇涄风虵该邕埆(), 0ul, 1027u);
                                         y += rowStep;
                                         y = lastRowY;
                                     }
                                     // Each mode ends with its own bottom buttons. The mode handled
                                     // second places an extra row of half-width buttons straight
                                     // after the legend before jumping to the bottom.
-                                    if (慥姥簉毛鈟瀔勵鐉 == 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.寊鵎湦鎲櫍鱇籌洵)
+                                    if (CurrentPageMode == TabPanel.PageMode.寊鵎湦鎲櫍鱇籌洵)
                                     {
                                         y = secondLastRowY;
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.鯭怆菏帻芀矘祾濎, left, y, width, rowHeight, 糛粸苬攏殶蠘霪猅.杈堊鴪濉迴骅恷櫣(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.green);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.鯭怆菏帻芀矘祾濎, left, y, width, rowHeight, 糛粸苬攏殶蠘霪猅.杈堊鴪濉迴骅恷櫣(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.green);
                                         y += rowStep;
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.穊镪瘎欧澾繖簨倓, left, y, width, rowHeight, 誌爷撮邵籂讟穙珙.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.red);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.穊镪瘎欧澾繖簨倓, left, y, width, rowHeight, ScrollView.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.red);
                                     }
-                                    else if (慥姥簉毛鈟瀔勵鐉 == 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.蒪膏思辥馍呮蠤鬖)
+                                    else if (CurrentPageMode == TabPanel.PageMode.蒪膏思辥馍呮蠤鬖)
                                     {
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.駌膚轙顥朰灗襃怴, left, y, halfWidth, rowHeight, 闆峱黃筃霷居诲摿.輓摨嵵饏迪邡悫輊(), 0ul, 1027u);
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.攘岈夈惩沑叱膝琦, rightHalfLeft, y, halfWidth, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.red);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.駌膚轙顥朰灗襃怴, left, y, halfWidth, rowHeight, 闆峱黃筃霷居诲摿.輓摨嵵饏迪邡悫輊(), 0ul, 1027u);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.攘岈夈惩沑叱膝琦, rightHalfLeft, y, halfWidth, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.red);
                                         y += rowStep;
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.贿編窸鋔唫廹瑯埞, left, y, halfWidth, rowHeight, 麜及朋薍韓莔言篸.劇氧魏奠讟莌襳牷(), 0ul, 1027u);
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.紣萲鑻廐锋匚躵讟, rightHalfLeft, y, halfWidth, rowHeight, 誌爷撮邵籂讟穙珙.呻煙堷渢锪庍磩閕(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.贿編窸鋔唫廹瑯埞, left, y, halfWidth, rowHeight, 麜及朋薍韓莔言篸.劇氧魏奠讟莌襳牷(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.紣萲鑻廐锋匚躵讟, rightHalfLeft, y, halfWidth, rowHeight, ScrollView.呻煙堷渢锪庍磩閕(), 0ul, 1027u);
                                         y += rowStep;
                                         y = secondLastRowY;
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 聀谝恱炆淢餟嶵偅.瓟恣年痟霦媍聆傟(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.green);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 聀谝恱炆淢餟嶵偅.瓟恣年痟霦媍聆傟(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.green);
                                         y += rowStep;
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, 白卺嘱灴欕鰬鏸譶.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.瘪節镏赺锍媰餺玿, left, y, width, rowHeight, AnimationCounter.鳯傄徤谻苵騁坎烎(), 0ul, 1027u);
                                     }
-                                    else if (慥姥簉毛鈟瀔勵鐉 == 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.鹝瀲点飇鑘曈帓虳)
+                                    else if (CurrentPageMode == TabPanel.PageMode.鹝瀲点飇鑘曈帓虳)
                                     {
                                         y = secondLastRowY;
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.壞焢吩樍萍蟫烸嘟, left, y, width, rowHeight, 竂継粧紌聐牠蟊謼.緞蜻鮇滦铏孆蕟謹(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.green);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.壞焢吩樍萍蟫烸嘟, left, y, width, rowHeight, 竂継粧紌聐牠蟊謼.緞蜻鮇滦铏孆蕟謹(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.green);
                                         y += rowStep;
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.廗昇恞鎫跠宧鞀襺, left, y, width, rowHeight, 舴颃搂壱觻开垁醧.輔芯蜐韂狉潕擞皆(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.red);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.廗昇恞鎫跠宧鞀襺, left, y, width, rowHeight, 舴颃搂壱觻开垁醧.輔芯蜐韂狉潕擞皆(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.red);
                                     }
-                                    蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(860, "");
+                                    GameLog.ReportCode(860, "");
                                     break;
                             }
                         }
                         break;
-                    case 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.鏜煠清麹挢糔剌袚:
+                    case GameDefinitions.UiElementId.鏜煠清麹挢糔剌袚:
                         {
-                            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(865);
-                            string text = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(痗贌限當鱗巐蔧飈.詢惮楉詣苩潌扼頧(), false);
-                            control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, text, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                            GameLog.RecordCode(865);
+                            string text = GameGui.Singleton.TranslateText(痗贌限當鱗巐蔧飈.詢惮楉詣苩潌扼頧(), false);
+                            control = GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, text, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                             // Move y to 2 px below the rect the wrapped text actually occupies.
                             // The area below then starts after the text, however many lines it
                             // took. Example: text ending at 85 gives y = 87.
-                            y = (int)(control.刱鏇槀幪陘鐤洒祀.y + control.刱鏇槀幪陘鐤洒祀.height + 2f);
+                            y = (int)(control.controlRect.y + control.controlRect.height + 2f);
                             // The area fills the rest of the inner height. Example: top 25, height
                             // 355, y 87 gives 355 - 62 = 293. Longer text shrinks this, and it can
                             // reach zero or go negative.
                             int remainingHeight = height - (y - top);
-                            control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.咵沍嗤鋋囔墎疍刼, left, y, width, remainingHeight, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.綅洍鼙宸坕衱預镥(), 2, 0ul, 1027u);
-                            ((鋐掴泥桪嶗原珻蒳)control.芤駂猛泗賤峲惎葤).SelectedItem = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.怊弓禦笜濦繶瘄偛();
-                            control.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.壤瓿山馥悳痱瘾淎);
-                            control.傲券癨鼠娯荹獇鄺 = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱;
+                            control = GameGui.Singleton.烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId.咵沍嗤鋋囔墎疍刼, left, y, width, remainingHeight, MainGameController.ActiveController.荄枨图縭餑敹论喒.綅洍鼙宸坕衱預镥(), 2, 0ul, 1027u);
+                            ((鋐掴泥桪嶗原珻蒳)control.inputHandler).SelectedItem = MainGameController.ActiveController.荄枨图縭餑敹论喒.怊弓禦笜濦繶瘄偛();
+                            control.SetNormalColor(GameDefinitions.Defs.壤瓿山馥悳痱瘾淎);
+                            control.pressedTint = GameDefinitions.Defs.鯿各瓺宎綞礐躏晱;
                             break;
                         }
-                    case 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.娬可磓冿暋榽茾陳:
-                        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(877);
-                        switch (慥姥簉毛鈟瀔勵鐉)
+                    case GameDefinitions.UiElementId.娬可磓冿暋榽茾陳:
+                        GameLog.RecordCode(877);
+                        switch (CurrentPageMode)
                         {
-                            case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.裉賆禪搫岪驇嚠戃:
+                            case TabPanel.PageMode.裉賆禪搫岪驇嚠戃:
                                 {
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(890);
+                                    GameLog.RecordCode(890);
                                     control = null;
                                     // A non-null result switches to the 7-option list. Otherwise
                                     // only 4 options are shown, plus the yellow row below.
                                     bool extended = 瘂賓缁狾擓蟕惛睳(true) != null;
                                     int optionCount = extended ? 7 : 4;
-                                    string bonusFormat = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(牚蟹谦鐠欄彩煖齰.求岉慷睬鮥珁柕箅(), false);
-                                    string plainFormat = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(禗狈垰跁錳弥莒偵.幧郧蛦脔葔橥褷耥(), false);
+                                    string bonusFormat = GameGui.Singleton.TranslateText(牚蟹谦鐠欄彩煖齰.求岉慷睬鮥珁柕箅(), false);
+                                    string plainFormat = GameGui.Singleton.TranslateText(禗狈垰跁錳弥莒偵.幧郧蛦脔葔橥褷耥(), false);
                                     string buttonStyle = 鐐摄轠艒噥獅骚詾.銀彀谯穲褗葒鰈燕();
                                     if (鏵郞閔筚峱岍泬褱.鐁傖数膐澪轜鏚犰(湝隼角餋喴寭限稿.腍臿饺褳窖甹筳趕()))
                                     {
-                                        buttonStyle += 屘徶潑嶤摌殉鍕帢.闦咨胸各娕粍珖尨();
+                                        buttonStyle += KeyValueLine.闦咨胸各娕粍珖尨();
                                     }
                                     for (int option = 0; option < optionCount; option++)
                                     {
@@ -453,7 +453,7 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
                                         // suffix added for one option would carry over into the
                                         // style of every later option.
                                         string style = buttonStyle;
-                                        if (!凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚(option))
+                                        if (!MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚(option))
                                         {
                                             style += 蒎暓箕惠逘怿瞻妬.硠凳欼蹱僉挬馜玩();
                                         }
@@ -462,32 +462,32 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
                                         // below use 378 + option, which gives 379 to 384 for
                                         // options 1 to 6. Both ranges must stay contiguous in the
                                         // enum, and they must not overlap.
-                                        蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 optionType = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(371 + option);
-                                        string caption = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(撑烔厇蹟摛溩媯殓.熣潠狷忭坾偣軜拐(), false);
+                                        GameDefinitions.UiElementId optionType = (GameDefinitions.UiElementId)(371 + option);
+                                        string caption = GameGui.Singleton.TranslateText(撑烔厇蹟摛溩媯殓.熣潠狷忭坾偣軜拐(), false);
                                         int indent = 0;
                                         // Option 0 gets a plain caption, no icon and no indent.
                                         // Later options get an 18 px icon and shift their button
                                         // right by 22 px.
                                         if (option > 0)
                                         {
-                                            int bonus = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.姏褆缘郳听焞傡嬧(option);
+                                            int bonus = MainGameController.ActiveController.荄枨图縭餑敹论喒.姏褆缘郳听焞傡嬧(option);
                                             // A positive bonus uses the two-argument format
                                             // (option, bonus). Zero or a negative bonus uses the
                                             // one-argument format (option).
-                                            caption = bonus > 0 ? 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(bonusFormat, new object[] { option, bonus }) : 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(plainFormat, new object[] { option });
+                                            caption = bonus > 0 ? Util.FormatPlaceholders(bonusFormat, new object[] { option, bonus }) : Util.FormatPlaceholders(plainFormat, new object[] { option });
                                             // (rowStep - 20) / 2 = 1 centres the icon within the
                                             // row step.
-                                            control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)(378 + option), left, y + (rowStep - 20) / 2, 0, 0, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, style, 134217728ul, 1027u);
+                                            control = GameGui.Singleton.AddSprite((GameDefinitions.UiElementId)(378 + option), left, y + (rowStep - 20) / 2, 0, 0, 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, style, 134217728ul, 1027u);
                                             control.濃欽硛菨貁橌謌鸤 = 18;
-                                            bool available = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.郟鏓轉刺艶羼镯蓪(option);
-                                            control.咛搧蟆碶啅達聏旯(available ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.笥圏昦鈂髏瞼勺疱 : 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.搸箴鷾閠嵲蕋籰遼);
-                                            control.忍露柉厹濽剢騿腼 = available ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱 : control.黊縩矔画蟾徚跮锒();
+                                            bool available = MainGameController.ActiveController.荄枨图縭餑敹论喒.郟鏓轉刺艶羼镯蓪(option);
+                                            control.SetNormalColor(available ? GameDefinitions.Defs.笥圏昦鈂髏瞼勺疱 : GameDefinitions.Defs.搸箴鷾閠嵲蕋籰遼);
+                                            control.hoverTint = available ? GameDefinitions.Defs.鯿各瓺宎綞礐躏晱 : control.GetNormalColor();
                                             indent = 22;
                                         }
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(optionType, left + indent, y, width - indent, rowHeight, caption, 0ul, 1027u);
-                                        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() == option)
+                                        control = GameGui.Singleton.AddButton(optionType, left + indent, y, width - indent, rowHeight, caption, 0ul, 1027u);
+                                        if (MainGameController.ActiveController.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() == option)
                                         {
-                                            control.咛搧蟆碶啅達聏旯(Color.green);
+                                            control.SetNormalColor(Color.green);
                                         }
                                         y += rowStep;
                                         // An extra half step (11 px) after option 0 sets it apart
@@ -501,13 +501,13 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
                                     }
                                     if (!extended)
                                     {
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.蛄纭舫泔鰱劎鉒姂, left, y, width, rowHeight, 魤箓魩躪吓僈淧繊.软粼詡鏩嶢妊渇嫃(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.yellow);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.蛄纭舫泔鰱劎鉒姂, left, y, width, rowHeight, 魤箓魩躪吓僈淧繊.软粼詡鏩嶢妊渇嫃(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.yellow);
                                     }
                                     // The bottom action rows appear only once a non-zero option is
                                     // the current one. The same value marks the current option in
                                     // green above.
-                                    if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() > 0)
+                                    if (MainGameController.ActiveController.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() > 0)
                                     {
                                         // When the flag is set, start one row higher. This makes
                                         // room for the extra cyan row, so three rows end on the
@@ -519,35 +519,35 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
                                         // button. Example: width 290 gives a left button 144 wide
                                         // and the apply button at left + 145, 145 wide, leaving a
                                         // 1 px gap.
-                                        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.却盽鶚捊蘍枔橬酫() > 0 && 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
+                                        if (MainGameController.ActiveController.荄枨图縭餑敹论喒.却盽鶚捊蘍枔橬酫() > 0 && MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
                                         {
-                                            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.呆鞞晣煠道鬇巩尦, left, y, width / 2 - 1, rowHeight, 悃魢觎约鱊嵎鮖篹.資晙叴尰滋邅牻皓(), 0ul, 1027u);
+                                            GameGui.Singleton.AddButton(GameDefinitions.UiElementId.呆鞞晣煠道鬇巩尦, left, y, width / 2 - 1, rowHeight, 悃魢觎约鱊嵎鮖篹.資晙叴尰滋邅牻皓(), 0ul, 1027u);
                                             applyWidth = width / 2;
                                             applyLeft += width / 2;
                                         }
-                                        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.袿褮垄搉榈譢喊颽, applyLeft, y, applyWidth, rowHeight, 鲂紁枣刊忨岀捁冷.杲灴蜩堔副唸欜抠(), 0ul, 1027u);
+                                        GameGui.Singleton.AddButton(GameDefinitions.UiElementId.袿褮垄搉榈譢喊颽, applyLeft, y, applyWidth, rowHeight, 鲂紁枣刊忨岀捁冷.杲灴蜩堔副唸欜抠(), 0ul, 1027u);
                                         y += rowStep;
                                         if (鏵郞閔筚峱岍泬褱.稵聰蚋宮閾犘號泭())
                                         {
-                                            control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嚳恄午硲厳瞰驹览, left, y, width, rowHeight, 皻娂扌鎝胘誵頞逷.遼拔覩妇衼枈荍飄(), 0ul, 1027u);
-                                            control.咛搧蟆碶啅達聏旯(Color.cyan);
+                                            control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.嚳恄午硲厳瞰驹览, left, y, width, rowHeight, 皻娂扌鎝胘誵頞逷.遼拔覩妇衼枈荍飄(), 0ul, 1027u);
+                                            control.SetNormalColor(Color.cyan);
                                             y += rowStep;
                                         }
-                                        control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.簦鷸善碛鶶熭挬燺, left, y, width, rowHeight, 毪靜鶟冋狖紟贕轈.蹏储禩潳碀黶噶趢(), 0ul, 1027u);
-                                        control.咛搧蟆碶啅達聏旯(Color.red);
+                                        control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.簦鷸善碛鶶熭挬燺, left, y, width, rowHeight, 毪靜鶟冋狖紟贕轈.蹏储禩潳碀黶噶趢(), 0ul, 1027u);
+                                        control.SetNormalColor(Color.red);
                                     }
                                     break;
                                 }
-                            case 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼.醱屬釈維娼劳唖謫:
+                            case TabPanel.PageMode.醱屬釈維娼劳唖謫:
                                 {
-                                    蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(880);
-                                    string summary = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(桑倨袹魠帏螯瘑濤.嚾安噴訨暉孈踇哥(), false), new object[] { 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() });
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, summary, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    GameLog.RecordCode(880);
+                                    string summary = Util.FormatPlaceholders(GameGui.Singleton.TranslateText(桑倨袹魠帏螯瘑濤.嚾安噴訨暉孈踇哥(), false), new object[] { MainGameController.ActiveController.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() });
+                                    GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, summary, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.峞棜沀衞殞邭窝蜪, left, y, width, rowHeight, 毪靜鶟冋狖紟贕轈.蹏储禩潳碀黶噶趢(), 0ul, 1027u);
-                                    control.咛搧蟆碶啅達聏旯(Color.red);
+                                    control = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.峞棜沀衞殞邭窝蜪, left, y, width, rowHeight, 毪靜鶟冋狖紟贕轈.蹏储禩潳碀黶噶趢(), 0ul, 1027u);
+                                    control.SetNormalColor(Color.red);
                                     y += rowStep;
-                                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.褠稟笽遶隧緻擊醤, left, y, width, rowHeight, 誌爷撮邵籂讟穙珙.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
+                                    GameGui.Singleton.AddButton(GameDefinitions.UiElementId.褠稟笽遶隧緻擊醤, left, y, width, rowHeight, ScrollView.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
                                     break;
                                 }
                         }
@@ -555,28 +555,28 @@ public partial class 屣閍眵茿垩冾醘蜼 : MonoBehaviour
                 }
                 // Reached only when the content above was built, never after the early message.
                 笤橸臬息训槕逓銞();
-                蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(957);
+                GameLog.RecordCode(957);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(959);
+            GameLog.RecordCode(959);
             // Runs after every branch, including the early message path.
-            if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔() == 0u)
+            if (GameGui.Singleton.GetCurrentGroup() == 0u)
             {
-                凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒.藽鞢曭川嬅鈜叽鬕();
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.疼遱暲謷啥莉萾燵);
+                MainGameController.ActiveController.荄枨图縭餑敹论喒.藽鞢曭川嬅鈜叽鬕();
+                GameGui.Singleton.RemoveElement(GameDefinitions.UiElementId.疼遱暲謷啥莉萾燵);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(965);
-            if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鋝鍇拃辥蝮婕怠棍())
+            GameLog.RecordCode(965);
+            if (GameGui.Singleton.鋝鍇拃辥蝮婕怠棍())
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.破抾沎詢掼箟誉糇(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.圣彮靦噺株荘煺膍());
+                GameGui.Singleton.RemoveGroupElements(GameGui.Singleton.圣彮靦噺株荘煺膍());
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(969);
+            GameLog.RecordCode(969);
         }
         catch (Exception ex)
         {
             // The reporter is null-checked. When it is absent, the exception is dropped silently.
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+            if (簖袪偠粿遖壞哥県.AppInstance != null)
             {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(971, ex.ToString());
+                簖袪偠粿遖壞哥県.AppInstance.ReportError(971, ex.ToString());
             }
         }
     }

@@ -1,4 +1,4 @@
-public class 粏職廩芅榻踓妗袶 : 卦馺鷺遱矸椐獼薐
+public class FramedTextPanel : 卦馺鷺遱矸椐獼薐
 {
     public static string 幸銌雜妎夰欏瑊諾()
     {
@@ -86,22 +86,22 @@ public class 粏職廩芅榻踓妗袶 : 卦馺鷺遱矸椐獼薐
 
     public override void 嫬慝薯墇瑜瘥呹半()
     {
-        var color = 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒();
+        var color = 殟虖进迲螸朥聚棑.GetNormalColor();
         if (璺鈏嗲岀句邰甊厫)
         {
             var alpha = color.a;
-            if (懅煽痗躽麿蓁桂喋 && (殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (1u << 19)) != 0 && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.玴奥咏倓曵呎翼攚)
+            if (懅煽痗躽麿蓁桂喋 && (殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (1u << 19)) != 0 && GameGui.Singleton.玴奥咏倓曵呎翼攚)
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + 3f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + 3f, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height, 恬竫吭鮋誘籫聥宵.鰊謷鄁霋傆莕斕盕(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.犠踩愱石蟀罰骛鑊, alpha), true);
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, 恬竫吭鮋誘籫聥宵.鰊謷鄁霋傆莕斕盕(UnityEngine.Color.white, alpha));
+                GameGui.Singleton.FillRect(殟虖进迲螸朥聚棑.controlRect.x + 3f, 殟虖进迲螸朥聚棑.controlRect.y + 3f, 殟虖进迲螸朥聚棑.controlRect.width, 殟虖进迲螸朥聚棑.controlRect.height, Util.ScaleAlpha(GameDefinitions.Defs.犠踩愱石蟀罰骛鑊, alpha), true);
+                GameGui.Singleton.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.controlRect, Util.ScaleAlpha(UnityEngine.Color.white, alpha));
             }
             else
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, 恬竫吭鮋誘籫聥宵.鰊謷鄁霋傆莕斕盕(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.喂篏缛名頩暩娗咭, alpha));
+                GameGui.Singleton.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.controlRect, Util.ScaleAlpha(GameDefinitions.Defs.喂篏缛名頩暩娗咭, alpha));
             }
         }
-        var rect = 恬竫吭鮋誘籫聥宵.恭懌橦駚熨钻礴堊(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, -尭弲梵儎飔炍茀蹰, -廓少芼骖櫹梁蕀袨);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.贕霡矹锯雿鼸綕鵱(rect, 綋嘗憼妸熾资鲽榻, color, 0);
+        var rect = Util.InflateRect(殟虖进迲螸朥聚棑.controlRect, -尭弲梵儎飔炍茀蹰, -廓少芼骖櫹梁蕀袨);
+        GameGui.Singleton.贕霡矹锯雿鼸綕鵱(rect, 綋嘗憼妸熾资鲽榻, color, 0);
     }
 
     public static string 戲貶場銐邪疴缛滨()
@@ -152,7 +152,7 @@ public class 粏職廩芅榻踓妗袶 : 卦馺鷺遱矸椐獼薐
             陙崨响鬑垃漲吪邧(""));
     }
 
-    public 粏職廩芅榻踓妗袶()
+    public FramedTextPanel()
     {
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 /** Dynamic Loader for asset bundles.
  */
-public class 銞抂崝桔轞匉臹吥 {
+public class AssetBundleIndex {
 	public const int 宆艁變垔搋鑥毜虊 = 1041;
 
 	public const int 鶁龆芨葎墯谌婓煁 = 5069;
@@ -88,15 +88,15 @@ public class 銞抂崝桔轞匉臹吥 {
 	}
 
 	/** 清除一批文件的缓存 */
-	public void 垩洛命靧摀寵飤舅(报鳏髀薝沎行裹栍 type)
+	public void LogAssetTable(AssetKind type)
 	{
 		Dictionary<string, string> dict = null;
 		switch (type)
 		{
-		case 报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏:
+		case AssetKind.銖冖韍鵟縞葦晜縏:
 			dict = 騽芏訤畕髄鮂溬敻;
 			break;
-		case 报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英:
+		case AssetKind.挀洑鶪朢牦詘铯英:
 			dict = 蓹玄觚迨桓餼缓米;
 			break;
 		}
@@ -106,7 +106,7 @@ public class 銞抂崝桔轞匉臹吥 {
 		}
 		foreach (KeyValuePair<string, string> post in dict)
 		{
-			壆廒葕彻馑漳搛劔.Print(post.Key + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + post.Value, 0ul, 0u);
+			DeveloperConsole.Print(post.Key + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + post.Value, 0ul, 0u);
 		}
 	}
 
@@ -131,7 +131,7 @@ public class 銞抂崝桔轞匉臹吥 {
 	public Dictionary<string, string> 埆鸪闉醓僲腚猺貓 = new Dictionary<string, string>();
 
 	/** 激活 */
-	public 銞抂崝桔轞匉臹吥(string path, AssetBundle bundle)
+	public AssetBundleIndex(string path, AssetBundle bundle)
 	{
 		晓眯胚礟媲雬恥渝 = path;
 		搜泶劼粿咱铮髫撹 = bundle;
@@ -152,7 +152,7 @@ public class 銞抂崝桔轞匉臹吥 {
 			int indexOfLastDot = key.LastIndexOf('.');
 			if (indexOfLastDot < 0)
 			{
-				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(搜泶劼粿咱铮髫撹.name + "没有扩展名  " + assetName, true, 0u, 0u);
+				DeveloperConsole.PrintNotification(搜泶劼粿咱铮髫撹.name + "没有扩展名  " + assetName, true, 0u, 0u);
 				continue;
 			}
 			string type = key.Substring(indexOfLastDot + 1);
@@ -164,17 +164,17 @@ public class 銞抂崝桔轞匉臹吥 {
 				dict = 蓹玄觚迨桓餼缓米;
 			} else if(type.Equals(刕紱车欥韎鄷従峭.骓黋葬劬睈艧撮徇()) || type.Equals(铴癔髑駒铵像墜怼.昻鲎燛未紑斔璿绋()) || type.Equals(麜及朋薍韓莔言篸.蟋猌蜟黼鐔轓膏敖()) || type.Equals("rose")){
 				dict = 騽芏訤畕髄鮂溬敻;
-			} else if(type.Equals(哺甝桅撓霦胴膈喷.埞熤懒僰蒃瓹箺袔())){
+			} else if(type.Equals(RichTextView.埞熤懒僰蒃瓹箺袔())){
 				dict = 埆鸪闉醓僲腚猺貓;
 			} else{
-				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(搜泶劼粿咱铮髫撹.name + "文件类型不能识别  " + assetName, true, 0u, 0u);
+				DeveloperConsole.PrintNotification(搜泶劼粿咱铮髫撹.name + "文件类型不能识别  " + assetName, true, 0u, 0u);
 				continue;
 			}
 			
 			string existing;
 			if (dict.TryGetValue( key, out existing))
 			{
-				壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(搜泶劼粿咱铮髫撹.name + " 出现重复资源，Key = " + key + " keep = " + existing + " remove = " + assetName, true, 0u, 0u);
+				DeveloperConsole.PrintNotification(搜泶劼粿咱铮髫撹.name + " 出现重复资源，Key = " + key + " keep = " + existing + " remove = " + assetName, true, 0u, 0u);
 			}else{
 				dict.Add( key, assetName);
 			}
@@ -211,9 +211,9 @@ public class 銞抂崝桔轞匉臹吥 {
 
 
 	/** 获得指定的Texture2D对象 */
-	public Texture2D 粆垉吁憮吨小销偟(string name)
+	public Texture2D GetBundleTexture(string name)
 	{
-		string assetName = 陗螊阒珅靮瀣讵豖(晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + name, 报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏);
+		string assetName = FindAssetName(晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + name, AssetKind.銖冖韍鵟縞葦晜縏);
 		if (assetName == null)
 		{
 			return null;
@@ -226,18 +226,18 @@ public class 銞抂崝桔轞匉臹吥 {
 	 * 
 	 * @return null表示没找到
 	 */
-	public string 陗螊阒珅靮瀣讵豖(string name, 报鳏髀薝沎行裹栍 type)
+	public string FindAssetName(string name, AssetKind type)
 	{
 		string assetName = "";
 		switch (type)
 		{
-		case 报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏:
+		case AssetKind.銖冖韍鵟縞葦晜縏:
 			if (!騽芏訤畕髄鮂溬敻.TryGetValue( name.ToLower(), out assetName))
 			{
 				return null;
 			}
 			break;
-		case 报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英:
+		case AssetKind.挀洑鶪朢牦詘铯英:
 			if (!蓹玄觚迨桓餼缓米.TryGetValue( name.ToLower(), out assetName))
 			{
 				return null;
@@ -248,9 +248,9 @@ public class 銞抂崝桔轞匉臹吥 {
 	}
 
 	/** 获得指定的TextAsset对象 */
-	public TextAsset 骯餪憸耦流坳鐰栭(string name)
+	public TextAsset GetBundleText(string name)
 	{
-		string assetName = 陗螊阒珅靮瀣讵豖(晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + name, 报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+		string assetName = FindAssetName(晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + name, AssetKind.挀洑鶪朢牦詘铯英);
 		if (assetName == null)
 		{
 			return null;
@@ -261,7 +261,7 @@ public class 銞抂崝桔轞匉臹吥 {
 	public static string 緑諳駶责醄谳証棴() {
 		return 謤斐鍑酷哱寒峩樆("");
 	}
-	public enum 报鳏髀薝沎行裹栍 {
+	public enum AssetKind {
 		銖冖韍鵟縞葦晜縏 = 0,
 		挀洑鶪朢牦詘铯英 = 1,
 	};

@@ -2,21 +2,21 @@ public class ItemRegistry
 {
 	public static ItemRegistry 糳缌蕒蝘贏冶欱霸 = new ItemRegistry();
 
-	public 綾胳騒慇焌玱篖芌 GetOrCreate(string name)
+	public LazyMaterial GetOrCreate(string name)
 	{
-		foreach (綾胳騒慇焌玱篖芌 item in items)
+		foreach (LazyMaterial item in items)
 		{
-			if (item.惫屦貂鞲鞺燠綻螎() == name)
+			if (item.GetResourcePath() == name)
 			{
 				return item;
 			}
 		}
-		return new 綾胳騒慇焌玱篖芌(name);
+		return new LazyMaterial(name);
 	}
 
-	private System.Collections.Generic.List<綾胳騒慇焌玱篖芌> items = new System.Collections.Generic.List<綾胳騒慇焌玱篖芌>();
+	private System.Collections.Generic.List<LazyMaterial> items = new System.Collections.Generic.List<LazyMaterial>();
 
-	public void 夰麦坖艿蓗玳襭僠(綾胳騒慇焌玱篖芌 item)
+	public void AddMaterial(LazyMaterial item)
 	{
 		items.Add(item);
 	}

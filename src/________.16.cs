@@ -2,11 +2,11 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
-    public bool 觍虚羏疚頲慨婛諻()
+    public bool IsMusicPlaying()
     {
-        return this.背剜圅僃汱曹梛嘋 != null && this.背剜圅僃汱曹梛嘋.isPlaying;
+        return this.musicSource != null && this.musicSource.isPlaying;
     }
 
     /// <summary>
@@ -15,28 +15,28 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// </summary>
     public bool 昄簹罴揠蔳徽肰蘖(嘡趟辋钩紐臫蔓蓙 element, bool addIfMissing)
     {
-        if (this.挥棊徇贂墺詸錟艴.Contains(element))
+        if (this.uiElements.Contains(element))
         {
             return true;
         }
         if (addIfMissing)
         {
-            this.挥棊徇贂墺詸錟艴.Add(element);
+            this.uiElements.Add(element);
         }
         return false;
     }
 
-    public bool 潕荬掦幹跉鼱撶碴(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId)
+    public bool 潕荬掦幹跉鼱撶碴(GameDefinitions.UiElementId elementId)
     {
-        嘡趟辋钩紐臫蔓蓙 element = this.涵軎煡糀杷擉槊穊(elementId);
+        嘡趟辋钩紐臫蔓蓙 element = this.FindElement(elementId);
         // True only when the element exists and bit 艤撝杷蝒糶聺迾锆 is clear in its flags.
         return !(element == null) && (element.沍醰偻忓蟻垳無枋 & 艤撝杷蝒糶聺迾锆) == 0UL;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 詔殨阶駞緕饭榬禕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 詔殨阶駞緕饭榬禕(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
     {
         圊恴幹脓粿吙啅樃 content = new 圊恴幹脓粿吙啅樃(lines, entries, flags);
-        return this.硸袞鞤呻轄颣創奖(elementId, x, y, width, height, content, flags, style);
+        return this.CreateWindowControl(elementId, x, y, width, height, content, flags, style);
     }
 
     public void 鵝娍騖褣湞枀鶸设()
@@ -50,7 +50,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         {
             i = focusable.Count - 1;
         }
-        this.藑翖戢洤蔒緋鑒簸(focusable[i], false);
+        this.SetFocus(focusable[i], false);
     }
 
     private void 籎帽摆燃票躹羑椎()
@@ -68,9 +68,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         // If the asset is missing, 馧嶰晛魠轌筒鎻挰 keeps its previous value.
         if (textAsset != null)
         {
-            this.馧嶰晛魠轌筒鎻挰 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(textAsset.text);
+            this.馧嶰晛魠轌筒鎻挰 = Util.ParseIntOrZero(textAsset.text);
         }
-        TextAsset localizedAsset = Resources.Load<TextAsset>(拪鰡榤烂珫谂酎剠.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
+        TextAsset localizedAsset = Resources.Load<TextAsset>(HttpRequestQueue.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
         // With no localized layout text, the fallback call runs and 瀖穐鮹诬摼套豓化 is skipped.
         if (localizedAsset == null)
         {
@@ -83,14 +83,14 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public 嘡趟辋钩紐臫蔓蓙 朥柖悞斺陃皋肾秪(int index)
     {
         // The index is an offset from the base id 靰槈剅罴邙舮钫膖, e.g. 2 looks up base + 2.
-        return this.涵軎煡糀杷擉槊穊(this.靰槈剅罴邙舮钫膖 + index);
+        return this.FindElement(this.靰槈剅罴邙舮钫膖 + index);
     }
 
     public void 幹甞奈谒钪粠泐嗿(int x, int y, string title, string caption, List<string> lines, string[] buttons, int focusX = -1, int focusY = -1)
     {
         int minWidth = 266;
         // If the base dialog is not created, no caption or list is built.
-        if (!this.玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, buttons, 0, 0, 瀆綌刵筊孴嵞飦涉, 0U, minWidth, 0UL, null))
+        if (!this.dialogLayout.CreateDialog(x, y, title, buttons, 0, 0, 瀆綌刵筊孴嵞飦涉, 0U, minWidth, 0UL, null))
         {
             return;
         }
@@ -99,32 +99,32 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         int padding = 4;
         foreach (string line in lines)
         {
-            Vector2 size = 矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(0UL, line);
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)size.x);
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref height, (int)size.y);
+            Vector2 size = Singleton.MeasureText(0UL, line);
+            Util.烈稸傕釫鼐囧屲藚(ref width, (int)size.x);
+            Util.烈稸傕釫鼐囧屲藚(ref height, (int)size.y);
         }
         // Width is the measured text width plus padding on both sides, and height is the per-line
         // height times the line count. For example, 10 lines 180 wide and 16 high give 188 by 160,
         // before the bounds below apply.
         width = 2 * padding + width;
         height = height * lines.Count;
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref width, minWidth - 20, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 40);
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref height, 220, 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - 60);
+        Util.ClampToRange(ref width, minWidth - 20, UiCamera.GetViewWidth() - 40);
+        Util.ClampToRange(ref height, 220, UiCamera.GetViewHeight() - 60);
         int top = 0;
         if (caption != "" && caption != null)
         {
-            嘡趟辋钩紐臫蔓蓙 captionElement = this.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, -1, -1, caption, this.玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 0UL, this.肂屶醒膒骉膵蔍穤);
+            嘡趟辋钩紐臫蔓蓙 captionElement = this.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, top, -1, -1, caption, this.dialogLayout.dialogTextColor, 0UL, this.currentGroup);
             // The caption takes the top 20 px. The list moves down and shrinks by 20 after the 220
             // bound, so it can end up 200 high.
             top += 20;
             height -= 20;
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)captionElement.刱鏇槀幪陘鐤洒祀.width);
+            Util.烈稸傕釫鼐囧屲藚(ref width, (int)captionElement.controlRect.width);
         }
         // The list is built 4 px larger than the measured text in each direction.
-        嘡趟辋钩紐臫蔓蓙 listElement = this.烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.肂屶醒膒骉膵蔍穤);
-        // The list element's 芤駂猛泗賤峲惎葤 must be a 鋐掴泥桪嶗原珻蒳, or the cast throws InvalidCastException.
-        this.镫杦詇腼酅铝哈屋 = (鋐掴泥桪嶗原珻蒳)listElement.芤駂猛泗賤峲惎葤;
-        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(null, focusX, focusY);
+        嘡趟辋钩紐臫蔓蓙 listElement = this.烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.currentGroup);
+        // The list element's inputHandler must be a 鋐掴泥桪嶗原珻蒳, or the cast throws InvalidCastException.
+        this.镫杦詇腼酅铝哈屋 = (鋐掴泥桪嶗原珻蒳)listElement.inputHandler;
+        this.dialogLayout.ShowDialog(null, focusX, focusY);
         this.轥箊戈舽靈曼眽珷();
     }
 
@@ -138,7 +138,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         this.蠩縌摶髥堎帐圏餸 = url;
         if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
         {
-            壆廒葕彻馑漳搛劔.Print(艰竹璭扛罭讕鰖讂.簔溳廘苶絽灝倦饟(), 0UL, 0U);
+            DeveloperConsole.Print(ObscuredInt.簔溳廘苶絽灝倦饟(), 0UL, 0U);
         }
         else
         {
@@ -146,11 +146,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             // while it stays true.
             this.覫傛綦响阥瞡蠞秺 = true;
             string address = this.蠩縌摶髥堎帐圏餸;
-            int count = 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(脍频骧馮飭硅吖浩.鏂庡遣殽絅涶纠瞿(), 0);
+            int count = Util.碾綃焐琡翃籍角繠(脍频骧馮飭硅吖浩.鏂庡遣殽絅涶纠瞿(), 0);
             if (count > 0)
             {
                 string marker = 楗覐褌汑叭溫彁襡.懁錞鞼宒啠舒匊鴃();
-                string prefix = 恬竫吭鮋誘籫聥宵.鴉靣蒫韐庿厇柯醌();
+                string prefix = Util.鴉靣蒫韐庿厇柯醌();
                 if (prefix != "")
                 {
                     marker = 筙貾夑吙睃楨讁泴.幦薆蛔秮燛椡筵藁() + prefix + marker;
@@ -160,11 +160,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 // e.g. "a/X" with marker "/X" and count 3 gives "a3/X".
                 address = address.Insert(address.IndexOf(marker), count.ToString());
             }
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
+            簖袪偠粿遖壞哥県.AppInstance.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
         }
     }
 
-    public Texture2D 剏螄肞瀾燷攴鵟縑(Color color)
+    public Texture2D GetColorTexture(Color color)
     {
         // The cache key is the 8-bit Color32 form, so colours one 8-bit step apart or less can
         // share a texture. That texture holds the first colour requested.
@@ -183,22 +183,22 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public void 潣謅贿联聏計硚烚()
     {
-        if (this.背剜圅僃汱曹梛嘋 == null || this.臑渿龅羖琺弸鈽族 == null)
+        if (this.musicSource == null || this.musicBundle == null)
         {
             // With no audio source or no bundle, playback falls back to fetching again from the
             // last stored address.
             this.婛籉躍韽筊僌胻栘(this.蠩縌摶髥堎帐圏餸);
             return;
         }
-        this.背剜圅僃汱曹梛嘋.Play();
+        this.musicSource.Play();
     }
 
-    public void 破抾沎詢掼箟誉糇(uint groupId)
+    public void RemoveGroupElements(uint groupId)
     {
-        // Matches are gathered before 皸呙桁檩閴謕嗤溎 is called, so that call may change 挥棊徇贂墺詸錟艴 without
+        // Matches are gathered before RemoveElement is called, so that call may change uiElements without
         // breaking the enumeration.
         List<嘡趟辋钩紐臫蔓蓙> matches = new List<嘡趟辋钩紐臫蔓蓙>();
-        foreach (嘡趟辋钩紐臫蔓蓙 element in this.挥棊徇贂墺詸錟艴)
+        foreach (嘡趟辋钩紐臫蔓蓙 element in this.uiElements)
         {
             if (element.鴎嘢衿钟袏輿爔磎 == groupId)
             {
@@ -207,19 +207,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         }
         foreach (嘡趟辋钩紐臫蔓蓙 match in matches)
         {
-            this.皸呙桁檩閴謕嗤溎(match);
+            this.RemoveElement(match);
         }
         matches = null;
     }
 
     public static bool 霕抏葪鄇犠竐奚踎(int value)
     {
-        return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
+        return !DeveloperConsole.IsConsoleVisible() && Singleton.inputEnabled && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
     }
 
     public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
     {
-        this.玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(target, focusX, focusY);
+        this.dialogLayout.ShowDialog(target, focusX, focusY);
         this.轥箊戈舽靈曼眽珷();
     }
 
@@ -234,9 +234,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public bool 墆墀髮槃測倊尶杨;
 
-    private AudioSource 背剜圅僃汱曹梛嘋;
+    private AudioSource musicSource;
 
-    private AssetBundle 臑渿龅羖琺弸鈽族;
+    private AssetBundle musicBundle;
 
     public Color 匓觲繓寙繊根薣逞;
 
@@ -244,7 +244,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public Material 滗甡币憰蔊闹精徇;
 
-    public 鰎磤纮芷窪蒵瞩桹 嵾翈娪鲉栮銪滅稘 = 鰎磤纮芷窪蒵瞩桹.嫻鏘箱朸泛顣镙鶂;
+    public NormalButtonSkin 嵾翈娪鲉栮銪滅稘 = NormalButtonSkin.SharedSkin;
 
     public Color 羮殩巄邍啶瘃舒瓥 = new Color32(126, 172, 220, byte.MaxValue);
 
@@ -252,7 +252,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public 镳譁扙凖樧槮魬麤 僖榊飝慀鶅森挘摺;
 
-    private const int 湗歕唤槡閆耏曮潵 = 400;
+    private const int DefaultDialogWidth = 400;
 
     private int 洴堼雦缃靱幣稸桾 = 266;
 
@@ -260,11 +260,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public 嘡趟辋钩紐臫蔓蓙 忁挊獥艵頒窊廭魾;
 
-    public 嘡趟辋钩紐臫蔓蓙 圜葶嶜唳陼蝋餥篨;
+    public 嘡趟辋钩紐臫蔓蓙 pressedElement;
 
-    public 嘡趟辋钩紐臫蔓蓙 穫鸚耼泵閑璽晊薄;
+    public 嘡趟辋钩紐臫蔓蓙 dragElement;
 
-    public 嘡趟辋钩紐臫蔓蓙 踦墥媣子陝锎揣怪;
+    public 嘡趟辋钩紐臫蔓蓙 focusElement;
 
     /// <summary>
     /// Color * float scales alpha as well: the grey becomes about 0.48 per channel with alpha about
@@ -282,9 +282,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     private GameObject 齈紛譭寺寺冐踯椹;
 
-    public static 繂瞁夎躖粢閁昃鳳 矌苁傍朝悩哬畵阭;
+    public static GameGui Singleton;
 
-    public static 滬陟趁魨磄賳祐鴃 凃砟麤娞袪牰眜窇;
+    public static EventListener ScreenHandler;
 
     public 邗鳠碭祭泩睞埌塒 嚆读斘婜椝闖螜敺 = new 邗鳠碭祭泩睞埌塒(107, int.MinValue, false, false);
 
@@ -344,7 +344,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public 卂鏱症嗞嵳蓽澍軫 貧矩疕魧宎劘鵇彎;
 
-    private 銞抂崝桔轞匉臹吥 捝埝鏗睓齄興鴼谷;
+    private AssetBundleIndex 捝埝鏗睓齄興鴼谷;
 
     public int 梼靚捄闃襉惾蚚豈;
 
@@ -360,19 +360,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     private uint 钏剬倇夿葥踝懘鹱;
 
-    private uint 肂屶醒膒骉膵蔍穤;
+    private uint currentGroup;
 
     private uint 鑈準鵸檛迥甚曮茨;
 
-    private uint 碽鴺碱楳蹨蓒窙鐵;
+    private uint waitBoxGroup;
 
     private const int 豟狑垑翄票茭怯黴 = 5;
 
-    private 蓀蕂煜沪驆疱闬繨.滷偊祒许燮鰯臽胬 緅齎懚粤鍑藷趆藼;
+    private GameDefinitions.滷偊祒许燮鰯臽胬 緅齎懚粤鍑藷趆藼;
 
     public 荈緉酺火螟櫠蔶棠 廏吟宥拁攉穓楥嶟;
 
-    private 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 靰槈剅罴邙舮钫膖;
+    private GameDefinitions.UiElementId 靰槈剅罴邙舮钫膖;
 
     private ConsoleVar 鴎荥鼌獘摀漄揭琖;
 
@@ -382,7 +382,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     private double 絓趲篗芫妼狣氱杯;
 
-    private uint 鴗礦鴓糠輐郀虹矅;
+    private uint messageBoxGroup;
 
     private int 曩竤厓玗鍇躐魽蔭;
 
@@ -457,7 +457,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public const ulong 鋺獃蟭愜優蒩嘗痵 = 8UL;
 
-    public const ulong 儯跺冁傼魝奌観濵 = 12UL;
+    public const ulong FlagVerticalAlignMask = 12UL;
 
     public const ulong 脼羜喗弸畬鮜鑒訿 = 15UL;
 
@@ -566,7 +566,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public const ulong 瓴睘璑布昲轻蜇爘 = 1125899906842624UL;
 
-    public const ulong 盗蔒簍靧檒笣宠川 = 2251799813685248UL;
+    public const ulong FlagMultiline = 2251799813685248UL;
 
     public const ulong 澸顠祦啪鴩嵦苅倒 = 4503599627370496UL;
 
@@ -582,9 +582,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public const ulong 匦瞦梬羿针奒唑漶 = 288230376151711744UL;
 
-    public const ulong 靽棞攽開瑒柍嫎鏌 = 576460752303423488UL;
+    public const ulong FlagEnterButton = 576460752303423488UL;
 
-    public const ulong 蕬泱眂喿諃沭隧摝 = 1152921504606846976UL;
+    public const ulong FlagEscapeButton = 1152921504606846976UL;
 
     public const ulong 续盩匎稉狑釫勴琩 = 2305843009213693952UL;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
 	public float 鲗箦雤武紂勴劊秇()
 	{
@@ -11,15 +11,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 	{
 		Rect rect = new Rect(x, y, width, height);
 		// Background is drawn before the text so the text lands on top.
-		this.扸魽圓墂峣鴯雧鷁(rect, backgroundColor);
+		this.FillRect(rect, backgroundColor);
 		// Bits 4 and 2 are always OR'd into the caller's flags, so callers cannot switch them off
 		// here.
-		this.栳籡极妸桇覝嘷葋(rect, text, textColor, flags | 4UL | 2UL);
+		this.DrawText(rect, text, textColor, flags | 4UL | 2UL);
 		return rect;
 	}
 
 	public static bool 於浭基績稶如邡鉄(KeyCode key)
 	{
-		return !壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(key);
+		return !DeveloperConsole.IsConsoleVisible() && GameGui.Singleton.inputEnabled && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(key);
 	}
 }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
     public 茑旻瑭庛眐邌藋探[] 盈幔舥鑫簢艦昻讧(
         ulong flags,
@@ -61,14 +61,14 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                     // parsed as a tag.
                     if (i + 1 < text.Length && text[i + 1] == '<')
                     {
-                        tokens.Add(new 茑旻瑭庛眐邌藋探(澡籟臇惌己錦祷埑.巾縗桰脃珟权糖爍()));
+                        tokens.Add(new 茑旻瑭庛眐邌藋探(CameraMotionController.巾縗桰脃珟权糖爍()));
                         i += 2;
                     }
                     else
                     {
                         // Reads up to the closing '>', leaving i on it, so the `i++` below steps
                         // past the tag.
-                        string tag = 恬竫吭鮋誘籫聥宵.鰩裆涗婔鋦骅羚花(text, '>', ref i);
+                        string tag = Util.鰩裆涗婔鋦骅羚花(text, '>', ref i);
                         i++;
                         tag = tag.Trim(new char[] { '<', '>' });
                         string[] parts = tag.Split(new char[] { ' ', '\t' });
@@ -111,7 +111,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                             {
                                 tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.驇噢钙鰔癟绞瘓聘));
                             }
-                            else if (name == 銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒())
+                            else if (name == AssetBundleIndex.驱芲毤粢桬蝋楏浒())
                             {
                                 tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.譧秾螮蟆諈荁劋祍));
                             }
@@ -120,9 +120,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                                 // The colour tag needs an argument in `parts[1]`. If it does not
                                 // parse as a number, it is resolved as a named value instead.
                                 茑旻瑭庛眐邌藋探 colorToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.冬哐母鄨岨翟脢踶);
-                                if (!恬竫吭鮋誘籫聥宵.頞梲襟屁婗戼鮗釜(parts[1], out colorToken.髾樠瑵痤鄤幆掶碆))
+                                if (!Util.TryParseUInt(parts[1], out colorToken.髾樠瑵痤鄤幆掶碆))
                                 {
-                                    colorToken.繭榖鉋鴑蹎蚬藆擁 = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(parts[1], 蓀蕂煜沪驆疱闬繨.VariableType.Color, 釟狂族敖纽慚冁滤.麃顄寎嶠罠印爂肆());
+                                    colorToken.繭榖鉋鴑蹎蚬藆擁 = DeveloperConsole.AddVar(parts[1], GameDefinitions.VariableType.Color, 釟狂族敖纽慚冁滤.麃顄寎嶠罠印爂肆());
                                 }
                                 tokens.Add(colorToken);
                             }
@@ -147,19 +147,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                                 tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.鑟嵏孥満镩悑厀哣));
                                 hasRuby = true;
                             }
-                            else if (name == 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃())
+                            else if (name == KeyValueLine.麺蔀瞢槛壚够楷挃())
                             {
                                 茑旻瑭庛眐邌藋探 positionToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.椎鉹椶萚蠀挽搐溨);
-                                if (!恬竫吭鮋誘籫聥宵.趉嫁浢瞟央暋缟艨(parts[1], out positionToken.夑蔼蓗嗛揫繆詪斆))
+                                if (!Util.TryParseFloat(parts[1], out positionToken.夑蔼蓗嗛揫繆詪斆))
                                 {
-                                    positionToken.夑蔼蓗嗛揫繆詪斆 = 壆廒葕彻馑漳搛劔.AddInt(parts[1], 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴()).GetInt();
+                                    positionToken.夑蔼蓗嗛揫繆詪斆 = DeveloperConsole.AddInt(parts[1], 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴()).GetInt();
                                 }
                                 tokens.Add(positionToken);
                             }
                             else if (name == 阭歿譡漋刿檅咼楈.蕄尜攌簄缵睤赈傎())
                             {
                                 茑旻瑭庛眐邌藋探 iconToken = new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.诛橎贐綽饯澏簷窇);
-                                iconToken.褬趜绤蟀桼竹觳芐 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(parts[1]);
+                                iconToken.褬趜绤蟀桼竹觳芐 = Util.ParseIntOrZero(parts[1]);
                                 tokens.Add(iconToken);
                             }
                         }
@@ -168,7 +168,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 default:
                     // The 100 and `maxWidth` limits let the reader split a word that has no
                     // separator.
-                    string word = 恬竫吭鮋誘籫聥宵.鰩裆涗婔鋦骅羚花(text, separators, ref i, 100, maxWidth, flags);
+                    string word = Util.鰩裆涗婔鋦骅羚花(text, separators, ref i, 100, maxWidth, flags);
                     if (word != "")
                     {
                         tokens.Add(new 茑旻瑭庛眐邌藋探(word));
@@ -205,7 +205,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 茑旻瑭庛眐邌藋探 target = tokens[i + 1];
                 if (target.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
                 {
-                    壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(ConsoleVar.禠儍瞕郵媈耕椽心(), true, 0U, 0U);
+                    DeveloperConsole.PrintNotification(ConsoleVar.禠儍瞕郵媈耕椽心(), true, 0U, 0U);
                     return null;
                 }
                 target.媸鳆岂浱嶃兆汫譥 = token.稟擅檰妀椻鍰甌薔;
@@ -232,10 +232,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         Stack<uint> colorStack = new Stack<uint>();
         ulong currentFlags = flags;
         uint currentColor = 0U;
-        朁郿梨霢蹕碣鋒鮇 fontData = 疇葯艻覄雄書柧跍(currentFlags);
+        朁郿梨霢蹕碣鋒鮇 fontData = GetFont(currentFlags);
         if (fontData == null)
         {
-            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(鰜姉鷃憗栬枣龘欇.襆嵤嘈曘潁玻跬忍(), true, 0U, 0U);
+            DeveloperConsole.PrintNotification(鰜姉鷃憗栬枣龘欇.襆嵤嘈曘潁玻跬忍(), true, 0U, 0U);
             return null;
         }
         // Line height comes from measuring a fixed reference string once. It is used for every
@@ -261,26 +261,26 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                     // A bold-type tag sets bit 4096 and the other sets 8192. Bits are only OR'd
                     // in, and the close tag restores the saved flags.
                     currentFlags |= (token.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.鐓玾煔猻婣殧钝胇) ? 4096UL : 8192UL;
-                    fontData = 疇葯艻覄雄書柧跍(currentFlags);
+                    fontData = GetFont(currentFlags);
                     if (fontData == null)
                     {
-                        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(殸騅鑉暝払睐驷緈.舸羢瑚叚矓愪涺帅(), true, 0U, 0U);
+                        DeveloperConsole.PrintNotification(殸騅鑉暝払睐驷緈.舸羢瑚叚矓愪涺帅(), true, 0U, 0U);
                         return null;
                     }
                     break;
                 case 戩窔煖坤嘎腢翺耉.謢巠羀鋷淍税肠爞:
                 case 戩窔煖坤嘎腢翺耉.鄪钗鋈欜歅餘庙鰠:
                     currentFlags = (fontStack.Count > 0) ? fontStack.Pop() : currentFlags;
-                    fontData = 疇葯艻覄雄書柧跍(currentFlags);
+                    fontData = GetFont(currentFlags);
                     if (fontData == null)
                     {
-                        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(釟狂族敖纽慚冁滤.繣黝涳礚室鵿箫筦(), true, 0U, 0U);
+                        DeveloperConsole.PrintNotification(釟狂族敖纽慚冁滤.繣黝涳礚室鵿箫筦(), true, 0U, 0U);
                         return null;
                     }
                     break;
                 case 戩窔煖坤嘎腢翺耉.冬哐母鄨岨翟脢踶:
                     colorStack.Push(currentColor);
-                    currentColor = (token.繭榖鉋鴑蹎蚬藆擁 != null) ? token.繭榖鉋鴑蹎蚬藆擁.鐺塥裐巇觚熃幙抪() : token.髾樠瑵痤鄤幆掶碆;
+                    currentColor = (token.繭榖鉋鴑蹎蚬藆擁 != null) ? token.繭榖鉋鴑蹎蚬藆擁.GetPackedColor() : token.髾樠瑵痤鄤幆掶碆;
                     break;
                 case 戩窔煖坤嘎腢翺耉.袤踁糊濫蘹榽鮑笻:
                     if (colorStack.Count > 0)
@@ -378,7 +378,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                             // they follow other content on the line.
                             if (x > 0f && token.稟擅檰妀椻鍰甌薔.Length == 1)
                             {
-                                if (token.稟擅檰妀椻鍰甌薔 == 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() || token.稟擅檰妀椻鍰甌薔 == 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() || token.稟擅檰妀椻鍰甌薔 == 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() || token.稟擅檰妀椻鍰甌薔 == 銞抂崝桔轞匉臹吥.双輵缎麅癩檝咸繻())
+                                if (token.稟擅檰妀椻鍰甌薔 == 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() || token.稟擅檰妀椻鍰甌薔 == 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() || token.稟擅檰妀椻鍰甌薔 == 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() || token.稟擅檰妀椻鍰甌薔 == AssetBundleIndex.双輵缎麅癩檝咸繻())
                                 {
                                     x -= fontData.悿尐梇蔺砜憤朄昦;
                                 }
@@ -418,7 +418,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                                 // flags, to avoid a measure call per word.
                                 if (oldFlags != token.匔霪埦彍觙盼麬觚)
                                 {
-                                    token.喿偑藣摆婕褳礣嘂 = (int)鎗鉭鷛為遐馦嘒绕(token.匔霪埦彍觙盼麬觚, token.稟擅檰妀椻鍰甌薔).x;
+                                    token.喿偑藣摆婕褳礣嘂 = (int)MeasureText(token.匔霪埦彍觙盼麬觚, token.稟擅檰妀椻鍰甌薔).x;
                                 }
                             }
                             float wordWidth = token.喿偑藣摆婕褳礣嘂;
@@ -446,7 +446,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                                     line += 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕();
                                 }
                                 line += token.稟擅檰妀椻鍰甌薔;
-                                if ((int)矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(token.匔霪埦彍觙盼麬觚, line).x > maxWidth && (token.諱唛濺愎铝劫膛鋬 & 1U) == 0U)
+                                if ((int)Singleton.MeasureText(token.匔霪埦彍觙盼麬觚, line).x > maxWidth && (token.諱唛濺愎铝劫膛鋬 & 1U) == 0U)
                                 {
                                     wrap = true;
                                 }
@@ -509,7 +509,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                         break;
                 }
                 // `width` grows to the furthest x reached in this pass.
-                恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref width, (int)x);
+                Util.烈稸傕釫鼐囧屲藚(ref width, (int)x);
             }
             if (width <= maxWidth || singlePass)
             {
@@ -579,7 +579,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                     last.匔霪埦彍觙盼麬觚 != next.匔霪埦彍觙盼麬觚 || last.媸鳆岂浱嶃兆汫譥 != next.媸鳆岂浱嶃兆汫譥 ||
                     last.狸祷穓如挴腶岸樜 != next.狸祷穓如挴腶岸樜)
                 {
-                    朁郿梨霢蹕碣鋒鮇 mergedFont = 疇葯艻覄雄書柧跍(last.匔霪埦彍觙盼麬觚);
+                    朁郿梨霢蹕碣鋒鮇 mergedFont = GetFont(last.匔霪埦彍觙盼麬觚);
                     last.喿偑藣摆婕褳礣嘂 = (int)mergedFont.桟欬鈏善羽燊逶曌(last.稟擅檰妀椻鍰甌薔).x;
                     break;
                 }
@@ -591,7 +591,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         }
         if (last != null && last.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭)
         {
-            朁郿梨霢蹕碣鋒鮇 lastFont = 疇葯艻覄雄書柧跍(last.匔霪埦彍觙盼麬觚);
+            朁郿梨霢蹕碣鋒鮇 lastFont = GetFont(last.匔霪埦彍觙盼麬觚);
             last.喿偑藣摆婕褳礣嘂 = (int)lastFont.桟欬鈏善羽燊逶曌(last.稟擅檰妀椻鍰甌薔).x;
         }
 
@@ -670,7 +670,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     {
         if (this.欘瘙蟼烒嬃詖赗涾())
         {
-            return 皤衹禁嘙蛌埔逭栽.徾醿锸鋷策薅嫸像(3f);
+            return UiCamera.MmToPixels(3f);
         }
         return 0;
     }

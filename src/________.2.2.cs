@@ -1,27 +1,27 @@
 using System;
 using UnityEngine;
 
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
     public class 竃朂樠鐗熊瞖壩鈧
     {
-        public 竃朂樠鐗熊瞖壩鈧(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind, string text, ulong flags = 0UL)
+        public 竃朂樠鐗熊瞖壩鈧(GameDefinitions.UiElementId kind, string text, ulong flags = 0UL)
         {
             this.源唸埖醞齨霯莫陋 = kind;
             this.榱燒挱甀瑎炢勘顼 = text;
             this.辄枞駔鵞讪銽藂宣 = flags;
         }
 
-        public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 源唸埖醞齨霯莫陋;
+        public GameDefinitions.UiElementId 源唸埖醞齨霯莫陋;
 
         public string 榱燒挱甀瑎炢勘顼;
 
         public ulong 辄枞駔鵞讪銽藂宣;
     }
 
-    private class 氧襙翘飣衳僼韵挬
+    private class ModalEntry
     {
-        public 氧襙翘飣衳僼韵挬(uint id, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind, bool focusable)
+        public ModalEntry(uint id, GameDefinitions.UiElementId kind, bool focusable)
         {
             this.孄終匽蔹爇齹蜍滥 = id;
             this.霁璄僪鎧髻碢蟂鲁 = kind;
@@ -30,7 +30,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
         public uint 孄終匽蔹爇齹蜍滥;
 
-        public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 霁璄僪鎧髻碢蟂鲁;
+        public GameDefinitions.UiElementId 霁璄僪鎧髻碢蟂鲁;
 
         public bool 妎磡闦浡刹瘲篋嚾;
     }
@@ -54,7 +54,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         public string 膐缘絒馐榡度弞潈;
     }
 
-    public enum 障畛葊若蔲藵湥笌
+    public enum ControlVisualState
     {
         撇劇惥应拖跬恆迕,
         郆洞缺把徏鲑啙筋,
@@ -62,16 +62,16 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         坯蕨龒陴焋脡吲荺
     }
 
-    private class 酝攛倐畡鼋鷾饛鏀 : IComparable<繂瞁夎躖粢閁昃鳳.酝攛倐畡鼋鷾饛鏀>
+    private class HitCandidate : IComparable<GameGui.HitCandidate>
     {
-        public 酝攛倐畡鼋鷾饛鏀(嘡趟辋钩紐臫蔓蓙 element, float score, int index)
+        public HitCandidate(嘡趟辋钩紐臫蔓蓙 element, float score, int index)
         {
             this.剑颦渻皒鯤詇玻妮 = element;
             this.脸箪玹賹嵈粩晅驐 = score;
             this.卮櫬欂晌輘檵夵戞 = index;
         }
 
-        public int CompareTo(繂瞁夎躖粢閁昃鳳.酝攛倐畡鼋鷾饛鏀 other)
+        public int CompareTo(GameGui.HitCandidate other)
         {
             if (this.脸箪玹賹嵈粩晅驐 == 0f && other.脸箪玹賹嵈粩晅驐 == 0f)
             {
@@ -85,12 +85,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 {
                     return 1;
                 }
-                float area = this.剑颦渻皒鯤詇玻妮.刱鏇槀幪陘鐤洒祀.size.x * this.剑颦渻皒鯤詇玻妮.刱鏇槀幪陘鐤洒祀.size.y;
-                float otherArea = other.剑颦渻皒鯤詇玻妮.刱鏇槀幪陘鐤洒祀.size.x * other.剑颦渻皒鯤詇玻妮.刱鏇槀幪陘鐤洒祀.size.y;
+                float area = this.剑颦渻皒鯤詇玻妮.controlRect.size.x * this.剑颦渻皒鯤詇玻妮.controlRect.size.y;
+                float otherArea = other.剑颦渻皒鯤詇玻妮.controlRect.size.x * other.剑颦渻皒鯤詇玻妮.controlRect.size.y;
                 if (area == otherArea)
                 {
-                    float distance = Vector2.Distance(繂瞁夎躖粢閁昃鳳.酝攛倐畡鼋鷾饛鏀.韦溺顾賕鯍灕毅诤, this.剑颦渻皒鯤詇玻妮.刱鏇槀幪陘鐤洒祀.center);
-                    float otherDistance = Vector2.Distance(繂瞁夎躖粢閁昃鳳.酝攛倐畡鼋鷾饛鏀.韦溺顾賕鯍灕毅诤, other.剑颦渻皒鯤詇玻妮.刱鏇槀幪陘鐤洒祀.center);
+                    float distance = Vector2.Distance(GameGui.HitCandidate.韦溺顾賕鯍灕毅诤, this.剑颦渻皒鯤詇玻妮.controlRect.center);
+                    float otherDistance = Vector2.Distance(GameGui.HitCandidate.韦溺顾賕鯍灕毅诤, other.剑颦渻皒鯤詇玻妮.controlRect.center);
                     if (distance < otherDistance)
                     {
                         return -1;
@@ -137,7 +137,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         public static Vector2 韦溺顾賕鯍灕毅诤;
     }
 
-    public static class 囻諌蘠萘舠鯒膿汽
+    public static class ModalDim
     {
         public static void 孛笐焬埨晆愈联隍(bool force)
         {
@@ -148,9 +148,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         {
             float direction = (forceDim || focusedElement != null) ? 1f : -1f;
             dimAlpha += direction * 4f * Time.deltaTime;
-            恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref dimAlpha, 0f, 1f);
+            Util.ClampToRange(ref dimAlpha, 0f, 1f);
             float maxAlpha = 0.7f;
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(-4f, -4f, (float)(皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() + 8), (float)(皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() + 8), new Color(0f, 0f, 0f, maxAlpha * dimAlpha), true);
+            GameGui.Singleton.FillRect(-4f, -4f, (float)(UiCamera.GetViewWidth() + 8), (float)(UiCamera.GetViewHeight() + 8), new Color(0f, 0f, 0f, maxAlpha * dimAlpha), true);
         }
 
         public static void 鹥辔爟驢釂雇畄綅(bool value)
@@ -191,13 +191,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         {
             drawnThisFrame = false;
             focusedElement = null;
-            if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肂屶醒膒骉膵蔍穤 == 0U)
+            if (GameGui.Singleton.currentGroup == 0U)
             {
                 return;
             }
             if (useCurrentFocus)
             {
-                focusedElement = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肂屶醒膒骉膵蔍穤);
+                focusedElement = GameGui.Singleton.FindGroupElement(GameGui.Singleton.currentGroup);
                 if (focusedElement.藐斷嘌媢刼畍牺淯())
                 {
                     focusedElement = null;
@@ -207,11 +207,11 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             {
                 return;
             }
-            foreach (繂瞁夎躖粢閁昃鳳.氧襙翘飣衳僼韵挬 entry in 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.笼袙羉甗鮏妄年惺)
+            foreach (GameGui.ModalEntry entry in GameGui.Singleton.modalStack)
             {
                 if (entry.妎磡闦浡刹瘲篋嚾)
                 {
-                    嘡趟辋钩紐臫蔓蓙 element = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(entry.孄終匽蔹爇齹蜍滥);
+                    嘡趟辋钩紐臫蔓蓙 element = GameGui.Singleton.FindGroupElement(entry.孄終匽蔹爇齹蜍滥);
                     if (element != null && !element.藐斷嘌媢刼畍牺淯())
                     {
                         focusedElement = element;
@@ -231,9 +231,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         private static bool useCurrentFocus = false;
     }
 
-    private class 缄閂傅榇趰噌鴿逆 : 滬陟趁魨磄賳祐鴃
+    private class Toast : EventListener
     {
-        public 缄閂傅榇趰噌鴿逆(string text, 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 alignment, int anchorX, int top, int width, ulong flags, float duration, uint id, int fontSize, int style, bool fadeIn)
+        public Toast(string text, GameDefinitions.遏擻妛诉痯桕缰珙 alignment, int anchorX, int top, int width, ulong flags, float duration, uint id, int fontSize, int style, bool fadeIn)
         {
             this.text = text;
             this.alignment = alignment;
@@ -246,33 +246,33 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             this.fontSize = fontSize;
             this.style = style;
             this.fadeIn = fadeIn;
-            恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref this.fontSize, 14);
-            this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending;
+            Util.闇桻除髻耉沚蟅校(ref this.fontSize, 14);
+            this.state = GameGui.Toast.State.Pending;
         }
 
         public void 兌響酉鲇潻噅城辕()
         {
-            if (this.state != 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending)
+            if (this.state != GameGui.Toast.State.Pending)
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.破抾沎詢掼箟誉糇(this.猸董顶嘹绦徘逥癧);
+                GameGui.Singleton.RemoveGroupElements(this.猸董顶嘹绦徘逥癧);
             }
         }
 
         public void 鏬騕槭鎂媚渾煖頰(float duration)
         {
             this.timeLeft = duration;
-            if (this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible)
+            if (this.state == GameGui.Toast.State.Visible)
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                GameGui.Singleton.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
                 this.墌攼鐁琒毱櫡鱲櫹(false);
             }
         }
 
         public bool 拃囹歠笖矸腃蟗邫()
         {
-            if (this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Pending)
+            if (this.state == GameGui.Toast.State.Pending)
             {
-                if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.卜巓露貐綀肂観鰎(this.猸董顶嘹绦徘逥癧) != null)
+                if (GameGui.Singleton.FindGroupElement(this.猸董顶嘹绦徘逥癧) != null)
                 {
                     return true;
                 }
@@ -282,68 +282,68 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             else
             {
                 this.timeLeft -= Time.deltaTime;
-                if (this.timeLeft < 0.25f && this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible)
+                if (this.timeLeft < 0.25f && this.state == GameGui.Toast.State.Visible)
                 {
-                    this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.FadingOut;
-                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 0f);
+                    this.state = GameGui.Toast.State.FadingOut;
+                    GameGui.Singleton.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 0f);
                 }
                 if (this.timeLeft < 0f)
                 {
-                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                    GameGui.Singleton.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
                     return false;
                 }
                 return true;
             }
         }
 
-        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 kind, 捼绮带彊迻颤峸肐 source, bool flag = false)
+        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId kind, 捼绮带彊迻颤峸肐 source, bool flag = false)
         {
-            this.timeLeft = ((this.state == 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.FadingOut) ? -1f : 0.25f);
+            this.timeLeft = ((this.state == GameGui.Toast.State.FadingOut) ? -1f : 0.25f);
         }
 
         public void 墌攼鐁琒毱櫡鱲櫹(bool fadeIn)
         {
-            嘡趟辋钩紐臫蔓蓙 label = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
+            嘡趟辋钩紐臫蔓蓙 label = GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
             switch (this.alignment)
             {
-                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺:
+                case GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺:
                     if (this.anchorX < 0)
                     {
-                        this.anchorX = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() / 2;
+                        this.anchorX = UiCamera.GetViewWidth() / 2;
                     }
-                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX - label.刱鏇槀幪陘鐤洒祀.width / 2f;
+                    label.controlRect.x = (float)this.anchorX - label.controlRect.width / 2f;
                     break;
-                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.搑銓榲棇觔逽坈阼:
+                case GameDefinitions.遏擻妛诉痯桕缰珙.搑銓榲棇觔逽坈阼:
                     if (this.anchorX < 0)
                     {
-                        this.anchorX = 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金();
+                        this.anchorX = UiCamera.GetViewWidth();
                     }
-                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX - label.刱鏇槀幪陘鐤洒祀.width;
+                    label.controlRect.x = (float)this.anchorX - label.controlRect.width;
                     break;
-                case 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊:
-                    label.刱鏇槀幪陘鐤洒祀.x = (float)this.anchorX;
+                case GameDefinitions.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊:
+                    label.controlRect.x = (float)this.anchorX;
                     break;
             }
-            嘡趟辋钩紐臫蔓蓙 closeButton = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.圾馇蠖煘泸呾倸韴, (int)(label.刱鏇槀幪陘鐤洒祀.x + label.刱鏇槀幪陘鐤洒祀.width - 14f), (int)(label.刱鏇槀幪陘鐤洒祀.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
+            嘡趟辋钩紐臫蔓蓙 closeButton = GameGui.Singleton.AddSprite(GameDefinitions.UiElementId.圾馇蠖煘泸呾倸韴, (int)(label.controlRect.x + label.controlRect.width - 14f), (int)(label.controlRect.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
             // The close icon's name is a hidden string, blank: an atlas with no sprite of that name gives no button,
             // and the toast shows without one.
             if (closeButton != null)
             {
-                closeButton.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.硵渂箟斁嵌镮璽苶);
-                closeButton.忍露柉厹濽剢騿腼 = UnityEngine.Color.white;
-                closeButton.傲券癨鼠娯荹獇鄺 = UnityEngine.Color.white;
+                closeButton.SetNormalColor(GameDefinitions.Defs.硵渂箟斁嵌镮璽苶);
+                closeButton.hoverTint = UnityEngine.Color.white;
+                closeButton.pressedTint = UnityEngine.Color.white;
                 closeButton.鬬歆翡鋒蕒崓莮廀 = this;
             }
             if (fadeIn)
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
+                GameGui.Singleton.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
             }
-            this.state = 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State.Visible;
+            this.state = GameGui.Toast.State.Visible;
         }
 
         private string text;
 
-        private 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 alignment;
+        private GameDefinitions.遏擻妛诉痯桕缰珙 alignment;
 
         private int anchorX;
 
@@ -363,7 +363,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
         private bool fadeIn;
 
-        private 繂瞁夎躖粢閁昃鳳.缄閂傅榇趰噌鴿逆.State state;
+        private GameGui.Toast.State state;
 
         private const float FadeDuration = 0.25f;
 
@@ -395,7 +395,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         public int 箪腿鶇琧勴袜衶鵗;
     }
 
-    public enum 庡冊簌翀篲餎貌歬
+    public enum ToastMode
     {
         尊涖蓩泹袃嚹瀗灣,
         羏屵耍撰龇杲蘱衇,

@@ -9,11 +9,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// Builds a caption from the entry name, a separator and extraText, records the action, then
     /// either switches screen state or shows the entry in the detail panel.
     /// </summary>
-    public void 饥岼梟摡薻馞撢床(int entryId, string extraText)
+    public void OpenEntry(int entryId, string extraText)
     {
-        if (!this.甫杙悋緭蔽芶喪咲())
+        if (!this.IsTutorialActive())
         {
-            磵熎柢鉜蘋冋耱鏨 entry = this.襽鯨夳閚刼釭脶騖(entryId);
+            磵熎柢鉜蘋冋耱鏨 entry = this.GetEntryById(entryId);
             // Unknown ids and a missing panel end the call before anything is recorded.
             if (entry == null)
             {
@@ -23,18 +23,18 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
             {
                 return;
             }
-            string caption = entry.哩懩峁檿羣拕襴鸐 + 銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒() + extraText;
+            string caption = entry.哩懩峁檿羣拕襴鸐 + AssetBundleIndex.驱芲毤粢桬蝋楏浒() + extraText;
             if (entry.晸蕖鄈黍黑虚洝咡())
             {
-                caption = caption + 銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(篁常尿晫搙捴藘嵏.梦抗素阹营矀攀勈(), false);
+                caption = caption + AssetBundleIndex.驱芲毤粢桬蝋楏浒() + GameGui.Singleton.TranslateText(篁常尿晫搙捴藘嵏.梦抗素阹营矀攀勈(), false);
             }
-            壆廒葕彻馑漳搛劔.Print(宑襩璐劎裵澛鴒秖.榌碭甉婣顰簳铆熢(), 0UL, 0U);
+            DeveloperConsole.Print(宑襩璐劎裵澛鴒秖.榌碭甉婣顰簳铆熢(), 0UL, 0U);
             if (鏵郞閔筚峱岍泬褱.雹岄禝埝譏鬣蚽靱(32U))
             {
                 // Flag 64 is only checked when flag 32 is set, and then overrides it.
                 if (鏵郞閔筚峱岍泬褱.雹岄禝埝譏鬣蚽靱(64U))
                 {
-                    this.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.躤搻峁齋榶铅讻銳, "");
+                    this.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.躤搻峁齋榶铅讻銳, "");
                     return;
                 }
                 this.跰夡瘡飶衹霆奠胋.晑钦鍕東閅竓灢哯(caption, entry.稛忲蚐唒蒓蝮瀌絽.ToString(), null);
@@ -45,9 +45,9 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     public void 鹵诰勌薤增颔鄉鍌()
     {
         // Skips the switch when the screen is already in this state.
-        if (this.沠麢匉忽驠幬缏绦 != 蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.胉嚳己料烄岸濍桞)
+        if (this.沠麢匉忽驠幬缏绦 != GameDefinitions.皰雃帿蹱嵊婿奭曨.胉嚳己料烄岸濍桞)
         {
-            this.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.胉嚳己料烄岸濍桞, "");
+            this.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.胉嚳己料烄岸濍桞, "");
         }
     }
 }

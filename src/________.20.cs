@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using ICSharpCode.SharpZipLib.Zip;
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
     #region VariableS
     private string 绋櫮聤鄻鴪賞瀹脼 = 祹箶續怴尫蚊鯓詎.谗嶚麓擕堺孻魬就();
-    private List<缄閂傅榇趰噌鴿逆> 漮珪竴说竝奂邁恫 = new List<缄閂傅榇趰噌鴿逆>();
+    private List<Toast> toastQueue = new List<Toast>();
     public Dictionary<uint, Vector2> 腢魾虾錸攗醋浱譆 = new Dictionary<uint, Vector2>();
     private string 龆敜窵纨裟嗔倍绦 = "";
     private string 翹鏳筸紲銆餰濘槳 = "";
@@ -16,12 +16,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     private string[] 襯妾喂枑嫀誎躊诌 = {
         澿菲卻晠噭泮缝炘.拡湅孿饱嫉觠筞覥(),
         鲂紁枣刊忨岀捁冷.樫瀣虣啻蒍锖费拸(),
-        滬陟趁魨磄賳祐鴃.墽篐溴蜭鈤僡蕱奬()
+        EventListener.墽篐溴蜭鈤僡蕱奬()
     };
     public uint 烍缷甔棖偋蝁紳辈 = 0xffffffff;
     public bool 蒠鑔幂譤筡攕埊夘 = true;
     public bool 鯰琼禪蛅稅祮鷠誈 = true;
-    public Stack 笼袙羉甗鮏妄年惺 = new Stack();
+    public Stack modalStack = new Stack();
     private List<竃朂樠鐗熊瞖壩鈧> 蓡坐爘隂擄搷撌啼 = new List<竃朂樠鐗熊瞖壩鈧>();
     private string 垘憀漺恰阘窳涭撎 = "";
     private string[] 跻箳羿怚琒踈嗺厢 = {
@@ -35,10 +35,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     瓕凑金藠嶗蓚扂彆.梑庂媘涳斾楑炳蔶(),
     釟狂族敖纽慚冁滤.窣鯊譊茧磃珤隘凨(),
     鏖螻啥儙匿徲沶町.嘯蛱毵峓絏合黍嗟(),
-    屘徶潑嶤摌殉鍕帢.骾彉啬猩狄緆肩榯(),
+    KeyValueLine.骾彉啬猩狄緆肩榯(),
     嚳脳垔撊恛猓瓦瑫.蠟鄰鹡贖厎硳咢靃()
     };
-    public bool 蜉瀅椊鰽蘣槑詎掵 = true;
+    public bool inputEnabled = true;
     public bool 輗藍憉櫊勉竈篮孂 = true;
     public bool 肭祂歩氃烑辯漙疩 = true;
     public bool 龖屑穑鯵請霄釔漩 = true;
@@ -51,26 +51,26 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     荈緉酺火螟櫠蔶棠.蔢揦愷炢磙岥淬埗(),
     埢嫬豩肓簤汳涙恽.熁輸鸏蘹锶群榊胵()
     };
-    private Dictionary<string, string> 癴璢膉浕悶羊椾祈 = new Dictionary<string, string>();
+    private Dictionary<string, string> textTable = new Dictionary<string, string>();
     public uint 祜罝闝左傯晎軵圎 = 65535;
     public uint 竢戧鶦萗藪浿咟眩 = 65535;
     private string 擩劼掤殟洜螔襆蜹 = "";
     private string[] 茞减潼跤蚞叅権磟 = {
     顇媟返烾淠蘫泆輊.招剆觲閑做搫橈苯(),
     跬轚畮煁滮垻昉厭.骞逎怵纜理貂翬咩(),
-    屘徶潑嶤摌殉鍕帢.肋螢莡鱦杻马槓絷()
+    KeyValueLine.肋螢莡鱦杻马槓絷()
     };
     private Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇> 唙阕珣撨貐澧嫛腛 = new Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇>();
     public bool 唲衃岵煁猬詤篬滴 = true;
     private Dictionary<Color32, Texture2D> 讘鉔嚡惴鷁誺鱱搊 = new Dictionary<Color32, Texture2D>();
     private Dictionary<string, 簛鍏鰿阎挱绛奪嗛> 垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, 簛鍏鰿阎挱绛奪嗛>();
-    private List<酝攛倐畡鼋鷾饛鏀> 歔褉裴捽刊濞簋檧 = new List<酝攛倐畡鼋鷾饛鏀>();
+    private List<HitCandidate> pressCandidates = new List<HitCandidate>();
     private Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇> 瞹肢哱漥鰯潰輾狑 = new Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇>();
-    public 圀肂嫗铌襔嫸牧渿 玈蠬祠幜槑矊粑箎 = new 圀肂嫗铌襔嫸牧渿();
-    public List<嘡趟辋钩紐臫蔓蓙> 挥棊徇贂墺詸錟艴 = new List<嘡趟辋钩紐臫蔓蓙>();
+    public MessageBoxLayout dialogLayout = new MessageBoxLayout();
+    public List<嘡趟辋钩紐臫蔓蓙> uiElements = new List<嘡趟辋钩紐臫蔓蓙>();
     private Dictionary<string, AudioClip> 菊坪秿隐絆窋谞讜 = new Dictionary<string, AudioClip>();
-    private List<string> 鍯隴梠嬈騉见廕盒 = new List<string>();
-    public 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟[] 朿瞥敛許瑾鱽怊麨 = new 蓀蕂煜沪驆疱闬繨.哯靳椐她爖曹粂陟[3];
+    private List<string> wrappedLines = new List<string>();
+    public GameDefinitions.哯靳椐她爖曹粂陟[] 朿瞥敛許瑾鱽怊麨 = new GameDefinitions.哯靳椐她爖曹粂陟[3];
     public int 疽骜醫歬鮑锻禒沸 = 1;
     private string 蠩縌摶髥堎帐圏餸 = "";
     public 個鱜沈蠥鐤沊醳蕶 冲鬱薲緼犔揑批愕 = new 個鱜沈蠥鐤沊醳蕶();
@@ -80,31 +80,31 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// 疠桨鰄聳餤墩拊鉞 remove every match before adding. Any other mode leaves matches in place beside the
     /// new entry.
     /// </summary>
-    public void 噤掔魯鳧贋报塳嶕(string text, 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙 kind, int x, int y, int fontStyle, ulong flags, float duration = 3, uint messageId = 1053, int fontSize = 16, int spacing = 8, 庡冊簌翀篲餎貌歬 mode = 庡冊簌翀篲餎貌歬.尊涖蓩泹袃嚹瀗灣)
+    public void ShowToast(string text, GameDefinitions.遏擻妛诉痯桕缰珙 kind, int x, int y, int fontStyle, ulong flags, float duration = 3, uint messageId = 1053, int fontSize = 16, int spacing = 8, ToastMode mode = ToastMode.尊涖蓩泹袃嚹瀗灣)
     {
-        if ((int)皤衹禁嘙蛌埔逭栽.酛榬汶敱甊朮醾藻 <= 1 && kind == 蓀蕂煜沪驆疱闬繨.遏擻妛诉痯桕缰珙.摚毮敟踸狘緥鍉艨)
+        if ((int)UiCamera.酛榬汶敱甊朮醾藻 <= 1 && kind == GameDefinitions.遏擻妛诉痯桕缰珙.摚毮敟踸狘緥鍉艨)
         {
             y = 0;
         }
         var add = false;
-        if (mode != 庡冊簌翀篲餎貌歬.竭玜剒氆堫颿汈櫉)
+        if (mode != ToastMode.竭玜剒氆堫颿汈櫉)
         {
             // The index advances only when nothing is removed, so RemoveAt does not skip the
             // element that moves into slot i.
-            for (var i = 0; i < 漮珪竴说竝奂邁恫.Count;)
+            for (var i = 0; i < toastQueue.Count;)
             {
-                var p = 漮珪竴说竝奂邁恫[i];
+                var p = toastQueue[i];
                 if (p.猸董顶嘹绦徘逥癧 == messageId)
                 {
-                    if (mode == 庡冊簌翀篲餎貌歬.羏屵耍撰龇杲蘱衇)
+                    if (mode == ToastMode.羏屵耍撰龇杲蘱衇)
                     {
                         p.鏬騕槭鎂媚渾煖頰(duration);
                         return;
                     }
-                    else if (mode == 庡冊簌翀篲餎貌歬.蔤撰餙蓄餥掊聲馞 || mode == 庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞)
+                    else if (mode == ToastMode.蔤撰餙蓄餥掊聲馞 || mode == ToastMode.疠桨鰄聳餤墩拊鉞)
                     {
-                        矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(p.猸董顶嘹绦徘逥癧);
-                        漮珪竴说竝奂邁恫.RemoveAt(i);
+                        Singleton.其攀壹綕钄痏钢跏(p.猸董顶嘹绦徘逥癧);
+                        toastQueue.RemoveAt(i);
                         add = true;
                     }
                     else
@@ -121,14 +121,14 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         bool isNew = true;
         // A replacement made in 疠桨鰄聳餤墩拊鉞 mode is queued as not new. A fresh message in that mode,
         // or a replacement in 蔤撰餙蓄餥掊聲馞 mode, is queued as new.
-        if ((mode == 庡冊簌翀篲餎貌歬.疠桨鰄聳餤墩拊鉞) & add)
+        if ((mode == ToastMode.疠桨鰄聳餤墩拊鉞) & add)
         {
             isNew = false;
         }
-        漮珪竴说竝奂邁恫.Add(new 缄閂傅榇趰噌鴿逆(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
+        toastQueue.Add(new Toast(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
     }
     #endregion
-    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
+    public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
     {
         // Returns null for a missing atlas or an unknown sprite name. A width or height of zero or
         // less takes the sprite's own size.
@@ -138,25 +138,25 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         var sprite = atlas.鲉驪術靳倪情癃占(index);
         if (width <= 0) width = sprite.須养錎扩圿麽噐罁;
         if (height <= 0) height = sprite.搏蒳鸮续哃尊觬轄;
-        return 锃嘖睔賭藭荼蠨淼(layer, x, y, width, height, atlas, index, flags, id, 1f);
+        return AddSprite(layer, x, y, width, height, atlas, index, flags, id, 1f);
     }
     public void 樻蟀弥橒饲夼越璞(Rect rect, int thickness, Color color)
     {
         樻蟀弥橒饲夼越璞(rect.x, rect.y, rect.width, rect.height, thickness, color);
     }
-    public 嘡趟辋钩紐臫蔓蓙 矼阯旪偗罫駘霪鱕(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
+    public 嘡趟辋钩紐臫蔓蓙 矼阯旪偗罫駘霪鱕(GameDefinitions.UiElementId layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
     {
         // Text elements always get 馍欸咟嬟座嵕稠鮠 on top of the caller's flags and start white.
         var item = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
-        item.咛搧蟆碶啅達聏旯(Color.white);
-        隳驅隉惠匘磨蹈詺(item);
+        item.SetNormalColor(Color.white);
+        AddElement(item);
         return item;
     }
-    public void 隍昮幀敾轍東澵鬑(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
+    public void 隍昮幀敾轍東澵鬑(GameDefinitions.UiElementId layer)
     {
         靰槈剅罴邙舮钫膖 = layer;
     }
-    public string 臥懽錙蓿傜飤贛钨(朁郿梨霢蹕碣鋒鮇 font, string text, int maxWidth, ref int maxLineWidth, out int lineCount)
+    public string WrapText(朁郿梨霢蹕碣鋒鮇 font, string text, int maxWidth, ref int maxLineWidth, out int lineCount)
     {
         // Inserts a separator after '.' or ',' unless a space, newline or another '.' follows. The
         // bound is re-read each pass because the text grows.
@@ -191,7 +191,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                         result.Append(line);
                         // Each finished line's width, trailing separator included, is passed to
                         // maxLineWidth by ref.
-                        恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(line.ToString()).x);
+                        Util.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(line.ToString()).x);
                         lineCount++;
                         ++wrapCount;
                         line.Length = 0;
@@ -205,7 +205,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 {
                     if (wrapCount > 0) result.Append(嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
                     result.Append(line);
-                    恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(line.ToString()).x);
+                    Util.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(line.ToString()).x);
                     lineCount++;
                     line.Length = 0;
                     x = 0;
@@ -228,14 +228,14 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             垢嶀壚嵾诉嚺茕椆.Remove(name);
         }
         // The value read here is written back after the load, even when the load returns null.
-        bool drm = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
-        var path = 肢龛缽馺湉蕋濺狒(name, false);
+        bool drm = Util.Global.SuspendClipping();
+        var path = TranslateText(name, false);
         if (variant > 0)
             path = 瓫劉輩閹椧恨颗鶘(soundId, path, variant, true);
         result = 篑皽鐡囋瀈粭蛯稘(path, soundId, 0, tag);
         if (result != null)
             result.袋僱篏摴肒賲鑾抪 = variant;
-        恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(drm);
+        Util.Global.SetClipping(drm);
         // Failed loads are not cached, so the same name is retried on every call.
         if (result == null) return null;
         垢嶀壚嵾诉嚺茕椆.Add(name, result);
@@ -244,8 +244,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     public void 皘皡獝匕毗惸麼槕()
     {
-        if (背剜圅僃汱曹梛嘋 != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
-            背剜圅僃汱曹梛嘋.Stop();
+        if (musicSource != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
+            musicSource.Stop();
     }
     public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
     {
@@ -254,7 +254,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         foreach (var element in elements)
             element.牶隆吢呡铖鸣鱷甹 = null;
     }
-    public void 饛墤袤羥箫湼饴砛(string name, bool force = false)
+    public void PlayUiSound(string name, bool force = false)
     {
         // force bypasses only the setting check. The audio object is still required and is looked
         // up again on each call until found.
@@ -270,7 +270,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         
         AudioClip clip = null;
         var cached = false;
-        if(凃砟麤娞袪牰眜窇 != null && 凃砟麤娞袪牰眜窇.敠虺艭暧齆趲褆嗽())
+        if(ScreenHandler != null && ScreenHandler.敠虺艭暧齆趲褆嗽())
         {
             var path = name + 頳妃憋祃憡薃竀襻.紸塁鳡禞櫨胷遬珚();
             cached = 菊坪秿隐絆窋谞讜.TryGetValue(path, out clip);
@@ -291,25 +291,25 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             // The plain-name miss is logged once. The null is then cached, and later calls for
             // that name return silently.
             if (clip == null)
-                壆廒葕彻馑漳搛劔.Print(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
+                DeveloperConsole.Print(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
             菊坪秿隐絆窋谞讜.Add(name, clip);
         }
         if(clip != null)
             齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
     }
-    public 嘡趟辋钩紐臫蔓蓙 卜巓露貐綀肂観鰎(uint id)
+    public 嘡趟辋钩紐臫蔓蓙 FindGroupElement(uint id)
     {
-        foreach (var p in 挥棊徇贂墺詸錟艴)
+        foreach (var p in uiElements)
             if (p.鴎嘢衿钟袏輿爔磎 == id)
                 return p;
         return null;
     }
     private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
     {
-        槱巨嫈鲗恻矢邟鴡(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
+        ShowWaitBox(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
         return true;
     }
-    public void 饛墤袤羥箫湼饴砛(AudioClip clip)
+    public void PlayUiSound(AudioClip clip)
     {
         if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
             return;
@@ -324,38 +324,38 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
         齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
     }
-    public void 藑翖戢洤蔒緋鑒簸(嘡趟辋钩紐臫蔓蓙 item, bool notify = false)
+    public void SetFocus(嘡趟辋钩紐臫蔓蓙 item, bool notify = false)
     {
         // Reassigning the same item returns early only when 璉甸倍傅苸竮欩詄() holds. notify fires only
         // for a non-null item.
-        if (踦墥媣子陝锎揣怪 == item && 璉甸倍傅苸竮欩詄())
+        if (focusElement == item && 璉甸倍傅苸竮欩詄())
             return;
-        踦墥媣子陝锎揣怪 = item;
-        if (notify && 踦墥媣子陝锎揣怪 != null)
-            词鄳陹烔枴桑峁獛(踦墥媣子陝锎揣怪, "");
+        focusElement = item;
+        if (notify && focusElement != null)
+            词鄳陹烔枴桑峁獛(focusElement, "");
     }
-    public int 瑮桶娿辀莘岘蝩漬(uint groupId)
+    public int CountGroupElements(uint groupId)
     {
         var count = 0;
-        foreach (var p in 挥棊徇贂墺詸錟艴)
+        foreach (var p in uiElements)
             if (p.鴎嘢衿钟袏輿爔磎 == groupId)
                 count++;
         return count;
     }
     /// <summary>
-    /// Returns the shared list 鍯隴梠嬈騉见廕盒, which is cleared on the next call, so callers must copy
+    /// Returns the shared list wrappedLines, which is cleared on the next call, so callers must copy
     /// lines they keep. Runs of spaces collapse, and the result always holds at least one line,
     /// possibly empty.
     /// </summary>
-    public List<string> 盝禂浍洚涻派瑻幵(Rect rect, string text, ulong fontId = 0)
+    public List<string> WrapLines(Rect rect, string text, ulong fontId = 0)
     {
         var words = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-        鍯隴梠嬈騉见廕盒.Clear();
+        wrappedLines.Clear();
         var i = 0;
         var result = "";
         int wordWidth;
         var lineWidth = 0;
-        眥赢囈鶗驽泴黽祔 = 矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(fontId);
+        眥赢囈鶗驽泴黽祔 = Singleton.GetFont(fontId);
         while (i < words.Length)
         {
             var word = words[i];
@@ -370,7 +370,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
                 // lines.
                 while (word.Length > 0 && word[0] == '\n')
                 {
-                    鍯隴梠嬈騉见廕盒.Add(result);
+                    wrappedLines.Add(result);
                     result = "";
                     lineWidth = 0;
                     word = word.Substring(1);
@@ -395,7 +395,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             var newWidth = lineWidth + wordWidth + 眥赢囈鶗驽泴黽祔.悿尐梇蔺砜憤朄昦;
             if (newWidth > rect.width && result != "")
             {
-                鍯隴梠嬈騉见廕盒.Add(result);
+                wrappedLines.Add(result);
                 result = word;
                 lineWidth = wordWidth;
             }
@@ -409,25 +409,25 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         // A trailing space in the input survives on the last line.
         if (text.Length > 0 && text[text.Length - 1] == ' ')
             result += 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕();
-        鍯隴梠嬈騉见廕盒.Add(result);
-        return 鍯隴梠嬈騉见廕盒;
+        wrappedLines.Add(result);
+        return wrappedLines;
     }
-    public void 请喹瑨濅夽匵嬢慜(int firstOffset, int secondOffset)
+    public void MarkDialogButtons(int firstOffset, int secondOffset)
     {
         嘡趟辋钩紐臫蔓蓙 element;
         // Offsets are relative to the layer stored by 隍昮幀敾轍东澵鬑, and negative offsets skip the
         // lookup. Bits are only ORed in, never cleared.
         if (firstOffset >= 0)
         {
-            element = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(靰槈剅罴邙舮钫膖 + firstOffset);
+            element = Singleton.FindElement(靰槈剅罴邙舮钫膖 + firstOffset);
             if (element != null)
-                element.沍醰偻忓蟻垳無枋 |= 靽棞攽開瑒柍嫎鏌;
+                element.沍醰偻忓蟻垳無枋 |= FlagEnterButton;
         }
         if (secondOffset >= 0)
         {
-            element = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(靰槈剅罴邙舮钫膖 + secondOffset);
+            element = Singleton.FindElement(靰槈剅罴邙舮钫膖 + secondOffset);
             if (element != null)
-                element.沍醰偻忓蟻垳無枋 |= 蕬泱眂喿諃沭隧摝;
+                element.沍醰偻忓蟻垳無枋 |= FlagEscapeButton;
         }
 
 
@@ -439,23 +439,23 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         if (split.Length == 0) return;
         擩劼掤殟洜螔襆蜹 = split[0];
     }
-    public void 皸呙桁檩閴謕嗤溎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
+    public void RemoveElement(GameDefinitions.UiElementId layer)
     {
-        嘡趟辋钩紐臫蔓蓙 target = 矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(layer);
+        嘡趟辋钩紐臫蔓蓙 target = Singleton.FindElement(layer);
         if (target == null) return;
-        皸呙桁檩閴謕嗤溎(target);
+        RemoveElement(target);
     }
-    public void 潨汚釠潼焁髊觬铗(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int value)
+    public void 潨汚釠潼焁髊觬铗(GameDefinitions.UiElementId layer, int value)
     {
-        嘡趟辋钩紐臫蔓蓙 target = 涵軎煡糀杷擉槊穊(layer);
+        嘡趟辋钩紐臫蔓蓙 target = FindElement(layer);
         if (target == null) return;
-        target.椳庁芡嚒擰蝂牛鷋 = value;
+        target.atlasSpriteIndex = value;
     }
-    public Rect 嫮飓箅龙鰝铝灍窎(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer)
+    public Rect 嫮飓箅龙鰝铝灍窎(GameDefinitions.UiElementId layer)
     {
-        var element = 涵軎煡糀杷擉槊穊(layer);
+        var element = FindElement(layer);
         // A missing element yields an all-zero Rect rather than null.
         if (element == null) return new Rect(0, 0, 0, 0);
-        return element.刱鏇槀幪陘鐤洒祀;
+        return element.controlRect;
     }
 }

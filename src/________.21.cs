@@ -1,28 +1,28 @@
 using UnityEngine;
 
-public class 屘徶潑嶤摌殉鍕帢
+public class KeyValueLine
 {
     public int 洁枍羲荾咭戊皧鍝()
     {
         return this.堌屑摔恳虖炕她衴;
     }
 
-    public string 弖瑎夝鄋彾謭琌尵()
+    public string KeyText()
     {
         return 鲂紁枣刊忨岀捁冷.鯁鮳髎褊沛艱藢遗.狓冂暟菻閒鶦秇元(堌屑摔恳虖炕她衴);
     }
 
-    public string 柺期醴桩蒂衻訥鍄()
+    public string ValueText()
     {
         return 鲂紁枣刊忨岀捁冷.誯鸝蛂遑戨恱矌毃.狓冂暟菻閒鶦秇元(谐輽錧陚鏢鶮榨杗);
     }
 
-    public string 澰困揘葓勖澆艰绿()
+    public string FormatLine()
     {
-        return this.弖瑎夝鄋彾謭琌尵() + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + this.柺期醴桩蒂衻訥鍄();
+        return this.KeyText() + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + this.ValueText();
     }
 
-    public bool 眑痾呫蚓篺瀜簄昧(string line, string prefix = "")
+    public bool ParseLine(string line, string prefix = "")
     {
         this.堌屑摔恳虖炕她衴 = (this.谐輽錧陚鏢鶮榨杗 = -1);
         int equalsIndex = line.IndexOf('=');
@@ -40,7 +40,7 @@ public class 屘徶潑嶤摌殉鍕帢
         {
             tabIndex = 9999;
         }
-        恬竫吭鮋誘籫聥宵.螯蜖疕篷籒昰裎建(ref spaceIndex, tabIndex);
+        Util.螯蜖疕篷籒昰裎建(ref spaceIndex, tabIndex);
         int keyEnd = Mathf.Min(equalsIndex, spaceIndex);
         if (keyEnd == 9999)
         {
@@ -73,92 +73,92 @@ public class 屘徶潑嶤摌殉鍕帢
 
     public static string 徬琐撔禓糳舴蘱够()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 豤癆暼慪嶖翔邾灚()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 憞騀王眕又茻殲鄞()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 蒣莓濳锤跥唝璽呈()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 嘥渤筅霄弈綃蕃溅()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 雓盾偳餷檮鴩吝袾()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 閴巁禹鋻抻噱櫄師()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 柿呖屟稇嘿缿珗笭()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 椀蛢嬓隆鯔輾碖舫()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 摧翾向鶰鷝鵠邿刀()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 屇烋蕌懋逗傌桦艛()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 霝烨晚馇蠝娉挭扼()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 肋螢莡鱦杻马槓絷()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 坨媏鵎嗡鏨汁渥齉()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 醺鞍潻徨琿稻法膡()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 骾彉啬猩狄緆肩榯()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 麺蔀瞢槛壚够楷挃()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 闦咨胸各娕粍珖尨()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public static string 凮艟儓屶擴怩毱睝(string input)
@@ -175,7 +175,7 @@ public class 屘徶潑嶤摌殉鍕帢
 
     public static string 脅躖镹忓簐耴礐襐()
     {
-        return 屘徶潑嶤摌殉鍕帢.凮艟儓屶擴怩毱睝("");
+        return KeyValueLine.凮艟儓屶擴怩毱睝("");
     }
 
     public int 堌屑摔恳虖炕她衴 = -1;

@@ -109,8 +109,8 @@ public class TargetRule : 糛粸苬攏殶蠘霪猅 {
     public const int ReservedCodeF = 4013;
     
     public override bool 斁褐瑺搷潘沧笘愹(UnityEngine.GameObject candidate, UnityEngine.GameObject source, ref float score) {
-        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩) {
-            if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.冭漤尕聃铗櫪迱秩(4096u)) {
+        if (MainGameController.ActiveController.gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩) {
+            if (MainGameController.ActiveController.冭漤尕聃铗櫪迱秩(4096u)) {
                 return true;
             }
             var part = candidate.GetComponent<朒詽妞埊绖阝帽翘>();
@@ -122,7 +122,7 @@ public class TargetRule : 糛粸苬攏殶蠘霪猅 {
         if (!簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(candidate, 0)) {
             return false;
         }
-        if (candidate == 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.狌赑偀挰飚齺槤呞) {
+        if (candidate == MainGameController.ActiveController.selectedObject) {
             score = 0f;
         }
         if (candidate != source && source.GetComponent<鍠釪怡瞨坁籉赹詘>() != null) {
@@ -146,7 +146,7 @@ public class TargetRule : 糛粸苬攏殶蠘霪猅 {
                 return 1;
             }
         } else {
-            if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) {
+            if (MainGameController.ActiveController.gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) {
                 return 0;
             }
             var leftComponent = left.錐搴寬棁暧渫夒蝍.GetComponent<簍缁杵徱諷皓矁餠>();

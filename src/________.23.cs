@@ -1,6 +1,6 @@
 using System.Text;
 
-public class 傉酻骋寣詐嚊砥鲯
+public class ObscuredString
 {
     public const float 颷蕝犼媼巬詇觇祝 = 0.0001f;
     public const int 詰膈讐愗豥鵀縳銊 = 9999;
@@ -10,9 +10,9 @@ public class 傉酻骋寣詐嚊砥鲯
     public const int 湣熯栗蔐杻舠唽捆 = 141;
     public const int 劅盭绑薺覛缽脏妙 = 1867;
 
-    private 艰竹璭扛罭讕鰖讂[] characters;
+    private ObscuredInt[] characters;
 
-    public string 繑滭砕銅厎鹭翾價()
+    public string GetPlainText()
     {
         if (characters == null)
         {
@@ -21,7 +21,7 @@ public class 傉酻骋寣詐嚊砥鲯
         StringBuilder builder = new StringBuilder();
         for (int i = 0; i < characters.Length; i++)
         {
-            char character = (char)characters[i].钛彈鐁竏莕僘藊緔();
+            char character = (char)characters[i].GetIntValue();
             builder.Append(character);
         }
         return builder.ToString();
@@ -32,9 +32,9 @@ public class 傉酻骋寣詐嚊砥鲯
         return 衯猗廲焍諂颕髡纶("");
     }
 
-    public 傉酻骋寣詐嚊砥鲯(string text)
+    public ObscuredString(string text)
     {
-        唜製袎嬟懟殏籦癿(text);
+        SetPlainText(text);
     }
 
     public static string 衯猗廲焍諂颕髡纶(string input)
@@ -80,7 +80,7 @@ public class 傉酻骋寣詐嚊砥鲯
         return 衯猗廲焍諂颕髡纶("");
     }
 
-    public 傉酻骋寣詐嚊砥鲯()
+    public ObscuredString()
     {
         characters = null;
     }
@@ -95,13 +95,13 @@ public class 傉酻骋寣詐嚊砥鲯
         return 衯猗廲焍諂颕髡纶("");
     }
 
-    public void 唜製袎嬟懟殏籦癿(string text)
+    public void SetPlainText(string text)
     {
-        characters = new 艰竹璭扛罭讕鰖讂[text.Length];
+        characters = new ObscuredInt[text.Length];
 
         for (int i = 0; i < text.Length; i++)
         {
-            characters[i] = new 艰竹璭扛罭讕鰖讂(text[i]);
+            characters[i] = new ObscuredInt(text[i]);
         }
     }
 

@@ -1,37 +1,37 @@
 using UnityEngine;
 
-public struct 卆鼝宨馬绱鉃廧粳
+public struct TouchSnapshot
 {
-    public Vector2 恞鱹蚨贃甸噃兇鞔;
+    public Vector2 TouchPosition;
 
-    public TouchPhase 鬣欌癤唱鵶閊蠿儯;
+    public TouchPhase CurrentPhase;
 
-    public 卆鼝宨馬绱鉃廧粳(Vector2 position)
+    public TouchSnapshot(Vector2 position)
     {
-        恞鱹蚨贃甸噃兇鞔 = position;
-        鬣欌癤唱鵶閊蠿儯 = TouchPhase.Canceled;
+        TouchPosition = position;
+        CurrentPhase = TouchPhase.Canceled;
     }
 
-    public 卆鼝宨馬绱鉃廧粳(Vector2 position, Touch touch)
+    public TouchSnapshot(Vector2 position, Touch touch)
     {
-        恞鱹蚨贃甸噃兇鞔 = position;
-        鬣欌癤唱鵶閊蠿儯 = touch.phase;
+        TouchPosition = position;
+        CurrentPhase = touch.phase;
     }
 
     public void 涪實悙鷚勫愩祄嵣(Vector2 position)
     {
-        恞鱹蚨贃甸噃兇鞔 = position;
-        鬣欌癤唱鵶閊蠿儯 = TouchPhase.Canceled;
+        TouchPosition = position;
+        CurrentPhase = TouchPhase.Canceled;
     }
 
     public void 涪實悙鷚勫愩祄嵣(Vector2 position, Touch touch)
     {
-        恞鱹蚨贃甸噃兇鞔 = position;
-        鬣欌癤唱鵶閊蠿儯 = touch.phase;
+        TouchPosition = position;
+        CurrentPhase = touch.phase;
     }
 
-    public string 劫燊鏎湭湨艟綼靾()
+    public string ToDebugText()
     {
-        return 恞鱹蚨贃甸噃兇鞔.ToString() + 闆峱黃筃霷居诲摿.詃卅繠瑝惖舏噼忢() + 鬣欌癤唱鵶閊蠿儯;
+        return TouchPosition.ToString() + 闆峱黃筃霷居诲摿.詃卅繠瑝惖舏噼忢() + CurrentPhase;
     }
 }

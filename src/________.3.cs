@@ -2,22 +2,22 @@ using System;
 using System.Globalization;
 using UnityEngine;
 
-public class 懙翟辙靫袋蚵陕片
+public class StoreEntry
 {
     public const int 黉莄鵦糏衚橀锒婔 = 432;
     
     private string iconTextureId;
     private string description;
     
-    public int 癡燏蹃瑪縀曌鐪糓, 僲筃縲廰鰀闭喭聾, 届鮮挑踷瓥鞆屗鱤, 糰揬潆榒鼱衩鬰飏;
+    public int 癡燏蹃瑪縀曌鐪糓, 僲筃縲廰鰀闭喭聾, Price, ScreenshotCount;
     
     public const int 蠿腀殾凙篅撳稤劙 = 40;
 
-    public 簛鍏鰿阎挱绛奪嗛 蟚潐融犉曶颳惃礓, 焘惥鵋繲戔衣簎蟊, 翘詃娕姩鉊淯鼼猔, 擎足馎嵧蜄韗諡笚;
+    public 簛鍏鰿阎挱绛奪嗛 TitleText, PriceText, DescriptionFirstLine, DescriptionSecondLine;
     
     private const int SecondLineReserve = 100;
     
-    public bool 鶐譮謌芴趐貥氎汸;
+    public bool Expanded;
     
     public const int 揲娘禢掦薊嗚湴橋 = 620;
     
@@ -29,24 +29,24 @@ public class 懙翟辙靫袋蚵陕片
     
     private Rect linkRect, buttonRect, iconRect;
     
-    public string 鲺憱搢笰冺縴埑膓, 褎嫘卩礲瓠缧毮鴲;
+    public string 鲺憱搢笰冺縴埑膓, LinkUrl;
     
-    public void 纟皹媀濥淌欑笕螗(int value)
+    public void SetPrice(int value)
     {
-        届鮮挑踷瓥鞆屗鱤 = value;
+        Price = value;
         
-        string prefix = 届鮮挑踷瓥鞆屗鱤 > 0 ? 届鮮挑踷瓥鞆屗鱤.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), CultureInfo.InvariantCulture) : 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+        string prefix = Price > 0 ? Price.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), CultureInfo.InvariantCulture) : 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
         
-        焘惥鵋繲戔衣簎蟊 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(prefix + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(蒎暓箕惠逘怿瞻妬.糇瞨飙膿岄騣喀懏(), false), 4096, 0, 0);
+        PriceText = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(prefix + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + GameGui.Singleton.TranslateText(蒎暓箕惠逘怿瞻妬.糇瞨飙膿岄騣喀懏(), false), 4096, 0, 0);
     }
     
     public void 齯袲褦焙薂揢郰需(徇顩汝搯地獖垻竡 list)
     {
-        Vector2 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+        Vector2 mouse = UiCamera.GetMousePosition(false);
         
         if (linkRect.Contains(mouse))
         {
-            恬竫吭鮋誘籫聥宵.恞沾彔讝藳隂毕脴(褎嫘卩礲瓠缧毮鴲, false);
+            Util.恞沾彔讝藳隂毕脴(LinkUrl, false);
             return;
         }
         
@@ -54,30 +54,30 @@ public class 懙翟辙靫袋蚵陕片
         {
             if (僲筃縲廰鰀闭喭聾 == 0)
             {
-                if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔() == 1043) 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.炤鷦矂諗毦纍賸撜();
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.濦吿瘈舙眄鉘虭眭, "");
+                if (GameGui.Singleton.GetCurrentGroup() == 1043) GameGui.Singleton.炤鷦矂諗毦纍賸撜();
+                簖袪偠粿遖壞哥県.AppInstance.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.濦吿瘈舙眄鉘虭眭, "");
                 return;
             }
             
-            if (糰揬潆榒鼱衩鬰飏 > 0)
+            if (ScreenshotCount > 0)
             {
-                bool expand = !鶐譮謌芴趐貥氎汸;
-                foreach (懙翟辙靫袋蚵陕片 entry in list.燲杇囘嶏排浉釚缳) entry.鶐譮謌芴趐貥氎汸 = false;
-                鶐譮謌芴趐貥氎汸 = expand;
+                bool expand = !Expanded;
+                foreach (StoreEntry entry in list.燲杇囘嶏排浉釚缳) entry.Expanded = false;
+                Expanded = expand;
                 return;
             }
         }
         else
             if (iconRect.Contains(mouse))
             {
-                if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔() == 1043) 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.炤鷦矂諗毦纍賸撜();
-                鐐摄轠艒噥獅骚詾.匂譀擀霙租燉盎鲐(頊炖銒协掩欇肨晃.蛽爕訕閝擅狴璐暐() + 鲺憱搢笰冺縴埑膓 + 哺甝桅撓霦胴膈喷.攵鏫紋畺禢靻巆蜜(), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.庖勽貥駵陮崲勱與, 蟚潐融犉曶颳惃礓.壢蕔冚讻壽瞪紑碩);
+                if (GameGui.Singleton.GetCurrentGroup() == 1043) GameGui.Singleton.炤鷦矂諗毦纍賸撜();
+                鐐摄轠艒噥獅骚詾.匂譀擀霙租燉盎鲐(頊炖銒协掩欇肨晃.蛽爕訕閝擅狴璐暐() + 鲺憱搢笰冺縴埑膓 + RichTextView.攵鏫紋畺禢靻巆蜜(), GameDefinitions.EventChannel.庖勽貥駵陮崲勱與, TitleText.layoutText);
                 return;
             }
             else
                 if (hoveredScreenshot >= 0)
                 {
-                    鐐摄轠艒噥獅骚詾.匂譀擀霙租燉盎鲐(驥惁曅赜偘甈鴤收.棠呝彚蹅兿媿帞繿() + 鲺憱搢笰冺縴埑膓 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + (hoveredScreenshot + 1).ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 哺甝桅撓霦胴膈喷.攵鏫紋畺禢靻巆蜜(), 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.庖勽貥駵陮崲勱與, 蟚潐融犉曶颳惃礓.壢蕔冚讻壽瞪紑碩);
+                    鐐摄轠艒噥獅骚詾.匂譀擀霙租燉盎鲐(驥惁曅赜偘甈鴤收.棠呝彚蹅兿媿帞繿() + 鲺憱搢笰冺縴埑膓 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + (hoveredScreenshot + 1).ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + RichTextView.攵鏫紋畺禢靻巆蜜(), GameDefinitions.EventChannel.庖勽貥駵陮崲勱與, TitleText.layoutText);
                 }
     }
     
@@ -97,31 +97,31 @@ public class 懙翟辙靫袋蚵陕片
     
     private int wrappedWidth = -1;
     
-    public 懙翟辙靫袋蚵陕片(string[] fields)
+    public StoreEntry(string[] fields)
     {
-        bool shortFormat = ((int)皤衹禁嘙蛌埔逭栽.酛榬汶敱甊朮醾藻 <= 1);
+        bool shortFormat = ((int)UiCamera.酛榬汶敱甊朮醾藻 <= 1);
         
-        癡燏蹃瑪縀曌鐪糓 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[0]);
+        癡燏蹃瑪縀曌鐪糓 = Util.ParseIntOrZero(fields[0]);
         鲺憱搢笰冺縴埑膓 = fields[1];
-        僲筃縲廰鰀闭喭聾 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[2]);
-        蟚潐融犉曶颳惃礓 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(fields[4], 4096, 0, 0);
-        if (font == null) font = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疇葯艻覄雄書柧跍(0);
+        僲筃縲廰鰀闭喭聾 = Util.ParseIntOrZero(fields[2]);
+        TitleText = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(fields[4], 4096, 0, 0);
+        if (font == null) font = GameGui.Singleton.GetFont(0);
         description = fields[5];
-        褎嫘卩礲瓠缧毮鴲 = fields[6];
-        糰揬潆榒鼱衩鬰飏 = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[8]);
+        LinkUrl = fields[6];
+        ScreenshotCount = Util.ParseIntOrZero(fields[8]);
         
-        string path = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.鹵蕂捓纘禇颀歯頓(淀顷獠恚褟瀉勓护.謄怓鹂詖肶焍值嘵() + 鲺憱搢笰冺縴埑膓 + 嚒芗帎尀跰偭后髢.朧洜緡阸諉碨蟣情());
+        string path = 簖袪偠粿遖壞哥県.AppInstance.鹵蕂捓纘禇颀歯頓(淀顷獠恚褟瀉勓护.謄怓鹂詖肶焍值嘵() + 鲺憱搢笰冺縴埑膓 + 嚒芗帎尀跰偭后髢.朧洜緡阸諉碨蟣情());
         
         iconTextureId = 郁轋惗軅肭儾粶厺.靣彪殿醆繚勘儬蠝(path, true);
         
-        linkLabel = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.量釡禂鲖縘袨柗苒(瓘帝餱啹眇蝅搞鲥.蔏崎埏弲弰衍稗蹛(), 0, 0);
+        linkLabel = 簖袪偠粿遖壞哥県.AppInstance.LayoutText(瓘帝餱啹眇蝅搞鲥.蔏崎埏弲弰衍稗蹛(), 0, 0);
         
-        if (糰揬潆榒鼱衩鬰飏 > 0)
+        if (ScreenshotCount > 0)
         {
-            screenshotIds = new string[糰揬潆榒鼱衩鬰飏];
-            for (int index = 1; index <= 糰揬潆榒鼱衩鬰飏; index++)
+            screenshotIds = new string[ScreenshotCount];
+            for (int index = 1; index <= ScreenshotCount; index++)
             {
-                path = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.鹵蕂捓纘禇颀歯頓(愰檫緼泬瘫咒驶鹤.苯堶蚳輜鏢荑軙厏() + 鲺憱搢笰冺縴埑膓 + 個鱜沈蠥鐤沊醳蕶.綪軫恅瞮瀙漃緃鰟() + index.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 哺甝桅撓霦胴膈喷.攵鏫紋畺禢靻巆蜜());
+                path = 簖袪偠粿遖壞哥県.AppInstance.鹵蕂捓纘禇颀歯頓(愰檫緼泬瘫咒驶鹤.苯堶蚳輜鏢荑軙厏() + 鲺憱搢笰冺縴埑膓 + 個鱜沈蠥鐤沊醳蕶.綪軫恅瞮瀙漃緃鰟() + index.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + RichTextView.攵鏫紋畺禢靻巆蜜());
                 
                 screenshotIds[index - 1] = 郁轋惗軅肭儾粶厺.靣彪殿醆繚勘儬蠝(path, true);
             }
@@ -129,19 +129,19 @@ public class 懙翟辙靫袋蚵陕片
         
         if (僲筃縲廰鰀闭喭聾 == 0)
         {
-            纟皹媀濥淌欑笕螗(恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(fields[3]));
+            SetPrice(Util.ParseIntOrZero(fields[3]));
         }
         else
         {
             string[] dateParts = fields[7].Split('-');
             if (!(dateParts.Length < 2))
             {
-                string dateText = new DateTime(2010, 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(dateParts[1]), 1).ToString(褦洭蓋砪噢厇褊項.蹼鎲桁兺釞闥鳭碮(), CultureInfo.InvariantCulture) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + dateParts[0];
+                string dateText = new DateTime(2010, Util.ParseIntOrZero(dateParts[1]), 1).ToString(褦洭蓋砪噢厇褊項.蹼鎲桁兺釞闥鳭碮(), CultureInfo.InvariantCulture) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + dateParts[0];
                 
                 if (!shortFormat)
-                    dateText = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(珁铊建葓骸嫍宰繑.奠閔罰蟞塼癟鞿将(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + dateText;
+                    dateText = GameGui.Singleton.TranslateText(珁铊建葓骸嫍宰繑.奠閔罰蟞塼癟鞿将(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + dateText;
                 
-                焘惥鵋繲戔衣簎蟊 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(dateText, 0, 0, 0);
+                PriceText = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(dateText, 0, 0, 0);
             }
         }
         
@@ -153,8 +153,8 @@ public class 懙翟辙靫袋蚵陕片
     
     private void WrapDescription(int maxWidth)
     {
-        翘詃娕姩鉊淯鼼猔 = null;
-        擎足馎嵧蜄韗諡笚 = null;
+        DescriptionFirstLine = null;
+        DescriptionSecondLine = null;
         wrappedWidth = maxWidth;
         
         string firstLine = "";
@@ -179,7 +179,7 @@ public class 懙翟辙靫袋蚵陕片
         
         lineWidth = 0;
         limit -= SecondLineReserve;
-        if (糰揬潆榒鼱衩鬰飏 > 0)
+        if (ScreenshotCount > 0)
             limit -= 120;
         
         while (wordIndex < words.Length)
@@ -194,15 +194,15 @@ public class 懙翟辙靫袋蚵陕片
         if (wordIndex < words.Length && secondLine.Length > 0)
             secondLine = secondLine.Substring(0, secondLine.Length - 1) + 熣圤覌麙昖喟竱翢.藲姘漳鑬鰯褱有砸();
         
-        翘詃娕姩鉊淯鼼猔        = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(firstLine, 0, 0, 0);
-        擎足馎嵧蜄韗諡笚  = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(secondLine, 0, 0, 0);
+        DescriptionFirstLine        = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(firstLine, 0, 0, 0);
+        DescriptionSecondLine  = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(secondLine, 0, 0, 0);
     }
     
     public static string 嶾覇抶韌貸廪瀢鈥() { return 衋掔皲翑唬惵艻進(""); }
 
     public void 扭馫錎笻糮妸樾毢(Rect area, float alpha, 徇顩汝搯地獖垻竡 list)
     {
-        Vector2 mouse = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+        Vector2 mouse = UiCamera.GetMousePosition(false);
         
         if (僲筃縲廰鰀闭喭聾 == 0)
             buttonRect = new Rect(area.x + area.width - 40f, area.y, 40f, 60f);
@@ -212,7 +212,7 @@ public class 懙翟辙靫袋蚵陕片
         Color faded = new Color(1, 1, 1, alpha * 0.75f);
         
         iconRect = new Rect(area.x, area.y, 128, 60);
-        Texture2D placeholder = 皤衹禁嘙蛌埔逭栽.檖芽叚礊槯犪眈嘺();
+        Texture2D placeholder = UiCamera.檖芽叚礊槯犪眈嘺();
         郁轋惗軅肭儾粶厺.抂鰵温瘦闈鏠疐栵(iconTextureId, iconRect, placeholder, iconRect.Contains(mouse) ? opaque : dimmed);
         
         int textWidth = (int)(area.width - 130);
@@ -220,63 +220,63 @@ public class 懙翟辙靫袋蚵陕片
             textWidth -= 42;
         
         Rect textRect = new Rect(area.x + 130, area.y, textWidth, 60);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(textRect, new Color(0f, 0f, 0.75f, alpha * 0.2f));
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鼯覚剉鹒櫲殷戵楳(textRect, 1, new Color(1, 1, 1, alpha * 0.15f));
+        GameGui.Singleton.FillRect(textRect, new Color(0f, 0f, 0.75f, alpha * 0.2f));
+        GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(textRect, 1, new Color(1, 1, 1, alpha * 0.15f));
         
         int textX = (int)area.x + 134, textY = (int)area.y + 2;
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(textX, textY, 蟚潐融犉曶颳惃礓, opaque, 0);
+        GameGui.Singleton.DrawTextLayout(textX, textY, TitleText, opaque, 0);
         
-        if (焘惥鵋繲戔衣簎蟊 != null)
+        if (PriceText != null)
         {
-            int priceX = (int)(area.x + area.width - 焘惥鵋繲戔衣簎蟊.眇麫裇薻巜椑劸砱 - 4);
+            int priceX = (int)(area.x + area.width - PriceText.measuredWidth - 4);
             if (僲筃縲廰鰀闭喭聾 == 0) priceX -= 46;
             Color priceColor = faded;
             if (僲筃縲廰鰀闭喭聾 > 0) priceColor = new Color(0f, 1f, 0f, alpha * 0.75f);
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(priceX, textY, 焘惥鵋繲戔衣簎蟊, priceColor, 0);
+            GameGui.Singleton.DrawTextLayout(priceX, textY, PriceText, priceColor, 0);
         }
         
         textWidth = (int)(area.width - 134);
         if (僲筃縲廰鰀闭喭聾 == 0)
             textWidth -= 蠿腀殾凙篅撳稤劙;
         
-        if (翘詃娕姩鉊淯鼼猔 == null || textWidth != wrappedWidth)
+        if (DescriptionFirstLine == null || textWidth != wrappedWidth)
             WrapDescription(textWidth);
         
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(textX, textY + 19, 翘詃娕姩鉊淯鼼猔, faded, 0);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(textX, textY + 38, 擎足馎嵧蜄韗諡笚, faded, 0);
+        GameGui.Singleton.DrawTextLayout(textX, textY + 19, DescriptionFirstLine, faded, 0);
+        GameGui.Singleton.DrawTextLayout(textX, textY + 38, DescriptionSecondLine, faded, 0);
         
         int linkX = textX;
-        if (擎足馎嵧蜄韗諡笚 != null)
-            linkX += 擎足馎嵧蜄韗諡笚.眇麫裇薻巜椑劸砱 + 4;
+        if (DescriptionSecondLine != null)
+            linkX += DescriptionSecondLine.measuredWidth + 4;
         
-        linkRect = new Rect(linkX, textY + 蠿腀殾凙篅撳稤劙, linkLabel.眇麫裇薻巜椑劸砱, 20);
+        linkRect = new Rect(linkX, textY + 蠿腀殾凙篅撳稤劙, linkLabel.measuredWidth, 20);
         
-        Color linkColor = linkRect.Contains(mouse) ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.翌砖堮喡熱犯攵慒 : 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鷧綐萏炀匐鬌趟肅;
+        Color linkColor = linkRect.Contains(mouse) ? GameDefinitions.Defs.翌砖堮喡熱犯攵慒 : GameDefinitions.Defs.鷧綐萏炀匐鬌趟肅;
         
         linkColor.a *= 0.75f * alpha;
         
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(linkX, textY + 38, linkLabel, linkColor, 1073741824ul);
+        GameGui.Singleton.DrawTextLayout(linkX, textY + 38, linkLabel, linkColor, 1073741824ul);
         
         if (僲筃縲廰鰀闭喭聾 == 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.髓璓竎廥駑搊慶蝵(buttonRect, null, alpha);
+            GameGui.Singleton.DrawIconButton(buttonRect, null, alpha);
         
-        if (糰揬潆榒鼱衩鬰飏 > 0)
+        if (ScreenshotCount > 0)
         {
-            簛鍏鰿阎挱绛奪嗛 toggleLabel = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.量釡禂鲖縘袨柗苒(饐惢鏃欮毤邖紤劁.胦嗵螢樉靌鞼敘柬(), 0, 0);
+            簛鍏鰿阎挱绛奪嗛 toggleLabel = 簖袪偠粿遖壞哥県.AppInstance.LayoutText(ObscuredLong.胦嗵螢樉靌鞼敘柬(), 0, 0);
             
             buttonRect = new Rect(area.x + area.width - 120 - 2, area.y + 40, 120, 18);
             
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.髓璓竎廥駑搊慶蝵(buttonRect, toggleLabel, alpha);
+            GameGui.Singleton.DrawIconButton(buttonRect, toggleLabel, alpha);
         }
         
         textX = (int)area.x;
         textY = (int)area.y + 62;
         hoveredScreenshot = -1;
         
-        if (鶐譮謌芴趐貥氎汸)
+        if (Expanded)
         {
             Color thumbColor = new Color(1, 1, 1, alpha * 0.75f);
-            for (int index = 0; index < 糰揬潆榒鼱衩鬰飏; index++)
+            for (int index = 0; index < ScreenshotCount; index++)
             {
                 Rect thumbRect = new Rect(textX, textY, 128, 64);
                 if (thumbRect.x + thumbRect.width > area.x + area.width - 4) break;

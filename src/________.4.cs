@@ -9,7 +9,7 @@ using CA.mlm.mgjz;
 using CA.瘈许倛森繼熴諗黟;
 using 墷瓟羄貅丅芚咆滤;
 
-public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+public partial class MainGameController : AccessoryBase
 {
 
     private bool 肬畃譗呴嶓騏澜审()
@@ -26,12 +26,12 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public bool 掴鈙舧繨橛窇綋塼()
     {
-        if (鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨 ||
-            鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀)
+        if (gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨 ||
+            gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀)
         {
-            if (!彄汨鶳捹裗氍锏澲(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.崿磚葰搅馮籷鼉岶))
+            if (!彄汨鶳捹裗氍锏澲(GameDefinitions.EventChannel.崿磚葰搅馮籷鼉岶))
             {
-                return 彄汨鶳捹裗氍锏澲(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝);
+                return 彄汨鶳捹裗氍锏澲(GameDefinitions.EventChannel.嵇愠髶汅鯏櫽腁兝);
             }
         }
         return true;
@@ -47,11 +47,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         if (鷢愑鳣敀馁瓧猹薋())
             return false;
 
-        return 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.鯯渥鬟粍傫釞饈裍.诐圥覙啔胹滦熛脤() 
+        return 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.鯯渥鬟粍傫釞饈裍.GetBool() 
             || 坹鸋芊鳥柇馝轧铇;
     }
 
-    private void 鯣撲嘠锚忋濨玩閪()
+    private void EnterCloseUpView()
     {
         // Bit 8 selects the close view. When it is clear, the other branch runs instead.
         if ((雤蛄鋝燇癣凴崛醇 & 8) != 0)
@@ -61,7 +61,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             // saved field of view stays as it was.
             if (camera == null)
             {
-                壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(鏖螻啥儙匿徲沶町.燛襗加蠤瑬踄脢阪(), true, 0u, 0u);
+                DeveloperConsole.PrintNotification(鏖螻啥儙匿徲沶町.燛襗加蠤瑬踄脢阪(), true, 0u, 0u);
                 return;
             }
 
@@ -71,17 +71,17 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 玢赟齳囼煴骧瞮鶼 = new 羧鎈桿鮪擲墥跐踪(邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl);
                 電谷筿鮭駵嶄坾餭 = camera.fieldOfView;
             }
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.夲恂島癪惇鷐缭谄();
+            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.StopMotion();
 
             camera.fieldOfView = 35;
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(癔剱蜽雁颎欋呖塜.鮫蠼洹淃雃淿闇攍);
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.这縳维硉弅嬑梪恣(10.0f);
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.誦躏龂巷嫈帨櫔臹(0);
             邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.隠曤畆髷鋍县嶞刘(180);
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.羞摞纽椸穀柧肉鲷())
+            if (簖袪偠粿遖壞哥県.AppInstance.羞摞纽椸穀柧肉鲷())
             {
-                壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(簍缁杵徱諷皓矁餠.衩搨覯斸蟘蛲臕罚(),
-                    轣輾焅暤鶲殓柳妢.輌撙冃艡舃怳詈髛() + 癔剱蜽雁颎欋呖塜.鮫蠼洹淃雃淿闇攍);
+                DeveloperConsole.ShowWatch(簍缁杵徱諷皓矁餠.衩搨覯斸蟘蛲臕罚(),
+                    ObscuredDouble.輌撙冃艡舃怳詈髛() + 癔剱蜽雁颎欋呖塜.鮫蠼洹淃雃淿闇攍);
             }
         }
         else
@@ -90,68 +90,68 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
     }
 
-    private void 覺扦气蠣德貸灧噚(int value)
+    private void ShowPendingNotices(int value)
     {
         // Here a = 18 and b = 20, so the comparison below uses 10 * 18 = 180.
         int a = 18;
         int b = a + 2;
         // Snapshot the masked bits before the clear below. Both d and the final report read this
         // copy, not the field.
-        羠藵潖蛘嶣嘀倭綑 = 槾綳紁率湑靑鮻劝 & 揠咛儌執铳蜐皺遁;
-        bool d = 皤衹禁嘙蛌埔逭栽.鮰喜楌猍緉骃挄膜() && 皤衹禁嘙蛌埔逭栽.局懟軴鈒岫懅炿逦() < 10 * a
-                 && 恬竫吭鮋誘籫聥宵.鶀醈旚鋺睶翅螱灦(羠藵潖蛘嶣嘀倭綑) > 1;
+        羠藵潖蛘嶣嘀倭綑 = pendingNotices & 揠咛儌執铳蜐皺遁;
+        bool d = UiCamera.鮰喜楌猍緉骃挄膜() && UiCamera.局懟軴鈒岫懅炿逦() < 10 * a
+                 && Util.鶀醈旚鋺睶翅螱灦(羠藵潖蛘嶣嘀倭綑) > 1;
         // 0x72A9 clears the bits 1, 8, 32, 128, 512, 4096, 8192 and 16384. The literal checks
         // below (4, 16, 64, 256) are not among them, so they still see their bits.
-        槾綳紁率湑靑鮻劝 &= ~揠咛儌執铳蜐皺遁;
+        pendingNotices &= ~揠咛儌執铳蜐皺遁;
 
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.雱惗摢柊鉄騏環割(
-            皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - 蓀蕂煜沪驆疱闬繨.糟菐愮辡頂蠞圶嗸(),
+        GameGui.Singleton.雱惗摢柊鉄騏環割(
+            UiCamera.GetViewWidth() - GameDefinitions.糟菐愮辡頂蠞圶嗸(),
             value, a, b, 1, 1021u);
 
-        if ((槾綳紁率湑靑鮻劝 & 烥疧濚梛鞑藬毗郧) != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.薏拳翓葱牰埒笘玿,
+        if ((pendingNotices & 烥疧濚梛鞑藬毗郧) != 0)
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿,
                 磵熎柢鉜蘋冋耱鏨.礽魨驏镝鍯纱錔氝(), 甩逖桺奵苓錬鰻鹹);
-        if ((槾綳紁率湑靑鮻劝 & 16) != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.骧笓秏髶礈蝷扵躷,
+        if ((pendingNotices & 16) != 0)
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.骧笓秏髶礈蝷扵躷,
                 鏖螻啥儙匿徲沶町.怲藆鰬犦躋掛讅曐(), 甩逖桺奵苓錬鰻鹹);
-        if ((槾綳紁率湑靑鮻劝 & 64) != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.篪酲芍縙睤燓薽妣,
+        if ((pendingNotices & 64) != 0)
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.篪酲芍縙睤燓薽妣,
                 糛粸苬攏殶蠘霪猅.晗聺袕鼕圝友漧缍(), 甩逖桺奵苓錬鰻鹹);
-        if ((槾綳紁率湑靑鮻劝 & 4) != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.湕库刜秌嗑畊隧礨,
+        if ((pendingNotices & 4) != 0)
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨,
                 毪靜鶟冋狖紟贕轈.态壒嗦蘯颩玜黦驏(), 甩逖桺奵苓錬鰻鹹);
 
-        if ((槾綳紁率湑靑鮻劝 & 256) != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.贊夭阻謒卧兝沺杙,
+        if ((pendingNotices & 256) != 0)
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙,
                 馭蝿皇鞭掀馸抰蝨.殥媀鵻蕞撈賙魢鄒(), 甩逖桺奵苓錬鰻鹹);
-        if ((int)皤衹禁嘙蛌埔逭栽.酛榬汶敱甊朮醾藻 > 1 && (槾綳紁率湑靑鮻劝 & 賵妩橾澷蒜竣赾颖) != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.荁啍铊镕氄酷頄瑀,
+        if ((int)UiCamera.酛榬汶敱甊朮醾藻 > 1 && (pendingNotices & 賵妩橾澷蒜竣赾颖) != 0)
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.荁啍铊镕氄酷頄瑀,
                 牚蟹谦鐠欄彩煖齰.篠澥瀹旭絝帚訁钿(), 甩逖桺奵苓錬鰻鹹);
-        if ((槾綳紁率湑靑鮻劝 & 裱蜟枅慎勐霻牯鵨) != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.刳棐楹泠蟡雸崁点,
+        if ((pendingNotices & 裱蜟枅慎勐霻牯鵨) != 0)
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.刳棐楹泠蟡雸崁点,
                 褅醚镕赇窾胂骱棠.藬利瞠殍汃婸慢殮(), 甩逖桺奵苓錬鰻鹹);
         // When d is false the fallback call runs. Otherwise a report is made only if the snapshot
         // had any bits.
         if (!d)
             餻偰尓搞蚒熤噂嵇();
         else if (羠藵潖蛘嶣嘀倭綑 != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.叙窜楗庑鲢罟蟋榌,
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.叙窜楗庑鲢罟蟋榌,
                 鲂紁枣刊忨岀捁冷.濆贅諞坓雐麰玀浨(), 甩逖桺奵苓錬鰻鹹);
 
-        if ((槾綳紁率湑靑鮻劝 & 鯵僦峗孖腠擹寥暽) != 0)
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.捰偱縣椒騄蝼印僾,
+        if ((pendingNotices & 鯵僦峗孖腠擹寥暽) != 0)
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.捰偱縣椒騄蝼印僾,
                 瘍鸐申洱繑氻哸衼.聺虢摁謴鑏珿耴剡(), 甩逖桺奵苓錬鰻鹹);
-        if ((槾綳紁率湑靑鮻劝 & 洑光秵応毤銥职瞆) != 0)
+        if ((pendingNotices & 洑光秵応毤銥职瞆) != 0)
         {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卦屘满呹嬈芴偵塞,
+            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.卦屘满呹嬈芴偵塞,
                 葨鸆鞹敃獩鵰煝狌.毖膦呣受灛漁凞検(), 甩逖桺奵苓錬鰻鹹);
             棑舊溃湄泥袞棧雐();
         }
 
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.耥呵騟滛糘硋誉嶚(0, 0);
+        GameGui.Singleton.耥呵騟滛糘硋誉嶚(0, 0);
         // Bit 64 is checked again after all reports and the call with (0, 0), so this call comes
         // last.
-        if ((槾綳紁率湑靑鮻劝 & 64) != 0)
+        if ((pendingNotices & 64) != 0)
             暖耟腫裥錵崄搚兊(true);
     }
 
@@ -160,7 +160,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         int count;
 
         System.Collections.Generic.List<string> expected = null;
-        if (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗 &&
+        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗 &&
             UnityEngine.Application.isEditor && 頮媸萼応糲厰缻鍠 != null)
         {
             expected = new System.Collections.Generic.List<string>();
@@ -174,7 +174,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
 
         count = 0;
-        foreach (簍缁杵徱諷皓矁餠 hr in 化瞑鎛岣詑刻玓僎)
+        foreach (簍缁杵徱諷皓矁餠 hr in partInfos)
         {
             if (hr.豥淮荠续恒锈柟嘈()) {
                 count++;
@@ -183,7 +183,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     // carries it.
                     int leftOver = expected.IndexOf(hr.驚陔操笮襓蒢邚腧);
                     if (leftOver < 0) {
-                        壆廒葕彻馑漳搛劔.Print(
+                        DeveloperConsole.Print(
                             婸鳏軂告耯弦醆唨.殌躝彁裬狕诿跳榭() + hr.驚陔操笮襓蒢邚腧 + 個鱜沈蠥鐤沊醳蕶.车麲镡櫭胇檕蛒嫚()
                             + hr.name + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
                     } else {
@@ -195,11 +195,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         // Entries still left were listed but not matched by any object.
         if (expected != null && expected.Count > 0)
         {
-            壆廒葕彻馑漳搛劔.Print(
+            DeveloperConsole.Print(
                 陹诃濍瞓鐦匓謷嫗.辔蒛桳豩蠔鴵隩拻() + expected.Count + 嫣倛歨鹬貚躆鰶虛.瑘衧蔂屁鍳凁祋毹());
             foreach (string st in expected)
             {
-                壆廒葕彻馑漳搛劔.Print(骼粷謃茿蛿鲥添橻.判键馜萰犡輖羦坑() + st);
+                DeveloperConsole.Print(骼粷謃茿蛿鲥添橻.判键馜萰犡輖羦坑() + st);
             }
         }
 
@@ -211,48 +211,48 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return 紋楥郏怄愯権襙珂(unitId, true);
     }
 
-    public void 纎落漰尵蝳簲煣謶()
+    public void UpdateRunningBars()
     {
-        if (鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.敏房归齃芇愙髓唴)
+        if (gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.敏房归齃芇愙髓唴)
         {
             瘘麖碨禥増販偲筌();
         }
 
         // While this value is above zero, no bar advances.
-        if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔() > 0u)
+        if (GameGui.Singleton.GetCurrentGroup() > 0u)
         {
             return;
         }
 
-        if (鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.覦祸翆忂廸鐺兂応)
+        if (gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.覦祸翆忂廸鐺兂応)
             return;
 
         int liCur = 0;
-        if (閏瞷雤蹾汤颠楬癕 != null) {
+        if (hudBarItem != null) {
             // The width restarts at zero every call and only grows below, so it shows the bar
             // furthest along this frame.
-            閏瞷雤蹾汤颠楬癕.刱鏇槀幪陘鐤洒祀.width = 0;
-            閏瞷雤蹾汤颠楬癕.螆郎醼惒塽釫壍斈(false);
+            hudBarItem.controlRect.width = 0;
+            hudBarItem.SetControlEnabled(false);
         }
 
         // liCur moves on only for unfinished entries. A finished entry is removed, which shifts
         // the next one into the same index.
-        while (liCur < 戚訰弼婌爖婿击煻.Count)
+        while (liCur < runningBars.Count)
         {
-            簍缁杵徱諷皓矁餠 cf = 戚訰弼婌爖婿击煻[liCur];
+            簍缁杵徱諷皓矁餠 cf = runningBars[liCur];
             GameObject taBar = cf.gameObject;
-            bool dir = 籰訜洢讻竌曇胶攘 > 0;
-            float dt = 宒背瑝塡儶翽猸崥();
+            bool dir = barDirection > 0;
+            float dt = GetFrameDeltaTime();
             bool done = false;
 
-            float i64TimeScale = 嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿();
+            float i64TimeScale = gameTimeScale.GetValueAsFloat();
             // While the regular value is positive, the scale is forced to 0 and that value runs
             // down by dt. This freezes the bars until it reaches zero.
             if (i64TimeScale < 1) {
-                float i64RegularTimeScale = 欼堒闙竆跲墖忆砆.帯焏緼鼏癑酉畋噿();
+                float i64RegularTimeScale = missPenaltyTime.GetValueAsFloat();
                 if (i64RegularTimeScale > 0) {
                     i64TimeScale = 0;
-                    欼堒闙竆跲墖忆砆.螹耵鏚靘矵抂粂菒(i64RegularTimeScale - dt);
+                    missPenaltyTime.螹耵鏚靘矵抂粂菒(i64RegularTimeScale - dt);
                 }
             }
 
@@ -261,14 +261,14 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 // Step = 25 * rate * dt * scale. For example, rate 2, dt 0.02 and scale 1 gives
                 // 1.0 per frame.
                 cf.篼嘤庥惫搪襵払敗 += 25.0f * cf.揎咁蟘窒到肙糷怓 * dt * i64TimeScale;
-                恬竫吭鮋誘籫聥宵.鳣項葩箶廍狶欳匚(ref cf.篼嘤庥惫搪襵払敗, cf.鹗染敭咥釉扔鵛湨);
+                Util.鳣項葩箶廍狶欳匚(ref cf.篼嘤庥惫搪襵払敗, cf.鹗染敭咥釉扔鵛湨);
                 // Exact equality holds because the call above clamps the value to the target.
                 done = (cf.篼嘤庥惫搪襵払敗 == cf.鹗染敭咥釉扔鵛湨);
             }
             else
             {
                 cf.篼嘤庥惫搪襵払敗 -= 25.0f * cf.揎咁蟘窒到肙糷怓 * dt * i64TimeScale;
-                恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref cf.篼嘤庥惫搪襵払敗, cf.餾抙搧鲌魝勒孓剓);
+                Util.闇桻除髻耉沚蟅校(ref cf.篼嘤庥惫搪襵払敗, cf.餾抙搧鲌魝勒孓剓);
                 done = (cf.篼嘤庥惫搪襵払敗 == cf.餾抙搧鲌魝勒孓剓);
             }
 
@@ -277,20 +277,20 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             // minimum and the maximum. A finished bar shows the raw value.
             if (!done && (cf.鹥礥耳轫飙哮髖譾 & 1u) == 0u)
             {
-                value = 恬竫吭鮋誘籫聥宵.姆梒隱楪馃轆展凈(cf.篼嘤庥惫搪襵払敗, cf.餾抙搧鲌魝勒孓剓, cf.鹗染敭咥釉扔鵛湨);
+                value = Util.姆梒隱楪馃轆展凈(cf.篼嘤庥惫搪襵払敗, cf.餾抙搧鲌魝勒孓剓, cf.鹗染敭咥釉扔鵛湨);
             }
 
-            if (閏瞷雤蹾汤颠楬癕 != null)
+            if (hudBarItem != null)
             {
                 // Building counts up from the minimum and removal counts down from the maximum.
                 // With min 0, max 100 and value 40, the fraction is 0.4 for building and 0.6 for
                 // removal.
                 float localWidth = dir ? (value - cf.餾抙搧鲌魝勒孓剓) : (cf.鹗染敭咥釉扔鵛湨 - value);
                 localWidth /= (cf.鹗染敭咥釉扔鵛湨 - cf.餾抙搧鲌魝勒孓剓);
-                float hpWidth = 旬譜肙探皅濫珿走 * localWidth;
-                if (hpWidth > 閏瞷雤蹾汤颠楬癕.刱鏇槀幪陘鐤洒祀.width) {
-                    閏瞷雤蹾汤颠楬癕.刱鏇槀幪陘鐤洒祀.width = hpWidth;
-                    閏瞷雤蹾汤颠楬癕.螆郎醼惒塽釫壍斈(true);
+                float hpWidth = hudBarWidth * localWidth;
+                if (hpWidth > hudBarItem.controlRect.width) {
+                    hudBarItem.controlRect.width = hpWidth;
+                    hudBarItem.SetControlEnabled(true);
                 }
             }
 
@@ -306,9 +306,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
             // The camera reacts only when exactly one bar is running and the mode is not one of
             // the two excluded ones.
-            if (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 &&
-                艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 &&
-                戚訰弼婌爖婿击煻.Count == 1)
+            if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 &&
+                gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 &&
+                runningBars.Count == 1)
             {
                 uint action;
                 if (dir)
@@ -347,31 +347,31 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             else
             {
                 // Finishing a bar restores the scale to 1.
-                嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(1);
-                洛搗霪啕榀矴膛杲(false);
-                if (閏瞷雤蹾汤颠楬癕 != null)
+                gameTimeScale.螹耵鏚靘矵抂粂菒(1);
+                ShowModeOverlay(false);
+                if (hudBarItem != null)
                 {
-                    閏瞷雤蹾汤颠楬癕.螆郎醼惒塽釫壍斈(false);
+                    hudBarItem.SetControlEnabled(false);
                 }
-				畝鑥襍薗倸弔蚼虞(dir ? (呥櫟豝蠶煻詄篬涶.卺葙孉骿贇矜囜暱() + cf.烺怃赞翡砗韵茉郧) : (竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵() + cf.烺怃赞翡砗韵茉郧), true);
+				NotifyMessage(dir ? (呥櫟豝蠶煻詄篬涶.卺葙孉骿贇矜囜暱() + cf.烺怃赞翡砗韵茉郧) : (竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵() + cf.烺怃赞翡砗韵茉郧), true);
                 玄闇墜歱恳辤蒆覊();
-                戚訰弼婌爖婿击煻.RemoveAt(liCur);
+                runningBars.RemoveAt(liCur);
 
                 // Compared after the entry is removed, but against the removed bar's own object.
-                bool wasSelected = (狌赑偀挰飚齺槤呞 == taBar);
+                bool wasSelected = (selectedObject == taBar);
                 if (dir)
                 {
-                    int buildId = 搵缛洛殣恟沯嫇恍(taBar);
+                    int buildId = GetPartId(taBar);
                     媯鸀钠飾薧郴鼂嚟.祘士鐫楆铽醳縡駢(buildId);
                     絣昂爐鄑玴夺镰呣();
-                    if (媯鸀钠飾薧郴鼂嚟.椱迊鼢頣域叚固挞(0) && dir == 鴺鱓鸉瞧揻鑀歒厦())
+                    if (媯鸀钠飾薧郴鼂嚟.MatchesValue(0) && dir == 鴺鱓鸉瞧揻鑀歒厦())
                     {
                         贳鸣烬檤澹栦铂灦(婸鳏軂告耯弦醆唨.詡敟能鹊鋚縥炆齝());
-                        if (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖)
+                        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖)
                         {
                             跓蠝繩隋跓匑赾蹙(false, 0.5f);
                         }
-                        跎夑紈豒簣鬤瀂鴧(2.5f, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.崿磚葰搅馮籷鼉岶, null, 1, 0f,
+                        跎夑紈豒簣鬤瀂鴧(2.5f, GameDefinitions.EventChannel.崿磚葰搅馮籷鼉岶, null, 1, 0f,
                                        播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
                     }
                     else if (坹鸋芊鳥柇馝轧铇)
@@ -413,14 +413,14 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     媯鸀钠飾薧郴鼂嚟.獅恂齣毘詤赲悗髀(cf.洃赖铻迢汗寮崇鳅);
                     絣昂爐鄑玴夺镰呣();
 
-                    if (媯鸀钠飾薧郴鼂嚟.钛彈鐁竏莕僘藊緔() == 搎夊挹必能輘汶璇.钛彈鐁竏莕僘藊緔() &&
+                    if (媯鸀钠飾薧郴鼂嚟.GetIntValue() == 搎夊挹必能輘汶璇.GetIntValue() &&
                         dir == 鴺鱓鸉瞧揻鑀歒厦())
                     {
-                        if (艦磕衍闞褝臨越愴 != 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖)
+                        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖)
                         {
                             跓蠝繩隋跓匑赾蹙(true, 0.5f);
                         }
-                        跎夑紈豒簣鬤瀂鴧(2.5f, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝, null, 1, 0f,
+                        跎夑紈豒簣鬤瀂鴧(2.5f, GameDefinitions.EventChannel.嵇愠髶汅鯏櫽腁兝, null, 1, 0f,
                                        播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
                         贳鸣烬檤澹栦铂灦(噟朚艇后旔啿逕駙.躱柴鬇譩鑶擕辽桋());
                     }
@@ -439,15 +439,15 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                 {
                     暄瘖紊鍽倫硼缺噆(false);
                 }
-                else if (狌赑偀挰飚齺槤呞 != null && 鷢愑鳣敀馁瓧猹薋() && 條虎耩枂晀舤膥輻(狌赑偀挰飚齺槤呞) == false)
+                else if (selectedObject != null && 鷢愑鳣敀馁瓧猹薋() && 條虎耩枂晀舤膥輻(selectedObject) == false)
                 {
-                    bool bDir = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(狌赑偀挰飚齺槤呞,0);
+                    bool bDir = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(selectedObject,0);
 
                     if (糮痵迤辕弁熉矙魈 != bDir )
                     {
                         // Kept in a local so the object passed on below is the one current before
                         // the deselect call.
-                        UnityEngine.GameObject p_goBuild = 狌赑偀挰飚齺槤呞;
+                        UnityEngine.GameObject p_goBuild = selectedObject;
                         暄瘖紊鍽倫硼缺噆(false);
 
                         奬恥獔瞕掕窹絓畕(p_goBuild, false, 瓘帝餱啹眇蝅搞鲥.畃焮虲饘熷鶇髥囎(), true, false);
@@ -478,15 +478,15 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     /// </summary>
     private TextAsset 萝胏歆盥鬈絝辙聂()
     {
-        switch (艦磕衍闞褝臨越愴)
+        switch (gameMode)
         {
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗: return 妟歸匛麳苤杺爇鶇;
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡: return 椶肞倉苬軔缪絒獌;
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹: return 戈包妶唑婡鏯趝鵛;
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩: return 篚蹖搿塣菄豑醦纒;
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
-            case 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊: return 通玌粱玖淰嗧訍鼵;
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗: return 妟歸匛麳苤杺爇鶇;
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡: return 椶肞倉苬軔缪絒獌;
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹: return 戈包妶唑婡鏯趝鵛;
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩: return 篚蹖搿塣菄豑醦纒;
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
+            case GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊: return 通玌粱玖淰嗧訍鼵;
             default:
                 break;
         }
@@ -494,7 +494,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     }
     public bool 騦泮铘匣儶站园劂()
     {
-        return (艦磕衍闞褝臨越愴 == 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩 && 冭漤尕聃铗櫪迱秩(13u) && 鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨);
+        return (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩 && 冭漤尕聃铗櫪迱秩(13u) && gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨);
     }
 
     private void 钧皋醇車鉮怞院眙()
@@ -502,7 +502,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         粪州鐲儾敪艱装晽.Clear();
     }
 
-    private void 堊潝鶂瘘巢續榷熚(string objectName, string label)
+    private void LabelGates(string objectName, string label)
     {
         int li = 0;
         int lcnt = 0;
@@ -527,20 +527,20 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             gateInfo.唷窜鈱棶粧墯桢崛 = label;
             if (gateInfo.GetComponent<Collider>() == null)
             {
-                堟裪醐澿顝酧蕙艙(gateInfo.gameObject);
+                EnsureCollider(gateInfo.gameObject);
             }
             lcnt++;
         }
         // A name that tagged no gate is reported.
         if (lcnt == 0)
         {
-            壆廒葕彻馑漳搛劔.Print(饐惢鏃欮毤邖紤劁.坢过遹榖嗨濃簧樼() + objectName
+            DeveloperConsole.Print(ObscuredLong.坢过遹榖嗨濃簧樼() + objectName
                 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + label
                 + 軤犗贖萙垼糣痃騲.犝廣櫆綗轰樻睬紺() + lcnt + 铩炆叾郇鞊藠唚栔.涞忘軯竱墦鈈喯毵());
         }
     }
 
-    public 滬陟趁魨磄賳祐鴃 誮幌咕擹奈鐚擪淠()
+    public EventListener GetEventDispatcher()
     {
         // Created on the first call and then shared by every later call.
         if (鑓癫耥泹璛墮滐穴.馔洬餶徑鞧鬍渟諌 == null)

@@ -2,19 +2,19 @@ using System.Collections.Generic;
 using UnityEngine;
 
 
-public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+public partial class MainGameController : AccessoryBase
 {
     /// <summary>
     /// Fills both lists by appending; neither is cleared first.
     /// </summary>
-    public void 醕鱿夅污釡澻翔鮬(int sideIndex, List<兗匛瑗醑厖盋艮滱> keptParts, List<兗匛瑗醑厖盋艮滱> droppedParts)
+    public void SelectPartsToKeep(int sideIndex, List<兗匛瑗醑厖盋艮滱> keptParts, List<兗匛瑗醑厖盋艮滱> droppedParts)
     {
         List<int> childIndices = new List<int>();
         List<兗匛瑗醑厖盋艮滱> candidates = new List<兗匛瑗醑厖盋艮滱>();
 
-        for (int index = 0; index < 化瞑鎛岣詑刻玓僎.Length; index++)
+        for (int index = 0; index < partInfos.Length; index++)
         {
-            簍缁杵徱諷皓矁餠 part = 化瞑鎛岣詑刻玓僎[index];
+            簍缁杵徱諷皓矁餠 part = partInfos[index];
 
             if (part.憳慤荍羏麩秣綰谺(536870928) || !part.撬饽倘读釀騽縍曱(true)) continue;
 
@@ -57,7 +57,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         // candidate list.
         foreach(var i in childIndices) 
         {
-            var part = 化瞑鎛岣詑刻玓僎[i];
+            var part = partInfos[i];
             bool found = false;
 
             var parent = part.蠹墹矣詪臱騖鼟焷();
@@ -94,8 +94,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
             if (!found)
             {
-                壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(頋忦狧鵱窆詠娆懋.稖穖宬凼廃歎莤顿() + parent.name + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + part.name + 疣暫鷓辿髿忞禤獍.甕貕殙樄音糡児蘠()
-                    + (sideIndex == 0 ? 寞燋瘽挞萻杙悔腁.桦秵謧浢碳绦惙媽 : 寞燋瘽挞萻杙悔腁.捪饆聋祢舉鑐繮哨.桦秵謧浢碳绦惙媽), true, 0, 0);
+                DeveloperConsole.PrintNotification(頋忦狧鵱窆詠娆懋.稖穖宬凼廃歎莤顿() + parent.name + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + part.name + 疣暫鷓辿髿忞禤獍.甕貕殙樄音糡児蘠()
+                    + (sideIndex == 0 ? ActiveController.桦秵謧浢碳绦惙媽 : ActiveController.捪饆聋祢舉鑐繮哨.桦秵謧浢碳绦惙媽), true, 0, 0);
 
                 candidates.Add(new 兗匛瑗醑厖盋艮滱(sideIndex, i, childSize));
             }
@@ -120,9 +120,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         // Removes from the front of the sorted list, so the entries that sort first go to the
         // dropped list until the count fits the cap.
-        if (candidates.Count > 簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.钛彈鐁竏莕僘藊緔())
+        if (candidates.Count > 簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.GetIntValue())
         {
-            while (candidates.Count > 簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.钛彈鐁竏莕僘藊緔())
+            while (candidates.Count > 簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.GetIntValue())
             {
                 droppedParts.Add(candidates[0]);
                 candidates.RemoveAt(0);

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 蓀蕂煜沪驆疱闬繨
+public partial class GameDefinitions
 {
     /// <summary>
     /// Constants in this class are fixed when the program is built and are never serialized by
@@ -531,7 +531,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
     /// Static reference to the shared instance, created when the class is first used. Only one
     /// value is held at a time, so assigning a second instance replaces the first for every reader.
     /// </summary>
-    public static 蓀蕂煜沪驆疱闬繨 嶝壃慆訷鶞铃谊鈜 = new 蓀蕂煜沪驆疱闬繨();
+    public static GameDefinitions Defs = new GameDefinitions();
     public const uint 廇朧訪欚潐甖寄雓 = 2u;
     public const int 敽閿築髌缣歂灖芫 = 2048;
     public const uint 蛆晹倷拿咕漠聕殤 = 8u;
@@ -582,7 +582,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
     public const uint 鹏疪闄晤挩拣华遤 = 1005u;
     public int 謚磴揿涜齲疤榠饄;
     public const uint 骫矸结征龋綹险錩 = 1053u;
-    private Dictionary<犡鈼颟奵饜皕闍涠, string> 鎒咋库纓凾冃宗賵;
+    private Dictionary<UiElementId, string> 鎒咋库纓凾冃宗賵;
     public Color 流鏱竔纻芨轸計涉;
     public const uint 靾剺坲泅驙鸧焦樻 = 1u;
     public Color 它辧礋骐閇殩諡慧;
@@ -805,7 +805,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
     /// </summary>
     public const uint 恩鋎鶮訃焒歵裑蜬 = 2080374784u;
     public const int 憚礯损敁菁爟矰叱 = 2;
-    public enum 犡鈼颟奵饜皕闍涠
+    public enum UiElementId
     {
         虎壸遜脒怢鱭鶰灾,
         竁隋攡嬕钁汆弲獳,
@@ -1123,7 +1123,7 @@ public partial class 蓀蕂煜沪驆疱闬繨
         椒眔龅隝钔岂粔齴,
         磱迮飑喽巉泔鰿櫾,
     }
-    public enum 湜葩厙淳頀转垹脝
+    public enum EventChannel
     {
         輢湄砅終島蛑饻詖,
         旫泍嗕麈師簽赏熈,
@@ -1398,9 +1398,9 @@ public partial class 蓀蕂煜沪驆疱闬繨
     }
     public static 茏歉狔夷嚩偰浌秝 愹哭缚冈瞵孔蔡鳭(string key)
     {
-        if (嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 == null)
+        if (Defs.瞱瞪繠墯沲让捖鶡 == null)
             return null;
-        foreach (茏歉狔夷嚩偰浌秝 entry in 嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡)
+        foreach (茏歉狔夷嚩偰浌秝 entry in Defs.瞱瞪繠墯沲让捖鶡)
         {
             if (entry.key == key)
                 return entry;
@@ -1437,6 +1437,6 @@ public partial class 蓀蕂煜沪驆疱闬繨
     }
     public void 熈鉵琦醤魨稫驐揓()
     {
-        嶝壃慆訷鶞铃谊鈜 = new 蓀蕂煜沪驆疱闬繨();
+        Defs = new GameDefinitions();
     }
 }

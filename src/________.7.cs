@@ -8,7 +8,7 @@ using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 
-public partial class 恬竫吭鮋誘籫聥宵
+public partial class Util
 {
 	public static void 鳣項葩箶廍狶欳匚(ref float value, float max)
 	{
@@ -35,7 +35,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return dictionary[key];
 	}
 
-	public static int 榞眝竿橜粤晒藣憨(int first, int second)
+	public static int MinOf(int first, int second)
 	{
 		if (first < second)
 		{
@@ -44,7 +44,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return second;
 	}
 
-	public static float 榞眝竿橜粤晒藣憨(float first, float second = 1f)
+	public static float MinOf(float first, float second = 1f)
 	{
 		if (first < second)
 		{
@@ -100,7 +100,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return parts[1];
 	}
 
-	public static Color 鰊謷鄁霋傆莕斕盕(Color color, float alpha)
+	public static Color ScaleAlpha(Color color, float alpha)
 	{
 		// An alpha of 1 returns the colour untouched.
 		if (alpha == 1f)
@@ -122,26 +122,26 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 
 
-	public static float 歴藆療篨紎鄛敢胦()
+	public static float GetTimeScale()
 	{
 		if (艬翔銈錥懕饾啒蠦 == null)
 		{
 			return 1f;
 		}
-		return 艬翔銈錥懕饾啒蠦.帯焏緼鼏癑酉畋噿();
+		return 艬翔銈錥懕饾啒蠦.GetValueAsFloat();
 	}
 
 	public static ulong 銯枮嘻笓訙篕柊垣(string text)
 	{
 		ulong result = 0UL;
-		if (!勡妻瘝扟濨踗醁巁(text, out result))
+		if (!TryParseULong(text, out result))
 		{
-			蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(烗爛貾莲嘁凍肟蠁.灥磙恣谸煺殮坫勾() + text);
+			GameLog.LogErrorMessage(烗爛貾莲嘁凍肟蠁.灥磙恣谸煺殮坫勾() + text);
 		}
 		return result;
 	}
 
-	public static void 荭杖牒賭賆窌紶鍐(ref string path)
+	public static void StripExtension(ref string path)
 	{
 		int dotIndex = path.LastIndexOf('.');
 		// A dot at index 0 is kept, so ".cfg" stays as it is.
@@ -155,7 +155,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		if (text == null)
 		{
-			蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(邭鶴東鋚榫繄弞鏮.泭鏴阯歷硚縯讀棖());
+			GameLog.LogMessage(邭鶴東鋚榫繄弞鏮.泭鏴阯歷硚縯讀棖());
 			return null;
 		}
 		if (text == "")
@@ -204,19 +204,19 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return rect.x.ToString() + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + rect.y.ToString() + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + rect.width.ToString() + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + rect.height.ToString();
 	}
 
-	public static bool 煞炋纙脢摌峹棺慿(string text, out int result)
+	public static bool TryParseHexInt(string text, out int result)
 	{
 		return int.TryParse(text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out result);
 	}
 
-	public static int 垏蝁懌隴珫蚎憞祔()
+	public static int FrameCount()
 	{
 		return Time.frameCount;
 	}
 
 	public static string 馞刘攅垘黦甸羧鹉(string basePath, string path)
 	{
-		if (愈痙叇倖詈猊霦驯(path) != 蓀蕂煜沪驆疱闬繨.礊樣遲虯庒鲌颎恄.可曼敪曌崕鎷搻菊)
+		if (愈痙叇倖詈猊霦驯(path) != GameDefinitions.礊樣遲虯庒鲌颎恄.可曼敪曌崕鎷搻菊)
 		{
 			return path;
 		}
@@ -227,7 +227,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	/// Byte 0 goes to x, byte 1 to y, byte 2 to z and byte 3 to w, each scaled to 0..1. For
 	/// example, a top byte of 128 gives w = 128/255 ≈ 0.502.
 	/// </summary>
-	public static Vector4 猆埦钁訕徏騩誐醪(ref Vector4 color, uint packed)
+	public static Vector4 UIntToVector4(ref Vector4 color, uint packed)
 	{
 		color.x = (float)(packed & 255U) / 255f;
 		color.y = (float)((packed & 65280U) >> 8) / 255f;
@@ -236,7 +236,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return color;
 	}
 
-	public int 湩芁糁谺稴奼祪键(int min, int max)
+	public int RandomInt(int min, int max)
 	{
 		return 朶哚囹港褤黉憋華.Next(min, max);
 	}
@@ -299,7 +299,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static double 煅閭龊鐱薆嶆欙覺(ConsoleVar owner, string key, double defaultValue)
 	{
-		if (!owner.诐圥覙啔胹滦熛脤())
+		if (!owner.GetBool())
 		{
 			return 0.0;
 		}
@@ -308,10 +308,10 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static void 噚科逭墠腟皐睒葻(string key, int value)
 	{
-		駔箕謣桔蠸娷铌锜(key, value.ToString());
+		StoreValue(key, value.ToString());
 	}
 
-	public static bool 辡彠屒夝曫匉挬龍(string key)
+	public static bool HasStoredValue(string key)
 	{
 		return PlayerPrefs.HasKey(黨艭袅畏壭槂妐槕(key));
 	}
@@ -333,17 +333,17 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return 荝糝杸翺癉蘰釬赞("攨绊苭嚺逕");
 	}
 
-	public static string 濷瀥餆歭闓劝規崻()
+	public static string DeviceId()
 	{
 		return SystemInfo.deviceUniqueIdentifier;
 	}
 
-	public float 怣鏷鎲焰迿轔髚幑(float min, float max)
+	public float RandomFloat(float min, float max)
 	{
 		return min + (max - min) * 燲濜儸吶輌廀昩脓() / 32767f;
 	}
 
-	public static int 硞頪镤絚瞋剸攘衤(int value, int min, int max)
+	public static int ClampToRange(int value, int min, int max)
 	{
 		if (value < min)
 		{
@@ -356,7 +356,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return value;
 	}
 
-	public static float 硞頪镤絚瞋剸攘衤(float value, float min, float max)
+	public static float ClampToRange(float value, float min, float max)
 	{
 		if (value < min)
 		{
@@ -369,14 +369,14 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return value;
 	}
 
-	public static void 硞頪镤絚瞋剸攘衤(ref int value, int min, int max)
+	public static void ClampToRange(ref int value, int min, int max)
 	{
-		value = 硞頪镤絚瞋剸攘衤(value, min, max);
+		value = ClampToRange(value, min, max);
 	}
 
-	public static void 硞頪镤絚瞋剸攘衤(ref float value, float min, float max)
+	public static void ClampToRange(ref float value, float min, float max)
 	{
-		value = 硞頪镤絚瞋剸攘衤(value, min, max);
+		value = ClampToRange(value, min, max);
 	}
 
 	public static float 翖喽谘玓銨榊啷凃(float start, float middle, float end, float t)
@@ -385,9 +385,9 @@ public partial class 恬竫吭鮋誘籫聥宵
 		// half is remapped to 0..1.
 		if (t < 0.5f)
 		{
-			return 竵狀穃僃辻呯膭儦(start, middle, t * 2f);
+			return LerpFloat(start, middle, t * 2f);
 		}
-		return 竵狀穃僃辻呯膭儦(middle, end, t * 2f - 1f);
+		return LerpFloat(middle, end, t * 2f - 1f);
 	}
 
 	public static void 諞歴蓹隵椹簶渴娨(ref int flags, int flag)
@@ -429,16 +429,16 @@ public partial class 恬竫吭鮋誘籫聥宵
 	/// in the high byte. Each channel is clamped to 0..255 after scaling, so r = 1.2 becomes 306
 	/// and then 255, and a negative input becomes 0.
 	/// </summary>
-	public static uint 衶蚄謉胊鏥骛廤鯝(float r, float g, float b, float a)
+	public static uint PackColor(float r, float g, float b, float a)
 	{
 		int red = (int)(r * 255f);
-		硞頪镤絚瞋剸攘衤(ref red, 0, 255);
+		ClampToRange(ref red, 0, 255);
 		int green = (int)(g * 255f);
-		硞頪镤絚瞋剸攘衤(ref green, 0, 255);
+		ClampToRange(ref green, 0, 255);
 		int blue = (int)(b * 255f);
-		硞頪镤絚瞋剸攘衤(ref blue, 0, 255);
+		ClampToRange(ref blue, 0, 255);
 		int alpha = (int)(a * 255f);
-		硞頪镤絚瞋剸攘衤(ref alpha, 0, 255);
+		ClampToRange(ref alpha, 0, 255);
 		return (uint)(alpha << 24 | blue << 16 | green << 8 | red);
 	}
 
@@ -464,7 +464,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 			// When a key repeats, the first value wins and the repeat is only reported.
 			if (dictionary.TryGetValue(key, out existing))
 			{
-				壆廒葕彻馑漳搛劔.Print(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + 前瑵枚芅舠蘋摼鳇.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
+				DeveloperConsole.Print(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + 前瑵枚芅舠蘋摼鳇.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
 			}
 			else
 			{
@@ -532,23 +532,23 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public Color 眭弸匄擹竮橹簂蕧()
 	{
-		return Color.HSVToRGB(怣鏷鎲焰迿轔髚幑(0f, 1f), 怣鏷鎲焰迿轔髚幑(咤寚薞膉眇槶泱馛, 橙椁僛鞁霛劙鹯溙), 怣鏷鎲焰迿轔髚幑(蒍婻蹟爙逹鸸窮禫, 嚲顤飆粞讥鬬鏟勄));
+		return Color.HSVToRGB(RandomFloat(0f, 1f), RandomFloat(咤寚薞膉眇槶泱馛, 橙椁僛鞁霛劙鹯溙), RandomFloat(蒍婻蹟爙逹鸸窮禫, 嚲顤飆粞讥鬬鏟勄));
 	}
 
-	public static double 湭櫽韍痳娹睸缯糬()
+	public static double UnixSeconds()
 	{
 		// This gives seconds since the Unix epoch, with a fractional part.
 		return (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds * 0.001;
 	}
 
-	public static bool 蕹澛馃洒鋈韡雼躯(string text, out int result)
+	public static bool TryParseInt(string text, out int result)
 	{
 		return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out result);
 	}
 
-	public static void 恭懌橦駚熨钻礴堊(ref Rect rect, float amount)
+	public static void InflateRect(ref Rect rect, float amount)
 	{
-		恭懌橦駚熨钻礴堊(ref rect, amount, amount);
+		InflateRect(ref rect, amount, amount);
 	}
 
 	public static string 睈瓉崢飒嬵赮覞郚()
@@ -571,7 +571,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	/// example, a 200x100 area with aspect 1 gives 100x100. Alignment is inverted, so 0.5 centres
 	/// it (x + 50 here) and 1 keeps it at the area's own x and y.
 	/// </summary>
-	public static Rect 岏鞐汩圌渞紡綖虜(Rect area, float aspect, float alignment = 0.5f, float pixelAspect = 1f)
+	public static Rect FitAspect(Rect area, float aspect, float alignment = 0.5f, float pixelAspect = 1f)
 	{
 		float areaAspect = pixelAspect * area.width / area.height;
 		float width = area.width;
@@ -631,7 +631,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return true;
 	}
 
-	public static Rect 遏骴吙圄搜蠴油副(Rect rect, float scale)
+	public static Rect ScaleRectAboutCentre(Rect rect, float scale)
 	{
 		Rect result = rect;
 		result.width *= scale;
@@ -642,7 +642,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return result;
 	}
 
-	public static string 浸祜幗滏淨襤麔蚖(string path)
+	public static string FileNameWithoutExtension(string path)
 	{
 		int startIndex = path.LastIndexOf('/');
 		if (startIndex < 0)
@@ -663,7 +663,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return path.Substring(startIndex, endIndex - startIndex);
 	}
 
-	public static string 櫑瞽吴咓屄徎楆迫(string text)
+	public static string Md5Hex(string text)
 	{
 		byte[] hash = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(text));
 		StringBuilder stringBuilder = new StringBuilder();
@@ -676,15 +676,15 @@ public partial class 恬竫吭鮋誘籫聥宵
 
 	public static Vector3 磚醌绣頴銕烠鲎槼(Vector3 first, Vector3 second)
 	{
-		return new Vector3(榞眝竿橜粤晒藣憨(first.x, second.x), 榞眝竿橜粤晒藣憨(first.y, second.y), 榞眝竿橜粤晒藣憨(first.z, second.z));
+		return new Vector3(MinOf(first.x, second.x), MinOf(first.y, second.y), MinOf(first.z, second.z));
 	}
 
 
 
-	public static bool 触谫篥蘳顎閔瘱巕(float x, float y, float width, float height)
+	public static bool IsPointerOver(float x, float y, float width, float height)
 	{
-		Vector3 pointer = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
-		return 午咯閑掼鰱頱殜氌(pointer.x, x, x + width) && 午咯閑掼鰱頱殜氌(pointer.y, y, y + height);
+		Vector3 pointer = UiCamera.GetMousePosition(false);
+		return IsInRange(pointer.x, x, x + width) && IsInRange(pointer.y, y, y + height);
 	}
 
 }

@@ -4,22 +4,22 @@ using System.Globalization;
 
 using UnityEngine;
 
-public partial class 恬竫吭鮋誘籫聥宵
+public partial class Util
 {
-    public static uint 襉蹮簖顡泙鰢繾璄(uint fromColor, uint toColor, float t)
+    public static uint LerpPackedColor(uint fromColor, uint toColor, float t)
     {
         Vector4 from = new Vector4(0f, 0f, 0f, 0f), to = new Vector4(0f, 0f, 0f, 0f);
-        猆埦钁訕徏騩誐醪(ref from, fromColor);
-        猆埦钁訕徏騩誐醪(ref to, toColor);
-        return 稅度嚏踢棸欰蟄螟(Vector4.Lerp(from, to, t));
+        UIntToVector4(ref from, fromColor);
+        UIntToVector4(ref to, toColor);
+        return Vector4ToUInt(Vector4.Lerp(from, to, t));
     }
 
     /// <summary>
     /// Reasons are buffered and only flushed once 20 have been collected.
     /// </summary>
-    public static void 笆迃鉸嘘窤馭嚙懑(蓀蕂煜沪驆疱闬繨.谓瞭墝鵁妬歺缿閫 reason) {
+    public static void 笆迃鉸嘘窤馭嚙懑(GameDefinitions.谓瞭墝鵁妬歺缿閫 reason) {
         // While the guard below reports true, the reason is dropped rather than queued.
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.练貛楦羡嚠帥湥糩()) {
+        if (簖袪偠粿遖壞哥県.AppInstance != null && 簖袪偠粿遖壞哥県.AppInstance.练貛楦羡嚠帥湥糩()) {
             return;
         }
         嬒蝵醼骫錓壶瀯熘.Add((int)reason);
@@ -43,7 +43,7 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// s and 50 hundredths. The minutes must be reduced modulo 60 only after seconds has used the
     /// full minute count.
     /// </summary>
-    public static void 凞创黁暤囏懿鹆档(double totalSeconds, out int days, out int hours, out int minutes, out int seconds, out int hundredths)
+    public static void SplitDuration(double totalSeconds, out int days, out int hours, out int minutes, out int seconds, out int hundredths)
     {
         minutes = (int)(totalSeconds / 60);
         hours = (int)(minutes / 60f);
@@ -59,20 +59,20 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// <summary>
     /// Pops the GL matrix only if a push was recorded, keeping pushes and pops paired.
     /// </summary>
-    public static void 硦錓太脳嘦癔塲皭()
+    public static void EndGL()
     {
-        if (!麲癳錘淟踸嵸餟钧.鯻犎媫隥繓鼃垢蕶)
+        if (!Global.鯻犎媫隥繓鼃垢蕶)
         {
             return;
         }
         GL.PopMatrix();
-        麲癳錘淟踸嵸餟钧.鯻犎媫隥繓鼃垢蕶 = false;
+        Global.鯻犎媫隥繓鼃垢蕶 = false;
     }
 
     /// <summary>
     /// Returns the previous enabled state so the caller can restore it later.
     /// </summary>
-    public bool 綏鷏迚奢勡跀摑茧(Rect clipRect)
+    public bool SetClipping(Rect clipRect)
     {
         bool result = 悄還妾絁煯閁魥蘢;
         尵州朂奻圿鮍諣靠 = clipRect;
@@ -91,7 +91,7 @@ public partial class 恬竫吭鮋誘籫聥宵
     {
         if (matchSize <= fitSize)
         {
-            壆廒葕彻馑漳搛劔.Print(壦呖椭挴呫鶸悒耉.菶瓗煨夸矣嘈涝恔() + matchSize + 蹓鮒訲堎溸卦訢廃.棹睥鱙犵蠒鐝矏溃() + fitSize + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉(), 0u, 0u);
+            DeveloperConsole.Print(壦呖椭挴呫鶸悒耉.菶瓗煨夸矣嘈涝恔() + matchSize + GlyphPaletteRow.棹睥鱙犵蠒鐝矏溃() + fitSize + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉(), 0u, 0u);
             return false;
         }
 
@@ -121,7 +121,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         return true;
     }
 
-    public static int 钗羜蘉撾鄌隤授檕(int a, int b)
+    public static int MaxOf(int a, int b)
     {
         if (a > b)
         {
@@ -130,7 +130,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         return b;
     }
 
-    public static float 钗羜蘉撾鄌隤授檕(float a, float b)
+    public static float MaxOf(float a, float b)
     {
         if (a > b)
         {
@@ -139,7 +139,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         return b;
     }
 
-    public double 瀑韚杄麆腿髎槠籃(double min, double max)
+    public double RandomDouble(double min, double max)
     {
         return min + (max - min) * 朶哚囹港褤黉憋華.NextDouble();
     }
@@ -163,7 +163,7 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// gives ["a", "b,c"]. With maxSplits 0, or no separator at all, the result is the whole text
     /// as a single element.
     /// </summary>
-    public static string[] 櫯剜黒讉鱵肃孼閾(string text, char separator, int maxSplits)
+    public static string[] SplitLimited(string text, char separator, int maxSplits)
     {
         List<int> splitIndices = new List<int>();
         for (int i = 0; i < text.Length && splitIndices.Count < maxSplits; i++)
@@ -189,7 +189,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         return pieces;
     }
 
-    public static string 抋儅桹款瞩砜逋吮(string prefKey, string fallback = "")
+    public static string GetStoredValue(string prefKey, string fallback = "")
     {
         string key = 黨艭袅畏壭槂妐槕(prefKey);
         string defaultValue = 鸴左娒滔祌各簀蓄(fallback);
@@ -205,7 +205,7 @@ public partial class 恬竫吭鮋誘籫聥宵
     public int 议鈑睃再腳諺庲鴺(ref float left, ref float top, ref float right, ref float bottom)
     {
 
-        if (!均團瞫踡唏娻棵辢())
+        if (!IsClipping())
         {
             return 0;
         }
@@ -266,10 +266,10 @@ public partial class 恬竫吭鮋誘籫聥宵
 
     public static Vector3 皚錏骯咶盔喃沑笛(Vector3 a, Vector3 b)
     {
-        return new Vector3(钗羜蘉撾鄌隤授檕(a.x, b.x), 钗羜蘉撾鄌隤授檕(a.y, b.y), 钗羜蘉撾鄌隤授檕(a.z, b.z));
+        return new Vector3(MaxOf(a.x, b.x), MaxOf(a.y, b.y), MaxOf(a.z, b.z));
     }
 
-    public static string 鹻噧柶梉鉭岚捪嶣(string format, params object[] args)
+    public static string FormatPlaceholders(string format, params object[] args)
     {
         try
         {
@@ -284,9 +284,9 @@ public partial class 恬竫吭鮋誘籫聥宵
         }
         catch (Exception ex)
         {
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+            if (簖袪偠粿遖壞哥県.AppInstance != null)
             {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(1110, ex.ToString());
+                簖袪偠粿遖壞哥県.AppInstance.ReportError(1110, ex.ToString());
             }
         }
         return format;
@@ -296,7 +296,7 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// A speed of exactly 1 drops the speed object entirely. Any other speed creates it on first
     /// use and then updates it.
     /// </summary>
-    public static void 阉踅娓贶惶犀墛舺(float speed)
+    public static void SetTimeScale(float speed)
     {
         if (speed == 1f)
         {
@@ -310,7 +310,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         {
             if (艬翔銈錥懕饾啒蠦 == null)
             {
-                艬翔銈錥懕饾啒蠦 = new 轣輾焅暤鶲殓柳妢(1.0);
+                艬翔銈錥懕饾啒蠦 = new ObscuredDouble(1.0);
             }
             艬翔銈錥懕饾啒蠦.螹耵鏚靘矵抂粂菒(speed);
         }
@@ -340,9 +340,9 @@ public partial class 恬竫吭鮋誘籫聥宵
         return value.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), CultureInfo.InvariantCulture);
     }
 
-    public static bool 嚸薴査扅蒙庞剧鐸(float a, float b, float tolerance)
+    public static bool NearlyEqual(float a, float b, float tolerance)
     {
-        return 痜蒅讘否患僙憝鍶(a - b, tolerance);
+        return IsNearZero(a - b, tolerance);
     }
 
     /// <summary>
@@ -362,31 +362,31 @@ public partial class 恬竫吭鮋誘籫聥宵
 
     public static void 萄瓭悢怠虋饼譙驌(AssetBundle bundle)
     {
-        壆廒葕彻馑漳搛劔.Print(鎡帛紇悌妫累勻銮.拧豣歊潁鵛棈烩備() + (bundle != null ? bundle.name : null) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳(), 0u, 0u);
+        DeveloperConsole.Print(鎡帛紇悌妫累勻銮.拧豣歊潁鵛棈烩備() + (bundle != null ? bundle.name : null) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳(), 0u, 0u);
         if (bundle == null)
         {
-            壆廒葕彻馑漳搛劔.Print(揆猒蕙趄弶穏峦澭.笂倗呡掗烥馾癮埴(), 0u, 0u);
+            DeveloperConsole.Print(揆猒蕙趄弶穏峦澭.笂倗呡掗烥馾癮埴(), 0u, 0u);
             return;
         }
-        壆廒葕彻馑漳搛劔.Print(倏躲兜覺砙蜑硽崿.蒁燝垊枠刨脝諼藚(), 0u, 0u);
+        DeveloperConsole.Print(倏躲兜覺砙蜑硽崿.蒁燝垊枠刨脝諼藚(), 0u, 0u);
         string[] allAssetNames = bundle.GetAllAssetNames();
         int index = 0;
         foreach (string assetName in allAssetNames)
         {
-            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + assetName, 0u, 0u);
+            DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + assetName, 0u, 0u);
             index++;
         }
-        壆廒葕彻馑漳搛劔.Print(昢囪菬婭迸霝穞嵒.櫻欆鱋霚弭窡瑦条(), 0u, 0u);
+        DeveloperConsole.Print(昢囪菬婭迸霝穞嵒.櫻欆鱋霚弭窡瑦条(), 0u, 0u);
         string[] allScenePaths = bundle.GetAllScenePaths();
         index = 0;
         foreach (string scenePath in allScenePaths)
         {
-            壆廒葕彻馑漳搛劔.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + scenePath, 0u, 0u);
+            DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + scenePath, 0u, 0u);
             index++;
         }
     }
 
-    public static bool 缉巏憅徃酗椔恃楾(string text, out long value)
+    public static bool TryParseLong(string text, out long value)
     {
         return long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
     }
@@ -409,7 +409,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         }
 
         // A near-zero b would make the ratio blow up, so any such pair counts as equal.
-        if (痜蒅讘否患僙憝鍶(b, 1E-04f))
+        if (IsNearZero(b, 1E-04f))
         {
             return true;
         }
@@ -422,9 +422,9 @@ public partial class 恬竫吭鮋誘籫聥宵
         return false;
     }
 
-    public static string 论啀溽嘯廾悴啰波(double totalSeconds, bool showHundredths = false)
+    public static string FormatDuration(double totalSeconds, bool showHundredths = false)
     {
-        凞创黁暤囏懿鹆档(totalSeconds, out var days, out var hours, out var minutes, out var seconds, out var hundredths);
+        SplitDuration(totalSeconds, out var days, out var hours, out var minutes, out var seconds, out var hundredths);
         if (showHundredths)
         {
             if (days > 0)
@@ -454,14 +454,14 @@ public partial class 恬竫吭鮋誘籫聥宵
     public static uint 膥栱讁蒉臾暫鷔媨(string text)
     {
         uint result = 0u;
-        if (!頞梲襟屁婗戼鮗釜(text, out result))
+        if (!TryParseUInt(text, out result))
         {
-            蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(楗覐褌汑叭溫彁襡.蟘籆罯蚑盪覽龀兽() + text);
+            GameLog.LogErrorMessage(楗覐褌汑叭溫彁襡.蟘籆罯蚑盪覽龀兽() + text);
         }
         return result;
     }
 
-    public static bool 趉嫁浢瞟央暋缟艨(string text, out float value)
+    public static bool TryParseFloat(string text, out float value)
     {
         return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
     }
@@ -469,12 +469,12 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// <summary>
     /// Clipping applies only when it is enabled here and the global flag also allows it.
     /// </summary>
-    public bool 均團瞫踡唏娻棵辢()
+    public bool IsClipping()
     {
-        return 悄還妾絁煯閁魥蘢 && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.湘鮅絠劼笗蹿剽郗;
+        return 悄還妾絁煯閁魥蘢 && GameGui.Singleton.湘鮅絠劼笗蹿剽郗;
     }
 
-    public long 蠚菓悪隀橔訛韈鯶()
+    public long RandomLong()
     {
         long high = 燲濜儸吶輌廀昩脓();
         return high << 32 | 燲濜儸吶輌廀昩脓();
@@ -482,7 +482,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 
     public static void 瞭祝蕞烤锵獲菁秢(string url, uint options)
     {
-        壆廒葕彻馑漳搛劔.Print(刕紱车欥韎鄷従峭.禚骣悚鋰沏嬸燡迎() + url + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
+        DeveloperConsole.Print(刕紱车欥韎鄷従峭.禚骣悚鋰沏嬸燡迎() + url + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
         Application.OpenURL(url);
     }
 
@@ -507,17 +507,17 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// Grows rect to the bounding box of both. A negative size marks rect as empty, in which case
     /// it simply becomes other.
     /// </summary>
-    public static void 摬鵥褖偹刾斛獞堻(ref Rect rect, Rect other)
+    public static void GrowToInclude(ref Rect rect, Rect other)
     {
         if (rect.width < 0 || rect.height < 0)
         {
             rect = other;
             return;
         }
-        float xMin = 榞眝竿橜粤晒藣憨(rect.x, other.x);
-        float yMin = 榞眝竿橜粤晒藣憨(rect.y, other.y);
-        float xMax = 钗羜蘉撾鄌隤授檕(rect.x + rect.width, other.x + other.width);
-        float yMax = 钗羜蘉撾鄌隤授檕(rect.y + rect.height, other.y + other.height);
+        float xMin = MinOf(rect.x, other.x);
+        float yMin = MinOf(rect.y, other.y);
+        float xMax = MaxOf(rect.x + rect.width, other.x + other.width);
+        float yMax = MaxOf(rect.y + rect.height, other.y + other.height);
         rect.x = xMin;
         rect.y = yMin;
         rect.width = xMax - xMin;
@@ -534,7 +534,7 @@ public partial class 恬竫吭鮋誘籫聥宵
         GC.Collect();
         long afterCollect = GC.GetTotalMemory(false) / 1048576L;
         long systemMemorySize = (long)SystemInfo.systemMemorySize;
-        壆廒葕彻馑漳搛劔.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(beforeCollect) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(afterCollect) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
+        DeveloperConsole.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(beforeCollect) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(afterCollect) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
     }
 
     public static string 啨勌新鈄牦憶萋斿()
@@ -556,7 +556,7 @@ public partial class 恬竫吭鮋誘籫聥宵
     /// </summary>
     public static string 骄饒膝屉萢刀灟旮(string path)
     {
-        int separatorIndex = path.LastIndexOf(銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒());
+        int separatorIndex = path.LastIndexOf(AssetBundleIndex.驱芲毤粢桬蝋楏浒());
         if (separatorIndex < 0)
         {
             return path;
@@ -564,9 +564,9 @@ public partial class 恬竫吭鮋誘籫聥宵
         return path.Substring(separatorIndex + 1);
     }
 
-    public static bool 触谫篥蘳顎閔瘱巕(Rect rect)
+    public static bool IsPointerOver(Rect rect)
     {
-        Vector3 mousePosition = 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+        Vector3 mousePosition = UiCamera.GetMousePosition(false);
         return rect.Contains(mousePosition);
     }
 
@@ -576,13 +576,13 @@ public partial class 恬竫吭鮋誘籫聥宵
     public static float 姆梒隱楪馃轆展凈(float value, float min, float max)
     {
         var range = max - min;
-        if (痜蒅讘否患僙憝鍶(range, 1E-06f))
+        if (IsNearZero(range, 1E-06f))
         {
             return value;
         }
-        褛硧湆鍜汈敲軏迷(午咯閑掼鰱頱殜氌(value, min, max));
+        AssertTrue(IsInRange(value, min, max));
         float normalized = (value - min) / range;
-        value = min + 紕憎氠哪巽辑梐趄(normalized) * range;
+        value = min + EaseInOutQuad(normalized) * range;
         return value;
     }
 

@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 
-public partial class 恬竫吭鮋誘籫聥宵 {
+public partial class Util {
 
     public static void SetFloatValue(string key, float value) {
-        駔箕謣桔蠸娷铌锜(key, value.ToString());
+        StoreValue(key, value.ToString());
     }
     public static bool TryParseQuaternion(string text, out Quaternion value) {
         value = Quaternion.identity;
@@ -15,7 +15,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         var components = text.Split(new char[]{','});
         if (components.Length < 4) return false;
 
-        value = new Quaternion(埛孔瘻囚囙径摤覃(components[0]), 埛孔瘻囚囙径摤覃(components[1]), 埛孔瘻囚囙径摤覃(components[2]), 埛孔瘻囚囙径摤覃(components[3]));
+        value = new Quaternion(ParseFloatOrZero(components[0]), ParseFloatOrZero(components[1]), ParseFloatOrZero(components[2]), ParseFloatOrZero(components[3]));
 
         return true;
     }
@@ -30,22 +30,22 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
     public static string GetText1() => 荝糝杸翺癉蘰釬赞("");
 
-    public static void 恭懌橦駚熨钻礴堊(ref Rect rect, float paddingX, float paddingY) {
+    public static void InflateRect(ref Rect rect, float paddingX, float paddingY) {
         rect.x -= paddingX / 2;
         rect.y -= paddingY / 2;
         rect.width += paddingX;
         rect.height += paddingY;
     }
 
-    public static Rect 恭懌橦駚熨钻礴堊(Rect rect, float paddingX, float paddingY) {
-        恭懌橦駚熨钻礴堊(ref rect, paddingX, paddingY);
+    public static Rect InflateRect(Rect rect, float paddingX, float paddingY) {
+        InflateRect(ref rect, paddingX, paddingY);
         return rect;
     }
 
     public static float MinByMagnitude(float c, float cMax) {
         float s = Mathf.Sign(c), sMax = Mathf.Sign(cMax);
         float c0 = s * c, c1 = sMax * cMax;
-        float ret = 榞眝竿橜粤晒藣憨(c0, c1);
+        float ret = MinOf(c0, c1);
         if (ret == c0) ret *= s;
         else ret *= sMax;
         return ret;
@@ -53,7 +53,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
     public bool NeedsClipping(float absX, float absY, float screenWidth, float screenHeight) {
 
-        if (!均團瞫踡唏娻棵辢()) return false;
+        if (!IsClipping()) return false;
 
         // 检查是否完全在区域内
         if (absX >= 尵州朂奻圿鮍諣靠.x
@@ -99,8 +99,8 @@ public partial class 恬竫吭鮋誘籫聥宵 {
      *     - 适用于判断浮点数是否可被视为 **"等于 0"** 进行优化。
      *
      **********************************************************************/
-    public static bool 痜蒅讘否患僙憝鍶(float value, float max = 1e-6f) {
-        return 午咯閑掼鰱頱殜氌(value, -max, max);
+    public static bool IsNearZero(float value, float max = 1e-6f) {
+        return IsInRange(value, -max, max);
     }
 
     public static ulong PackKey(int index, int x, int y) {
@@ -135,8 +135,8 @@ public partial class 恬竫吭鮋誘籫聥宵 {
     public static void LogDebug(string message) {
     }
 
-    public static float 紕憎氠哪巽辑梐趄(float t) {
-        硞頪镤絚瞋剸攘衤(ref t, 0f, 1f);
+    public static float EaseInOutQuad(float t) {
+        ClampToRange(ref t, 0f, 1f);
         float result;
         if (t < 0.5f) {
             t = t * 2f;
@@ -169,7 +169,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
      *     - 适用于检测某个数值是否在合理范围内（如时间、坐标等）。
      *
      **********************************************************************/
-    public static bool 午咯閑掼鰱頱殜氌(float toCheck, float min, float max) {
+    public static bool IsInRange(float toCheck, float min, float max) {
         return min <= toCheck && toCheck <= max;
     }
 
@@ -190,8 +190,8 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         else if (deviceModel.Contains(軤犗贖萙垼糣痃騲.褻匬遍鎟盕艈舄唛())) index = 1;
         else if (deviceModel.Contains(聀谝恱炆淢餟嶵偅.欿炈鱕衻鐴濄鞁牗())) index = 2;
         else if (deviceModel.Contains(簠葬脵夸瀑鳦胷鶩.剤沦熷钣怐僁詙郦())) index = 3;
-        else if (deviceModel.Contains(艰竹璭扛罭讕鰖讂.鷮白鮣僡吘麹榘渁())) index = 5;
-        壆廒葕彻馑漳搛劔.Print($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
+        else if (deviceModel.Contains(ObscuredInt.鷮白鮣僡吘麹榘渁())) index = 5;
+        DeveloperConsole.Print($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
         if (index < 0) return "";
         return all[index];
     }
@@ -234,7 +234,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
         // 获取其后八个字符
         string hexText = text.Substring(cursor, 8);
-        if (!蕹澛馃洒鋈韡雼躯(hexText, out int length)) throw new Exception($"{棥髿黖嬅畧簫蜿沿.荎匃囶祄娌盧莵蛰()}{pattern}{邀挪驻拦递搗赀鰸.懹珻醛銲銝嫑癲蘴()}{hexText}{陹诃濍瞓鐦匓謷嫗.魩槤磌饋煰鞍脀掹()}{cursor}");
+        if (!TryParseInt(hexText, out int length)) throw new Exception($"{棥髿黖嬅畧簫蜿沿.荎匃囶祄娌盧莵蛰()}{pattern}{邀挪驻拦递搗赀鰸.懹珻醛銲銝嫑癲蘴()}{hexText}{陹诃濍瞓鐦匓謷嫗.魩槤磌饋煰鞍脀掹()}{cursor}");
         if (length > text.Length - cursor) throw new Exception($"{羧鎈桿鮪擲墥跐踪.尠泿廠搠朇麣衂逳()}{pattern}{邀挪驻拦递搗赀鰸.懹珻醛銲銝嫑癲蘴()}{hexText}{陹诃濍瞓鐦匓謷嫗.魩槤磌饋煰鞍脀掹()}{cursor}");
 
         cursor = cursor + 8;
@@ -244,7 +244,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
     public static string GetText4() => 荝糝杸翺癉蘰釬赞("");
 
-    public static Color 矼髛祾貇驅溁兣噐(uint rgba) {
+    public static Color UIntToColor(uint rgba) {
         uint intB =  rgba & 0xFF;
         uint intG = (rgba & 0xFF00) >> 8;
         uint intR = (rgba & 0xFF0000) >> 16;
@@ -294,7 +294,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
                 else {
                     // 如果引号不在最前面，认为格式错误
                     if (firstQuotePos != 0) {
-                        蝠砌兙际勺鳉崰癐.灞坵准偧擷歒叓悜(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 頋忦狧鵱窆詠娆懋.僌課鹋捙炖镃荁僵());
+                        GameLog.LogWarningMessage(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 頋忦狧鵱窆詠娆懋.僌課鹋捙炖镃荁僵());
                     }
                     // 去掉引号后，启动拼接过程
                     temp = seg.Substring(1);
@@ -318,7 +318,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
                 else {
                     // 找到结束引号
                     if (endQuotePos != seg.Length - 1) {
-                        蝠砌兙际勺鳉崰癐.灞坵准偧擷歒叓悜(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 櫼豝铰蟹糐讌肊灴.罴粄踕鶀嫈枋麭虈());
+                        GameLog.LogWarningMessage(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 櫼豝铰蟹糐讌肊灴.罴粄踕鶀嫈枋麭虈());
                     }
                     // 将当前片段中引号前的内容拼接到 temp 中，并加入到结果列表中
                     temp = temp + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + seg.Substring(0, endQuotePos);
@@ -331,7 +331,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
         // 如果 temp 不为空，则说明最后一个片段没有找到对应的结束引号
         if (temp != "")
         {
-            蝠砌兙际勺鳉崰癐.灞坵准偧擷歒叓悜(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 簛鍏鰿阎挱绛奪嗛.剦榋莠簹拐邆脫洸());
+            GameLog.LogWarningMessage(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 簛鍏鰿阎挱绛奪嗛.剦榋莠簹拐邆脫洸());
         }
 
         return segments.ToArray();
@@ -341,7 +341,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
     /// 返回被裁剪的边数；与区域不相交时返回-1，无需处理时返回0
     /// </summary>
     public int ClipRects(ref float refRectMinX0, ref float refRectMinY0, ref float refRectMaxX0, ref float refRectMaxY0, ref float refRectMinX1, ref float refRectMinY1, ref float refRectMaxX1, ref float refRectMaxY1) {
-        if (!均團瞫踡唏娻棵辢()) return 0;
+        if (!IsClipping()) return 0;
 
         // 完全在区域外部
         if (refRectMaxY0 < 尵州朂奻圿鮍諣靠.y ||
@@ -353,25 +353,25 @@ public partial class 恬竫吭鮋誘籫聥宵 {
 
         // 从左侧碰撞
         if (refRectMinX0 < 尵州朂奻圿鮍諣靠.x) {
-            refRectMinX1 = 竵狀穃僃辻呯膭儦(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
+            refRectMinX1 = LerpFloat(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
             refRectMinX0 = 尵州朂奻圿鮍諣靠.x;
             ++clipCount;
         }
         // 从右侧碰撞
         if (refRectMaxX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) {
-            refRectMaxX1 = 竵狀穃僃辻呯膭儦(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
+            refRectMaxX1 = LerpFloat(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
             refRectMaxX0 = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
             ++clipCount;
         }
         // 从顶部碰撞
         if (refRectMinY0 < 尵州朂奻圿鮍諣靠.y) {
-            refRectMaxY1 = 竵狀穃僃辻呯膭儦(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
+            refRectMaxY1 = LerpFloat(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
             refRectMinY0 = 尵州朂奻圿鮍諣靠.y;
             ++clipCount;
         }
         // 从底部碰撞
         if (refRectMaxY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) {
-            refRectMinY1 = 竵狀穃僃辻呯膭儦(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
+            refRectMinY1 = LerpFloat(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
             refRectMaxY0 = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
             ++clipCount;
         }
@@ -403,7 +403,7 @@ public partial class 恬竫吭鮋誘籫聥宵 {
     public static uint ParseHexColor(string text)
     {
         uint color = 0;
-        if (!腢妝盵灆姖嶩顕曝(text, out color)) 蝠砌兙际勺鳉崰癐.鵝璴郎删软耓龊羰(楗覐褌汑叭溫彁襡.蟘籆罯蚑盪覽龀兽() + text);
+        if (!TryParseHexUInt(text, out color)) GameLog.LogErrorMessage(楗覐褌汑叭溫彁襡.蟘籆罯蚑盪覽龀兽() + text);
         return color;
     }
 

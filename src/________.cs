@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public abstract class 赿淽蕰脂旨欬懿埗
+public abstract class TriangleRasterizer
 {
     public const int 确锅鱄阮牽弑瞜鉄 = 3525;
     
@@ -63,15 +63,15 @@ public abstract class 赿淽蕰脂旨欬懿埗
 
         if (v0.y > v1.y)
         {
-            恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+            Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
         }
         if (v1.y > v2.y)
         {
-            恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
+            Util.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
         }
         if (v0.y > v1.y)
         {
-            恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+            Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
         }
 
         Vector2 line = v2 - v0;
@@ -129,18 +129,18 @@ public abstract class 赿淽蕰脂旨欬懿埗
 
             if (v0.y > v1.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
-                恬竫吭鮋誘籫聥宵.復晲產巆友飤又藪(ref c0, ref c1);
+                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.復晲產巆友飤又藪(ref c0, ref c1);
             }
             if (v1.y > v2.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
-                恬竫吭鮋誘籫聥宵.復晲產巆友飤又藪(ref c1, ref c2);
+                Util.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
+                Util.復晲產巆友飤又藪(ref c1, ref c2);
             }
             if (v0.y > v1.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
-                恬竫吭鮋誘籫聥宵.復晲產巆友飤又藪(ref c0, ref c1);
+                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.復晲產巆友飤又藪(ref c0, ref c1);
             }
 
             Vector2 line = v2 - v0;
@@ -216,18 +216,18 @@ public abstract class 赿淽蕰脂旨欬懿埗
 
             if (v0.y > v1.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
-                恬竫吭鮋誘籫聥宵.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
+                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
             }
             if (v1.y > v2.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
-                恬竫吭鮋誘籫聥宵.谲蠐梦掫哣蚅鈶曂(ref z1, ref z2);
+                Util.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
+                Util.谲蠐梦掫哣蚅鈶曂(ref z1, ref z2);
             }
             if (v0.y > v1.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
-                恬竫吭鮋誘籫聥宵.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
+                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
             }
 
             Vector2 line = v2 - v0;
@@ -472,18 +472,18 @@ public abstract class 赿淽蕰脂旨欬懿埗
 
             if (v0.y > v1.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
-                恬竫吭鮋誘籫聥宵.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
+                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
             }
             if (v1.y > v2.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
-                恬竫吭鮋誘籫聥宵.谲蠐梦掫哣蚅鈶曂(ref z1, ref z2);
+                Util.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
+                Util.谲蠐梦掫哣蚅鈶曂(ref z1, ref z2);
             }
             if (v0.y > v1.y)
             {
-                恬竫吭鮋誘籫聥宵.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
-                恬竫吭鮋誘籫聥宵.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
+                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
             }
 
             Vector2 line = v2 - v0;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
+public partial class UiCamera : MonoBehaviour
 {
 	public enum 穔爘析羽嘲輛堀鰥
 	{
@@ -60,7 +60,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private static int reservedIndexB = -1;
 
-	public static 銞抂崝桔轞匉臹吥 嗱圡韠弇澳鈻荓鹑 = null;
+	public static AssetBundleIndex 嗱圡韠弇澳鈻荓鹑 = null;
 
 	public static bool 元筱宭尅椢谍嗽羛 = false;
 
@@ -142,7 +142,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private static int reservedIntC = 0;
 
-	public static 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠 酛榬汶敱甊朮醾藻 = 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠.驦茰郛矉篞娶掵虄;
+	public static GameDefinitions.弬拇嶊凞烹灐腔絠 酛榬汶敱甊朮醾藻 = GameDefinitions.弬拇嶊凞烹灐腔絠.驦茰郛矉篞娶掵虄;
 
 	private Color meshColor = Color.clear;
 
@@ -184,7 +184,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static 柴奐腘闊呲鷗息渚 哒故趆捈捣蝖榡飺 = null;
 
-	public static 皤衹禁嘙蛌埔逭栽 檥粢捾識阸襫儔炩 = null;
+	public static UiCamera ActiveCamera = null;
 
 	public static int 勲缢鰉詭逞鉵臗絅 = 0;
 
@@ -212,7 +212,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// calls before it is replaced, so it is not left half switched. Input is disabled until the
 	/// fade finishes.
 	/// </summary>
-	public void 属蹩櫫腱币旅魦畕(臈袞刂灸嫲饺砗陹 target, bool fadeInAfter = true, bool notify = true)
+	public void FadeToScreen(臈袞刂灸嫲饺砗陹 target, bool fadeInAfter = true, bool notify = true)
 	{
 		if (nextScreen != null)
 		{
@@ -223,10 +223,10 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
 		fadeTime = 0f;
 		autoFadeIn = fadeInAfter;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = false;
+		GameGui.Singleton.inputEnabled = false;
 		if (notify)
 		{
-			繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.粆筧臘膚稿翇蹊狝(true);
+			GameGui.Singleton.粆筧臘膚稿翇蹊狝(true);
 		}
 	}
 
@@ -239,7 +239,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// Converts pixels to millimetres. At 160 dpi with uiScale 1, 160 pixels is 25.4 mm. With
 	/// uiScale 2, the same value counts as 50.8 mm, because interface pixels are doubled.
 	/// </summary>
-	public static float 缟熖筷樌冴匏熣聓(float pixels)
+	public static float PixelsToMm(float pixels)
 	{
 		return uiScale * 25.4f * pixels / dpiY;
 	}
@@ -259,10 +259,10 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static void 鐽郍珔双诖澫黙揨()
 	{
-		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 0);
+		Util.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 0);
 		if (customWidth > 0 && customHeight > 0)
 		{
-			恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), customWidth + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + customHeight);
+			Util.StoreValue(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), customWidth + KeyValueLine.麺蔀瞢槛壚够楷挃() + customHeight);
 		}
 	}
 
@@ -283,7 +283,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// </summary>
 	public static void 磜唂焖綧礭葊閑幡(System.Collections.Generic.List<Vector2> points, float size, Material material, Texture2D texture, Color color)
 	{
-		if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		if (!GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
@@ -304,7 +304,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static 柴奐腘闊呲鷗息渚 埄弒醭篮罒錎挰峫(string name)
 	{
-		return 舔盎诌讚楖嘄滱颊(name, 檥粢捾識阸襫儔炩.scratchMesh, false, false);
+		return 舔盎诌讚楖嘄滱颊(name, ActiveCamera.scratchMesh, false, false);
 	}
 
 	/// <summary>
@@ -318,9 +318,9 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		int count = quadCount * 4;
 		for (int i = 0; i < count; i++)
 		{
-			Vector3 vertex = 檥粢捾識阸襫儔炩.vertices[i + start];
+			Vector3 vertex = ActiveCamera.vertices[i + start];
 			vertex.x += offsetX;
-			檥粢捾識阸襫儔炩.vertices[i + start] = vertex;
+			ActiveCamera.vertices[i + start] = vertex;
 		}
 	}
 
@@ -340,61 +340,61 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// Handles debug commands. The stats toggle only changes with more than one argument: any second
 	/// argument other than the off word turns it on.
 	/// </summary>
-	public void 銫媒熖康司韞馪蝬(壆廒葕彻馑漳搛劔.CommandEntry command, string[] args)
+	public void 銫媒熖康司韞馪蝬(DeveloperConsole.CommandEntry command, string[] args)
 	{
 		switch (command.Id)
 		{
-		case 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨:
+		case GameDefinitions.CommandId.栟埏碱飵葟徨菴霨:
 			if (args.Length > 1)
 			{
 				showStats = args[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
 			}
-			壆廒葕彻馑漳搛劔.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
+			DeveloperConsole.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
 			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟:
+		case GameDefinitions.CommandId.薷縨志賂砡置菀壟:
 			勲缢鰉詭逞鉵臗絅 = 1;
 			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈:
+		case GameDefinitions.CommandId.瀸噪菳嶭嶯鉓穖铈:
 			if (args.Length > 1)
 			{
-				恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
+				Util.StoreValue(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), args[1]);
 			}
-			壆廒葕彻馑漳搛劔.Print(澡籟臇惌己錦祷埑.儌厁奇訷飖擿柦褢() + 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
-			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			DeveloperConsole.Print(CameraMotionController.儌厁奇訷飖擿柦褢() + Util.GetStoredValue(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), ""), 0u, 0u);
+			DeveloperConsole.Print(TouchCameraController.鲤妉媒変酤鯊曬钠(), 0u, 0u);
 			break;
-		case 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉:
+		case GameDefinitions.CommandId.詤堉设菻緖磗審骉:
 			if (args.Length > 1)
 			{
-				int value = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(args[1]);
+				int value = Util.ParseIntOrZero(args[1]);
 				// Values below 50 are rejected and only reported. The stored setting stays
 				// unchanged.
 				if (value < 50)
 				{
-					壆廒葕彻馑漳搛劔.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
+					DeveloperConsole.Print(褅醚镕赇窾胂骱棠.芘鼚訹劑甭烾鉖惖() + value + 鰜姉鷃憗栬枣龘欇.虚靄揠甆椉坆鏑湐(), 0u, 0u);
 				}
 				else
 				{
-					恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+					Util.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
 				}
 			}
-			壆廒葕彻馑漳搛劔.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
-			壆廒葕彻馑漳搛劔.Print(鹼莑稝猘倒錻藆紽.鲤妉媒変酤鯊曬钠(), 0u, 0u);
+			DeveloperConsole.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + Util.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
+			DeveloperConsole.Print(TouchCameraController.鲤妉媒変酤鯊曬钠(), 0u, 0u);
 			break;
 		}
 	}
 
 	public static void 偧繷姘备隀滺骢旵(Vector2 uv)
 	{
-		檥粢捾識阸襫儔炩.uvs.Add(uv);
+		ActiveCamera.uvs.Add(uv);
 	}
 
 	/// <summary>
 	/// The last instance constructed becomes the shared instance that all static helpers write
 	/// into.
 	/// </summary>
-	public 皤衹禁嘙蛌埔逭栽()
+	public UiCamera()
 	{
-		檥粢捾識阸襫儔炩 = this;
+		ActiveCamera = this;
 		uiScale = 1f;
 	}
 
@@ -406,26 +406,26 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	{
 		try
 		{
-			恬竫吭鮋誘籫聥宵.鮬棂惒颗漭鵺脰蜥();
+			Util.UpdateDeltaTime();
 			if (showStats)
 			{
-				壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), stats.ToString());
+				DeveloperConsole.ShowWatch(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), stats.ToString());
 			}
 			跀颿邬贈借曗坹馑(窖貸樷齾栩翔娏為.頤喺嬀非嵠麪黯庛(), true, false);
 			stats.Reset();
 		}
 		catch (System.Exception ex)
 		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			if (簖袪偠粿遖壞哥県.AppInstance != null)
 			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(813, ex.ToString());
+				簖袪偠粿遖壞哥県.AppInstance.ReportError(813, ex.ToString());
 			}
 		}
 	}
 
 	public static int 袡敤峂貂袽蟌釜儞(int value, float minMm)
 	{
-		int min = 徾醿锸鋷策薅嫸像(minMm);
+		int min = MmToPixels(minMm);
 		if (value < min)
 		{
 			value = min;
@@ -435,14 +435,14 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static int 粼勠氳組氡薶猸窌()
 	{
-		return 檥粢捾識阸襫儔炩.vertices.Count / 4;
+		return ActiveCamera.vertices.Count / 4;
 	}
 
 	public static void 厚翱麼恠絝慌癳抐(int first, int second, int third)
 	{
-		檥粢捾識阸襫儔炩.triangles.Add(first);
-		檥粢捾識阸襫儔炩.triangles.Add(second);
-		檥粢捾識阸襫儔炩.triangles.Add(third);
+		ActiveCamera.triangles.Add(first);
+		ActiveCamera.triangles.Add(second);
+		ActiveCamera.triangles.Add(third);
 	}
 
 	/// <summary>
@@ -459,7 +459,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static 柴奐腘闊呲鷗息渚 瓘旄誵嚛哀徇椋姬(string name)
 	{
-		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		string key = Util.Md5Hex(name);
 		柴奐腘闊呲鷗息渚 mesh;
 		if (namedMeshes.TryGetValue(key, out mesh))
 		{
@@ -470,36 +470,36 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static void 峺竪鏙鉖翃襩蠽邈(int value)
 	{
-		恬竫吭鮋誘籫聥宵.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
-		恬竫吭鮋誘籫聥宵.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
+		Util.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+		Util.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
 	}
 
 	/// <summary>
 	/// On high-density screens, the prefixed high-density texture is tried first, with a suffix
 	/// added to its name. If that fails, the plain path is used.
 	/// </summary>
-	public static Texture2D 衠藈髥孲軪鵷藔尝(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	public static Texture2D LoadTexture(string path, AssetBundleIndex bundle = null)
 	{
-		if (鴱镝粁鉾倢噦属遖() && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		if (IsHighDensity() && !path.Contains(MainGameController.揈繘噭楋瑞痤攥磖()))
 		{
-			Texture2D texture = 僷整樾蠠搱轁緷睃(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖() + path, bundle);
+			Texture2D texture = 僷整樾蠠搱轁緷睃(MainGameController.揈繘噭楋瑞痤攥磖() + path, bundle);
 			if (texture != null)
 			{
-				((Object)texture).name += 顓妙隶枇恑毈嫠玗.澌熽欕給聿憅盛睮();
+				((Object)texture).name += MarkerList.澌熽欕給聿憅盛睮();
 				return texture;
 			}
 		}
 		return 僷整樾蠠搱轁緷睃(path, bundle);
 	}
 
-	public static bool 謚犲騕纴熼愽颉泪()
+	public static bool IsChangingScreen()
 	{
-		return 檥粢捾識阸襫儔炩.nextScreen != null;
+		return ActiveCamera.nextScreen != null;
 	}
 
 	public static void 絘餞彵荨戢癄子媔(Color color)
 	{
-		檥粢捾識阸襫儔炩.colors.Add(color);
+		ActiveCamera.colors.Add(color);
 	}
 
 	/// <summary>
@@ -520,7 +520,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static int 幹洪暘菁秹姂囎寖(int value, int maxMm)
 	{
-		int max = 徾醿锸鋷策薅嫸像(maxMm);
+		int max = MmToPixels(maxMm);
 		if (value > max)
 		{
 			value = max;
@@ -532,14 +532,14 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// Converts millimetres to interface pixels, rounded. 10 mm at 254 dpi is 100 at uiScale 1 and
 	/// 50 at uiScale 2.
 	/// </summary>
-	public static int 徾醿锸鋷策薅嫸像(float mm)
+	public static int MmToPixels(float mm)
 	{
 		return Mathf.RoundToInt(mm * dpiY / (25.4f * uiScale));
 	}
 
 	public static string 某欳鼚瓳戼倰簒黗(string name, 柴奐腘闊呲鷗息渚 mesh)
 	{
-		string key = 恬竫吭鮋誘籫聥宵.櫑瞽吴咓屄徎楆迫(name);
+		string key = Util.Md5Hex(name);
 		if (namedMeshes.ContainsKey(key))
 		{
 			namedMeshes.Remove(key);
@@ -569,13 +569,13 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// </summary>
 	public void Awake()
 	{
-		饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
-		艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		饗蒼冉歖滳炣沊憠 = Util.ScreenWidth();
+		艑膢搊勴硿諘趇皿 = Util.ScreenHeight();
 		纪漃嚫遤针祙辭溏 = Screen.dpi;
 		dpiX = 纪漃嚫遤针祙辭溏;
 		dpiY = 纪漃嚫遤针祙辭溏;
-		勺倭圦踐笊鰦彠朼 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
-		鉄逡峍旙嬻聳畔虔 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+		勺倭圦踐笊鰦彠朼 = Util.ScreenWidth();
+		鉄逡峍旙嬻聳畔虔 = Util.ScreenHeight();
 		玤踩浿鉨焸蔤琁祒 = Screen.dpi;
 		Camera camera = 渑娫雈鳎楂缬譣嚝();
 		// The high-density layout needs a screen of at least 960 by 640 pixels.
@@ -584,7 +584,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		// millimetre divisions finite.
 		if (dpiX == 0f)
 		{
-			壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
+			DeveloperConsole.Print(軸渭诟原塤嚙闈脣.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
 			dpiX = 111f;
 		}
 		// As written, dpiY always equals dpiX at this point.
@@ -599,11 +599,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		nativeDpi = dpiY;
 		nativeWidth = 饗蒼冉歖滳炣沊憠;
 		nativeHeight = 艑膢搊勴硿諘趇皿;
-		ConsoleVar densitySetting = 壆廒葕彻馑漳搛劔.廞猜眉迍惕緤蒕素(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), 蓀蕂煜沪驆疱闬繨.VariableType.Int, 頊炖銒协掩欇肨晃.咹鷽鳁諜檯澑謮垗());
+		ConsoleVar densitySetting = DeveloperConsole.AddVar(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), GameDefinitions.VariableType.Int, 頊炖銒协掩欇肨晃.咹鷽鳁諜檯澑謮垗());
 		// High density doubles uiScale, which halves the interface size in pixels and doubles the
 		// drawing scale.
 		highDensity = dpiY > densitySetting.GetInt() && 踕綿改埄昽艺埃栱;
-		酛榬汶敱甊朮醾藻 = 蓀蕂煜沪驆疱闬繨.弬拇嶊凞烹灐腔絠.桰爜嬾躝譜髂誥紝;
+		酛榬汶敱甊朮醾藻 = GameDefinitions.弬拇嶊凞烹灐腔絠.桰爜嬾躝譜髂誥紝;
 		if (highDensity)
 		{
 			uiScale = 2f;
@@ -617,13 +617,13 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		((Component)this).transform.rotation = Quaternion.identity;
 		// Clears nothing and culls every layer. This camera only draws what is issued during its
 		// render callbacks, on top of everything else at depth 100.
-		恬竫吭鮋誘籫聥宵.帏凋椸鯑輟禾逾襾(camera, CameraClearFlags.Nothing);
+		Util.帏凋椸鯑輟禾逾襾(camera, CameraClearFlags.Nothing);
 		camera.cullingMask = 0;
 		camera.depth = 100f;
 		跀颿邬贈借曗坹馑(勮揝稞瘪恲纍哧枬.忈溤诺墴廈錾匟咓(), false, false);
 		Object.Destroy((Object)((Component)this).GetComponent<FlareLayer>());
 		Object.Destroy((Object)((Component)this).GetComponent<AudioListener>());
-		旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(綾胳騒慇焌玱篖芌.鯻阋偋浜妦睁回茈()));
+		旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(LazyMaterial.鯻阋偋浜妦睁回茈()));
 		// Builds the unit quads after the default material exists, because the builders fall back
 		// to that material.
 		谧羼笯紒羫阇揉槶();
@@ -640,23 +640,23 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		箿兢賰蕎槴蛹燾霌 = new Material(Shader.Find(鞪倃弙瑏钩謆具瀓.髣喇骽齾羟秙孺蠫()));
 		鎫骦温煤處踛聭捑 = new Material(Shader.Find(捵嵳罾糨芮鎞飴驐.岥哴阫鳝斁疫袞記()));
 		碙蔹浹骀臈邗洰鑳 = new Material(Shader.Find(窖貸樷齾栩翔娏為.瘰靺剄鯬晃痰康鰆()));
-		曀蠵蝽噉喇僫單焦 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(瓕凑金藠嶗蓚扂彆.肚糣秸爠区鳌枲鯬());
-		迩轇谷璻銫紵妥趙 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(齜葫挠詗癟筫镨裢.矡殠韫儆瘥癭罍櫿());
-		瞜眰曌瓷黍軥獝祹 = 恬竫吭鮋誘籫聥宵.畈吚頉噏繢涼椙湫(淪儳躑尙崹捡班笪.厍孶聒娝鈅娱姕嬝());
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(柭嵞鹴铱瞅葈敔铃.迱幗嵫鍊纊庙腴喚(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.鲬塳銘紧髑房虺耈);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.壃澆誶鵧餀糿旾罤);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.錢徑嗙誷蕫瞙蹃鳀);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.栟埏碱飵葟徨菴霨);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(棥髿黖嬅畧簫蜿沿.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.薷縨志賂砡置菀壟);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.詤堉设菻緖磗審骉);
-		壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, 蓀蕂煜沪驆疱闬繨.CommandId.瀸噪菳嶭嶯鉓穖铈);
-		懊穔抩禍靰睄铝壂 = 徾醿锸鋷策薅嫸像(0f);
+		曀蠵蝽噉喇僫單焦 = Util.畈吚頉噏繢涼椙湫(瓕凑金藠嶗蓚扂彆.肚糣秸爠区鳌枲鯬());
+		迩轇谷璻銫紵妥趙 = Util.畈吚頉噏繢涼椙湫(齜葫挠詗癟筫镨裢.矡殠韫儆瘥癭罍櫿());
+		瞜眰曌瓷黍軥獝祹 = Util.畈吚頉噏繢涼椙湫(淪儳躑尙崹捡班笪.厍孶聒娝鈅娱姕嬝());
+		DeveloperConsole.AddCommandHandler(柭嵞鹴铱瞅葈敔铃.迱幗嵫鍊纊庙腴喚(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.鲬塳銘紧髑房虺耈);
+		DeveloperConsole.AddCommandHandler(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.壃澆誶鵧餀糿旾罤);
+		DeveloperConsole.AddCommandHandler(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.錢徑嗙誷蕫瞙蹃鳀);
+		DeveloperConsole.AddCommandHandler(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.栟埏碱飵葟徨菴霨);
+		DeveloperConsole.AddCommandHandler(棥髿黖嬅畧簫蜿沿.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.薷縨志賂砡置菀壟);
+		DeveloperConsole.AddCommandHandler(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.詤堉设菻緖磗審骉);
+		DeveloperConsole.AddCommandHandler(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.瀸噪菳嶭嶯鉓穖铈);
+		懊穔抩禍靰睄铝壂 = MmToPixels(0f);
 		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.藍茞輅鶖剐鈅垴捉();
 	}
 
 	public static void 味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥 mode)
 	{
-		檥粢捾識阸襫儔炩.buildMode = mode;
+		ActiveCamera.buildMode = mode;
 	}
 
 	public static bool 鮰喜楌猍緉骃挄膜()
@@ -664,7 +664,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return false;
 	}
 
-	public static int 鋃艭轾橌馳櫱牴金()
+	public static int GetViewWidth()
 	{
 		return Mathf.RoundToInt((float)viewWidth / uiScale);
 	}
@@ -676,11 +676,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
 	{
 		color = 羏衕検洆齱误倬蜠(color);
-		if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		if ((Object)(object)GameGui.Singleton != (Object)null && !GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
-		if (恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧 != null && 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.均團瞫踡唏娻棵辢())
+		if (Util.Global != null && Util.Global.IsClipping())
 		{
 			鵔耦荇嚬礧螦鐋銅(rect, new Rect(0f, 0f, 1f, 1f), material, texture, color);
 			return;
@@ -707,9 +707,9 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		}
 		int vertexCount = quadCount * 4;
 		int indexCount = quadCount * 6;
-		檥粢捾識阸襫儔炩.vertices.RemoveRange(檥粢捾識阸襫儔炩.vertices.Count - vertexCount, vertexCount);
-		檥粢捾識阸襫儔炩.uvs.RemoveRange(檥粢捾識阸襫儔炩.uvs.Count - vertexCount, vertexCount);
-		檥粢捾識阸襫儔炩.triangles.RemoveRange(檥粢捾識阸襫儔炩.triangles.Count - indexCount, indexCount);
+		ActiveCamera.vertices.RemoveRange(ActiveCamera.vertices.Count - vertexCount, vertexCount);
+		ActiveCamera.uvs.RemoveRange(ActiveCamera.uvs.Count - vertexCount, vertexCount);
+		ActiveCamera.triangles.RemoveRange(ActiveCamera.triangles.Count - indexCount, indexCount);
 	}
 
 	public static int 局懟軴鈒岫懅炿逦()
@@ -723,8 +723,8 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// </summary>
 	public static int 熉訫戏镦騫吲訪桱(int value, float minMm, float maxMm)
 	{
-		int min = 徾醿锸鋷策薅嫸像(minMm);
-		int max = 徾醿锸鋷策薅嫸像(maxMm);
+		int min = MmToPixels(minMm);
+		int max = MmToPixels(maxMm);
 		if (value > max)
 		{
 			value = max;
@@ -741,14 +741,14 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// </summary>
 	public static void 缮僨掠鏮蝨橿臌妿(Material material, Color color)
 	{
-		檥粢捾識阸襫儔炩.meshMaterial = material;
+		ActiveCamera.meshMaterial = material;
 		if (material == null)
 		{
-			檥粢捾識阸襫儔炩.meshMaterial = 旕隅桋吇奫婼玹鑧;
+			ActiveCamera.meshMaterial = 旕隅桋吇奫婼玹鑧;
 		}
-		檥粢捾識阸襫儔炩.meshColor = color;
-		檥粢捾識阸襫儔炩.hasMeshColor = true;
-		檥粢捾識阸襫儔炩.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
+		ActiveCamera.meshColor = color;
+		ActiveCamera.hasMeshColor = true;
+		ActiveCamera.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
 	}
 
 	public static int 噍戃假皠稫礊湰筬(int value, int maxMm)
@@ -784,11 +784,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	public static Camera 渑娫雈鳎楂缬譣嚝()
 	{
 		// Returns null until an instance has been constructed.
-		if (!((Object)檥粢捾識阸襫儔炩 != (Object)null))
+		if (!((Object)ActiveCamera != (Object)null))
 		{
 			return null;
 		}
-		return ((Component)檥粢捾識阸襫儔炩).GetComponent<Camera>();
+		return ((Component)ActiveCamera).GetComponent<Camera>();
 	}
 
 	public static int 忽崑衽尀椘肾譎适()
@@ -821,8 +821,8 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static void 濑銨星閾澷螓霂覰(Vector3 vertex)
 	{
-		檥粢捾識阸襫儔炩.vertices.Add(vertex);
-		檥粢捾識阸襫儔炩.AddStripTriangle();
+		ActiveCamera.vertices.Add(vertex);
+		ActiveCamera.AddStripTriangle();
 	}
 
 	/// <summary>
@@ -848,7 +848,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		fadeTime = 0f;
 		fadeState = 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯;
 		nextScreen = null;
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵 = true;
+		GameGui.Singleton.inputEnabled = true;
 	}
 
 	public static Texture2D 檖芽叚礊槯犪眈嘺()
@@ -862,19 +862,19 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static void 缮僨掠鏮蝨橿臌妿(Material material, Color color, Texture2D texture)
 	{
-		檥粢捾識阸襫儔炩.meshMaterial = material;
+		ActiveCamera.meshMaterial = material;
 		if (material == null)
 		{
-			檥粢捾識阸襫儔炩.meshMaterial = 旕隅桋吇奫婼玹鑧;
+			ActiveCamera.meshMaterial = 旕隅桋吇奫婼玹鑧;
 		}
-		檥粢捾識阸襫儔炩.meshColor = color;
-		檥粢捾識阸襫儔炩.hasMeshColor = true;
-		檥粢捾識阸襫儔炩.meshTexture = texture;
-		檥粢捾識阸襫儔炩.hasMeshTexture = true;
-		檥粢捾識阸襫儔炩.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
+		ActiveCamera.meshColor = color;
+		ActiveCamera.hasMeshColor = true;
+		ActiveCamera.meshTexture = texture;
+		ActiveCamera.hasMeshTexture = true;
+		ActiveCamera.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
 	}
 
-	public static bool 鴱镝粁鉾倢噦属遖()
+	public static bool IsHighDensity()
 	{
 		return highDensity;
 	}
@@ -889,7 +889,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// A bundle path lookup that returns null makes this return null without falling back to
 	/// Resources.
 	/// </summary>
-	public static TextAsset 髐鴚綮提粁璦磿嘩(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	public static TextAsset LoadTextFile(string path, AssetBundleIndex bundle = null)
 	{
 		if (bundle == null)
 		{
@@ -897,7 +897,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		}
 		if (bundle != null)
 		{
-			string assetPath = bundle.陗螊阒珅靮瀣讵豖(bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.挀洑鶪朢牦詘铯英);
+			string assetPath = bundle.FindAssetName(bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path, AssetBundleIndex.AssetKind.挀洑鶪朢牦詘铯英);
 			if (assetPath == null)
 			{
 				return null;
@@ -907,9 +907,9 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		return Resources.Load<TextAsset>(path);
 	}
 
-	public static Vector2 謒沾盁瑓抇嶭宝潩(bool seeScreenCoordinate = false)
+	public static Vector2 GetMousePosition(bool seeScreenCoordinate = false)
 	{
-		if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
+		if (GameGui.Singleton.inputEnabled)
 		{
 			return 帬勭挋隠噅糛跡吙(Input.mousePosition);
 		}
@@ -946,11 +946,11 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		material.mainTexture = texture;
 		if (!狳褍名疏塉賉鷫棺)
 		{
-			if (!恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.岧搵鹝癰皐弹辊败(ref rect, ref uvRect))
+			if (!Util.Global.岧搵鹝癰皐弹辊败(ref rect, ref uvRect))
 			{
 				return;
 			}
-			if ((Object)(object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+			if ((Object)(object)GameGui.Singleton != (Object)null && !GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
 			{
 				return;
 			}
@@ -962,17 +962,17 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 			衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
 			if (元筱宭尅椢谍嗽羛)
 			{
-				壆廒葕彻馑漳搛劔.Print(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
-				壆廒葕彻馑漳搛劔.Print(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+				DeveloperConsole.Print(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
+				DeveloperConsole.Print(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
+				DeveloperConsole.Print(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
+				DeveloperConsole.Print(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+				DeveloperConsole.Print(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
 			}
 			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
 		}
 		else
 		{
-			if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+			if (!GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
 			{
 				return;
 			}
@@ -1047,7 +1047,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 			normal *= halfWidth;
 			Vector2 inner = current - normal;
 			Vector2 outer = current + normal;
-			float u = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(uStart, uEnd, progress);
+			float u = Util.LerpFloat(uStart, uEnd, progress);
 			偧繷姘备隀滺骢旵(u, 0f);
 			误妌容阖躮啂縨镆(inner.x, inner.y);
 			偧繷姘备隀滺骢旵(u, 1f);
@@ -1208,7 +1208,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// Loads from the given bundle, or from the default bundle, or else from Resources. A missing
 	/// texture is reported unless the path already carries the high-density prefix.
 	/// </summary>
-	public static Texture2D 僷整樾蠠搱轁緷睃(string path, 銞抂崝桔轞匉臹吥 bundle = null)
+	public static Texture2D 僷整樾蠠搱轁緷睃(string path, AssetBundleIndex bundle = null)
 	{
 		if (bundle == null)
 		{
@@ -1218,7 +1218,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		if (bundle != null)
 		{
 			string fullPath = bundle.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
-			string assetPath = bundle.陗螊阒珅靮瀣讵豖(fullPath, 銞抂崝桔轞匉臹吥.报鳏髀薝沎行裹栍.銖冖韍鵟縞葦晜縏);
+			string assetPath = bundle.FindAssetName(fullPath, AssetBundleIndex.AssetKind.銖冖韍鵟縞葦晜縏);
 			if (assetPath == null)
 			{
 				return null;
@@ -1229,9 +1229,9 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		{
 			texture = Resources.Load<Texture2D>(path);
 		}
-		if (texture == null && !path.Contains(凶淬捄尥檞偑襱臈.揈繘噭楋瑞痤攥磖()))
+		if (texture == null && !path.Contains(MainGameController.揈繘噭楋瑞痤攥磖()))
 		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(勮揝稞瘪恲纍哧枬.賮啠韖嫮辬飥眛埿() + path, true, 0u, 0u);
+			DeveloperConsole.PrintNotification(勮揝稞瘪恲纍哧枬.賮啠韖嫮辬飥眛埿() + path, true, 0u, 0u);
 		}
 		return texture;
 	}
@@ -1247,7 +1247,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	{
 		float right = x + width;
 		float bottom = y + height;
-		int first = 檥粢捾識阸襫儔炩.vertices.Count;
+		int first = ActiveCamera.vertices.Count;
 		误妌容阖躮啂縨镆(x, y);
 		误妌容阖躮啂縨镆(x, bottom);
 		误妌容阖躮啂縨镆(right, bottom);
@@ -1305,7 +1305,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 			target = new 柴奐腘闊呲鷗息渚();
 		}
 		// Counted before the triangle buffer is cleared below; with an empty buffer this is 0.
-		target.餝箏苝慀幮懕獫猲 = 檥粢捾識阸襫儔炩.triangles.Count / 3;
+		target.餝箏苝慀幮懕獫猲 = ActiveCamera.triangles.Count / 3;
 		if ((Object)target.瘼徳钌挚櫌栕漆欏 == (Object)null)
 		{
 			target.瘼徳钌挚櫌栕漆欏 = new Mesh();
@@ -1313,30 +1313,30 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		}
 		// Each buffer is copied to an array before it is cleared. Clearing first would hand the
 		// mesh an empty array.
-		target.瘼徳钌挚櫌栕漆欏.vertices = 檥粢捾識阸襫儔炩.vertices.ToArray();
-		檥粢捾識阸襫儔炩.vertices.Clear();
-		target.瘼徳钌挚櫌栕漆欏.uv = 檥粢捾識阸襫儔炩.uvs.ToArray();
-		檥粢捾識阸襫儔炩.uvs.Clear();
-		target.瘼徳钌挚櫌栕漆欏.triangles = 檥粢捾識阸襫儔炩.triangles.ToArray();
-		檥粢捾識阸襫儔炩.triangles.Clear();
-		if (檥粢捾識阸襫儔炩.colors.Count > 0)
+		target.瘼徳钌挚櫌栕漆欏.vertices = ActiveCamera.vertices.ToArray();
+		ActiveCamera.vertices.Clear();
+		target.瘼徳钌挚櫌栕漆欏.uv = ActiveCamera.uvs.ToArray();
+		ActiveCamera.uvs.Clear();
+		target.瘼徳钌挚櫌栕漆欏.triangles = ActiveCamera.triangles.ToArray();
+		ActiveCamera.triangles.Clear();
+		if (ActiveCamera.colors.Count > 0)
 		{
-			target.瘼徳钌挚櫌栕漆欏.colors = 檥粢捾識阸襫儔炩.colors.ToArray();
-			檥粢捾識阸襫儔炩.colors.Clear();
+			target.瘼徳钌挚櫌栕漆欏.colors = ActiveCamera.colors.ToArray();
+			ActiveCamera.colors.Clear();
 		}
-		target.謘嬅鸂萲蜦磦燌竂 = 檥粢捾識阸襫儔炩.meshMaterial;
-		if (檥粢捾識阸襫儔炩.hasMeshColor)
+		target.謘嬅鸂萲蜦磦燌竂 = ActiveCamera.meshMaterial;
+		if (ActiveCamera.hasMeshColor)
 		{
-			target.涸批謿隱讈愡鎏齾(檥粢捾識阸襫儔炩.meshColor);
+			target.涸批謿隱讈愡鎏齾(ActiveCamera.meshColor);
 		}
-		if (檥粢捾識阸襫儔炩.hasMeshTexture)
+		if (ActiveCamera.hasMeshTexture)
 		{
-			target.牜执鋍穕悌码騁鷮(檥粢捾識阸襫儔炩.meshTexture);
+			target.牜执鋍穕悌码騁鷮(ActiveCamera.meshTexture);
 		}
-		檥粢捾識阸襫儔炩.meshMaterial = null;
-		檥粢捾識阸襫儔炩.meshColor = Color.clear;
-		檥粢捾識阸襫儔炩.meshTexture = null;
-		檥粢捾識阸襫儔炩.hasMeshColor = (檥粢捾識阸襫儔炩.hasMeshTexture = false);
+		ActiveCamera.meshMaterial = null;
+		ActiveCamera.meshColor = Color.clear;
+		ActiveCamera.meshTexture = null;
+		ActiveCamera.hasMeshColor = (ActiveCamera.hasMeshTexture = false);
 		if (recalculateNormals)
 		{
 			target.瘼徳钌挚櫌栕漆欏.RecalculateNormals();
@@ -1352,13 +1352,13 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	public static void 偧繷姘备隀滺骢旵(float u, float v)
 	{
-		檥粢捾識阸襫儔炩.uvs.Add(new Vector2(u, v));
+		ActiveCamera.uvs.Add(new Vector2(u, v));
 	}
 
 	private void LogTextureSize(Texture2D texture)
 	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
-		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + 屘徶潑嶤摌殉鍕帢.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
+		GameLog.ReportCode(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + KeyValueLine.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
+		DeveloperConsole.PrintNotification(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + KeyValueLine.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
 	}
 
 	/// <summary>
@@ -1382,7 +1382,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	{
 		if (diagonalInches == 0f)
 		{
-			壆廒葕彻馑漳搛劔.Print(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
+			DeveloperConsole.Print(祹箶續怴尫蚊鯓詎.窘糙說懞唬疧畯猳(), 0u, 0u);
 			return 280;
 		}
 		if (diagonalInches < 5f)
@@ -1403,51 +1403,51 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// </summary>
 	public void 跀颿邬贈借曗坹馑(string caller, bool refreshScreenSize, bool force)
 	{
-		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(729);
+		GameLog.RecordCode(729);
 		if (lastFullScreen != Screen.fullScreen)
 		{
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(731);
+			GameLog.RecordCode(731);
 			lastFullScreen = Screen.fullScreen;
 			if (Application.platform == RuntimePlatform.OSXPlayer)
 			{
-				壆廒葕彻馑漳搛劔.Instance.SetFullscreen(lastFullScreen, 烗爛貾莲嘁凍肟蠁.芊糊卅櫎紗埚繊竲(), true);
+				DeveloperConsole.Instance.SetFullscreen(lastFullScreen, 烗爛貾莲嘁凍肟蠁.芊糊卅櫎紗埚繊竲(), true);
 			}
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(738);
+			GameLog.RecordCode(738);
 		}
 		bool canRefresh = true;
-		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(744);
+		GameLog.RecordCode(744);
 		if (refreshScreenSize & canRefresh)
 		{
-			饗蒼冉歖滳炣沊憠 = 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡();
-			艑膢搊勴硿諘趇皿 = 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂();
+			饗蒼冉歖滳炣沊憠 = Util.ScreenWidth();
+			艑膢搊勴硿諘趇皿 = Util.ScreenHeight();
 		}
-		蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(749);
+		GameLog.RecordCode(749);
 		if (force || 饗蒼冉歖滳炣沊憠 != appliedWidth || 艑膢搊勴硿諘趇皿 != appliedHeight)
 		{
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(751);
+			GameLog.RecordCode(751);
 			appliedWidth = 饗蒼冉歖滳炣沊憠;
 			appliedHeight = 艑膢搊勴硿諘趇皿;
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(754);
+			GameLog.RecordCode(754);
 			Camera camera = ((Component)this).gameObject.GetComponent<Camera>();
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(755);
+			GameLog.RecordCode(755);
 			// Integer division rounds odd sizes down before doubling.
 			viewWidth = 2 * (appliedWidth / 2);
 			viewHeight = 2 * (appliedHeight / 2);
-			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewWidth, 2);
-			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref viewHeight, 2);
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(759);
+			Util.闇桻除髻耉沚蟅校(ref viewWidth, 2);
+			Util.闇桻除髻耉沚蟅校(ref viewHeight, 2);
+			GameLog.RecordCode(759);
 			viewRect = new Rect(0f, 0f, viewWidth, viewHeight);
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(760);
+			GameLog.RecordCode(760);
 			camera.pixelRect = viewRect;
 			camera.orthographicSize = viewHeight / 2;
 			camera.orthographic = true;
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(763);
-			if (繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 != null)
+			GameLog.RecordCode(763);
+			if (GameGui.ScreenHandler != null)
 			{
-				蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(764);
-				繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇.逻珻踅漧汋縱艜茻(true, false);
+				GameLog.RecordCode(764);
+				GameGui.ScreenHandler.逻珻踅漧汋縱艜茻(true, false);
 			}
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(767);
+			GameLog.RecordCode(767);
 		}
 	}
 
@@ -1462,7 +1462,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		}
 	}
 
-	public int 鲃抽攏坻镩煦鶲僨(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 info = null, int index = 0, 霸目嚔轤焀騋彜门 extra = null)
+	public int 鲃抽攏坻镩煦鶲僨(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel kind = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 info = null, int index = 0, 霸目嚔轤焀騋彜门 extra = null)
 	{
 		return 0;
 	}
@@ -1491,17 +1491,17 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	{
 		try
 		{
-			if ((Object)繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭 != (Object)null)
+			if ((Object)GameGui.Singleton != (Object)null)
 			{
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.顖衭悍镟哉籨浻绁();
+				GameGui.Singleton.顖衭悍镟哉籨浻绁();
 			}
 			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
 			// entered. The fade-in follows automatically, or waits for the call that restarts it.
 			switch (fadeState)
 			{
 			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
-				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				fadeTime += Util.DeltaTime();
+				GameGui.Singleton.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
 				if (fadeTime > FadeDuration)
 				{
 					fadeTime = 0f;
@@ -1513,23 +1513,23 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 						// machine still moves on.
 						try
 						{
-							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(848, "");
+							GameLog.ReportCode(848, "");
 							nextScreen.凾糂顋駶递盌倦捨();
-							蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(850, "");
+							GameLog.ReportCode(850, "");
 						}
 						catch (System.Exception ex)
 						{
-							if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+							if (簖袪偠粿遖壞哥県.AppInstance != null)
 							{
-								簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(854, ex.ToString());
+								簖袪偠粿遖壞哥県.AppInstance.ReportError(854, ex.ToString());
 							}
 						}
 					}
 				}
 				break;
 			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
-				fadeTime += 恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃();
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(new Rect(0f, 0f, 鋃艭轾橌馳櫱牴金(), 鞛禌圵熥垩竝翬稔()), new Color(0f, 0f, 0f, 1f - 恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(fadeTime / FadeDuration, 0f, 1f)));
+				fadeTime += Util.DeltaTime();
+				GameGui.Singleton.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, 1f - Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
 				if (fadeTime > FadeDuration)
 				{
 					if (nextScreen != null)
@@ -1547,19 +1547,19 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 		}
 		catch (System.Exception ex)
 		{
-			if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null)
+			if (簖袪偠粿遖壞哥県.AppInstance != null)
 			{
-				簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.訥榘陲挒赅緤垷頥(874, ex.ToString());
+				簖袪偠粿遖壞哥県.AppInstance.ReportError(874, ex.ToString());
 			}
 		}
 	}
 
 	private void LogTrace(string message)
 	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(620, message);
+		GameLog.ReportCode(620, message);
 	}
 
-	public static int 鞛禌圵熥垩竝翬稔()
+	public static int GetViewHeight()
 	{
 		return Mathf.RoundToInt((float)viewHeight / uiScale);
 	}
@@ -1575,8 +1575,8 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 			x *= uiScale;
 			y *= uiScale;
 		}
-		檥粢捾識阸襫儔炩.vertices.Add(new Vector3(x, -y, 0f));
-		檥粢捾識阸襫儔炩.AddStripTriangle();
+		ActiveCamera.vertices.Add(new Vector3(x, -y, 0f));
+		ActiveCamera.AddStripTriangle();
 	}
 
 	/// <summary>
@@ -1585,13 +1585,13 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 	/// </summary>
 	public static void 缮僨掠鏮蝨橿臌妿(Material material)
 	{
-		檥粢捾識阸襫儔炩.meshMaterial = ((!((Object)material != (Object)null)) ? 旕隅桋吇奫婼玹鑧 : material);
-		檥粢捾識阸襫儔炩.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
+		ActiveCamera.meshMaterial = ((!((Object)material != (Object)null)) ? 旕隅桋吇奫婼玹鑧 : material);
+		ActiveCamera.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
 	}
 
 	public static void 榀羛豢惧衺癲偂鐋(Rect rect, Material material, Color color)
 	{
-		if (!繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 && !繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.墆墀髮槃測倊尶杨)
+		if (!GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
@@ -1612,7 +1612,7 @@ public partial class 皤衹禁嘙蛌埔逭栽 : MonoBehaviour
 
 	private void LogError(string message)
 	{
-		蝠砌兙际勺鳉崰癐.鮎塸觻睩轏設哃妄(615, message);
-		壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(愿碽留庤姶劷瀘暄.鵸拍猷折閼闂厣鑤() + message, true, 0u, 0u);
+		GameLog.ReportCode(615, message);
+		DeveloperConsole.PrintNotification(愿碽留庤姶劷瀘暄.鵸拍猷折閼闂厣鑤() + message, true, 0u, 0u);
 	}
 }

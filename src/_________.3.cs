@@ -1,4 +1,4 @@
-public class 笺薀暆瑮涱难噹拑 : 揆猒蕙趄弶穏峦澭
+public class TextureScrollTask : 揆猒蕙趄弶穏峦澭
 {
     public const uint 梋彄斃鼚泼蔕隆簅 = 32768u;
 
@@ -66,28 +66,28 @@ public class 笺薀暆瑮涱难噹拑 : 揆猒蕙趄弶穏峦澭
 
     private void SetTextureOffset(UnityEngine.Vector2 offset)
     {
-        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛 == null)
+        if (MainGameController.ActiveController.顩覔厌姲蒺栖冈泛 == null)
             return;
-        凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛.sharedMaterial.mainTextureOffset = offset;
+        MainGameController.ActiveController.顩覔厌姲蒺栖冈泛.sharedMaterial.mainTextureOffset = offset;
     }
 
     public override bool 蓬蛗瀅辒秀垔縿璙()
     {
-        if (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛 == null)
+        if (MainGameController.ActiveController.顩覔厌姲蒺栖冈泛 == null)
             return true;
-        float elapsed = (凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.褖宴包輋徶竦筐飵() - startTime);
+        float elapsed = (MainGameController.ActiveController.GetPlayTime() - startTime);
         if (elapsed < 0 || elapsed > duration)
         {
             SetTextureOffset(UnityEngine.Vector2.zero);
-            凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛.gameObject.SetActive(false);
+            MainGameController.ActiveController.顩覔厌姲蒺栖冈泛.gameObject.SetActive(false);
             needsActivation = true;
-            return 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.韎淖硯噥曍鈎梠台();
+            return MainGameController.ActiveController.韎淖硯噥曍鈎梠台();
         }
         else
         {
             if (needsActivation)
             {
-                凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.顩覔厌姲蒺栖冈泛.gameObject.SetActive(true);
+                MainGameController.ActiveController.顩覔厌姲蒺栖冈泛.gameObject.SetActive(true);
                 needsActivation = false;
             }
         }
@@ -96,12 +96,12 @@ public class 笺薀暆瑮涱难噹拑 : 揆猒蕙趄弶穏峦澭
         return false;
     }
 
-    public 笺薀暆瑮涱难噹拑(float maxOffset, float duration)
+    public TextureScrollTask(float maxOffset, float duration)
     {
         膏恳審寺釥爖麓町 = 畛鷚彪踭禚襛覺馠.狢蜓鷇撻啌澷它搕();
         this.maxOffset = maxOffset;
         this.duration = duration;
-        startTime = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.褖宴包輋徶竦筐飵();
+        startTime = MainGameController.ActiveController.GetPlayTime();
         SetTextureOffset(UnityEngine.Vector2.zero);
     }
 

@@ -1,11 +1,11 @@
-public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
+public partial class GameGui : UnityEngine.MonoBehaviour {
 
     public void 隁囩搈鷠枓経唾癀(string text)
     {
         if (甉阊嬀蹡摐跈籇勱 == null)
             return;
 
-        甉阊嬀蹡摐跈籇勱.敾煇籠腝箏纤堻银(text);
+        甉阊嬀蹡摐跈籇勱.SetText(text);
     }
 
     public void 蓬滦受縿庣惏遹鐛(
@@ -34,115 +34,115 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
     }
 
 
-    public void 潨汚釠潼焁髊觬铗(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+    public void 潨汚釠潼焁髊觬铗(GameDefinitions.UiElementId layer, 
         string key) 
     {
-        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(layer);
+        嘡趟辋钩紐臫蔓蓙 element = FindElement(layer);
         if (element == null)
             return;
         if (element.岒芅蠰幇釄熙珍晫 == null)
             return;
-        element.椳庁芡嚒擰蝂牛鷋 = element.岒芅蠰幇釄熙珍晫.楊蓔鐩驼颾簄狽钟(key);
+        element.atlasSpriteIndex = element.岒芅蠰幇釄熙珍晫.楊蓔鐩驼颾簄狽钟(key);
     }
 
-    public void 槱巨嫈鲗恻矢邟鴡(string leafName,bool closeWorkBenches, 
+    public void ShowWaitBox(string leafName,bool closeWorkBenches, 
         string cantUseAlreadyString = "",bool leadToTrouble = true) {
         // A non-zero current box id means a message is already showing; it is dismissed first so
         // only one box exists at a time.
-        if (碽鴺碱楳蹨蓒窙鐵 != 0) {
-            迊粡鉴圗蔿晹蹇曒();
+        if (waitBoxGroup != 0) {
+            HideWaitBox();
         }
-        string message = 恬竫吭鮋誘籫聥宵.鹻噧柶梉鉭岚捪嶣(矌苁傍朝悩哬畵阭.肢龛缽馺湉蕋濺狒(leafName, false), cantUseAlreadyString);
-        朁郿梨霢蹕碣鋒鮇 font = 疇葯艻覄雄書柧跍(0ul);
+        string message = Util.FormatPlaceholders(Singleton.TranslateText(leafName, false), cantUseAlreadyString);
+        朁郿梨霢蹕碣鋒鮇 font = GetFont(0ul);
         UnityEngine.Vector2 charSize = font.桟欬鈏善羽燊逶曌(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
         int maxWidth = 0;
         int lineHeight = (int)charSize.y;
         int lineCount = 0;
         // calculate box width
-        string[] lines = 臥懽錙蓿傜飤贛钨(font, message, (int)(皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() * 0.9f), ref maxWidth, out lineCount).Split('\n');
+        string[] lines = WrapText(font, message, (int)(UiCamera.GetViewWidth() * 0.9f), ref maxWidth, out lineCount).Split('\n');
         int boxWidth = maxWidth;
-        int left = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - boxWidth) / 2;
+        int left = (UiCamera.GetViewWidth() - boxWidth) / 2;
         int paddingX = 40;
         int paddingY = 10;
         int textHeight = lineCount * lineHeight;
         int boxHeight = textHeight;
-        int top = (皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - boxHeight) / 2;
+        int top = (UiCamera.GetViewHeight() - boxHeight) / 2;
         // The id is taken from a running counter before registering, so each message gets a fresh
         // id that the close path can match.
-        碽鴺碱楳蹨蓒窙鐵 = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(碽鴺碱楳蹨蓒窙鐵, leadToTrouble);
-        隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, 肂屶醒膒骉膵蔍穤));
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺 != null )
+        waitBoxGroup = 竢戧鶦萗藪浿咟眩++;
+        曙迮篿晈鋝鹋彏詋(waitBoxGroup, leadToTrouble);
+        AddElement(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, currentGroup));
+        if (簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺 != null )
         {
             if (陁苾鶟薍岲瀳媅锵 < 0)
             {
                 // deal performance when first use
-                陁苾鶟薍岲瀳媅锵 = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(屘徶潑嶤摌殉鍕帢.雓盾偳餷檮鴩吝袾());
+                陁苾鶟薍岲瀳媅锵 = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(KeyValueLine.雓盾偳餷檮鴩吝袾());
                 魾涚嫩馯塻嗽孤蟉 = 0;
             }
             if (closeWorkBenches)
             {
-                矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.u36693鱗崁姽斕數忸镡 ,
+                Singleton.AddSprite(GameDefinitions.UiElementId.u36693鱗崁姽斕數忸镡 ,
                     left + boxWidth + 6,
                     top + (lineCount - 1) * 8 - 4 - 4,
                     -1, -1,
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺, 
+                    簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, 
                     篁常尿晫搙捴藘嵏.蕁焱曁瀉猎墄櫌睮() 
-                    + ((int)魾涚嫩馯塻嗽孤蟉).ToString(), 0, 肂屶醒膒骉膵蔍穤);
+                    + ((int)魾涚嫩馯塻嗽孤蟉).ToString(), 0, currentGroup);
             }
             else
             {
-                矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.喚堑蹴薪鷚焊描燆 ,
+                Singleton.AddSprite(GameDefinitions.UiElementId.喚堑蹴薪鷚焊描燆 ,
                     left + boxWidth + 6 - 10,
                     top + (lineCount - 1) * 8 - 4 - 4 + 4,
                     -1, -1,
-                    簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺,
-                    白卺嘱灴欕鰬鏸譶.戫胋逾泳栽郰糣菩(),
-                    0, 肂屶醒膒骉膵蔍穤);
+                    簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺,
+                    AnimationCounter.戫胋逾泳栽郰糣菩(),
+                    0, currentGroup);
             }
 
         }
         // The frame uses the same padded rectangle as the background (40 px each side
         // horizontally, 10 vertically), so the two stay aligned.
-        躙輋篦撑冺膥泌邮(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - paddingX,  top - paddingY, 
+        AddFrame(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - paddingX,  top - paddingY, 
             boxWidth + 2 * paddingX, boxHeight + 2 * paddingY
-            , 2, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鉊綢焔鯭蛼眤鑊誄, 0, 肂屶醒膒骉膵蔍穤);
+            , 2, GameDefinitions.Defs.鉊綢焔鯭蛼眤鑊誄, 0, currentGroup);
         foreach (var line in lines) {
             // Each line element gets the full text height, but its top advances by one line height
             // per line, stacking lines from the box top.
-            隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
-                line, 0, 肂屶醒膒骉膵蔍穤));
+            AddElement(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
+                line, 0, currentGroup));
             top += lineHeight;
         }
     }
 
     public void 鵝褅虪而扳胟袯顷(uint groupId, UnityEngine.Color color, 
         float duration, uint flags,
-        蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0) {
+        GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, float delay = 0) {
         var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
         if (elements == null) return;
-        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2339);
+        GameLog.RecordCode(2339);
         foreach (var element in elements) {
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2342);
-            var target = element.黊縩矔画蟾徚跮锒();
+            GameLog.RecordCode(2342);
+            var target = element.GetNormalColor();
             var newColor = color;
             // Per-element flags are read from the same value that is mutated below; once bit 64 is
             // cleared for the first element, later elements see it cleared.
             if ((flags & 524288) != 0)
             {
-                element.螆郎醼惒塽釫壍斈(true);
+                element.SetControlEnabled(true);
             }
             if ((flags & 2097152) != 0)
             {
-                element.小臘媬殃窂谗掜撏 = target.a;
+                element.savedFadeAlpha = target.a;
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2347);
+            GameLog.RecordCode(2347);
             element.牶隆吢呡铖鸣鱷甹 = new ValueTween(flags);
             if ((flags & 64) != 0)
             {
                 flags &= ~64u;
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2353);
+            GameLog.RecordCode(2353);
             // Bit 512 keeps the element's own RGB and scales its alpha by the requested alpha:
             // requested 0.5 on a target alpha of 0.8 gives 0.4.
             if ((flags & 512) != 0) // 按照原始颜色变换
@@ -152,35 +152,35 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
                 newColor.b = target.b;
                 newColor.a *= target.a;
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2360);
+            GameLog.RecordCode(2360);
             // Bit 1048576 restores the alpha saved under bit 2097152. Only elements that passed
             // through that save have a meaningful stored value.
             if ((flags & 1048576) != 0)
             {
-                newColor.a = element.小臘媬殃窂谗掜撏;
+                newColor.a = element.savedFadeAlpha;
             }
             // With a delay the element is immediately set to either the end colour (bit 32) or its
             // current colour, so it holds a defined colour until the tween starts.
             if (delay > 0)
             {
-                element.咛搧蟆碶啅達聏旯((flags & 32) != 0 ? newColor : target);
+                element.SetNormalColor((flags & 32) != 0 ? newColor : target);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2365);
-            element.牶隆吢呡铖鸣鱷甹.叡躴瞐玱辊跡鞬謲(target, newColor, duration, delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
+            GameLog.RecordCode(2365);
+            element.牶隆吢呡铖鸣鱷甹.StartVector4(target, newColor, duration, delay, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖);
             element.牶隆吢呡铖鸣鱷甹.State.Channel = mode;
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2368);
+            GameLog.RecordCode(2368);
             // With no delay the tween's first value is applied at once, so there is no single
             // frame at the old colour.
             if (delay == 0)
             {
                 element.normalColorSource = null; // to prevent the old frame applied for performance
-                element.咛搧蟆碶啅達聏旯(element.牶隆吢呡铖鸣鱷甹.妖欆微矸漲眽瑔看());
+                element.SetNormalColor(element.牶隆吢呡铖鸣鱷甹.GetCurrentVector4());
             }
         }
-        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(2374);
+        GameLog.RecordCode(2374);
     }
     public 嘡趟辋钩紐臫蔓蓙 陳繖闄瓬歞笚濡織(
-        蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+        GameDefinitions.UiElementId layer, 
         int x, int y, int width, int height, UnityEngine.Texture2D texture, UnityEngine.Rect uvRect,
         ulong id = 0, uint groupId = 0
         ) {
@@ -191,22 +191,22 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         image.texture = texture;
         image.譿競鈂倓瘞滀狣坼 = uvRect;
         image.沍醰偻忓蟻垳無枋 |= 鳴許烈弸逐駴簭陯;
-        隳驅隉惠匘磨蹈詺(image);
+        AddElement(image);
         return image;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 馎蕨祶凬惌赮牠馀(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+    public 嘡趟辋钩紐臫蔓蓙 馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId layer, 
             int x, int y, int width, int height,
             string text, UnityEngine.Color color, bool wrap,
         ulong id = 0, uint groupId = 0
             ) {
-        嘡趟辋钩紐臫蔓蓙 label = 矌苁傍朝悩哬畵阭.隳驅隉惠匘磨蹈詺(new 嘡趟辋钩紐臫蔓蓙(
+        嘡趟辋钩紐臫蔓蓙 label = Singleton.AddElement(new 嘡趟辋钩紐臫蔓蓙(
             逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 
             layer, x, y, width, height,
             text, id, groupId
         ));
         label.媯笤镳斻粍豜掬繸 = wrap;
-        label.咛搧蟆碶啅達聏旯(color);
+        label.SetNormalColor(color);
         return label;
     }
 
@@ -218,17 +218,17 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             return false;
 
         弞枣瀰澂腭鲙倜啪 = true;
-        var request = new 繂瞁夎躖粢閁昃鳳.滕訒阽溅璲踻胘纑(name, path, flag, groupId);
-        簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.殘沝礨沀镈壏緊嚶(擩劼掤殟洜螔襆蜹, 鎡帛紇悌妫累勻銮.勻幞蘹闳猯憋舍栋(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(甂鐌驈嶦噶赊鬍婺), request, new 妛獾桀裠箽鸓鵡蜡.驖叼呮裍楧注璉嚅(蜩芗矛笧谭歠爔贞), true);
+        var request = new GameGui.滕訒阽溅璲踻胘纑(name, path, flag, groupId);
+        簖袪偠粿遖壞哥県.AppInstance.殘沝礨沀镈壏緊嚶(擩劼掤殟洜螔襆蜹, 鎡帛紇悌妫累勻銮.勻幞蘹闳猯憋舍栋(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(甂鐌驈嶦噶赊鬍婺), request, new 妛獾桀裠箽鸓鵡蜡.驖叼呮裍楧注璉嚅(蜩芗矛笧谭歠爔贞), true);
         return true;
     }
 
-    public void 僘腦鷏栃鍁爛旜篹(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, float x, float y, float width, float height)
+    public void 僘腦鷏栃鍁爛旜篹(GameDefinitions.UiElementId layer, float x, float y, float width, float height)
     {
-        嘡趟辋钩紐臫蔓蓙 element = 涵軎煡糀杷擉槊穊(layer);
+        嘡趟辋钩紐臫蔓蓙 element = FindElement(layer);
         if (element == null)
             return;
-        element.刱鏇槀幪陘鐤洒祀.Set(x, y, width, height);
+        element.controlRect.Set(x, y, width, height);
     }
 
     /// <summary>
@@ -271,53 +271,53 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
 
     public 嘡趟辋钩紐臫蔓蓙 燍岒厭琮頧賱祪鋖(UnityEngine.Color backColor, UnityEngine.Color borderColor,
         int borderSize, int padding, 
-        蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, int x, 
+        GameDefinitions.UiElementId layer, int x, 
         int y, int width, int height,
         string text, UnityEngine.Color textColor, 湝隼角餋喴寭限稿 alignment,
             ulong id = 0, uint groupId = 0
             )
     {
-        嘡趟辋钩紐臫蔓蓙 background = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y, width, height, backColor, 0, groupId);
+        嘡趟辋钩紐臫蔓蓙 background = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, width, height, backColor, 0, groupId);
         // add text
         嘡趟辋钩紐臫蔓蓙 label = 槵夡撀龏彋唴麓样(layer, x + padding,
             y, width - 2*padding, height,
             text, textColor, alignment, id, groupId);
         // The two border strips sit just above and just below the background rectangle, each
         // borderSize tall, and cover only top and bottom.
-        嘡趟辋钩紐臫蔓蓙 topBorder = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y - borderSize, width,
+        嘡趟辋钩紐臫蔓蓙 topBorder = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y - borderSize, width,
             borderSize, borderColor, 0, groupId);
-        嘡趟辋钩紐臫蔓蓙 bottomBorder = 螾瘅巹歰蠩賭穥倖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, x, y + height, width,
+        嘡趟辋钩紐臫蔓蓙 bottomBorder = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y + height, width,
             borderSize, borderColor, 0, groupId);
         // set sorting layers
-        background.潦鉵涬蟔汬鱮揑灥 = topBorder.潦鉵涬蟔汬鱮揑灥 = bottomBorder.潦鉵涬蟔汬鱮揑灥 = layer;
+        background.linkedControlId = topBorder.linkedControlId = bottomBorder.linkedControlId = layer;
         return label;
     }
 
-    public bool 鄹谤鶿笎牄荚炄哑(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, bool enabled)
+    public bool 鄹谤鶿笎牄荚炄哑(GameDefinitions.UiElementId layer, bool enabled)
     {
-        嘡趟辋钩紐臫蔓蓙 header = 涵軎煡糀杷擉槊穊(layer);
+        嘡趟辋钩紐臫蔓蓙 header = FindElement(layer);
         if (header == null)
             return false;
-        header.螆郎醼惒塽釫壍斈(enabled);
+        header.SetControlEnabled(enabled);
         return true;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 烱鶕麣匔捕醲宀蚛(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 layer, 
+    public 嘡趟辋钩紐臫蔓蓙 烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId layer, 
         int x,
         int y, int width, int height,
         System.Collections.Generic.List<string> items, int selectedIndex, ulong id, uint groupId
         ) {
         鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
-        return 硸袞鞤呻轄颣創奖(layer, x, y, width, height, options, id, groupId);
+        return CreateWindowControl(layer, x, y, width, height, options, id, groupId);
     }
 
     public void 趉粫炇脌氟坁窊琣()
     {
-        if (背剜圅僃汱曹梛嘋 == null)
+        if (musicSource == null)
         {
             return;
         }
-        if (臑渿龅羖琺弸鈽族 == null)
+        if (musicBundle == null)
         {
             return;
         }
@@ -325,31 +325,31 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         // clip name is parsed to a number and decremented, so tracks cycle downward by numeric
         // name.
         string clipName = 撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴();
-        if (背剜圅僃汱曹梛嘋.clip != null)
+        if (musicSource.clip != null)
         {
-            int index = 恬竫吭鮋誘籫聥宵.彶縂駑浵讌猞纳稟(背剜圅僃汱曹梛嘋.clip.name);
+            int index = Util.ParseIntOrZero(musicSource.clip.name);
             // 循环播放
             index--;
             clipName = index.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
         }
-        背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(clipName);
+        musicSource.clip = (UnityEngine.AudioClip)musicBundle.LoadAsset(clipName);
         // When the computed name has no asset (for example after stepping below the lowest track),
         // it falls back to the last entry of the bundle's asset name list. An empty bundle makes
         // that index -1 and throws.
-        if (背剜圅僃汱曹梛嘋.clip == null) {
+        if (musicSource.clip == null) {
             // 试试最后一个
-            string[] names = 臑渿龅羖琺弸鈽族.GetAllAssetNames();
-            背剜圅僃汱曹梛嘋.clip = (UnityEngine.AudioClip)臑渿龅羖琺弸鈽族.LoadAsset(names[names.Length - 1]);
+            string[] names = musicBundle.GetAllAssetNames();
+            musicSource.clip = (UnityEngine.AudioClip)musicBundle.LoadAsset(names[names.Length - 1]);
         }
         讀玚钢蒧閬嘇痚鳦 = false;
-        壆廒葕彻馑漳搛劔.Print(纅误豵簥悯怳耭黊.驳枦葅涽劐橞膞肣() + 背剜圅僃汱曹梛嘋.clip.name, 0ul, 0u);
-        背剜圅僃汱曹梛嘋.Play();
+        DeveloperConsole.Print(纅误豵簥悯怳耭黊.驳枦葅涽劐橞膞肣() + musicSource.clip.name, 0ul, 0u);
+        musicSource.Play();
     }
 
     public void 鳂隦搆滬和磞摞醠(uint groupId, 
         float target, float duration,
         uint flags, 
-        蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0
+        GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, float delay = 0
 
         ) {
         var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
@@ -361,15 +361,15 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             // later element's target adds onto the previous one's, not the original value.
             if ((flags & 4) != 0)
             {
-                target += element.纝鬣肃诎鰣襑囏葲;
+                target += element.floatTweenValue;
             }
-            element.匛颯黂踢僊墵咉蚙.StartFloat(element.纝鬣肃诎鰣襑囏葲,target, duration,delay,
-                蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
+            element.匛颯黂踢僊墵咉蚙.StartFloat(element.floatTweenValue,target, duration,delay,
+                GameDefinitions.EventChannel.輢湄砅終島蛑饻詖);
             element.匛颯黂踢僊墵咉蚙.State.Channel = mode;
             // As with the colour tween, a zero delay applies the starting value immediately.
             if (delay == 0)
             {
-                element.纝鬣肃诎鰣襑囏葲 = element.匛颯黂踢僊墵咉蚙.砻卮撬鞙鎣堋镴鯨();
+                element.floatTweenValue = element.匛颯黂踢僊墵咉蚙.GetCurrentFloat();
             }
         }
     }
@@ -379,10 +379,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             string title, 
             string[] options, 
             ulong id, uint groupId, 
-            int width = 湗歕唤槡閆耏曮潵,
+            int width = DefaultDialogWidth,
             ulong parentId = 0 
             ) {
-        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(x, y, title, options, 
+        if (!dialogLayout.CreateDialog(x, y, title, options, 
                 0, 0, id, groupId, width, parentId, null))
         {
             return false;
@@ -396,7 +396,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
         // motion or argument is requested. Repeating the same request keeps the current playback
         // running.
         if (animation == null || animation.戅庲辻峓禤墧鞂葺 != ownerId || (
-            (animation.袋僱篏摴肒賲鑾抪 == 0 && animation.壢蕔冚讻壽瞪紑碩 != motionName) ||
+            (animation.袋僱篏摴肒賲鑾抪 == 0 && animation.layoutText != motionName) ||
             (animation.袋僱篏摴肒賲鑾抪 > 0 && animation.袋僱篏摴肒賲鑾抪 != argument)
             )
         )
@@ -408,9 +408,9 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
             }
             // The saved setting is restored after creating the animation, so creation cannot leave
             // it changed.
-            bool previous = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
+            bool previous = Util.Global.SuspendClipping();
             animation = 篑皽鐡囋瀈粭蛯稘(motionName, ownerId, 0, 0u);
-            恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(previous);
+            Util.Global.SetClipping(previous);
             if (animation != null)
                 animation.袋僱篏摴肒賲鑾抪 = argument;
         }
@@ -420,7 +420,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : UnityEngine.MonoBehaviour {
     {
         // Keys are ignored while that state check is true or input is disabled, so callers see
         // false rather than a stale key state.
-        if (壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃() || !矌苁傍朝悩哬畵阭.蜉瀅椊鰽蘣槑詎掵)
+        if (DeveloperConsole.IsConsoleVisible() || !Singleton.inputEnabled)
             return false;
         return 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(key);
     }

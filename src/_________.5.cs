@@ -96,13 +96,13 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 		return Decode("");
 	}
 
-	public override 嘡趟辋钩紐臫蔓蓙 烖垞覼櫉馋軏芼巩(int index, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 style, int column, int row, Vector2 position, string text, ulong id, uint flags)
+	public override 嘡趟辋钩紐臫蔓蓙 CreateButton(int index, GameDefinitions.UiElementId style, int column, int row, Vector2 position, string text, ulong id, uint flags)
 	{
 		餉瞙蒇缏豳翯哾臶 entry = null;
 		int found = FindEntry(index, out entry);
 		if (found >= 0)
 		{
-			恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref position.y, (float)(entry.搏蒳鸮续哃尊觬轄 + heightOffset));
+			Util.闇桻除髻耉沚蟅校(ref position.y, (float)(entry.搏蒳鸮续哃尊觬轄 + heightOffset));
 		}
 		else
 		{
@@ -113,24 +113,24 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 					餉瞙蒇缏豳翯哾臶 candidate = table.鲉驪術靳倪情癃占(key);
 					if (candidate != null)
 					{
-						恬竫吭鮋誘籫聥宵.闇桻除髻耉沚蟅校(ref position.y, (float)(candidate.搏蒳鸮续哃尊觬轄 + heightOffset));
+						Util.闇桻除髻耉沚蟅校(ref position.y, (float)(candidate.搏蒳鸮续哃尊觬轄 + heightOffset));
 						break;
 					}
 				}
 			}
 		}
 
-		嘡趟辋钩紐臫蔓蓙 item = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶠睄蕷騦噞刑沈截(style, column, row, position, text, id, flags);
+		嘡趟辋钩紐臫蔓蓙 item = GameGui.Singleton.AddButton(style, column, row, position, text, id, flags);
 		if (found >= 0)
 		{
 			item.濃欽硛菨貁橌謌鸤 = itemKind;
 			item.岒芅蠰幇釄熙珍晫 = table;
-			item.椳庁芡嚒擰蝂牛鷋 = found;
+			item.atlasSpriteIndex = found;
 		}
 		return item;
 	}
 
-	public override int 蜓磞衠翲蘅棖閙嘩(int index)
+	public override int GetButtonExtraWidth(int index)
 	{
 		餉瞙蒇缏豳翯哾臶 entry = null;
 		if (FindEntry(index, out entry) < 0)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
-public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+public partial class MainGameController : AccessoryBase
 {
     public string 鯵鴖郖钗敫櫩鲕舸()
     {
@@ -24,33 +24,33 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return 桦秵謧浢碳绦惙媽;
     }
 
-    private IEnumerator 鯡偳坌粜琌緕騪芸()
+    private IEnumerator CaptureScreenshot()
     {
         // ReadPixels reads the current render target, so the capture waits until the frame has
         // finished rendering.
         yield return new WaitForEndOfFrame();
-        Texture2D texture = new Texture2D(恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡(), 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂(), TextureFormat.RGB24, false);
-        Rect area = new Rect(0, 0, 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡(), 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂());
+        Texture2D texture = new Texture2D(Util.ScreenWidth(), Util.ScreenHeight(), TextureFormat.RGB24, false);
+        Rect area = new Rect(0, 0, Util.ScreenWidth(), Util.ScreenHeight());
         texture.ReadPixels(area, 0, 0);
         texture.Apply();
-        string folder = Application.persistentDataPath + 鹼莑稝猘倒錻藆紽.撖絳湪襵棽鲊鶮綸();
+        string folder = Application.persistentDataPath + TouchCameraController.撖絳湪襵棽鲊鶮綸();
         if ((!Directory.Exists(folder)))
         {
             Directory.CreateDirectory(folder);
         }
 
         string path = folder + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + 桦秵謧浢碳绦惙媽 + 整襤芆罖嗛颔棎姒.蕚糯邱躧稗鐦螰槧();
-        恬竫吭鮋誘籫聥宵.謲泿洌潚页蝡窅樈(texture, path);
-        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(趴篕螯桎掤齭癦钽.浐籦牃寫焥箙牬璽() + path, true, 0u, 0u);
+        Util.謲泿洌潚页蝡窅樈(texture, path);
+        DeveloperConsole.PrintNotification(TimerEntry.浐籦牃寫焥箙牬璽() + path, true, 0u, 0u);
     }
 
-    private void 騷盌穰胈钯矦蟲蟐()
+    private void ScanScalingRenderers()
     {
-        壆廒葕彻馑漳搛劔.Print(蓀蕂煜沪驆疱闬繨.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
-        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(畛鷚彪踭禚襛覺馠.戸婫圉诅曖磕坔錀(), true, 0u, 4294902015u);
+        DeveloperConsole.Print(GameDefinitions.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
+        DeveloperConsole.PrintNotification(畛鷚彪踭禚襛覺馠.戸婫圉诅曖磕坔錀(), true, 0u, 4294902015u);
         int frameCount = 殷暻邑簢玷嚧遶擶.绻粑樈堨聘趫錕檉;
         float restoreValue = damageAmount;
-        double startTime = 恬竫吭鮋誘籫聥宵.湭櫽韍痳娹睸缯糬();
+        double startTime = Util.UnixSeconds();
         Dictionary<MeshRenderer, Vector3> scales = new Dictionary<MeshRenderer, Vector3>();
         List<GameObject> changed = new List<GameObject>();
         MeshRenderer[] renderers = GetComponentsInChildren<MeshRenderer>();
@@ -61,7 +61,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             scales.Add(renderer, renderer.transform.lossyScale);
         }
 
-        壆廒葕彻馑漳搛劔.Print(frameCount.ToString() + 簛鍏鰿阎挱绛奪嗛.魩版蠠感厏蓷皷嫴() + renderers.Length.ToString() + 宑襩璐劎裵澛鴒秖.揁鼕歎罌鋊遣袳絠(), 0ul, 4294902015u);
+        DeveloperConsole.Print(frameCount.ToString() + 簛鍏鰿阎挱绛奪嗛.魩版蠠感厏蓷皷嫴() + renderers.Length.ToString() + 宑襩璐劎裵澛鴒秖.揁鼕歎罌鋊遣袳絠(), 0ul, 4294902015u);
         for (int frame = 0; (frame < frameCount); frame++)
         {
             裒着藮餴撁旚發僁(frame, null, 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨());
@@ -80,8 +80,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         }
 
-        壆廒葕彻馑漳搛劔.Print((缫茣蜈噅嬀鰊萡烝.柽價砿鮿繶踊洽镴() + changed.Count + 櫼豝铰蟹糐讌肊灴.軧梵溨襵硣鬥噶袯()), 0ul, 4294902015u);
-        壆廒葕彻馑漳搛劔.Print(銪恿譱蝊舽壹頖烟.拂朌夌錻唳钿昒琬(), 0ul, 0u);
+        DeveloperConsole.Print((缫茣蜈噅嬀鰊萡烝.柽價砿鮿繶踊洽镴() + changed.Count + 櫼豝铰蟹糐讌肊灴.軧梵溨襵硣鬥噶袯()), 0ul, 4294902015u);
+        DeveloperConsole.Print(銪恿譱蝊舽壹頖烟.拂朌夌錻唳钿昒琬(), 0ul, 0u);
         int dirty_num = 0;
         for (int i = 0; (i < changed.Count); i++)
         {
@@ -90,11 +90,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             bool is_note = 璁瑨琤皜碟畍矪潳.Contains(changed[i]);
             if ((is_note == false))
             {
-                壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + changed[i].name + 瓘帝餱啹眇蝅搞鲥.巯嶗拁鳰戆渠唓腤()), true, 0u, 4278190335u);
+                DeveloperConsole.PrintNotification((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + changed[i].name + 瓘帝餱啹眇蝅搞鲥.巯嶗拁鳰戆渠唓腤()), true, 0u, 4278190335u);
             }
             else
             {
-                壆廒葕彻馑漳搛劔.Print((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + changed[i].name + 棜珴腏麎鏜槣溨讑.繎瑫狮鰏剱賦瀻鰡()), 0ul, 4278233600u);
+                DeveloperConsole.Print((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + changed[i].name + 棜珴腏麎鏜槣溨讑.繎瑫狮鰏剱賦瀻鰡()), 0ul, 4278233600u);
             }
 
             if ((is_note == false))
@@ -106,17 +106,17 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         if ((0 < dirty_num))
         {
-            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊((dirty_num.ToString() + 捵嵳罾糨芮鎞飴驐.酛儉捍協冢漛惐秄()), true, 0u, 4278190335u);
-            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(陹诃濍瞓鐦匓謷嫗.拍莀確椯蒷禙褙笳(), true, 0u, 4278190335u);
+            DeveloperConsole.PrintNotification((dirty_num.ToString() + 捵嵳罾糨芮鎞飴驐.酛儉捍協冢漛惐秄()), true, 0u, 4278190335u);
+            DeveloperConsole.PrintNotification(陹诃濍瞓鐦匓謷嫗.拍莀確椯蒷禙褙笳(), true, 0u, 4278190335u);
         }
 
-        壆廒葕彻馑漳搛劔.Print(鑨陞圛躛憞霞鈩簍.筁迁雔禲趉啛龐车(), 0ul, 0u);
+        DeveloperConsole.Print(鑨陞圛躛憞霞鈩簍.筁迁雔禲趉啛龐车(), 0ul, 0u);
         int ram_num = 0;
         for (int i = 0; (i < 璁瑨琤皜碟畍矪潳.Count); i++)
         {
             // Entries of the previous list that did not change this time are counted in ram_num.
             bool is_renderer = changed.Contains(璁瑨琤皜碟畍矪潳[i]);
-            壆廒葕彻馑漳搛劔.Print((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + 璁瑨琤皜碟畍矪潳[i].name + 珚榶罈狜甐霃偬遚.釢卛螽簞逼擅巤閩() + ((is_renderer == true)
+            DeveloperConsole.Print((i.ToString() + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + 璁瑨琤皜碟畍矪潳[i].name + 珚榶罈狜甐霃偬遚.釢卛螽簞逼擅巤閩() + ((is_renderer == true)
                                     ? 缫茣蜈噅嬀鰊萡烝.韨箣笨儮顙湥杪媍()
                                     : 胞轹癯艛庺顯誄逾.彾埃禹氒詼奋戞暻())), 0ul, ((is_renderer == true) ? 4278233600u : 4278223103u));
             if ((is_renderer == false))
@@ -128,36 +128,36 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         if ((0 < ram_num))
         {
-            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊((ram_num.ToString() + 刕紱车欥韎鄷従峭.輽汩窛孂阱噘瓟誨()), true, 0u, 4278223103u);
+            DeveloperConsole.PrintNotification((ram_num.ToString() + 刕紱车欥韎鄷従峭.輽汩窛孂阱噘瓟誨()), true, 0u, 4278223103u);
         }
 
         // Returns to the value read before stepping, so the scan leaves the state as it found it.
         裒着藮餴撁旚發僁(restoreValue, null, 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨());
         // This run's list becomes the baseline the next run compares against.
         璁瑨琤皜碟畍矪潳 = changed;
-        恬竫吭鮋誘籫聥宵.煅閭龊鐱薆嶆欙覺(鞪倃弙瑏钩謆具瀓.霽鮤踚烞釼责飽葚(), startTime);
+        Util.煅閭龊鐱薆嶆欙覺(鞪倃弙瑏钩謆具瀓.霽鮤踚烞釼责飽葚(), startTime);
         if (((dirty_num != 0)
                     || (ram_num != 0)))
         {
-            壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(虭簤锕槄沼譯箑薕.匨掌葴鳙澸摝镆缃(), true, 0u, 4294902015u);
+            DeveloperConsole.PrintNotification(虭簤锕槄沼譯箑薕.匨掌葴鳙澸摝镆缃(), true, 0u, 4294902015u);
         }
 
-        壆廒葕彻馑漳搛劔.Print(蓀蕂煜沪驆疱闬繨.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
-        if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.羞摞纽椸穀柧肉鲷())
+        DeveloperConsole.Print(GameDefinitions.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
+        if (簖袪偠粿遖壞哥県.AppInstance.羞摞纽椸穀柧肉鲷())
         {
-            if ((簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.貲趑氉悷匟噙翌昽.嶷椼觲棍斒攉枟韲 == 0))
+            if ((簖袪偠粿遖壞哥県.AppInstance.貲趑氉悷匟噙翌昽.嶷椼觲棍斒攉枟韲 == 0))
             {
                 string ps = "";
                 foreach (GameObject g in changed)
                 {
-                    string root = 恬竫吭鮋誘籫聥宵.陊鼂蒵渍嚋蝺浨緼(g.name);
+                    string root = Util.陊鼂蒵渍嚋蝺浨緼(g.name);
                     Transform root_transform = g.transform.parent;
                     // Prefixes ancestor names up to, but not including, the topmost transform. For
                     // Root/A/B/obj this gives A, separator, B, separator, obj.
                     while (((root_transform != null)
                                 && (root_transform.parent != null)))
                     {
-                        root = (恬竫吭鮋誘籫聥宵.陊鼂蒵渍嚋蝺浨緼(root_transform.name) + (銞抂崝桔轞匉臹吥.驱芲毤粢桬蝋楏浒() + root));
+                        root = (Util.陊鼂蒵渍嚋蝺浨緼(root_transform.name) + (AssetBundleIndex.驱芲毤粢桬蝋楏浒() + root));
                         root_transform = root_transform.parent;
                     }
 
@@ -165,18 +165,18 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                     ps = (ps + (root + 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩()));
                 }
 
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.璗漪埕哊鴛褽慕蠿, new string[] { 鋀褴氉昫戱養逩岚.鴈祸銟筣禊滺锠璴(), 礞爉駆辑繷羰鯢癧.溭劥枎箃証讚厹县() }, new string[] { 桦秵謧浢碳绦惙媽, ps });
+                簖袪偠粿遖壞哥県.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.璗漪埕哊鴛褽慕蠿, new string[] { 鋀褴氉昫戱養逩岚.鴈祸銟筣禊滺锠璴(), 礞爉駆辑繷羰鯢癧.溭劥枎箃証讚厹县() }, new string[] { 桦秵謧浢碳绦惙媽, ps });
             }
             else
             {
-                壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(庁婫詫摹諸怗娕鄸.蓶姒穦鲔挓嶼楹砶(), true, 0u, 0u);
+                DeveloperConsole.PrintNotification(庁婫詫摹諸怗娕鄸.蓶姒穦鲔挓嶼楹砶(), true, 0u, 0u);
             }
 
         }
 
     }
 
-    private void 蕨楬间猜嬁櫺岄婎(凶淬捄尥檞偑襱臈.铩眠踿哐茻韠綊郻 entry)
+    private void 蕨楬间猜嬁櫺岄婎(MainGameController.铩眠踿哐茻韠綊郻 entry)
     {
         if (咥曇爳涽督稢稠娵)
         {
@@ -191,7 +191,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             return;
         }
 
-        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(衏岢濺睅孽踋梉蘴, (豏隉史嶷譒雚圏钪.鋝寜藭狾犷脨議螗() + entry.ToString()), 1);
+        DeveloperConsole.PrintNotification(衏岢濺睅孽踋梉蘴, (豏隉史嶷譒雚圏钪.鋝寜藭狾犷脨議螗() + entry.ToString()), 1);
         砲霔掞戜蘠咿朤嶎.Add(name, entry);
     }
 
@@ -199,8 +199,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
         // Picking needs bit 8 of 軰籔獁嶠遫籮腕郺 set or an Alt key held.
         if ((((軰籔獁嶠遫籮腕郺 & 8) == 0)
-                    && ((繂瞁夎躖粢閁昃鳳.覾脔袋膚湌皨徿嗋(KeyCode.LeftAlt)
-                        || 繂瞁夎躖粢閁昃鳳.覾脔袋膚湌皨徿嗋(KeyCode.RightAlt)) == false)))
+                    && ((GameGui.覾脔袋膚湌皨徿嗋(KeyCode.LeftAlt)
+                        || GameGui.覾脔袋膚湌皨徿嗋(KeyCode.RightAlt)) == false)))
         {
             return null;
         }
@@ -212,13 +212,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             return null;
         }
 
-        Vector3 screen_position = ((Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
-        if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.縴栳郕旮鼯泝梠鬏(screen_position.x, screen_position.y, true))
+        Vector3 screen_position = ((Vector3)UiCamera.GetMousePosition(false));
+        if (GameGui.Singleton.縴栳郕旮鼯泝梠鬏(screen_position.x, screen_position.y, true))
         {
             return null;
         }
 
-        GameObject picked = 誑矚搙惖奷娑瞐艵(false, true, -3);
+        GameObject picked = PickObjectUnderMouse(false, true, -3);
         if ((picked == null))
         {
             return null;
@@ -236,7 +236,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             // Applies the 4194304 (bit 22) mask to twelve pairs of names suffixed 1 to 12.
             for (int i = 0; (i < 12); i++)
             {
-                墰憁屿屮竁垨曫框((瀷逹禥餇濥焾僊囁.萾倳駤鲮鹮裹骮嵑() + (i + 1)), 4194304, true, true);
+                墰憁屿屮竁垨曫框((GradientButtonSkin.萾倳駤鲮鹮裹骮嵑() + (i + 1)), 4194304, true, true);
                 墰憁屿屮竁垨曫框((懭囤塨鷲鈵痱舖入.膌纱覞灔掁傘徢眷() + (i + 1)), 4194304, true, true);
             }
 
@@ -247,17 +247,17 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             for (int i = 0; (i < 癔剱蜽雁颎欋呖塜.椨琈靀幯嵛疐晕犣()); i++)
             {
                 string layer = 癔剱蜽雁颎欋呖塜.峟轐筷帣無疋钌馄(i);
-                墰憁屿屮竁垨曫框(蓀蕂煜沪驆疱闬繨.兞秵颮擁刢徠宼骸(), 4194304, true, true);
+                墰憁屿屮竁垨曫框(GameDefinitions.兞秵颮擁刢徠宼骸(), 4194304, true, true);
                 墰憁屿屮竁垨曫框(layer, 4194304, true, true);
                 墰憁屿屮竁垨曫框(layer, 4194304, false, false);
-                if (晑褮秪鏑樗諛期鮔(哺甝桅撓霦胴膈喷.纡鍱噰騳鵵馺祩眞()))
+                if (晑褮秪鏑樗諛期鮔(RichTextView.纡鍱噰騳鵵馺祩眞()))
                 {
                     澭諴槀栃虱祫寍澙(径捂睘賈琕鯱猫瑲.笩襑櫀啇偁辑壼鯆(), 4194304, false, false);
                 }
 
-                澭諴槀栃虱祫寍澙(瀷逹禥餇濥焾僊囁.萾倳駤鲮鹮裹骮嵑(), 4194304, true, false);
+                澭諴槀栃虱祫寍澙(GradientButtonSkin.萾倳駤鲮鹮裹骮嵑(), 4194304, true, false);
                 澭諴槀栃虱祫寍澙(懭囤塨鷲鈵痱舖入.膌纱覞灔掁傘徢眷(), 4194304, true, false);
-                foreach (簍缁杵徱諷皓矁餠 z in 化瞑鎛岣詑刻玓僎)
+                foreach (簍缁杵徱諷皓矁餠 z in partInfos)
                 {
                     // Only entities whose mask includes bit 22 and whose 鹥礥耳轫飙哮髖譾 has bit 16 set
                     // are changed.
@@ -298,28 +298,28 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         // bounds give less than 0 or more than 1 before the call with 0 and 1.
         float percent = ((value - 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲) 
                     / (睽鮥僅廇欢矢噖膏.攖嵾肯棺櫷覦竀惏 - 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲));
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref percent, 0, 1);
-        float mapped = 恬竫吭鮋誘籫聥宵.竵狀穃僃辻呯膭儦(睽鮥僅廇欢矢噖膏.鸰絁闖騫搃鍆鴕焩, 睽鮥僅廇欢矢噖膏.濊遗敒釦倲顬譏筿, percent);
-        壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(楚瓈攱鱈埾蛑竎鏝, 桑倨袹魠帏螯瘑濤.血瘐阳耡鬊歙韁袱(), 鋐掴泥桪嶗原珻蒳.靡谺忛傡愘排閗瓛() + mapped.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 禗狈垰跁錳弥莒偵.裴黕苑準漞暒麯纪() + 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + value.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕() + 睽鮥僅廇欢矢噖膏.攖嵾肯棺櫷覦竀惏.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃());
+        Util.ClampToRange(ref percent, 0, 1);
+        float mapped = Util.LerpFloat(睽鮥僅廇欢矢噖膏.鸰絁闖騫搃鍆鴕焩, 睽鮥僅廇欢矢噖膏.濊遗敒釦倲顬譏筿, percent);
+        DeveloperConsole.ShowWatch(楚瓈攱鱈埾蛑竎鏝, 桑倨袹魠帏螯瘑濤.血瘐阳耡鬊歙韁袱(), 鋐掴泥桪嶗原珻蒳.靡谺忛傡愘排閗瓛() + mapped.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 禗狈垰跁錳弥莒偵.裴黕苑準漞暒麯纪() + 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + RichTextView.饎纊澚鯫蒻赣擇袕() + value.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + RichTextView.饎纊澚鯫蒻赣擇袕() + 睽鮥僅廇欢矢噖膏.攖嵾肯棺櫷覦竀惏.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃());
         狸踎蟃鮊殜謚湵鯿.帿讣祸誅狵汇氉脂((睽鮥僅廇欢矢噖膏.優鈴笰畡檉钷撶夋 + mapped));
-        綁孳蟮躹茊錏阇桨(-1f);
+        SetHudBarWidth(-1f);
     }
 
     public bool 歠礷搐黍閆挹荳噗()
     {
-        if ((芜涒鞧蹰鬉朋暔撏 == null))
+        if ((currentBreakObject == null))
         {
             return false;
         }
 
-        return (0 < 芜涒鞧蹰鬉朋暔撏.pauseCount);
+        return (0 < currentBreakObject.pauseCount);
     }
 
     public void 殘矺豺汐部蓭郘瑯()
     {
         姦埌摺閹増绵賱氖 = new 希睕洮摶畈蜮躲睎();
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, 姦埌摺閹増绵賱氖, 0ul, 1021u);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, 茣燑翥籗媧踵苲旄, 1021u);
+        GameGui.Singleton.CreateWindowControl(GameDefinitions.UiElementId.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, 姦埌摺閹増绵賱氖, 0ul, 1021u);
+        GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, 茣燑翥籗媧踵苲旄, 1021u);
     }
 
     private bool 雓洰劒磺岑膝注綸()
@@ -332,7 +332,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     /// into all its children, or only flagged ones when flaggedOnly is set. An unflagged node at
     /// depth 0 gathers only its flagged children. An unflagged node deeper down ends the branch.
     /// </summary>
-    public void 镝綛媖坞綼咋财湍(List<朒詽妞埊绖阝帽翘> result, 朒詽妞埊绖阝帽翘 vertical, int depth = 0, bool flaggedOnly = false)
+    public void CollectPartGroup(List<朒詽妞埊绖阝帽翘> result, 朒詽妞埊绖阝帽翘 vertical, int depth = 0, bool flaggedOnly = false)
     {
         // This only logs deep recursion; it does not stop it.
         if ((depth > 100))
@@ -359,7 +359,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
                         continue;
                     }
 
-                    镝綛媖坞綼咋财湍(result, child_vertical, (depth + 1), true);
+                    CollectPartGroup(result, child_vertical, (depth + 1), true);
                 }
 
             }
@@ -378,7 +378,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             if (((flaggedOnly == false)
                         || child_vertical.焤杘樰舕宛靆樚廿(烥疧濚梛鞑藬毗郧)))
             {
-                镝綛媖坞綼咋财湍(result, child_vertical, (depth + 1), flaggedOnly);
+                CollectPartGroup(result, child_vertical, (depth + 1), flaggedOnly);
             }
 
         }
@@ -407,7 +407,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
             {
                 if (((parent_transform.parent == null) == false))
                 {
-                    镝綛媖坞綼咋财湍(result, parent_vertical, 0, false);
+                    CollectPartGroup(result, parent_vertical, 0, false);
                 }
 
                 break;
@@ -435,12 +435,12 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         // Direct membership is checked first; otherwise any listed entity's object that 申珋鮇只秎憕抈頁
         // accepts counts.
-        if ((0 <= 戚訰弼婌爖婿击煻.IndexOf(target_entity)))
+        if ((0 <= runningBars.IndexOf(target_entity)))
         {
             return true;
         }
 
-        foreach (簍缁杵徱諷皓矁餠 entity in 戚訰弼婌爖婿击煻)
+        foreach (簍缁杵徱諷皓矁餠 entity in runningBars)
         {
             if ((target_entity.申珋鮇只秎憕抈頁(entity.gameObject) == true))
             {
@@ -454,8 +454,8 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 挨峲碞錺奣坃羰蠜()
     {
-        庤耄嘤笽帓殀迒珚 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.瑗荗葼饵桶炐胙稏);
-        if ((芜涒鞧蹰鬉朋暔撏 == null))
+        庤耄嘤笽帓殀迒珚 = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏);
+        if ((currentBreakObject == null))
         {
             return;
         }
@@ -467,7 +467,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
 
         // A span below 2 between the two bounds builds no bar.
-        if (((芜涒鞧蹰鬉朋暔撏.maxFrame - 芜涒鞧蹰鬉朋暔撏.minFrame)
+        if (((currentBreakObject.maxFrame - currentBreakObject.minFrame)
                     < 2))
         {
             return;
@@ -475,27 +475,27 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
         // For a 1920 by 1080 screen: width 960, x 480, y = (int)(1080 - 37.5) = 1042, and the
         // button sits at 1046.
-        int mega_width = (皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() / 2);
+        int mega_width = (UiCamera.GetViewWidth() / 2);
         int button_height = 25;
-        int mega_x = ((皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金() - mega_width) / 2);
-        int mega_y = (int)((皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔() - (button_height * 1.5f)));
-        庤耄嘤笽帓殀迒珚 = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.瑗荗葼饵桶炐胙稏, mega_x, (mega_y + 4), mega_width, button_height, "", 9223372036854775808ul, 1021u);
-        庤耄嘤笽帓殀迒珚.齆感瓧脜恡燝驫芸 = 8;
+        int mega_x = ((UiCamera.GetViewWidth() - mega_width) / 2);
+        int mega_y = (int)((UiCamera.GetViewHeight() - (button_height * 1.5f)));
+        庤耄嘤笽帓殀迒珚 = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏, mega_x, (mega_y + 4), mega_width, button_height, "", 9223372036854775808ul, 1021u);
+        庤耄嘤笽帓殀迒珚.knobWidth = 8;
         庤耄嘤笽帓殀迒珚.馐薄霈韡禐斌弧晝 = 8;
-        庤耄嘤笽帓殀迒珚.啾膺雚逤槰罄更譁 = 芜涒鞧蹰鬉朋暔撏.觔譲磹傔枯恔歠雺();
-        庤耄嘤笽帓殀迒珚.咛搧蟆碶啅達聏旯(恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禐镻鍩吆冱歜漏折));
-        庤耄嘤笽帓殀迒珚.忍露柉厹濽剢騿腼 = 庤耄嘤笽帓殀迒珚.黊縩矔画蟾徚跮锒();
-        庤耄嘤笽帓殀迒珚.傲券癨鼠娯荹獇鄺 = 庤耄嘤笽帓殀迒珚.黊縩矔画蟾徚跮锒();
-        庤耄嘤笽帓殀迒珚.際刌鎓橖攲若訲跠 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.冲鬱薲緼犔揑批愕;
+        庤耄嘤笽帓殀迒珚.sliderPercent = currentBreakObject.觔譲磹傔枯恔歠雺();
+        庤耄嘤笽帓殀迒珚.SetNormalColor(Util.UIntToColor(GameGui.Singleton.禐镻鍩吆冱歜漏折));
+        庤耄嘤笽帓殀迒珚.hoverTint = 庤耄嘤笽帓殀迒珚.GetNormalColor();
+        庤耄嘤笽帓殀迒珚.pressedTint = 庤耄嘤笽帓殀迒珚.GetNormalColor();
+        庤耄嘤笽帓殀迒珚.際刌鎓橖攲若訲跠 = GameGui.Singleton.冲鬱薲緼犔揑批愕;
         int margin_width = 5;
         int shadow_width = 36;
         // The backdrop adds a margin of 5 on each side plus 36 on the left for the shadow. With
         // the numbers above: x 439, y 1037, width 1006, height 40.
-        炐弅狩蠢蓝啺苇腆 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.隳驅隉惠匘磨蹈詺(庤耄嘤笽帓殀迒珚);
-        涂拲囓鐤胫胤坛謐 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
-        涂拲囓鐤胫胤坛謐.咛搧蟆碶啅達聏旯(蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鉊綢焔鯭蛼眤鑊誄);
-        涂拲囓鐤胫胤坛謐.忍露柉厹濽剢騿腼 = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鯿各瓺宎綞礐躏晱;
-        貌痦倭蜪铽曗銪舐 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.觀掽澿嬂鷉訕夲膚(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, mega_x, (mega_y + 20), mega_width, -1, "", 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.沒聾軬革冦覓靗鮻, 32770ul, 1021u);
+        炐弅狩蠢蓝啺苇腆 = GameGui.Singleton.CreateWindowControl(GameDefinitions.UiElementId.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
+        GameGui.Singleton.AddElement(庤耄嘤笽帓殀迒珚);
+        涂拲囓鐤胫胤坛謐 = GameGui.Singleton.AddSprite(GameDefinitions.UiElementId.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.AppInstance.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
+        涂拲囓鐤胫胤坛謐.SetNormalColor(GameDefinitions.Defs.鉊綢焔鯭蛼眤鑊誄);
+        涂拲囓鐤胫胤坛謐.hoverTint = GameDefinitions.Defs.鯿各瓺宎綞礐躏晱;
+        貌痦倭蜪铽曗銪舐 = GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, mega_x, (mega_y + 20), mega_width, -1, "", GameDefinitions.Defs.沒聾軬革冦覓靗鮻, 32770ul, 1021u);
     }
 }

@@ -3,11 +3,11 @@ using UnityEngine;
 
 public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 {
-    public Dictionary<string, 磵熎柢鉜蘋冋耱鏨> 驒贶餠垙緘喞巍泀;
+    public Dictionary<string, 磵熎柢鉜蘋冋耱鏨> EntriesByName;
 
-    public 磵熎柢鉜蘋冋耱鏨 衎雡沦壪煫翱鞍譛(float x, float y, 磵熎柢鉜蘋冋耱鏨 excluded, bool state)
+    public 磵熎柢鉜蘋冋耱鏨 FindEntryAt(float x, float y, 磵熎柢鉜蘋冋耱鏨 excluded, bool state)
     {
-        foreach (KeyValuePair<string, 磵熎柢鉜蘋冋耱鏨> dictionary in 驒贶餠垙緘喞巍泀)
+        foreach (KeyValuePair<string, 磵熎柢鉜蘋冋耱鏨> dictionary in EntriesByName)
         {
             // Both offsets must be strictly under 0.5, so a piece exactly half a unit away is
             // skipped; excluded is compared by reference, not equality.

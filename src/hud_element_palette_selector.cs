@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 蹓鮒訲堎溸卦訢廃 : 痗贌限當鱗巐蔧飈
+public class GlyphPaletteRow : 痗贌限當鱗巐蔧飈
 {
     private int height;
     private int offsetX;
@@ -50,10 +50,10 @@ public class 蹓鮒訲堎溸卦訢廃 : 痗贌限當鱗巐蔧飈
     {
         int x = (int)area.x + 3 + offsetX;
         int y = (int)area.y + 3;
-        float alpha = 戧嬴鐾崹心馯謮獉.殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒().a;
-        Color frameColor = new Color(1f, 1f, 1f, 恬竫吭鮋誘籫聥宵.榞眝竿橜粤晒藣憨(1.5f * alpha));
-        Color normalColor = new Color(1f, 1f, 1f, 恬竫吭鮋誘籫聥宵.榞眝竿橜粤晒藣憨(1.75f * alpha));
-        Color selectedColor = new Color(1f, 1f, 1f, 恬竫吭鮋誘籫聥宵.榞眝竿橜粤晒藣憨(2f * alpha));
+        float alpha = 戧嬴鐾崹心馯謮獉.殟虖进迲螸朥聚棑.GetNormalColor().a;
+        Color frameColor = new Color(1f, 1f, 1f, Util.MinOf(1.5f * alpha));
+        Color normalColor = new Color(1f, 1f, 1f, Util.MinOf(1.75f * alpha));
+        Color selectedColor = new Color(1f, 1f, 1f, Util.MinOf(2f * alpha));
         for (int i = 0; i < itemIds.Length; i++)
         {
             bool isSelected = itemIds[i] == 戧嬴鐾崹心馯謮獉.妫楑针裃芶轛慚它;
@@ -62,7 +62,7 @@ public class 蹓鮒訲堎溸卦訢廃 : 痗贌限當鱗巐蔧飈
             itemRects[i].Set(x, y, size.須养錎扩圿麽噐罁, size.搏蒳鸮续哃尊觬轄);
             if (isSelected)
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.樻蟀弥橒饲夼越璞(x - 2, y - 2, size.須养錎扩圿麽噐罁 + 4, size.搏蒳鸮续哃尊觬轄 + 4, 1f, frameColor);
+                GameGui.Singleton.樻蟀弥橒饲夼越璞(x - 2, y - 2, size.須养錎扩圿麽噐罁 + 4, size.搏蒳鸮续哃尊觬轄 + 4, 1f, frameColor);
             }
             x += size.須养錎扩圿麽噐罁 + 4;
         }
@@ -83,7 +83,7 @@ public class 蹓鮒訲堎溸卦訢廃 : 痗贌限當鱗巐蔧飈
         return 秋觧审陻啨啫鴖抖("");
     }
 
-    public 蹓鮒訲堎溸卦訢廃(軸渭诟原塤嚙闈脣 glyphs, int[] ids, int xOffset)
+    public GlyphPaletteRow(軸渭诟原塤嚙闈脣 glyphs, int[] ids, int xOffset)
     {
         glyphSet = glyphs;
         itemIds = ids;
@@ -91,7 +91,7 @@ public class 蹓鮒訲堎溸卦訢廃 : 痗贌限當鱗巐蔧飈
         foreach (int id in itemIds)
         {
             餉瞙蒇缏豳翯哾臶 size = glyphSet.鲉驪術靳倪情癃占(id);
-            恬竫吭鮋誘籫聥宵.烈稸傕釫鼐囧屲藚(ref height, size.搏蒳鸮续哃尊觬轄);
+            Util.烈稸傕釫鼐囧屲藚(ref height, size.搏蒳鸮续哃尊觬轄);
         }
         itemRects = new Rect[itemIds.Length];
         height += 6;

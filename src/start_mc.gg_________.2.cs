@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 潆髳畿挋挏迺曥齮
+public class TextureCache
 {
 	public static string 軣癜殁圿桜硦棸泐()
 	{
@@ -72,7 +72,7 @@ public class 潆髳畿挋挏迺曥齮
 		return 捴姫渪鬿朙虴棡蜁("");
 	}
 
-	public 潆髳畿挋挏迺曥齮(int capacity)
+	public TextureCache(int capacity)
 	{
 		this.entries = new 態韂礦橀镜弽棬實[capacity];
 	}
@@ -114,7 +114,7 @@ public class 潆髳畿挋挏迺曥齮
 		return new string(array);
 	}
 
-	public Texture2D 馧胫失吹隧院輕苨(string name)
+	public Texture2D FindTexture(string name)
 	{
 		foreach (態韂礦橀镜弽棬實 entry in this.entries)
 		{
@@ -151,9 +151,9 @@ public class 潆髳畿挋挏迺曥齮
 		return 捴姫渪鬿朙虴棡蜁("");
 	}
 
-	public void 鴻瀎隺姑翝耀碸視(string name, Texture2D texture)
+	public void StoreTexture(string name, Texture2D texture)
 	{
-		double oldest = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+		double oldest = Util.GetRealTime();
 		int index = 0;
 		int slot = 0;
 		foreach (態韂礦橀镜弽棬實 entry in this.entries)

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
+public partial class RichTextView : ScrollView
 {
 	public static string 閚塈街滍搰隘沦抪()
 	{
@@ -21,77 +21,77 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 
 	public override void 嫬慝薯墇瑜瘥呹半()
 	{
-		if (this.瞒鋡组嬝檿辺桽噕 == null)
+		if (this.TextRuns == null)
 		{
 			return;
 		}
 		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (ulong)562949953421312L) != 0UL)
 		{
-			恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.綏鷏迚奢勡跀摑茧(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀);
+			Util.Global.SetClipping(殟虖进迲螸朥聚棑.controlRect);
 		}
-		this.桤腂読禟浛膿誨鑊();
+		this.UpdateInertia();
 		this.UpdateNearbyLinks();
-		Color baseColor = 殟虖进迲螸朥聚棑.黊縩矔画蟾徚跮锒();
+		Color baseColor = 殟虖进迲螸朥聚棑.GetNormalColor();
 		float offsetY = this.GetVerticalOffset();
-		for (int i = 0; i < this.瞒鋡组嬝檿辺桽噕.Length; i++)
+		for (int i = 0; i < this.TextRuns.Length; i++)
 		{
-			茑旻瑭庛眐邌藋探 element = this.瞒鋡组嬝檿辺桽噕[i];
-			float x = element.夑蔼蓗嗛揫繆詪斆 + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x;
-			float y = (float)element.狸祷穓如挴腶岸樜 + 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y - offsetY;
+			茑旻瑭庛眐邌藋探 element = this.TextRuns[i];
+			float x = element.夑蔼蓗嗛揫繆詪斆 + 殟虖进迲螸朥聚棑.controlRect.x;
+			float y = (float)element.狸祷穓如挴腶岸樜 + 殟虖进迲螸朥聚棑.controlRect.y - offsetY;
 			if (element.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.壸蛝塍柵孅悪晙齠)
 			{
 				if (element.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.诛橎贐綽饯澏簷窇 && element.褬趜绤蟀桼竹觳芐 >= 0)
 				{
-					簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.慄腓憾琗嗌敼嗻匯.練瘥蟳蒏麨憓厬屿((float)((int)x), (float)((int)y), element.褬趜绤蟀桼竹觳芐, baseColor, 1f, null);
+					簖袪偠粿遖壞哥県.AppInstance.慄腓憾琗嗌敼嗻匯.練瘥蟳蒏麨憓厬屿((float)((int)x), (float)((int)y), element.褬趜绤蟀桼竹觳芐, baseColor, 1f, null);
 				}
 			}
-			else if (恬竫吭鮋誘籫聥宵.蒇螏嫇瞽帾艙緌缷(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀, x, y, element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻))
+			else if (Util.RectsOverlap(殟虖进迲螸朥聚棑.controlRect, x, y, element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻))
 			{
 				Color color = baseColor;
 				if (element.髾樠瑵痤鄤幆掶碆 != 0u)
 				{
 					float alpha = color.a;
-					color = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(element.髾樠瑵痤鄤幆掶碆);
+					color = Util.UIntToColor(element.髾樠瑵痤鄤幆掶碆);
 					color.a *= alpha;
 				}
 				if (element.杙窖鹯毴齔醣怱績 == null)
 				{
-					element.杙窖鹯毴齔醣怱績 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(element.稟擅檰妀椻鍰甌薔, element.匔霪埦彍觙盼麬觚, 0, 0u);
+					element.杙窖鹯毴齔醣怱績 = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(element.稟擅檰妀椻鍰甌薔, element.匔霪埦彍觙盼麬觚, 0, 0u);
 				}
 				if (element.媸鳆岂浱嶃兆汫譥 != "" && element.媸鳆岂浱嶃兆汫譥 != null)
 				{
 					color = new Color(0f, 1f, 1f, color.a);
 					if (!this.IsNearby(element))
 					{
-						color *= 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鷧綐萏炀匐鬌趟肅;
+						color *= GameDefinitions.Defs.鷧綐萏炀匐鬌趟肅;
 					}
 					else if (this.activateRequested)
 					{
-						if (element.袗骆褳詷盝琧耺娋 == 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疽骜醫歬鮑锻禒沸)
+						if (element.袗骆褳詷盝琧耺娋 == GameGui.Singleton.疽骜醫歬鮑锻禒沸)
 						{
-							繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.奣鋖茴鼶麝輜鱫嶇(殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, element.媸鳆岂浱嶃兆汫譥);
+							GameGui.Singleton.奣鋖茴鼶麝輜鱫嶇(殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, element.媸鳆岂浱嶃兆汫譥);
 						}
 					}
-					else if (繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.怂吱嬪篓薓窤墬枴)
+					else if (GameGui.Singleton.怂吱嬪篓薓窤墬枴)
 					{
-						element.袗骆褳詷盝琧耺娋 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.疽骜醫歬鮑锻禒沸;
+						element.袗骆褳詷盝琧耺娋 = GameGui.Singleton.疽骜醫歬鮑锻禒沸;
 					}
-					繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(x, y + (float)element.荏梩嫐脟显黆鑵帻, element.喿偑藣摆婕褳礣嘂, 1f, color, true);
+					GameGui.Singleton.FillRect(x, y + (float)element.荏梩嫐脟显黆鑵帻, element.喿偑藣摆婕褳礣嘂, 1f, color, true);
 				}
-				繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸((float)((int)x), (float)((int)y), element.杙窖鹯毴齔醣怱績, color, element.匔霪埦彍觙盼麬觚);
+				GameGui.Singleton.DrawTextLayout((float)((int)x), (float)((int)y), element.杙窖鹯毴齔醣怱績, color, element.匔霪埦彍觙盼麬觚);
 			}
 		}
 		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (ulong)562949953421312L) != 0UL)
 		{
-			恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.轠螬螶琁德塣唔橷();
+			Util.Global.SuspendClipping();
 		}
-		this.槸檤麠胃梸颏曔硑();
+		this.DrawScrollbar();
 		this.activateRequested = false;
 	}
 
-	private List<哺甝桅撓霦胴膈喷.LinkDistance> nearbyLinks = new List<哺甝桅撓霦胴膈喷.LinkDistance>();
+	private List<RichTextView.LinkDistance> nearbyLinks = new List<RichTextView.LinkDistance>();
 
-	public 哺甝桅撓霦胴膈喷()
+	public RichTextView()
 	{
 		this.ScrollbarOffsetX = 5;
 	}
@@ -145,9 +145,9 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 
 	private float GetVerticalOffset()
 	{
-		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 4UL) != 0UL && (float)this.徕駭腔古爆砿蟪鴕 < 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height)
+		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 4UL) != 0UL && (float)this.ContentHeight < 殟虖进迲螸朥聚棑.controlRect.height)
 		{
-			return ScrollPosition - (殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height - (float)this.徕駭腔古爆砿蟪鴕) / 2f;
+			return ScrollPosition - (殟虖进迲螸朥聚棑.controlRect.height - (float)this.ContentHeight) / 2f;
 		}
 		return ScrollPosition;
 	}
@@ -167,17 +167,17 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 		return 蹻嵼南挌忝暦厜暤("");
 	}
 
-	public void 殽尫惰蒬厏的桠鉘(string markup, 湝隼角餋喴寭限稿 options)
+	public void SetMarkup(string markup, 湝隼角餋喴寭限稿 options)
 	{
 		int consumed = 0;
-		this.瞒鋡组嬝檿辺桽噕 = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.盈幔舥鑫簢艦昻讧(殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋, markup, (int)殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.width, ref consumed, out this.徕駭腔古爆砿蟪鴕, options, true);
-		if (this.瞒鋡组嬝檿辺桽噕 == null)
+		this.TextRuns = GameGui.Singleton.盈幔舥鑫簢艦昻讧(殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋, markup, (int)殟虖进迲螸朥聚棑.controlRect.width, ref consumed, out this.ContentHeight, options, true);
+		if (this.TextRuns == null)
 		{
-			壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(呥櫟豝蠶煻詄篬涶.菦邩訪窫睼烂櫝眉(), true, 0u, 0u);
+			DeveloperConsole.PrintNotification(呥櫟豝蠶煻詄篬涶.菦邩訪窫睼烂櫝眉(), true, 0u, 0u);
 		}
-		if (殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height == 0f)
+		if (殟虖进迲螸朥聚棑.controlRect.height == 0f)
 		{
-			殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.height = (float)this.徕駭腔古爆砿蟪鴕;
+			殟虖进迲螸朥聚棑.controlRect.height = (float)this.ContentHeight;
 		}
 		this.ScrollPosition = 0f;
 		this.ScrollVelocity = 0f;
@@ -206,7 +206,7 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 
 	private bool IsNearby(茑旻瑭庛眐邌藋探 element)
 	{
-		foreach (哺甝桅撓霦胴膈喷.LinkDistance link in this.nearbyLinks)
+		foreach (RichTextView.LinkDistance link in this.nearbyLinks)
 		{
 			if (object.ReferenceEquals(link.Element, element))
 			{
@@ -223,7 +223,7 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 
 	private void UpdateNearbyLinks()
 	{
-		Vector3 position = (Vector3)皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false);
+		Vector3 position = (Vector3)UiCamera.GetMousePosition(false);
 		position.y += this.GetVerticalOffset();
 		if (position == lastPosition)
 		{
@@ -231,19 +231,19 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 		}
 		lastPosition = position;
 		this.nearbyLinks.Clear();
-		uint owner = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.徿辧鳅褨窯鶛碝莔();
+		uint owner = GameGui.Singleton.GetCurrentGroup();
 		if (owner > 0u && 殟虖进迲螸朥聚棑.鴎嘢衿钟袏輿爔磎 != owner)
 		{
 			return;
 		}
-		foreach (茑旻瑭庛眐邌藋探 element in this.瞒鋡组嬝檿辺桽噕)
+		foreach (茑旻瑭庛眐邌藋探 element in this.TextRuns)
 		{
 			if (!(element.媸鳆岂浱嶃兆汫譥 == "") && element.媸鳆岂浱嶃兆汫譥 != null)
 			{
-				float distance = 恬竫吭鮋誘籫聥宵.嫴贷翽翏鯂帆痖蛨(new Rect(殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.x + element.夑蔼蓗嗛揫繆詪斆, 殟虖进迲螸朥聚棑.刱鏇槀幪陘鐤洒祀.y + (float)element.狸祷穓如挴腶岸樜, element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻), position);
-				if (!(distance > 皤衹禁嘙蛌埔逭栽.懊穔抩禍靰睄铝壂))
+				float distance = Util.嫴贷翽翏鯂帆痖蛨(new Rect(殟虖进迲螸朥聚棑.controlRect.x + element.夑蔼蓗嗛揫繆詪斆, 殟虖进迲螸朥聚棑.controlRect.y + (float)element.狸祷穓如挴腶岸樜, element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻), position);
+				if (!(distance > UiCamera.懊穔抩禍靰睄铝壂))
 				{
-					this.nearbyLinks.Add(new 哺甝桅撓霦胴膈喷.LinkDistance(element, distance));
+					this.nearbyLinks.Add(new RichTextView.LinkDistance(element, distance));
 				}
 			}
 		}
@@ -257,7 +257,7 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 
 	public override int GetContentSize()
 	{
-		return this.徕駭腔古爆砿蟪鴕;
+		return this.ContentHeight;
 	}
 
 	public static string 尚檴漆溲焍媡譫鳃()
@@ -282,13 +282,13 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 
 	public const float 澛酟椋畦婽錡銜朼 = 57.29578f;
 
-	public int 徕駭腔古爆砿蟪鴕;
+	public int ContentHeight;
 
-	public 茑旻瑭庛眐邌藋探[] 瞒鋡组嬝檿辺桽噕;
+	public 茑旻瑭庛眐邌藋探[] TextRuns;
 
 	private bool activateRequested;
 
-	private class LinkDistance : IComparable<哺甝桅撓霦胴膈喷.LinkDistance>
+	private class LinkDistance : IComparable<RichTextView.LinkDistance>
 	{
 		public LinkDistance(茑旻瑭庛眐邌藋探 element, float distance)
 		{
@@ -296,7 +296,7 @@ public partial class 哺甝桅撓霦胴膈喷 : 誌爷撮邵籂讟穙珙
 			this.Distance = distance;
 		}
 
-		public int CompareTo(哺甝桅撓霦胴膈喷.LinkDistance other)
+		public int CompareTo(RichTextView.LinkDistance other)
 		{
 			if (this.Distance < other.Distance)
 			{

@@ -21,8 +21,8 @@ public partial class 兗匛瑗醑厖盋艮滱
 
     public 簍缁杵徱諷皓矁餠 汙噁樦処诣銁緥祐()
     {
-        凶淬捄尥檞偑襱臈 owner = 燥轛蛬桀栋杴锜飑 == 0 ? 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 : 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.捪饆聋祢舉鑐繮哨;
-        return owner.化瞑鎛岣詑刻玓僎[index];
+        MainGameController owner = 燥轛蛬桀栋杴锜飑 == 0 ? MainGameController.ActiveController : MainGameController.ActiveController.捪饆聋祢舉鑐繮哨;
+        return owner.partInfos[index];
     }
 
     public void 鞷趵婐捆愘鸸倷輏(int childIndex, float childSize)

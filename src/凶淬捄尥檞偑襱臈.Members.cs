@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+public partial class MainGameController : AccessoryBase
 {
 
     public List<嘡趟辋钩紐臫蔓蓙> 楬羻芿脒录毭犋譴 = new List<嘡趟辋钩紐臫蔓蓙>();
@@ -19,32 +19,32 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public 嘡趟辋钩紐臫蔓蓙 貌痦倭蜪铽曗銪舐;
 
-    public 嘡趟辋钩紐臫蔓蓙 閏瞷雤蹾汤颠楬癕;
+    public 嘡趟辋钩紐臫蔓蓙 hudBarItem;
 
 
     private void Start()
     {
-        化瞑鎛岣詑刻玓僎 = GetComponentsInChildren<簍缁杵徱諷皓矁餠>();
+        partInfos = GetComponentsInChildren<簍缁杵徱諷皓矁餠>();
         meshParts = GetComponentsInChildren<朒詽妞埊绖阝帽翘>();
         Initialise();
-        eventDispatcher = 誮幌咕擹奈鐚擪淠();
+        eventDispatcher = GetEventDispatcher();
         缜虰虳帝嬺泡粯縰 = true;
         硺饪卿訽篸讍凼灇 = true;
     }
 
     public void 奿橰纍酣悒螤啁斉()
     {
-        OnGUI2(new Rect(0f, 0f, 恬竫吭鮋誘籫聥宵.痾鋫槐鹁甒鐉墒湡(), 恬竫吭鮋誘籫聥宵.灦趄堧凾晑杋缂忂()));
+        OnGUI2(new Rect(0f, 0f, Util.ScreenWidth(), Util.ScreenHeight()));
     }
 
     public void 蕈肀悼鲸疕懼負鳻(int value)
     {
-        覺扦气蠣德貸灧噚(value);
+        ShowPendingNotices(value);
     }
 
     private void 室膟鏞炿鰁秇鰦麆()
     {
-        double now = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+        double now = Util.GetRealTime();
         if (棩荷禕龐攴鵅态愲 > 0.0)
         {
             AddTimeSpent((float)(now - 棩荷禕龐攴鵅态愲));
@@ -52,15 +52,15 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         棩荷禕龐攴鵅态愲 = now;
     }
 
-    private void 銛彫抳斃隠泲康墠()
+    private void StartScreenshot()
     {
-        兖釄竢磩猻駤儲悶 = false;
-        StartCoroutine(鯡偳坌粜琌緕騪芸());
+        screenshotRequested = false;
+        StartCoroutine(CaptureScreenshot());
     }
 
     private void 晹礮緾烮婂謆鲯窿()
     {
-        if (曼溦酥拶鈞帑昰脅() != null)
+        if (GetSingleRunningBar() != null)
         {
             TryStrike();
         }
@@ -71,7 +71,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         簍缁杵徱諷皓矁餠 picked = 竬曳犓潾鵹跶歮狍();
         if (picked != null)
         {
-            狌赑偀挰飚齺槤呞 = picked.gameObject;
+            selectedObject = picked.gameObject;
         }
     }
 
@@ -92,7 +92,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 湭腽锓扬咭嶫蛿拘()
     {
-        鉡缴琺說犡墎櫐稙(弖壨溭鳆鈬毤焒蘨);
+        鉡缴琺說犡墎櫐稙(playTime);
     }
 
     private void 鮭箒導酅溹膓龗嬋(float deltaTime)
@@ -102,7 +102,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 戚栈鳻湉笭嚕掁縉(string text)
     {
-        壆廒葕彻馑漳搛劔.Print(text, 0UL, 0U);
+        DeveloperConsole.Print(text, 0UL, 0U);
     }
 
     private void 砞藥积枤戲瑤倐酠(觃柮飴鲦愞濃崎擗 owner)
@@ -112,12 +112,12 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 贳鸣烬檤澹栦铂灦(string text)
     {
-        壆廒葕彻馑漳搛劔.Print(text, 16UL, 0U);
+        DeveloperConsole.Print(text, 16UL, 0U);
     }
 
     private void 暄瘖紊鍽倫硼缺噆(bool show)
     {
-        洛搗霪啕榀矴膛杲(show);
+        ShowModeOverlay(show);
     }
 
     private void 栣神莈紊舣喜軬邑(uint flags)
@@ -125,27 +125,27 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         SetFlagsOnAllParts(flags, true, 4294967295U);
     }
 
-    private void 畝鑥襍薗倸弔蚼虞(string text, bool print)
+    private void NotifyMessage(string text, bool print)
     {
-        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(text, print, 0U, 0U);
+        DeveloperConsole.PrintNotification(text, print, 0U, 0U);
     }
 
     private void 钣饚怗廌洅扐騃睇(bool show, bool animate)
     {
-        洛搗霪啕榀矴膛杲(show);
+        ShowModeOverlay(show);
     }
 
-    private void 斴輿騙恗崇屦繊疻(蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 state, string argument)
+    private void 斴輿騙恗崇屦繊疻(GameDefinitions.吾鵘勛璼傱櫒矇聫 state, string argument)
     {
         蹰县艕靡賻暸悅痘 = 0f;
-        壆廒葕彻馑漳搛劔.Print(state.ToString() + argument, 0UL, 0U);
+        DeveloperConsole.Print(state.ToString() + argument, 0UL, 0U);
     }
 
     private void 貞寂祴媏嬤踙貦溶(嘡趟辋钩紐臫蔓蓙 item, bool release)
     {
         if (release)
         {
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.凞雋澣卾旹墲刽齾(item);
+            GameGui.Singleton.凞雋澣卾旹墲刽齾(item);
         }
     }
 
@@ -156,52 +156,52 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 阿菇挌堸靃梴廰轺(int previous, float value, string label)
     {
-        壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴(previous.ToString(), value.ToString() + label);
+        DeveloperConsole.ShowWatch(previous.ToString(), value.ToString() + label);
     }
 
-    private void 焸髃邖轝烤痽壳顒(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id, 捼绮带彊迻颤峸肐 source, bool toggle, string argument)
+    private void 焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId id, 捼绮带彊迻颤峸肐 source, bool toggle, string argument)
     {
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.禦暟暡囱跙劯薈麷(id);
+        GameGui.Singleton.禦暟暡囱跙劯薈麷(id);
     }
 
     private void 奬恥獔瞕掕窹絓畕(GameObject target, bool keep, string reason, bool notify, bool release)
     {
         if (notify)
         {
-            畝鑥襍薗倸弔蚼虞(reason + target.name, true);
+            NotifyMessage(reason + target.name, true);
         }
         if (!keep)
         {
             臣彰懵艭輻玛陆膥(target, true, 1U, true);
         }
-        if (target == 狌赑偀挰飚齺槤呞)
+        if (target == selectedObject)
         {
-            狌赑偀挰飚齺槤呞 = null;
+            selectedObject = null;
         }
     }
 
-    private void 跎夑紈豒簣鬤瀂鴧(float delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type, 觃柮飴鲦愞濃崎擗 owner, int count, float amount, 播坫匟栚晷雷瘁夵 eventType)
+    private void 跎夑紈豒簣鬤瀂鴧(float delay, GameDefinitions.EventChannel type, 觃柮飴鲦愞濃崎擗 owner, int count, float amount, 播坫匟栚晷雷瘁夵 eventType)
     {
         AddBreakObject(type.ToString(), null, 0, (int)(delay * 60f), 0, count, 60f, type, owner, eventType); // 60 frames a second
     }
 
     private int 愤餶軷瞲錿筏讹綏()
     {
-        return Mathf.Clamp((int)艦磕衍闞褝臨越愴, 0, 癔剱蜽雁颎欋呖塜.召醓烔潁儂韎准馸.Length - 1);
+        return Mathf.Clamp((int)gameMode, 0, 癔剱蜽雁颎欋呖塜.召醓烔潁儂韎准馸.Length - 1);
     }
 
     private string 啂閟隟僼捤騣鎵瑧()
     {
-        return 哺甝桅撓霦胴膈喷.饎纊澚鯫蒻赣擇袕();
+        return RichTextView.饎纊澚鯫蒻赣擇袕();
     }
 
-    private GameObject 誑矚搙惖奷娑瞐艵(bool includeHidden, bool partsOnly, int layerMask)
+    private GameObject PickObjectUnderMouse(bool includeHidden, bool partsOnly, int layerMask)
     {
         Vector3 mouse = Input.mousePosition; // screen pixels, as the camera's rays take them
         float distance;
         Vector2 offset;
         Vector3 hitPoint;
-        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.濠坃珷泝狀撌鑩擒(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
+        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.PickObjectAt(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
     }
 
     private MeshRenderer 皢笻烹継劅枹豙繀(string name)
@@ -211,7 +211,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private bool 畼錻錜蚜痰岦鐑苶()
     {
-        return 壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃();
+        return DeveloperConsole.IsConsoleVisible();
     }
 
     private bool 妰县櫟竢溌浶哮搦()
@@ -229,14 +229,14 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return ShouldRegisterFish();
     }
 
-    private bool 彄汨鶳捹裗氍锏澲(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type)
+    private bool 彄汨鶳捹裗氍锏澲(GameDefinitions.EventChannel type)
     {
         return FindBreakObjectByType(type) != null;
     }
 
-    private bool 鴋陘骖郹譢花焻擵(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 type)
+    private bool 鴋陘骖郹譢花焻擵(GameDefinitions.EventChannel type)
     {
-        白卺嘱灴欕鰬鏸譶 breakObject = FindBreakObjectByType(type);
+        AnimationCounter breakObject = FindBreakObjectByType(type);
         return breakObject != null && !breakObject.stopped;
     }
 
@@ -248,7 +248,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     private void 絣昂爐鄑玴夺镰呣()
     {
         挨峲碞錺奣坃羰蠜();
-        EntryRegistry.Instance.Add(new 笺薀暆瑮涱难噹拑(笺薀暆瑮涱难噹拑.鈈甄鴢磞鲩媥脆斚, 笺薀暆瑮涱难噹拑.疼鷿檴繝欯棵儃夠));
+        EntryRegistry.Instance.Add(new TextureScrollTask(TextureScrollTask.鈈甄鴢磞鲩媥脆斚, TextureScrollTask.疼鷿檴繝欯棵儃夠));
     }
 
     private void 縆旮簢镹往湉飰陰()
@@ -258,15 +258,15 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 潀羿沉靽戦虣砯嫡()
     {
-        if (芜涒鞧蹰鬉朋暔撏 != null)
+        if (currentBreakObject != null)
         {
-            RemoveBreakObject(芜涒鞧蹰鬉朋暔撏);
+            RemoveBreakObject(currentBreakObject);
         }
     }
 
     private void 瘘麖碨禥増販偲筌()
     {
-        騷盌穰胈钯矦蟲蟐();
+        ScanScalingRenderers();
     }
 
     private void 猰觑旈藌鴜坲妄搒()
@@ -282,22 +282,22 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
     {
         if (羠藵潖蛘嶣嘀倭綑 != 0U)
         {
-            壆廒葕彻馑漳搛劔.Print(羠藵潖蛘嶣嘀倭綑.ToString(), 0UL, 0U);
+            DeveloperConsole.Print(羠藵潖蛘嶣嘀倭綑.ToString(), 0UL, 0U);
         }
     }
 
     private void 胬鼣骱敻詀垆忁橕()
     {
         // The bars run the miss penalty down; once it is over, the slowed scale goes back to 1.
-        if (欼堒闙竆跲墖忆砆.GetValue() <= 0.0 && 嚒吲蹖昮珮枾铔娍.GetValue() < 1.0)
+        if (missPenaltyTime.GetValue() <= 0.0 && gameTimeScale.GetValue() < 1.0)
         {
-            欼堒闙竆跲墖忆砆.螹耵鏚靘矵抂粂菒(0.0);
-            嚒吲蹖昮珮枾铔娍.螹耵鏚靘矵抂粂菒(1.0);
+            missPenaltyTime.螹耵鏚靘矵抂粂菒(0.0);
+            gameTimeScale.螹耵鏚靘矵抂粂菒(1.0);
         }
     }
 
     private bool 缡傧鼬叏階讹鸺獒()
     {
-        return 嚒吲蹖昮珮枾铔娍.GetValue() <= 0.0;
+        return gameTimeScale.GetValue() <= 0.0;
     }
 }

@@ -1,5 +1,5 @@
 // Members of the game controller that the stage configuration (src/StageConfig.cs) calls.
-public partial class 凶淬捄尥檞偑襱臈
+public partial class MainGameController
 {
 	/// <summary>
 	/// The next stage event to run; a stage load starts it over.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
+public partial class MainGameController : AccessoryBase
 {
     public class 铩眠踿哐茻韠綊郻
     {
@@ -19,9 +19,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
     }
 
-    public static 凶淬捄尥檞偑襱臈 寞燋瘽挞萻杙悔腁;
+    public static MainGameController ActiveController;
 
-    public 凶淬捄尥檞偑襱臈 捪饆聋祢舉鑐繮哨;
+    public MainGameController 捪饆聋祢舉鑐繮哨;
 
     public 荄枨图縭餑敹论喒 荄枨图縭餑敹论喒 = new 荄枨图縭餑敹论喒();
 
@@ -31,13 +31,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public string 親鎀魕虆砀衖枀耆 = "";
 
-    public 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫 鼵嘊織喫羠閨畘讴;
+    public GameDefinitions.吾鵘勛璼傱櫒矇聫 gameState;
 
-    public 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋 艦磕衍闞褝臨越愴;
+    public GameDefinitions.婸莌瞥鉝莊抑扜沋 gameMode;
 
-    public 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋 脑頻臧蕨洪锕鸹賯;
+    public GameDefinitions.婸莌瞥鉝莊抑扜沋 脑頻臧蕨洪锕鸹賯;
 
-    public 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋 曠榐畚趌卼铐勨地;
+    public GameDefinitions.婸莌瞥鉝莊抑扜沋 曠榐畚趌卼铐勨地;
 
     public uint 耡忞妇藃刄苨僛迢;
 
@@ -47,7 +47,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public uint 軰籔獁嶠遫籮腕郺;
 
-    public uint 槾綳紁率湑靑鮻劝;
+    public uint pendingNotices;
 
     public uint 羠藵潖蛘嶣嘀倭綑;
 
@@ -71,9 +71,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public bool 硺饪卿訽篸讍凼灇;
 
-    public bool 兖釄竢磩猻駤儲悶;
+    public bool screenshotRequested;
 
-    public bool 悩洴嫸恈棎蚒莹致;
+    public bool cameraViewSaved;
 
     public bool 眾颌懀憩筳鍱辳迳;
 
@@ -85,7 +85,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public bool 暹圠沯忠肦瀚壞怖;
 
-    public bool 忳淎黚講鰔噐碶刅;
+    public bool shinyColorsApplied;
 
     public bool 眲曜哰毩焭劝遑兗;
 
@@ -101,23 +101,23 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public int 鮡賖熂婪鬬灦祽齞;
 
-    public int 籰訜洢讻竌曇胶攘 = 1;
+    public int barDirection = 1;
 
     public int 诒旈媵锖硬鎧栾糉;
 
-    public float 弖壨溭鳆鈬毤焒蘨;
+    public float playTime;
 
-    public float 瘺揩拢襪絠罷纽峾;
+    public float cameraShake;
 
     public float 蹰县艕靡賻暸悅痘;
 
     public float 栶鑃潷沇靃褡塪熟;
 
-    public float 瞱竌頧袩淰羊蟫鯒;
+    public float ringAlpha;
 
-    public float 趰帋禝抌瓅皇隟婜 = -1f;
+    public float lastStrikePosition = -1f;
 
-    public float 旬譜肙探皅濫珿走;
+    public float hudBarWidth;
 
     public float 桠籭瀁殟熓肷呧絇;
 
@@ -137,33 +137,33 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public ulong 茣燑翥籗媧踵苲旄;
 
-    public 艰竹璭扛罭讕鰖讂 葽舝錔堏臂殗妕唻 = new 艰竹璭扛罭讕鰖讂();
+    public ObscuredInt 葽舝錔堏臂殗妕唻 = new ObscuredInt();
 
-    public 艰竹璭扛罭讕鰖讂 桦禽凌筬篫莌爓旺 = new 艰竹璭扛罭讕鰖讂();
+    public ObscuredInt 桦禽凌筬篫莌爓旺 = new ObscuredInt();
 
-    public 艰竹璭扛罭讕鰖讂 媯鸀钠飾薧郴鼂嚟 = new 艰竹璭扛罭讕鰖讂();
+    public ObscuredInt 媯鸀钠飾薧郴鼂嚟 = new ObscuredInt();
 
-    public 艰竹璭扛罭讕鰖讂 搎夊挹必能輘汶璇 = new 艰竹璭扛罭讕鰖讂();
+    public ObscuredInt 搎夊挹必能輘汶璇 = new ObscuredInt();
 
-    public 艰竹璭扛罭讕鰖讂 湿磗謿懻眛鎍鶪刧 = new 艰竹璭扛罭讕鰖讂();
+    public ObscuredInt 湿磗謿懻眛鎍鶪刧 = new ObscuredInt();
 
-    public 艰竹璭扛罭讕鰖讂 裭隮傟壧巓鮎埉袥 = new 艰竹璭扛罭讕鰖讂();
+    public ObscuredInt 裭隮傟壧巓鮎埉袥 = new ObscuredInt();
 
-    public 艰竹璭扛罭讕鰖讂 輮详礽擒榧羘刷關 = new 艰竹璭扛罭讕鰖讂();
+    public ObscuredInt 輮详礽擒榧羘刷關 = new ObscuredInt();
 
-    public 艰竹璭扛罭讕鰖讂 劥宋賭竉冽绵醿塚 = new 艰竹璭扛罭讕鰖讂();
+    public ObscuredInt 劥宋賭竉冽绵醿塚 = new ObscuredInt();
 
-    public 轣輾焅暤鶲殓柳妢 嚒吲蹖昮珮枾铔娍 = new 轣輾焅暤鶲殓柳妢(1.0);
+    public ObscuredDouble gameTimeScale = new ObscuredDouble(1.0);
 
-    public 轣輾焅暤鶲殓柳妢 欼堒闙竆跲墖忆砆 = new 轣輾焅暤鶲殓柳妢(0.0);
+    public ObscuredDouble missPenaltyTime = new ObscuredDouble(0.0);
 
-    public 轣輾焅暤鶲殓柳妢 暜娯睡秧炈茂屳瘜 = new 轣輾焅暤鶲殓柳妢(0.0);
+    public ObscuredDouble 暜娯睡秧炈茂屳瘜 = new ObscuredDouble(0.0);
 
-    public 轣輾焅暤鶲殓柳妢 抾書凇錐遖臁默牐 = new 轣輾焅暤鶲殓柳妢(0.0);
+    public ObscuredDouble 抾書凇錐遖臁默牐 = new ObscuredDouble(0.0);
 
-    public 轣輾焅暤鶲殓柳妢 豀郞煖絽綂洣嗨戢 = new 轣輾焅暤鶲殓柳妢(0.0);
+    public ObscuredDouble 豀郞煖絽綂洣嗨戢 = new ObscuredDouble(0.0);
 
-    public 轣輾焅暤鶲殓柳妢 謱脛傕緄廧脸哕唈 = new 轣輾焅暤鶲殓柳妢(0.0);
+    public ObscuredDouble 謱脛傕緄廧脸哕唈 = new ObscuredDouble(0.0);
 
     public ConsoleVar 梥惈咯复実垵媫烗;
 
@@ -195,7 +195,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public ConsoleVar 衏岢濺睅孽踋梉蘴;
 
-    public List<簍缁杵徱諷皓矁餠> 戚訰弼婌爖婿击煻 = new List<簍缁杵徱諷皓矁餠>();
+    public List<簍缁杵徱諷皓矁餠> runningBars = new List<簍缁杵徱諷皓矁餠>();
 
     public List<簍缁杵徱諷皓矁餠> 餏怣裶玀坥检鏺鄾 = new List<簍缁杵徱諷皓矁餠>();
 
@@ -203,13 +203,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public List<GameObject> 璁瑨琤皜碟畍矪潳 = new List<GameObject>();
 
-    public Dictionary<string, 凶淬捄尥檞偑襱臈.铩眠踿哐茻韠綊郻> 砲霔掞戜蘠咿朤嶎 = new Dictionary<string, 凶淬捄尥檞偑襱臈.铩眠踿哐茻韠綊郻>();
+    public Dictionary<string, MainGameController.铩眠踿哐茻韠綊郻> 砲霔掞戜蘠咿朤嶎 = new Dictionary<string, MainGameController.铩眠踿哐茻韠綊郻>();
 
-    public List<白卺嘱灴欕鰬鏸譶> 焬恦纟齲陼渿喀羮 = new List<白卺嘱灴欕鰬鏸譶>();
+    public List<AnimationCounter> 焬恦纟齲陼渿喀羮 = new List<AnimationCounter>();
 
     public List<GameObject> 粪州鐲儾敪艱装晽 = new List<GameObject>();
 
-    public GameObject 狌赑偀挰飚齺槤呞;
+    public GameObject selectedObject;
 
     public GameObject 愚皵艪學鯿撙逐洧;
 
@@ -265,22 +265,22 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void Awake()
     {
-        寞燋瘽挞萻杙悔腁 = this;
-        梥惈咯复実垵媫烗 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
-        楚瓈攱鱈埾蛑竎鏝 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
-        衪瑕闒孲劏隘酢趶 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
-        鎙慅洏颊鰲瓴輳昪 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
-        潅韒聎襺跧棬禁坄 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
-        瑀絸炘鯺撈磿囨鱁 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
-        繵芹顂霈鈳昤糎某 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
-        菪堅耥糷儿滉聀揼 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
-        踸萵籖缆柺庥嚽袠 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
-        喴播漞孋蝾韱竤剅 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
-        鉖缠嚩榠荸峧扸迈 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
-        陿爔点筅骵憈燷舑 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Color, "");
-        眬顠蹎楚莫褘擽璥 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
-        窡遐差驺罄泾翁餉 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
-        衏岢濺睅孽踋梉蘴 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "");
+        ActiveController = this;
+        梥惈咯复実垵媫烗 = new ConsoleVar("", GameDefinitions.VariableType.Int, "");
+        楚瓈攱鱈埾蛑竎鏝 = new ConsoleVar("", GameDefinitions.VariableType.Int, "");
+        衪瑕闒孲劏隘酢趶 = new ConsoleVar("", GameDefinitions.VariableType.Int, "");
+        鎙慅洏颊鰲瓴輳昪 = new ConsoleVar("", GameDefinitions.VariableType.Int, "");
+        潅韒聎襺跧棬禁坄 = new ConsoleVar("", GameDefinitions.VariableType.Int, "");
+        瑀絸炘鯺撈磿囨鱁 = new ConsoleVar("", GameDefinitions.VariableType.Color, "");
+        繵芹顂霈鈳昤糎某 = new ConsoleVar("", GameDefinitions.VariableType.Color, "");
+        菪堅耥糷儿滉聀揼 = new ConsoleVar("", GameDefinitions.VariableType.Color, "");
+        踸萵籖缆柺庥嚽袠 = new ConsoleVar("", GameDefinitions.VariableType.Color, "");
+        喴播漞孋蝾韱竤剅 = new ConsoleVar("", GameDefinitions.VariableType.Color, "");
+        鉖缠嚩榠荸峧扸迈 = new ConsoleVar("", GameDefinitions.VariableType.Color, "");
+        陿爔点筅骵憈燷舑 = new ConsoleVar("", GameDefinitions.VariableType.Color, "");
+        眬顠蹎楚莫褘擽璥 = new ConsoleVar("", GameDefinitions.VariableType.Int, "");
+        窡遐差驺罄泾翁餉 = new ConsoleVar("", GameDefinitions.VariableType.Int, "");
+        衏岢濺睅孽踋梉蘴 = new ConsoleVar("", GameDefinitions.VariableType.Int, "");
     }
 
     public static string 癴縭匹荕碮儚緘孻(string text)
@@ -305,20 +305,20 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     public static void 羖癝蓪擖鋱齞寮岖(bool moved)
     {
-        if (寞燋瘽挞萻杙悔腁 != null && moved)
+        if (ActiveController != null && moved)
         {
-            寞燋瘽挞萻杙悔腁.瘺揩拢襪絠罷纽峾 = 0f;
+            ActiveController.cameraShake = 0f;
         }
     }
 
-    public float 宒背瑝塡儶翽猸崥()
+    public float GetFrameDeltaTime()
     {
         return Time.deltaTime;
     }
 
-    public float 褖宴包輋徶竦筐飵()
+    public float GetPlayTime()
     {
-        return 弖壨溭鳆鈬毤焒蘨;
+        return playTime;
     }
 
     public bool 冭漤尕聃铗櫪迱秩(uint mask)
@@ -341,10 +341,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return true;
     }
 
-    public void 镰狹隥踄崗戟厮趉()
+    public void ClearBarsAndSelection()
     {
-        戚訰弼婌爖婿击煻.Clear();
-        狌赑偀挰飚齺槤呞 = null;
+        runningBars.Clear();
+        selectedObject = null;
     }
 
     public void 氡镾鞤喉毅壗鮖蹼(string name, GameObject root, ref 棥髿黖嬅畧簫蜿沿 bounds, int depth)
@@ -362,7 +362,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private float 邙統裑温苟鈬黌気(bool pulse)
     {
-        return pulse ? 0.5f + 0.5f * Mathf.Sin(弖壨溭鳆鈬毤焒蘨 * 6f) : 1f;
+        return pulse ? 0.5f + 0.5f * Mathf.Sin(playTime * 6f) : 1f;
     }
 
     /// <summary>Each frame: runs the timed tasks and the break objects (the delayed events among them).</summary>
@@ -377,11 +377,11 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         親鎀魕虆砀衖枀耆 = hint;
     }
 
-    private void 枎萈桗窼厱鏕叄麊(MeshRenderer meshRenderer)
+    private void SelectRenderer(MeshRenderer meshRenderer)
     {
         if (meshRenderer != null)
         {
-            狌赑偀挰飚齺槤呞 = meshRenderer.gameObject;
+            selectedObject = meshRenderer.gameObject;
         }
     }
 
@@ -393,7 +393,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
     }
 
-    private void 堟裪醐澿顝酧蕙艙(GameObject gate)
+    private void EnsureCollider(GameObject gate)
     {
         if (gate.GetComponent<Collider>() == null)
         {
@@ -401,9 +401,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
     }
 
-    private void 綁孳蟮躹茊錏阇桨(float value)
+    private void SetHudBarWidth(float value)
     {
-        旬譜肙探皅濫珿走 = value;
+        hudBarWidth = value;
     }
 
     private void 鉻甖釿箉鏝础薒觿(bool show)
@@ -414,13 +414,13 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         }
     }
 
-    private void 豾穐鈠駐匰澍桓圌(GameObject target, int direction)
+    private void StartBar(GameObject target, int direction)
     {
         簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
-        if (part != null && !戚訰弼婌爖婿击煻.Contains(part))
+        if (part != null && !runningBars.Contains(part))
         {
-            籰訜洢讻竌曇胶攘 = direction;
-            戚訰弼婌爖婿击煻.Add(part);
+            barDirection = direction;
+            runningBars.Add(part);
         }
     }
 
@@ -440,7 +440,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         part.偂猱叁殟祘姌异擽(flags, true, false, 0);
     }
 
-    private int 搵缛洛殣恟沯嫇恍(GameObject target)
+    private int GetPartId(GameObject target)
     {
         簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
         return part != null ? part.烺怃赞翡砗韵茉郧 : -1;
@@ -448,15 +448,15 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private GameObject 搆稭商姁帶鉺暞簄(bool any)
     {
-        if (狌赑偀挰飚齺槤呞 != null)
+        if (selectedObject != null)
         {
-            return 狌赑偀挰飚齺槤呞;
+            return selectedObject;
         }
         if (!any)
         {
             return null;
         }
-        foreach (簍缁杵徱諷皓矁餠 part in 化瞑鎛岣詑刻玓僎)
+        foreach (簍缁杵徱諷皓矁餠 part in partInfos)
         {
             if (part.gameObject.activeSelf)
             {
@@ -466,14 +466,14 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         return null;
     }
 
-    private 簍缁杵徱諷皓矁餠 曼溦酥拶鈞帑昰脅()
+    private 簍缁杵徱諷皓矁餠 GetSingleRunningBar()
     {
-        return 戚訰弼婌爖婿击煻.Count == 1 ? 戚訰弼婌爖婿击煻[0] : null;
+        return runningBars.Count == 1 ? runningBars[0] : null;
     }
 
-    private 簍缁杵徱諷皓矁餠 籇麑邡蠷幉果嚦吀()
+    private 簍缁杵徱諷皓矁餠 GetSelectedPartInfo()
     {
-        return 狌赑偀挰飚齺槤呞 != null ? 狌赑偀挰飚齺槤呞.GetComponent<簍缁杵徱諷皓矁餠>() : null;
+        return selectedObject != null ? selectedObject.GetComponent<簍缁杵徱諷皓矁餠>() : null;
     }
 
     private 帀駐沨創猪潠傧簒 驣钣捋囝鵐堛偡譺()
@@ -483,10 +483,10 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private int 椘趯鍭蹯溍鹠院奛(GameObject target)
     {
-        return 搵缛洛殣恟沯嫇恍(target);
+        return GetPartId(target);
     }
 
-    private Dictionary<string, Texture2D> 蓙忄姹慽辇璹黏雑(猇戧饡曖體琾鷗慿 set)
+    private Dictionary<string, Texture2D> GetTextureSet(猇戧饡曖體琾鷗慿 set)
     {
         if (!textureSets.ContainsKey(set))
         {
@@ -497,7 +497,7 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private bool 艸窟縙邹蘇绷匮躏()
     {
-        return 匕虗瀃鍑馇馋駅蜩 || 鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.鶸嵡縔禩褰媙栚敟;
+        return 匕虗瀃鍑馇馋駅蜩 || gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.鶸嵡縔禩褰媙栚敟;
     }
 
     private bool 鷢愑鳣敀馁瓧猹薋()
@@ -507,17 +507,17 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private bool 葉鹢潦袥煃忒蒭擞()
     {
-        return 鼵嘊織喫羠閨畘讴 == 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫.葉顼素喆蒤隼栘屦;
+        return gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.葉顼素喆蒤隼栘屦;
     }
 
     private bool 鴺鱓鸉瞧揻鑀歒厦()
     {
-        return 籰訜洢讻竌曇胶攘 > 0;
+        return barDirection > 0;
     }
 
     private bool 紋楥郏怄愯権襙珂(uint unitId, bool built)
     {
-        foreach (簍缁杵徱諷皓矁餠 part in 化瞑鎛岣詑刻玓僎)
+        foreach (簍缁杵徱諷皓矁餠 part in partInfos)
         {
             if (part.攤餙捲簹嶤咜馲盎 == unitId && part.豥淮荠续恒锈柟嘈() == built)
             {
@@ -532,9 +532,9 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
         劥宋賭竉冽绵醿塚.獅恂齣毘詤赲悗髀(1);
     }
 
-    private void 面寙鴞肻鉶入緉匓()
+    private void ClearShinyColors()
     {
-        忳淎黚講鰔噐碶刅 = false;
+        shinyColorsApplied = false;
         foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
         {
             meshPart.娽勩漠葍塃罯籦驿 = Color.clear;
@@ -543,6 +543,6 @@ public partial class 凶淬捄尥檞偑襱臈 : 擰揑弲炷颛蒳磸忘
 
     private void 棑舊溃湄泥袞棧雐()
     {
-        槾綳紁率湑靑鮻劝 &= ~洑光秵応毤銥职瞆;
+        pendingNotices &= ~洑光秵応毤銥职瞆;
     }
 }

@@ -1,8 +1,8 @@
 public class 唐潤愬釾骶岉巨箱 : 霸目嚔轤焀騋彜门
 {
-	public 白卺嘱灴欕鰬鏸譶 counter;
+	public AnimationCounter counter;
 
-	public 唐潤愬釾骶岉巨箱(白卺嘱灴欕鰬鏸譶 counter)
+	public 唐潤愬釾骶岉巨箱(AnimationCounter counter)
 	{
 		this.counter = counter;
 	}

@@ -11,7 +11,7 @@ public static class 宾靿瘨醹挪辭鄒瞌
         }
     }
 
-    public static 艰竹璭扛罭讕鰖讂 膖隞村紭鴙婳捴贌 = new 艰竹璭扛罭讕鰖讂(0);
+    public static ObscuredInt 膖隞村紭鴙婳捴贌 = new ObscuredInt(0);
 
     public static 嶃鄼歍瞺桮勬鱉殁 雮槶濈綀您抐姈朳 = new 嶃鄼歍瞺桮勬鱉殁();
 }

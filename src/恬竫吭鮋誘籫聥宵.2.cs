@@ -2,12 +2,12 @@ using System.Globalization;
 using UnityEngine;
 
 // Members of the utility class that the command terminal calls and no part had.
-public partial class 恬竫吭鮋誘籫聥宵
+public partial class Util
 {
 	public static float GetFloatValue(string key, float defaultValue)
 	{
 		float result;
-		if (!趉嫁浢瞟央暋缟艨(抋儅桹款瞩砜逋吮(key, ""), out result))
+		if (!TryParseFloat(GetStoredValue(key, ""), out result))
 		{
 			return defaultValue;
 		}
@@ -27,7 +27,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 	/// </summary>
 	public static string GetLanguage()
 	{
-		return 抋儅桹款瞩砜逋吮(LanguageKey(), "");
+		return GetStoredValue(LanguageKey(), "");
 	}
 
 	public static string LanguageKey() { return ""; }
@@ -48,12 +48,12 @@ public partial class 恬竫吭鮋誘籫聥宵
 	}
 
 	/// <summary>
-	/// Pushes the GL matrix and records the push, so the pop in 硦錓太脳嘦癔塲皭 stays paired with it.
+	/// Pushes the GL matrix and records the push, so the pop in EndGL stays paired with it.
 	/// </summary>
 	public static void BeginGL()
 	{
 		GL.PushMatrix();
-		麲癳錘淟踸嵸餟钧.鯻犎媫隥繓鼃垢蕶 = true;
+		Global.鯻犎媫隥繓鼃垢蕶 = true;
 	}
 
 	/// <summary>
@@ -67,7 +67,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		int position = index;
 		while (position < text.Length && System.Array.IndexOf(separators, text[position]) < 0 && stringBuilder.Length < maxLength)
 		{
-			if (maxWidth > 0 && stringBuilder.Length > 0 && 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.鎗鉭鷛為遐馦嘒绕(flags, stringBuilder.ToString() + text[position]).x > (float)maxWidth)
+			if (maxWidth > 0 && stringBuilder.Length > 0 && GameGui.Singleton.MeasureText(flags, stringBuilder.ToString() + text[position]).x > (float)maxWidth)
 			{
 				break;
 			}

@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 恬竫吭鮋誘籫聥宵
+public partial class Util
 {
-	public static 恬竫吭鮋誘籫聥宵 麲癳錘淟踸嵸餟钧 = new 恬竫吭鮋誘籫聥宵();
+	public static Util Global = new Util();
 
 	public static string 岻饌橶曨稂鸭鵞江 = "";
 
 	public static int 悂賐瑞窘唑渺璆齲 = 1048576;
 
-	private static 轣輾焅暤鶲殓柳妢 洷姫秀躪軄咔霉纂;
+	private static ObscuredDouble 洷姫秀躪軄咔霉纂;
 
 	public Rect 尵州朂奻圿鮍諣靠;
 
@@ -51,80 +51,80 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return 朶哚囹港褤黉憋華.Next(32768);
 	}
 
-	public int 鵁偨垠蛋秓埠狋踎(int max)
+	public int RandomBelow(int max)
 	{
 		return 朶哚囹港褤黉憋華.Next(max);
 	}
 
 	/// <summary>
-	/// Turns clipping off and returns the previous state, for 綏鷏迚奢勡跀摑茧(bool) to restore.
+	/// Turns clipping off and returns the previous state, for SetClipping(bool) to restore.
 	/// </summary>
-	public bool 轠螬螶琁德塣唔橷()
+	public bool SuspendClipping()
 	{
 		bool result = 悄還妾絁煯閁魥蘢;
 		悄還妾絁煯閁魥蘢 = false;
 		return result;
 	}
 
-	public void 綏鷏迚奢勡跀摑茧(bool enabled)
+	public void SetClipping(bool enabled)
 	{
 		悄還妾絁煯閁魥蘢 = enabled;
 	}
 
-	public static int 彶縂駑浵讌猞纳稟(string text)
+	public static int ParseIntOrZero(string text)
 	{
 		int result;
-		蕹澛馃洒鋈韡雼躯(text, out result);
+		TryParseInt(text, out result);
 		return result;
 	}
 
-	public static float 埛孔瘻囚囙径摤覃(string text)
+	public static float ParseFloatOrZero(string text)
 	{
 		float result;
-		趉嫁浢瞟央暋缟艨(text, out result);
+		TryParseFloat(text, out result);
 		return result;
 	}
 
-	public static double 覀軓觗蕍圣綰忓匮(string text)
+	public static double ParseDoubleOrZero(string text)
 	{
 		double result;
-		瓁讣綕制緗鹞躽僇(text, out result);
+		TryParseDouble(text, out result);
 		return result;
 	}
 
-	public static bool 頞梲襟屁婗戼鮗釜(string text, out uint result)
+	public static bool TryParseUInt(string text, out uint result)
 	{
 		return uint.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out result);
 	}
 
-	public static bool 腢妝盵灆姖嶩顕曝(string text, out uint result)
+	public static bool TryParseHexUInt(string text, out uint result)
 	{
 		return uint.TryParse(text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out result);
 	}
 
-	public static float 竵狀穃僃辻呯膭儦(float from, float to, float t)
+	public static float LerpFloat(float from, float to, float t)
 	{
 		return from + (to - from) * t;
 	}
 
-	public static float 睛摰隷愳衆羟簹森(float t)
+	public static float EaseOutQuad(float t)
 	{
-		硞頪镤絚瞋剸攘衤(ref t, 0f, 1f);
+		ClampToRange(ref t, 0f, 1f);
 		float oneMinusT = 1f - t;
 		return 1f - oneMinusT * oneMinusT;
 	}
 
-	public static double 狏挮筑軙胐崔犾鏼()
+	public static double GetRealTime()
 	{
 		return Time.realtimeSinceStartup;
 	}
 
-	public static int 痾鋫槐鹁甒鐉墒湡()
+	public static int ScreenWidth()
 	{
 		return Screen.width;
 	}
 
-	public static int 灦趄堧凾晑杋缂忂()
+	public static int ScreenHeight()
 	{
 		return Screen.height;
 	}
@@ -170,22 +170,22 @@ public partial class 恬竫吭鮋誘籫聥宵
 	public static int 碾綃焐琡翃籍角繠(string key, int defaultValue)
 	{
 		int result;
-		if (!蕹澛馃洒鋈韡雼躯(抋儅桹款瞩砜逋吮(key, ""), out result))
+		if (!TryParseInt(GetStoredValue(key, ""), out result))
 		{
 			return defaultValue;
 		}
 		return result;
 	}
 
-	public static uint 稅度嚏踢棸欰蟄螟(Vector4 color)
+	public static uint Vector4ToUInt(Vector4 color)
 	{
-		return 衶蚄謉胊鏥骛廤鯝(color.x, color.y, color.z, color.w);
+		return PackColor(color.x, color.y, color.z, color.w);
 	}
 
 	/// <summary>
 	/// Scales red, green and blue by the factor and keeps alpha.
 	/// </summary>
-	public static Color 訛稓騬拭摒欀澃苕(Color color, float factor)
+	public static Color ScaleRgb(Color color, float factor)
 	{
 		return new Color(color.r * factor, color.g * factor, color.b * factor, color.a);
 	}
@@ -214,7 +214,7 @@ public partial class 恬竫吭鮋誘籫聥宵
 		return Matrix4x4.Rotate(Quaternion.AngleAxis(angle, axis));
 	}
 
-	public static bool 瀈杧昚辄撫晄咰毺(int value, int min, int max)
+	public static bool IsOutOfRange(int value, int min, int max)
 	{
 		return value < min || value > max;
 	}
@@ -226,12 +226,12 @@ public partial class 恬竫吭鮋誘籫聥宵
 	}
 
 	/// <summary>
-	/// Logs the label with the seconds since startTime (a 湭櫽韍痳娹睸缯糬 reading) and returns them.
+	/// Logs the label with the seconds since startTime (a UnixSeconds reading) and returns them.
 	/// </summary>
 	public static double 煅閭龊鐱薆嶆欙覺(string label, double startTime)
 	{
-		double elapsed = 湭櫽韍痳娹睸缯糬() - startTime;
-		蝠砌兙际勺鳉崰癐.蓥郦筼锳缻縐籈駄(label + elapsed);
+		double elapsed = UnixSeconds() - startTime;
+		GameLog.LogMessage(label + elapsed);
 		return elapsed;
 	}
 
@@ -306,10 +306,10 @@ public partial class 恬竫吭鮋誘籫聥宵
 	/// the same way, with delta their mean movement, or 8 (pinch) otherwise, with delta.x the old distance between
 	/// them over the new one.
 	/// </summary>
-	public static uint 酀鴏臾胃崥哔嬅揻(卆鼝宨馬绱鉃廧粳[] last, 卆鼝宨馬绱鉃廧粳[] now, ref Vector2 delta)
+	public static uint 酀鴏臾胃崥哔嬅揻(TouchSnapshot[] last, TouchSnapshot[] now, ref Vector2 delta)
 	{
-		Vector2 move0 = now[0].恞鱹蚨贃甸噃兇鞔 - last[0].恞鱹蚨贃甸噃兇鞔;
-		Vector2 move1 = now[1].恞鱹蚨贃甸噃兇鞔 - last[1].恞鱹蚨贃甸噃兇鞔;
+		Vector2 move0 = now[0].TouchPosition - last[0].TouchPosition;
+		Vector2 move1 = now[1].TouchPosition - last[1].TouchPosition;
 		if (move0 == Vector2.zero && move1 == Vector2.zero)
 		{
 			return 512U;
@@ -319,32 +319,32 @@ public partial class 恬竫吭鮋誘籫聥宵
 			delta = (move0 + move1) * 0.5f;
 			return 4U;
 		}
-		float before = Vector2.Distance(last[0].恞鱹蚨贃甸噃兇鞔, last[1].恞鱹蚨贃甸噃兇鞔);
-		float after = Vector2.Distance(now[0].恞鱹蚨贃甸噃兇鞔, now[1].恞鱹蚨贃甸噃兇鞔);
+		float before = Vector2.Distance(last[0].TouchPosition, last[1].TouchPosition);
+		float after = Vector2.Distance(now[0].TouchPosition, now[1].TouchPosition);
 		delta = new Vector2(after > 0f ? before / after : 1f, 0f);
 		return 8U;
 	}
 
 	/// <summary>
-	/// The scaled frame time that 鮬棂惒颗漭鵺脰蜥 measured; 0 before its first call.
+	/// The scaled frame time that UpdateDeltaTime measured; 0 before its first call.
 	/// </summary>
-	public static float 艔洰豦燿鍧勇慟鱃()
+	public static float DeltaTime()
 	{
 		if (洷姫秀躪軄咔霉纂 == null)
 		{
 			return 0f;
 		}
-		return 洷姫秀躪軄咔霉纂.帯焏緼鼏癑酉畋噿();
+		return 洷姫秀躪軄咔霉纂.GetValueAsFloat();
 	}
-	private static 轣輾焅暤鶲殓柳妢 艬翔銈錥懕饾啒蠦;
+	private static ObscuredDouble 艬翔銈錥懕饾啒蠦;
 
-	private static 饐惢鏃欮毤邖紤劁 帿薊滀謓爣霷榯惫;
+	private static ObscuredLong 帿薊滀謓爣霷榯惫;
 
-	private static 饐惢鏃欮毤邖紤劁 鋊穙蜡煜钻渆厙魤;
+	private static ObscuredLong 鋊穙蜡煜钻渆厙魤;
 
 	public static Material 畈吚頉噏繢涼椙湫(string path)
 	{
-		return ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate(path).粳箴薚旝泞脙堝鈀();
+		return ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate(path).GetMaterial();
 	}
 
     public bool 岧搵鹝癰皐弹辊败(ref Rect rect0, ref Rect rect1) {
@@ -394,20 +394,20 @@ public partial class 恬竫吭鮋誘籫聥宵
 	{
 		foreach (int code in 嬒蝵醼骫錓壶瀯熘)
 		{
-			蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(code);
+			GameLog.RecordCode(code);
 		}
 		嬒蝵醼骫錓壶瀯熘.Clear();
 	}
 
-    public static void 鮬棂惒颗漭鵺脰蜥()
+    public static void UpdateDeltaTime()
     {
         DateTime now;
         if (洷姫秀躪軄咔霉纂 == null) {
             now = DateTime.UtcNow;
-            帿薊滀謓爣霷榯惫 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
+            帿薊滀謓爣霷榯惫 = new ObscuredLong(now.ToBinary());
             now = DateTime.UtcNow;
-            鋊穙蜡煜钻渆厙魤 = new 饐惢鏃欮毤邖紤劁(now.ToBinary());
-            洷姫秀躪軄咔霉纂 = new 轣輾焅暤鶲殓柳妢(0d);
+            鋊穙蜡煜钻渆厙魤 = new ObscuredLong(now.ToBinary());
+            洷姫秀躪軄咔霉纂 = new ObscuredDouble(0d);
             return;
         }
         DateTime current = DateTime.UtcNow;
@@ -416,14 +416,14 @@ public partial class 恬竫吭鮋誘籫聥宵
         float delta;
         if (deltaSeconds < 0) {
             // 时间倒退时上报
-            if (簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 != null) {
-                string extra = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁 != null ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.曠鈱妌晎袺鍥爓颮(凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.曠榐畚趌卼铐勨地) : "";
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.头魽灕堗蓓榕嵱暊(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆()), extra});
+            if (簖袪偠粿遖壞哥県.AppInstance != null) {
+                string extra = MainGameController.ActiveController != null ? GameDefinitions.Defs.曠鈱妌晎袺鍥爓颮(MainGameController.ActiveController.曠榐畚趌卼铐勨地) : "";
+                簖袪偠粿遖壞哥県.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), GameDefinitions.Defs.头魽灕堗蓓榕嵱暊(簖袪偠粿遖壞哥県.AppInstance.嗍焠闶粂暥蚒炟毆()), extra});
             }
 
             deltaSeconds = 0.25;
         }
-        deltaSeconds *= 歴藆療篨紎鄛敢胦();
+        deltaSeconds *= GetTimeScale();
 
         delta = (float)deltaSeconds;
         洷姫秀躪軄咔霉纂.螹耵鏚靘矵抂粂菒(delta);

@@ -17,6 +17,6 @@ internal struct 態韂礦橀镜弽棬實
 	{
 		Url = url;
 		檵瓵奋雄呴恎縫矄 = texture;
-		螉烋豺蚒谌槿此冲 = 恬竫吭鮋誘籫聥宵.狏挮筑軙胐崔犾鏼();
+		螉烋豺蚒谌槿此冲 = Util.GetRealTime();
 	}
 }

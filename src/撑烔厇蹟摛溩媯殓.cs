@@ -1,10 +1,10 @@
 public class 撑烔厇蹟摛溩媯殓 : 霸目嚔轤焀騋彜门
 {
-	public 痎獀鑳螕昂縍哣新 秷蟖绣諂閺魓軲獹;
+	public WebRequestHandle 秷蟖绣諂閺魓軲獹;
 
 	public 終悝赼駾収誉獇金 Listener;
 
-	public 撑烔厇蹟摛溩媯殓(痎獀鑳螕昂縍哣新 request, 終悝赼駾収誉獇金 listener)
+	public 撑烔厇蹟摛溩媯殓(WebRequestHandle request, 終悝赼駾収誉獇金 listener)
 	{
 		秷蟖绣諂閺魓軲獹 = request;
 		Listener = listener;

@@ -39,11 +39,11 @@ public class 殷暻邑簢玷嚧遶擶
 
 	public static int 绻粑樈堨聘趫錕檉 = 10;
 
-	private 擰揑弲炷颛蒳磸忘 owner;
+	private AccessoryBase owner;
 
 	private readonly Dictionary<string, 頋忦狧鵱窆詠娆懋> groups = new Dictionary<string, 頋忦狧鵱窆詠娆懋>();
 
-	public void 穢舧嵍垔錽碆庣火(擰揑弲炷颛蒳磸忘 accessory)
+	public void 穢舧嵍垔錽碆庣火(AccessoryBase accessory)
 	{
 		owner = accessory;
 	}

@@ -126,6 +126,6 @@ public partial class 嚒芗帎尀跰偭后髢
     /// <summary>The entry the app's player works on, or null without an app.</summary>
     public static 磵熎柢鉜蘋冋耱鏨 征唿愴蓣撰澞牻銭()
     {
-        return 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻 == null ? null : 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.扩腱步褮苛綧醠宩();
+        return 簖袪偠粿遖壞哥県.AppInstance == null ? null : 簖袪偠粿遖壞哥県.AppInstance.GetCurrentEntry();
     }
 }

@@ -20,7 +20,7 @@ public partial class 簖袪偠粿遖壞哥県
     public HashSet<string> BlockedActions = new HashSet<string>();
 
     /// <summary>The message shown last.</summary>
-    public 蓀蕂煜沪驆疱闬繨.Messages ShownMessage;
+    public GameDefinitions.Messages ShownMessage;
 
     public bool IsActionAllowed(string action)
     {
@@ -33,7 +33,7 @@ public partial class 簖袪偠粿遖壞哥県
         OpenContainerId = (tab != null) ? tab.ContainerId : -1;
     }
 
-    public void ShowMessage(蓀蕂煜沪驆疱闬繨.Messages kind, string text)
+    public void ShowMessage(GameDefinitions.Messages kind, string text)
     {
         ShownMessage = kind;
         Debug.Log(kind + " " + text);
@@ -94,7 +94,7 @@ public class RegisteredTab
     public int ShopItemId;
 }
 
-public partial class 蓀蕂煜沪驆疱闬繨
+public partial class GameDefinitions
 {
     public enum Messages
     {
@@ -128,7 +128,7 @@ public static class Texts
         {
             return;
         }
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(rect, font.鼋竝龁诈腷償黰帆(text, 0uL), color);
+        GameGui.Singleton.DrawTextLayout(rect, font.鼋竝龁诈腷償黰帆(text, 0uL), color);
     }
 }
 

@@ -11,7 +11,7 @@ public partial class 簖袪偠粿遖壞哥県
 	public List<TitleData> titles = new List<TitleData>();
 
 	/// <summary>Which titles the list marks: the acquired ones or the equipped one.</summary>
-	public 蓀蕂煜沪驆疱闬繨.ListMode DisplayMode;
+	public GameDefinitions.ListMode DisplayMode;
 
 	/// <summary>The titles' icons.</summary>
 	public 軸渭诟原塤嚙闈脣 TitleIcons;

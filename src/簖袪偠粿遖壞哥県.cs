@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 {
-    public enum 馂轎嚓豇逬祍硰鬃
+    public enum ResultKind
     {
         鐢冒哌齮麔昲鏯巨,
         憉葱鄴刄隶銆泏浻,
@@ -21,16 +21,16 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     }
 
     /// <summary>Picture content of a dialog: a sprite of an atlas at an index, its size, colour and material.</summary>
-    public class 绵慝絨慐嫓僘蛝圱 : 翄绯凬幦爬鏡妦橣
+    public class DialogPicture : 翄绯凬幦爬鏡妦橣
     {
-        public 绵慝絨慐嫓僘蛝圱(軸渭诟原塤嚙闈脣 expectedPosition, int showPositionInt, int referenceSize, Color color, Material material)
+        public DialogPicture(軸渭诟原塤嚙闈脣 expectedPosition, int showPositionInt, int referenceSize, Color color, Material material)
             : base(expectedPosition, showPositionInt, referenceSize, color, material)
         {
         }
     }
 
     /// <summary>Answer handler the reward screen installs on the UI manager's dialog.</summary>
-    public class 澢堎荌碢娎眭镑莻 : 檗冽鼥獶塢鵷麣忾
+    public class RewardAnswerHandler : 檗冽鼥獶塢鵷麣忾
     {
     }
 
@@ -40,39 +40,39 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// The app's listener: the dispatcher makes it the UI manager's listener while it opens a dialog, so the
     /// dialog's buttons report to it; an answer moves the app on to the next state.
     /// </summary>
-    public class 鼝絻鶹劺鮟漷愿瘭 : 滬陟趁魨磄賳祐鴃
+    public class AppDialogListener : EventListener
     {
         /// <summary>Of the events a dialog reports, the sign-in's credentials answer it and move the app on; Enter or
         /// Escape on an answer is left to the UI manager, which then takes the answer as a click.</summary>
-        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             if (target != 播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗)
             {
                 return 0;
             }
-            簖袪偠粿遖壞哥県 app = 寬宗鱸馓殿鵝湩奻;
-            app.穗妀僒鱶墣揑烇瑀((蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
+            簖袪偠粿遖壞哥県 app = AppInstance;
+            app.穗妀僒鱶墣揑烇瑀((GameDefinitions.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
             return 1;
         }
 
         /// <summary>An answer clicked (or chosen by key): its dialog closes and the app moves on.</summary>
-        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
         {
-            嘡趟辋钩紐臫蔓蓙 answer = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(slot);
+            嘡趟辋钩紐臫蔓蓙 answer = GameGui.Singleton.FindElement(slot);
             if (answer != null)
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.其攀壹綕钄痏钢跏(answer.鴎嘢衿钟袏輿爔磎);
+                GameGui.Singleton.其攀壹綕钄痏钢跏(answer.鴎嘢衿钟袏輿爔磎);
             }
-            簖袪偠粿遖壞哥県 app = 寬宗鱸馓殿鵝湩奻;
-            app.穗妀僒鱶墣揑烇瑀((蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
+            簖袪偠粿遖壞哥県 app = AppInstance;
+            app.穗妀僒鱶墣揑烇瑀((GameDefinitions.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
         }
     }
 
-    public static 簖袪偠粿遖壞哥県 寬宗鱸馓殿鵝湩奻;
+    public static 簖袪偠粿遖壞哥県 AppInstance;
 
-    public static 艰竹璭扛罭讕鰖讂 嫈熥炖殹鏹逨剠煨 = new 艰竹璭扛罭讕鰖讂(8);
+    public static ObscuredInt 嫈熥炖殹鏹逨剠煨 = new ObscuredInt(8);
 
-    public static 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 抩銣鄓飑鋧騟搳篝;
+    public static GameDefinitions.茏歉狔夷嚩偰浌秝 抩銣鄓飑鋧騟搳篝;
 
     // Inspector fields: the scene gives the app its atlases and its detail panel.
     public 軸渭诟原塤嚙闈脣 酋厂韕縜褰懻勛飨;
@@ -101,7 +101,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public Texture2D 圈業啿峼绕飿逅龂;
 
-    public int 薁瘱钴躌鱢襨苤庇;
+    public int SeparatorSprite;
 
     public int 摅齧緜頃羽垻秀湭;
 
@@ -144,7 +144,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public string[] 葲倘泾絍蔅盕嬱得;
 
-    public int 朦熅蜜訰长赮完啋;
+    public int TutorialStep;
 
     public int 璳拑浻臞騡筚頸堠;
 
@@ -204,19 +204,19 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public bool 兵巳情窜檗苕歌灊;
 
-    public Vector3 缉姆纎揁臗琤鏴葛;
+    public Vector3 PointerTarget;
 
-    public Vector3 殾垉徎児活臿庬葸;
+    public Vector3 PointerPosition;
 
-    public 馂轎嚓豇逬祍硰鬃 柕遪苣铑逢芣湳莄;
+    public ResultKind LastResultCode;
 
-    public 蓀蕂煜沪驆疱闬繨.稒馽雡癰谠瑠橋鮹 鵦圣隧茤炿鎡嘑皻;
+    public GameDefinitions.稒馽雡癰谠瑠橋鮹 鵦圣隧茤炿鎡嘑皻;
 
     public 骢隘蝍涺鴒悥汪闯[] 桻諈髮匘皅秔漌掭;
 
-    public 滬陟趁魨磄賳祐鴃 怓疥顿涜搉焍喀辒;
+    public EventListener DialogListener;
 
-    public 磵熎柢鉜蘋冋耱鏨 厚羍懑繩璂緊玦詒;
+    public 磵熎柢鉜蘋冋耱鏨 CurrentEntry;
 
     public 磵熎柢鉜蘋冋耱鏨 泰簻烱朧禙莳凔馩;
 
@@ -230,19 +230,19 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public int 檞易駴訜劎缿誐雉;
 
-    public 艰竹璭扛罭讕鰖讂 肂朕覜宧凼单瓵緹 = new 艰竹璭扛罭讕鰖讂(0);
+    public ObscuredInt 肂朕覜宧凼单瓵緹 = new ObscuredInt(0);
 
-    public 艰竹璭扛罭讕鰖讂 楳姈賅芑寸序宎芪 = new 艰竹璭扛罭讕鰖讂(0);
+    public ObscuredInt 楳姈賅芑寸序宎芪 = new ObscuredInt(0);
 
-    public 艰竹璭扛罭讕鰖讂 邉躼椛騣駯隨祒跼 = new 艰竹璭扛罭讕鰖讂(0);
+    public ObscuredInt 邉躼椛騣駯隨祒跼 = new ObscuredInt(0);
 
     float 鉽炵啉鶆鈰顲貦逖;
 
     void Awake()
     {
-        寬宗鱸馓殿鵝湩奻 = this;
+        AppInstance = this;
         鉽炵啉鶆鈰顲貦逖 = Time.time;
-        怓疥顿涜搉焍喀辒 = new 鼝絻鶹劺鮟漷愿瘭();
+        DialogListener = new AppDialogListener();
     }
 
     /// <summary>The app starts in the state it holds: the first one unless the scene set another.</summary>
@@ -252,25 +252,25 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     }
 
     /// <summary>Reports an error: its code goes to the trace log, its text to the error log.</summary>
-    public void 訥榘陲挒赅緤垷頥(int code, string text)
+    public void ReportError(int code, string text)
     {
-        蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(code);
+        GameLog.RecordCode(code);
         Debug.LogError(text);
     }
 
     /// <summary>Seconds since the app started.</summary>
-    public double 縼猖耑皔騦戆狅痀()
+    public double GetSecondsSinceStart()
     {
         return (double)(Time.time - 鉽炵啉鶆鈰顲貦逖);
     }
 
-    public 磵熎柢鉜蘋冋耱鏨 襽鯨夳閚刼釭脶騖(int id)
+    public 磵熎柢鉜蘋冋耱鏨 GetEntryById(int id)
     {
-        if (驒贶餠垙緘喞巍泀 == null)
+        if (EntriesByName == null)
         {
             return null;
         }
-        foreach (磵熎柢鉜蘋冋耱鏨 entry in 驒贶餠垙緘喞巍泀.Values)
+        foreach (磵熎柢鉜蘋冋耱鏨 entry in EntriesByName.Values)
         {
             if (entry.稛忲蚐唒蒓蝮瀌絽 == id)
             {
@@ -280,23 +280,23 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         return null;
     }
 
-    public 磵熎柢鉜蘋冋耱鏨 駀逌牡馶壈擒鰰躮(string name)
+    public 磵熎柢鉜蘋冋耱鏨 GetEntryByName(string name)
     {
         磵熎柢鉜蘋冋耱鏨 entry = null;
-        if (驒贶餠垙緘喞巍泀 != null)
+        if (EntriesByName != null)
         {
-            驒贶餠垙緘喞巍泀.TryGetValue(name, out entry);
+            EntriesByName.TryGetValue(name, out entry);
         }
         return entry;
     }
 
     /// <summary>The entry the player works on.</summary>
-    public 磵熎柢鉜蘋冋耱鏨 扩腱步褮苛綧醠宩()
+    public 磵熎柢鉜蘋冋耱鏨 GetCurrentEntry()
     {
-        return 厚羍懑繩璂緊玦詒;
+        return CurrentEntry;
     }
 
-    public bool 嘦穠聰凵饅碖蝆鳽;
+    public bool TutorialActive;
 
     public bool 柽鱱賩鏾娃谨匜鴊;
 
@@ -314,12 +314,12 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public string 蒴嵴鰰謾疍撫鮑娋 = "";
 
-    public 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 馝嵖闕懺瑹匞犧蓱;
+    public GameDefinitions.茏歉狔夷嚩偰浌秝 馝嵖闕懺瑹匞犧蓱;
 
     /// <summary>Whether the tutorial holds the board.</summary>
-    public bool 甫杙悋緭蔽芶喪咲()
+    public bool IsTutorialActive()
     {
-        return 嘦穠聰凵饅碖蝆鳽;
+        return TutorialActive;
     }
 
     public bool 虊菚歝镈妓妍瑥打()
@@ -348,15 +348,15 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     }
 
     /// <summary>Whether the app has been in the state before.</summary>
-    public bool 樍瀟徃笸鸑鐑辘鵟(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 state)
+    public bool HasBeenInState(GameDefinitions.皰雃帿蹱嵊婿奭曨 state)
     {
         return 嵑靰矯炟蝻鎢擭暛.Contains(state);
     }
 
     /// <summary>The number of entries on the board.</summary>
-    public object 袲鉻杬訜姬嚦羇孓()
+    public object GetEntryCount()
     {
-        return 驒贶餠垙緘喞巍泀 == null ? 0 : 驒贶餠垙緘喞巍泀.Count;
+        return EntriesByName == null ? 0 : EntriesByName.Count;
     }
 
     /// <summary>The answers of a dialog the player says out loud: the usual OK.</summary>
@@ -376,7 +376,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     }
 
     /// <summary>Sends a request of a kind with its keys and values.</summary>
-    public void 熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿 kind, string[] keys, string[] values)
+    public void 熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿 kind, string[] keys, string[] values)
     {
         string line = kind.ToString();
         for (int i = 0; i < keys.Length && i < values.Length; i++)
@@ -388,23 +388,23 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public void 煾笼饮肌燈椧永萳(string title, string text, string first, string second)
     {
-        熋鈃聵燳帬静蕀粚(蓀蕂煜沪驆疱闬繨.匒醿踎拨抉圗荀瞿.璗漪埕哊鴛褽慕蠿, new string[] { title, text }, new string[] { first, second });
+        熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.璗漪埕哊鴛褽慕蠿, new string[] { title, text }, new string[] { first, second });
     }
 
     /// <summary>Moves the pointer to a place on the screen.</summary>
-    public void 槎旑栘踪姂禧礤熕(Vector2 position, bool instant)
+    public void MovePointer(Vector2 position, bool instant)
     {
-        缉姆纎揁臗琤鏴葛 = position;
+        PointerTarget = position;
         if (instant)
         {
-            殾垉徎児活臿庬葸 = position;
+            PointerPosition = position;
         }
     }
 
     /// <summary>Makes the entry with the key the one the player works on.</summary>
-    public void 茱難狥竧馩鱤酥髲(string key)
+    public void SelectEntry(string key)
     {
-        厚羍懑繩璂緊玦詒 = 駀逌牡馶壈擒鰰躮(key);
+        CurrentEntry = GetEntryByName(key);
     }
 
     public void 颓鄆汱飕杰畐勋尞(磵熎柢鉜蘋冋耱鏨 entry, bool seen)
@@ -425,9 +425,9 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         瞫茛岎缔蜏鐩觭摒 = value;
     }
 
-    public void 鉾慹盭钽藯擠衡凕(bool on)
+    public void SetTutorialActive(bool on)
     {
-        嘦穠聰凵饅碖蝆鳽 = on;
+        TutorialActive = on;
     }
 
     public void 鬏瑤鎪駧杄裇鷁臨(string text)
@@ -440,7 +440,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         鍤皱曫淛稟拻涏蓋.Add(id);
     }
 
-    public void 脝劄噏罝寤旎嵨譵(蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 resource)
+    public void 脝劄噏罝寤旎嵨譵(GameDefinitions.茏歉狔夷嚩偰浌秝 resource)
     {
         馝嵖闕懺瑹匞犧蓱 = resource;
     }
@@ -453,22 +453,22 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// <summary>What an item slot of the button row holds: the key of the resource its picture shows.</summary>
     public class ItemSlot
     {
-        public string 阗垩馭羘橭鯃碐籍 = "";
+        public string ResourceKey = "";
     }
 
     /// <summary>The six item slots, shown by the buttons 162 to 167.</summary>
-    public ItemSlot[] 瞙閉酒観狒幅銐轱 = new ItemSlot[6];
+    public ItemSlot[] ItemSlots = new ItemSlot[6];
 
     /// <summary>Points at a place on the screen with the marker sprite.</summary>
-    public void 婢玏毸洢解鏴拼铲(float x, float y)
+    public void DrawMarker(float x, float y)
     {
         矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(x, y, 摅齧緜頃羽垻秀湭, Color.white, 1f, null);
     }
 
     /// <summary>The laid-out text of a key in the player's language.</summary>
-    public 簛鍏鰿阎挱绛奪嗛 量釡禂鲖縘袨柗苒(string key, int flags, int maxWidth)
+    public 簛鍏鰿阎挱绛奪嗛 LayoutText(string key, int flags, int maxWidth)
     {
-        return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.篑皽鐡囋瀈粭蛯稘(脐悲韯闚跢羙恡曕(key), (ulong)flags, maxWidth);
+        return GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(TranslateKey(key), (ulong)flags, maxWidth);
     }
 
     public void 搷哞鯱釽茕蓭噺獬()
@@ -565,6 +565,6 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     {
         讠歰蜹蜿郸籞揓跊 = result;
         韝麭鈳扥懕礢擛貪 = message;
-        穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, message);
+        穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, message);
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 // Members of the UI manager that its callers use and none of its parts declares, written from those callers (the
 // app's dispatcher, the tab panel, the controller, the widgets and the manager's own parts).
-public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
+public partial class GameGui : MonoBehaviour
 {
     /// <summary>Where the next entry of the button column 雱惗摢柊鉄騏環割 starts goes.</summary>
     private int columnX;
@@ -27,19 +27,19 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>Whether the status message box is open.</summary>
     public bool 鋝鍇拃辥蝮婕怠棍()
     {
-        return 鴗礦鴓糠輐郀虹矅 != 0U;
+        return messageBoxGroup != 0U;
     }
 
     /// <summary>The dialog group of the status message box (0 when it is not open).</summary>
     public uint 圣彮靦噺株荘煺膍()
     {
-        return 鴗礦鴓糠輐郀虹矅;
+        return messageBoxGroup;
     }
 
     /// <summary>Runs the command an element carries (a menu entry, a text link) as a console script.</summary>
-    public void 奣鋖茴鼶麝輜鱫嶇(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, string command)
+    public void 奣鋖茴鼶麝輜鱫嶇(GameDefinitions.UiElementId elementId, string command)
     {
-        壆廒葕彻馑漳搛劔.Instance.ExecuteScript(command);
+        DeveloperConsole.Instance.ExecuteScript(command);
     }
 
     /// <summary>The element under the pointer that a press would take, or null.</summary>
@@ -55,13 +55,13 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     public bool 縴栳郕旮鼯泝梠鬏(float x, float y, bool onlyInput)
     {
         Vector2 point = new Vector2(x, y);
-        foreach (嘡趟辋钩紐臫蔓蓙 element in 挥棊徇贂墺詸錟艴)
+        foreach (嘡趟辋钩紐臫蔓蓙 element in uiElements)
         {
-            if (肂屶醒膒骉膵蔍穤 != 0U && element.鴎嘢衿钟袏輿爔磎 != 肂屶醒膒骉膵蔍穤)
+            if (currentGroup != 0U && element.鴎嘢衿钟袏輿爔磎 != currentGroup)
             {
                 continue;
             }
-            if (!element.敳鞏唳菘皧巾崴璁() || !element.籛貭譯棶忱趞鳃唵())
+            if (!element.IsVisible() || !element.IsInteractive())
             {
                 continue;
             }
@@ -69,7 +69,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             {
                 continue;
             }
-            if (element.刱鏇槀幪陘鐤洒祀.Contains(point))
+            if (element.controlRect.Contains(point))
             {
                 return true;
             }
@@ -80,7 +80,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>Whether the screen is a touch screen (hit areas then grow).</summary>
     public bool 欘瘙蟼烒嬃詖赗涾()
     {
-        return 皤衹禁嘙蛌埔逭栽.鮰喜楌猍緉骃挄膜();
+        return UiCamera.鮰喜楌猍緉骃挄膜();
     }
 
     /// <summary>Whether giving focus to the element that already has it is a no-op (on a touch screen it
@@ -105,14 +105,14 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     }
 
     /// <summary>The next button of the column: as wide as its (translated) text, right-aligned at the column's x.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 擥魝竞狻玧芟甩霖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, string text, ulong flags)
+    public 嘡趟辋钩紐臫蔓蓙 擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId elementId, string text, ulong flags)
     {
         if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0UL)
         {
-            text = 肢龛缽馺湉蕋濺狒(text, false);
+            text = TranslateText(text, false);
         }
-        int width = (int)鎗鉭鷛為遐馦嘒绕(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
-        嘡趟辋钩紐臫蔓蓙 button = 嶠睄蕷騦噞刑沈截(elementId, columnX - width, columnY, width, columnHeight, text, flags | 鏵鉣哢鸮椝虽皷殄, columnGroup);
+        int width = (int)MeasureText(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
+        嘡趟辋钩紐臫蔓蓙 button = AddButton(elementId, columnX - width, columnY, width, columnHeight, text, flags | 鏵鉣哢鸮椝虽皷殄, columnGroup);
         columnY += columnStep * columnDirection;
         return button;
     }
@@ -127,10 +127,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>A rectangle's outline, thickness wide, inside the rectangle.</summary>
     public void 樻蟀弥橒饲夼越璞(float x, float y, float width, float height, float thickness, Color color)
     {
-        扸魽圓墂峣鴯雧鷁(x, y, width, thickness, color, true);
-        扸魽圓墂峣鴯雧鷁(x, y + height - thickness, width, thickness, color, true);
-        扸魽圓墂峣鴯雧鷁(x, y + thickness, thickness, height - 2f * thickness, color, true);
-        扸魽圓墂峣鴯雧鷁(x + width - thickness, y + thickness, thickness, height - 2f * thickness, color, true);
+        FillRect(x, y, width, thickness, color, true);
+        FillRect(x, y + height - thickness, width, thickness, color, true);
+        FillRect(x, y + thickness, thickness, height - 2f * thickness, color, true);
+        FillRect(x + width - thickness, y + thickness, thickness, height - 2f * thickness, color, true);
     }
 
     /// <summary>A frame between two corners, thickness wide, drawn outside the corners' rectangle.</summary>
@@ -142,27 +142,27 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>A dark backing behind a window's rectangle, at the alpha given.</summary>
     public void 痈叭耄荣锶岰籃鼺(Rect rect, float alpha)
     {
-        扸魽圓墂峣鴯雧鷁(rect, new Color(0f, 0f, 0f, alpha));
+        FillRect(rect, new Color(0f, 0f, 0f, alpha));
     }
 
     /// <summary>
     /// A label of text wrapped to width (translated unless the flags say not); with fitWidth the label is as wide
     /// as its widest line, otherwise width wide; its height is that of the wrapped text.
     /// </summary>
-    public 嘡趟辋钩紐臫蔓蓙 焝餘膁榭錿敪葛溶(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, string text, int x, int y, int width, Color color, ulong flags, uint group, int fontSize, int style, bool fitWidth, bool wrap)
+    public 嘡趟辋钩紐臫蔓蓙 焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId elementId, string text, int x, int y, int width, Color color, ulong flags, uint group, int fontSize, int style, bool fitWidth, bool wrap)
     {
         if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0UL)
         {
-            text = 肢龛缽馺湉蕋濺狒(text, false);
+            text = TranslateText(text, false);
         }
         if (wrap)
         {
             text = 瓫劉輩閹椧恨颗鶘(flags, text, width, true);
         }
-        Vector2 size = 鎗鉭鷛為遐馦嘒绕(flags, text);
+        Vector2 size = MeasureText(flags, text);
         嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, elementId, x, y, fitWidth ? (int)size.x : width, (int)size.y, text, flags | 鏵鉣哢鸮椝虽皷殄, group);
-        label.咛搧蟆碶啅達聏旯(color);
-        隳驅隉惠匘磨蹈詺(label);
+        label.SetNormalColor(color);
+        AddElement(label);
         return label;
     }
 
@@ -170,27 +170,27 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// A bar element filled to percent of its width, in the low colour, the middle colour from half way, the full
     /// colour at 100.
     /// </summary>
-    public 嘡趟辋钩紐臫蔓蓙 狞栛栵曛悮酨営才(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Color low, Color middle, Color full, float percent, ulong flags, uint group, int segments, int gap)
+    public 嘡趟辋钩紐臫蔓蓙 狞栛栵曛悮酨営才(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Color low, Color middle, Color full, float percent, ulong flags, uint group, int segments, int gap)
     {
-        恬竫吭鮋誘籫聥宵.硞頪镤絚瞋剸攘衤(ref percent, 0f, 100f);
+        Util.ClampToRange(ref percent, 0f, 100f);
         Color color = (percent >= 100f) ? full : ((percent >= 50f) ? middle : low);
-        return 螾瘅巹歰蠩賭穥倖(elementId, x, y, (int)(width * percent / 100f), height, color, flags, group);
+        return CreateBox(elementId, x, y, (int)(width * percent / 100f), height, color, flags, group);
     }
 
     /// <summary>An image element showing the whole of a texture.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 鄨解铫螠礿礰媷達(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, Texture2D texture, ulong flags, uint group)
+    public 嘡趟辋钩紐臫蔓蓙 鄨解铫螠礿礰媷達(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Texture2D texture, ulong flags, uint group)
     {
         return 陳繖闄瓬歞笚濡織(elementId, x, y, width, height, texture, new Rect(0f, 0f, 1f, 1f), flags, group);
     }
 
     /// <summary>A button showing a sprite of an atlas by index at its own size.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
+    public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
     {
-        return 锃嘖睔賭藭荼蠨淼(controlId, x, y, -1, -1, atlas, spriteIndex, flags, group, alpha);
+        return AddSprite(controlId, x, y, -1, -1, atlas, spriteIndex, flags, group, alpha);
     }
 
     /// <summary>A button showing a sprite of an atlas by index, sized to the sprite times scale.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 controlId, int x, int y, float scale, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
+    public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId controlId, int x, int y, float scale, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
     {
         if (atlas == null)
         {
@@ -201,7 +201,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         {
             return null;
         }
-        return 锃嘖睔賭藭荼蠨淼(controlId, x, y, (int)(sprite.須养錎扩圿麽噐罁 * scale), (int)(sprite.搏蒳鸮续哃尊觬轄 * scale), atlas, spriteIndex, flags, group, alpha);
+        return AddSprite(controlId, x, y, (int)(sprite.須养錎扩圿麽噐罁 * scale), (int)(sprite.搏蒳鸮续哃尊觬轄 * scale), atlas, spriteIndex, flags, group, alpha);
     }
 
     /// <summary>Whether a finished tween leaves its element's slot: the element is visited again for its next one.</summary>
@@ -216,21 +216,21 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// </summary>
     public void 肿蘅獈祪掴漩楶舺()
     {
-        if (踦墥媣子陝锎揣怪 == null)
+        if (focusElement == null)
         {
             return;
         }
-        if (!挥棊徇贂墺詸錟艴.Contains(踦墥媣子陝锎揣怪) || !踦墥媣子陝锎揣怪.敳鞏唳菘皧巾崴璁() || !踦墥媣子陝锎揣怪.籛貭譯棶忱趞鳃唵())
+        if (!uiElements.Contains(focusElement) || !focusElement.IsVisible() || !focusElement.IsInteractive())
         {
-            踦墥媣子陝锎揣怪 = null;
+            focusElement = null;
         }
     }
 
     /// <summary>After a drag has ended: no element is the drag target any more, and hover is worked out anew.</summary>
     public void 秙现雾蹡鸭廷鬾毡()
     {
-        穫鸚耼泵閑璽晊薄 = null;
-        鐸底薊鐊扭軔掣霋();
+        dragElement = null;
+        ResetHover();
     }
 
     /// <summary>
@@ -275,7 +275,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// Moves the elements of a group to (x, y) over duration, after delay: a position tween on each element, as the
     /// colour and value tweens do (bit 4 makes the target relative to each element's own place).
     /// </summary>
-    public void 鶘粗狢髍蓃扤艰苲(uint groupId, float x, float y, float duration, uint flags, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, float delay = 0)
+    public void 鶘粗狢髍蓃扤艰苲(uint groupId, float x, float y, float duration, uint flags, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, float delay = 0)
     {
         List<嘡趟辋钩紐臫蔓蓙> elements = 塠毺惀冦玩遒儬楠(groupId, flags);
         if (elements == null)
@@ -286,18 +286,18 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         {
             element.primaryAnimation = new ValueTween(flags);
             flags &= ~64u;
-            Vector2 from = new Vector2(element.刱鏇槀幪陘鐤洒祀.x, element.刱鏇槀幪陘鐤洒祀.y);
+            Vector2 from = new Vector2(element.controlRect.x, element.controlRect.y);
             Vector2 to = new Vector2(x, y);
             if ((flags & 4) != 0)
             {
                 to += from;
             }
-            element.primaryAnimation.StartVector2(from, to, duration, delay, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖);
+            element.primaryAnimation.StartVector2(from, to, duration, delay, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖);
             element.primaryAnimation.State.Channel = mode;
             if (delay == 0)
             {
-                element.刱鏇槀幪陘鐤洒祀.x = element.primaryAnimation.鉩矦詣袏复钪啴擘().x;
-                element.刱鏇槀幪陘鐤洒祀.y = element.primaryAnimation.鉩矦詣袏复钪啴擘().y;
+                element.controlRect.x = element.primaryAnimation.GetCurrentVector2().x;
+                element.controlRect.y = element.primaryAnimation.GetCurrentVector2().y;
             }
         }
     }
@@ -321,32 +321,32 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             Color tokenColor = color;
             if (token.髾樠瑵痤鄤幆掶碆 != 0u)
             {
-                tokenColor = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(token.髾樠瑵痤鄤幆掶碆);
+                tokenColor = Util.UIntToColor(token.髾樠瑵痤鄤幆掶碆);
                 tokenColor.a *= color.a;
             }
-            栳籡极妸桇覝嘷葋(rect.x + token.夑蔼蓗嗛揫繆詪斆, rect.y + token.狸祷穓如挴腶岸樜, token.稟擅檰妀椻鍰甌薔, tokenColor, token.匔霪埦彍觙盼麬觚 | flags);
+            DrawText(rect.x + token.夑蔼蓗嗛揫繆詪斆, rect.y + token.狸祷穓如挴腶岸樜, token.稟擅檰妀椻鍰甌薔, tokenColor, token.匔霪埦彍觙盼麬觚 | flags);
         }
     }
 
     /// <summary>A picture over the whole screen from a texture, tinted.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 喻崸橲駥净梷淗蟖(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, Texture2D texture, uint group, Color color, ulong renderLayerList = 0UL)
+    public 嘡趟辋钩紐臫蔓蓙 喻崸橲駥净梷淗蟖(GameDefinitions.UiElementId elementId, Texture2D texture, uint group, Color color, ulong renderLayerList = 0UL)
     {
-        嘡趟辋钩紐臫蔓蓙 image = 陳繖闄瓬歞笚濡織(elementId, 0, 0, 皤衹禁嘙蛌埔逭栽.鋃艭轾橌馳櫱牴金(), 皤衹禁嘙蛌埔逭栽.鞛禌圵熥垩竝翬稔(), texture, new Rect(0f, 0f, 1f, 1f), renderLayerList, group);
-        image.咛搧蟆碶啅達聏旯(color);
+        嘡趟辋钩紐臫蔓蓙 image = 陳繖闄瓬歞笚濡織(elementId, 0, 0, UiCamera.GetViewWidth(), UiCamera.GetViewHeight(), texture, new Rect(0f, 0f, 1f, 1f), renderLayerList, group);
+        image.SetNormalColor(color);
         return image;
     }
 
     /// <summary>The status message box with a second line under the message.</summary>
     public void 唝攢殏浳阩酛枭疾(string text, string subText)
     {
-        锲腭豾猃麉瑾鵓圚(text);
+        ShowMessageBox(text);
         隁囩搈鷠枓経唾癀(subText);
     }
 
     /// <summary>Shows or hides the progress bar (and its text) inside the status message box.</summary>
     public void 橱轃鸕煃阆塊鸕緕(bool show)
     {
-        if (鴗礦鴓糠輐郀虹矅 == 0U)
+        if (messageBoxGroup == 0U)
         {
             return;
         }
@@ -361,8 +361,8 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
         {
             return;
         }
-        int width = ((element.沍醰偻忓蟻垳無枋 & 0x200) != 0UL) ? (int)element.刱鏇槀幪陘鐤洒祀.width : 0;
-        element.textLayout = 篑皽鐡囋瀈粭蛯稘(element.缩賂壞哑貏遥藩斍, element.沍醰偻忓蟻垳無枋, width, 0u);
+        int width = ((element.沍醰偻忓蟻垳無枋 & 0x200) != 0UL) ? (int)element.controlRect.width : 0;
+        element.textLayout = 篑皽鐡囋瀈粭蛯稘(element.controlText, element.沍醰偻忓蟻垳無枋, width, 0u);
     }
 
     /// <summary>
@@ -391,35 +391,35 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// </summary>
     public void 其攀壹綕钄痏钢跏(uint groupId)
     {
-        for (int i = 挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        for (int i = uiElements.Count - 1; i >= 0; i--)
         {
-            if (挥棊徇贂墺詸錟艴[i].鴎嘢衿钟袏輿爔磎 == groupId)
+            if (uiElements[i].鴎嘢衿钟袏輿爔磎 == groupId)
             {
                 RemoveElementAt(i, "");
             }
         }
-        if (笼袙羉甗鮏妄年惺.Count > 0 && ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 == groupId)
+        if (modalStack.Count > 0 && ((ModalEntry)modalStack.Peek()).孄終匽蔹爇齹蜍滥 == groupId)
         {
-            笼袙羉甗鮏妄年惺.Pop();
+            modalStack.Pop();
         }
-        if (肂屶醒膒骉膵蔍穤 == groupId)
+        if (currentGroup == groupId)
         {
-            肂屶醒膒骉膵蔍穤 = (笼袙羉甗鮏妄年惺.Count > 0) ? ((氧襙翘飣衳僼韵挬)笼袙羉甗鮏妄年惺.Peek()).孄終匽蔹爇齹蜍滥 : 0U;
+            currentGroup = (modalStack.Count > 0) ? ((ModalEntry)modalStack.Peek()).孄終匽蔹爇齹蜍滥 : 0U;
         }
     }
 
     /// <summary>The group numbered by an element id.</summary>
-    public void 其攀壹綕钄痏钢跏(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 groupId)
+    public void 其攀壹綕钄痏钢跏(GameDefinitions.UiElementId groupId)
     {
         其攀壹綕钄痏钢跏((uint)groupId);
     }
 
     /// <summary>Removes every element with this id.</summary>
-    public void 禦暟暡囱跙劯薈麷(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 id)
+    public void 禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId id)
     {
-        for (int i = 挥棊徇贂墺詸錟艴.Count - 1; i >= 0; i--)
+        for (int i = uiElements.Count - 1; i >= 0; i--)
         {
-            if (挥棊徇贂墺詸錟艴[i].琥沓摶狧粓鍨犘簠 == id)
+            if (uiElements[i].琥沓摶狧粓鍨犘簠 == id)
             {
                 RemoveElementAt(i, "");
             }
@@ -431,23 +431,23 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// </summary>
     public void 凞雋澣卾旹墲刽齾(嘡趟辋钩紐臫蔓蓙 element)
     {
-        int index = 挥棊徇贂墺詸錟艴.IndexOf(element);
+        int index = uiElements.IndexOf(element);
         if (index < 0)
         {
             return;
         }
         RemoveElementAt(index, "");
-        if ((object)圜葶嶜唳陼蝋餥篨 == (object)element)
+        if ((object)pressedElement == (object)element)
         {
-            圜葶嶜唳陼蝋餥篨 = null;
+            pressedElement = null;
         }
-        if ((object)穫鸚耼泵閑璽晊薄 == (object)element)
+        if ((object)dragElement == (object)element)
         {
-            穫鸚耼泵閑璽晊薄 = null;
+            dragElement = null;
         }
         if ((object)忁挊獥艵頒窊廭魾 == (object)element)
         {
-            鐸底薊鐊扭軔掣霋();
+            ResetHover();
             忁挊獥艵頒窊廭魾 = null;
         }
     }
@@ -455,7 +455,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>Closes the dialog being shown: its group goes.</summary>
     public void 炤鷦矂諗毦纍賸撜()
     {
-        其攀壹綕钄痏钢跏(肂屶醒膒骉膵蔍穤);
+        其攀壹綕钄痏钢跏(currentGroup);
     }
 
     /// <summary>
@@ -493,24 +493,24 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// </summary>
     public void 诞汪獍雮浱巽烹浲(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
     {
-        嘡趟辋钩紐臫蔓蓙 nameField = 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.謜恅梬咳蕳餴璄氟);
-        嘡趟辋钩紐臫蔓蓙 tokenField = 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.嫜跋猽螮罥澜瘽饥);
-        嘡趟辋钩紐臫蔓蓙 remember = 涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.珩瓖靺鷣蠣鑅竖殞);
-        string name = (nameField != null) ? nameField.缩賂壞哑貏遥藩斍 : "";
-        string token = (tokenField != null) ? tokenField.缩賂壞哑貏遥藩斍 : "";
-        if (凃砟麤娞袪牰眜窇 != null)
+        嘡趟辋钩紐臫蔓蓙 nameField = FindElement(GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟);
+        嘡趟辋钩紐臫蔓蓙 tokenField = FindElement(GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥);
+        嘡趟辋钩紐臫蔓蓙 remember = FindElement(GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞);
+        string name = (nameField != null) ? nameField.controlText : "";
+        string token = (tokenField != null) ? tokenField.controlText : "";
+        if (ScreenHandler != null)
         {
-            凃砟麤娞袪牰眜窇.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(name, token));
+            ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(name, token));
         }
         if (remember != null && remember.媯笤镳斻粍豜掬繸)
         {
-            恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), name);
-            恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), 羟尲屷摹聭鍓虀硶(token));
+            Util.StoreValue(EventListener.祸掹黴喙屴倾坐譸(), name);
+            Util.StoreValue(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), 羟尲屷摹聭鍓虀硶(token));
         }
         else
         {
-            恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(滬陟趁魨磄賳祐鴃.祸掹黴喙屴倾坐譸(), "");
-            恬竫吭鮋誘籫聥宵.駔箕謣桔蠸娷铌锜(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
+            Util.StoreValue(EventListener.祸掹黴喙屴倾坐譸(), "");
+            Util.StoreValue(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
         }
         if (transferOwn)
         {
@@ -521,7 +521,7 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// <summary>Whether the language has no text table built in.</summary>
     public bool 窿憱艗沘軮霄昷煜(string language)
     {
-        return Resources.Load<TextAsset>(拪鰡榤烂珫谂酎剠.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(language)) == null;
+        return Resources.Load<TextAsset>(HttpRequestQueue.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(language)) == null;
     }
 
     /// <summary>
@@ -530,12 +530,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// </summary>
     public void 茂兽沏夦溦徟用牏(int posX, int posY, string title, string text, string[] micCheckPhrase, int sayAudioId = -1, int dialogId = -1, uint groupId = 0u)
     {
-        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(posX, posY, title, micCheckPhrase, 0, 0, 瀆綌刵筊孴嵞飦涉, groupId, 湗歕唤槡閆耏曮潵, 0ul, null))
+        if (!dialogLayout.CreateDialog(posX, posY, title, micCheckPhrase, 0, 0, 瀆綌刵筊孴嵞飦涉, groupId, DefaultDialogWidth, 0ul, null))
         {
             return;
         }
-        玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(text, 0);
-        玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, sayAudioId, dialogId);
+        dialogLayout.SetBodyText(text, 0);
+        dialogLayout.ShowDialog(袟頺財狏铋鋩鍡苙, sayAudioId, dialogId);
         袟頺財狏铋鋩鍡苙 = null;
         轥箊戈舽靈曼眽珷();
     }
@@ -555,14 +555,14 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
     /// </summary>
     public void 涥蒘蝒贾徛蟮墬囍(int posX, int posY, string title, string text, string[] answers, int defaultButton, int maxLength, 仄燽椑蘏紗秡蝊邵 kind, string input)
     {
-        if (!玈蠬祠幜槑矊粑箎.鴴礛猿建战姅罯鑃(posX, posY, title, answers, 0, 0, 瀆綌刵筊孴嵞飦涉, 0u, 湗歕唤槡閆耏曮潵, 0ul, null))
+        if (!dialogLayout.CreateDialog(posX, posY, title, answers, 0, 0, 瀆綌刵筊孴嵞飦涉, 0u, DefaultDialogWidth, 0ul, null))
         {
             return;
         }
-        Vector2 size = 玈蠬祠幜槑矊粑箎.罡褟蟸梦捒暺櫣譥(text, 0);
-        嘡趟辋钩紐臫蔓蓙 field = 贺莄摌懍檔籨哬绸(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, (int)size.y, 湗歕唤槡閆耏曮潵 - 20, 18, input, 玈蠬祠幜槑矊粑箎.岼瞼虑墶毟鄕塔姚, 0ul, 肂屶醒膒骉膵蔍穤);
-        藑翖戢洤蔒緋鑒簸(field, false);
-        玈蠬祠幜槑矊粑箎.悄嗙篭迤划偊茏峖(袟頺財狏铋鋩鍡苙, defaultButton, -1);
+        Vector2 size = dialogLayout.SetBodyText(text, 0);
+        嘡趟辋钩紐臫蔓蓙 field = AddTextField(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, (int)size.y, DefaultDialogWidth - 20, 18, input, dialogLayout.dialogTextColor, 0ul, currentGroup);
+        SetFocus(field, false);
+        dialogLayout.ShowDialog(袟頺財狏铋鋩鍡苙, defaultButton, -1);
         袟頺財狏铋鋩鍡苙 = null;
         轥箊戈舽靈曼眽珷();
     }
@@ -588,10 +588,10 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
             }
             if (answer < medalFxBuyType.Length && medalFxBuyType[answer] != null)
             {
-                嘡趟辋钩紐臫蔓蓙 icon = 锃嘖睔賭藭荼蠨淼(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, (int)element.刱鏇槀幪陘鐤洒祀.x + congratsScreenMaxTimeInSeconds, (int)element.刱鏇槀幪陘鐤洒祀.y + congratsScreenCoinsToShow, medalFxType, medalFxType.楊蓔鐩驼颾簄狽钟(medalFxBuyType[answer]), 0ul, group, 1f);
+                嘡趟辋钩紐臫蔓蓙 icon = AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, (int)element.controlRect.x + congratsScreenMaxTimeInSeconds, (int)element.controlRect.y + congratsScreenCoinsToShow, medalFxType, medalFxType.楊蓔鐩驼颾簄狽钟(medalFxBuyType[answer]), 0ul, group, 1f);
                 if (icon != null)
                 {
-                    icon.咛搧蟆碶啅達聏旯(congratsScreenColor);
+                    icon.SetNormalColor(congratsScreenColor);
                 }
             }
             answer++;
@@ -600,12 +600,12 @@ public partial class 繂瞁夎躖粢閁昃鳳 : MonoBehaviour
 
     /// <summary>A rich-text element (a scroll view) showing text laid out with a cell formatter; the framed box
     /// 燍岒厭琮頧賱祪鋖 puts its text in one.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 槵夡撀龏彋唴麓样(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 elementId, int x, int y, int width, int height, string text, Color color, 湝隼角餋喴寭限稿 formatter, ulong flags = 0UL, uint group = 0U)
+    public 嘡趟辋钩紐臫蔓蓙 槵夡撀龏彋唴麓样(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, string text, Color color, 湝隼角餋喴寭限稿 formatter, ulong flags = 0UL, uint group = 0U)
     {
-        哺甝桅撓霦胴膈喷 view = new 哺甝桅撓霦胴膈喷();
-        嘡趟辋钩紐臫蔓蓙 element = 硸袞鞤呻轄颣創奖(elementId, x, y, width, height, view, flags, group);
-        element.咛搧蟆碶啅達聏旯(color);
-        view.殽尫惰蒬厏的桠鉘(text, formatter);
+        RichTextView view = new RichTextView();
+        嘡趟辋钩紐臫蔓蓙 element = CreateWindowControl(elementId, x, y, width, height, view, flags, group);
+        element.SetNormalColor(color);
+        view.SetMarkup(text, formatter);
         return element;
     }
 }

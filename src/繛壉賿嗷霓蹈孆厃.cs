@@ -15,52 +15,52 @@ public partial class 繛壉賿嗷霓蹈孆厃
 	}
 
 	/// <summary>Web requests go through UnityWebRequest when set, else through the older WWW.</summary>
-	public ConsoleVar 醆镪単溘辋梿屃昧 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "1");
+	public ConsoleVar 醆镪単溘辋梿屃昧 = new ConsoleVar("", GameDefinitions.VariableType.Int, "1");
 
 	/// <summary>The corner toggle of the panel's third settings tab is down when set.</summary>
-	public ConsoleVar 植祳袶瑲際瞞嵰嵵 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "0");
+	public ConsoleVar 植祳袶瑲際瞞嵰嵵 = new ConsoleVar("", GameDefinitions.VariableType.Int, "0");
 
 	/// <summary>Colour of the scene's lights as a colour value; zero or less keeps the two fixed colours.</summary>
-	public ConsoleVar 棤帟疃蹿鳜盗禿汩 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "0");
+	public ConsoleVar 棤帟疃蹿鳜盗禿汩 = new ConsoleVar("", GameDefinitions.VariableType.Int, "0");
 
 	/// <summary>Brightness of the scene's lights.</summary>
-	public ConsoleVar 襃羫藙袸巰蹀覇轂 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
+	public ConsoleVar 襃羫藙袸巰蹀覇轂 = new ConsoleVar("", GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, "1");
 
 	/// <summary>The controller's view shows its markers when set.</summary>
-	public ConsoleVar 鯯渥鬟粍傫釞饈裍 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "0");
+	public ConsoleVar 鯯渥鬟粍傫釞饈裍 = new ConsoleVar("", GameDefinitions.VariableType.Int, "0");
 
 	/// <summary>The touch picker marks its hits with small cubes when set.</summary>
-	public ConsoleVar 萏鳀咇嬛积扁邭撬 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "0");
+	public ConsoleVar 萏鳀咇嬛积扁邭撬 = new ConsoleVar("", GameDefinitions.VariableType.Int, "0");
 
 	/// <summary>A one-finger drag moves the view only from this value of the UI manager's measure on.</summary>
-	public ConsoleVar 痁蕉辚銙讨嚛镭錁 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "0");
+	public ConsoleVar 痁蕉辚銙讨嚛镭錁 = new ConsoleVar("", GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, "0");
 
 	/// <summary>The two switches of the gesture view: the first stops it, the second lets it run.</summary>
-	public ConsoleVar 粨裍氓鉌茈士谕煗 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "0");
+	public ConsoleVar 粨裍氓鉌茈士谕煗 = new ConsoleVar("", GameDefinitions.VariableType.Int, "0");
 
-	public ConsoleVar 缪戜嗲癑靎遫弘騅 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "1");
+	public ConsoleVar 缪戜嗲癑靎遫弘騅 = new ConsoleVar("", GameDefinitions.VariableType.Int, "1");
 
 	/// <summary>The language of the texts.</summary>
-	public ConsoleVar 種襌氹萯肯滟璴髇 = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.String, 婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳());
+	public ConsoleVar 種襌氹萯肯滟璴髇 = new ConsoleVar("", GameDefinitions.VariableType.String, 婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳());
 
-	public ConsoleVar GuiScale = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
+	public ConsoleVar GuiScale = new ConsoleVar("", GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, "1");
 
-	public ConsoleVar BarOpacity = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
+	public ConsoleVar BarOpacity = new ConsoleVar("", GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, "1");
 
-	public ConsoleVar DragSpeed = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
+	public ConsoleVar DragSpeed = new ConsoleVar("", GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, "1");
 
-	public ConsoleVar CameraSpeed = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
+	public ConsoleVar CameraSpeed = new ConsoleVar("", GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, "1");
 
-	public ConsoleVar Volume = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
+	public ConsoleVar Volume = new ConsoleVar("", GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, "1");
 
-	public ConsoleVar MusicVolume = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.字鲵唧萺虹牰羝雴, "1");
+	public ConsoleVar MusicVolume = new ConsoleVar("", GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, "1");
 
-	public ConsoleVar Music = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "1");
+	public ConsoleVar Music = new ConsoleVar("", GameDefinitions.VariableType.Int, "1");
 
-	public ConsoleVar Sound = new ConsoleVar("", 蓀蕂煜沪驆疱闬繨.VariableType.Int, "1");
+	public ConsoleVar Sound = new ConsoleVar("", GameDefinitions.VariableType.Int, "1");
 
 	/// <summary>The item shown as chosen among the buttons of group 1018.</summary>
-	public 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 電腃卲綌篫澂敏夸;
+	public GameDefinitions.UiElementId 電腃卲綌篫澂敏夸;
 
 	/// <summary>Line height of the labels the panels and tabs draw.</summary>
 	public float LineHeight = 12f;
@@ -102,12 +102,12 @@ public partial class 繛壉賿嗷霓蹈孆厃
 
 	public bool 緪抱颀邿轷挒抣鍩()
 	{
-		return Music.诐圥覙啔胹滦熛脤();
+		return Music.GetBool();
 	}
 
 	public bool 昆抝靰脓勽蠠冨絳()
 	{
-		return Sound.诐圥覙啔胹滦熛脤();
+		return Sound.GetBool();
 	}
 
 	/// <summary>The name the layout text of a language is stored under.</summary>
@@ -151,6 +151,6 @@ public partial class 繛壉賿嗷霓蹈孆厃
 		{
 			y -= size / 2f;
 		}
-		繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(x, y, text, color);
+		GameGui.Singleton.DrawText(x, y, text, color);
 	}
 }

@@ -22,7 +22,7 @@ public partial class 邭鶴東鋚榫繄弞鏮
 
 	public void 见神鼍欱繝鄱槈报(镳譁扙凖樧槮魬麤 background)
 	{
-		background.隬渶糑锎赪証阾豈(Area, new Color(1f, 1f, 1f, Mathf.PingPong(Phase * 2f, 1f)));
+		background.DrawGradient(Area, new Color(1f, 1f, 1f, Mathf.PingPong(Phase * 2f, 1f)));
 	}
 
 	public static string 泭鏴阯歷硚縯讀棖()

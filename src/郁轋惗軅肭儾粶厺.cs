@@ -5,7 +5,7 @@ using UnityEngine;
 /// Remote images by URL: the first ask sends a texture request through the HTTP queue, the reply fills the cache,
 /// and later asks get the texture (null until it is in, or when the download failed).
 /// </summary>
-public class 郁轋惗軅肭儾粶厺 : 滬陟趁魨磄賳祐鴃
+public class 郁轋惗軅肭儾粶厺 : EventListener
 {
 	public static 郁轋惗軅肭儾粶厺 队挿譬堵鬝溬鰚贱 = new 郁轋惗軅肭儾粶厺();
 
@@ -22,7 +22,7 @@ public class 郁轋惗軅肭儾粶厺 : 滬陟趁魨磄賳祐鴃
 		}
 		if (!pending.ContainsValue(url))
 		{
-			pending[拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼.SendTextureRequest(this, url, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖)] = url;
+			pending[HttpRequestQueue.SharedQueue.SendTextureRequest(this, url, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)] = url;
 		}
 		return null;
 	}
@@ -30,14 +30,14 @@ public class 郁轋惗軅肭儾粶厺 : 滬陟趁魨磄賳祐鴃
 	/// <summary>
 	/// Stores the downloaded texture under its URL; a failed download stores null, so it is not asked again.
 	/// </summary>
-	public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 eventType, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 kind = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
+	public override int HandleEvent(播坫匟栚晷雷瘁夵 eventType, GameDefinitions.EventChannel kind = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
 	{
-		痎獀鑳螕昂縍哣新 request = ((撑烔厇蹟摛溩媯殓)data).秷蟖绣諂閺魓軲獹;
+		WebRequestHandle request = ((撑烔厇蹟摛溩媯殓)data).秷蟖绣諂閺魓軲獹;
 		string url;
 		if (pending.TryGetValue(request.Id, out url))
 		{
 			pending.Remove(request.Id);
-			textures[url] = eventType == 播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱 && request.璥窭戜羞鲘槩鏔殿() == null ? request.GetTexture() : null;
+			textures[url] = eventType == 播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱 && request.GetError() == null ? request.GetTexture() : null;
 		}
 		return 0;
 	}
@@ -60,6 +60,6 @@ public class 郁轋惗軅肭儾粶厺 : 滬陟趁魨磄賳祐鴃
 	public static void 抂鰵温瘦闈鏠疐栵(string id, Rect rect, Texture2D placeholder, Color color)
 	{
 		Texture2D texture = 队挿譬堵鬝溬鰚贱.桜藎担墆驥祠富崿(id);
-		皤衹禁嘙蛌埔逭栽.鵔耦荇嚬礧螦鐋銅(rect, null, texture != null ? texture : placeholder, color);
+		UiCamera.鵔耦荇嚬礧螦鐋銅(rect, null, texture != null ? texture : placeholder, color);
 	}
 }

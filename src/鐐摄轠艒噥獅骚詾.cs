@@ -52,7 +52,7 @@ public static partial class 鐐摄轠艒噥獅骚詾
     }
 
     /// <summary>Takes the address of a picture to show (the store entry's icon and screenshots) and its title.</summary>
-    public static void 匂譀擀霙租燉盎鲐(string text, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 channel, string title)
+    public static void 匂譀擀霙租燉盎鲐(string text, GameDefinitions.EventChannel channel, string title)
     {
         鱯鏋缊蜲韽荤嗑嫟 = text;
         縂搙揼錣懓磈濸絹 = title;
@@ -74,7 +74,7 @@ public static partial class 鐐摄轠艒噥獅骚詾
     }
 
     /// <summary>Hands workers to the job of the given name.</summary>
-    public static void 鴮裔檋邧煍襽毃呼(string job, List<蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝> workers)
+    public static void 鴮裔檋邧煍襽毃呼(string job, List<GameDefinitions.茏歉狔夷嚩偰浌秝> workers)
     {
         Debug.Log(job + " " + workers.Count);
     }

@@ -31,7 +31,7 @@ namespace Start
             app.鲣矠芢鍁勄綋荪矚 = Atlas();
             if (args.Length > 0 && int.TryParse(args[0], out int state))
             {
-                app.沠麢匉忽驠幬缏绦 = (蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)state;
+                app.沠麢匉忽驠幬缏绦 = (GameDefinitions.皰雃帿蹱嵊婿奭曨)state;
             }
             holder.AddComponent<AppHud>();
         }
@@ -50,7 +50,7 @@ namespace Start
 
         void LateUpdate()
         {
-            int now = (int)簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.嗍焠闶粂暥蚒炟毆();
+            int now = (int)簖袪偠粿遖壞哥県.AppInstance.嗍焠闶粂暥蚒炟毆();
             if (now != shown) EngineHost.Print("app", "state " + now);
             shown = now;
         }

@@ -1,5 +1,5 @@
 // The game scene's controller part: the viewer camera (邍賱硥鉪肊铌砥穨, Bullet2Particle, with its two lights) and the game
-// controller 凶淬捄尥檞偑襱臈 on its object, holding a model of a few parts (a body with a door and its hinge, a wheel) and
+// controller MainGameController on its object, holding a model of a few parts (a body with a door and its hinge, a wheel) and
 // the texture-scroll effect's renderer. The viewer camera's Update runs the controller's tick each frame. When the
 // input ends, the camera's place, its main light and the controller's time, clicks and selected part are printed.
 using UnityEngine;
@@ -15,7 +15,7 @@ namespace Start
         }
 
         /// <summary>The controller of the scene last built.</summary>
-        public static 凶淬捄尥檞偑襱臈 Controller;
+        public static MainGameController Controller;
 
         public static void Build(string[] args)
         {
@@ -28,7 +28,7 @@ namespace Start
             view.摵衤邈鎰莮怑絈灃 = new GameObject("FillLight").AddComponent<Light>();
 
             GameObject model = new GameObject("Controller");
-            凶淬捄尥檞偑襱臈 controller = model.AddComponent<凶淬捄尥檞偑襱臈>();
+            MainGameController controller = model.AddComponent<MainGameController>();
             Controller = controller;
             GameObject body = Part("Body", model.transform, 1, new Vector3(0f, 0.5f, 0f), new Vector3(4f, 1f, 2f));
             GameObject door = Part("Door", body.transform, 2, new Vector3(1f, 0.5f, 1f), new Vector3(1f, 1f, 0.1f));
@@ -43,8 +43,8 @@ namespace Start
             {
                 EngineHost.Print("view", string.Format("camera {0} looking {1}, main light {2} {3} x{4}", viewer.transform.position,
                     viewer.transform.rotation.eulerAngles, view.mainLight.transform.position, view.mainLight.color, view.mainLight.intensity));
-                EngineHost.Print("ctl", string.Format("time {0:0.00} s, clicks {1}, selected {2}", controller.弖壨溭鳆鈬毤焒蘨,
-                    controller.桦禽凌筬篫莌爓旺.钛彈鐁竏莕僘藊緔(), controller.狌赑偀挰飚齺槤呞 != null ? controller.狌赑偀挰飚齺槤呞.name : "none"));
+                EngineHost.Print("ctl", string.Format("time {0:0.00} s, clicks {1}, selected {2}", controller.playTime,
+                    controller.桦禽凌筬篫莌爓旺.GetIntValue(), controller.selectedObject != null ? controller.selectedObject.name : "none"));
             };
         }
 

@@ -1,4 +1,4 @@
-// The UI's part of the game scene: the UI camera (皤衹禁嘙蛌埔逭栽 on a Camera object), the UI manager (繂瞁夎躖粢閁昃鳳)
+// The UI's part of the game scene: the UI camera (UiCamera on a Camera object), the UI manager (GameGui)
 // and the WOG object, built as the scene file would hold them; the UI's display prints the focused element and its text.
 using UnityEngine;
 
@@ -13,7 +13,7 @@ namespace Start
         }
 
         /// <summary>The UI manager of the scene last built.</summary>
-        public static 繂瞁夎躖粢閁昃鳳 Manager;
+        public static GameGui Manager;
 
         public static void Build()
         {
@@ -26,9 +26,9 @@ namespace Start
             GameObject cameraObject = new GameObject("UICamera");
             Camera camera = cameraObject.AddComponent<Camera>();
             camera.orthographic = true;
-            cameraObject.AddComponent<皤衹禁嘙蛌埔逭栽>();
+            cameraObject.AddComponent<UiCamera>();
             GameObject ui = new GameObject("UI");
-            Manager = ui.AddComponent<繂瞁夎躖粢閁昃鳳>();
+            Manager = ui.AddComponent<GameGui>();
             ui.AddComponent<UiHud>();
         }
     }
@@ -41,8 +41,8 @@ namespace Start
 
         void LateUpdate()
         {
-            嘡趟辋钩紐臫蔓蓙 field = GameUi.Manager.踦墥媣子陝锎揣怪;
-            string now = field == null ? "" : (int)field.琥沓摶狧粓鍨犘簠 + " '" + field.缩賂壞哑貏遥藩斍 + "'";
+            嘡趟辋钩紐臫蔓蓙 field = GameUi.Manager.focusElement;
+            string now = field == null ? "" : (int)field.琥沓摶狧粓鍨犘簠 + " '" + field.controlText + "'";
             if (now != shown) EngineHost.Print("focus", now == "" ? "none" : now);
             shown = now;
         }

@@ -52,7 +52,7 @@ public class AppSceneTests
         EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
         Program.Scenes["game"](new string[0]);
         EngineHost.Frames(frames);
-        return 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
+        return 簖袪偠粿遖壞哥県.AppInstance;
     }
 
     [Fact]
@@ -60,17 +60,17 @@ public class AppSceneTests
     {
         簖袪偠粿遖壞哥県 app = StartGame(1);
         Assert.NotNull(app.跰夡瘡飶衹霆奠胋);
-        Assert.Equal(default(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨), app.嗍焠闶粂暥蚒炟毆());
-        Assert.True(app.樍瀟徃笸鸑鐑辘鵟(default(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨)));
+        Assert.Equal(default(GameDefinitions.皰雃帿蹱嵊婿奭曨), app.嗍焠闶粂暥蚒炟毆());
+        Assert.True(app.HasBeenInState(default(GameDefinitions.皰雃帿蹱嵊婿奭曨)));
 
         // The delayed switch the reset sequence uses: 1002 ms, then the previous state is the one it left.
-        app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, "");
-        app.卶涏峝萬欯鴠霭濄(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, 1002);
+        app.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, "");
+        app.卶涏峝萬欯鴠霭濄(GameDefinitions.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, 1002);
         EngineHost.Frames(49);
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
         EngineHost.Frames(3);
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, app.嗍焠闶粂暥蚒炟毆());
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.燴矔窭怞涪墄譼郜());
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.燴矔窭怞涪墄譼郜());
     }
 
     static void Press(params string[] keys)
@@ -85,46 +85,46 @@ public class AppSceneTests
     public void FirstDialogIsAnsweredByAClickAndTheNextOnesByEnterAndEscape()
     {
         StartGame(0);
-        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        GameGui ui = GameGui.Singleton;
         // Dialogs show at their place at once (no slide-in, which runs on the wall clock).
         ui.唲衃岵煁猬詤篬滴 = false;
         EngineHost.Frames(2);
-        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
-        uint first = ui.徿辧鳅褨窯鶛碝莔();
-        Assert.NotEqual(0, ui.瑮桶娿辀莘岘蝩漬(first));
+        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.AppInstance;
+        uint first = ui.GetCurrentGroup();
+        Assert.NotEqual(0, ui.CountGroupElements(first));
         // Its one answer is at the middle of the screen, the UI point (320, 224): the pixel (640, 272) at scale 2.
         Input.mousePosition = new Vector3(640f, 272f, 0f);
         EngineHost.Frame();
         Press("mouse0");
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.鼠岬竔鏜魏鯼砡恾, app.嗍焠闶粂暥蚒炟毆());
-        Assert.Equal(0, ui.瑮桶娿辀莘岘蝩漬(first));
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.鼠岬竔鏜魏鯼砡恾, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(0, ui.CountGroupElements(first));
         // The frame after a dialog opens takes no input.
         EngineHost.Frame();
         // The next dialog's answer is its default and its cancel answer: Enter takes it, and Escape the one after.
         Press("Return");
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.盛薣靫跳鷨儕緮稅, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.盛薣靫跳鷨儕緮稅, app.嗍焠闶粂暥蚒炟毆());
         EngineHost.Frame();
         Press("Escape");
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.瘣鐜恔撱碹紇媐煛, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.瘣鐜恔撱碹紇媐煛, app.嗍焠闶粂暥蚒炟毆());
         // A press elsewhere and typing are no answers.
         Input.mousePosition = new Vector3(10f, 10f, 0f);
         Press("mouse0");
         Input.inputString = "x";
         EngineHost.Frame();
         Input.inputString = "";
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.瘣鐜恔撱碹紇媐煛, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.瘣鐜恔撱碹紇媐煛, app.嗍焠闶粂暥蚒炟毆());
     }
 
     [Fact]
     public void TimePlayedSummaryPrintsItsRollAndAsksItsQuestion()
     {
         簖袪偠粿遖壞哥県 app = StartGame(1);
-        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        GameGui ui = GameGui.Singleton;
         StringWriter log = new StringWriter();
         EngineHost.Out = log;
         try
         {
-            app.穗妀僒鱶墣揑烇瑀(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.瘘铌愂檡磮帤榌朋, "");
+            app.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.瘘铌愂檡磮帤榌朋, "");
         }
         finally
         {
@@ -133,7 +133,7 @@ public class AppSceneTests
         // The roll is printed after its (blank) label; the time played goes into a blank template, so the text is
         // empty; the answers are the ones the app builds for it.
         Assert.Matches(@"log    \d+", log.ToString());
-        嘡趟辋钩紐臫蔓蓙[] answers = System.Array.FindAll(ui.涫堖劖貒籱陂員猨(ui.徿辧鳅褨窯鶛碝莔()), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        嘡趟辋钩紐臫蔓蓙[] answers = System.Array.FindAll(ui.涫堖劖貒籱陂員猨(ui.GetCurrentGroup()), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
         Assert.Single(answers);
     }
 
@@ -144,26 +144,26 @@ public class AppSceneTests
         磵熎柢鉜蘋冋耱鏨 entry = new 磵熎柢鉜蘋冋耱鏨();
         entry.哩懩峁檿羣拕襴鸐 = "w";
         entry.稛忲蚐唒蒓蝮瀌絽 = 7;
-        app.驒贶餠垙緘喞巍泀 = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨> { { "w", entry } };
+        app.EntriesByName = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨> { { "w", entry } };
         鏵郞閔筚峱岍泬褱 session = new 鏵郞閔筚峱岍泬褱();
         鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = session;
         try
         {
             // Without flag 32 nothing follows; an unknown entry does nothing.
-            app.饥岼梟摡薻馞撢床(7, "");
-            app.饥岼梟摡薻馞撢床(8, "");
+            app.OpenEntry(7, "");
+            app.OpenEntry(8, "");
             Assert.False(app.跰夡瘡飶衹霆奠胋.shown);
             session.flags = 32u;
-            app.饥岼梟摡薻馞撢床(7, "");
+            app.OpenEntry(7, "");
             Assert.True(app.跰夡瘡飶衹霆奠胋.shown);
             Assert.Equal("w", app.跰夡瘡飶衹霆奠胋.caption);
             Assert.Equal("7", app.跰夡瘡飶衹霆奠胋.text);
             // With 64 as well, the app switches to the reward of the entry the player is on.
             app.遮羜鸯櫮斛鴊嘲徯 = 7;
-            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.浘鼴粞軧廀監憾矀 = 5;
+            GameDefinitions.Defs.浘鼴粞軧廀監憾矀 = 5;
             session.flags = 96u;
-            app.饥岼梟摡薻馞撢床(7, "");
-            Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.躤搻峁齋榶铅讻銳, app.嗍焠闶粂暥蚒炟毆());
+            app.OpenEntry(7, "");
+            Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.躤搻峁齋榶铅讻銳, app.嗍焠闶粂暥蚒炟毆());
         }
         finally
         {
@@ -175,14 +175,14 @@ public class AppSceneTests
     public void WriteGenomeTakesItsRequestAndShowsItsResult()
     {
         簖袪偠粿遖壞哥県 app = StartGame(1);
-        蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨 before = app.嗍焠闶粂暥蚒炟毆();
+        GameDefinitions.皰雃帿蹱嵊婿奭曨 before = app.嗍焠闶粂暥蚒炟毆();
         // A request of no genes and no groups stops with its error.
         app.HandleWriteGenome(new ConfigTable());
         Assert.Equal(before, app.嗍焠闶粂暥蚒炟毆());
         // Every request key is blank, so one value answers them all: group list, gene count and gene type "X".
         app.HandleWriteGenome(new ConfigTable(new[] { "" }, new[] { "X" }));
         Assert.Equal(NervousSystem.WriteGenomeResult.Rejected, app.讠歰蜹蜿郸籞揓跊);
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, app.嗍焠闶粂暥蚒炟毆());
         NervousSystem.NeuronGroup group = new NervousSystem.NeuronGroup(1u, "X", "x");
         NervousSystem.groups.Add(group);
         try
@@ -213,14 +213,14 @@ public class AppSceneTests
         磵熎柢鉜蘋冋耱鏨 near = Entry(2.25f, 3.5f, true);
         磵熎柢鉜蘋冋耱鏨 other = Entry(2.125f, 3.125f, true);
         磵熎柢鉜蘋冋耱鏨 off = Entry(2f, 3f, false);
-        app.驒贶餠垙緘喞巍泀 = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨> { { "a", near }, { "b", other }, { "c", off } };
-        Assert.Same(near, app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, null, true));
+        app.EntriesByName = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨> { { "a", near }, { "b", other }, { "c", off } };
+        Assert.Same(near, app.FindEntryAt(2.2f, 3.2f, null, true));
         // The excluded entry is skipped by reference; the next one in range is found.
-        Assert.Same(other, app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, near, true));
-        Assert.Same(off, app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, null, false));
+        Assert.Same(other, app.FindEntryAt(2.2f, 3.2f, near, true));
+        Assert.Same(off, app.FindEntryAt(2.2f, 3.2f, null, false));
         // Exactly half a cell away is outside.
-        Assert.Null(app.衎雡沦壪煫翱鞍譛(2.75f, 3.5f, null, true));
-        Assert.Null(app.衎雡沦壪煫翱鞍譛(2.2f, 3.2f, off, false));
+        Assert.Null(app.FindEntryAt(2.75f, 3.5f, null, true));
+        Assert.Null(app.FindEntryAt(2.2f, 3.2f, off, false));
     }
 }
 
@@ -231,45 +231,45 @@ public class StateHandlerTests
     public void LeavingTheScreenClearsTheUiAndSwitchesTheApp()
     {
         AppSceneTests.StartGame(1);
-        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
-        ui.嶠睄蕷騦噞刑沈截(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.卸倛姓峬坭膟婚娙, 0, 0, 10, 10, "");
-        Assert.NotEmpty(ui.挥棊徇贂墺詸錟艴);
+        GameGui ui = GameGui.Singleton;
+        ui.AddButton(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 10, 10, "");
+        Assert.NotEmpty(ui.uiElements);
         StateHandler.IsPending = true;
         new StateHandler().凾糂顋駶递盌倦捨();
-        Assert.Empty(ui.挥棊徇贂墺詸錟艴);
+        Assert.Empty(ui.uiElements);
         Assert.False(StateHandler.IsPending);
-        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻;
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
-        Assert.Equal(蓀蕂煜沪驆疱闬繨.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.燴矔窭怞涪墄譼郜());
+        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.AppInstance;
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.燴矔窭怞涪墄譼郜());
     }
 
     [Fact]
     public void WaitBoxShowsOneBoxAtATimeAndIsDismissed()
     {
         AppSceneTests.StartGame(1);
-        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        GameGui ui = GameGui.Singleton;
         ui.軛唕員蹙朙鋥撦锵();
-        ui.槱巨嫈鲗恻矢邟鴡("", false);
-        int shown = ui.挥棊徇贂墺詸錟艴.Count;
+        ui.ShowWaitBox("", false);
+        int shown = ui.uiElements.Count;
         Assert.True(shown >= 2);
         // A second box replaces the first rather than stacking on it.
-        ui.槱巨嫈鲗恻矢邟鴡("", false);
-        Assert.Equal(shown, ui.挥棊徇贂墺詸錟艴.Count);
-        ui.迊粡鉴圗蔿晹蹇曒();
-        Assert.Empty(ui.挥棊徇贂墺詸錟艴);
+        ui.ShowWaitBox("", false);
+        Assert.Equal(shown, ui.uiElements.Count);
+        ui.HideWaitBox();
+        Assert.Empty(ui.uiElements);
     }
 
     [Fact]
     public void PromptBoxOpensOnceAndThenOnlyChangesItsTexts()
     {
         AppSceneTests.StartGame(1);
-        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        GameGui ui = GameGui.Singleton;
         ui.軛唕員蹙朙鋥撦锵();
-        ui.锲腭豾猃麉瑾鵓圚("");
-        int shown = ui.挥棊徇贂墺詸錟艴.Count;
+        ui.ShowMessageBox("");
+        int shown = ui.uiElements.Count;
         Assert.True(shown >= 5);
-        ui.锲腭豾猃麉瑾鵓圚("", "");
-        Assert.Equal(shown, ui.挥棊徇贂墺詸錟艴.Count);
+        ui.ShowMessageBox("", "");
+        Assert.Equal(shown, ui.uiElements.Count);
     }
 }
 
@@ -277,7 +277,7 @@ public class StateHandlerTests
 public class ButtonRendererTests
 {
     /// <summary>The quads the renderer adds to a frame's draws (the console's notices left by other tests draw too).</summary>
-    internal static int Draws(嘡趟辋钩紐臫蔓蓙 button, 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state)
+    internal static int Draws(嘡趟辋钩紐臫蔓蓙 button, GameGui.ControlVisualState state)
     {
         return FrameQuads(() => ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(state, button)) - FrameQuads(() => { });
     }
@@ -298,21 +298,21 @@ public class ButtonRendererTests
     {
         簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         // The manager's fills wait for the UI camera's material; the atlas draws are what is counted here.
-        繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.嶒挀腱寬銠左聼吏 = false;
+        GameGui.Singleton.嶒挀腱寬銠左聼吏 = false;
         app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
-        蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 = new List<蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝> { new 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 { key = "r" } };
-        嘡趟辋钩紐臫蔓蓙 slot = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)162, 10, 10, 40, 40, "", 0, 0u);
+        GameDefinitions.Defs.瞱瞪繠墯沲让捖鶡 = new List<GameDefinitions.茏歉狔夷嚩偰浌秝> { new GameDefinitions.茏歉狔夷嚩偰浌秝 { key = "r" } };
+        嘡趟辋钩紐臫蔓蓙 slot = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), (GameDefinitions.UiElementId)162, 10, 10, 40, 40, "", 0, 0u);
         // An item slot shows its item's picture besides its separator.
-        Assert.Equal(1, Draws(slot, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
-        app.瞙閉酒観狒幅銐轱[0] = new 簖袪偠粿遖壞哥県.ItemSlot { 阗垩馭羘橭鯃碐籍 = "r" };
-        Assert.Equal(2, Draws(slot, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        Assert.Equal(1, Draws(slot, default(GameGui.ControlVisualState)));
+        app.ItemSlots[0] = new 簖袪偠粿遖壞哥県.ItemSlot { ResourceKey = "r" };
+        Assert.Equal(2, Draws(slot, default(GameGui.ControlVisualState)));
         // A swapped tab shows the icon once the counter passes 200.
-        嘡趟辋钩紐臫蔓蓙 tab = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
-        tab.奂麺嬈傚姡黛嫞褫 = 4u;
+        嘡趟辋钩紐臫蔓蓙 tab = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
+        tab.skinFlags = 4u;
         鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 200;
-        Assert.Equal(1, Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        Assert.Equal(1, Draws(tab, default(GameGui.ControlVisualState)));
         鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 201;
-        Assert.Equal(2, Draws(tab, default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)));
+        Assert.Equal(2, Draws(tab, default(GameGui.ControlVisualState)));
     }
 }
 

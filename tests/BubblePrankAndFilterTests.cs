@@ -31,8 +31,8 @@ public class BubblePrankAndFilterTests
 
     static int LastCode()
     {
-        FieldInfo codes = typeof(蝠砌兙际勺鳉崰癐).GetField("recentCodes", BindingFlags.NonPublic | BindingFlags.Static);
-        FieldInfo next = typeof(蝠砌兙际勺鳉崰癐).GetField("nextCodeIndex", BindingFlags.NonPublic | BindingFlags.Static);
+        FieldInfo codes = typeof(GameLog).GetField("recentCodes", BindingFlags.NonPublic | BindingFlags.Static);
+        FieldInfo next = typeof(GameLog).GetField("nextCodeIndex", BindingFlags.NonPublic | BindingFlags.Static);
         int index = ((int)next.GetValue(null) + 9) % 10;
         return ((int[])codes.GetValue(null))[index];
     }
@@ -49,16 +49,16 @@ public class BubblePrankAndFilterTests
         Assert.Equal(15936, LastCode());
     }
 
-    class Filter : 滬陟趁魨磄賳祐鴃
+    class Filter : EventListener
     {
         public readonly List<string> Calls = new List<string>();
 
-        public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry command, string[] arguments)
+        public override void ExecuteCommand(DeveloperConsole.CommandEntry command, string[] arguments)
         {
             Calls.Add(command.Id + " " + arguments.Length);
         }
 
-        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Calls.Add(target + " " + amount);
             return amount + 1;
@@ -71,10 +71,10 @@ public class BubblePrankAndFilterTests
         Filter filter = new Filter();
         FiltersExecuter.Instance.filters.Add(filter);
         ExecuterFilterPlugin plugin = new ExecuterFilterPlugin();
-        plugin.ExecuteCommand(new 壆廒葕彻馑漳搛劔.CommandEntry("", plugin, 蓀蕂煜沪驆疱闬繨.CommandId.Help), new string[2]);
-        Assert.Equal(4, plugin.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, null, 3));
+        plugin.ExecuteCommand(new DeveloperConsole.CommandEntry("", plugin, GameDefinitions.CommandId.Help), new string[2]);
+        Assert.Equal(4, plugin.HandleEvent(播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 3));
         FiltersExecuter.Instance.filters.Remove(filter);
-        Assert.Equal(0, plugin.潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖));
+        Assert.Equal(0, plugin.HandleEvent(播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖));
         Assert.Equal(new[] { "Help 2", "阳唡貽綍栭槦涷鲖 3" }, filter.Calls);
     }
 }

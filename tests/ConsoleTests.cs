@@ -4,9 +4,9 @@ using System.IO;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
-using Id = 蓀蕂煜沪驆疱闬繨.CommandId;
+using Id = GameDefinitions.CommandId;
 
-// The console 壆廒葕彻馑漳搛劔 as the game scene has it (start/GameUi.cs: it lays out and draws its lines through the UI
+// The console DeveloperConsole as the game scene has it (start/GameUi.cs: it lays out and draws its lines through the UI
 // manager and the UI camera; the manager's Update runs its Update): its config reader, typed lines, log, variables
 // and commands. Its own command names are hidden strings, so blank: a command is run as its dispatch runs it, its
 // entry handing the arguments to the console. Typed lines reach commands registered under names of their own.
@@ -14,16 +14,16 @@ using Id = 蓀蕂煜沪驆疱闬繨.CommandId;
 public class ConsoleTests
 {
     /// <summary>Records the lines its commands get and the events it is handed.</summary>
-    class Recorder : 滬陟趁魨磄賳祐鴃
+    class Recorder : EventListener
     {
         public List<string> Calls = new List<string>();
 
-        public override void ExecuteCommand(壆廒葕彻馑漳搛劔.CommandEntry entry, string[] args)
+        public override void ExecuteCommand(DeveloperConsole.CommandEntry entry, string[] args)
         {
             Calls.Add(string.Join(" ", args));
         }
 
-        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Calls.Add(target.ToString());
             return 0;
@@ -35,19 +35,19 @@ public class ConsoleTests
     static Recorder Register()
     {
         Recorder recorder = new Recorder();
-        壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦("tstrun", recorder, Id.Auto);
-        壆廒葕彻馑漳搛劔.薀弽貗欇厚徃锃駦("tst:ns", recorder, Id.Auto);
+        DeveloperConsole.AddCommandHandler("tstrun", recorder, Id.Auto);
+        DeveloperConsole.AddCommandHandler("tst:ns", recorder, Id.Auto);
         return recorder;
     }
 
-    static 壆廒葕彻馑漳搛劔 Console { get { return 壆廒葕彻馑漳搛劔.Instance; } }
+    static DeveloperConsole Console { get { return DeveloperConsole.Instance; } }
 
     static void Scene()
     {
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "console-tests"));
         Start.GameUi.Build();
         EngineHost.Frame();
-        壆廒葕彻馑漳搛劔.Hide();
+        DeveloperConsole.Hide();
         Named.Calls.Clear();
     }
 
@@ -71,7 +71,7 @@ public class ConsoleTests
 
     static T Field<T>(string name)
     {
-        return (T)typeof(壆廒葕彻馑漳搛劔).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Console);
+        return (T)typeof(DeveloperConsole).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Console);
     }
 
     /// <summary>Runs a console command as its dispatch does: the entry's handler gets the arguments, the command word first.</summary>
@@ -80,7 +80,7 @@ public class ConsoleTests
         string[] line = new string[args.Length + 1];
         line[0] = "";
         args.CopyTo(line, 1);
-        壆廒葕彻馑漳搛劔.CommandEntry entry = new 壆廒葕彻馑漳搛劔.CommandEntry("", Console, id);
+        DeveloperConsole.CommandEntry entry = new DeveloperConsole.CommandEntry("", Console, id);
         entry.Handler.ExecuteCommand(entry, line);
     }
 
@@ -126,11 +126,11 @@ public class ConsoleTests
     public void BackQuoteShowsItsPanelWhereATypedLineRunsAndIsRecalledFromTheHistory()
     {
         Scene();
-        for (int i = 0; i < 20; i++) 壆廒葕彻馑漳搛劔.Print("filler " + i);
+        for (int i = 0; i < 20; i++) DeveloperConsole.Print("filler " + i);
         Assert.DoesNotContain("gl triangles", Frames("\n"));
         // The toggle key shows it; its panel then draws the log, the prompt and the scrollbar's two arrows.
         Assert.Contains("gl triangles 2", Frames("BackQuote\n"));
-        Assert.True(壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃());
+        Assert.True(DeveloperConsole.IsConsoleVisible());
         Frames("type tstrun\nReturn\ntype nosuch x\nReturn\n");
         Assert.Equal(new[] { "tstrun" }, Named.Calls);
         // An unknown name is reported (its texts around the name are blank) and goes to the history as typed.
@@ -143,9 +143,9 @@ public class ConsoleTests
         Assert.Equal(4, Named.Calls.Count);
         // The toggle key hides it, and so does Escape (the UI manager's Update hides it); hidden, it takes no line.
         Frames("BackQuote\n");
-        Assert.False(壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃());
+        Assert.False(DeveloperConsole.IsConsoleVisible());
         Frames("type tstrun\nReturn\nBackQuote\n\nEscape\n");
-        Assert.False(壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃());
+        Assert.False(DeveloperConsole.IsConsoleVisible());
         Assert.Equal(4, Named.Calls.Count);
     }
 
@@ -197,26 +197,26 @@ public class ConsoleTests
             Console.LogFilePath = file;
             shared.SetValue("2", false);
             // A leading $ becomes the time since the start (the separator after it is blank).
-            Assert.Equal(new[] { 恬竫吭鮋誘籫聥宵.论啀溽嘯廾悴啰波(Time.realtimeSinceStartup, true) + "x" }, PrintedBy(() => 壆廒葕彻馑漳搛劔.Print("$x")));
+            Assert.Equal(new[] { Util.FormatDuration(Time.realtimeSinceStartup, true) + "x" }, PrintedBy(() => DeveloperConsole.Print("$x")));
             // A text of several lines gives a line each, no more than the cap, then one counting the rest (its text blank).
-            Assert.Equal(new[] { "a", "b", "1" }, PrintedBy(() => 壆廒葕彻馑漳搛劔.Print("a\nb\nc")));
-            Assert.Equal(new[] { "a", "b", "c" }, PrintedBy(() => 壆廒葕彻馑漳搛劔.Print("a\nb\nc", 壆廒葕彻馑漳搛劔.FlagAllLines)));
+            Assert.Equal(new[] { "a", "b", "1" }, PrintedBy(() => DeveloperConsole.Print("a\nb\nc")));
+            Assert.Equal(new[] { "a", "b", "c" }, PrintedBy(() => DeveloperConsole.Print("a\nb\nc", DeveloperConsole.FlagAllLines)));
             Assert.Equal(new[] { "v", "yes" }, PrintedBy(() =>
             {
-                壆廒葕彻馑漳搛劔.PrintVerbose("v");
-                壆廒葕彻馑漳搛劔.Print(false, "no");
-                壆廒葕彻馑漳搛劔.Print(true, "yes");
+                DeveloperConsole.PrintVerbose("v");
+                DeveloperConsole.Print(false, "no");
+                DeveloperConsole.Print(true, "yes");
             }));
-            壆廒葕彻馑漳搛劔.Print("filed while on");
+            DeveloperConsole.Print("filed while on");
             shared.SetValue("0", false);
             Assert.Equal(new[] { "not filed" }, PrintedBy(() =>
             {
-                壆廒葕彻馑漳搛劔.PrintVerbose("v");
-                壆廒葕彻馑漳搛劔.Print(shared, "no");
-                壆廒葕彻馑漳搛劔.Print("not filed");
+                DeveloperConsole.PrintVerbose("v");
+                DeveloperConsole.Print(shared, "no");
+                DeveloperConsole.Print("not filed");
             }));
-            壆廒葕彻馑漳搛劔.Print("filed by its flag", 壆廒葕彻馑漳搛劔.FlagWriteFile);
-            壆廒葕彻馑漳搛劔.WriteToLogFile("written");
+            DeveloperConsole.Print("filed by its flag", DeveloperConsole.FlagWriteFile);
+            DeveloperConsole.WriteToLogFile("written");
         }
         finally
         {
@@ -233,7 +233,7 @@ public class ConsoleTests
     {
         Scene();
         Run(Id.Clear);
-        for (int i = 0; i < 30; i++) 壆廒葕彻馑漳搛劔.Print(i == 5 ? "a Needle" : "row " + i);
+        for (int i = 0; i < 30; i++) DeveloperConsole.Print(i == 5 ? "a Needle" : "row " + i);
         // 15 lines fit the panel (75% of the 360-point-high UI, 18 points a line): the hit at line 5 of 30 comes to the
         // panel's middle, 30 - 5 - 7 lines up from the newest.
         Run(Id.Find, "needle");
@@ -252,23 +252,23 @@ public class ConsoleTests
     public void NotificationsPopUpWhileItIsHiddenAndWatchesCountTheirUpdatesTillDrawn()
     {
         Scene();
-        壆廒葕彻馑漳搛劔.Show();
-        壆廒葕彻馑漳搛劔.Hide();
+        DeveloperConsole.Show();
+        DeveloperConsole.Hide();
         IList notifications = Field<IList>("notifications");
         Assert.Equal(new[] { "ab" }, PrintedBy(() => Run(Id.Notify, "a", "b"))); // the separator is blank
-        壆廒葕彻馑漳搛劔.Announce("c");
-        Assert.Empty(PrintedBy(() => 壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊("quiet", false)));
-        壆廒葕彻馑漳搛劔.桾祮峿眾洩蛎诈撊(Console.DebugMode, "below its level", 1000);
+        DeveloperConsole.Announce("c");
+        Assert.Empty(PrintedBy(() => DeveloperConsole.PrintNotification("quiet", false)));
+        DeveloperConsole.PrintNotification(Console.DebugMode, "below its level", 1000);
         Assert.Equal(3, notifications.Count);
         Assert.Contains("gl quads", Frames("\n"));
-        壆廒葕彻馑漳搛劔.Show();
-        壆廒葕彻馑漳搛劔.Announce("d");
+        DeveloperConsole.Show();
+        DeveloperConsole.Announce("d");
         Assert.Empty(notifications);
-        壆廒葕彻馑漳搛劔.Hide();
+        DeveloperConsole.Hide();
 
         // A watch is printed when it is added; each update counts until the next draw.
-        Assert.Equal(new[] { "w1" }, PrintedBy(() => 壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("tst", "w1")));
-        Assert.Empty(PrintedBy(() => 壆廒葕彻馑漳搛劔.歷惑泂梇酇氫岮苴("tst", "w2")));
+        Assert.Equal(new[] { "w1" }, PrintedBy(() => DeveloperConsole.ShowWatch("tst", "w1")));
+        Assert.Empty(PrintedBy(() => DeveloperConsole.ShowWatch("tst", "w2")));
         IDictionary watches = Field<IDictionary>("watches");
         object watch = watches["tst"];
         Assert.Equal(("w2", 2u), ((string)watch.GetType().GetField("Text").GetValue(watch), (uint)watch.GetType().GetField("Count").GetValue(watch)));
@@ -286,7 +286,7 @@ public class ConsoleTests
         try
         {
             // The mode is kept under the command's name, blank.
-            Assert.Equal(1, 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠("", 0));
+            Assert.Equal(1, Util.碾綃焐琡翃籍角繠("", 0));
             Console.Fps = new FpsCounter(); // the scene's time starts again at 0
             Frames("wait 30\n");
             Assert.Equal("50", Console.Fps.Text); // 25 frames of 0.02 s
@@ -302,19 +302,19 @@ public class ConsoleTests
     public void VariablesAreCreatedFoundSetListedLockedSavedAndLoadedAgain()
     {
         Scene();
-        ConsoleVar count = 壆廒葕彻馑漳搛劔.AddInt("tst_n", "3");
+        ConsoleVar count = DeveloperConsole.AddInt("tst_n", "3");
         try
         {
-            Assert.Same(count, 壆廒葕彻馑漳搛劔.GetVar("tst_n"));
-            Assert.Same(count, 壆廒葕彻馑漳搛劔.AddFloat("tst_n", "1")); // an existing one is kept, its type reported
+            Assert.Same(count, DeveloperConsole.GetVar("tst_n"));
+            Assert.Same(count, DeveloperConsole.AddFloat("tst_n", "1")); // an existing one is kept, its type reported
             Run(Id.Set, "tst_n", "9");
             Assert.Equal(9, count.GetInt());
-            Assert.Equal("9", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮("tst_n", ""));
+            Assert.Equal("9", Util.GetStoredValue("tst_n", ""));
             Assert.Equal(new[] { count.Describe() }, PrintedBy(() => Run(Id.Set, "tst_n")));
             Assert.Equal(new[] { "nope" }, PrintedBy(() => Run(Id.Set, "nope", "1")));
             // A new variable of a saved name takes the saved value.
             Console.Vars.Remove("tst_n");
-            count = 壆廒葕彻馑漳搛劔.AddInt("tst_n", "3");
+            count = DeveloperConsole.AddInt("tst_n", "3");
             Assert.Equal(9, count.GetInt());
             // Listing numbers the variables of a prefix; set takes a number for its variable.
             Assert.Equal(new[] { "1" + count.Describe() }, PrintedBy(() => Run(Id.ListVars, "tst_")));
@@ -330,7 +330,7 @@ public class ConsoleTests
             // createvar names its type by a word; every type word is blank, so a blank word makes a Bool and any other
             // word is unknown.
             Run(Id.CreateVar, "tst_b", "", "1");
-            Assert.Equal(蓀蕂煜沪驆疱闬繨.VariableType.Bool, 壆廒葕彻馑漳搛劔.GetVar("tst_b").GetVarType());
+            Assert.Equal(GameDefinitions.VariableType.Bool, DeveloperConsole.GetVar("tst_b").GetVarType());
             Assert.Equal(new[] { "int" }, PrintedBy(() => Run(Id.CreateVar, "tst_c", "int", "1")));
         }
         finally
@@ -344,15 +344,15 @@ public class ConsoleTests
     public void AKeyRepeatsOnlyWhileTheConsoleIsHidden()
     {
         Scene();
-        float delay = 蓀蕂煜沪驆疱闬繨.宷要潋鱇皚氱毋绯;
-        蓀蕂煜沪驆疱闬繨.宷要潋鱇皚氱毋绯 = 1000f; // the first repeat's delay, set by nothing in the first commit
+        float delay = GameDefinitions.宷要潋鱇皚氱毋绯;
+        GameDefinitions.宷要潋鱇皚氱毋绯 = 1000f; // the first repeat's delay, set by nothing in the first commit
         KeyRepeater repeat = new KeyRepeater(KeyCode.A);
         Input.Hold(new[] { "A" });
         try
         {
-            壆廒葕彻馑漳搛劔.Show();
+            DeveloperConsole.Show();
             Assert.False(repeat.IsTriggered());
-            壆廒葕彻馑漳搛劔.Hide();
+            DeveloperConsole.Hide();
             Assert.True(repeat.IsTriggered());
             Assert.False(repeat.IsTriggered());
             Input.Hold(new string[0]);
@@ -363,7 +363,7 @@ public class ConsoleTests
         finally
         {
             Input.Hold(new string[0]);
-            蓀蕂煜沪驆疱闬繨.宷要潋鱇皚氱毋绯 = delay;
+            GameDefinitions.宷要潋鱇皚氱毋绯 = delay;
         }
     }
 
@@ -383,9 +383,9 @@ public class ConsoleTests
         Assert.Empty(PrintedBy(() => Run(Id.Reserved)));
         Run(Id.Clear);
         Assert.Equal(0, TerminalTests.Printed());
-        壆廒葕彻馑漳搛劔.Show();
+        DeveloperConsole.Show();
         Run(Id.Close);
-        Assert.False(壆廒葕彻馑漳搛劔.魧无鱌匢恸杢铚邃());
+        Assert.False(DeveloperConsole.IsConsoleVisible());
         StringWriter log = new StringWriter();
         EngineHost.Out = log;
         try
@@ -401,9 +401,9 @@ public class ConsoleTests
         Assert.Contains(" url    http://127.0.0.1/", log.ToString());
         // Open asks the UI manager for the named text (no source address is set, so nothing is fetched) and shows the
         // screen handler's default page.
-        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = Named;
+        GameGui.ScreenHandler = Named;
         Run(Id.Open, "page");
-        繂瞁夎躖粢閁昃鳳.凃砟麤娞袪牰眜窇 = null;
+        GameGui.ScreenHandler = null;
         Assert.Equal(new[] { 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳.ToString() }, Named.Calls);
     }
 
@@ -416,15 +416,15 @@ public class ConsoleTests
         try
         {
             // The switches are blank, so only an empty command-line argument would match one.
-            Assert.False(壆廒葕彻馑漳搛劔.IsTestMode());
+            Assert.False(DeveloperConsole.IsTestMode());
             // The debug variable's name is blank, and set reaches it by that name.
             Run(Id.Set, "", "0");
-            Assert.False(壆廒葕彻馑漳搛劔.IsDebug());
+            Assert.False(DeveloperConsole.IsDebug());
             Input.Hold(new[] { "D" });
-            Assert.True(壆廒葕彻馑漳搛劔.IsDebug());
+            Assert.True(DeveloperConsole.IsDebug());
             Input.Hold(new string[0]);
             shared.SetValueIfEditable("1", false);
-            Assert.True(壆廒葕彻馑漳搛劔.IsDebug());
+            Assert.True(DeveloperConsole.IsDebug());
         }
         finally
         {
@@ -449,11 +449,11 @@ public class ConsoleTests
             Assert.Equal(2, PrintedBy(() => Run(Id.Resolution)).Count); // the usage and the window's size
             // The viewport sets the UI camera's pixel rectangle and half its height (whole numbers) as its size.
             Run(Id.Viewport, "640", "481");
-            Camera camera = Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>().GetComponent<Camera>();
+            Camera camera = Object.FindObjectOfType<UiCamera>().GetComponent<Camera>();
             Assert.Equal((new Rect(0, 0, 640, 481), 240f), (camera.pixelRect, camera.orthographicSize));
             Run(Id.UiScale, "1.5");
             Run(Id.PixelScale, "3");
-            Assert.Equal((1.5f, 3f), (皤衹禁嘙蛌埔逭栽.UiScale, 皤衹禁嘙蛌埔逭栽.PixelScale));
+            Assert.Equal((1.5f, 3f), (UiCamera.UiScale, UiCamera.PixelScale));
             Run(Id.FrameRate, "30", "2");
             Assert.Equal((30, 2), (Application.targetFrameRate, QualitySettings.vSyncCount));
             // A switch is on only for the true word, blank.
@@ -465,7 +465,7 @@ public class ConsoleTests
         finally
         {
             Screen.SetResolution(1280, 720, false);
-            皤衹禁嘙蛌埔逭栽.PixelScale = 1f;
+            UiCamera.PixelScale = 1f;
             Application.targetFrameRate = -1;
             QualitySettings.vSyncCount = 1;
         }
@@ -475,7 +475,7 @@ public class ConsoleTests
     public void DebugCommandsSetTheOptionsMaskBitsFeaturesLevelCrosshairTouchPadAndObject()
     {
         Scene();
-        繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        GameGui manager = GameGui.Singleton;
         ConsoleVar shared = Console.CrosshairX;
         string kept = shared.GetValueText();
         try

@@ -9,7 +9,7 @@ using Xunit;
 [Collection("engine")]
 public class ControllerTests
 {
-    class Steps : 擰揑弲炷颛蒳磸忘
+    class Steps : AccessoryBase
     {
         public readonly List<string> Done = new List<string>();
 
@@ -20,10 +20,10 @@ public class ControllerTests
         }
     }
 
-    static 凶淬捄尥檞偑襱臈 Controller()
+    static MainGameController Controller()
     {
         EngineHost.Reset(1, Path.GetTempPath());
-        return new GameObject("controller").AddComponent<凶淬捄尥檞偑襱臈>();
+        return new GameObject("controller").AddComponent<MainGameController>();
     }
 
     static GameObject Part(string name, Transform parent, out 朒詽妞埊绖阝帽翘 part)
@@ -36,7 +36,7 @@ public class ControllerTests
         return g;
     }
 
-    static 凶淬捄尥檞偑襱臈 Scene()
+    static MainGameController Scene()
     {
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "ctl-tests"));
         Start.GameUi.Build();
@@ -45,45 +45,45 @@ public class ControllerTests
         return Start.GameCtl.Controller;
     }
 
-    static 卆鼝宨馬绱鉃廧粳[] Touches(params float[] xy)
+    static TouchSnapshot[] Touches(params float[] xy)
     {
-        var t = new 卆鼝宨馬绱鉃廧粳[xy.Length / 2];
-        for (int i = 0; i < t.Length; i++) t[i] = new 卆鼝宨馬绱鉃廧粳(new Vector2(xy[2 * i], xy[2 * i + 1]));
+        var t = new TouchSnapshot[xy.Length / 2];
+        for (int i = 0; i < t.Length; i++) t[i] = new TouchSnapshot(new Vector2(xy[2 * i], xy[2 * i + 1]));
         return t;
     }
 
     [Fact]
     public void PendingNoticesShowOneButtonPerFlag()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
-        controller.槾綳紁率湑靑鮻劝 = 2u | 4u | 256u; // no one-shot bit: those go to the console (fallback report)
+        MainGameController controller = Scene();
+        controller.pendingNotices = 2u | 4u | 256u; // no one-shot bit: those go to the console (fallback report)
         controller.蕈肀悼鲸疕懼負鳻(1);
-        繂瞁夎躖粢閁昃鳳 ui = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
-        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.薏拳翓葱牰埒笘玿));
-        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.湕库刜秌嗑畊隧礨));
-        Assert.NotNull(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.贊夭阻謒卧兝沺杙));
-        Assert.Null(ui.涵軎煡糀杷擉槊穊(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.骧笓秏髶礈蝷扵躷)); // bit 16 is not set
-        Assert.Equal(262u, controller.槾綳紁率湑靑鮻劝);
+        GameGui ui = GameGui.Singleton;
+        Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿));
+        Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨));
+        Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙));
+        Assert.Null(ui.FindElement(GameDefinitions.UiElementId.骧笓秏髶礈蝷扵躷)); // bit 16 is not set
+        Assert.Equal(262u, controller.pendingNotices);
     }
 
     [Fact]
     public void ATextureSwapsToTheSameKeyOfTheOtherSet()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
+        MainGameController controller = Scene();
         Texture2D plain = new Texture2D(1, 1), worn = new Texture2D(1, 1);
         controller.textureSets[(猇戧饡曖體琾鷗慿)0] = new Dictionary<string, Texture2D> { { "hull", plain } };
         controller.textureSets[(猇戧饡曖體琾鷗慿)1] = new Dictionary<string, Texture2D> { { "hull", worn } };
-        Assert.Same(worn, controller.雬杞垧旅瘪魷焤郋(plain, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
+        Assert.Same(worn, controller.SwapTextureSet(plain, (猇戧饡曖體琾鷗慿)0, (猇戧饡曖體琾鷗慿)1));
     }
 
     [Fact]
     public void BuiltPartsBeyondTheCapAreDroppedSmallestFirst()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
+        MainGameController controller = Scene();
         float[] sizes = { 4f, 2f, 1f, 3f }; // body, door, hinge, wheel
         for (int i = 0; i < sizes.Length; i++)
         {
-            簍缁杵徱諷皓矁餠 part = controller.化瞑鎛岣詑刻玓僎[i];
+            簍缁杵徱諷皓矁餠 part = controller.partInfos[i];
             part.篼嘤庥惫搪襵払敗 = part.鹗染敭咥釉扔鵛湨;
             Vector3[] box = new Vector3[8];
             for (int v = 0; v < 8; v++) box[v] = new Vector3(v & 1, (v >> 1) & 1, (v >> 2) & 1) * sizes[i];
@@ -94,7 +94,7 @@ public class ControllerTests
         簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(2);
         try
         {
-            controller.醕鱿夅污釡澻翔鮬(0, kept, dropped);
+            controller.SelectPartsToKeep(0, kept, dropped);
         }
         finally
         {
@@ -108,9 +108,9 @@ public class ControllerTests
     public void APinchZoomsInAPulseThatSettlesAndTheGridBuilds()
     {
         Scene();
-        鹼莑稝猘倒錻藆紽 view = new 鹼莑稝猘倒錻藆紽(); // as the viewer camera's Start makes it
-        view.睊鶪嬻漙礗斸詣菰(2, Touches(100, 130, 200, 130));
-        Assert.Equal(8u, view.斄悷嬴龘洛螼挈鳾(2, Touches(50, 130, 250, 130)));
+        TouchCameraController view = new TouchCameraController(); // as the viewer camera's Start makes it
+        view.BeginTouches(2, Touches(100, 130, 200, 130));
+        Assert.Equal(8u, view.MoveTouches(2, Touches(50, 130, 250, 130)));
         view.淑歟地憇痃颪瞮昨();
         float first = view.抋葿倐藍債寓購藹();
         view.淑歟地憇痃颪瞮昨();
@@ -119,18 +119,18 @@ public class ControllerTests
         Assert.False(view.襈粻缌飇隒斍崮煕(2)); // the pulse has settled
 
         // The ground grid: a line pair per cell edge each way and a shaded quad; clearing drops them.
-        view.缙黱嵉睎羾嚯粅虉(1f, 4f, 2f, Color.white);
+        view.BuildGroundGrid(1f, 4f, 2f, Color.white);
         Assert.Equal(16, view.憆旾煿媟鏚耾痭紗);
-        Assert.Equal(new Vector3(2f, -0.01f, 1f), view.縪籪假蝢釡慴偒閏[2]);
-        view.庬茬瘆翷釈荽裷妴();
-        Assert.Null(view.徖鉛紏愥嬜籋烆鋫);
+        Assert.Equal(new Vector3(2f, -0.01f, 1f), view.gridQuadVertices[2]);
+        view.ClearGroundGrid();
+        Assert.Null(view.gridLineVertices);
     }
 
     [Fact]
     public void BreakablePartsLookUpFlagAndDamageGroups()
     {
-        凶淬捄尥檞偑襱臈 controller = Controller();
-        Assert.Same(controller, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁);
+        MainGameController controller = Controller();
+        Assert.Same(controller, MainGameController.ActiveController);
         GameObject door = Part("Door", controller.transform, out 朒詽妞埊绖阝帽翘 doorPart);
         Part("door", controller.transform, out 朒詽妞埊绖阝帽翘 secondDoor);
         GameObject hinge = Part("Hinge", door.transform, out 朒詽妞埊绖阝帽翘 hingePart);
@@ -185,31 +185,31 @@ public class ControllerTests
     [Fact]
     public void MarkerListExpiresEnablesAndFollowsATiltedController()
     {
-        凶淬捄尥檞偑襱臈 controller = Controller();
-        顓妙隶枇恑毈嫠玗 list = new 顓妙隶枇恑毈嫠玗();
-        list.禉鐌闝荐襙爖紜馈(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "hint.a", endTime = 1f });
-        list.禉鐌闝荐襙爖紜馈(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "hint.b", endTime = 3f });
+        MainGameController controller = Controller();
+        MarkerList list = new MarkerList();
+        list.AddMarker(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "hint.a", endTime = 1f });
+        list.AddMarker(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "hint.b", endTime = 3f });
         controller.transform.eulerAngles = new Vector3(90f, 0f, 0f);
-        list.禉鐌闝荐襙爖紜馈(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = 3f, 厭溆膭窒蒨窷贑蜓 = Vector3.forward });
-        Assert.Equal(-1f, list.釦饲噜蘜曁堌翶逵("tip").厭溆膭窒蒨窷贑蜓.y, 3);
+        list.AddMarker(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = 3f, 厭溆膭窒蒨窷贑蜓 = Vector3.forward });
+        Assert.Equal(-1f, list.FindMarker("tip").厭溆膭窒蒨窷贑蜓.y, 3);
 
-        list.鷧籾幭黕頌筣藬暎("hint", false);
-        Assert.False(list.髵毕鶲綑鎒豧帟雀("hint").揺绶毃旺罫泼挝陛);
-        Assert.True(list.釦饲噜蘜曁堌翶逵("tip").揺绶毃旺罫泼挝陛);
+        list.EnableMarkersByPrefix("hint", false);
+        Assert.False(list.FindMarkerByPrefix("hint").揺绶毃旺罫泼挝陛);
+        Assert.True(list.FindMarker("tip").揺绶毃旺罫泼挝陛);
 
-        list.圵梣鵎摥唣罺鷅诨(false, 2f);
-        Assert.Equal(3, list.蚦嶭鐏檭畣僤椘轛.Count);
-        list.圵梣鵎摥唣罺鷅诨(true, 2f);
-        Assert.Null(list.釦饲噜蘜曁堌翶逵("hint.a"));
-        Assert.Equal(2, list.蚦嶭鐏檭畣僤椘轛.Count);
-        list.圵梣鵎摥唣罺鷅诨(true, 3f);
-        Assert.Empty(list.蚦嶭鐏檭畣僤椘轛);
+        list.TickMarkers(false, 2f);
+        Assert.Equal(3, list.markerEntries.Count);
+        list.TickMarkers(true, 2f);
+        Assert.Null(list.FindMarker("hint.a"));
+        Assert.Equal(2, list.markerEntries.Count);
+        list.TickMarkers(true, 3f);
+        Assert.Empty(list.markerEntries);
     }
 
     [Fact]
     public void PickFilterOrdersCandidatesAndMapsHitsToOwners()
     {
-        凶淬捄尥檞偑襱臈 controller = Controller();
+        MainGameController controller = Controller();
         GameObject root = new GameObject("wall");
         簍缁杵徱諷皓矁餠 wall = root.AddComponent<簍缁杵徱諷皓矁餠>();
         wall.篼嘤庥惫搪襵払敗 = wall.鹗染敭咥釉扔鵛湨;
@@ -223,7 +223,7 @@ public class ControllerTests
         Assert.False(rule.斁褐瑺搷潘沧笘愹(brick, brick, ref score)); // not built
         Assert.True(rule.斁褐瑺搷潘沧笘愹(root, brick, ref score));
         Assert.Equal(4f, score);
-        controller.狌赑偀挰飚齺槤呞 = root;
+        controller.selectedObject = root;
         Assert.True(rule.斁褐瑺搷潘沧笘愹(root, brick, ref score));
         Assert.Equal(0f, score); // the selected object scores nothing
 
@@ -238,18 +238,18 @@ public class ControllerTests
     [Fact]
     public void TextureScrollRunsInTheRegistryAndHidesWhenDone()
     {
-        凶淬捄尥檞偑襱臈 controller = Controller();
+        MainGameController controller = Controller();
         GameObject water = new GameObject("water");
         controller.顩覔厌姲蒺栖冈泛 = water.AddComponent<MeshRenderer>();
         EntryRegistry.Instance.Clear();
-        EntryRegistry.Instance.Add(new 笺薀暆瑮涱难噹拑(笺薀暆瑮涱难噹拑.鈈甄鴢磞鲩媥脆斚, 2f));
+        EntryRegistry.Instance.Add(new TextureScrollTask(TextureScrollTask.鈈甄鴢磞鲩媥脆斚, 2f));
 
-        controller.弖壨溭鳆鈬毤焒蘨 = 1f;
+        controller.playTime = 1f;
         EntryRegistry.Instance.RemoveFinished();
         Assert.Equal(2.5f, controller.顩覔厌姲蒺栖冈泛.sharedMaterial.mainTextureOffset.x, 3);
         Assert.NotNull(EntryRegistry.Instance.Find(""));
 
-        controller.弖壨溭鳆鈬毤焒蘨 = 2.5f;
+        controller.playTime = 2.5f;
         EntryRegistry.Instance.RemoveFinished();
         Assert.Equal(0f, controller.顩覔厌姲蒺栖冈泛.sharedMaterial.mainTextureOffset.x);
         Assert.False(water.activeSelf);
@@ -334,11 +334,11 @@ public class ControllerTests
         }
         // Every setting shares the blank name, so each may hold what another stored: the drag speed is set here.
         繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.DragSpeed.SetValue("1", false);
-        鹼莑稝猘倒錻藆紽 view = new 鹼莑稝猘倒錻藆紽();
+        TouchCameraController view = new TouchCameraController();
 
         // One finger drags: the view turns, and keeps turning more slowly after the drag, until it stops.
-        view.睊鶪嬻漙礗斸詣菰(1, Touches(100, 100));
-        Assert.Equal(2u, view.斄悷嬴龘洛螼挈鳾(1, Touches(130, 100)));
+        view.BeginTouches(1, Touches(100, 100));
+        Assert.Equal(2u, view.MoveTouches(1, Touches(130, 100)));
         view.淑歟地憇痃颪瞮昨();
         float first = view.yaw;
         view.淑歟地憇痃颪瞮昨();
@@ -349,13 +349,13 @@ public class ControllerTests
         Assert.Equal(settled, view.yaw);
 
         // Two fingers moving together pan the view; a pinch right after that swipe waits half a second.
-        view.睊鶪嬻漙礗斸詣菰(2, Touches(100, 100, 200, 100));
-        Assert.Equal(4u, view.斄悷嬴龘洛螼挈鳾(2, Touches(100, 130, 200, 130)));
+        view.BeginTouches(2, Touches(100, 100, 200, 100));
+        Assert.Equal(4u, view.MoveTouches(2, Touches(100, 130, 200, 130)));
         view.淑歟地憇痃颪瞮昨();
         Assert.NotEqual(0f, view.pivot.y);
-        Assert.Equal(0u, view.斄悷嬴龘洛螼挈鳾(2, Touches(50, 130, 250, 130))); // too soon after the swipe
+        Assert.Equal(0u, view.MoveTouches(2, Touches(50, 130, 250, 130))); // too soon after the swipe
         EngineHost.Frames(30);
-        Assert.Equal(8u, view.斄悷嬴龘洛螼挈鳾(2, Touches(25, 130, 275, 130)));
+        Assert.Equal(8u, view.MoveTouches(2, Touches(25, 130, 275, 130)));
     }
 
     static void Drag(string button, float dx, float dy)
@@ -376,7 +376,7 @@ public class ControllerTests
     {
         Scene();
         繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.DragSpeed.SetValue("1", false); // shares the blank name: set here
-        鹼莑稝猘倒錻藆紽 view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl;
+        TouchCameraController view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl;
         Drag("mouse0", 30f, 0f); // left: one finger, the view turns
         Assert.NotEqual(0f, view.yaw);
         Assert.Equal(Vector3.zero, view.pivot);
@@ -394,7 +394,7 @@ public class ControllerTests
         Assert.True(view.抋葿倐藍債寓購藹() < far);
     }
 
-    static 簍缁杵徱諷皓矁餠 Part(凶淬捄尥檞偑襱臈 controller, string name)
+    static 簍缁杵徱諷皓矁餠 Part(MainGameController controller, string name)
     {
         return controller.GetObjectWithName(name).GetComponent<簍缁杵徱諷皓矁餠>();
     }
@@ -402,14 +402,14 @@ public class ControllerTests
     [Fact]
     public void TheViewerCameraTicksTheControllerEachFrame()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
-        Assert.Same(controller, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁);
-        Assert.Equal(4, controller.化瞑鎛岣詑刻玓僎.Length);
-        float before = controller.弖壨溭鳆鈬毤焒蘨;
-        顓妙隶枇恑毈嫠玗.鞷潼龛幆砒蓙遛蒪.禉鐌闝荐襙爖紜馈(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = before + 0.01f });
+        MainGameController controller = Scene();
+        Assert.Same(controller, MainGameController.ActiveController);
+        Assert.Equal(4, controller.partInfos.Length);
+        float before = controller.playTime;
+        MarkerList.鞷潼龛幆砒蓙遛蒪.AddMarker(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = before + 0.01f });
         EngineHost.Frames(3);
-        Assert.True(controller.弖壨溭鳆鈬毤焒蘨 > before);
-        Assert.Null(顓妙隶枇恑毈嫠玗.鞷潼龛幆砒蓙遛蒪.釦饲噜蘜曁堌翶逵("tip")); // the tick expires the marker list
+        Assert.True(controller.playTime > before);
+        Assert.Null(MarkerList.鞷潼龛幆砒蓙遛蒪.FindMarker("tip")); // the tick expires the marker list
         // The viewer camera places itself and its main light on the orbit around the pivot.
         邍賱硥鉪肊铌砥穨 view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩;
         Assert.Equal(10f, view.transform.position.magnitude, 3);
@@ -424,13 +424,13 @@ public class ControllerTests
         settings.襃羫藙袸巰蹀覇轂.SetValue("2", false);
         Scene();
         邍賱硥鉪肊铌砥穨 view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩;
-        Assert.Equal(恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4285587455U), view.mainLight.color); // no temperature: the fixed colours
-        Assert.Equal(恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4290310143U), view.摵衤邈鎰莮怑絈灃.color);
+        Assert.Equal(Util.UIntToColor(4285587455U), view.mainLight.color); // no temperature: the fixed colours
+        Assert.Equal(Util.UIntToColor(4290310143U), view.摵衤邈鎰莮怑絈灃.color);
         Assert.Equal(0.68f, view.mainLight.intensity, 3);
         Assert.Equal(2f, view.摵衤邈鎰莮怑絈灃.intensity, 3);
 
         settings.棤帟疃蹿鳜盗禿汩.SetValue("1000", false); // 1000 K: red 1, green 0.266, blue 0
-        凶淬捄尥檞偑襱臈.鷉绍罃臬怿樤赿扎();
+        MainGameController.ApplyLightSettings();
         Assert.Equal(0.516f, view.mainLight.color.g, 2); // the main light's green is raised to its root
         Assert.Equal(0.758f, view.摵衤邈鎰莮怑絈灃.color.g, 2); // the fill light is halfway to white
         Assert.Equal(0.5f, view.摵衤邈鎰莮怑絈灃.color.b, 3);
@@ -440,25 +440,25 @@ public class ControllerTests
     [Fact]
     public void RemovingTheSelectedPartRunsItsBarDownThenQueuesTheAllRemovedEvent()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
+        MainGameController controller = Scene();
         簍缁杵徱諷皓矁餠 door = Part(controller, "Door");
         door.鹗染敭咥釉扔鵛湨 = 5f;
         door.篼嘤庥惫搪襵払敗 = 5f;
         door.榔貃碱嵝羏匪褞泙 = 3u;
         controller.搎夊挹必能輘汶璇.SetValue(1); // the model counts one unit to remove
-        controller.狌赑偀挰飚齺槤呞 = door.gameObject;
-        controller.煉噣撠托缾蔐耎镆();
+        controller.selectedObject = door.gameObject;
+        controller.RemoveSelectedPart();
         Assert.Equal(2u, door.榔貃碱嵝羏匪褞泙); // bit 0 cleared
-        Assert.Contains(door, controller.戚訰弼婌爖婿击煻);
+        Assert.Contains(door, controller.runningBars);
         EngineHost.Frame();
         Assert.InRange(door.篼嘤庥惫搪襵払敗, 4f, 4.9f);
         EngineHost.Frames(30);
         Assert.Equal(0f, door.篼嘤庥惫搪襵払敗);
-        Assert.Empty(controller.戚訰弼婌爖婿击煻);
+        Assert.Empty(controller.runningBars);
         // Every part is down: the "all removed" event is queued.
-        Assert.NotNull(controller.FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝));
+        Assert.NotNull(controller.FindBreakObjectByType(GameDefinitions.EventChannel.嵇愠髶汅鯏櫽腁兝));
         EngineHost.Frames(150); // 2.5 s later the event has fired and left the list
-        Assert.Null(controller.FindBreakObjectByType(蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.嵇愠髶汅鯏櫽腁兝));
+        Assert.Null(controller.FindBreakObjectByType(GameDefinitions.EventChannel.嵇愠髶汅鯏櫽腁兝));
     }
 
     static void Click()
@@ -471,44 +471,44 @@ public class ControllerTests
     [Fact]
     public void AStrikeOutsideTheRingsZoneMissesAndInsideItHits()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
-        controller.艦磕衍闞褝臨越愴 = 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽;
+        MainGameController controller = Scene();
+        controller.gameMode = GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽;
         controller.姦埌摺閹増绵賱氖 = new 希睕洮摶畈蜮躲睎();
         簍缁杵徱諷皓矁餠 door = Part(controller, "Door");
         door.鹗染敭咥釉扔鵛湨 = 10f;
         door.篼嘤庥惫搪襵払敗 = 10f; // the zone is 5 +- 1
-        controller.狌赑偀挰飚齺槤呞 = door.gameObject;
-        controller.煉噣撠托缾蔐耎镆();
+        controller.selectedObject = door.gameObject;
+        controller.RemoveSelectedPart();
 
         Click();
-        Assert.Equal(1, controller.裭隮傟壧巓鮎埉袥.钛彈鐁竏莕僘藊緔());
-        Assert.Equal(0.9f, controller.嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿(), 3);
+        Assert.Equal(1, controller.裭隮傟壧巓鮎埉袥.GetIntValue());
+        Assert.Equal(0.9f, controller.gameTimeScale.GetValueAsFloat(), 3);
         float frozen = door.篼嘤庥惫搪襵払敗;
         EngineHost.Frame();
         Assert.Equal(frozen, door.篼嘤庥惫搪襵払敗); // the miss penalty holds the bar
 
         for (int i = 0; i < 300 && door.篼嘤庥惫搪襵払敗 > 5.5f; i++) EngineHost.Frame();
         Click();
-        Assert.Equal(1, controller.湿磗謿懻眛鎍鶪刧.钛彈鐁竏莕僘藊緔());
-        Assert.Equal(3f, controller.嚒吲蹖昮珮枾铔娍.帯焏緼鼏癑酉畋噿(), 3);
+        Assert.Equal(1, controller.湿磗謿懻眛鎍鶪刧.GetIntValue());
+        Assert.Equal(3f, controller.gameTimeScale.GetValueAsFloat(), 3);
     }
 
     [Fact]
     public void PartGroupsTakeTheSameRandomColoursOnEveryRunAndFlaggedPartsTheirParents()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
-        System.Random shared = 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華;
+        MainGameController controller = Scene();
+        System.Random shared = Util.Global.朶哚囹港褤黉憋華;
         朒詽妞埊绖阝帽翘 hinge = controller.GetObjectWithName("Hinge").GetComponent<朒詽妞埊绖阝帽翘>();
         hinge.偂猱叁殟祘姌异擽(1u << 26, true, false, 0);
         controller.InitShinyRainbowWorld();
         Color[] first = System.Array.ConvertAll(controller.meshParts, p => p.娽勩漠葍塃罯籦驿);
         Assert.DoesNotContain(Color.clear, first);
         Assert.Equal(hinge.耨规斘备訮迌捇歐().娽勩漠葍塃罯籦驿, hinge.娽勩漠葍塃罯籦驿);
-        Assert.Same(shared, 恬竫吭鮋誘籫聥宵.麲癳錘淟踸嵸餟钧.朶哚囹港褤黉憋華);
+        Assert.Same(shared, Util.Global.朶哚囹港褤黉憋華);
 
         controller.InitShinyRainbowWorld(); // once only
         foreach (朒詽妞埊绖阝帽翘 part in controller.meshParts) part.娽勩漠葍塃罯籦驿 = Color.clear;
-        controller.忳淎黚講鰔噐碶刅 = false;
+        controller.shinyColorsApplied = false;
         controller.InitShinyRainbowWorld();
         Assert.Equal(first, System.Array.ConvertAll(controller.meshParts, p => p.娽勩漠葍塃罯籦驿));
     }
@@ -516,49 +516,49 @@ public class ControllerTests
     [Fact]
     public void FinishingTheSelectedObjectScoresThirtyUnlessABarRuns()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
-        controller.艦磕衍闞褝臨越愴 = 蓀蕂煜沪驆疱闬繨.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅;
+        MainGameController controller = Scene();
+        controller.gameMode = GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅;
         簍缁杵徱諷皓矁餠 wheel = Part(controller, "Wheel");
-        controller.戚訰弼婌爖婿击煻.Add(wheel);
-        controller.狌赑偀挰飚齺槤呞 = wheel.gameObject;
+        controller.runningBars.Add(wheel);
+        controller.selectedObject = wheel.gameObject;
         Assert.False(controller.E_SuccessFishRegister(false));
-        controller.戚訰弼婌爖婿击煻.Clear();
+        controller.runningBars.Clear();
         double before = controller.豀郞煖絽綂洣嗨戢.GetValue(); // the tick adds the time played to it
         Assert.True(controller.E_SuccessFishRegister(false));
         Assert.Equal(30.0, controller.豀郞煖絽綂洣嗨戢.GetValue() - before, 3);
-        Assert.Equal(1, controller.輮详礽擒榧羘刷關.钛彈鐁竏莕僘藊緔());
-        Assert.Null(controller.狌赑偀挰飚齺槤呞); // handed on and deselected
+        Assert.Equal(1, controller.輮详礽擒榧羘刷關.GetIntValue());
+        Assert.Null(controller.selectedObject); // handed on and deselected
     }
 
     [Fact]
     public void AltClickPicksThePartUnderTheMouseByItsOwner()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
+        MainGameController controller = Scene();
         GameObject door = controller.GetObjectWithName("Door").gameObject;
         Input.mousePosition = Camera.main.WorldToScreenPoint(door.transform.position);
         Input.Hold(new[] { "mouse0" });
         EngineHost.Frame();
         Input.Hold(new string[0]);
         EngineHost.Frame();
-        Assert.Null(controller.狌赑偀挰飚齺槤呞); // without Alt nothing is picked
+        Assert.Null(controller.selectedObject); // without Alt nothing is picked
         Input.Hold(new[] { "mouse0", "LeftAlt" });
         EngineHost.Frame();
         Input.Hold(new[] { "LeftAlt" });
         EngineHost.Frame();
-        Assert.Same(door.transform.parent.gameObject, controller.狌赑偀挰飚齺槤呞); // the door belongs to the body
+        Assert.Same(door.transform.parent.gameObject, controller.selectedObject); // the door belongs to the body
     }
 
     [Fact]
     public void TheScreenshotIsWrittenUnderTheDataFolderByTheModelsName()
     {
-        凶淬捄尥檞偑襱臈 controller = Scene();
+        MainGameController controller = Scene();
         // The folder, separator and extension are hidden strings, so blank: the file is the data path and the name.
         string path = Application.persistentDataPath + "Boat";
         File.Delete(path);
         controller.桦秵謧浢碳绦惙媽 = "Boat";
-        controller.兖釄竢磩猻駤儲悶 = true;
+        controller.screenshotRequested = true;
         EngineHost.Frames(2);
         Assert.True(File.Exists(path));
-        Assert.False(controller.兖釄竢磩猻駤儲悶);
+        Assert.False(controller.screenshotRequested);
     }
 }

@@ -4,16 +4,16 @@ using System.IO;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
-using Channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝;
+using Channel = GameDefinitions.EventChannel;
 
 // Timers, tweens, frame counters, key repeat, masked numbers, the rasteriser, config lines and the small caches.
 public class CoreServiceTests
 {
-    class Listener : 滬陟趁魨磄賳祐鴃
+    class Listener : EventListener
     {
         public readonly List<string> Calls = new List<string>();
 
-        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, Channel mode = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, Channel mode = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Calls.Add(target + " " + mode + " " + amount + " " + (context == null ? "-" : context.GetType().Name));
             return 0;
@@ -25,10 +25,10 @@ public class CoreServiceTests
     [Fact]
     public void TimersFireRepeatPauseResumeAndDie()
     {
-        var timers = new 蓽緗頠諃鷪櫥煺頊();
+        var timers = new TimerManager();
         var listener = new Listener();
-        uint forever = timers.曅蹒篶旈鬃惝傓缲(listener, 1f, A, 7, 0, 1u, null, 0, 0f);
-        uint twice = timers.曅蹒篶旈鬃惝傓缲(listener, 0.5f, B, 8, 0, 2u, null, 2, 0f);
+        uint forever = timers.AddTimer(listener, 1f, A, 7, 0, 1u, null, 0, 0f);
+        uint twice = timers.AddTimer(listener, 0.5f, B, 8, 0, 2u, null, 2, 0f);
 
         timers.Tick(0.6f);
         Assert.Equal(new[] { "粹蚤勵榫食毒槊牳 " + B + " 8 霸目嚔轤焀騋彜门" }, listener.Calls);
@@ -53,16 +53,16 @@ public class CoreServiceTests
         Assert.Equal(4, listener.Calls.Count);
         Assert.Empty(timers.timers);
 
-        timers.曅蹒篶旈鬃惝傓缲(listener, 1f, A, 0, 0, 4u, null, 0, 0f);
-        timers.曅蹒篶旈鬃惝傓缲(listener, 1f, A, 0, 0, 8u, null, 0, 0f);
+        timers.AddTimer(listener, 1f, A, 0, 0, 4u, null, 0, 0f);
+        timers.AddTimer(listener, 1f, A, 0, 0, 8u, null, 0, 0f);
         timers.KillTimersInGroup(4u);
         timers.Tick(1.5f);
         Assert.Equal(5, listener.Calls.Count);
         Assert.Single(timers.timers);
 
         var target = new 觃柮飴鲦愞濃崎擗();
-        uint mine = timers.曅蹒篶旈鬃惝傓缲(listener, 1f, B, 0, 0, 8u, target, 0, 0f);
-        timers.曅蹒篶旈鬃惝傓缲(listener, 1f, B, 0, 0, 8u, null, 0, 0f);
+        uint mine = timers.AddTimer(listener, 1f, B, 0, 0, 8u, target, 0, 0f);
+        timers.AddTimer(listener, 1f, B, 0, 0, 8u, null, 0, 0f);
         Assert.Equal(mine, timers.FindTimerId(B, 8u));
         timers.KillTimers(B, target); // only the timer aimed at that target
         timers.Tick(0f);
@@ -76,16 +76,16 @@ public class CoreServiceTests
         tween.StartFloat(0f, 10f, 1f, 0.5f);
         Assert.False(tween.Update(0.5f)); // the delay
         Assert.False(tween.Update(0.5f));
-        Assert.Equal(5f, tween.砻卮撬鞙鎣堋镴鯨(), 3);
+        Assert.Equal(5f, tween.GetCurrentFloat(), 3);
         Assert.True(tween.Update(0.6f));
-        Assert.Equal(10f, tween.砻卮撬鞙鎣堋镴鯨(), 3);
+        Assert.Equal(10f, tween.GetCurrentFloat(), 3);
         Assert.True(tween.State.Finished);
 
         var move = new ValueTween(0u);
         move.StartVector2(new Vector2(0f, 0f), new Vector2(2f, 4f), 2f, 0f);
         move.Update(0.5f);
-        Assert.Equal(0.5f, move.鉩矦詣袏复钪啴擘().x, 3);
-        Assert.Equal(1f, move.鉩矦詣袏复钪啴擘().y, 3);
+        Assert.Equal(0.5f, move.GetCurrentVector2().x, 3);
+        Assert.Equal(1f, move.GetCurrentVector2().y, 3);
 
         var colour = new ValueTween(0u);
         colour.StartUInt(0xFF000000u, 0xFF0000FFu, 1f, 0f);
@@ -97,39 +97,39 @@ public class CoreServiceTests
         var back = new ValueTween(32u); // reversed: runs from the end value back to the start
         back.StartFloat(0f, 10f, 1f, 0f);
         back.Update(0.25f);
-        Assert.Equal(7.5f, back.砻卮撬鞙鎣堋镴鯨(), 3);
+        Assert.Equal(7.5f, back.GetCurrentFloat(), 3);
     }
 
     [Fact]
     public void FrameCounterLoopsTriggersAndFinishes()
     {
         var listener = new Listener();
-        var counter = new 白卺嘱灴欕鰬鏸譶(listener);
+        var counter = new AnimationCounter(listener);
         counter.Setup(0, 4, 99, 2, 10f);
-        counter.梹聶椝坮阃駒嘏巛(A, null);
-        counter.摆鍭郝躵倰谂硠骋(0.3f, true);
-        counter.摆鍭郝躵倰谂硠骋(0.3f, true); // past the end: first loop done
+        counter.SetFinishEvent(A, null);
+        counter.AdvanceFrames(0.3f, true);
+        counter.AdvanceFrames(0.3f, true); // past the end: first loop done
         Assert.Equal(0f, counter.current);
         Assert.False(counter.stopped);
-        counter.摆鍭郝躵倰谂硠骋(0.5f, true); // second loop done: stops on the last frame
+        counter.AdvanceFrames(0.5f, true); // second loop done: stops on the last frame
         Assert.True(counter.stopped);
-        Assert.Equal(4f, counter.呆硓迕帱獉艐崗矹());
+        Assert.Equal(4f, counter.CurrentFrame());
         Assert.Equal(new[] { "阳唡貽綍栭槦涷鲖 " + A + " 0 唐潤愬釾骶岉巨箱" }, listener.Calls);
 
-        var backwards = new 白卺嘱灴欕鰬鏸譶(listener);
+        var backwards = new AnimationCounter(listener);
         backwards.Setup(2, 6, -99, 1, -10f); // negative speed plays from the last frame down
         Assert.Equal(6f, backwards.current);
-        backwards.梹聶椝坮阃駒嘏巛(B, null);
-        backwards.摆鍭郝躵倰谂硠骋(0.5f, true);
+        backwards.SetFinishEvent(B, null);
+        backwards.AdvanceFrames(0.5f, true);
         Assert.True(backwards.stopped);
         Assert.Equal(2f, backwards.current);
         Assert.Equal("阳唡貽綍栭槦涷鲖 " + B + " 0 唐潤愬釾骶岉巨箱", listener.Calls[1]);
         listener.Calls.Clear();
 
-        var trigger = new 白卺嘱灴欕鰬鏸譶(listener);
+        var trigger = new AnimationCounter(listener);
         trigger.Setup(0, 10, 3, -1, 10f);
-        trigger.摆鍭郝躵倰谂硠骋(0.2f, true);
-        trigger.摆鍭郝躵倰谂硠骋(0.2f, true);
+        trigger.AdvanceFrames(0.2f, true);
+        trigger.AdvanceFrames(0.2f, true);
         Assert.Equal(new[] { "钌垳岳雜尳浃懧禒 輢湄砅終島蛑饻詖 0 唐潤愬釾骶岉巨箱" }, listener.Calls);
     }
 
@@ -141,23 +141,23 @@ public class CoreServiceTests
     [Fact]
     public void MaskedNumbersKeepTheirValueButNotInPlainMemory()
     {
-        var i = new 艰竹璭扛罭讕鰖讂(1234);
+        var i = new ObscuredInt(1234);
         i.獅恂齣毘詤赲悗髀(6);
         i.祘士鐫楆铽醳縡駢(100);
-        Assert.Equal(1140, i.钛彈鐁竏莕僘藊緔());
-        Assert.True(i.椱迊鼢頣域叚固挞(1140));
+        Assert.Equal(1140, i.GetIntValue());
+        Assert.True(i.MatchesValue(1140));
         Assert.NotEqual(1140, (int)Field(i, "maskedValue"));
 
-        var l = new 饐惢鏃欮毤邖紤劁(5000000000L);
+        var l = new ObscuredLong(5000000000L);
         l.Increment(2);
         Assert.Equal(5000000002L, l.GetValue());
         Assert.NotEqual(5000000002L, (long)Field(l, "encrypted"));
 
-        Assert.Equal("pass", new 傉酻骋寣詐嚊砥鲯("pass").繑滭砕銅厎鹭翾價()); // text kept as masked characters
+        Assert.Equal("pass", new ObscuredString("pass").GetPlainText()); // text kept as masked characters
 
     }
 
-    class Raster : 赿淽蕰脂旨欬懿埗
+    class Raster : TriangleRasterizer
     {
         public readonly float[,] Depth = new float[8, 8];
         public readonly List<float> Written = new List<float>();
@@ -191,18 +191,18 @@ public class CoreServiceTests
     [Fact]
     public void ConfigLineSplitsKeyAndValue()
     {
-        var line = new 屘徶潑嶤摌殉鍕帢();
-        Assert.True(line.眑痾呫蚓篺瀜簄昧("speed = \"12\""));
-        Assert.Equal("speed", line.弖瑎夝鄋彾謭琌尵());
-        Assert.Equal("12", line.柺期醴桩蒂衻訥鍄());
-        line.眑痾呫蚓篺瀜簄昧("size\t3", "cfg.");
-        Assert.Equal("cfg.size", line.弖瑎夝鄋彾謭琌尵());
-        Assert.Equal("3", line.柺期醴桩蒂衻訥鍄());
-        line.眑痾呫蚓篺瀜簄昧("volume =");
-        Assert.Equal("volume", line.弖瑎夝鄋彾謭琌尵());
+        var line = new KeyValueLine();
+        Assert.True(line.ParseLine("speed = \"12\""));
+        Assert.Equal("speed", line.KeyText());
+        Assert.Equal("12", line.ValueText());
+        line.ParseLine("size\t3", "cfg.");
+        Assert.Equal("cfg.size", line.KeyText());
+        Assert.Equal("3", line.ValueText());
+        line.ParseLine("volume =");
+        Assert.Equal("volume", line.KeyText());
         Assert.Equal(-1, line.谐輽錧陚鏢鶮榨杗);
-        line.眑痾呫蚓篺瀜簄昧("fullscreen");
-        Assert.Equal("fullscreen", line.弖瑎夝鄋彾謭琌尵());
+        line.ParseLine("fullscreen");
+        Assert.Equal("fullscreen", line.KeyText());
         Assert.Equal(-1, line.谐輽錧陚鏢鶮榨杗);
     }
 
@@ -212,25 +212,25 @@ public class CoreServiceTests
         var first = ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate("core2/test");
         Assert.Same(first, ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate("core2/test"));
         Assert.NotSame(first, ItemRegistry.糳缌蕒蝘贏冶欱霸.GetOrCreate("core2/other"));
-        Assert.Equal("core2/test", first.惫屦貂鞲鞺燠綻螎());
-        Material material = first.粳箴薚旝泞脙堝鈀(); // loaded once, then kept
+        Assert.Equal("core2/test", first.GetResourcePath());
+        Material material = first.GetMaterial(); // loaded once, then kept
         Assert.NotNull(material);
-        Assert.Same(material, first.粳箴薚旝泞脙堝鈀());
+        Assert.Same(material, first.GetMaterial());
     }
 
     [Fact]
     public void TextureCacheFindsAndReplacesTheOldest()
     {
-        var cache = new 潆髳畿挋挏迺曥齮(2);
+        var cache = new TextureCache(2);
         Texture2D a = new Texture2D(1, 1), b = new Texture2D(1, 1), c = new Texture2D(1, 1);
-        cache.鴻瀎隺姑翝耀碸視("a", a);
-        cache.鴻瀎隺姑翝耀碸視("b", b);
-        Assert.Same(a, cache.馧胫失吹隧院輕苨("a"));
-        Assert.Same(b, cache.馧胫失吹隧院輕苨("b"));
-        cache.鴻瀎隺姑翝耀碸視("c", c);
-        Assert.Null(cache.馧胫失吹隧院輕苨("a"));
-        Assert.Same(c, cache.馧胫失吹隧院輕苨("c"));
-        Assert.Same(b, cache.馧胫失吹隧院輕苨("b"));
+        cache.StoreTexture("a", a);
+        cache.StoreTexture("b", b);
+        Assert.Same(a, cache.FindTexture("a"));
+        Assert.Same(b, cache.FindTexture("b"));
+        cache.StoreTexture("c", c);
+        Assert.Null(cache.FindTexture("a"));
+        Assert.Same(c, cache.FindTexture("c"));
+        Assert.Same(b, cache.FindTexture("b"));
     }
 
     [Fact]
@@ -239,10 +239,10 @@ public class CoreServiceTests
         // The kind marks and the folder prefix are hidden strings, so blank: "rose" is the one texture extension
         // left, an empty extension marks a text, and every name loses its first seven characters ("assets/").
         var bundle = new AssetBundle("b", new[] { "assets/ui/logo.rose", "assets/ui/readme." });
-        var catalogue = new 銞抂崝桔轞匉臹吥("ui/", bundle);
-        Assert.Equal("assets/ui/logo.rose", catalogue.粆垉吁憮吨小销偟("Logo").name);
-        Assert.Equal("assets/ui/readme.", catalogue.骯餪憸耦流坳鐰栭("readme").name);
-        Assert.Null(catalogue.粆垉吁憮吨小销偟("readme"));
-        Assert.Null(catalogue.骯餪憸耦流坳鐰栭("missing"));
+        var catalogue = new AssetBundleIndex("ui/", bundle);
+        Assert.Equal("assets/ui/logo.rose", catalogue.GetBundleTexture("Logo").name);
+        Assert.Equal("assets/ui/readme.", catalogue.GetBundleText("readme").name);
+        Assert.Null(catalogue.GetBundleTexture("readme"));
+        Assert.Null(catalogue.GetBundleText("missing"));
     }
 }

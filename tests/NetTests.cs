@@ -7,10 +7,10 @@ using System.Threading.Tasks;
 using SimpleJSON;
 using UnityEngine;
 using Xunit;
-using Id = 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠;
-using Channel = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝;
-using Action_ = 蓀蕂煜沪驆疱闬繨.吾鵘勛璼傱櫒矇聫;
-using Mode = 屣閍眵茿垩冾醘蜼.竒緉隬堄麦寥鹉娼;
+using Id = GameDefinitions.UiElementId;
+using Channel = GameDefinitions.EventChannel;
+using Action_ = GameDefinitions.吾鵘勛璼傱櫒矇聫;
+using Mode = TabPanel.PageMode;
 
 // The tab panel, the HTTP queue and its replies, and the remote plot config.
 public class NetTests
@@ -95,16 +95,16 @@ public class NetTests
 
     // The game scene as the start builds it with the given options, one frame run: the panel's Start has laid the
     // frame and the tab strip and built the first page.
-    static 屣閍眵茿垩冾醘蜼 Scene(params string[] options)
+    static TabPanel Scene(params string[] options)
     {
         EngineHost.Reset(1, System.IO.Path.GetTempPath());
         Start.GameScene.Build(options);
         EngineHost.Frame();
-        return UnityEngine.Object.FindObjectOfType<屣閍眵茿垩冾醘蜼>();
+        return UnityEngine.Object.FindObjectOfType<TabPanel>();
     }
 
     // The server address of the settings, which the start's option "server URL" sets.
-    static string Address { get { return 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.囏贴埸観銿宝邫姧; } }
+    static string Address { get { return GameDefinitions.Defs.囏贴埸観銿宝邫姧; } }
 
     // Runs the scene's frames (the controller's tick runs the queue's update) until done says so (or 5 s pass).
     static void RunUntil(Func<bool> done)
@@ -121,11 +121,11 @@ public class NetTests
     [Collection("engine")]
     public class Queue
     {
-        class Owner : 滬陟趁魨磄賳祐鴃
+        class Owner : EventListener
         {
             public readonly List<(播坫匟栚晷雷瘁夵 kind, 撑烔厇蹟摛溩媯殓 reply)> Events = new List<(播坫匟栚晷雷瘁夵, 撑烔厇蹟摛溩媯殓)>();
 
-            public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 eventType, Channel kind = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
+            public override int HandleEvent(播坫匟栚晷雷瘁夵 eventType, Channel kind = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
             {
                 Events.Add((eventType, (撑烔厇蹟摛溩媯殓)data));
                 return 0;
@@ -142,7 +142,7 @@ public class NetTests
             using (var server = new Server())
             {
                 Scene("server", server.Url);
-                var queue = 拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼;
+                var queue = HttpRequestQueue.SharedQueue;
                 var requestSwitch = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.醆镪単溘辋梿屃昧;
                 string stored = requestSwitch.GetValueText();
                 try
@@ -162,8 +162,8 @@ public class NetTests
                         foreach (var (kind, bean) in owner.Events)
                         {
                             Assert.Equal(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, kind);
-                            Assert.Null(bean.秷蟖绣諂閺魓軲獹.璥窭戜羞鲘槩鏔殿());
-                            replies[bean.秷蟖绣諂閺魓軲獹.Id] = bean.秷蟖绣諂閺魓軲獹.哇蹐纵落錆軨瓴靑();
+                            Assert.Null(bean.秷蟖绣諂閺魓軲獹.GetError());
+                            replies[bean.秷蟖绣諂閺魓軲獹.Id] = bean.秷蟖绣諂閺魓軲獹.GetResponseText();
                         }
                         Assert.Equal("GET  ", replies[get]);
                         Assert.Equal("POST application/x-www-form-urlencoded id=7&token=a%20b", replies[post]);
@@ -185,14 +185,14 @@ public class NetTests
             {
                 Scene("server", server.Url);
                 var owner = new Owner();
-                拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼.Send(owner, Address + "slow", Channel.努箛渄驅我蟬偗覽, new WWWForm(), null, 0.1f);
+                HttpRequestQueue.SharedQueue.Send(owner, Address + "slow", Channel.努箛渄驅我蟬偗覽, new WWWForm(), null, 0.1f);
                 RunUntil(() => owner.Events.Count == 1);
                 Assert.Equal(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, owner.Events[0].kind);
 
-                拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼.Send(owner, "", Channel.努箛渄驅我蟬偗覽);
+                HttpRequestQueue.SharedQueue.Send(owner, "", Channel.努箛渄驅我蟬偗覽);
                 RunUntil(() => owner.Events.Count == 2);
                 Assert.Equal(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, owner.Events[1].kind);
-                Assert.Equal("Malformed URL", owner.Events[1].reply.秷蟖绣諂閺魓軲獹.璥窭戜羞鲘槩鏔殿());
+                Assert.Equal("Malformed URL", owner.Events[1].reply.秷蟖绣諂閺魓軲獹.GetError());
             }
         }
 
@@ -214,20 +214,20 @@ public class NetTests
     [Collection("engine")]
     public class Panel
     {
-        static 荄枨图縭餑敹论喒 Lesson { get { return 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.荄枨图縭餑敹论喒; } }
-        static Action_ LessonAction { get { return 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.鼵嘊織喫羠閨畘讴; } }
-        static 嘡趟辋钩紐臫蔓蓙 Find(Id id) { return 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.涵軎煡糀杷擉槊穊(id); }
+        static 荄枨图縭餑敹论喒 Lesson { get { return MainGameController.ActiveController.荄枨图縭餑敹论喒; } }
+        static Action_ LessonAction { get { return MainGameController.ActiveController.gameState; } }
+        static 嘡趟辋钩紐臫蔓蓙 Find(Id id) { return GameGui.Singleton.FindElement(id); }
 
         [Fact]
         public void BuilderMarksTheSelectedTab()
         {
             var panel = Scene();
-            Assert.Same(panel, 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.群凰灗踼朱鞲枫瑢);
-            Assert.Equal(Color.green, Find(Id.琂钤緊鴔僇緷娟瘹).忍露柉厹濽剢騿腼); // no option chosen: the page is the message
-            panel.甹昌泘鴭揕毜袾嫸(Id.鬵鏛撹萃翬鄦頝鵽);
-            panel.凑噕蛌鰙贅嵴犢葚();
-            Assert.Equal(Color.green, Find(Id.鬵鏛撹萃翬鄦頝鵽).忍露柉厹濽剢騿腼);
-            Assert.NotEqual(Color.green, Find(Id.琂钤緊鴔僇緷娟瘹).忍露柉厹濽剢騿腼);
+            Assert.Same(panel, MainGameController.ActiveController.群凰灗踼朱鞲枫瑢);
+            Assert.Equal(Color.green, Find(Id.琂钤緊鴔僇緷娟瘹).hoverTint); // no option chosen: the page is the message
+            panel.SetCurrentTab(Id.鬵鏛撹萃翬鄦頝鵽);
+            panel.RebuildPanel();
+            Assert.Equal(Color.green, Find(Id.鬵鏛撹萃翬鄦頝鵽).hoverTint);
+            Assert.NotEqual(Color.green, Find(Id.琂钤緊鴔僇緷娟瘹).hoverTint);
         }
 
         [Fact]
@@ -238,14 +238,14 @@ public class NetTests
             levels.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 5;
             var script = new 澿菲卻晠噭泮缝炘(瓽嬖脏鈤鞑淜樝詟.蘼鏱蠃鶑薼婗熾蒫, 5);
             Lesson.scripts[5] = script;
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
             Assert.Null(Lesson.珪姰爹朗蠷訢策虹); // no level detail loaded yet
             Lesson.detail = JSON.Parse("[\"a\"]");
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 371, levels);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 371, levels);
             Assert.Null(Lesson.珪姰爹朗蠷訢策虹); // another control
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
-            Assert.Equal(Id.鬵鏛撹萃翬鄦頝鵽, panel.鍲橏儯螂怊鐨箼熔);
-            Assert.Equal(Mode.蒪膏思辥馍呮蠤鬖, panel.慥姥簉毛鈟瀔勵鐉);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
+            Assert.Equal(Id.鬵鏛撹萃翬鄦頝鵽, panel.CurrentTab);
+            Assert.Equal(Mode.蒪膏思辥馍呮蠤鬖, panel.CurrentPageMode);
             Assert.True(script.started);
             Assert.Same(script, Lesson.珪姰爹朗蠷訢策虹);
         }
@@ -254,15 +254,15 @@ public class NetTests
         public void SliderFeedbackSetsAlphaSpeedAndAngle()
         {
             var panel = Scene();
-            panel.鍲橏儯螂怊鐨箼熔 = Id.鬵鏛撹萃翬鄦頝鵽;
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.鱫牱題獸哵厱槢魆, new 憎夲葪畮吓镠场跉(50f));
+            panel.CurrentTab = Id.鬵鏛撹萃翬鄦頝鵽;
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.鱫牱題獸哵厱槢魆, new 憎夲葪畮吓镠场跉(50f));
             Assert.Equal(0.5f, Lesson.colors[1].a);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.煜验橉痕杙咽黪罱, new 憎夲葪畮吓镠场跉(50f));
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.煜验橉痕杙咽黪罱, new 憎夲葪畮吓镠场跉(50f));
             Assert.Equal(5.1f, Lesson.speed, 3);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new 憎夲葪畮吓镠场跉(75f));
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new 憎夲葪畮吓镠场跉(75f));
             Assert.Equal(90f, Lesson.angle, 3);
             Assert.True(Lesson.angleFinal);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new 憎夲葪畮吓镠场跉(25f));
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new 憎夲葪畮吓镠场跉(25f));
             Assert.Equal(-90f, Lesson.angle, 3);
             Assert.False(Lesson.angleFinal);
         }
@@ -271,59 +271,59 @@ public class NetTests
         public void LessonActionAnswers()
         {
             var panel = Scene();
-            var controller = 凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁;
+            var controller = MainGameController.ActiveController;
             var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "Mode" }, 0, 0ul);
             panel.襹咓裾饁富阮澳玮 = levels;
             panel.嶩賫輫噀砃綣潫鴭.妫楑针裃芶轛慚它 = 2;
-            panel.鍲橏儯螂怊鐨箼熔 = Id.葿粒暮讽絚蠳鱱鎙;
+            panel.CurrentTab = Id.葿粒暮讽絚蠳鱱鎙;
             // start a level: the local game action found by order, mode and the scene game type the page stored
             Lesson.actions["/mode/2"] = new 頊炖銒协掩欇肨晃("act");
-            controller.趇槁埂鰬埜蚫缢色(Action_.妮釋咷鍑禝揉因嵹);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+            controller.SetGameState(Action_.妮釋咷鍑禝揉因嵹);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
             Assert.Equal("act", Lesson.startedAction);
 
-            controller.趇槁埂鰬埜蚫缢色(Action_.挭訩嫣迿啯滂晉咧); // the yes/no query: 1 only for yes with a user signed in
-            Assert.Equal(0, panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
+            controller.SetGameState(Action_.挭訩嫣迿啯滂晉咧); // the yes/no query: 1 only for yes with a user signed in
+            Assert.Equal(0, panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
             鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = new 鏵郞閔筚峱岍泬褱();
-            Assert.Equal(1, panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
+            Assert.Equal(1, panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
 
             // start a level from a remote resource: its key by the level id; the user holds the (blank) right, so the
             // resource goes to the app
-            var remote = new 蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 { key = "k" };
-            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鱦鑢閯蔰裈觜凟軨 = new Dictionary<int, string> { { 5, "k" } };
-            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 = new List<蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝> { remote };
+            var remote = new GameDefinitions.茏歉狔夷嚩偰浌秝 { key = "k" };
+            GameDefinitions.Defs.鱦鑢閯蔰裈觜凟軨 = new Dictionary<int, string> { { 5, "k" } };
+            GameDefinitions.Defs.瞱瞪繠墯沲让捖鶡 = new List<GameDefinitions.茏歉狔夷嚩偰浌秝> { remote };
             levels.歧刓裋柖猧炅慞啱[0].镧揀黠腹媙惮辘柅 = 5;
             鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.緁鬰珖陖彙顫轶鯞("");
-            controller.趇槁埂鰬埜蚫缢色(Action_.妮釋咷鍑禝揉因嵹);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
-            Assert.Same(remote, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.馝嵖闕懺瑹匞犧蓱);
-            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.鱦鑢閯蔰裈觜凟軨 = null;
-            蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.瞱瞪繠墯沲让捖鶡 = null;
+            controller.SetGameState(Action_.妮釋咷鍑禝揉因嵹);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+            Assert.Same(remote, 簖袪偠粿遖壞哥県.AppInstance.馝嵖闕懺瑹匞犧蓱);
+            GameDefinitions.Defs.鱦鑢閯蔰裈觜凟軨 = null;
+            GameDefinitions.Defs.瞱瞪繠墯沲让捖鶡 = null;
 
             // confirm asked again (code 1) with a user signed in: the chosen item becomes the user's, its index kept
             panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(6, Mode.嘓皽據拝嚼兌枎瓾));
             panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(7, Mode.嘓皽據拝嚼兌枎瓾));
             panel.雷草羇鄼柺鋖牴稻.妫楑针裃芶轛慚它 = 1;
-            controller.趇槁埂鰬埜蚫缢色(Action_.挭訩嫣迿啯滂晉咧);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸, Channel.輢湄砅終島蛑饻詖, null, 1);
+            controller.SetGameState(Action_.挭訩嫣迿啯滂晉咧);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸, Channel.輢湄砅終島蛑饻詖, null, 1);
             Assert.Equal(7, 鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.item);
             Assert.Equal(1, panel.萺飭镚罎娺瑃泼曄);
             鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = null;
 
-            panel.鍲橏儯螂怊鐨箼熔 = Id.鬵鏛撹萃翬鄦頝鵽; // reset colour: the UI manager's default goes to slot 1
+            panel.CurrentTab = Id.鬵鏛撹萃翬鄦頝鵽; // reset colour: the UI manager's default goes to slot 1
             Lesson.colors[1] = Color.red;
-            controller.趇槁埂鰬埜蚫缢色(Action_.筗纃覜催嬾梡鏉怿);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
-            Assert.Equal(繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.匓觲繓寙繊根薣逞, Lesson.colors[1]);
+            controller.SetGameState(Action_.筗纃覜催嬾梡鏉怿);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+            Assert.Equal(GameGui.Singleton.匓觲繓寙繊根薣逞, Lesson.colors[1]);
 
             panel.焆呉殐誀韱郈纨蚕.Clear(); // confirm with nothing to confirm: the answer only ends the action
-            controller.趇槁埂鰬埜蚫缢色(Action_.挭訩嫣迿啯滂晉咧);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+            controller.SetGameState(Action_.挭訩嫣迿啯滂晉咧);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
             Assert.NotEqual(Action_.萟沗猕漒靈楏蛣睶, LessonAction);
         }
 
         // The scene with the lesson settings loaded, so the settings pages show.
-        static 屣閍眵茿垩冾醘蜼 LessonScene(params string[] options)
+        static TabPanel LessonScene(params string[] options)
         {
             var panel = Scene(options);
             Lesson.detail = JSON.Parse("[\"a\",\"b\"]");
@@ -331,11 +331,11 @@ public class NetTests
             return panel;
         }
 
-        static void Build(屣閍眵茿垩冾醘蜼 panel, Id tab, Mode mode)
+        static void Build(TabPanel panel, Id tab, Mode mode)
         {
-            panel.鍲橏儯螂怊鐨箼熔 = tab;
-            panel.慥姥簉毛鈟瀔勵鐉 = mode;
-            panel.凑噕蛌鰙贅嵴犢葚();
+            panel.CurrentTab = tab;
+            panel.CurrentPageMode = mode;
+            panel.RebuildPanel();
         }
 
         [Fact]
@@ -343,7 +343,7 @@ public class NetTests
         {
             var panel = LessonScene();
             Build(panel, Id.鬵鏛撹萃翬鄦頝鵽, Mode.嘓皽據拝嚼兌枎瓾);
-            Assert.Equal(Color.green, Find(Id.衩篿珐潭膶砘焇蹬).黊縩矔画蟾徚跮锒()); // info page: two buttons at the bottom
+            Assert.Equal(Color.green, Find(Id.衩篿珐潭膶砘焇蹬).GetNormalColor()); // info page: two buttons at the bottom
             Assert.NotNull(Find(Id.瘪節镏赺锍媰餺玿));
 
             Build(panel, Id.琂钤緊鴔僇緷娟瘹, Mode.摅蝿辘矦最妣階芸);
@@ -352,7 +352,7 @@ public class NetTests
 
             Lesson.colors[0] = new Color(1f, 0f, 0f, 0.35f);
             Build(panel, Id.琂钤緊鴔僇緷娟瘹, Mode.寊鵎湦鎲櫍鱇籌洵);
-            Assert.Equal(new Color(1f, 0f, 0f, 1f), Find(Id.娑踜曮剏浦瓴嫧豰).黊縩矔画蟾徚跮锒()); // the swatch, opaque
+            Assert.Equal(new Color(1f, 0f, 0f, 1f), Find(Id.娑踜曮剏浦瓴嫧豰).GetNormalColor()); // the swatch, opaque
             Assert.NotNull(Find(Id.鱫牱題獸哵厱槢魆)); // the alpha slider
             Assert.NotNull(Find(Id.穊镪瘎欧澾繖簨倓)); // one button on the last row
 
@@ -368,17 +368,17 @@ public class NetTests
             Lesson.lessonNames.AddRange(new[] { "one", "two", "three" });
             Lesson.selectedLesson = 2;
             Build(panel, Id.鏜煠清麹挢糔剌袚, Mode.嘓皽據拝嚼兌枎瓾);
-            var list = (鋐掴泥桪嶗原珻蒳)Find(Id.咵沍嗤鋋囔墎疍刼).芤駂猛泗賤峲惎葤;
+            var list = (鋐掴泥桪嶗原珻蒳)Find(Id.咵沍嗤鋋囔墎疍刼).inputHandler;
             Assert.Equal(3, list.歧刓裋柖猧炅慞啱.Length);
             Assert.Equal(2, list.SelectedItem);
 
             Lesson.currentOption = 2;
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0, 0, 18, 18, "", 1f); // the icons' sprite (its name is blank)
+            簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0, 0, 18, 18, "", 1f); // the icons' sprite (its name is blank)
             Build(panel, Id.娬可磓冿暋榽茾陳, Mode.裉賆禪搫岪驇嚠戃);
             Assert.NotNull(Find((Id)374)); // four options, 371-374
             Assert.Null(Find((Id)375));
-            Assert.Equal(Color.green, Find((Id)373).黊縩矔画蟾徚跮锒()); // the current option
-            Assert.Equal(Color.yellow, Find(Id.蛄纭舫泔鰱劎鉒姂).黊縩矔画蟾徚跮锒());
+            Assert.Equal(Color.green, Find((Id)373).GetNormalColor()); // the current option
+            Assert.Equal(Color.yellow, Find(Id.蛄纭舫泔鰱劎鉒姂).GetNormalColor());
 
             for (int i = 0; i < 5; i++) panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(i, Mode.嘓皽據拝嚼兌枎瓾));
             Build(panel, Id.娬可磓冿暋榽茾陳, Mode.裉賆禪搫岪驇嚠戃);
@@ -392,18 +392,18 @@ public class NetTests
             using (var server = new Server())
             {
                 var panel = LessonScene("server", server.Url);
-                var queue = 拪鰡榤烂珫谂酎剠.糿绌嫡鄙芈灐呗樼;
-                queue.Send(panel.抲竟鏠毋頟廳珀媓, Address + "text", Channel.努箛渄驅我蟬偗覽);
+                var queue = HttpRequestQueue.SharedQueue;
+                queue.Send(panel.PanelListener, Address + "text", Channel.努箛渄驅我蟬偗覽);
                 RunUntil(() => LessonAction == Action_.鯓秅滧玩兯蔑斞兆); // a text reply is shown
-                Assert.Equal("GET  ", panel.頺櫍遬梨笮謗拰错);
+                Assert.Equal("GET  ", panel.MessageText);
 
-                queue.Send(panel.抲竟鏠毋頟廳珀媓, "", Channel.努箛渄驅我蟬偗覽);
+                queue.Send(panel.PanelListener, "", Channel.努箛渄驅我蟬偗覽);
                 RunUntil(() => LessonAction == Action_.啋賸蘩郎纐駲憪杨); // a failed request shows its error
-                Assert.Equal("Malformed URL", panel.頺櫍遬梨笮謗拰错);
+                Assert.Equal("Malformed URL", panel.MessageText);
 
-                queue.Send(panel.抲竟鏠毋頟廳珀媓, Address + "slow", Channel.洘柊捃西痌卄莀愫, new WWWForm(), null, 0.1f);
-                panel.頺櫍遬梨笮謗拰错 = "old";
-                RunUntil(() => panel.頺櫍遬梨笮謗拰错 != "old"); // the start request timed out: its message is rebuilt
+                queue.Send(panel.PanelListener, Address + "slow", Channel.洘柊捃西痌卄莀愫, new WWWForm(), null, 0.1f);
+                panel.MessageText = "old";
+                RunUntil(() => panel.MessageText != "old"); // the start request timed out: its message is rebuilt
             }
         }
 
@@ -414,9 +414,9 @@ public class NetTests
             var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "first", "second" }, 1, 0ul);
             levels.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 5;
             panel.襹咓裾饁富阮澳玮 = levels;
-            繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.硸袞鞤呻轄颣創奖(Id.穆縺鰢頯篨謤痥孧, 10, 60, 200, 300, levels, 0ul, 1027u);
+            GameGui.Singleton.CreateWindowControl(Id.穆縺鰢頯篨謤痥孧, 10, 60, 200, 300, levels, 0ul, 1027u);
             Lesson.atlases["/second"] = new KeyValuePair<軸渭诟原塤嚙闈脣, int>(new 軸渭诟原塤嚙闈脣(), 3);
-            panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.瞳鐩笪襖蘱齶鈮鼦, null);
+            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.瞳鐩笪襖蘱齶鈮鼦, null);
             Assert.Equal(60, panel.逨鶾蘙旲黦鴅训暒);
             Assert.NotNull(Find(Id.脑旆瘼簍鯥繦淺薫)); // the image header strip
             Assert.Equal(3, panel.嶩賫輫噀砃綣潫鴭.妫楑针裃芶轛慚它);
@@ -427,25 +427,25 @@ public class NetTests
         [Fact]
         public void ConfirmPostsTheChosenItemToTheServerAddress()
         {
-            void Confirm(屣閍眵茿垩冾醘蜼 panel)
+            void Confirm(TabPanel panel)
             {
                 panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(7, Mode.嘓皽據拝嚼兌枎瓾));
                 panel.雷草羇鄼柺鋖牴稻.妫楑针裃芶轛慚它 = 0;
-                凶淬捄尥檞偑襱臈.寞燋瘽挞萻杙悔腁.趇槁埂鰬埜蚫缢色(Action_.挭訩嫣迿啯滂晉咧);
-                panel.鸯涟倠柖鱸塥牕绉(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+                MainGameController.ActiveController.SetGameState(Action_.挭訩嫣迿啯滂晉咧);
+                panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
                 Assert.Equal(7, panel.懋染鐰枪該讍玬膘.扫廚脜晘釚優忺玻);
                 RunUntil(() => LessonAction == Action_.啋賸蘩郎纐駲憪杨);
             }
 
             var blank = Scene();
             Confirm(blank);
-            Assert.Equal("Malformed URL", blank.頺櫍遬梨笮謗拰错);
+            Assert.Equal("Malformed URL", blank.MessageText);
             using (var server = new Server())
             {
                 var panel = Scene("server", server.Url);
                 Confirm(panel);
                 // the reply's marker is a hidden string, blank, so every reply reads as an error and is shown as one
-                Assert.Equal("POST application/x-www-form-urlencoded =7&=", panel.頺櫍遬梨笮謗拰错);
+                Assert.Equal("POST application/x-www-form-urlencoded =7&=", panel.MessageText);
             }
         }
     }

@@ -13,7 +13,7 @@ public class StageConfigTests
         EngineHost.Reset(1, System.IO.Path.GetTempPath());
         Start.GameUi.Build(); // the status text takes labels through the UI manager's text lookup
         // Segment objects are looked up among the game controller's parts.
-        凶淬捄尥檞偑襱臈 controller = new GameObject("Controller").AddComponent<凶淬捄尥檞偑襱臈>();
+        MainGameController controller = new GameObject("Controller").AddComponent<MainGameController>();
         GameObject crate = new GameObject("Crate");
         crate.transform.SetParent(controller.transform);
         crate.AddComponent<MeshRenderer>();

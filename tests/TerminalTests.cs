@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
-using Id = 蓀蕂煜沪驆疱闬繨.CommandId;
+using Id = GameDefinitions.CommandId;
 
 // The terminal's commands, each run the way the console's dispatch runs a typed line: the command's entry hands the
 // arguments (the command word first) to the entry's handler. Every console text is a hidden string, so blank: keys
@@ -29,14 +29,14 @@ public class TerminalTests
         string[] line = new string[args.Length + 1];
         line[0] = "";
         args.CopyTo(line, 1);
-        壆廒葕彻馑漳搛劔.CommandEntry entry = new 壆廒葕彻馑漳搛劔.CommandEntry("", terminal.commandHandler, id);
+        DeveloperConsole.CommandEntry entry = new DeveloperConsole.CommandEntry("", terminal.commandHandler, id);
         entry.Handler.ExecuteCommand(entry, line);
     }
 
     static IList Lines()
     {
-        FieldInfo lines = typeof(壆廒葕彻馑漳搛劔).GetField("lines", BindingFlags.NonPublic | BindingFlags.Instance);
-        return (IList)lines.GetValue(壆廒葕彻馑漳搛劔.Instance);
+        FieldInfo lines = typeof(DeveloperConsole).GetField("lines", BindingFlags.NonPublic | BindingFlags.Instance);
+        return (IList)lines.GetValue(DeveloperConsole.Instance);
     }
 
     internal static int Printed()
@@ -52,7 +52,7 @@ public class TerminalTests
         IList lines = Lines();
         for (int i = first; i < lines.Count; i++)
         {
-            texts.Add(lines[i] == null ? "" : ((簛鍏鰿阎挱绛奪嗛)lines[i]).壢蕔冚讻壽瞪紑碩);
+            texts.Add(lines[i] == null ? "" : ((簛鍏鰿阎挱绛奪嗛)lines[i]).layoutText);
         }
         return texts;
     }
@@ -217,9 +217,9 @@ public class TerminalTests
         Run(Id.SetFloat, "speed", "1.5");
         Run(Id.SetString, "who", "me");
         Run(Id.SetInt, "lives", "x"); // not a number: kept
-        Assert.Equal(3, 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠("lives", 0));
-        Assert.Equal(1.5f, 恬竫吭鮋誘籫聥宵.GetFloatValue("speed", 0f));
-        Assert.Equal("me", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮("who", ""));
+        Assert.Equal(3, Util.碾綃焐琡翃籍角繠("lives", 0));
+        Assert.Equal(1.5f, Util.GetFloatValue("speed", 0f));
+        Assert.Equal("me", Util.GetStoredValue("who", ""));
 
         terminal.presets = new[] { "low", "high" };
         Run(Id.Preset, "1");
@@ -287,13 +287,13 @@ public class TerminalTests
         Assert.Equal(terminal.generators[0], terminal.generators[1]);
 
         // Local ($) variables are stored, the others (the blank-named ones too) sent to the host.
-        壆廒葕彻馑漳搛劔.AddString("$a", "1");
-        壆廒葕彻馑漳搛劔.AddString("b", "2");
-        壆廒葕彻馑漳搛劔.AddInt("", "");
+        DeveloperConsole.AddString("$a", "1");
+        DeveloperConsole.AddString("b", "2");
+        DeveloperConsole.AddInt("", "");
         Run(Id.SyncVars);
-        壆廒葕彻馑漳搛劔.Instance.Vars.Remove("$a");
-        壆廒葕彻馑漳搛劔.Instance.Vars.Remove("b");
-        Assert.Equal("1", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮("$a", ""));
+        DeveloperConsole.Instance.Vars.Remove("$a");
+        DeveloperConsole.Instance.Vars.Remove("b");
+        Assert.Equal("1", Util.GetStoredValue("$a", ""));
         Assert.StartsWith("SyncVariables", Sent[0]);
         Assert.EndsWith("(reliable)", Sent[0]);
         Assert.Contains("bString2", Sent[0]);
@@ -331,7 +331,7 @@ public class TerminalTests
         Run(Id.ToggleHints);
         Assert.Equal((1, 0), (OverlayOption.Get(), HintsOption.Get()));
         // Both are kept under their keys, blank: one key, which holds the option written last.
-        Assert.Equal(0, 恬竫吭鮋誘籫聥宵.碾綃焐琡翃籍角繠("", -1));
+        Assert.Equal(0, Util.碾綃焐琡翃籍角繠("", -1));
         AdminAccess.Granted = false;
         Run(Id.ToggleOverlay);
         Assert.Equal(1, OverlayOption.Get());
@@ -368,7 +368,7 @@ public class TerminalTests
         Assert.Contains(" url    ", log.ToString());
         Run(Id.AddPlayer, "1", "Ann");
         Run(Id.Save);
-        Assert.Equal("1 Ann ANN 0", 恬竫吭鮋誘籫聥宵.抋儅桹款瞩砜逋吮(Terminal.PlayersKey(), ""));
+        Assert.Equal("1 Ann ANN 0", Util.GetStoredValue(Terminal.PlayersKey(), ""));
 
         Run(Id.Menu);
         Assert.Equal(GameTypes.GameState.MainMenu, terminal.currentState);

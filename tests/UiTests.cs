@@ -9,7 +9,7 @@ using Xunit;
 [Collection("engine")]
 public class UiTests
 {
-    static 繂瞁夎躖粢閁昃鳳 Scene()
+    static GameGui Scene()
     {
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "ui-tests"));
         Start.GameUi.Build();
@@ -19,56 +19,56 @@ public class UiTests
     [Fact]
     public void SceneBuildsTheManagerAsTheSharedInstanceAndRunsFrames()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
-        Assert.Same(manager, 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭);
-        Assert.NotNull(Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>());
+        GameGui manager = Scene();
+        Assert.Same(manager, GameGui.Singleton);
+        Assert.NotNull(Object.FindObjectOfType<UiCamera>());
         EngineHost.Frames(3);
     }
 
     [Fact]
     public void FontByFlagsTakesTheEntrySharingMostBitsAndMeasures()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
-        朁郿梨霢蹕碣鋒鮇 exact = manager.疇葯艻覄雄書柧跍(36992uL);
+        GameGui manager = Scene();
+        朁郿梨霢蹕碣鋒鮇 exact = manager.GetFont(36992uL);
         Assert.NotNull(exact);
         // 36992 | 1: no entry has bit 1, so the 36992 entry (four bits) wins over 128 (one bit).
-        Assert.Same(exact, manager.疇葯艻覄雄書柧跍(36993uL));
-        Assert.NotSame(exact, manager.疇葯艻覄雄書柧跍(128uL));
-        Assert.Equal(new Vector2(24f, 16f), manager.鎗鉭鷛為遐馦嘒绕(36992uL, "abc"));
+        Assert.Same(exact, manager.GetFont(36993uL));
+        Assert.NotSame(exact, manager.GetFont(128uL));
+        Assert.Equal(new Vector2(24f, 16f), manager.MeasureText(36992uL, "abc"));
     }
 
     [Fact]
     public void WordWrapBreaksAtTheWidthAndCountsLines()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
-        朁郿梨霢蹕碣鋒鮇 font = manager.疇葯艻覄雄書柧跍(0uL);
+        GameGui manager = Scene();
+        朁郿梨霢蹕碣鋒鮇 font = manager.GetFont(0uL);
         int widest = 0;
         int lines;
         // 8 px a letter: "aaa" and "bbb" fit in 50 px (48), "ccc" goes to a second line. The word and line separators
         // are hidden strings, blank here, so the words run together.
-        string text = manager.臥懽錙蓿傜飤贛钨(font, "aaa bbb ccc", 50, ref widest, out lines);
+        string text = manager.WrapText(font, "aaa bbb ccc", 50, ref widest, out lines);
         Assert.Equal("aaabbbccc", text);
         Assert.Equal(2, lines);
         Assert.Equal(48, widest);
         // An empty segment between two newlines still counts as a line.
-        manager.臥懽錙蓿傜飤贛钨(font, "a\n\nb", 50, ref widest, out lines);
+        manager.WrapText(font, "a\n\nb", 50, ref widest, out lines);
         Assert.Equal(3, lines);
     }
 
     [Fact]
     public void ElementsAreFoundByIdAndGroupEditedAndDisabled()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
-        var id = (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4001;
-        嘡趟辋钩紐臫蔓蓙 box = manager.螾瘅巹歰蠩賭穥倖(id, 10, 20, 80, 30, Color.red, 0uL, 7u);
-        manager.螾瘅巹歰蠩賭穥倖((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4002, 0, 0, 5, 5, Color.red, 0uL, 7u);
-        Assert.Same(box, manager.涵軎煡糀杷擉槊穊(id));
-        Assert.Null(manager.涵軎煡糀杷擉槊穊((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4003));
-        Assert.Equal(2, manager.瑮桶娿辀莘岘蝩漬(7u));
-        Assert.Same(box, manager.卜巓露貐綀肂観鰎(7u));
+        GameGui manager = Scene();
+        var id = (GameDefinitions.UiElementId)4001;
+        嘡趟辋钩紐臫蔓蓙 box = manager.CreateBox(id, 10, 20, 80, 30, Color.red, 0uL, 7u);
+        manager.CreateBox((GameDefinitions.UiElementId)4002, 0, 0, 5, 5, Color.red, 0uL, 7u);
+        Assert.Same(box, manager.FindElement(id));
+        Assert.Null(manager.FindElement((GameDefinitions.UiElementId)4003));
+        Assert.Equal(2, manager.CountGroupElements(7u));
+        Assert.Same(box, manager.FindGroupElement(7u));
         manager.幓箥囸碾砹啁棓鈼(id, "hello");
         Assert.Equal("hello", manager.GetControlText(id));
-        Assert.Equal(40f, box.textLayout.眇麫裇薻巜椑劸砱);
+        Assert.Equal(40f, box.textLayout.measuredWidth);
         manager.瓇嶸邼渚紇唸渶牭(id, true);
         Assert.True(manager.IsElementEnabled(id));
         manager.瓇嶸邼渚紇唸渶牭(id, false);
@@ -88,7 +88,7 @@ public class UiTests
     /// <summary>Lets a dim a former scene forced or left fade out (the overlay is static).</summary>
     static void ClearDim()
     {
-        繂瞁夎躖粢閁昃鳳.囻諌蘠萘舠鯒膿汽.孛笐焬埨晆愈联隍(false);
+        GameGui.ModalDim.孛笐焬埨晆愈联隍(false);
         EngineHost.Frames(15);
     }
 
@@ -106,14 +106,14 @@ public class UiTests
     [Fact]
     public void ScreenSwitchFadesOutEntersTheScreenFadesInAndGivesInputBack()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
-        皤衹禁嘙蛌埔逭栽 camera = Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>();
+        GameGui manager = Scene();
+        UiCamera camera = Object.FindObjectOfType<UiCamera>();
         ClearDim();
         TestScreen screen = new TestScreen();
         StringWriter output = new StringWriter();
         EngineHost.Out = output;
-        camera.属蹩櫫腱币旅魦畕(screen);
-        Assert.False(manager.蜉瀅椊鰽蘣槑詎掵);
+        camera.FadeToScreen(screen);
+        Assert.False(manager.inputEnabled);
         // The fade runs on the wall-clock frame time, 0.25 s each way: the screen is entered once the screen is black,
         // handed over once it is clear again, and only then does input come back.
         DateTime start = DateTime.UtcNow;
@@ -127,7 +127,7 @@ public class UiTests
             Assert.True(DateTime.UtcNow - start >= TimeSpan.FromSeconds(0.25));
             Assert.Equal(1, screen.entered);
             Assert.Equal(0, screen.handedOver);
-            Assert.False(manager.蜉瀅椊鰽蘣槑詎掵);
+            Assert.False(manager.inputEnabled);
             while (screen.handedOver == 0 && DateTime.UtcNow - start < TimeSpan.FromSeconds(5))
             {
                 EngineHost.Frame();
@@ -139,7 +139,7 @@ public class UiTests
             EngineHost.Out = System.Console.Out;
         }
         Assert.Equal(1, screen.handedOver);
-        Assert.True(manager.蜉瀅椊鰽蘣槑詎掵);
+        Assert.True(manager.inputEnabled);
         // The fade is a black quad over the screen, drawn with the UI camera's quad and material: its alpha rises to
         // full and falls back.
         System.Collections.Generic.List<int> shades = Shades(output.ToString());
@@ -150,10 +150,10 @@ public class UiTests
     [Fact]
     public void DimOverlayFadesInBehindAModalDialogAndOutWhenItCloses()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         ClearDim();
         manager.曙迮篿晈鋝鹋彏詋(77u, true);
-        manager.螾瘅巹歰蠩賭穥倖((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4003, 0, 0, 40, 40, Color.white, 0uL, 77u);
+        manager.CreateBox((GameDefinitions.UiElementId)4003, 0, 0, 40, 40, Color.white, 0uL, 77u);
         StringWriter output = new StringWriter();
         EngineHost.Out = output;
         try
@@ -191,21 +191,21 @@ public class UiTests
             Screen.dpi = 0f;
         }
         EngineHost.Frame();
-        Assert.Equal(2f, 皤衹禁嘙蛌埔逭栽.UiScale);
-        Assert.Equal(50, 皤衹禁嘙蛌埔逭栽.徾醿锸鋷策薅嫸像(10f));
-        Assert.Equal(50, 皤衹禁嘙蛌埔逭栽.爟嫲鑣箣皵蘞疕诂(10f));
-        Assert.Equal(20f, 皤衹禁嘙蛌埔逭栽.缟熖筷樌冴匏熣聓(100f), 3);
+        Assert.Equal(2f, UiCamera.UiScale);
+        Assert.Equal(50, UiCamera.MmToPixels(10f));
+        Assert.Equal(50, UiCamera.爟嫲鑣箣皵蘞疕诂(10f));
+        Assert.Equal(20f, UiCamera.PixelsToMm(100f), 3);
         // A value is held between the UI sizes of 1 mm and 20 mm.
-        Assert.Equal(100, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(500, 1f, 20f));
-        Assert.Equal(5, 皤衹禁嘙蛌埔逭栽.熉訫戏镦騫吲訪桱(1, 1f, 20f));
+        Assert.Equal(100, UiCamera.熉訫戏镦騫吲訪桱(500, 1f, 20f));
+        Assert.Equal(5, UiCamera.熉訫戏镦騫吲訪桱(1, 1f, 20f));
         // The UI's top-left origin is the 1280x720 camera view's corner, y up, and a UI point 2 of its pixels.
-        Assert.Equal(new Vector3(-440f, 160f, 0f), 皤衹禁嘙蛌埔逭栽.嚥襨邮瓇珗骝椒傷(100f, 100f));
+        Assert.Equal(new Vector3(-440f, 160f, 0f), UiCamera.嚥襨邮瓇珗骝椒傷(100f, 100f));
     }
 
     [Fact]
     public void RichTextPutsWordsOnLinesAndSplitsAWordWiderThanTheLine()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         int width = 0;
         int height;
         // 8 px a letter, 16 px a line, 40 px wide: "aaa bbb" does not fit, so each word takes a line.
@@ -226,16 +226,16 @@ public class UiTests
     [Fact]
     public void HoverFindsTheButtonUnderThePointerAndOnlyTheOpenDialogsOnes()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         EngineHost.Frame();
-        嘡趟辋钩紐臫蔓蓙 button = manager.馎蕨祶凬惌赮牠馀((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4001, 100, 100, 80, 20, "ok", Color.white, false);
+        嘡趟辋钩紐臫蔓蓙 button = manager.馎蕨祶凬惌赮牠馀((GameDefinitions.UiElementId)4001, 100, 100, 80, 20, "ok", Color.white, false);
         // The pointer is given in pixels from the bottom of the 720-pixel screen, the UI counts from its top at scale 2.
         Input.mousePosition = new Vector3(240f, 500f, 0f);
         EngineHost.Frame();
         Assert.Same(button, manager.忁挊獥艵頒窊廭魾);
         // A dialog opened over it takes the hover for its own answer; the button under it is not hovered.
         manager.曙迮篿晈鋝鹋彏詋(88u, true);
-        嘡趟辋钩紐臫蔓蓙 answer = manager.嶠睄蕷騦噞刑沈截((蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)4002, 90, 90, 40, 40, "yes", 繂瞁夎躖粢閁昃鳳.崘饃炭絜眞鍍薙鄀, 88u);
+        嘡趟辋钩紐臫蔓蓙 answer = manager.AddButton((GameDefinitions.UiElementId)4002, 90, 90, 40, 40, "yes", GameGui.崘饃炭絜眞鍍薙鄀, 88u);
         Input.mousePosition = new Vector3(242f, 500f, 0f);
         EngineHost.Frame();
         Assert.Same(answer, manager.忁挊獥艵頒窊廭魾);
@@ -269,7 +269,7 @@ public class RenderHookTests
         child.AddComponent<Camera>();
         child.transform.SetParent(holder.transform, false);
         珍夑羥豉唧诖釸発 handler = new 珍夑羥豉唧诖釸発();
-        holder.AddComponent<赐鉩兟髬韕涥艺慚>().RenderHandler = handler;
+        holder.AddComponent<RenderHookBehaviour>().RenderHandler = handler;
         EngineHost.Frames(2);
         Assert.True(handler.renderedFrames >= 1);
         Assert.True(handler.done);

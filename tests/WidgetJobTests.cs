@@ -9,12 +9,12 @@ using Xunit;
 public class WidgetJobTests
 {
     /// <summary>Records what an element tells its listener.</summary>
-    class Listener : 滬陟趁魨磄賳祐鴃
+    class Listener : EventListener
     {
         public List<播坫匟栚晷雷瘁夵> Events = new List<播坫匟栚晷雷瘁夵>();
         public List<float> Values = new List<float>();
 
-        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Events.Add(target);
             if (context is 憎夲葪畮吓镠场跉 value)
@@ -25,56 +25,56 @@ public class WidgetJobTests
         }
     }
 
-    static 繂瞁夎躖粢閁昃鳳 Scene()
+    static GameGui Scene()
     {
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "widget-job-tests"));
         Start.GameUi.Build();
         return Start.GameUi.Manager;
     }
 
-    static 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 Id(int value)
+    static GameDefinitions.UiElementId Id(int value)
     {
-        return (蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠)value;
+        return (GameDefinitions.UiElementId)value;
     }
 
-    /// <summary>An element carrying the control, added as the manager's 硸袞鞤呻轄颣創奖 adds it, less that method's trace
+    /// <summary>An element carrying the control, added as the manager's CreateWindowControl adds it, less that method's trace
     /// report: the report asks the console, whose type initialiser throws while its command names are blank.</summary>
-    static 嘡趟辋钩紐臫蔓蓙 Add(繂瞁夎躖粢閁昃鳳 manager, int id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 control, ulong flags = 0uL)
+    static 嘡趟辋钩紐臫蔓蓙 Add(GameGui manager, int id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 control, ulong flags = 0uL)
     {
         嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, Id(id), x, y, width, height, "", flags, 0u);
-        element.芤駂猛泗賤峲惎葤 = control;
+        element.inputHandler = control;
         control.殟虖进迲螸朥聚棑 = element;
-        return manager.隳驅隉惠匘磨蹈詺(element);
+        return manager.AddElement(element);
     }
 
     /// <summary>Puts the pointer at a point of the UI (its y runs down from the top). A UI point is UiScale pixels: 2
     /// on the scene's 1280x720 screen, which the UI camera takes as high density (see UiTests).</summary>
     static void Point(float x, float y)
     {
-        Vector2 origin = 皤衹禁嘙蛌埔逭栽.帬勭挋隠噅糛跡吙(Vector2.zero);
-        Input.mousePosition = new Vector3(x, origin.y - y, 0f) * 皤衹禁嘙蛌埔逭栽.UiScale;
-        Assert.Equal(new Vector2(x, y), 皤衹禁嘙蛌埔逭栽.謒沾盁瑓抇嶭宝潩(false));
+        Vector2 origin = UiCamera.帬勭挋隠噅糛跡吙(Vector2.zero);
+        Input.mousePosition = new Vector3(x, origin.y - y, 0f) * UiCamera.UiScale;
+        Assert.Equal(new Vector2(x, y), UiCamera.GetMousePosition(false));
     }
 
     [Fact]
     public void SliderMapsThePointerToAPercentSnapsToFiftyAndReportsPressChangeRelease()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         PercentSlider slider = new PercentSlider();
         嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4501, 100, 50, 220, 20, slider, 34359738368uL);
-        element.齆感瓧脜恡燝驫芸 = 20;
+        element.knobWidth = 20;
         Listener listener = new Listener();
         element.鬬歆翡鋒蕒崓莮廀 = listener;
         // The knob's centre runs from x 110 to 310: 160 is a quarter of the way.
         Point(160f, 60f);
         Assert.True(slider.臾塮惾欯瀚厗嵨潶());
-        Assert.Equal(25f, element.啾膺雚逤槰罄更譁);
+        Assert.Equal(25f, element.sliderPercent);
         Point(212f, 60f);
         slider.懑癓糅煺膥检喙溊(Vector2.zero);
-        Assert.Equal(50f, element.啾膺雚逤槰罄更譁);
+        Assert.Equal(50f, element.sliderPercent);
         Point(400f, 60f);
         slider.懑癓糅煺膥检喙溊(Vector2.zero);
-        Assert.Equal(100f, element.啾膺雚逤槰罄更譁);
+        Assert.Equal(100f, element.sliderPercent);
         Assert.Equal(50f, PercentSlider.LastChange);
         slider.挳椒槠莟溷紲嗓蝇();
         Assert.Equal(new[] { 播坫匟栚晷雷瘁夵.鏔嬘抮義扡鉷踑忾, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁 }, listener.Events);
@@ -84,26 +84,26 @@ public class WidgetJobTests
     [Fact]
     public void ColourPickerTakesThePalettePixelUnderThePointerAndSkipsTransparentOnes()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         軸渭诟原塤嚙闈脣 palette = new 軸渭诟原塤嚙闈脣();
         Texture2D texture = new Texture2D(512, 512);
         // The picker reads row 511 - y: pointer (30, 40) in a 320 px high picker is pixel (30, 471).
         texture.SetPixel(30, 471, new Color(1f, 0.5f, 0.25f, 0.5f));
         palette.火蒡謉激猣騍肏茭 = new Texture2D[] { texture };
         manager.入撫墓灾帆陃垦餻 = palette;
-        嘡趟辋钩紐臫蔓蓙 target = manager.螾瘅巹歰蠩賭穥倖(Id(4602), 0, 0, 10, 10, Color.black, 0uL, 0u);
+        嘡趟辋钩紐臫蔓蓙 target = manager.CreateBox(Id(4602), 0, 0, 10, 10, Color.black, 0uL, 0u);
         NameColorPicker picker = new NameColorPicker { target = target };
         Add(manager, 4601, 0, 0, 337, 320, picker);
         Point(30f, 40f);
         Assert.True(picker.遦筽旃滺梳鰵魂薌());
-        Assert.Equal(new Color(1f, 0.5f, 0.25f, 1f), target.黊縩矔画蟾徚跮锒());
+        Assert.Equal(new Color(1f, 0.5f, 0.25f, 1f), target.GetNormalColor());
         Assert.Equal(1f, manager.匓觲繓寙繊根薣逞.r);
         Assert.Contains(new Vector2(30f, 40f), manager.腢魾虾錸攗醋浱譆.Values);
         // A transparent pixel leaves the colour as it was.
         Point(31f, 40f);
         picker.懑癓糅煺膥检喙溊(Vector2.zero);
         Assert.Equal(31, picker.pickX);
-        Assert.Equal(new Color(1f, 0.5f, 0.25f, 1f), target.黊縩矔画蟾徚跮锒());
+        Assert.Equal(new Color(1f, 0.5f, 0.25f, 1f), target.GetNormalColor());
     }
 
     /// <summary>A list of rows 20 px high.</summary>
@@ -125,10 +125,10 @@ public class WidgetJobTests
     [Fact]
     public void ListSelectsTheRowUnderAClickCentresASelectionAndReportsADoubleClick()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         // The short-press distance is a definition nothing in the first commit sets; a scene sets it as the
         // definitions' loader would.
-        蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 = 10f;
+        GameDefinitions.鎦籠鰌砆釐栒崂豃 = 10f;
         Rows list = new Rows { ItemCount = 30 };
         嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4701, 0, 0, 100, 106, list);
         Listener listener = new Listener();
@@ -157,19 +157,19 @@ public class WidgetJobTests
     /// (its Awake also registers console commands, which throw while their names are blank).</summary>
     static void CameraQuads()
     {
-        皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(""));
-        Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>().谧羼笯紒羫阇揉槶();
+        UiCamera.旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(""));
+        Object.FindObjectOfType<UiCamera>().谧羼笯紒羫阇揉槶();
     }
 
     [Fact]
     public void SkinsDrawTheirElementNormalHoveredAndPressed()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         CameraQuads();
         // The hovered and pressed backgrounds of the two gradient skins get one and two more colour stops: two and four
         // more triangles show which background is drawn. The last fill with the UI camera's material is the cloth
         // row's text and the state style's outline.
-        鰎磤纮芷窪蒵瞩桹 highlight = new 鰎磤纮芷窪蒵瞩桹();
+        NormalButtonSkin highlight = new NormalButtonSkin();
         ShadowButtonSkin shadow = new ShadowButtonSkin();
         镳譁扙凖樧槮魬麤[] shadowBackgrounds = (镳譁扙凖樧槮魬麤[])typeof(ShadowButtonSkin).GetField("backgrounds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(shadow);
         foreach (镳譁扙凖樧槮魬麤[] backgrounds in new[] { highlight.StateColors, shadowBackgrounds })
@@ -189,27 +189,27 @@ public class WidgetJobTests
             new[] { new[] { 0, 7, 14 }, new[] { 0, 7, 16 }, new[] { 0, 7, 18 } },
             new[] { new[] { 1, 5, 10 }, new[] { 1, 5, 10 }, new[] { 1, 5, 10 } },
         };
-        Color rowHovered = 恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(4278231295u);
+        Color rowHovered = Util.UIntToColor(4278231295u);
         Color[][] lastFill =
         {
-            new[] { 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.玊嬠墺靔识堝錙豨, rowHovered, rowHovered },
+            new[] { GameDefinitions.Defs.玊嬠墺靔识堝錙豨, rowHovered, rowHovered },
             null,
             null,
             outlines,
         };
         // The UI camera draws nothing meanwhile (not the scene, nor the console that other tests leave showing): each
         // frame holds the skin's draw alone.
-        Object.FindObjectOfType<皤衹禁嘙蛌埔逭栽>().enabled = false;
+        Object.FindObjectOfType<UiCamera>().enabled = false;
         for (int i = 0; i < skins.Length; i++)
         {
-            嘡趟辋钩紐臫蔓蓙 element = manager.螾瘅巹歰蠩賭穥倖(Id(4801 + i), 10, 10 + 30 * i, 80, 20, Color.red, 0uL, 0u);
-            element.敾煇籠腝箏纤堻银(i == 1 ? "top|bottom" : "label");
+            嘡趟辋钩紐臫蔓蓙 element = manager.CreateBox(Id(4801 + i), 10, 10 + 30 * i, 80, 20, Color.red, 0uL, 0u);
+            element.SetText(i == 1 ? "top|bottom" : "label");
             for (int state = 0; state < 3; state++)
             {
                 StringWriter log = new StringWriter();
                 EngineHost.Out = log;
-                skins[i].硯屜暱阏掕婝疎寯((繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌)state, element);
-                Color last = 皤衹禁嘙蛌埔逭栽.旕隅桋吇奫婼玹鑧.color;
+                skins[i].硯屜暱阏掕婝疎寯((GameGui.ControlVisualState)state, element);
+                Color last = UiCamera.旕隅桋吇奫婼玹鑧.color;
                 EngineHost.Frame();
                 EngineHost.Out = System.Console.Out;
                 System.Text.RegularExpressions.Match meshes = System.Text.RegularExpressions.Regex.Match(log.ToString(), @"meshes (\d+) \((\d+)\)");
@@ -225,7 +225,7 @@ public class WidgetJobTests
     [Fact]
     public void ReleaseFocusesTheElementWhileItIsEnabledAndRefusesDrag()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         PlayerAction action = new PlayerAction();
         嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4901, 0, 0, 50, 20, action);
         Assert.False(action.臾塮惾欯瀚厗嵨潶());
@@ -236,11 +236,11 @@ public class WidgetJobTests
     }
 
     /// <summary>Records what the owner of a dragged item is told.</summary>
-    class Owner : 滬陟趁魨磄賳祐鴃
+    class Owner : EventListener
     {
         public List<捼绮带彊迻颤峸肐> Told = new List<捼绮带彊迻颤峸肐>();
 
-        public override void 塹屑褞軈各臬驹眓(蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠 slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
         {
             Told.Add(item);
         }
@@ -249,7 +249,7 @@ public class WidgetJobTests
     [Fact]
     public void DraggedItemTellsItsOwnerOfThePickAndHandsItToTheDropHandler()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         FlaggedOwnershipItem item = new FlaggedOwnershipItem();
         嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5001, 0, 0, 40, 40, item, 0x10000000uL | 0x200000uL);
         Owner owner = new Owner();
@@ -262,13 +262,13 @@ public class WidgetJobTests
     [Fact]
     public void ScrollViewScrollsByWheelAndDragAndSpringsBackAtTheEdge()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         Rows list = new Rows { ItemCount = 30 };
         Add(manager, 5101, 0, 0, 100, 106, list);
         // One wheel step down sets a speed of 50 and moves half of it at once.
         list.漖濹驛委杯邿児聬(-1f);
         Assert.Equal(25f, list.ScrollPosition);
-        list.桤腂読禟浛膿誨鑊();
+        list.UpdateInertia();
         Assert.Equal(25f + 0.5f * 50f, list.ScrollPosition);
         Assert.Equal(50f * 0.95f, list.ScrollVelocity);
         // Dragging up moves the content on; dragged past the top, it springs back towards 0 without overshooting.
@@ -279,7 +279,7 @@ public class WidgetJobTests
         list.ScrollVelocity = 0f;
         for (int i = 0; i < 100; i++)
         {
-            list.桤腂読禟浛膿誨鑊();
+            list.UpdateInertia();
             Assert.True(list.ScrollPosition <= 0f);
         }
         Assert.True(list.ScrollPosition > -0.1f);
@@ -288,8 +288,8 @@ public class WidgetJobTests
     [Fact]
     public void TabStripPicksTheTabUnderAClick()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
-        蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 = 10f;
+        GameGui manager = Scene();
+        GameDefinitions.鎦籠鰌砆釐栒崂豃 = 10f;
         軸渭诟原塤嚙闈脣 picture = new 軸渭诟原塤嚙闈脣();
         picture.浍闇蚷鮶巅棿筷鏺(0f, 0f, 40f, 20f, "tab", 1f);
         ScrollingTabBar bar = new ScrollingTabBar();
@@ -298,18 +298,18 @@ public class WidgetJobTests
         element.鬬歆翡鋒蕒崓莮廀 = new TabListener { Picked = picked };
         bar.SetTabs(new[] { new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture }, new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture } });
         // Two 40 px tabs in a 100 px strip: the strip narrows to 80 and is centred.
-        Assert.Equal(new Rect(10f, 0f, 80f, 30f), element.刱鏇槀幪陘鐤洒祀);
+        Assert.Equal(new Rect(10f, 0f, 80f, 30f), element.controlRect);
         Point(60f, 10f);
         bar.臾塮惾欯瀚厗嵨潶();
         bar.挳椒槠莟溷紲嗓蝇();
         Assert.Equal(new[] { 1 }, picked);
     }
 
-    class TabListener : 滬陟趁魨磄賳祐鴃
+    class TabListener : EventListener
     {
         public List<int> Picked;
 
-        public override int 潠殧閾箦缉颽睖鰗(播坫匟栚晷雷瘁夵 target, 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝 mode = 蓀蕂煜沪驆疱闬繨.湜葩厙淳頀转垹脝.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Picked.Add(((機傩羼糳觢踉掌蘮)context).index);
             return 0;
@@ -319,16 +319,16 @@ public class WidgetJobTests
     [Fact]
     public void GlyphRowSelectsTheGlyphUnderAClick()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         CameraQuads();
-        蓀蕂煜沪驆疱闬繨.鎦籠鰌砆釐栒崂豃 = 10f;
+        GameDefinitions.鎦籠鰌砆釐栒崂豃 = 10f;
         軸渭诟原塤嚙闈脣 glyphs = new 軸渭诟原塤嚙闈脣();
         glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 10f, 10f, "a", 1f);
         glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 10f, 10f, "b", 1f);
         glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 30f, 10f, "c", 1f);
         逴褗祏兝魋鷄滤捨 list = new 逴褗祏兝魋鷄滤捨();
         Add(manager, 5301, 0, 0, 200, 106, list).鬬歆翡鋒蕒崓莮廀 = new Listener();
-        list.瘝璆肸笚慦瞞懊媎(new 蹓鮒訲堎溸卦訢廃(glyphs, new[] { 0, 2 }, 0));
+        list.瘝璆肸笚慦瞞懊媎(new GlyphPaletteRow(glyphs, new[] { 0, 2 }, 0));
         list.嫬慝薯墇瑜瘥呹半();
         // Glyph 0 is drawn at x 6 (3 px list frame, 3 px row margin), glyph 2 at 20 and 30 px wide: x 45 is on it.
         EngineHost.Frames(30);
@@ -341,7 +341,7 @@ public class WidgetJobTests
     [Fact]
     public void TitleListSizesItsIconColumnAndShowsTheTooltipOfTheNameUnderThePointer()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         CameraQuads();
         簖袪偠粿遖壞哥県 app = new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
         app.TitleIcons = new 軸渭诟原塤嚙闈脣();
@@ -359,22 +359,22 @@ public class WidgetJobTests
         Point(60f, 10f);
         list.嫬慝薯墇瑜瘥呹半();
         Assert.Equal("tip", list.TooltipText);
-        Assert.Equal(40f, app.titles[0].NameText.眇麫裇薻巜椑劸砱);
+        Assert.Equal(40f, app.titles[0].NameText.measuredWidth);
     }
 
     [Fact]
     public void RichTextViewLaysOutItsMarkupAndTakesItsHeight()
     {
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         CameraQuads();
-        哺甝桅撓霦胴膈喷 view = new 哺甝桅撓霦胴膈喷();
+        RichTextView view = new RichTextView();
         嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5501, 10, 20, 200, 0, view);
         // Tag names are hidden strings (blank), so only plain words and line breaks lay out as such; the link tag
         // cannot be told from the others.
-        view.殽尫惰蒬厏的桠鉘("aaa\nbbb", null);
-        Assert.Equal(32, view.徕駭腔古爆砿蟪鴕);
-        Assert.Equal(32f, element.刱鏇槀幪陘鐤洒祀.height);
-        Assert.Contains(view.瞒鋡组嬝檿辺桽噕, token => token.稟擅檰妀椻鍰甌薔 == "bbb" && token.狸祷穓如挴腶岸樜 == 16);
+        view.SetMarkup("aaa\nbbb", null);
+        Assert.Equal(32, view.ContentHeight);
+        Assert.Equal(32f, element.controlRect.height);
+        Assert.Contains(view.TextRuns, token => token.稟擅檰妀椻鍰甌薔 == "bbb" && token.狸祷穓如挴腶岸樜 == 16);
         // A click asks the next paint to open the link under the pointer and keeps the listener out of it.
         Assert.False(view.遦筽旃滺梳鰵魂薌());
         view.嫬慝薯墇瑜瘥呹半();
@@ -386,24 +386,24 @@ public class WidgetJobTests
         Scene();
         new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
         // id | key | dated | price | title | description | link | date | screenshots
-        懙翟辙靫袋蚵陕片 priced = new 懙翟辙靫袋蚵陕片(new[] { "7", "key", "0", "250", "Title", "text", "link", "", "0" });
+        StoreEntry priced = new StoreEntry(new[] { "7", "key", "0", "250", "Title", "text", "link", "", "0" });
         Assert.Equal(7, priced.癡燏蹃瑪縀曌鐪糓);
-        Assert.Equal(250, priced.届鮮挑踷瓥鞆屗鱤);
-        Assert.Equal("Title", priced.蟚潐融犉曶颳惃礓.壢蕔冚讻壽瞪紑碩);
-        Assert.StartsWith("250", priced.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
+        Assert.Equal(250, priced.Price);
+        Assert.Equal("Title", priced.TitleText.layoutText);
+        Assert.StartsWith("250", priced.PriceText.layoutText);
         // A dated entry shows its month and year; its price stays 0.
-        懙翟辙靫袋蚵陕片 dated = new 懙翟辙靫袋蚵陕片(new[] { "8", "key", "1", "250", "Title", "text", "link", "2031-05", "2" });
-        Assert.Equal(0, dated.届鮮挑踷瓥鞆屗鱤);
-        Assert.Equal(2, dated.糰揬潆榒鼱衩鬰飏);
-        Assert.EndsWith("2031", dated.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
-        Assert.Contains("05", dated.焘惥鵋繲戔衣簎蟊.壢蕔冚讻壽瞪紑碩);
+        StoreEntry dated = new StoreEntry(new[] { "8", "key", "1", "250", "Title", "text", "link", "2031-05", "2" });
+        Assert.Equal(0, dated.Price);
+        Assert.Equal(2, dated.ScreenshotCount);
+        Assert.EndsWith("2031", dated.PriceText.layoutText);
+        Assert.Contains("05", dated.PriceText.layoutText);
     }
 
     [Fact]
     public void OptionListDrawsACheckMarkOnMarkedRows()
     {
         StringWriter output = new StringWriter();
-        繂瞁夎躖粢閁昃鳳 manager = Scene();
+        GameGui manager = Scene();
         EngineHost.Out = output;
         try
         {
@@ -438,7 +438,7 @@ public class WidgetJobTests
     public void TabButtonOpensItsContainerShowsItsStoreItemOrSaysItIsUnavailableAndDrawsItsIcon()
     {
         簖袪偠粿遖壞哥県 app = AppTests.AppSceneTests.StartGame(1);
-        繂瞁夎躖粢閁昃鳳 manager = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭;
+        GameGui manager = GameGui.Singleton;
         // The bag: the main tab, a container the player owns and an item of the store.
         app.Bag.Tabs.Add(new RegisteredTab { IconName = "box", ContainerId = 5, OwnedIndex = 0, Kind = 2 });
         app.Bag.Tabs.Add(new RegisteredTab { ShopItemId = 9 });
@@ -453,14 +453,14 @@ public class WidgetJobTests
             Assert.True(tab.遦筽旃滺梳鰵魂薌());
             // The request's keys are blank.
             Assert.Contains("OpenContainer =5 =2", log.ToString());
-            Assert.Equal(蓀蕂煜沪驆疱闬繨.Messages.OpeningContainer, app.ShownMessage);
-            Assert.Equal("box", app.Bag.Tabs[0].Icon.壢蕔冚讻壽瞪紑碩);
+            Assert.Equal(GameDefinitions.Messages.OpeningContainer, app.ShownMessage);
+            Assert.Equal("box", app.Bag.Tabs[0].Icon.layoutText);
             app.SelectedTab = 2;
             tab.遦筽旃滺梳鰵魂薌();
             Assert.Equal(9, Features.Store.ShownItem);
             app.SelectedTab = 3;
             tab.遦筽旃滺梳鰵魂薌();
-            Assert.Equal(蓀蕂煜沪驆疱闬繨.Messages.TabUnavailable, app.ShownMessage);
+            Assert.Equal(GameDefinitions.Messages.TabUnavailable, app.ShownMessage);
             // The main tab closes the container open; with the action blocked a click does nothing.
             app.OpenContainerId = 5;
             app.SelectedTab = 0;

@@ -40,8 +40,8 @@ public class WidgetTests
             Assert.Equal(4, palette.colorPairs.Length);
             Assert.True(palette.colorPairs[3].TryMatchColor(0f, out Color top, out _));
             Assert.True(palette.colorPairs[3].TryMatchColor(100f, out Color bottom, out _));
-            Assert.Equal(恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(0xEE505050u), top);
-            Assert.Equal(恬竫吭鮋誘籫聥宵.矼髛祾貇驅溁兣噐(0xEE202020u), bottom);
+            Assert.Equal(Util.UIntToColor(0xEE505050u), top);
+            Assert.Equal(Util.UIntToColor(0xEE202020u), bottom);
         }
     }
 }

@@ -3,116 +3,116 @@ using UnityEngine;
 
     public class ButtonRenderer : 個鱜沈蠥鐤沊醳蕶
     {
-        public override void 硯屜暱阏掕婝疎寯(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌 state, 嘡趟辋钩紐臫蔓蓙 button)
+        public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 button)
         {
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(78);
+            GameLog.RecordCode(78);
             bool isItemSlot = (int)button.琥沓摶狧粓鍨犘簠 >= 162 && (int)button.琥沓摶狧粓鍨犘簠 < 168;
-            float alpha = button.黊縩矔画蟾徚跮锒().a;
+            float alpha = button.GetNormalColor().a;
             Color bgTint = new Color(1f, 1f, 1f, 1f);
-            bool hasUnderline = (button.鴎嘢衿钟袏輿爔磎 == 1015u || button.鴎嘢衿钟袏輿爔磎 == 1048u || button.鴎嘢衿钟袏輿爔磎 == 1036u || button.鴎嘢衿钟袏輿爔磎 == 1066u) && button.琥沓摶狧粓鍨犘簠 != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.腨嗆砝藪妇树眅緊 && button.琥沓摶狧粓鍨犘簠 != 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.殰魤哊总滄麊硼騆;
+            bool hasUnderline = (button.鴎嘢衿钟袏輿爔磎 == 1015u || button.鴎嘢衿钟袏輿爔磎 == 1048u || button.鴎嘢衿钟袏輿爔磎 == 1036u || button.鴎嘢衿钟袏輿爔磎 == 1066u) && button.琥沓摶狧粓鍨犘簠 != GameDefinitions.UiElementId.腨嗆砝藪妇树眅緊 && button.琥沓摶狧粓鍨犘簠 != GameDefinitions.UiElementId.殰魤哊总滄麊硼騆;
             bool isSpecialPage = button.鴎嘢衿钟袏輿爔磎 == 1018u;
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(87);
+            GameLog.RecordCode(87);
             bool isPressed = hasUnderline && 愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛 == button.琥沓摶狧粓鍨犘簠 || isSpecialPage && 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.電腃卲綌篫澂敏夸 == button.琥沓摶狧粓鍨犘簠;
-            if (button.琥沓摶狧粓鍨犘簠 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.睞沛翑瑢倝趯冼嶚 && 曤覚錫婉唢讏尪殺.蟼魦剚鷔竚鄖翶詬(愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛))
+            if (button.琥沓摶狧粓鍨犘簠 == GameDefinitions.UiElementId.睞沛翑瑢倝趯冼嶚 && 曤覚錫婉唢讏尪殺.蟼魦剚鷔竚鄖翶詬(愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛))
             {
                 isPressed = true;
             }
-            if (!isPressed && button.琥沓摶狧粓鍨犘簠 == 蓀蕂煜沪驆疱闬繨.犡鈼颟奵饜皕闍涠.胝駄灸犠覀蹿堈谀)
+            if (!isPressed && button.琥沓摶狧粓鍨犘簠 == GameDefinitions.UiElementId.胝駄灸犠覀蹿堈谀)
             {
                 isPressed = 埢嫬豩肓簤汳涙恽.葭鰓递稾厘悠霻踔(愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(101);
+            GameLog.RecordCode(101);
             if (isPressed)
             {
-                state = 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛;
-                嘡趟辋钩紐臫蔓蓙 hovered = 繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.遫鬠漉栚砈馈笃哹();
+                state = GameGui.ControlVisualState.麺懮厓很珄姁妨哛;
+                嘡趟辋钩紐臫蔓蓙 hovered = GameGui.Singleton.遫鬠漉栚砈馈笃哹();
                 if (hovered != null && (object)hovered != (object)button && (int)hovered.琥沓摶狧粓鍨犘簠 >= 280 && (int)hovered.琥沓摶狧粓鍨犘簠 <= 292)
                 {
                     bgTint.a = 0.7f * alpha;
                 }
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(109);
+            GameLog.RecordCode(109);
             ulong textFlags = button.沍醰偻忓蟻垳無枋 & 18446744073709551613UL;
-            Color textColor = state == default(繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌) ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.玊嬠墺靔识堝錙豨 : Color.white;
-            bool isSwapped = (button.奂麺嬈傚姡黛嫞褫 & 4U) > 0U;
+            Color textColor = state == default(GameGui.ControlVisualState) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Color.white;
+            bool isSwapped = (button.skinFlags & 4U) > 0U;
             if (isSwapped)
             {
-                textColor = 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.搸箴鷾閠嵲蕋籰遼;
+                textColor = GameDefinitions.Defs.搸箴鷾閠嵲蕋籰遼;
             }
             textColor.a *= alpha;
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(115);
-            if ((button.奂麺嬈傚姡黛嫞褫 & 1U) > 0U && state != 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛)
+            GameLog.RecordCode(115);
+            if ((button.skinFlags & 1U) > 0U && state != GameGui.ControlVisualState.麺懮厓很珄姁妨哛)
             {
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(button.刱鏇槀幪陘鐤洒祀, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.糰鉳煗敼胘垆越浺);
+                GameGui.Singleton.FillRect(button.controlRect, GameDefinitions.Defs.糰鉳煗敼胘垆越浺);
                 邭鶴東鋚榫繄弞鏮 highlight = (邭鶴東鋚榫繄弞鏮)button.蠭聂嵵廂觨醽瀒秷;
-                highlight.潭糉疱孑敆蟼獈湰(恬竫吭鮋誘籫聥宵.艔洰豦燿鍧勇慟鱃());
+                highlight.潭糉疱孑敆蟼獈湰(Util.DeltaTime());
                 highlight.见神鼍欱繝鄱槈报(highlightBackground);
                 textFlags |= 524288UL;
                 textColor = Color.white;
                 textColor.a *= alpha;
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(125);
+            GameLog.RecordCode(125);
             if (!isItemSlot)
             {
-                if (state == 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋)
+                if (state == GameGui.ControlVisualState.郆洞缺把徏鲑啙筋)
                 {
-                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(button.刱鏇槀幪陘鐤洒祀, isSwapped ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.尾峯碟酜讥靬徝湒 : 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.玴檼嘇冏蚰菨颻矁);
+                    GameGui.Singleton.FillRect(button.controlRect, isSwapped ? GameDefinitions.Defs.尾峯碟酜讥靬徝湒 : GameDefinitions.Defs.玴檼嘇冏蚰菨颻矁);
                 }
-                if (state == 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛)
+                if (state == GameGui.ControlVisualState.麺懮厓很珄姁妨哛)
                 {
-                    Rect bgRect = button.刱鏇槀幪陘鐤洒祀;
+                    Rect bgRect = button.controlRect;
                     bgRect.x += 1f;
                     if (isSwapped)
                     {
                         bgTint.a *= 0.4f;
                     }
                     bgTint.a *= alpha;
-                    normalBackground.隬渶糑锎赪証阾豈(bgRect, Color.white * bgTint);
-                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(bgRect.x, bgRect.y, bgRect.width, 1f, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.犄稄見森彑暼酶瞁 * bgTint, true);
-                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(bgRect.x, bgRect.y + 1f, bgRect.width, 1f, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.艋悪蔞鹧猧傅河認 * bgTint, true);
-                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(bgRect.x, bgRect.y + bgRect.height - 2f, bgRect.width, 1f, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.艋悪蔞鹧猧傅河認 * bgTint, true);
-                    繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.扸魽圓墂峣鴯雧鷁(bgRect.x, bgRect.y + bgRect.height - 1f, bgRect.width, 1f, 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.犄稄見森彑暼酶瞁 * bgTint, true);
+                    normalBackground.DrawGradient(bgRect, Color.white * bgTint);
+                    GameGui.Singleton.FillRect(bgRect.x, bgRect.y, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
+                    GameGui.Singleton.FillRect(bgRect.x, bgRect.y + 1f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
+                    GameGui.Singleton.FillRect(bgRect.x, bgRect.y + bgRect.height - 2f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
+                    GameGui.Singleton.FillRect(bgRect.x, bgRect.y + bgRect.height - 1f, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
                 }
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(144);
+            GameLog.RecordCode(144);
             if (hasUnderline)
             {
-                DrawSeparator(button.刱鏇槀幪陘鐤洒祀.x, button.刱鏇槀幪陘鐤洒祀.y + button.刱鏇槀幪陘鐤洒祀.height, button.刱鏇槀幪陘鐤洒祀.width, alpha);
+                DrawSeparator(button.controlRect.x, button.controlRect.y + button.controlRect.height, button.controlRect.width, alpha);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(148);
+            GameLog.RecordCode(148);
             if (!hasUnderline || (button.沍醰偻忓蟻垳無枋 & 4503599627370496UL) > 0UL)
             {
-                DrawSeparator(button.刱鏇槀幪陘鐤洒祀.x, button.刱鏇槀幪陘鐤洒祀.y, button.刱鏇槀幪陘鐤洒祀.width, alpha);
+                DrawSeparator(button.controlRect.x, button.controlRect.y, button.controlRect.width, alpha);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(153);
-            Rect textRect = button.刱鏇槀幪陘鐤洒祀;
+            GameLog.RecordCode(153);
+            Rect textRect = button.controlRect;
             int offset = GetTextOffset(button.鴎嘢衿钟袏輿爔磎);
             textRect.x += offset;
             textRect.width -= offset;
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(159);
+            GameLog.RecordCode(159);
             if (isItemSlot)
             {
                 int itemIndex = (int)button.琥沓摶狧粓鍨犘簠 - 162;
-                if (恬竫吭鮋誘籫聥宵.午咯閑掼鰱頱殜氌(itemIndex, 0, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.瞙閉酒観狒幅銐轱.Length - 1) && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.瞙閉酒観狒幅銐轱[itemIndex] != null)
+                if (Util.IsInRange(itemIndex, 0, 簖袪偠粿遖壞哥県.AppInstance.ItemSlots.Length - 1) && 簖袪偠粿遖壞哥県.AppInstance.ItemSlots[itemIndex] != null)
                 {
-                    蓀蕂煜沪驆疱闬繨.茏歉狔夷嚩偰浌秝 itemBackground = 蓀蕂煜沪驆疱闬繨.愹哭缚冈瞵孔蔡鳭(簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.瞙閉酒観狒幅銐轱[itemIndex].阗垩馭羘橭鯃碐籍);
-                    bool isActive = state == 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.郆洞缺把徏鲑啙筋 || state == 繂瞁夎躖粢閁昃鳳.障畛葊若蔲藵湥笌.麺懮厓很珄姁妨哛;
-                    itemBackground.鞲鱎稵國肎欸暔冥(button.刱鏇槀幪陘鐤洒祀.x + 2f, button.刱鏇槀幪陘鐤洒祀.y + 2f, button.刱鏇槀幪陘鐤洒祀.width - 2f, isActive ? 1f : 0.9f, true, false);
-                    textColor = (isActive ? 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.塖翤绀黫鸁酯謬曺 : 蓀蕂煜沪驆疱闬繨.嶝壃慆訷鶞铃谊鈜.判思攊隂諴靴補崁);
+                    GameDefinitions.茏歉狔夷嚩偰浌秝 itemBackground = GameDefinitions.愹哭缚冈瞵孔蔡鳭(簖袪偠粿遖壞哥県.AppInstance.ItemSlots[itemIndex].ResourceKey);
+                    bool isActive = state == GameGui.ControlVisualState.郆洞缺把徏鲑啙筋 || state == GameGui.ControlVisualState.麺懮厓很珄姁妨哛;
+                    itemBackground.鞲鱎稵國肎欸暔冥(button.controlRect.x + 2f, button.controlRect.y + 2f, button.controlRect.width - 2f, isActive ? 1f : 0.9f, true, false);
+                    textColor = (isActive ? GameDefinitions.Defs.塖翤绀黫鸁酯謬曺 : GameDefinitions.Defs.判思攊隂諴靴補崁);
                 }
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(171);
-            if (button.缩賂壞哑貏遥藩斍.IndexOf('|') < 0)
+            GameLog.RecordCode(171);
+            if (button.controlText.IndexOf('|') < 0)
             {
                 if ((int)button.琥沓摶狧粓鍨犘簠 >= 162 && (int)button.琥沓摶狧粓鍨犘簠 < 168)
                 {
                     textRect.height = 26f;
                 }
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.誫塡栃狌繬荛椐寸(textRect, button.textLayout, textColor, textFlags);
+                GameGui.Singleton.DrawTextLayout(textRect, button.textLayout, textColor, textFlags);
             }
             else
             {
-                string[] lines = button.缩賂壞哑貏遥藩斍.Split(new char[]
+                string[] lines = button.controlText.Split(new char[]
                 {
                     '|'
                 });
@@ -120,24 +120,24 @@ using UnityEngine;
                 textRect.y += (textRect.height - lineBlockHeight) / 2f;
                 textRect.height = lineBlockHeight / 2f;
                 textFlags &= 18446744073709551600UL;
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(textRect, lines[0], textColor, textFlags | 0UL);
+                GameGui.Singleton.DrawText(textRect, lines[0], textColor, textFlags | 0UL);
                 textRect.y += textRect.height;
-                繂瞁夎躖粢閁昃鳳.矌苁傍朝悩哬畵阭.栳籡极妸桇覝嘷葋(textRect, lines[1], textColor, (textFlags & 18446744073709039375UL) | 32768UL | 4UL);
+                GameGui.Singleton.DrawText(textRect, lines[1], textColor, (textFlags & 18446744073709039375UL) | 32768UL | 4UL);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(186);
+            GameLog.RecordCode(186);
             if (isSwapped && 鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 > 200)
             {
-                餉瞙蒇缏豳翯哾臶 icon = 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(0);
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(button.刱鏇槀幪陘鐤洒祀.x + button.刱鏇槀幪陘鐤洒祀.width - 19f, button.刱鏇槀幪陘鐤洒祀.y + (button.刱鏇槀幪陘鐤洒祀.height - icon.搏蒳鸮续哃尊觬轄) / 2f, 0, textColor, 1f, null);
+                餉瞙蒇缏豳翯哾臶 icon = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(0);
+                簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(button.controlRect.x + button.controlRect.width - 19f, button.controlRect.y + (button.controlRect.height - icon.搏蒳鸮续哃尊觬轄) / 2f, 0, textColor, 1f, null);
             }
-            蝠砌兙际勺鳉崰癐.娊殯膳貃鬂専粹偛(192);
-            if ((object)簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.藷壀櫞罣釕涒廠鍭 == (object)button)
+            GameLog.RecordCode(192);
+            if ((object)簖袪偠粿遖壞哥県.AppInstance.藷壀櫞罣釕涒廠鍭 == (object)button)
             {
-                DrawSeparator(button.刱鏇槀幪陘鐤洒祀.x, button.刱鏇槀幪陘鐤洒祀.y + button.刱鏇槀幪陘鐤洒祀.height, button.刱鏇槀幪陘鐤洒祀.width, alpha);
+                DrawSeparator(button.controlRect.x, button.controlRect.y + button.controlRect.height, button.controlRect.width, alpha);
             }
-            if ((button.奂麺嬈傚姡黛嫞褫 & 2U) > 0U && !簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.纝鋎谽謹熎曦蘐蒠 && 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.朦熅蜜訰长赮完啋 < 16)
+            if ((button.skinFlags & 2U) > 0U && !簖袪偠粿遖壞哥県.AppInstance.纝鋎谽謹熎曦蘐蒠 && 簖袪偠粿遖壞哥県.AppInstance.TutorialStep < 16)
             {
-                簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.婢玏毸洢解鏴拼铲(button.刱鏇槀幪陘鐤洒祀.x, button.刱鏇槀幪陘鐤洒祀.y + button.刱鏇槀幪陘鐤洒祀.height / 2f);
+                簖袪偠粿遖壞哥県.AppInstance.DrawMarker(button.controlRect.x, button.controlRect.y + button.controlRect.height / 2f);
             }
         }
 
@@ -159,7 +159,7 @@ using UnityEngine;
 
         public static void DrawSeparator(float x, float y, float width, float alpha)
         {
-            簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.矈朸铠褡队帜圕娺.凟棼眙镭噚宸垬昑(x, y - 1f, width, 3f, 簖袪偠粿遖壞哥県.寬宗鱸馓殿鵝湩奻.薁瘱钴躌鱢襨苤庇, new Color(1f, 1f, 1f, alpha), null);
+            簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.凟棼眙镭噚宸垬昑(x, y - 1f, width, 3f, 簖袪偠粿遖壞哥県.AppInstance.SeparatorSprite, new Color(1f, 1f, 1f, alpha), null);
         }
 
         public static int GetTextOffset(uint pageId = 0U)
