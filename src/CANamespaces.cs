@@ -1,4 +1,4 @@
-// Namespaces that src/________.4.cs names in using directives and uses none of whose types; no file declares them,
+// Namespaces that src/MainGameController.Bars.cs names in using directives and uses none of whose types; no file declares them,
 // so this file declares each namespace and nothing else.
 namespace CA.缫憾枥苶荇菦蚄荾
 {

@@ -1,5 +1,5 @@
 // Hidden-string getters that files and members brought back into the build call and no piece had, blank: the bundle
-// catalogue AssetBundleIndex (src/________.14.cs), the utility class's per-frame clock UpdateDeltaTime, URL open
+// catalogue AssetBundleIndex (src/AssetBundleIndex.cs), the utility class's per-frame clock UpdateDeltaTime, URL open
 // 瞭祝蕞烤锵獲菁秢 and device variant text, and the trace log's report GetRecentCodes.
 public partial class 勮揝稞瘪恲纍哧枬
 {

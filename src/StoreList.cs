@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-// The store's list, written from its callers (src/________.3.cs): it comes into the build with the store entry.
+// The store's list, written from its callers (src/StoreEntry.cs): it comes into the build with the store entry.
 
 /// <summary>The store's list of entries.</summary>
 public partial class 徇顩汝搯地獖垻竡

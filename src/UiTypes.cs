@@ -10,7 +10,7 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 	/// <summary>
 	/// Paints one element in the given state. The plain skin draws the element's gradient style, if it has one, and
 	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
-	/// src/________/ButtonRenderer.cs replace it.
+	/// src/ButtonRenderer.cs replace it.
 	/// </summary>
 	public virtual void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 element)
 	{

@@ -7,7 +7,7 @@ namespace UnityEngine.Networking
     }
 }
 
-// UnityEngine.UI: src/________.2.cs names it in a using directive and uses none of its types.
+// UnityEngine.UI: src/簖袪偠粿遖壞哥県.OpenEntry.cs names it in a using directive and uses none of its types.
 namespace UnityEngine.UI
 {
     internal static class Namespace
