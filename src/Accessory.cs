@@ -7,9 +7,9 @@ using UnityEngine.Rendering;
 /// Breakable vehicle add-on. It owns the list of break objects, the damage groups and the mesh part
 /// arrays; Release drops all of them, so it must not be followed by further calls.
 /// </summary>
-public partial class AccessoryBase : MonoBehaviour
+public partial class Accessory : MonoBehaviour
 {
-    public AccessoryBase()
+    public Accessory()
     {
         breakObjects = new List<AnimationCounter>();
         damageGroups = new 殷暻邑簢玷嚧遶擶();
@@ -538,7 +538,7 @@ public partial class AccessoryBase : MonoBehaviour
 
     public 朒詽妞埊绖阝帽翘[] meshParts;
 
-    public static EventListener eventDispatcher;
+    public static ItemActionBase eventDispatcher;
 
     public AnimationCounter currentBreakObject;
 

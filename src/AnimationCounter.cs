@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class AnimationCounter : 霸目嚔轤焀騋彜门
 {
-	public EventListener owner;
+	public ItemActionBase owner;
 	public string 馣妾攫镎敛橴胿堈;
 	public int minFrame;
 	public int maxFrame;
@@ -91,7 +91,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public AnimationCounter(EventListener counterOwner)
+	public AnimationCounter(ItemActionBase counterOwner)
 	{
 		owner = counterOwner;
 		Reset();
@@ -339,7 +339,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 			finishEventKind = kind;
 	}
 
-	public AnimationCounter(EventListener counterOwner, int minimum, int maximum, int loops, float frameSpeed, uint counterTag = 0u)
+	public AnimationCounter(ItemActionBase counterOwner, int minimum, int maximum, int loops, float frameSpeed, uint counterTag = 0u)
 	{
 		Reset();
 		owner = counterOwner;

@@ -6,7 +6,7 @@ using UnityEngine;
 /// message dialog with the sprite as its picture; a label placed by a rectangle; the element count of a group
 /// named by a state's number.
 /// </summary>
-public partial class GameGui
+public partial class UiManager
 {
     public void 蓬滦受縿庣惏遹鐛(int posX, int posY, string title, string text, 軸渭诟原塤嚙闈脣 clickedCorner, string area, string[] answers, int iconIndex = -1, int clickInteractionType = -1, Material material = null, int groupId = 0)
     {
@@ -24,7 +24,7 @@ public partial class GameGui
         return CountGroupElements((uint)group);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddLabel(GameDefinitions.UiElementId id, Rect rect, string text, Color color, ulong renderLayerList = 0UL)
+    public UiControl AddLabel(GameDefinitions.UiElementId id, Rect rect, string text, Color color, ulong renderLayerList = 0UL)
     {
         return AddLabel(id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, text, color, renderLayerList);
     }

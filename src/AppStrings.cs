@@ -547,7 +547,7 @@ public partial class 棜珴腏麎鏜槣溨讑
 	}
 }
 
-public partial class 棥髿黖嬅畧簫蜿沿
+public partial class AssetBounds
 {
 	public static string 痒瘎赫準緘挓緩蜨()
 	{
@@ -691,7 +691,7 @@ public partial class 濴枤翤奁諼縝鰠韵
 	}
 }
 
-public partial class GradientButtonSkin
+public partial class LabelItemRenderer
 {
 	public static string 旃舺贬聪涣璮慿鱥()
 	{
@@ -1846,7 +1846,7 @@ public partial class 機傩羼糳觢踉掌蘮
 {
 }
 
-public partial class GradientButtonSkin
+public partial class LabelItemRenderer
 {
 }
 
@@ -1870,7 +1870,7 @@ public partial class 鋐掴泥桪嶗原珻蒳
 	}
 }
 
-public partial class 嘡趟辋钩紐臫蔓蓙
+public partial class UiControl
 {
 	public static string 枫麇呡抈韋圩觃銝()
 	{
@@ -1883,7 +1883,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 	}
 }
 
-public partial class AccessoryBase
+public partial class Accessory
 {
 	public static string 痭戅鍫谽幨韟娞熌()
 	{
@@ -1979,7 +1979,7 @@ public partial class 淪儳躑尙崹捡班笪
 	}
 }
 
-public partial class 邍賱硥鉪肊铌砥穨
+public partial class Bullet2Particle
 {
 	public static string 荒靟嫅皳鏊鏲觷胈()
 	{

@@ -1,4 +1,4 @@
-public partial class 棥髿黖嬅畧簫蜿沿 {
+public partial class AssetBounds {
 
 	public const int Constant13161 = 13161;
 	public const int Constant749 = 749;
@@ -118,9 +118,9 @@ public partial class 棥髿黖嬅畧簫蜿沿 {
 	public UnityEngine.Vector3 Min = UnityEngine.Vector3.zero;
 
 	/// <summary>
-	/// Initializes a new instance of the <see cref="棥髿黖嬅畧簫蜿沿"/> class.
+	/// Initializes a new instance of the <see cref="AssetBounds"/> class.
 	/// </summary>
-	public 棥髿黖嬅畧簫蜿沿() {
+	public AssetBounds() {
 		Min = new UnityEngine.Vector3(1e+38f, 1e+38f, 1e+38f);
 		Max = new UnityEngine.Vector3(-1e+38f, -1e+38f, -1e+38f);
 	}

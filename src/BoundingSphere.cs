@@ -312,7 +312,7 @@ public class BoundingSphere
 		return Decode("");
 	}
 
-	public void SetFromBoxLargestSide(棥髿黖嬅畧簫蜿沿 box)
+	public void SetFromBoxLargestSide(AssetBounds box)
 	{
 		this.Center = box.GetCenter();
 		Vector3 size = box.GetNearToFar();
@@ -424,7 +424,7 @@ public class BoundingSphere
 		this.Radius = 0f;
 	}
 
-	public void SetFromBox(棥髿黖嬅畧簫蜿沿 box)
+	public void SetFromBox(AssetBounds box)
 	{
 		this.Center = box.GetCenter();
 		Vector3 size = box.GetNearToFar();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
+public partial class Bullet2Particle : RenderHookBehaviour
 {
 	private enum DrawLineModeEnum
 	{
@@ -25,7 +25,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
     private ConsoleVar blurExponent;
     private float dragDistance;
     private bool reservedFlag;
-    private 径捂睘賈琕鯱猫瑲 commandHandler;
+    private ForwardingCommandHandler commandHandler;
     public Light mainLight;
     public Light 摵衤邈鎰莮怑絈灃;
 	public static Material MaterialPreview = null;
@@ -130,7 +130,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
 			if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(1) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(2))
 			{
 				GameLog.RecordCode(0x101);
-				if (!GameGui.Singleton.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
+				if (!UiManager.Singleton.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 				{
 					if (MainGameController.ActiveController.璿酾鍔澻扺瑄老扱())
 					{
@@ -185,7 +185,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
 				{
 					GameLog.RecordCode(0x11C);
 					float deltaTime;
-					if (!GameGui.Singleton.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
+					if (!UiManager.Singleton.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 					{
 						GameLog.RecordCode(0x11D);
 						float wheel = 聉鴴澫擓梒招瀵娯.羬讷貂苉荋绥欝懳();
@@ -269,7 +269,7 @@ public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
         {
             return;
         }
-        tankBounds = new 棥髿黖嬅畧簫蜿沿();
+        tankBounds = new AssetBounds();
 		MainGameController.ActiveController.氡镾鞤喉毅壗鮖蹼(前瑵枚芅舠蘋摼鳇.褔羮陣潣死兦鏕竘(), MainGameController.ActiveController.gameObject, ref tankBounds, 0);
 
 		tankBounds.蘤瑑菋劧萩輟鞧圁();
@@ -350,12 +350,12 @@ public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
 
 				if (_drawLineMode == DrawLineModeEnum.Requested)
 				{
-					GameGui.Singleton.ShowWaitBox(劭夙椎贮轆橿禫鮨.蛋姩猒陗喤暪鞑隯(), false, "", true);
+					UiManager.Singleton.ShowWaitBox(劭夙椎贮轆橿禫鮨.蛋姩猒陗喤暪鞑隯(), false, "", true);
 					_drawLineMode = DrawLineModeEnum.Capturing;
 				}
 				else if (_drawLineMode == DrawLineModeEnum.Capturing)
 				{
-					GameGui.Singleton.HideWaitBox();
+					UiManager.Singleton.HideWaitBox();
 					DrawBullet();
 				}
 
@@ -499,9 +499,9 @@ public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
         base.GetComponent<AudioSource>().volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.籶匛攈撘裰硱儉茴();
         cameraControl = new TouchCameraController();
         LoadMaterials();
-        commandHandler = new 径捂睘賈琕鯱猫瑲();
+        commandHandler = new ForwardingCommandHandler();
         DeveloperConsole.AddCommandHandler(奮确廷茏韾鉺蔟覡.室框硁馽翜粀刔桙(), commandHandler, GameDefinitions.CommandId.灘岼咻孿雨绹龕鴾);
-        firstSetting = DeveloperConsole.AddVar(棥髿黖嬅畧簫蜿沿.諱幤霝廯澘運瑺愳(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 1f.ToString());
+        firstSetting = DeveloperConsole.AddVar(AssetBounds.諱幤霝廯澘運瑺愳(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 1f.ToString());
         secondSetting = DeveloperConsole.AddVar(卂鏱症嗞嵳蓽澍軫.櫆版惑鄙餵逄术谾(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 50f.ToString());
         QualityMode = DeveloperConsole.AddVar(壦呖椭挴呫鶸悒耉.憡淍袭渵楈爫铯宜(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 0.3f.ToString());
         scalePower = DeveloperConsole.AddVar(MessageBoxLayout.虊葦湗珆贔昱入洴(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵());
@@ -710,13 +710,13 @@ public partial class 邍賱硥鉪肊铌砥穨 : RenderHookBehaviour
 
 	public static Material ShaderMaterial = null;
 
-	public static 邍賱硥鉪肊铌砥穨 桡嬥縸饰韫聡薁噩 = null;
+	public static Bullet2Particle 桡嬥縸饰韫聡薁噩 = null;
 
 	private static Texture2D shadowTexture = null;
 
 	public static float ShadowHeightOffset = 0f;
 
-	private static 棥髿黖嬅畧簫蜿沿 tankBounds = null;
+	private static AssetBounds tankBounds = null;
 
 	private static Camera shadowCamera = null;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 
     public class ButtonRenderer : 個鱜沈蠥鐤沊醳蕶
     {
-        public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 button)
+        public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl button)
         {
             GameLog.RecordCode(78);
             bool isItemSlot = (int)button.琥沓摶狧粓鍨犘簠 >= 162 && (int)button.琥沓摶狧粓鍨犘簠 < 168;
@@ -24,8 +24,8 @@ using UnityEngine;
             GameLog.RecordCode(101);
             if (isPressed)
             {
-                state = GameGui.ControlVisualState.麺懮厓很珄姁妨哛;
-                嘡趟辋钩紐臫蔓蓙 hovered = GameGui.Singleton.遫鬠漉栚砈馈笃哹();
+                state = UiManager.ControlVisualState.麺懮厓很珄姁妨哛;
+                UiControl hovered = UiManager.Singleton.遫鬠漉栚砈馈笃哹();
                 if (hovered != null && (object)hovered != (object)button && (int)hovered.琥沓摶狧粓鍨犘簠 >= 280 && (int)hovered.琥沓摶狧粓鍨犘簠 <= 292)
                 {
                     bgTint.a = 0.7f * alpha;
@@ -33,7 +33,7 @@ using UnityEngine;
             }
             GameLog.RecordCode(109);
             ulong textFlags = button.沍醰偻忓蟻垳無枋 & 18446744073709551613UL;
-            Color textColor = state == default(GameGui.ControlVisualState) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Color.white;
+            Color textColor = state == default(UiManager.ControlVisualState) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Color.white;
             bool isSwapped = (button.skinFlags & 4U) > 0U;
             if (isSwapped)
             {
@@ -41,9 +41,9 @@ using UnityEngine;
             }
             textColor.a *= alpha;
             GameLog.RecordCode(115);
-            if ((button.skinFlags & 1U) > 0U && state != GameGui.ControlVisualState.麺懮厓很珄姁妨哛)
+            if ((button.skinFlags & 1U) > 0U && state != UiManager.ControlVisualState.麺懮厓很珄姁妨哛)
             {
-                GameGui.Singleton.FillRect(button.controlRect, GameDefinitions.Defs.糰鉳煗敼胘垆越浺);
+                UiManager.Singleton.FillRect(button.controlRect, GameDefinitions.Defs.糰鉳煗敼胘垆越浺);
                 邭鶴東鋚榫繄弞鏮 highlight = (邭鶴東鋚榫繄弞鏮)button.蠭聂嵵廂觨醽瀒秷;
                 highlight.潭糉疱孑敆蟼獈湰(Util.DeltaTime());
                 highlight.见神鼍欱繝鄱槈报(highlightBackground);
@@ -54,11 +54,11 @@ using UnityEngine;
             GameLog.RecordCode(125);
             if (!isItemSlot)
             {
-                if (state == GameGui.ControlVisualState.郆洞缺把徏鲑啙筋)
+                if (state == UiManager.ControlVisualState.郆洞缺把徏鲑啙筋)
                 {
-                    GameGui.Singleton.FillRect(button.controlRect, isSwapped ? GameDefinitions.Defs.尾峯碟酜讥靬徝湒 : GameDefinitions.Defs.玴檼嘇冏蚰菨颻矁);
+                    UiManager.Singleton.FillRect(button.controlRect, isSwapped ? GameDefinitions.Defs.尾峯碟酜讥靬徝湒 : GameDefinitions.Defs.玴檼嘇冏蚰菨颻矁);
                 }
-                if (state == GameGui.ControlVisualState.麺懮厓很珄姁妨哛)
+                if (state == UiManager.ControlVisualState.麺懮厓很珄姁妨哛)
                 {
                     Rect bgRect = button.controlRect;
                     bgRect.x += 1f;
@@ -68,10 +68,10 @@ using UnityEngine;
                     }
                     bgTint.a *= alpha;
                     normalBackground.DrawGradient(bgRect, Color.white * bgTint);
-                    GameGui.Singleton.FillRect(bgRect.x, bgRect.y, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
-                    GameGui.Singleton.FillRect(bgRect.x, bgRect.y + 1f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
-                    GameGui.Singleton.FillRect(bgRect.x, bgRect.y + bgRect.height - 2f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
-                    GameGui.Singleton.FillRect(bgRect.x, bgRect.y + bgRect.height - 1f, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
+                    UiManager.Singleton.FillRect(bgRect.x, bgRect.y, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
+                    UiManager.Singleton.FillRect(bgRect.x, bgRect.y + 1f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
+                    UiManager.Singleton.FillRect(bgRect.x, bgRect.y + bgRect.height - 2f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
+                    UiManager.Singleton.FillRect(bgRect.x, bgRect.y + bgRect.height - 1f, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
                 }
             }
             GameLog.RecordCode(144);
@@ -96,7 +96,7 @@ using UnityEngine;
                 if (Util.IsInRange(itemIndex, 0, 簖袪偠粿遖壞哥県.AppInstance.ItemSlots.Length - 1) && 簖袪偠粿遖壞哥県.AppInstance.ItemSlots[itemIndex] != null)
                 {
                     GameDefinitions.茏歉狔夷嚩偰浌秝 itemBackground = GameDefinitions.愹哭缚冈瞵孔蔡鳭(簖袪偠粿遖壞哥県.AppInstance.ItemSlots[itemIndex].ResourceKey);
-                    bool isActive = state == GameGui.ControlVisualState.郆洞缺把徏鲑啙筋 || state == GameGui.ControlVisualState.麺懮厓很珄姁妨哛;
+                    bool isActive = state == UiManager.ControlVisualState.郆洞缺把徏鲑啙筋 || state == UiManager.ControlVisualState.麺懮厓很珄姁妨哛;
                     itemBackground.鞲鱎稵國肎欸暔冥(button.controlRect.x + 2f, button.controlRect.y + 2f, button.controlRect.width - 2f, isActive ? 1f : 0.9f, true, false);
                     textColor = (isActive ? GameDefinitions.Defs.塖翤绀黫鸁酯謬曺 : GameDefinitions.Defs.判思攊隂諴靴補崁);
                 }
@@ -108,7 +108,7 @@ using UnityEngine;
                 {
                     textRect.height = 26f;
                 }
-                GameGui.Singleton.DrawTextLayout(textRect, button.textLayout, textColor, textFlags);
+                UiManager.Singleton.DrawTextLayout(textRect, button.textLayout, textColor, textFlags);
             }
             else
             {
@@ -120,9 +120,9 @@ using UnityEngine;
                 textRect.y += (textRect.height - lineBlockHeight) / 2f;
                 textRect.height = lineBlockHeight / 2f;
                 textFlags &= 18446744073709551600UL;
-                GameGui.Singleton.DrawText(textRect, lines[0], textColor, textFlags | 0UL);
+                UiManager.Singleton.DrawText(textRect, lines[0], textColor, textFlags | 0UL);
                 textRect.y += textRect.height;
-                GameGui.Singleton.DrawText(textRect, lines[1], textColor, (textFlags & 18446744073709039375UL) | 32768UL | 4UL);
+                UiManager.Singleton.DrawText(textRect, lines[1], textColor, (textFlags & 18446744073709039375UL) | 32768UL | 4UL);
             }
             GameLog.RecordCode(186);
             if (isSwapped && 鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 > 200)
@@ -153,8 +153,8 @@ using UnityEngine;
         public ButtonRenderer()
         {
             ButtonRenderer.Instance = this;
-            this.normalBackground = new 镳譁扙凖樧槮魬麤(new Color(0.5f, 0.5f, 0.5f, 1f), new Color(0f, 0f, 0f, 1f));
-            this.highlightBackground = new 镳譁扙凖樧槮魬麤(new Color(1f, 0.5f, 0f, 0.75f), new Color(1f, 1f, 0f, 0f));
+            this.normalBackground = new Theme(new Color(0.5f, 0.5f, 0.5f, 1f), new Color(0f, 0f, 0f, 1f));
+            this.highlightBackground = new Theme(new Color(1f, 0.5f, 0f, 0.75f), new Color(1f, 1f, 0f, 0f));
         }
 
         public static void DrawSeparator(float x, float y, float width, float alpha)
@@ -304,9 +304,9 @@ using UnityEngine;
 
         private static int defaultTextOffset;
 
-        private 镳譁扙凖樧槮魬麤 normalBackground;
+        private Theme normalBackground;
 
-        private 镳譁扙凖樧槮魬麤 highlightBackground;
+        private Theme highlightBackground;
 
         public static ButtonRenderer Instance = null;
     }

@@ -31,13 +31,13 @@ public class ClothRowDrawer : 個鱜沈蠥鐤沊醳蕶
 		return Decode("");
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 row)
+	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl row)
 	{
-		GameGui.Singleton.FillRect(row.controlRect, 3998240848u);
-		GameGui.Singleton.DrawBevel(row.controlRect, 13u);
+		UiManager.Singleton.FillRect(row.controlRect, 3998240848u);
+		UiManager.Singleton.DrawBevel(row.controlRect, 13u);
 		Rect textRect = row.controlRect;
 		textRect.x += 4f;
-		GameGui.Singleton.DrawTextLayout(textRect, row.textLayout, (state == default(GameGui.ControlVisualState)) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Util.UIntToColor(4278231295u), row.沍醰偻忓蟻垳無枋);
+		UiManager.Singleton.DrawTextLayout(textRect, row.textLayout, (state == default(UiManager.ControlVisualState)) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Util.UIntToColor(4278231295u), row.沍醰偻忓蟻垳無枋);
 	}
 
 	public static string GetText4()

@@ -129,7 +129,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
         uint textColor = 2164260863U;
         foreach (KeyValuePair<string, string> entry in Values)
         {
-            if (!(entry.Key == 趕近眩槢灋誫虽遜.荦檖釣鄏阘帛鱑嵺()) && !(entry.Key == EventListener.祸掹黴喙屴倾坐譸()))
+            if (!(entry.Key == 趕近眩槢灋誫虽遜.荦檖釣鄏阘帛鱑嵺()) && !(entry.Key == ItemActionBase.祸掹黴喙屴倾坐譸()))
             {
                 if (entry.Key.IndexOf(皻娂扌鎝胘誵頞逷.訍嗠飕欤茿字弍鮔()) == 0)
                 {

@@ -450,7 +450,7 @@ public static class ConsoleText {
 
 // Hidden-string getters of the two console command handlers (src/ForwardingCommandHandler.cs and the UI camera's,
 // src/ConsoleUiMembers.cs), blank.
-partial class 径捂睘賈琕鯱猫瑲
+partial class ForwardingCommandHandler
 {
     public static string 悻傺菤龂堌見岵髇() { return ""; }
     public static string 柲曎璙捞冮獓漌纣() { return ""; }

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// Members of the UI manager GameGui, the UI camera UiCamera, the font 朁郿梨霢蹕碣鋒鮇 and the text layout
-// 簛鍏鰿阎挱绛奪嗛 that only the console (src/DevConsole.cs) calls and none of their parts declares, written from the
+// Members of the UI manager UiManager, the UI camera UiCamera, the font 朁郿梨霢蹕碣鋒鮇 and the text layout
+// UiLayoutItem that only the console (src/DevConsole.cs) calls and none of their parts declares, written from the
 // console's calls. They come into the build with the UI manager.
-public partial class GameGui
+public partial class UiManager
 {
 	public bool DebugOptionA;
 
@@ -136,7 +136,7 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	}
 }
 
-public partial class 簛鍏鰿阎挱绛奪嗛
+public partial class UiLayoutItem
 {
 	/// <summary>Drops the laid-out mesh; the console calls it for the lines it clears.</summary>
 	public void Release()
@@ -155,7 +155,7 @@ public static class UiLayout
 }
 
 /// <summary>The UI camera's console command handler: its commands go to the camera in the scene.</summary>
-public partial class 蛧嵬氕奎汙茊偬跲 : EventListener
+public partial class 蛧嵬氕奎汙茊偬跲 : ItemActionBase
 {
 	public override void ExecuteCommand(DeveloperConsole.CommandEntry command, string[] args)
 	{

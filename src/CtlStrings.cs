@@ -6,7 +6,7 @@ public partial class 畛鷚彪踭禚襛覺馠
     }
 }
 
-public partial class 邍賱硥鉪肊铌砥穨
+public partial class Bullet2Particle
 {
     public static string 臅夲腿苇撰硲绬闁()
     {
@@ -199,7 +199,7 @@ public partial class 棜珴腏麎鏜槣溨讑
     }
 }
 
-public partial class 棥髿黖嬅畧簫蜿沿
+public partial class AssetBounds
 {
     public static string 諱幤霝廯澘運瑺愳()
     {
@@ -499,7 +499,7 @@ public partial class 麜及朋薍韓莔言篸
 }
 
 
-public partial class 邍賱硥鉪肊铌砥穨
+public partial class Bullet2Particle
 {
 }
 

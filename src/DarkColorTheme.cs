@@ -63,11 +63,11 @@ public class DarkColorTheme : 前瑵枚芅舠蘋摼鳇 {
     }
 
     public DarkColorTheme() {
-        colorPairs = new 镳譁扙凖樧槮魬麤[4];
-        colorPairs[0] = new 镳譁扙凖樧槮魬麤(3994030128u, 3993306464u);
-        colorPairs[1] = new 镳譁扙凖樧槮魬麤(3994359104u, 4278519152u);
-        colorPairs[2] = new 镳譁扙凖樧槮魬麤(4279242832u, 4280295584u);
-        colorPairs[3] = new 镳譁扙凖樧槮魬麤(3998240848u, 3995082784u);
+        colorPairs = new Theme[4];
+        colorPairs[0] = new Theme(3994030128u, 3993306464u);
+        colorPairs[1] = new Theme(3994359104u, 4278519152u);
+        colorPairs[2] = new Theme(4279242832u, 4280295584u);
+        colorPairs[3] = new Theme(3998240848u, 3995082784u);
     }
 
     public static string Text14() {

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.IO;
 using UnityEngine;
 
-public partial class DeveloperConsole : EventListener {
+public partial class DeveloperConsole : ItemActionBase {
     public const uint FlagAllLines = 1u;
     public const uint FlagWriteFile = 2u;
     public const uint FlagUnityLog = 4u;
@@ -35,10 +35,10 @@ public partial class DeveloperConsole : EventListener {
     private int backspaceRepeat;
     private int scriptDepth;
     private string input;
-    private 簛鍏鰿阎挱绛奪嗛 statusLine;
+    private UiLayoutItem statusLine;
     private float lastNotificationFrame;
     private bool keepScroll;
-    private List<簛鍏鰿阎挱绛奪嗛> lines;
+    private List<UiLayoutItem> lines;
     private float scroll;
     private bool printing;
     private bool fullscreenRequested;
@@ -71,7 +71,7 @@ public partial class DeveloperConsole : EventListener {
         Fps = new FpsCounter();
         Vars = new Dictionary<string, ConsoleVar>();
         commands = new List<CommandEntry>();
-        lines = new List<簛鍏鰿阎挱绛奪嗛>();
+        lines = new List<UiLayoutItem>();
         history = new List<string>();
         namespaces = new List<string>();
         LogFilePath = Application.persistentDataPath + ConsoleText.LogFileName();
@@ -243,7 +243,7 @@ public partial class DeveloperConsole : EventListener {
 
     public static void ClearLines() {
         // A blank text gets no layout, so its line is null.
-        foreach (簛鍏鰿阎挱绛奪嗛 line in Instance.lines) {
+        foreach (UiLayoutItem line in Instance.lines) {
             line?.Release();
         }
         Instance.lines.Clear();
@@ -438,11 +438,11 @@ public partial class DeveloperConsole : EventListener {
         }
         case GameDefinitions.CommandId.Open:
             if (args.Length > 1) {
-                GameGui.Singleton.肋猳畴钪圆絋煙姕(args[1], "", true, 0u);
-                if (GameGui.ScreenHandler == null) {
+                UiManager.Singleton.肋猳畴钪圆絋煙姕(args[1], "", true, 0u);
+                if (UiManager.ScreenHandler == null) {
                     break;
                 }
-                GameGui.ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
+                UiManager.ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
                 return;
             }
             Print(ConsoleText.OpenUsage());
@@ -479,7 +479,7 @@ public partial class DeveloperConsole : EventListener {
                 string path = Application.persistentDataPath + ConsoleText.DumpFileName();
                 // The dump appends, so repeated dumps add to the same file.
                 using (StreamWriter writer = new StreamWriter(path, true)) {
-                    foreach (簛鍏鰿阎挱绛奪嗛 line in lines) {
+                    foreach (UiLayoutItem line in lines) {
                         writer.WriteLine(line.layoutText);
                     }
                 }
@@ -531,46 +531,46 @@ public partial class DeveloperConsole : EventListener {
             break;
         case GameDefinitions.CommandId.DebugOptionA:
             if (args.Length > 1) {
-                GameGui.Singleton.DebugOptionA = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Singleton.DebugOptionA = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionALabel() + GameGui.Singleton.DebugOptionA.ToString());
+            Print(ConsoleText.OptionALabel() + UiManager.Singleton.DebugOptionA.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionB:
             if (args.Length > 1) {
-                GameGui.Singleton.DebugOptionB = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Singleton.DebugOptionB = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionBLabel() + GameGui.Singleton.DebugOptionB.ToString());
+            Print(ConsoleText.OptionBLabel() + UiManager.Singleton.DebugOptionB.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionC:
             if (args.Length > 1) {
-                GameGui.Singleton.DebugOptionC = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Singleton.DebugOptionC = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionCLabel() + GameGui.Singleton.DebugOptionC.ToString());
+            Print(ConsoleText.OptionCLabel() + UiManager.Singleton.DebugOptionC.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionD:
             if (args.Length > 1) {
-                GameGui.Singleton.DebugOptionD = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Singleton.DebugOptionD = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionDLabel() + GameGui.Singleton.DebugOptionD.ToString());
+            Print(ConsoleText.OptionDLabel() + UiManager.Singleton.DebugOptionD.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionE:
             if (args.Length > 1) {
-                GameGui.Singleton.DebugOptionE = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Singleton.DebugOptionE = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionELabel() + GameGui.Singleton.DebugOptionE.ToString());
+            Print(ConsoleText.OptionELabel() + UiManager.Singleton.DebugOptionE.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionF:
             if (args.Length > 1) {
-                GameGui.Singleton.DebugOptionF = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Singleton.DebugOptionF = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionFLabel() + GameGui.Singleton.DebugOptionF.ToString());
+            Print(ConsoleText.OptionFLabel() + UiManager.Singleton.DebugOptionF.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionG:
             if (args.Length > 1) {
                 // Unlike the other options, a negative number turns this one off.
-                GameGui.Singleton.DebugOptionG = Util.ParseIntOrZero(args[1]) > 0;
+                UiManager.Singleton.DebugOptionG = Util.ParseIntOrZero(args[1]) > 0;
             }
-            Print(ConsoleText.OptionGLabel() + GameGui.Singleton.DebugOptionG.ToString());
+            Print(ConsoleText.OptionGLabel() + UiManager.Singleton.DebugOptionG.ToString());
             break;
         case GameDefinitions.CommandId.FileTest:
             TestFileAccess(Application.dataPath + ConsoleText.TestFileData(), true);
@@ -596,9 +596,9 @@ public partial class DeveloperConsole : EventListener {
             if (args.Length > 2) {
                 int value = Util.ParseIntOrZero(args[2]);
                 // C# uses only the low 5 bits of a uint shift count, so bit 33 acts on bit 1.
-                Util.奯挥塦铲儺箐砳捄(ref GameGui.Singleton.DebugMask, 1u << bit, value != 0);
+                Util.奯挥塦铲儺箐砳捄(ref UiManager.Singleton.DebugMask, 1u << bit, value != 0);
             }
-            Print(ConsoleText.MaskBitLabel() + bit + ConsoleText.MaskBitState() + ((GameGui.Singleton.DebugMask & (1u << bit)) != 0 ? ConsoleText.OnText() : ConsoleText.OffText()));
+            Print(ConsoleText.MaskBitLabel() + bit + ConsoleText.MaskBitState() + ((UiManager.Singleton.DebugMask & (1u << bit)) != 0 ? ConsoleText.OnText() : ConsoleText.OffText()));
             break;
         }
         case GameDefinitions.CommandId.ToggleObject: {
@@ -712,12 +712,12 @@ public partial class DeveloperConsole : EventListener {
                 Print(ConsoleText.LevelLabel() + Util.碾綃焐琡翃籍角繠(ConsoleText.LevelPrefKey(), 0));
                 return;
             }
-            GameGui.Singleton.SetLevel(Util.ParseIntOrZero(args[1]));
+            UiManager.Singleton.SetLevel(Util.ParseIntOrZero(args[1]));
             break;
         case GameDefinitions.CommandId.Markers: {
             int count = 0;
-            for (int i = 0; i < GameGui.Singleton.Markers.Count; i++) {
-                Marker marker = GameGui.Singleton.Markers[i];
+            for (int i = 0; i < UiManager.Singleton.Markers.Count; i++) {
+                Marker marker = UiManager.Singleton.Markers[i];
                 if (marker.IsActive()) {
                     Print(string.Concat(new string[]{count.ToString(), ConsoleText.IndexSeparator(), marker.X.ToString(), ConsoleText.Separator(), marker.Y.ToString(), ConsoleText.Separator(), marker.GetColor().ToString()}));
                     count++;
@@ -725,7 +725,7 @@ public partial class DeveloperConsole : EventListener {
             }
             // The total counts inactive markers too, while the numbers above count only active
             // ones.
-            Print(ConsoleText.MarkerCountLabel() + GameGui.Singleton.Markers.Count);
+            Print(ConsoleText.MarkerCountLabel() + UiManager.Singleton.Markers.Count);
             break;
         }
         case GameDefinitions.CommandId.Server:
@@ -734,7 +734,7 @@ public partial class DeveloperConsole : EventListener {
         }
     }
 
-    public static void AddCommandHandler(string name, EventListener handler, GameDefinitions.CommandId id) {
+    public static void AddCommandHandler(string name, ItemActionBase handler, GameDefinitions.CommandId id) {
         Instance.AddCommand(name, handler, id);
     }
 
@@ -783,22 +783,22 @@ public partial class DeveloperConsole : EventListener {
         bool suspended;
         // Before the engine exists, plain text is stored with no layout; DrawPanel lays it out
         // later.
-        if (GameGui.Singleton == null) {
-            簛鍏鰿阎挱绛奪嗛 line = new 簛鍏鰿阎挱绛奪嗛();
+        if (UiManager.Singleton == null) {
+            UiLayoutItem line = new UiLayoutItem();
             line.layoutText = text;
             line.layoutColorId = color;
             lines.Add(line);
             return;
         }
-        朁郿梨霢蹕碣鋒鮇 font = GameGui.Singleton.GetFont(0ul);
+        朁郿梨霢蹕碣鋒鮇 font = UiManager.Singleton.GetFont(0ul);
         suspended = Util.Global.IsSuspended();
         if (font == null) {
-            lines.Add(GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
+            lines.Add(UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
         } else {
             if (!UiCamera.ActiveCamera.叝锚管酸姵糟诈矊()) {
                 UiCamera.ActiveCamera.跀颿邬贈借曗坹馑(ConsoleText.ViewSetupReason(), true, false);
             }
-            lines.Add(GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(text, 0ul, UiCamera.GetViewWidth(), color));
+            lines.Add(UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(text, 0ul, UiCamera.GetViewWidth(), color));
         }
         // Restores the text-input suspended state, which may have changed while the line was being
         // created.
@@ -876,7 +876,7 @@ public partial class DeveloperConsole : EventListener {
         Print(ConsoleText.VirtualSizeLabel() + UiCamera.VirtualWidth + ConsoleText.SizeSeparator() + UiCamera.VirtualHeight + ConsoleText.ScreenSizeLabel() + UiCamera.GetViewWidth() + ConsoleText.SizeSeparator() + UiCamera.GetViewHeight());
         Print(ConsoleText.CurrentResolutionLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height + ConsoleText.ScaleLabel() + UiCamera.Scale + ConsoleText.BracketOpen() + UiCamera.SafeWidth() + ConsoleText.SizeSeparator() + UiCamera.SafeHeight() + ConsoleText.BracketClose());
         Print(ConsoleText.PhysicalSizeLabel() + physicalWidth + ConsoleText.SizeSeparator() + physicalHeight + ConsoleText.DpiLabel() + dpi.ToString(ConsoleText.DpiFormat()) + ConsoleText.DeviceLabel() + Util.GetDeviceScale() + UiCamera.Orientation() + ConsoleText.FullscreenInfoLabel() + Screen.fullScreen.ToString() + ConsoleText.BackgroundInfoLabel() + Application.runInBackground.ToString());
-        Print(ConsoleText.ClearColorLabel() + GameDefinitions.Colors.ToHex(UiCamera.ClearColor) + ConsoleText.ClearColorSeparator() + GameDefinitions.Colors.ToHexAlt(GameGui.Singleton.GetClearColor()));
+        Print(ConsoleText.ClearColorLabel() + GameDefinitions.Colors.ToHex(UiCamera.ClearColor) + ConsoleText.ClearColorSeparator() + GameDefinitions.Colors.ToHexAlt(UiManager.Singleton.GetClearColor()));
         features = "";
         if (SystemInfo.supportsShadows) {
             features += ConsoleText.FeatureShadows();
@@ -919,7 +919,7 @@ public partial class DeveloperConsole : EventListener {
     /// Registers a command and returns its id, or Invalid when the name is already taken or has
     /// more than one namespace part.
     /// </summary>
-    private GameDefinitions.CommandId AddCommand(string name, EventListener handler, GameDefinitions.CommandId id) {
+    private GameDefinitions.CommandId AddCommand(string name, ItemActionBase handler, GameDefinitions.CommandId id) {
         CommandEntry entry;
         string[] parts;
         string namespaceName;
@@ -1072,7 +1072,7 @@ public partial class DeveloperConsole : EventListener {
             bool rightControl = 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightControl);
             if (leftControl | rightControl) {
                 // The fullscreen hotkey works only when there is no menu or the menu is idle.
-                if (GameGui.ScreenHandler == null || GameGui.ScreenHandler.IsAvailable()) {
+                if (UiManager.ScreenHandler == null || UiManager.ScreenHandler.IsAvailable()) {
                     ToggleFullscreen(ConsoleText.FullscreenHotkeyReason() + leftControl.ToString() + rightControl.ToString());
                 }
             }
@@ -1347,7 +1347,7 @@ public partial class DeveloperConsole : EventListener {
                 command = command.Substring(1);
             }
             if (fromUser) {
-                lines.Add(GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(command, 0ul, 0, 0u));
+                lines.Add(UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(command, 0ul, 0, 0u));
                 if (LogToFile.GetBool()) {
                     GameLog.LogMessage(ConsoleText.InputPrefix() + command);
                 }
@@ -1429,7 +1429,7 @@ public partial class DeveloperConsole : EventListener {
     /// end.
     /// </summary>
     private void Draw() {
-        GameGui.Singleton.InConsoleDraw = true;
+        UiManager.Singleton.InConsoleDraw = true;
         try {
             int top;
             if (IsConsoleVisible()) {
@@ -1444,14 +1444,14 @@ public partial class DeveloperConsole : EventListener {
                 // each side than the text area.
                 int x = UiCamera.GetViewWidth() - 70;
                 int y = 2;
-                GameGui.Singleton.FillRect((float)(x - 2), (float)(y - 2), 72f, 20f, GameDefinitions.Colors.FpsBackground, true);
-                GameGui.Singleton.DrawText((float)x, (float)y, Fps.Text, GameDefinitions.Colors.FpsText, 528384ul);
+                UiManager.Singleton.FillRect((float)(x - 2), (float)(y - 2), 72f, 20f, GameDefinitions.Colors.FpsBackground, true);
+                UiManager.Singleton.DrawText((float)x, (float)y, Fps.Text, GameDefinitions.Colors.FpsText, 528384ul);
             }
         } catch (Exception e) {
             Debug.LogError(ConsoleText.DrawError());
             Debug.LogError(e.ToString());
         }
-        GameGui.Singleton.InConsoleDraw = false;
+        UiManager.Singleton.InConsoleDraw = false;
     }
 
     /// <summary>
@@ -1462,7 +1462,7 @@ public partial class DeveloperConsole : EventListener {
         if (watches.Count == 0) {
             return;
         }
-        朁郿梨霢蹕碣鋒鮇 font = GameGui.Singleton.GetFont(0ul);
+        朁郿梨霢蹕碣鋒鮇 font = UiManager.Singleton.GetFont(0ul);
         int width = 0;
         int height = 0;
         Color background, foreground;
@@ -1490,7 +1490,7 @@ public partial class DeveloperConsole : EventListener {
             background.a *= 0.5f;
             foreground.a *= 0.5f;
         }
-        GameGui.Singleton.FillRect(area, background);
+        UiManager.Singleton.FillRect(area, background);
         x = (int)area.x + 2;
         y = (int)area.y + 2;
         expired = null;
@@ -1723,7 +1723,7 @@ public partial class DeveloperConsole : EventListener {
                 i++;
             }
         }
-        朁郿梨霢蹕碣鋒鮇 font = GameGui.Singleton.GetFont(36992ul);
+        朁郿梨霢蹕碣鋒鮇 font = UiManager.Singleton.GetFont(36992ul);
         int lineHeight = (int)font.桟欬鈏善羽燊逶曌(ConsoleText.NotificationSample()).y;
         // Only the newest notifications that fit below top are drawn. With height 720, top 100 and
         // 20 px lines, 31 fit; of 40 notifications, drawing starts at index 9.
@@ -1738,7 +1738,7 @@ public partial class DeveloperConsole : EventListener {
             if (area.Contains(mouse)) {
                 background.a *= 0.5f;
             }
-            GameGui.Singleton.FillRect(area, background);
+            UiManager.Singleton.FillRect(area, background);
             font.Draw(0f, top, notifications[i].Text, Color.yellow);
             top = top + (int)size.y;
         }
@@ -1865,9 +1865,9 @@ public partial class DeveloperConsole : EventListener {
         if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.PageDown)) {
             PageDown();
         }
-        wheel = GameGui.藐迉悟蟹症蚛褃颛(true);
+        wheel = UiManager.藐迉悟蟹症蚛褃颛(true);
         if (wheel != 0f) {
-            wheel = GameGui.藐迉悟蟹症蚛褃颛(true);
+            wheel = UiManager.藐迉悟蟹症蚛褃颛(true);
             // Scrolls at least one line per wheel event. A delta of 0.34 gives 3 lines, and the
             // sign sets the direction.
             int step = Mathf.RoundToInt(Mathf.Abs(wheel * 10f));
@@ -1880,7 +1880,7 @@ public partial class DeveloperConsole : EventListener {
             float left = UiCamera.GetViewWidth() - 10 - 2;
             float right = UiCamera.GetViewWidth() - 2 + 2;
             Vector3 mouse = UiCamera.GetMousePosition(false);
-            if (GameGui.Singleton.MouseDown && Util.IsInRange(mouse.x, left, right)) {
+            if (UiManager.Singleton.MouseDown && Util.IsInRange(mouse.x, left, right)) {
                 if (Util.IsInRange(mouse.y, 0f, 12f)) {
                     PageUp();
                 } else if (Util.IsInRange(mouse.y, (float)(height - 10 - 2), (float)(height - 2 + 2))) {
@@ -1905,8 +1905,8 @@ public partial class DeveloperConsole : EventListener {
             Color textColor = new Color(1f, 1f, 0f, 0.75f);
             int height = (int)area.height;
             int visibleLines = GetVisibleLineCount();
-            GameGui.Singleton.FillRect(area, new Color(0.25f, 0f, 0f, 0.85f));
-            GameGui.Singleton.FillRect(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
+            UiManager.Singleton.FillRect(area, new Color(0.25f, 0f, 0f, 0.85f));
+            UiManager.Singleton.FillRect(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
             double now = Util.GetRealTime();
             // The cursor blinks by toggling every 0.35 s while the panel is drawn.
             if (now - lastBlink > 0.35f) {
@@ -1917,12 +1917,12 @@ public partial class DeveloperConsole : EventListener {
             if (completion != "") {
                 // The completion is drawn at the prompt's position, and the prompt is then drawn
                 // over it. Only the untyped rest of the completion stays visible, faded.
-                GameGui.Singleton.DrawText(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
+                UiManager.Singleton.DrawText(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
             }
-            GameGui.Singleton.DrawText(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
+            UiManager.Singleton.DrawText(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
             if (statusText != "") {
-                GameGui.Singleton.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
-                GameGui.Singleton.DrawTextLayout(area.x + area.width - statusLine.measuredWidth, area.y + area.height + 1f, statusLine, textColor, 0ul);
+                UiManager.Singleton.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
+                UiManager.Singleton.DrawTextLayout(area.x + area.width - statusLine.measuredWidth, area.y + area.height + 1f, statusLine, textColor, 0ul);
             }
             // Lines are drawn from the bottom of the panel upward, starting scroll lines above the
             // newest one.
@@ -1931,20 +1931,20 @@ public partial class DeveloperConsole : EventListener {
             int offset = height - LineHeight;
             while (index >= 0 && drawn < visibleLines) {
                 if (index >= 0 && index < lines.Count) {
-                    簛鍏鰿阎挱绛奪嗛 line = lines[index];
+                    UiLayoutItem line = lines[index];
                     if (line != null) {
                         // Lines that were added before the engine existed have no layout yet. They
                         // are laid out here at the panel width and swapped into the same slot.
                         if (line.handler == null) {
-                            line = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(line.layoutText, 0ul, (int)area.width, 0u);
+                            line = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(line.layoutText, 0ul, (int)area.width, 0u);
                             lines.RemoveAt(index);
                             lines.Insert(index, line);
                         }
                         float y = area.y + offset + 1f;
                         if (searchText != "" && line.layoutText.ToLower().Contains(searchText.ToLower())) {
-                            GameGui.Singleton.FillRect(area.x, y, area.width - 20f, 18f, GameDefinitions.Colors.Highlight, true);
+                            UiManager.Singleton.FillRect(area.x, y, area.width - 20f, 18f, GameDefinitions.Colors.Highlight, true);
                         }
-                        GameGui.Singleton.DrawTextLayout(area.x, y, line, textColor, 0ul);
+                        UiManager.Singleton.DrawTextLayout(area.x, y, line, textColor, 0ul);
                     }
                 }
                 index--;
@@ -1964,24 +1964,24 @@ public partial class DeveloperConsole : EventListener {
                 Util.闇桻除髻耉沚蟅校(ref thumbTop, 0f);
                 float barX = area.x + area.width - 10f;
                 float barWidth = 6f;
-                GameGui.Singleton.FillRect(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, GameDefinitions.Colors.Scrollbar, true);
+                UiManager.Singleton.FillRect(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, GameDefinitions.Colors.Scrollbar, true);
                 float arrowLeft = barX - 1f;
                 float arrowRight = barX + barWidth + 1f;
                 float arrowMiddle = barX + barWidth / 2f;
-                GameGui.Singleton.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, GameDefinitions.Colors.Scrollbar);
-                GameGui.Singleton.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, GameDefinitions.Colors.Scrollbar);
+                UiManager.Singleton.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, GameDefinitions.Colors.Scrollbar);
+                UiManager.Singleton.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, GameDefinitions.Colors.Scrollbar);
                 if (searchHits != null) {
                     foreach (float hit in searchHits) {
                         // Hit fractions count from the oldest line, which is drawn at the top, so
                         // they map straight onto the track below the 13 px arrow area.
-                        GameGui.Singleton.FillRect(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
+                        UiManager.Singleton.FillRect(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
                     }
                 }
             }
             // The crosshair is drawn only when both coordinates are positive.
             if (CrosshairX.GetInt() > 0 && CrosshairY.GetInt() > 0) {
-                GameGui.Singleton.FillRect((float)CrosshairX.GetInt(), 0f, 2f, (float)UiCamera.GetViewHeight(), Color.yellow, true);
-                GameGui.Singleton.FillRect(0f, (float)CrosshairY.GetInt(), (float)UiCamera.GetViewWidth(), 2f, Color.yellow, true);
+                UiManager.Singleton.FillRect((float)CrosshairX.GetInt(), 0f, 2f, (float)UiCamera.GetViewHeight(), Color.yellow, true);
+                UiManager.Singleton.FillRect(0f, (float)CrosshairY.GetInt(), (float)UiCamera.GetViewWidth(), 2f, Color.yellow, true);
             }
         } catch (Exception e) {
             Debug.LogError(ConsoleText.PanelDrawError());
@@ -2016,7 +2016,7 @@ public partial class DeveloperConsole : EventListener {
         public string Name;
         public GameDefinitions.CommandId Id;
         public bool Enabled;
-        public EventListener Handler;
+        public ItemActionBase Handler;
 
         public string GetNamespace() {
             int colon = Name.IndexOf(':');
@@ -2048,7 +2048,7 @@ public partial class DeveloperConsole : EventListener {
             return -1;
         }
 
-        public CommandEntry(string name, EventListener handler, GameDefinitions.CommandId id) {
+        public CommandEntry(string name, ItemActionBase handler, GameDefinitions.CommandId id) {
             Name = name;
             Handler = handler;
             Id = id;

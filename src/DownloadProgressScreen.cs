@@ -13,7 +13,7 @@ public struct ItemCount
 		Count = count;
 	}
 }
-public class DownloadProgressScreen : EventListener
+public class DownloadProgressScreen : ItemActionBase
 {
 	public const uint HighBitFlag = 2147483648u;
 
@@ -83,7 +83,7 @@ public class DownloadProgressScreen : EventListener
 	private static void UpdateMessage(float percent)
 	{
 		DeveloperConsole.Instance.RemoveLastLineIf(铴癔髑駒铵像墜怼.坎肇裑橅羽奷噘鯦());
-		DeveloperConsole.Print(陹诃濍瞓鐦匓謷嫗.犆偅巧辖贤蔌遢茂() + fileName + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + Util.覦鵵蒰濽觇鸯顯窩(镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉(), UnityEngine.Mathf.RoundToInt(percent / 5f)) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(RichTextView.誨壔谧崝霰阈鴬氜()) + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡(), 8uL, 0u);
+		DeveloperConsole.Print(陹诃濍瞓鐦匓謷嫗.犆偅巧辖贤蔌遢茂() + fileName + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + Util.覦鵵蒰濽觇鸯顯窩(Theme.泭勆糋橊嘐炵硽揉(), UnityEngine.Mathf.RoundToInt(percent / 5f)) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(RichTextView.誨壔谧崝霰阈鴬氜()) + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡(), 8uL, 0u);
 	}
 
 	public static string String9()
@@ -162,12 +162,12 @@ public class PlatformIconButton : 個鱜沈蠥鐤沊醳蕶
 		return Decode("");
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 control)
+	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl control)
 	{
 		鐐摄轠艒噥獅骚詾.勢菡赘盶瘉懰鼣韹.硯屜暱阏掕婝疎寯(state, control);
 		int iconIndex = 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟((!埢嫬豩肓簤汳涙恽.瑙葑襚墼鼹儘誴銪) ? 抯笟銄惓昊鞻饨啵.斣匶磶欴龋鶶覺粝() : 八瀮葧娍骫苦膂剟.縡飥櫛悭硣兹蜈钀());
 		餉瞙蒇缏豳翯哾臶 iconSize = 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.鲉驪術靳倪情癃占(iconIndex);
-		簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.練瘥蟳蒏麨憓厬屿(control.controlRect.x + control.controlRect.width - iconSize.須养錎扩圿麽噐罁 - 4f, control.controlRect.y + (control.controlRect.height - iconSize.搏蒳鸮续哃尊觬轄) / 2f, iconIndex, state == GameGui.ControlVisualState.郆洞缺把徏鲑啙筋 || state == GameGui.ControlVisualState.麺懮厓很珄姁妨哛 ? GameDefinitions.Defs.蠗焣瑜曶形邖糿挗 : GameDefinitions.Defs.喂篏缛名頩暩娗咭, 1f, null);
+		簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.練瘥蟳蒏麨憓厬屿(control.controlRect.x + control.controlRect.width - iconSize.須养錎扩圿麽噐罁 - 4f, control.controlRect.y + (control.controlRect.height - iconSize.搏蒳鸮续哃尊觬轄) / 2f, iconIndex, state == UiManager.ControlVisualState.郆洞缺把徏鲑啙筋 || state == UiManager.ControlVisualState.麺懮厓很珄姁妨哛 ? GameDefinitions.Defs.蠗焣瑜曶形邖糿挗 : GameDefinitions.Defs.喂篏缛名頩暩娗咭, 1f, null);
 	}
 
 	public static string String2()

@@ -1,4 +1,4 @@
-public class ExecuterFilterPlugin : EventListener
+public class ExecuterFilterPlugin : ItemActionBase
 {
 	public override void ExecuteCommand(DeveloperConsole.CommandEntry source, string[] arguments)
 	{

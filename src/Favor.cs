@@ -14,11 +14,11 @@ public class Favor : 前瑵枚芅舠蘋摼鳇
 
 	public Favor()
 	{
-		this.colorPairs = new 镳譁扙凖樧槮魬麤[4];
-		this.colorPairs[0] = new 镳譁扙凖樧槮魬麤(3994038288u, 3993329669u);
-		this.colorPairs[1] = new 镳譁扙凖樧槮魬麤(3994370069u, 4278546437u);
-		this.colorPairs[2] = new 镳譁扙凖樧槮魬麤(4279259152u, 4280328224u);
-		this.colorPairs[3] = new 镳譁扙凖樧槮魬麤(3998240848u, 3995082784u);
+		this.colorPairs = new Theme[4];
+		this.colorPairs[0] = new Theme(3994038288u, 3993329669u);
+		this.colorPairs[1] = new Theme(3994370069u, 4278546437u);
+		this.colorPairs[2] = new Theme(4279259152u, 4280328224u);
+		this.colorPairs[3] = new Theme(3998240848u, 3995082784u);
 	}
 
 	public static string GetString3()

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
     private void 瀖穐鮹诬摼套豓化(TextAsset asset)
     {
         this.textTable.Clear();
-        this.垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, 簛鍏鰿阎挱绛奪嗛>();
+        this.垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, UiLayoutItem>();
         string[] lines = asset.text.Split(new char[]
         {
             '\n',
@@ -79,7 +79,7 @@ public partial class GameGui : MonoBehaviour
         return guifont.PrintCentered(rect, text, color, flags);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(GameDefinitions.UiElementId id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
+    public UiControl 泉砒急骨诗絜躃咒(GameDefinitions.UiElementId id, int x, int y, int height, int halign, string txt, Color col, Color crop_col, ulong flags, uint depth)
     {
         string translated = this.TranslateText(txt, false);
         Vector2 stringSize = this.MeasureText(flags, translated);
@@ -102,12 +102,12 @@ public partial class GameGui : MonoBehaviour
                 x -= textWidth;
                 break;
         }
-        嘡趟辋钩紐臫蔓蓙 uilabel = this.AddLabel(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
+        UiControl uilabel = this.AddLabel(id, x, y, stringSize, txt, col, flags | 馍欸咟嬟座嵕稠鮠, depth);
         uilabel.hoverTint = crop_col;
         return uilabel;
     }
 
-    public void DrawTextLayout(float x, float y, 簛鍏鰿阎挱绛奪嗛 texture, Color col, ulong flags = 0UL)
+    public void DrawTextLayout(float x, float y, UiLayoutItem texture, Color col, ulong flags = 0UL)
     {
         if (texture == null)
         {
@@ -134,7 +134,7 @@ public partial class GameGui : MonoBehaviour
         return this.DrawText(new Rect(x, y, 100f, 100f), text, color, flags & 18446744073709551600UL);
     }
 
-    public void DrawIconButton(Rect position, 簛鍏鰿阎挱绛奪嗛 icon, float alpha)
+    public void DrawIconButton(Rect position, UiLayoutItem icon, float alpha)
     {
         // A missing icon falls back to a texture fetched on first use and cached.
         if (icon == null)
@@ -153,12 +153,12 @@ public partial class GameGui : MonoBehaviour
         {
             frameColor *= 0.9f;
         }
-        else if (GameGui.Singleton.朿瞥敛許瑾鱽怊麨[0] == GameDefinitions.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
+        else if (UiManager.Singleton.朿瞥敛許瑾鱽怊麨[0] == GameDefinitions.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
         {
             frameColor *= 1.2f;
         }
         this.FillRect(position, GameDefinitions.Colors.Shadow * frameColor);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, Util.UIntToColor(GameGui.Singleton.爈赀谮鶋箓飻蜘煮) * frameColor);
+        this.鼯覚剉鹒櫲殷戵楳(position, 1f, Util.UIntToColor(UiManager.Singleton.爈赀谮鶋箓飻蜘煮) * frameColor);
         this.DrawTextLayout(position, icon, Util.UIntToColor(this.禐镻鍩吆冱歜漏折) * iconColor, 524294UL);
     }
 
@@ -166,7 +166,7 @@ public partial class GameGui : MonoBehaviour
     {
         // Matches are collected first so that UpdateElement can change the element list without
         // disturbing this scan.
-        List<嘡趟辋钩紐臫蔓蓙> matches = new List<嘡趟辋钩紐臫蔓蓙>();
+        List<UiControl> matches = new List<UiControl>();
         for (int i = this.uiElements.Count - 1; i >= 0; i--)
         {
             if (this.uiElements[i].鴎嘢衿钟袏輿爔磎 == group_id)
@@ -180,7 +180,7 @@ public partial class GameGui : MonoBehaviour
         }
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddBoxedText(GameDefinitions.UiElementId id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
+    public UiControl AddBoxedText(GameDefinitions.UiElementId id, int x, int y, int width, int height, int margin, string txt, Color col, Color box_col, ulong flags = 0UL, uint depth = 0U)
     {
         // The box goes to the Background id; only the label carries the caller's id and is
         // returned.
@@ -198,17 +198,17 @@ public partial class GameGui : MonoBehaviour
         this.騡齦烗徎鰍攵鸭骺.SetText(text);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddTooltipLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
+    public UiControl AddTooltipLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
     {
-        嘡趟辋钩紐臫蔓蓙 uilabel = GameGui.Singleton.AddLabel(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
+        UiControl uilabel = UiManager.Singleton.AddLabel(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
         uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
         uilabel.hoverTint = crop_col;
         return uilabel;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 CreateWindow(GameDefinitions.UiElementId id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    public UiControl CreateWindow(GameDefinitions.UiElementId id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
     {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
+        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
         element.inputHandler = window;
         // The window and element point at each other; AddElement then calls OnAttached.
         window.殟虖进迲螸朥聚棑 = element;
@@ -218,7 +218,7 @@ public partial class GameGui : MonoBehaviour
 
     public void SetElementColor(GameDefinitions.UiElementId id, Color color)
     {
-        嘡趟辋钩紐臫蔓蓙 element = this.FindElement(id);
+        UiControl element = this.FindElement(id);
         if (element == null)
         {
             return;
@@ -283,7 +283,7 @@ public partial class GameGui : MonoBehaviour
 
     public void 瓇嶸邼渚紇唸渶牭(GameDefinitions.UiElementId id, bool enable)
     {
-        嘡趟辋钩紐臫蔓蓙 element = this.FindElement(id);
+        UiControl element = this.FindElement(id);
         if (element == null)
         {
             return;
@@ -291,11 +291,11 @@ public partial class GameGui : MonoBehaviour
         element.媯笤镳斻粍豜掬繸 = enable;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddElement(嘡趟辋钩紐臫蔓蓙 element)
+    public UiControl AddElement(UiControl element)
     {
         // A duplicate id is logged and the existing element is returned, so the new element is
         // never added or attached.
-        嘡趟辋钩紐臫蔓蓙 existing = this.FindElement(element.琥沓摶狧粓鍨犘簠);
+        UiControl existing = this.FindElement(element.琥沓摶狧粓鍨犘簠);
         if (existing != null)
         {
             GameLog.LogErrorMessage(string.Concat(憤贙篊嬝槁弰蛉脤.營醤種縓萦盡僝惿(), element.琥沓摶狧粓鍨犘簠, 簠葬脵夸瀑鳦胷鶩.饛簁凩孯轢蟃巸噮()));
@@ -311,9 +311,9 @@ public partial class GameGui : MonoBehaviour
         return element;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 CreateWindowControl(GameDefinitions.UiElementId id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    public UiControl CreateWindowControl(GameDefinitions.UiElementId id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
     {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
+        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
         element.inputHandler = window;
         window.殟虖进迲螸朥聚棑 = element;
         GameLog.ReportCode(2185, "");
@@ -353,7 +353,7 @@ public partial class GameGui : MonoBehaviour
         this.ResetHover();
     }
 
-    private void DetachElement(嘡趟辋钩紐臫蔓蓙 element, string reason)
+    private void DetachElement(UiControl element, string reason)
     {
         // A modal element that is being detached has its modal state cleared first.
         if (this.focusElement != null && (object)this.focusElement == (object)element)
@@ -375,7 +375,7 @@ public partial class GameGui : MonoBehaviour
         this.钏剬倇夿葥踝懘鹱 = flags;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddIcon(GameDefinitions.UiElementId id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
+    public UiControl AddIcon(GameDefinitions.UiElementId id, GUIIcon icon, int padding, Color color, ulong flags = 0UL, uint depth = 0U)
     {
         if (icon == null)
         {
@@ -383,7 +383,7 @@ public partial class GameGui : MonoBehaviour
         }
         // The element starts out screen-sized; UpdateElement is then called right after it is
         // added.
-        嘡趟辋钩紐臫蔓蓙 uipicture = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, UiCamera.GetViewWidth(), UiCamera.GetViewHeight(), "", flags, depth);
+        UiControl uipicture = new UiControl(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, UiCamera.GetViewWidth(), UiCamera.GetViewHeight(), "", flags, depth);
         uipicture.m_icon = icon;
         uipicture.m_padding = padding;
         uipicture.SetNormalColor(color);
@@ -423,7 +423,7 @@ public partial class GameGui : MonoBehaviour
         }
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 GetRootElement()
+    public UiControl GetRootElement()
     {
         return this.dragElement;
     }

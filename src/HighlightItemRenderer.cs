@@ -1,4 +1,4 @@
-public class NormalButtonSkin : GradientButtonSkin
+public class HighlightItemRenderer : LabelItemRenderer
 {
 	public const int Reserved1 = 12202;
 
@@ -88,14 +88,14 @@ public class NormalButtonSkin : GradientButtonSkin
 		return DecodeStyleString("");
 	}
 
-	public NormalButtonSkin()
+	public HighlightItemRenderer()
 	{
-		StateColors = new 镳譁扙凖樧槮魬麤[StateCount];
-		StateColors[0] = new 镳譁扙凖樧槮魬麤(2150811903u, 2149147776u);
-		StateColors[1] = new 镳譁扙凖樧槮魬麤(4281518335u, 4279854208u);
-		StateColors[2] = new 镳譁扙凖樧槮魬麤(4278190080u, 4278190080u);
-		StateColors[3] = new 镳譁扙凖樧槮魬麤(FourthStateFillColor, 3995082784u);
+		StateColors = new Theme[StateCount];
+		StateColors[0] = new Theme(2150811903u, 2149147776u);
+		StateColors[1] = new Theme(4281518335u, 4279854208u);
+		StateColors[2] = new Theme(4278190080u, 4278190080u);
+		StateColors[3] = new Theme(FourthStateFillColor, 3995082784u);
 	}
 
-	public static NormalButtonSkin SharedSkin = new NormalButtonSkin();
+	public static HighlightItemRenderer SharedSkin = new HighlightItemRenderer();
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Networking;
 
-public class HttpRequestQueue
+public class HttpUtil
 {
 	public const int ReservedValue1 = 1414;
 
@@ -18,7 +18,7 @@ public class HttpRequestQueue
 
 	private int lastUpdateFrame;
 
-	public static HttpRequestQueue SharedQueue = new HttpRequestQueue();
+	public static HttpUtil SharedQueue = new HttpUtil();
 
 	public static string GetText1()
 	{
@@ -35,7 +35,7 @@ public class HttpRequestQueue
 		return Decode("");
 	}
 
-	public int Send(EventListener owner, string url, GameDefinitions.EventChannel handler, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	public int Send(ItemActionBase owner, string url, GameDefinitions.EventChannel handler, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout = -1f)
 	{
 		return Send(new WebRequestHandle(owner, url, handler, form, listener, timeout));
 	}
@@ -79,7 +79,7 @@ public class HttpRequestQueue
 		return Decode("");
 	}
 
-	public int Send(EventListener owner, string url, GameDefinitions.EventChannel handler)
+	public int Send(ItemActionBase owner, string url, GameDefinitions.EventChannel handler)
 	{
 		return Send(new WebRequestHandle(owner, url, handler));
 	}
@@ -200,7 +200,7 @@ public class HttpRequestQueue
 		return Decode("");
 	}
 
-	public int Send(EventListener owner, string url, GameDefinitions.EventChannel handler, byte[] body, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	public int Send(ItemActionBase owner, string url, GameDefinitions.EventChannel handler, byte[] body, 終悝赼駾収誉獇金 listener, float timeout = -1f)
 	{
 		return Send(new WebRequestHandle(owner, url, handler, body, listener, timeout));
 	}
@@ -215,7 +215,7 @@ public class HttpRequestQueue
 		return Decode("");
 	}
 
-	public int SendTextureRequest(EventListener owner, string url, GameDefinitions.EventChannel handler)
+	public int SendTextureRequest(ItemActionBase owner, string url, GameDefinitions.EventChannel handler)
 	{
 		WebRequestHandle request = new WebRequestHandle(owner, url, handler);
 		if (WebRequestHandle.UseUnityWebRequest())

@@ -1,8 +1,8 @@
 using UnityEngine;
 
-public partial class EventListener
+public partial class ItemActionBase
 {
-	public EventListener()
+	public ItemActionBase()
 	{
 	}
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class DialogContent
+public class ItemHandlerBase
 {
 	public const uint Mask2149147776 = 2149147776u;
 
@@ -82,7 +82,7 @@ public class DialogContent
 		return XorDecode("");
 	}
 
-	public virtual 嘡趟辋钩紐臫蔓蓙 CreateButton(int index, GameDefinitions.UiElementId kind, int first, int second, Vector2 position, string name, ulong ownerId, uint id)
+	public virtual UiControl CreateButton(int index, GameDefinitions.UiElementId kind, int first, int second, Vector2 position, string name, ulong ownerId, uint id)
 	{
 		return null;
 	}

@@ -96,7 +96,7 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 		return Decode("");
 	}
 
-	public override 嘡趟辋钩紐臫蔓蓙 CreateButton(int index, GameDefinitions.UiElementId style, int column, int row, Vector2 position, string text, ulong id, uint flags)
+	public override UiControl CreateButton(int index, GameDefinitions.UiElementId style, int column, int row, Vector2 position, string text, ulong id, uint flags)
 	{
 		餉瞙蒇缏豳翯哾臶 entry = null;
 		int found = FindEntry(index, out entry);
@@ -120,7 +120,7 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 			}
 		}
 
-		嘡趟辋钩紐臫蔓蓙 item = GameGui.Singleton.AddButton(style, column, row, position, text, id, flags);
+		UiControl item = UiManager.Singleton.AddButton(style, column, row, position, text, id, flags);
 		if (found >= 0)
 		{
 			item.濃欽硛菨貁橌謌鸤 = itemKind;

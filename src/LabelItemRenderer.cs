@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class GradientButtonSkin : 個鱜沈蠥鐤沊醳蕶
+public partial class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
 {
 	public const float InversePi = 0.31830987f;
 
@@ -10,7 +10,7 @@ public partial class GradientButtonSkin : 個鱜沈蠥鐤沊醳蕶
 
 	public const uint StateCount = 4u;
 
-	public 镳譁扙凖樧槮魬麤[] StateColors;
+	public Theme[] StateColors;
 
 	public const int Reserved3 = 7658;
 
@@ -23,7 +23,7 @@ public partial class GradientButtonSkin : 個鱜沈蠥鐤沊醳蕶
 		return 1f;
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 item)
+	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl item)
 	{
 		Color color = new Color(1f, 1f, 1f, item.GetNormalColor().a);
 		DrawBackground(state, item);
@@ -38,22 +38,22 @@ public partial class GradientButtonSkin : 個鱜沈蠥鐤沊醳蕶
 			rect.x += icon.須养錎扩圿麽噐罁 + (float)padding;
 			rect.width -= icon.須养錎扩圿麽噐罁 + (float)padding;
 		}
-		Color textColor = Util.UIntToColor(GameGui.Singleton.禐镻鍩吆冱歜漏折) * color * GetOpacityScale();
-		if (state == GameGui.ControlVisualState.坯蕨龒陴焋脡吲荺)
+		Color textColor = Util.UIntToColor(UiManager.Singleton.禐镻鍩吆冱歜漏折) * color * GetOpacityScale();
+		if (state == UiManager.ControlVisualState.坯蕨龒陴焋脡吲荺)
 		{
 			textColor *= 0.75f;
 		}
 		if (item.controlText.IndexOf('|') < 0)
 		{
-			GameGui.Singleton.DrawTextLayout(rect, item.textLayout, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
+			UiManager.Singleton.DrawTextLayout(rect, item.textLayout, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
 			return;
 		}
 		string[] lines = item.controlText.Split('|');
 		Rect position = rect;
 		position.height /= 2f;
-		GameGui.Singleton.DrawText(position, lines[0], textColor, 528394uL);
+		UiManager.Singleton.DrawText(position, lines[0], textColor, 528394uL);
 		position.y += position.height + 2f;
-		GameGui.Singleton.DrawText(position, lines[1], textColor, 524290uL);
+		UiManager.Singleton.DrawText(position, lines[1], textColor, 524290uL);
 	}
 
 	public static string GetString01()
@@ -101,15 +101,15 @@ public partial class GradientButtonSkin : 個鱜沈蠥鐤沊醳蕶
 		return DecodeString("");
 	}
 
-	public void DrawBackground(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 item)
+	public void DrawBackground(UiManager.ControlVisualState state, UiControl item)
 	{
 		Color color = new Color(1f, 1f, 1f, item.GetNormalColor().a);
 		if ((item.沍醰偻忓蟻垳無枋 & 2199023255552uL) == 0L)
 		{
-			GameGui.Singleton.FillRect(item.controlRect.x + 3f, item.controlRect.y + 3f, item.controlRect.width, item.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * color, true);
+			UiManager.Singleton.FillRect(item.controlRect.x + 3f, item.controlRect.y + 3f, item.controlRect.width, item.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * color, true);
 		}
 		StateColors[(int)state].DrawGradient(item.controlRect, item.GetNormalColor() * GetOpacityScale());
-		GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(item.controlRect, 1f, Util.UIntToColor(GameGui.Singleton.爈赀谮鶋箓飻蜘煮) * color);
+		UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(item.controlRect, 1f, Util.UIntToColor(UiManager.Singleton.爈赀谮鶋箓飻蜘煮) * color);
 	}
 
 	public static string GetString10()

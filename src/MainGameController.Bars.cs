@@ -9,7 +9,7 @@ using CA.mlm.mgjz;
 using CA.瘈许倛森繼熴諗黟;
 using 墷瓟羄貅丅芚咆滤;
 
-public partial class MainGameController : AccessoryBase
+public partial class MainGameController : Accessory
 {
 
     private bool 肬畃譗呴嶓騏澜审()
@@ -56,7 +56,7 @@ public partial class MainGameController : AccessoryBase
         // Bit 8 selects the close view. When it is clear, the other branch runs instead.
         if ((雤蛄鋝燇癣凴崛醇 & 8) != 0)
         {
-            var camera = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.GetComponentInChildren<UnityEngine.Camera>();
+            var camera = Bullet2Particle.桡嬥縸饰韫聡薁噩.GetComponentInChildren<UnityEngine.Camera>();
             // With no camera under this object, a report is raised and nothing is changed, so the
             // saved field of view stays as it was.
             if (camera == null)
@@ -68,16 +68,16 @@ public partial class MainGameController : AccessoryBase
             // Only the first switch creates the helper and saves the field of view. Later switches
             // keep the value from before any change to 35.
             if (玢赟齳囼煴骧瞮鶼 == null) {
-                玢赟齳囼煴骧瞮鶼 = new 羧鎈桿鮪擲墥跐踪(邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl);
+                玢赟齳囼煴骧瞮鶼 = new 羧鎈桿鮪擲墥跐踪(Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl);
                 電谷筿鮭駵嶄坾餭 = camera.fieldOfView;
             }
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.StopMotion();
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.StopMotion();
 
             camera.fieldOfView = 35;
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(癔剱蜽雁颎欋呖塜.鮫蠼洹淃雃淿闇攍);
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.这縳维硉弅嬑梪恣(10.0f);
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.誦躏龂巷嫈帨櫔臹(0);
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.隠曤畆髷鋍县嶞刘(180);
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(癔剱蜽雁颎欋呖塜.鮫蠼洹淃雃淿闇攍);
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.这縳维硉弅嬑梪恣(10.0f);
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.誦躏龂巷嫈帨櫔臹(0);
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.隠曤畆髷鋍县嶞刘(180);
             if (簖袪偠粿遖壞哥県.AppInstance.羞摞纽椸穀柧肉鲷())
             {
                 DeveloperConsole.ShowWatch(簍缁杵徱諷皓矁餠.衩搨覯斸蟘蛲臕罚(),
@@ -104,51 +104,51 @@ public partial class MainGameController : AccessoryBase
         // below (4, 16, 64, 256) are not among them, so they still see their bits.
         pendingNotices &= ~揠咛儌執铳蜐皺遁;
 
-        GameGui.Singleton.雱惗摢柊鉄騏環割(
+        UiManager.Singleton.雱惗摢柊鉄騏環割(
             UiCamera.GetViewWidth() - GameDefinitions.糟菐愮辡頂蠞圶嗸(),
             value, a, b, 1, 1021u);
 
         if ((pendingNotices & 烥疧濚梛鞑藬毗郧) != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿,
                 磵熎柢鉜蘋冋耱鏨.礽魨驏镝鍯纱錔氝(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 16) != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.骧笓秏髶礈蝷扵躷,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.骧笓秏髶礈蝷扵躷,
                 鏖螻啥儙匿徲沶町.怲藆鰬犦躋掛讅曐(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 64) != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.篪酲芍縙睤燓薽妣,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.篪酲芍縙睤燓薽妣,
                 糛粸苬攏殶蠘霪猅.晗聺袕鼕圝友漧缍(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 4) != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨,
                 毪靜鶟冋狖紟贕轈.态壒嗦蘯颩玜黦驏(), 甩逖桺奵苓錬鰻鹹);
 
         if ((pendingNotices & 256) != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙,
                 馭蝿皇鞭掀馸抰蝨.殥媀鵻蕞撈賙魢鄒(), 甩逖桺奵苓錬鰻鹹);
         if ((int)UiCamera.酛榬汶敱甊朮醾藻 > 1 && (pendingNotices & 賵妩橾澷蒜竣赾颖) != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.荁啍铊镕氄酷頄瑀,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.荁啍铊镕氄酷頄瑀,
                 牚蟹谦鐠欄彩煖齰.篠澥瀹旭絝帚訁钿(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 裱蜟枅慎勐霻牯鵨) != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.刳棐楹泠蟡雸崁点,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.刳棐楹泠蟡雸崁点,
                 褅醚镕赇窾胂骱棠.藬利瞠殍汃婸慢殮(), 甩逖桺奵苓錬鰻鹹);
         // When d is false the fallback call runs. Otherwise a report is made only if the snapshot
         // had any bits.
         if (!d)
             餻偰尓搞蚒熤噂嵇();
         else if (羠藵潖蛘嶣嘀倭綑 != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.叙窜楗庑鲢罟蟋榌,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.叙窜楗庑鲢罟蟋榌,
                 鲂紁枣刊忨岀捁冷.濆贅諞坓雐麰玀浨(), 甩逖桺奵苓錬鰻鹹);
 
         if ((pendingNotices & 鯵僦峗孖腠擹寥暽) != 0)
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.捰偱縣椒騄蝼印僾,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.捰偱縣椒騄蝼印僾,
                 瘍鸐申洱繑氻哸衼.聺虢摁謴鑏珿耴剡(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 洑光秵応毤銥职瞆) != 0)
         {
-            GameGui.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.卦屘满呹嬈芴偵塞,
+            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.卦屘满呹嬈芴偵塞,
                 葨鸆鞹敃獩鵰煝狌.毖膦呣受灛漁凞検(), 甩逖桺奵苓錬鰻鹹);
             棑舊溃湄泥袞棧雐();
         }
 
-        GameGui.Singleton.耥呵騟滛糘硋誉嶚(0, 0);
+        UiManager.Singleton.耥呵騟滛糘硋誉嶚(0, 0);
         // Bit 64 is checked again after all reports and the call with (0, 0), so this call comes
         // last.
         if ((pendingNotices & 64) != 0)
@@ -219,7 +219,7 @@ public partial class MainGameController : AccessoryBase
         }
 
         // While this value is above zero, no bar advances.
-        if (GameGui.Singleton.GetCurrentGroup() > 0u)
+        if (UiManager.Singleton.GetCurrentGroup() > 0u)
         {
             return;
         }
@@ -329,11 +329,11 @@ public partial class MainGameController : AccessoryBase
                 if (紀峱疛樻婏忞呟桅()) {
                     switch (action) {
                         case 8: case 512: {
-                            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(驣钣捋囝鵐堛偡譺().荝蛔卙驝隒籖癧柯);
+                            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(驣钣捋囝鵐堛偡譺().荝蛔卙驝隒籖癧柯);
                             break;
                         }
                         case 16: case 1024: {
-                            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.旫岹蘲顕鍀璤镩娞(驣钣捋囝鵐堛偡譺().荝蛔卙驝隒籖癧柯);
+                            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.旫岹蘲顕鍀璤镩娞(驣钣捋囝鵐堛偡譺().荝蛔卙驝隒籖癧柯);
                             break;
                         }
                     }
@@ -540,7 +540,7 @@ public partial class MainGameController : AccessoryBase
         }
     }
 
-    public EventListener GetEventDispatcher()
+    public ItemActionBase GetEventDispatcher()
     {
         // Created on the first call and then shared by every later call.
         if (鑓癫耥泹璛墮滐穴.馔洬餶徑鞧鬍渟諌 == null)

@@ -2,24 +2,24 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class MainGameController : AccessoryBase
+public partial class MainGameController : Accessory
 {
 
-    public List<嘡趟辋钩紐臫蔓蓙> 楬羻芿脒录毭犋譴 = new List<嘡趟辋钩紐臫蔓蓙>();
+    public List<UiControl> 楬羻芿脒录毭犋譴 = new List<UiControl>();
 
     public 希睕洮摶畈蜮躲睎 姦埌摺閹増绵賱氖;
 
     public 旴衴剁砉呉夼箋醵 诫聘喫鐽晚呠糪蜔 = new 旴衴剁砉呉夼箋醵();
 
-    public 嘡趟辋钩紐臫蔓蓙 庤耄嘤笽帓殀迒珚;
+    public UiControl 庤耄嘤笽帓殀迒珚;
 
-    public 嘡趟辋钩紐臫蔓蓙 炐弅狩蠢蓝啺苇腆;
+    public UiControl 炐弅狩蠢蓝啺苇腆;
 
-    public 嘡趟辋钩紐臫蔓蓙 涂拲囓鐤胫胤坛謐;
+    public UiControl 涂拲囓鐤胫胤坛謐;
 
-    public 嘡趟辋钩紐臫蔓蓙 貌痦倭蜪铽曗銪舐;
+    public UiControl 貌痦倭蜪铽曗銪舐;
 
-    public 嘡趟辋钩紐臫蔓蓙 hudBarItem;
+    public UiControl hudBarItem;
 
 
     private void Start()
@@ -141,17 +141,17 @@ public partial class MainGameController : AccessoryBase
         DeveloperConsole.Print(state.ToString() + argument, 0UL, 0U);
     }
 
-    private void 貞寂祴媏嬤踙貦溶(嘡趟辋钩紐臫蔓蓙 item, bool release)
+    private void 貞寂祴媏嬤踙貦溶(UiControl item, bool release)
     {
         if (release)
         {
-            GameGui.Singleton.凞雋澣卾旹墲刽齾(item);
+            UiManager.Singleton.凞雋澣卾旹墲刽齾(item);
         }
     }
 
     private void 赚媿钵檛熯踿禗鑔(帀駐沨創猪潠傧簒 view, float duration, int partId)
     {
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(view.荝蛔卙驝隒籖癧柯);
+        Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(view.荝蛔卙驝隒籖癧柯);
     }
 
     private void 阿菇挌堸靃梴廰轺(int previous, float value, string label)
@@ -161,7 +161,7 @@ public partial class MainGameController : AccessoryBase
 
     private void 焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId id, 捼绮带彊迻颤峸肐 source, bool toggle, string argument)
     {
-        GameGui.Singleton.禦暟暡囱跙劯薈麷(id);
+        UiManager.Singleton.禦暟暡囱跙劯薈麷(id);
     }
 
     private void 奬恥獔瞕掕窹絓畕(GameObject target, bool keep, string reason, bool notify, bool release)
@@ -201,7 +201,7 @@ public partial class MainGameController : AccessoryBase
         float distance;
         Vector2 offset;
         Vector3 hitPoint;
-        return 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.PickObjectAt(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
+        return Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.PickObjectAt(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
     }
 
     private MeshRenderer 皢笻烹継劅枹豙繀(string name)
@@ -271,7 +271,7 @@ public partial class MainGameController : AccessoryBase
 
     private void 猰觑旈藌鴜坲妄搒()
     {
-        Camera camera = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.GetComponentInChildren<Camera>();
+        Camera camera = Bullet2Particle.桡嬥縸饰韫聡薁噩.GetComponentInChildren<Camera>();
         if (camera != null && 玢赟齳囼煴骧瞮鶼 != null)
         {
             camera.fieldOfView = 電谷筿鮭駵嶄坾餭;

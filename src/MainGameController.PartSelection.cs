@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 
-public partial class MainGameController : AccessoryBase
+public partial class MainGameController : Accessory
 {
     /// <summary>
     /// Fills both lists by appending; neither is cleared first.

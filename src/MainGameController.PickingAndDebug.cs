@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
-public partial class MainGameController : AccessoryBase
+public partial class MainGameController : Accessory
 {
     public string 鯵鴖郖钗敫櫩鲕舸()
     {
@@ -61,7 +61,7 @@ public partial class MainGameController : AccessoryBase
             scales.Add(renderer, renderer.transform.lossyScale);
         }
 
-        DeveloperConsole.Print(frameCount.ToString() + 簛鍏鰿阎挱绛奪嗛.魩版蠠感厏蓷皷嫴() + renderers.Length.ToString() + 宑襩璐劎裵澛鴒秖.揁鼕歎罌鋊遣袳絠(), 0ul, 4294902015u);
+        DeveloperConsole.Print(frameCount.ToString() + UiLayoutItem.魩版蠠感厏蓷皷嫴() + renderers.Length.ToString() + 宑襩璐劎裵澛鴒秖.揁鼕歎罌鋊遣袳絠(), 0ul, 4294902015u);
         for (int frame = 0; (frame < frameCount); frame++)
         {
             裒着藮餴撁旚發僁(frame, null, 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨());
@@ -199,8 +199,8 @@ public partial class MainGameController : AccessoryBase
     {
         // Picking needs bit 8 of 軰籔獁嶠遫籮腕郺 set or an Alt key held.
         if ((((軰籔獁嶠遫籮腕郺 & 8) == 0)
-                    && ((GameGui.覾脔袋膚湌皨徿嗋(KeyCode.LeftAlt)
-                        || GameGui.覾脔袋膚湌皨徿嗋(KeyCode.RightAlt)) == false)))
+                    && ((UiManager.覾脔袋膚湌皨徿嗋(KeyCode.LeftAlt)
+                        || UiManager.覾脔袋膚湌皨徿嗋(KeyCode.RightAlt)) == false)))
         {
             return null;
         }
@@ -213,7 +213,7 @@ public partial class MainGameController : AccessoryBase
         }
 
         Vector3 screen_position = ((Vector3)UiCamera.GetMousePosition(false));
-        if (GameGui.Singleton.縴栳郕旮鼯泝梠鬏(screen_position.x, screen_position.y, true))
+        if (UiManager.Singleton.縴栳郕旮鼯泝梠鬏(screen_position.x, screen_position.y, true))
         {
             return null;
         }
@@ -236,7 +236,7 @@ public partial class MainGameController : AccessoryBase
             // Applies the 4194304 (bit 22) mask to twelve pairs of names suffixed 1 to 12.
             for (int i = 0; (i < 12); i++)
             {
-                墰憁屿屮竁垨曫框((GradientButtonSkin.萾倳駤鲮鹮裹骮嵑() + (i + 1)), 4194304, true, true);
+                墰憁屿屮竁垨曫框((LabelItemRenderer.萾倳駤鲮鹮裹骮嵑() + (i + 1)), 4194304, true, true);
                 墰憁屿屮竁垨曫框((懭囤塨鷲鈵痱舖入.膌纱覞灔掁傘徢眷() + (i + 1)), 4194304, true, true);
             }
 
@@ -252,10 +252,10 @@ public partial class MainGameController : AccessoryBase
                 墰憁屿屮竁垨曫框(layer, 4194304, false, false);
                 if (晑褮秪鏑樗諛期鮔(RichTextView.纡鍱噰騳鵵馺祩眞()))
                 {
-                    澭諴槀栃虱祫寍澙(径捂睘賈琕鯱猫瑲.笩襑櫀啇偁辑壼鯆(), 4194304, false, false);
+                    澭諴槀栃虱祫寍澙(ForwardingCommandHandler.笩襑櫀啇偁辑壼鯆(), 4194304, false, false);
                 }
 
-                澭諴槀栃虱祫寍澙(GradientButtonSkin.萾倳駤鲮鹮裹骮嵑(), 4194304, true, false);
+                澭諴槀栃虱祫寍澙(LabelItemRenderer.萾倳駤鲮鹮裹骮嵑(), 4194304, true, false);
                 澭諴槀栃虱祫寍澙(懭囤塨鷲鈵痱舖入.膌纱覞灔掁傘徢眷(), 4194304, true, false);
                 foreach (簍缁杵徱諷皓矁餠 z in partInfos)
                 {
@@ -318,8 +318,8 @@ public partial class MainGameController : AccessoryBase
     public void 殘矺豺汐部蓭郘瑯()
     {
         姦埌摺閹増绵賱氖 = new 希睕洮摶畈蜮躲睎();
-        GameGui.Singleton.CreateWindowControl(GameDefinitions.UiElementId.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, 姦埌摺閹増绵賱氖, 0ul, 1021u);
-        GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, 茣燑翥籗媧踵苲旄, 1021u);
+        UiManager.Singleton.CreateWindowControl(GameDefinitions.UiElementId.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, 姦埌摺閹増绵賱氖, 0ul, 1021u);
+        UiManager.Singleton.AddLabel(GameDefinitions.UiElementId.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, 茣燑翥籗媧踵苲旄, 1021u);
     }
 
     private bool 雓洰劒磺岑膝注綸()
@@ -454,7 +454,7 @@ public partial class MainGameController : AccessoryBase
 
     private void 挨峲碞錺奣坃羰蠜()
     {
-        庤耄嘤笽帓殀迒珚 = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏);
+        庤耄嘤笽帓殀迒珚 = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏);
         if ((currentBreakObject == null))
         {
             return;
@@ -479,23 +479,23 @@ public partial class MainGameController : AccessoryBase
         int button_height = 25;
         int mega_x = ((UiCamera.GetViewWidth() - mega_width) / 2);
         int mega_y = (int)((UiCamera.GetViewHeight() - (button_height * 1.5f)));
-        庤耄嘤笽帓殀迒珚 = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏, mega_x, (mega_y + 4), mega_width, button_height, "", 9223372036854775808ul, 1021u);
+        庤耄嘤笽帓殀迒珚 = new UiControl(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏, mega_x, (mega_y + 4), mega_width, button_height, "", 9223372036854775808ul, 1021u);
         庤耄嘤笽帓殀迒珚.knobWidth = 8;
         庤耄嘤笽帓殀迒珚.馐薄霈韡禐斌弧晝 = 8;
         庤耄嘤笽帓殀迒珚.sliderPercent = currentBreakObject.觔譲磹傔枯恔歠雺();
-        庤耄嘤笽帓殀迒珚.SetNormalColor(Util.UIntToColor(GameGui.Singleton.禐镻鍩吆冱歜漏折));
+        庤耄嘤笽帓殀迒珚.SetNormalColor(Util.UIntToColor(UiManager.Singleton.禐镻鍩吆冱歜漏折));
         庤耄嘤笽帓殀迒珚.hoverTint = 庤耄嘤笽帓殀迒珚.GetNormalColor();
         庤耄嘤笽帓殀迒珚.pressedTint = 庤耄嘤笽帓殀迒珚.GetNormalColor();
-        庤耄嘤笽帓殀迒珚.際刌鎓橖攲若訲跠 = GameGui.Singleton.冲鬱薲緼犔揑批愕;
+        庤耄嘤笽帓殀迒珚.際刌鎓橖攲若訲跠 = UiManager.Singleton.冲鬱薲緼犔揑批愕;
         int margin_width = 5;
         int shadow_width = 36;
         // The backdrop adds a margin of 5 on each side plus 36 on the left for the shadow. With
         // the numbers above: x 439, y 1037, width 1006, height 40.
-        炐弅狩蠢蓝啺苇腆 = GameGui.Singleton.CreateWindowControl(GameDefinitions.UiElementId.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
-        GameGui.Singleton.AddElement(庤耄嘤笽帓殀迒珚);
-        涂拲囓鐤胫胤坛謐 = GameGui.Singleton.AddSprite(GameDefinitions.UiElementId.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.AppInstance.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
+        炐弅狩蠢蓝啺苇腆 = UiManager.Singleton.CreateWindowControl(GameDefinitions.UiElementId.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
+        UiManager.Singleton.AddElement(庤耄嘤笽帓殀迒珚);
+        涂拲囓鐤胫胤坛謐 = UiManager.Singleton.AddSprite(GameDefinitions.UiElementId.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.AppInstance.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
         涂拲囓鐤胫胤坛謐.SetNormalColor(GameDefinitions.Defs.鉊綢焔鯭蛼眤鑊誄);
         涂拲囓鐤胫胤坛謐.hoverTint = GameDefinitions.Defs.鯿各瓺宎綞礐躏晱;
-        貌痦倭蜪铽曗銪舐 = GameGui.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, mega_x, (mega_y + 20), mega_width, -1, "", GameDefinitions.Defs.沒聾軬革冦覓靗鮻, 32770ul, 1021u);
+        貌痦倭蜪铽曗銪舐 = UiManager.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, mega_x, (mega_y + 20), mega_width, -1, "", GameDefinitions.Defs.沒聾軬革冦覓靗鮻, 32770ul, 1021u);
     }
 }

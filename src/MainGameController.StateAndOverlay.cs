@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class MainGameController : AccessoryBase
+public partial class MainGameController : Accessory
 {
     /// <summary>
     /// Looks up the texture's key in the source set, then returns the texture under the same key in
@@ -78,20 +78,20 @@ public partial class MainGameController : AccessoryBase
             Color lightColor = Util.村鞱珳毫晿騭轐掚(kelvin);
             // For channel values in 0..1 the square root raises green, e.g. 0.25 becomes 0.5.
             lightColor.g = Mathf.Pow(lightColor.g, 0.5f);
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = lightColor;
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.mainLight.color = lightColor;
             // Halfway to white lightens each channel, e.g. 0.2 becomes 0.6.
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Color.Lerp(lightColor, Color.white, 0.5f);
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Color.Lerp(lightColor, Color.white, 0.5f);
         }
         else
         {
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.color = Util.UIntToColor(4285587455U);
-            邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Util.UIntToColor(4290310143U);
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.mainLight.color = Util.UIntToColor(4285587455U);
+            Bullet2Particle.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Util.UIntToColor(4290310143U);
         }
         float intensityScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.襃羫藙袸巰蹀覇轂.粑訫匯鈕椨挢湌鱿();
         // The second light is always about 2.94 times brighter than the first. With a scale of 1,
         // the intensities are 0.34 and 1.
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.mainLight.intensity = 0.34f * intensityScale;
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.intensity = 1f * intensityScale;
+        Bullet2Particle.桡嬥縸饰韫聡薁噩.mainLight.intensity = 0.34f * intensityScale;
+        Bullet2Particle.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.intensity = 1f * intensityScale;
     }
 
     public void 蛇闤鳾貋燨錻硩标()
@@ -186,10 +186,10 @@ public partial class MainGameController : AccessoryBase
         }
         // Only the first field is null-checked, but all four are released and cleared, so a second
         // call returns early.
-        GameGui.Singleton.凞雋澣卾旹墲刽齾(庤耄嘤笽帓殀迒珚);
-        GameGui.Singleton.凞雋澣卾旹墲刽齾(炐弅狩蠢蓝啺苇腆);
-        GameGui.Singleton.凞雋澣卾旹墲刽齾(涂拲囓鐤胫胤坛謐);
-        GameGui.Singleton.凞雋澣卾旹墲刽齾(貌痦倭蜪铽曗銪舐);
+        UiManager.Singleton.凞雋澣卾旹墲刽齾(庤耄嘤笽帓殀迒珚);
+        UiManager.Singleton.凞雋澣卾旹墲刽齾(炐弅狩蠢蓝啺苇腆);
+        UiManager.Singleton.凞雋澣卾旹墲刽齾(涂拲囓鐤胫胤坛謐);
+        UiManager.Singleton.凞雋澣卾旹墲刽齾(貌痦倭蜪铽曗銪舐);
         庤耄嘤笽帓殀迒珚 = null;
         炐弅狩蠢蓝啺苇腆 = null;
         涂拲囓鐤胫胤坛謐 = null;
@@ -238,8 +238,8 @@ public partial class MainGameController : AccessoryBase
         {
             return;
         }
-        嘡趟辋钩紐臫蔓蓙 topItem = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.蹍錕菛瀈氁驎镚柣);
-        嘡趟辋钩紐臫蔓蓙 bottomItem = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.囮醼娯嵢邌嵫汄脑);
+        UiControl topItem = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.蹍錕菛瀈氁驎镚柣);
+        UiControl bottomItem = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.囮醼娯嵢邌嵫汄脑);
         if (topItem == null || bottomItem == null)
         {
             return;
@@ -250,10 +250,10 @@ public partial class MainGameController : AccessoryBase
         }
         if (show)
         {
-            嘡趟辋钩紐臫蔓蓙 overlay = GameGui.Singleton.FindElement(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻);
+            UiControl overlay = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻);
             if (overlay == null)
             {
-                overlay = GameGui.Singleton.AddButton(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, topItem.controlRect, (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? 檗冽鼥獶塢鵷麣忾.翌殉恔牗胋帨馥饼() : 朁郿梨霢蹕碣鋒鮇.螽泉哒鬋诧勅晹奰(), 甩逖桺奵苓錬鰻鹹, 1021U);
+                overlay = UiManager.Singleton.AddButton(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, topItem.controlRect, (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? 檗冽鼥獶塢鵷麣忾.翌殉恔牗胋帨馥饼() : 朁郿梨霢蹕碣鋒鮇.螽泉哒鬋诧勅晹奰(), 甩逖桺奵苓錬鰻鹹, 1021U);
                 overlay.SetNormalColor((gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? new Color(1f, 0.75f, 0.75f, 1f) : new Color(0.75f, 0.75f, 1f, 1f));
             }
             else
@@ -275,7 +275,7 @@ public partial class MainGameController : AccessoryBase
         }
         else
         {
-            GameGui.Singleton.鄹谤鶿笎牄荚炄哑(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, false);
+            UiManager.Singleton.鄹谤鶿笎牄荚炄哑(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, false);
         }
         // The two items are hidden while the overlay shows, and shown again when it hides.
         topItem.SetControlEnabled(!show);
@@ -314,7 +314,7 @@ public partial class MainGameController : AccessoryBase
         璯甂馫饅勬翦紁飣();
         if (active)
         {
-            GameGui.Singleton.ShowToast(GameGui.Singleton.TranslateText(揆猒蕙趄弶穏峦澭.民懎嗗琨卉鱇堀搎(), false), GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, UiCamera.GetViewWidth() / 2, 524288UL, 5f, 1053u, 25, 10, GameGui.ToastMode.疠桨鰄聳餤墩拊鉞);
+            UiManager.Singleton.ShowToast(UiManager.Singleton.TranslateText(揆猒蕙趄弶穏峦澭.民懎嗗琨卉鱇堀搎(), false), GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, UiCamera.GetViewWidth() / 2, 524288UL, 5f, 1053u, 25, 10, UiManager.ToastMode.疠桨鰄聳餤墩拊鉞);
         }
     }
 }

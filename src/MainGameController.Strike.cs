@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class MainGameController : AccessoryBase
+public partial class MainGameController : Accessory
 {
     public void InitShinyRainbowWorld()
     {
@@ -108,7 +108,7 @@ public partial class MainGameController : AccessoryBase
         {
             if (梥惈咯复実垵媫烗.GetBool())
             {
-                GameGui.Singleton.PlayUiSound(鰬种埰硦鍡鎌袩婰);
+                UiManager.Singleton.PlayUiSound(鰬种埰硦鍡鎌袩婰);
             }
             gameTimeScale.螹耵鏚靘矵抂粂菒(3d);
             湿磗謿懻眛鎍鶪刧.獅恂齣毘詤赲悗髀(1);
@@ -118,7 +118,7 @@ public partial class MainGameController : AccessoryBase
         {
             if (梥惈咯复実垵媫烗.GetBool())
             {
-                GameGui.Singleton.PlayUiSound(鹢礁嚴彞踲遫闬璆);
+                UiManager.Singleton.PlayUiSound(鹢礁嚴彞踲遫闬璆);
             }
             gameTimeScale.螹耵鏚靘矵抂粂菒(0.9f);
             missPenaltyTime.螹耵鏚靘矵抂粂菒(0.25);
@@ -170,7 +170,7 @@ public partial class MainGameController : AccessoryBase
             // returns false even though a fish exists.
             if ((gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊) && 輮详礽擒榧羘刷關.MatchesValue(0) && forcesFinish)
             {
-                GameGui.Singleton.粆筧臘膚稿翇蹊狝(false);
+                UiManager.Singleton.粆筧臘膚稿翇蹊狝(false);
                 ClearBarsAndSelection();
                 贳鸣烬檤澹栦铂灦(麜及朋薍韓莔言篸.聹猱魠虋韽恉鑥熘());
                 SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.时罠纩巜玴陣刴晏, "");
@@ -252,7 +252,7 @@ public partial class MainGameController : AccessoryBase
         return built > 0;
     }
 
-    public 棥髿黖嬅畧簫蜿沿 GetInitDataForVisualizeVectorNoShiny(float friction, float[] gravities = null, float strengthScale = 1f)
+    public AssetBounds GetInitDataForVisualizeVectorNoShiny(float friction, float[] gravities = null, float strengthScale = 1f)
     {
         // A height of exactly 1000 is treated as parked, so the object is moved to the origin
         // before the data is read.
@@ -260,15 +260,15 @@ public partial class MainGameController : AccessoryBase
         {
             base.gameObject.transform.position = Vector3.zero;
         }
-        棥髿黖嬅畧簫蜿沿 result = new 棥髿黖嬅畧簫蜿沿();
-        氡镾鞤喉毅壗鮖蹼(GradientButtonSkin.垳柨薌既秘兌霴唄(), base.gameObject, ref result, 0);
+        AssetBounds result = new AssetBounds();
+        氡镾鞤喉毅壗鮖蹼(LabelItemRenderer.垳柨薌既秘兌霴唄(), base.gameObject, ref result, 0);
         result.蘤瑑菋劧萩輟鞧圁();
         result.罷辚閲珩疀瀻叇漭 *= 2.5f;
         Util.闇桻除髻耉沚蟅校(ref result.罷辚閲珩疀瀻叇漭, 癔剱蜽雁颎欋呖塜.磾銪魳朇挆榙錌蛬[0]);
         // strengthScale is applied after the call with the first entry, so that call does not see
         // it.
         result.罷辚閲珩疀瀻叇漭 *= strengthScale;
-        邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.菟訲譹祋哲渏烣嫴(result.鎯锼颌姸禺窑冿鳱, result.罷辚閲珩疀瀻叇漭, friction, gravities);
+        Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.菟訲譹祋哲渏烣嫴(result.鎯锼颌姸禺窑冿鳱, result.罷辚閲珩疀瀻叇漭, friction, gravities);
         return result;
     }
 
@@ -340,16 +340,16 @@ public partial class MainGameController : AccessoryBase
         Color zoneColor = 喴播漞孋蝾韱竤剅.GetColorWithAlpha(ringAlpha);
         zoneColor.a *= 0.5f;
         Color markerColor = gUIScale > 1f ? 鉖缠嚩榠荸峧扸迈.GetColorWithAlpha(ringAlpha) : 陿爔点筅骵憈燷舑.GetColorWithAlpha(ringAlpha);
-        GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, backColor, null);
-        GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
+        UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, backColor, null);
+        UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
         float ratio = (ctrl.篼嘤庥惫搪襵払敗 - ctrl.餾抙搧鲌魝勒孓剓) / range;
         if (barDirection < 0)
         {
             ratio = 1f - ratio;
         }
-        GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * ratio, 40, fillColor, null);
+        UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * ratio, 40, fillColor, null);
         // The zone is drawn again over the fill so it stays visible.
-        GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
+        UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
         if (lastStrikePosition >= 0f)
         {
             ratio = (lastStrikePosition - ctrl.餾抙搧鲌魝勒孓剓) / range;
@@ -359,7 +359,7 @@ public partial class MainGameController : AccessoryBase
             }
             float strikeAngle = 360f * ratio;
             // The strike marker is a 6° arc centred on the last strike.
-            GameGui.Singleton.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, strikeAngle - 3f, strikeAngle + 3f, 40, markerColor, null);
+            UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, strikeAngle - 3f, strikeAngle + 3f, 40, markerColor, null);
         }
     }
 

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public partial class MainGameController : AccessoryBase
+public partial class MainGameController : Accessory
 {
     public void TickGame()
     {
@@ -27,7 +27,7 @@ public partial class MainGameController : AccessoryBase
                 室膟鏞炿鰁秇鰦麆();
             }
             GameLog.RecordCode(1571);
-            HttpRequestQueue.SharedQueue.UpdateRequests();
+            HttpUtil.SharedQueue.UpdateRequests();
             // Returning here also skips the marker positions and every later step.
             if (!硺饪卿訽篸讍凼灇)
             {
@@ -74,7 +74,7 @@ public partial class MainGameController : AccessoryBase
                     鱨籍桘鞴迯鹮硕埶();
                 }
             }
-            if (衪瑕闒孲劏隘酢趶.GetBool() && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && !艸窟縙邹蘇绷匮躏() && 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.鱔賐耀扭饤潁褨樎() == 0)
+            if (衪瑕闒孲劏隘酢趶.GetBool() && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && !艸窟縙邹蘇绷匮躏() && Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.鱔賐耀扭饤潁褨樎() == 0)
             {
                 GameObject picked = PickObjectUnderMouse(false, false, 65535);
                 if (picked != null)
@@ -119,18 +119,18 @@ public partial class MainGameController : AccessoryBase
                     酟檎甹賻毗笽透抦.午暣皝邑饆谖鱽疫();
                     if (珍夑羥豉唧诖釸発.曡堛鵩浒癡堇攢靄(false))
                     {
-                        GameGui.Singleton.HideWaitBox();
+                        UiManager.Singleton.HideWaitBox();
                         蕈肀悼鲸疕懼負鳻(1);
                         焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId.虎壸遜脒怢鱭鶰灾, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false, "");
                     }
                     else if (蹰县艕靡賻暸悅痘 > 3f)
                     {
-                        GameGui.Singleton.HideWaitBox();
+                        UiManager.Singleton.HideWaitBox();
                         SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.觰鍜堀孻羥鎫咊堧, "");
                     }
                     break;
             }
-            bool isBlocked = 艸窟縙邹蘇绷匮躏() || GameGui.Singleton.GetCurrentGroup() != 0;
+            bool isBlocked = 艸窟縙邹蘇绷匮躏() || UiManager.Singleton.GetCurrentGroup() != 0;
             if (isBlocked)
             {
                 if (!cameraViewSaved)
@@ -138,7 +138,7 @@ public partial class MainGameController : AccessoryBase
                     cameraViewSaved = true;
                     // Keeps the current value when blocking starts, so it can be handed back when
                     // blocking ends. The flag makes this happen only once per blocked stretch.
-                    帀駐沨創猪潠傧簒.暨狆殥毦曞藼姸崯(邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl);
+                    帀駐沨創猪潠傧簒.暨狆殥毦曞藼姸崯(Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl);
                 }
             }
             else if (cameraViewSaved)
@@ -148,7 +148,7 @@ public partial class MainGameController : AccessoryBase
                 cameraViewSaved = false;
                 if (鎙慅洏颊鰲瓴輳昪.GetBool() && !UiCamera.ActiveCamera.瀒蔍溔寁圇旐綂钔() && (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖))
                 {
-                    邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.廽驎棪缨猔羞筁竽(帀駐沨創猪潠傧簒);
+                    Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.廽驎棪缨猔羞筁竽(帀駐沨創猪潠傧簒);
                     cameraShake = 0f;
                 }
             }
@@ -161,7 +161,7 @@ public partial class MainGameController : AccessoryBase
                 {
                     shake *= 0.5f;
                 }
-                邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl.稦囡鶂嬜寏閣咠邙(shake);
+                Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.稦囡鶂嬜寏閣咠邙(shake);
                 cameraShake *= 0.95f;
             }
             // While this holds, the value is set back to -12 every frame, so decay only starts
@@ -304,7 +304,7 @@ public partial class MainGameController : AccessoryBase
                 }
                 else
                 {
-                    GameGui.Singleton.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.竁隋攡嬕钁汆弲獳);
+                    UiManager.Singleton.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.竁隋攡嬕钁汆弲獳);
                 }
             }
             GameLog.RecordCode(1814);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class MainGameController : AccessoryBase
+public partial class MainGameController : Accessory
 {
     public class 铩眠踿哐茻韠綊郻
     {
@@ -347,7 +347,7 @@ public partial class MainGameController : AccessoryBase
         selectedObject = null;
     }
 
-    public void 氡镾鞤喉毅壗鮖蹼(string name, GameObject root, ref 棥髿黖嬅畧簫蜿沿 bounds, int depth)
+    public void 氡镾鞤喉毅壗鮖蹼(string name, GameObject root, ref AssetBounds bounds, int depth)
     {
         foreach (MeshRenderer meshRenderer in root.GetComponentsInChildren<MeshRenderer>())
         {

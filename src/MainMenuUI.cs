@@ -1,6 +1,6 @@
-public partial class GameGui : UnityEngine.MonoBehaviour {
+public partial class UiManager : UnityEngine.MonoBehaviour {
 
-    public void 嬢葋崿焑鮅徶躵祷(int posX, int posY, string clickTarget, string targetSprite, DialogContent showTargetSprite, string[] answers, int dialogId = -1, int groupId = -1, uint renderLayerList = 0u, int parentModel = 0) {
+    public void 嬢葋崿焑鮅徶躵祷(int posX, int posY, string clickTarget, string targetSprite, ItemHandlerBase showTargetSprite, string[] answers, int dialogId = -1, int groupId = -1, uint renderLayerList = 0u, int parentModel = 0) {
         // Content that fails this check falls back to the plain message dialog; renderLayerList and
         // parentModel are then ignored.
         if (!showTargetSprite.HasContent()) {
@@ -35,7 +35,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         if (FindGroupElement(1013u) != null) {
             return;
         }
-        string savedName = Util.GetStoredValue(EventListener.祸掹黴喙屴倾坐譸(), "");
+        string savedName = Util.GetStoredValue(ItemActionBase.祸掹黴喙屴倾坐譸(), "");
         string savedToken = Util.GetStoredValue(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
         // A stored token that still holds a value after conversion skips the dialog and resumes
         // the session straight away. If conversion yields empty, the full sign-in dialog is shown
@@ -44,7 +44,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
             savedToken = 阗蝠夗齚膮鉱恨犀(savedToken);
             if (savedToken != "") {
                 if (ScreenHandler != null) {
-                    ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(savedName, savedToken));
+                    ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new StringPair(savedName, savedToken));
                 }
                 return;
             }
@@ -52,24 +52,24 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         營銩膯婗軣蓿鸭鄻(posX, posY, title, buttonLabels, 洏幹墼鐛閍遨晙湇, 1013u, DefaultDialogWidth, 0ul);
         dialogLayout.SetPadding(-1, 15, -1, -1);
         int row = 0;
-        嘡趟辋钩紐臫蔓蓙 nameLabel = AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, row, -1, -1, 蠀蓺晋禔旟街跕激.綆陞惆虆厎腵液懮(), dialogLayout.dialogTextColor, 537395200ul, currentGroup);
-        嘡趟辋钩紐臫蔓蓙 tokenLabel = AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, dialogLayout.AdvanceLine(ref row, 2f), -1, -1, 邍賱硥鉪肊铌砥穨.邒橺跁衪泒偬抧篭(), dialogLayout.dialogTextColor, 537395200ul, currentGroup);
+        UiControl nameLabel = AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, row, -1, -1, StringPair.綆陞惆虆厎腵液懮(), dialogLayout.dialogTextColor, 537395200ul, currentGroup);
+        UiControl tokenLabel = AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, dialogLayout.AdvanceLine(ref row, 2f), -1, -1, Bullet2Particle.邒橺跁衪泒偬抧篭(), dialogLayout.dialogTextColor, 537395200ul, currentGroup);
         // Both fields start 10 px past the wider of the two labels, so they line up whatever
         // length the localised labels have.
         int fieldX = 10 + (int)UnityEngine.Mathf.Max(nameLabel.controlRect.width, tokenLabel.controlRect.width);
         int fieldWidth = DefaultDialogWidth - fieldX;
         // The row counter is reset so that each field shares a row with its label.
         row = 0;
-        嘡趟辋钩紐臫蔓蓙 nameField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, currentGroup);
+        UiControl nameField = new UiControl(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, currentGroup);
         nameField.SetNormalColor(dialogLayout.dialogTextColor);
         AddElement(nameField);
-        嘡趟辋钩紐臫蔓蓙 tokenField = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞, GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥, fieldX, dialogLayout.AdvanceLine(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, currentGroup);
+        UiControl tokenField = new UiControl(逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞, GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥, fieldX, dialogLayout.AdvanceLine(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, currentGroup);
         tokenField.SetNormalColor(dialogLayout.dialogTextColor);
         AddElement(tokenField);
         // Focus goes to the token field when a name was saved, otherwise to the name field.
         SetFocus(savedName != "" ? tokenField : nameField, false);
         // The toggle is shifted 4 px left, presumably so its box lines up with the field edge.
-        嘡趟辋钩紐臫蔓蓙 rememberToggle = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, dialogLayout.AdvanceLine(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, currentGroup);
+        UiControl rememberToggle = new UiControl(逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, dialogLayout.AdvanceLine(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, currentGroup);
         rememberToggle.媯笤镳斻粍豜掬繸 = true;
         rememberToggle.SetNormalColor(dialogLayout.dialogTextColor);
         rememberToggle.際刌鎓橖攲若訲跠 = 冲鬱薲緼犔揑批愕;
@@ -77,8 +77,8 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         艸腌繅蓑沌宒灢忹(null, 0, -1);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 泉砒急骨诗絜躃咒(GameDefinitions.UiElementId elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
-        嘡趟辋钩紐臫蔓蓙 element = AddLabel(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
+    public UiControl 泉砒急骨诗絜躃咒(GameDefinitions.UiElementId elementId, int posX, int posY, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL, uint group = 0u) {
+        UiControl element = AddLabel(elementId, posX, posY, 0, 0, text, color, flags | 馍欸咟嬟座嵕稠鮠, group);
         element.hoverTint = hoverColor;
         return element;
     }
@@ -95,14 +95,14 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         鵝褅虪而扳胟袯顷(elementId, new UnityEngine.Color(1f, 1f, 1f, 0f), duration, 554u, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 0f);
     }
 
-    public static void 词鄳陹烔枴桑峁獛(嘡趟辋钩紐臫蔓蓙 element, string text = "") {
+    public static void 词鄳陹烔枴桑峁獛(UiControl element, string text = "") {
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddLabel(GameDefinitions.UiElementId elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+    public UiControl AddLabel(GameDefinitions.UiElementId elementId, int posX, int posY, UnityEngine.Vector2 size, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
         return AddLabel(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 阂採蔕岺僝藌們韦(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
+    public UiControl 阂採蔕岺僝藌們韦(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
         settings = new 逴褗祏兝魋鷄滤捨();
         return CreateWindowControl(elementId, posX, posY, width, height, settings, flags, group);
     }
@@ -142,14 +142,14 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         return result;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddTextField(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, elementId, posX, posY, width, height, text, flags | 掸躯旜薳摴耭庱蒭, group);
+    public UiControl AddTextField(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, elementId, posX, posY, width, height, text, flags | 掸躯旜薳摴耭庱蒭, group);
         element.SetNormalColor(color);
         AddElement(element);
         return element;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddSpriteButton(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, UnityEngine.Color color, UnityEngine.Color hoverColor, UnityEngine.Color pressedColor, ulong flags = 0UL, uint group = 0u) {
+    public UiControl AddSpriteButton(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, UnityEngine.Color color, UnityEngine.Color hoverColor, UnityEngine.Color pressedColor, ulong flags = 0UL, uint group = 0u) {
         // A missing atlas or an unknown sprite name yields null, not an element.
         if (atlas == null) {
             return null;
@@ -168,7 +168,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
                 height = sprite.搏蒳鸮续哃尊觬轄;
             }
         }
-        嘡趟辋钩紐臫蔓蓙 element = AddSprite(elementId, posX, posY, width, height, atlas, spriteIndex, flags, group, 1f);
+        UiControl element = AddSprite(elementId, posX, posY, width, height, atlas, spriteIndex, flags, group, 1f);
         element.SetNormalColor(color);
         element.hoverTint = hoverColor;
         element.pressedTint = pressedColor;
@@ -255,12 +255,12 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         return new UnityEngine.Vector2(area.x + lastLineSize.x, area.y + lineHeight * (drawnLines - 1));
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddButton(GameDefinitions.UiElementId elementId, UnityEngine.Rect area, string text, ulong flags = 0UL, uint group = 0u) {
+    public UiControl AddButton(GameDefinitions.UiElementId elementId, UnityEngine.Rect area, string text, ulong flags = 0UL, uint group = 0u) {
         return AddButton(elementId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, text, flags, group);
     }
 
     public bool 卸洹妓共焾舥鍜屛(GameDefinitions.UiElementId elementId) {
-        嘡趟辋钩紐臫蔓蓙 element = FindElement(elementId);
+        UiControl element = FindElement(elementId);
         if (element == null) {
             return false;
         }
@@ -287,8 +287,8 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         return false;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddFrame(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, int lineWidth, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.呣捫諄贋罘宥欑皍, elementId, posX, posY, width, height, "", flags, group);
+    public UiControl AddFrame(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, int lineWidth, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
+        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.呣捫諄贋罘宥欑皍, elementId, posX, posY, width, height, "", flags, group);
         AddElement(element);
         element.濃欽硛菨貁橌謌鸤 = lineWidth;
         element.SetNormalColor(color);

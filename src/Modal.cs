@@ -1,7 +1,7 @@
 using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
-public partial class 湝隼角餋喴寭限稿
+public partial class Modal
 {
 	public static string GetString1()
 	{
@@ -67,7 +67,7 @@ public partial class 湝隼角餋喴寭限稿
 		return  Decode("");
 	}
 
-	public 湝隼角餋喴寭限稿()
+	public Modal()
 	{
 	}
 

@@ -340,7 +340,7 @@ public partial class 齜葫挠詗癟筫镨裢
 	}
 }
 
-public partial class 嘡趟辋钩紐臫蔓蓙
+public partial class UiControl
 {
 	public static string 定讑靈騊鉥馨蔪鹡()
 	{

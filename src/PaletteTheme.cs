@@ -42,11 +42,11 @@ public class PaletteTheme : 前瑵枚芅舠蘋摼鳇
 
 	public PaletteTheme()
 	{
-		colorPairs = new 镳譁扙凖樧槮魬麤[4];
-		colorPairs[0] = new 镳譁扙凖樧槮魬麤(0xEE32C8FFu, 0xEE196480u);
-		colorPairs[1] = new 镳譁扙凖樧槮魬麤(0xFF32C8FFu, 0xFF196480u);
-		colorPairs[2] = new 镳譁扙凖樧槮魬麤(0xFF000000u, 0xFF000000u);
-		colorPairs[3] = new 镳譁扙凖樧槮魬麤(0xEE505050u, 0xEE202020u);
+		colorPairs = new Theme[4];
+		colorPairs[0] = new Theme(0xEE32C8FFu, 0xEE196480u);
+		colorPairs[1] = new Theme(0xFF32C8FFu, 0xFF196480u);
+		colorPairs[2] = new Theme(0xFF000000u, 0xFF000000u);
+		colorPairs[3] = new Theme(0xEE505050u, 0xEE202020u);
 	}
 
 	public static string Text06()

@@ -9,7 +9,7 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 
 	public string Label;
 
-	public EventListener Owner;
+	public ItemActionBase Owner;
 
 	public const char Separator = ':';
 
@@ -71,7 +71,7 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 		return Decode("");
 	}
 
-	public PlatformEntry(EventListener owner, GameDefinitions.匒醿踎拨抉圗荀瞿 platform, int id, GameDefinitions.EventChannel kind, string label, string[] keys, string[] values)
+	public PlatformEntry(ItemActionBase owner, GameDefinitions.匒醿踎拨抉圗荀瞿 platform, int id, GameDefinitions.EventChannel kind, string label, string[] keys, string[] values)
 	{
 		Owner = owner;
 		Platform = platform;

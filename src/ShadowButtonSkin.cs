@@ -69,15 +69,15 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 			return DecodeText("");
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 control)
+	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl control)
 	{
 				UnityEngine.Color alphaTint = new UnityEngine.Color(1.0f, 1.0f, 1.0f, control.GetNormalColor().a);
-				GameGui.Singleton.FillRect(control.controlRect.x + 3.0f, control.controlRect.y + 3.0f, control.controlRect.width, control.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * alphaTint, true);
+				UiManager.Singleton.FillRect(control.controlRect.x + 3.0f, control.controlRect.y + 3.0f, control.controlRect.width, control.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * alphaTint, true);
 
 				backgrounds[(int) state].DrawGradient(control.controlRect, control.GetNormalColor() * alphaTint);
-				GameGui.Singleton.DrawTextLayout(control.controlRect, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
+				UiManager.Singleton.DrawTextLayout(control.controlRect, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
 
-				GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(control.controlRect, 1.0f, Util.UIntToColor(GameGui.Singleton.爈赀谮鶋箓飻蜘煮) * alphaTint);
+				UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(control.controlRect, 1.0f, Util.UIntToColor(UiManager.Singleton.爈赀谮鶋箓飻蜘煮) * alphaTint);
 	}
 
 	public static string EncodedText12()
@@ -107,12 +107,12 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 
 	public ShadowButtonSkin()
 	{
-		backgrounds = new 镳譁扙凖樧槮魬麤[3];
-		backgrounds[0] = new 镳譁扙凖樧槮魬麤(1090519039u, 1082163328u);
-		backgrounds[1] = new 镳譁扙凖樧槮魬麤(1694498815u, 1686143104u);
-		backgrounds[2] = new 镳譁扙凖樧槮魬麤(2365587455u, 2357231744u);
+		backgrounds = new Theme[3];
+		backgrounds[0] = new Theme(1090519039u, 1082163328u);
+		backgrounds[1] = new Theme(1694498815u, 1686143104u);
+		backgrounds[2] = new Theme(2365587455u, 2357231744u);
 
-		labelColor = Util.UIntToColor(GameGui.Singleton.禐镻鍩吆冱歜漏折);
+		labelColor = Util.UIntToColor(UiManager.Singleton.禐镻鍩吆冱歜漏折);
 	}
 
 	public static string EncodedText17()
@@ -150,7 +150,7 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 
 	public const int Constant14 = 6596;
 
-	private 镳譁扙凖樧槮魬麤[] backgrounds;
+	private Theme[] backgrounds;
 
 	public const int Constant15 = 2384;
 }

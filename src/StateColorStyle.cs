@@ -13,13 +13,13 @@ public class StateColorStyle : 個鱜沈蠥鐤沊醳蕶
 		SetColors(fills, outlines, texts);
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 element)
+	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl element)
 	{
 		int stateIndex = (int)state;
 		float a = element.GetNormalColor().a;
-		GameGui.Singleton.FillRect(element.controlRect, Util.ScaleAlpha(fillColors[stateIndex], a));
-		GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(element.controlRect, 1f, Util.ScaleAlpha(outlineColors[stateIndex], a));
-		GameGui.Singleton.DrawText(element.controlRect, element.controlText, Util.ScaleAlpha(textColors[stateIndex], a), element.沍醰偻忓蟻垳無枋);
+		UiManager.Singleton.FillRect(element.controlRect, Util.ScaleAlpha(fillColors[stateIndex], a));
+		UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(element.controlRect, 1f, Util.ScaleAlpha(outlineColors[stateIndex], a));
+		UiManager.Singleton.DrawText(element.controlRect, element.controlText, Util.ScaleAlpha(textColors[stateIndex], a), element.沍醰偻忓蟻垳無枋);
 	}
 
 	protected void SetColors(Color[] fills, Color[] outlines, Color[] texts)

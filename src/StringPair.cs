@@ -1,9 +1,9 @@
 using ICSharpCode.SharpZipLib;
 using UnityEngine;
 
-public class 蠀蓺晋禔旟街跕激 : 霸目嚔轤焀騋彜门
+public class StringPair : 霸目嚔轤焀騋彜门
 {
-	public 蠀蓺晋禔旟街跕激(string first, string second)
+	public StringPair(string first, string second)
 	{
 		this.First = first;
 		this.Second = second;

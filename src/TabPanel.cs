@@ -22,7 +22,7 @@ public partial class TabPanel : MonoBehaviour
     /// The listener the panel hands to the UI manager and the HTTP queue: every event it gets goes to the panel's
     /// event handler.
     /// </summary>
-    private class Listener : EventListener
+    private class Listener : ItemActionBase
     {
         private TabPanel panel;
 
@@ -76,7 +76,7 @@ public partial class TabPanel : MonoBehaviour
 
     public bool 縘虽苃阿酁禴岩求;
 
-    public EventListener PanelListener;
+    public ItemActionBase PanelListener;
 
     public 鋐掴泥桪嶗原珻蒳 襹咓裾饁富阮澳玮;
 
@@ -87,7 +87,7 @@ public partial class TabPanel : MonoBehaviour
     private void Awake()
     {
         PanelListener = new Listener(this);
-        GameGui.ScreenHandler = PanelListener;
+        UiManager.ScreenHandler = PanelListener;
         MainGameController.ActiveController.群凰灗踼朱鞲枫瑢 = this;
     }
 
@@ -98,8 +98,8 @@ public partial class TabPanel : MonoBehaviour
     {
         int width = 300;
         int left = UiCamera.GetViewWidth() - width;
-        GameGui.Singleton.屢闽疤僴淅礫嶰塇(TabIds, left, 0, width, 20, TabTitles, GameDefinitions.Defs.硵渂箟斁嵌镮璽苶, 0ul, 1026u);
-        GameGui.Singleton.CreateBox(GameDefinitions.UiElementId.雯犿騥関倛场斁帹, left, 22, width, UiCamera.GetViewHeight() - 22, GameDefinitions.Defs.溝篭鵔棁觫咹烤炊, 0ul, 1026u);
+        UiManager.Singleton.屢闽疤僴淅礫嶰塇(TabIds, left, 0, width, 20, TabTitles, GameDefinitions.Defs.硵渂箟斁嵌镮璽苶, 0ul, 1026u);
+        UiManager.Singleton.CreateBox(GameDefinitions.UiElementId.雯犿騥関倛场斁帹, left, 22, width, UiCamera.GetViewHeight() - 22, GameDefinitions.Defs.溝篭鵔棁觫咹烤炊, 0ul, 1026u);
         RebuildPanel();
     }
 

@@ -729,7 +729,7 @@ public partial class Terminal
 	/// <summary>
 	/// The console calls a command's handler; this one hands the command to its terminal.
 	/// </summary>
-	public class CommandHandler : EventListener
+	public class CommandHandler : ItemActionBase
 	{
 		public Terminal owner;
 
@@ -829,15 +829,15 @@ public partial class Terminal
 /// Runs the registered filters: a command or an event handed to it goes to each filter in turn; an event's result is
 /// the last filter's.
 /// </summary>
-public class FiltersExecuter : EventListener
+public class FiltersExecuter : ItemActionBase
 {
 	public static FiltersExecuter Instance = new FiltersExecuter();
 
-	public List<EventListener> filters = new List<EventListener>();
+	public List<ItemActionBase> filters = new List<ItemActionBase>();
 
 	public override void ExecuteCommand(DeveloperConsole.CommandEntry source, string[] arguments)
 	{
-		foreach (EventListener filter in filters)
+		foreach (ItemActionBase filter in filters)
 		{
 			filter.ExecuteCommand(source, arguments);
 		}
@@ -846,7 +846,7 @@ public class FiltersExecuter : EventListener
 	public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 options = null, int index = 0, 霸目嚔轤焀騋彜门 callback = null)
 	{
 		int result = 0;
-		foreach (EventListener filter in filters)
+		foreach (ItemActionBase filter in filters)
 		{
 			result = filter.HandleEvent(target, mode, options, index, callback);
 		}

@@ -1,22 +1,22 @@
 using System.Collections.Generic;
 using UnityEngine;
-public partial class 镳譁扙凖樧槮魬麤 {
+public partial class Theme {
     public bool isFading = true;
     public uint borderWidth;
     public uint borderColor;
     public uint outlineColor;
     柴奐腘闊呲鷗息渚 mesh;
-    public 镳譁扙凖樧槮魬麤() {
+    public Theme() {
         colors = new List<ColorR>();
         InsertColorAt(0f, Color.black);
         InsertColorAt(100f, Color.white);
     }
-    public 镳譁扙凖樧槮魬麤(Color color, Color colore) {
+    public Theme(Color color, Color colore) {
         colors = new List<ColorR>();
         InsertColorAt(0f, color);
         InsertColorAt(100f, colore);
     }
-    public 镳譁扙凖樧槮魬麤(uint color, uint colore) {
+    public Theme(uint color, uint colore) {
         colors = new List<ColorR>();
         InsertColorAt(0, Util.UIntToColor(color));
         InsertColorAt(100, Util.UIntToColor(colore));
@@ -115,10 +115,10 @@ public partial class 镳譁扙凖樧槮魬麤 {
     void DrawBorder(Rect rect, float alpha = 1f) {
         Color tint = new Color(1f, 1f, 1f, alpha);
         if (borderWidth != 0u && borderColor != 0u) {
-            GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, Util.UIntToColor(borderColor) * tint);
+            UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, Util.UIntToColor(borderColor) * tint);
         }
         if (outlineColor != 0u) {
-            GameGui.Singleton.鼯覚剉鹒櫲殷戵楳(rect, 1f, Util.UIntToColor(outlineColor) * tint);
+            UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(rect, 1f, Util.UIntToColor(outlineColor) * tint);
         }
     }
     void DrawMatrix(Matrix4x4 matrix, Color color) {

@@ -14,7 +14,7 @@ public class TimerEntry
 
 	public const int CodeF = 108;
 
-	public EventListener Owner;
+	public ItemActionBase Owner;
 
 	public uint TimerId;
 
@@ -75,7 +75,7 @@ public class TimerEntry
 		return new string(value);
 	}
 
-	public TimerEntry(EventListener owner, uint id, float value, GameDefinitions.EventChannel category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, 播坫匟栚晷雷瘁夵 state)
+	public TimerEntry(ItemActionBase owner, uint id, float value, GameDefinitions.EventChannel category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, 播坫匟栚晷雷瘁夵 state)
 	{
 		Owner = owner;
 		TimerId = id;

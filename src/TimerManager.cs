@@ -103,7 +103,7 @@ return timer.TimerId;}
 }
 return 0U;}
 
-	public uint AddTimer(EventListener listener, float delay, GameDefinitions.EventChannel eventType, 
+	public uint AddTimer(ItemActionBase listener, float delay, GameDefinitions.EventChannel eventType, 
 	int arg1, int arg2, uint group, 觃柮飴鲦愞濃崎擗 target, int repeatCount, float firstDelayOffset, 
 	播坫匟栚晷雷瘁夵 dispatchMode = 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳){
 TimerEntry timer = new TimerEntry(listener, nextTimerId++, delay, 

@@ -223,10 +223,10 @@ public partial class UiCamera : MonoBehaviour
 		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
 		fadeTime = 0f;
 		autoFadeIn = fadeInAfter;
-		GameGui.Singleton.inputEnabled = false;
+		UiManager.Singleton.inputEnabled = false;
 		if (notify)
 		{
-			GameGui.Singleton.粆筧臘膚稿翇蹊狝(true);
+			UiManager.Singleton.粆筧臘膚稿翇蹊狝(true);
 		}
 	}
 
@@ -283,7 +283,7 @@ public partial class UiCamera : MonoBehaviour
 	/// </summary>
 	public static void 磜唂焖綧礭葊閑幡(System.Collections.Generic.List<Vector2> points, float size, Material material, Texture2D texture, Color color)
 	{
-		if (!GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
+		if (!UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
@@ -636,7 +636,7 @@ public partial class UiCamera : MonoBehaviour
 		褫郐羫捽隲耤穒藣 = Resources.Load<Texture2D>(劭夙椎贮轆橿禫鮨.孂撠桊鸨鎷朽桊廭());
 		駴顖猗噲堇镥淍喉 = Resources.Load<Texture2D>(徇顩汝搯地獖垻竡.塨楗硄壭飲篟鹱桿());
 		詎鍑昌妠櫑因鐈霏 = Resources.Load<Texture2D>(蛧嵬氕奎汙茊偬跲.豳腢鸔峉箥鉶鎀腮());
-		軆镔鳹嚷潻毬致拃 = new Material(Shader.Find(棥髿黖嬅畧簫蜿沿.骉嚐鼹憚蟾弍闁搑()));
+		軆镔鳹嚷潻毬致拃 = new Material(Shader.Find(AssetBounds.骉嚐鼹憚蟾弍闁搑()));
 		箿兢賰蕎槴蛹燾霌 = new Material(Shader.Find(鞪倃弙瑏钩謆具瀓.髣喇骽齾羟秙孺蠫()));
 		鎫骦温煤處踛聭捑 = new Material(Shader.Find(捵嵳罾糨芮鎞飴驐.岥哴阫鳝斁疫袞記()));
 		碙蔹浹骀臈邗洰鑳 = new Material(Shader.Find(窖貸樷齾栩翔娏為.瘰靺剄鯬晃痰康鰆()));
@@ -647,7 +647,7 @@ public partial class UiCamera : MonoBehaviour
 		DeveloperConsole.AddCommandHandler(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.壃澆誶鵧餀糿旾罤);
 		DeveloperConsole.AddCommandHandler(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.錢徑嗙誷蕫瞙蹃鳀);
 		DeveloperConsole.AddCommandHandler(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.栟埏碱飵葟徨菴霨);
-		DeveloperConsole.AddCommandHandler(棥髿黖嬅畧簫蜿沿.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.薷縨志賂砡置菀壟);
+		DeveloperConsole.AddCommandHandler(AssetBounds.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.薷縨志賂砡置菀壟);
 		DeveloperConsole.AddCommandHandler(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.詤堉设菻緖磗審骉);
 		DeveloperConsole.AddCommandHandler(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.瀸噪菳嶭嶯鉓穖铈);
 		懊穔抩禍靰睄铝壂 = MmToPixels(0f);
@@ -676,7 +676,7 @@ public partial class UiCamera : MonoBehaviour
 	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
 	{
 		color = 羏衕検洆齱误倬蜠(color);
-		if ((Object)(object)GameGui.Singleton != (Object)null && !GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
+		if ((Object)(object)UiManager.Singleton != (Object)null && !UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
@@ -848,7 +848,7 @@ public partial class UiCamera : MonoBehaviour
 		fadeTime = 0f;
 		fadeState = 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯;
 		nextScreen = null;
-		GameGui.Singleton.inputEnabled = true;
+		UiManager.Singleton.inputEnabled = true;
 	}
 
 	public static Texture2D 檖芽叚礊槯犪眈嘺()
@@ -909,7 +909,7 @@ public partial class UiCamera : MonoBehaviour
 
 	public static Vector2 GetMousePosition(bool seeScreenCoordinate = false)
 	{
-		if (GameGui.Singleton.inputEnabled)
+		if (UiManager.Singleton.inputEnabled)
 		{
 			return 帬勭挋隠噅糛跡吙(Input.mousePosition);
 		}
@@ -950,7 +950,7 @@ public partial class UiCamera : MonoBehaviour
 			{
 				return;
 			}
-			if ((Object)(object)GameGui.Singleton != (Object)null && !GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
+			if ((Object)(object)UiManager.Singleton != (Object)null && !UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
 			{
 				return;
 			}
@@ -972,7 +972,7 @@ public partial class UiCamera : MonoBehaviour
 		}
 		else
 		{
-			if (!GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
+			if (!UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
 			{
 				return;
 			}
@@ -1442,10 +1442,10 @@ public partial class UiCamera : MonoBehaviour
 			camera.orthographicSize = viewHeight / 2;
 			camera.orthographic = true;
 			GameLog.RecordCode(763);
-			if (GameGui.ScreenHandler != null)
+			if (UiManager.ScreenHandler != null)
 			{
 				GameLog.RecordCode(764);
-				GameGui.ScreenHandler.逻珻踅漧汋縱艜茻(true, false);
+				UiManager.ScreenHandler.逻珻踅漧汋縱艜茻(true, false);
 			}
 			GameLog.RecordCode(767);
 		}
@@ -1491,9 +1491,9 @@ public partial class UiCamera : MonoBehaviour
 	{
 		try
 		{
-			if ((Object)GameGui.Singleton != (Object)null)
+			if ((Object)UiManager.Singleton != (Object)null)
 			{
-				GameGui.Singleton.顖衭悍镟哉籨浻绁();
+				UiManager.Singleton.顖衭悍镟哉籨浻绁();
 			}
 			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
 			// entered. The fade-in follows automatically, or waits for the call that restarts it.
@@ -1501,7 +1501,7 @@ public partial class UiCamera : MonoBehaviour
 			{
 			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
 				fadeTime += Util.DeltaTime();
-				GameGui.Singleton.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
+				UiManager.Singleton.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
 				if (fadeTime > FadeDuration)
 				{
 					fadeTime = 0f;
@@ -1529,7 +1529,7 @@ public partial class UiCamera : MonoBehaviour
 				break;
 			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
 				fadeTime += Util.DeltaTime();
-				GameGui.Singleton.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, 1f - Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
+				UiManager.Singleton.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, 1f - Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
 				if (fadeTime > FadeDuration)
 				{
 					if (nextScreen != null)
@@ -1591,7 +1591,7 @@ public partial class UiCamera : MonoBehaviour
 
 	public static void 榀羛豢惧衺癲偂鐋(Rect rect, Material material, Color color)
 	{
-		if (!GameGui.Singleton.嶒挀腱寬銠左聼吏 && !GameGui.Singleton.墆墀髮槃測倊尶杨)
+		if (!UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}

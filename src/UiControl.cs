@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 嘡趟辋钩紐臫蔓蓙
+public partial class UiControl
 {
 	public const int ReservedValueA = 13232;
 
@@ -22,7 +22,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public bool 媯笤镳斻粍豜掬繸;
 
-	public 簛鍏鰿阎挱绛奪嗛 textLayout;
+	public UiLayoutItem textLayout;
 
 	public const int ReservedValueD = 9002;
 
@@ -58,7 +58,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public uint customValue2;
 
-	public EventListener 鬬歆翡鋒蕒崓莮廀;
+	public ItemActionBase 鬬歆翡鋒蕒崓莮廀;
 
 	public int lockCount;
 
@@ -78,7 +78,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 
 	public 逽邖龀剾赘儒劁騂 controlType;
 
-	public 镳譁扙凖樧槮魬麤 style;
+	public Theme style;
 
 	public int paddingX;
 
@@ -171,7 +171,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return ValueTween.龏挏騜虈顳窓庋鴑() + 琥沓摶狧粓鍨犘簠.ToString();
 	}
 
-	public void CopyState(嘡趟辋钩紐臫蔓蓙 other)
+	public void CopyState(UiControl other)
 	{
 		enabled = other.enabled;
 		lockCount = other.lockCount;
@@ -187,7 +187,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		if (!(controlText == newText))
 		{
 			controlText = newText;
-			textLayout = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(newText, 沍醰偻忓蟻垳無枋, 0, 0u);
+			textLayout = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(newText, 沍醰偻忓蟻垳無枋, 0, 0u);
 			if ((沍醰偻忓蟻垳無枋 & 0x8000000000L) != 0L)
 			{
 				float width = textLayout.measuredWidth;
@@ -289,13 +289,13 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return Decode("");
 	}
 
-	public Color GetColorForState(GameGui.ControlVisualState state)
+	public Color GetColorForState(UiManager.ControlVisualState state)
 	{
 		switch (state)
 		{
-		case GameGui.ControlVisualState.郆洞缺把徏鲑啙筋:
+		case UiManager.ControlVisualState.郆洞缺把徏鲑啙筋:
 			return GetHoverColor();
-		case GameGui.ControlVisualState.麺懮厓很珄姁妨哛:
+		case UiManager.ControlVisualState.麺懮厓很珄姁妨哛:
 			return GetPressedColor();
 		default:
 			return GetNormalColor();
@@ -348,13 +348,13 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		return false;
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂 type, GameDefinitions.UiElementId controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
+	public UiControl(逽邖龀剾赘儒劁騂 type, GameDefinitions.UiElementId controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
 	{
 		controlType = type;
 		uint assignedId;
 		if (controlId == GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙)
 		{
-			GameGui manager = GameGui.Singleton;
+			UiManager manager = UiManager.Singleton;
 			uint nextId = manager.祜罝闝左傯晎軵圎 + 1;
 			manager.祜罝闝左傯晎軵圎 = nextId;
 			assignedId = nextId;
@@ -371,7 +371,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		沍醰偻忓蟻垳無枋 = options;
 		if (controlType != 逽邖龀剾赘儒劁騂.縏讏憁芛蘨綣潫憭 && controlType != 逽邖龀剾赘儒劁騂.玘掗岾圿槺鮊鯵遽 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
 		{
-			controlText = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? GameGui.Singleton.TranslateText(label, 譃夕賴臙喻沊簓鰒: false) : label;
+			controlText = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? UiManager.Singleton.TranslateText(label, 譃夕賴臙喻沊簓鰒: false) : label;
 		}
 		else
 		{
@@ -386,11 +386,11 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 				{
 					layoutWidth -= 25;
 				}
-				textLayout = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
+				textLayout = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
 			}
 			else
 			{
-				textLayout = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, 0, 0u);
+				textLayout = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, 0, 0u);
 			}
 		}
 		if (width < 0)
@@ -424,11 +424,11 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		{
 			texture = Resources.Load(RichTextView.菢膕孌艶迤繃軩屼() + controlText, typeof(Texture2D)) as Texture2D;
 		}
-		鬬歆翡鋒蕒崓莮廀 = GameGui.ScreenHandler;
+		鬬歆翡鋒蕒崓莮廀 = UiManager.ScreenHandler;
 		際刌鎓橖攲若訲跠 = ((controlId != GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.GetControlSkin(controlId) : null);
 		if (際刌鎓橖攲若訲跠 == null)
 		{
-			際刌鎓橖攲若訲跠 = GameGui.Singleton.冲鬱薲緼犔揑批愕;
+			際刌鎓橖攲若訲跠 = UiManager.Singleton.冲鬱薲緼犔揑批愕;
 		}
 		if (鬬歆翡鋒蕒崓莮廀 == null)
 		{
@@ -474,7 +474,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 			Debug.Log(皻娂扌鎝胘誵頞逷.悅蠱垻玃憆蕝玢洴() + value.ToString());
 		}
 		enabled = value;
-		GameGui.Singleton.ResetHover();
+		UiManager.Singleton.ResetHover();
 	}
 
 	public static string GetString19()
@@ -520,7 +520,7 @@ public partial class 嘡趟辋钩紐臫蔓蓙
 		normalColor = color;
 	}
 
-	public void CopyAnimations(嘡趟辋钩紐臫蔓蓙 source)
+	public void CopyAnimations(UiControl source)
 	{
 		if (source.primaryAnimation != null)
 		{

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Networking;
 
-public partial class 簛鍏鰿阎挱绛奪嗛
+public partial class UiLayoutItem
 {
     public void GetAlignedPosition(out float x, out float y, Rect area, ulong alignment)
     {

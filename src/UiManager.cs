@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
 
 	public void DrawArc(float posX, float posY, float innerRadius, float outerRadius, float fromDegree, float toDegree, int circleSegments, Color color, Texture texture)
@@ -43,7 +43,7 @@ public partial class GameGui : MonoBehaviour
 		Util.EndGL();
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
+	public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
 	{
 		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
 		if (spriteIndex < 0)
@@ -90,7 +90,7 @@ public partial class GameGui : MonoBehaviour
 		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
 	}
 
-	public void DrawTextLayout(Rect rect, 簛鍏鰿阎挱绛奪嗛 bg, Color color, ulong dwFlags = 0uL)
+	public void DrawTextLayout(Rect rect, UiLayoutItem bg, Color color, ulong dwFlags = 0uL)
 	{
 		if (bg != null)
 		{
@@ -140,7 +140,7 @@ public partial class GameGui : MonoBehaviour
 		// HitCandidate, which breaks ties.
 		for (int i = uiElements.Count - 1; i >= 0; i--)
 		{
-			嘡趟辋钩紐臫蔓蓙 control = uiElements[i];
+			UiControl control = uiElements[i];
 			control.HoverOrder = -1;
 			if (control.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡)
 			{
@@ -210,7 +210,7 @@ public partial class GameGui : MonoBehaviour
 
 	public string GetControlText(GameDefinitions.UiElementId controlId)
 	{
-		嘡趟辋钩紐臫蔓蓙 control = FindElement(controlId);
+		UiControl control = FindElement(controlId);
 		if (control == null)
 		{
 			return "";
@@ -227,7 +227,7 @@ public partial class GameGui : MonoBehaviour
 		return queuedItems.ToArray();
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙[] CreateButtonRow(int x, int y, int widthLimit, int height, int align, string[] labels, GameDefinitions.UiElementId[] controlIds, Color color_up, Color color_down, ulong dwFlags, uint textcolor, int dist_between_b = 12)
+	public UiControl[] CreateButtonRow(int x, int y, int widthLimit, int height, int align, string[] labels, GameDefinitions.UiElementId[] controlIds, Color color_up, Color color_down, ulong dwFlags, uint textcolor, int dist_between_b = 12)
 	{
 		int count = labels.Length;
 		int[] widths = new int[count];
@@ -304,11 +304,11 @@ public partial class GameGui : MonoBehaviour
 			x += widthLimit - totalWidth;
 			break;
 		}
-		嘡趟辋钩紐臫蔓蓙[] buttons = new 嘡趟辋钩紐臫蔓蓙[count];
+		UiControl[] buttons = new UiControl[count];
 		for (int m = 0; m < count; m++)
 		{
 			GameDefinitions.UiElementId controlId = controlIds != null ? controlIds[m] : GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳;
-			嘡趟辋钩紐臫蔓蓙 button = AddLabel(controlId, x, y, widths[m], buttonHeight, texts[m], Color.white, 肞蝲株砍腉吪曦猕 | dwFlags, textcolor);
+			UiControl button = AddLabel(controlId, x, y, widths[m], buttonHeight, texts[m], Color.white, 肞蝲株砍腉吪曦猕 | dwFlags, textcolor);
 			button.SetNormalColor(color_up);
 			button.pressedTint = color_down;
 			buttons[m] = button;
@@ -317,7 +317,7 @@ public partial class GameGui : MonoBehaviour
 			x += widths[m] + dist_between_b;
 			if (m < count - 1)
 			{
-				嘡趟辋钩紐臫蔓蓙 separator = AddLabel(GameDefinitions.UiElementId.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
+				UiControl separator = AddLabel(GameDefinitions.UiElementId.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
 				separator.SetNormalColor(GameDefinitions.Colors.Separator);
 				separator.linkedControlId = button.琥沓摶狧粓鍨犘簠;
 			}
@@ -337,13 +337,13 @@ public partial class GameGui : MonoBehaviour
 		pressCandidates.Clear();
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
+	public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
 	{
 		if (atlas == null)
 		{
 			return null;
 		}
-		嘡趟辋钩紐臫蔓蓙 control;
+		UiControl control;
 		// A non-positive width or height takes the sprite's own size. If the sprite index is
 		// invalid, the method returns null and adds nothing.
 		if (w <= 0 || h <= 0)
@@ -356,7 +356,7 @@ public partial class GameGui : MonoBehaviour
 			w = sprite.須养錎扩圿麽噐罁;
 			h = sprite.搏蒳鸮续哃尊觬轄;
 		}
-		control = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
+		control = new UiControl(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
 		control.岒芅蠰幇釄熙珍晫 = atlas;
 		control.atlasSpriteIndex = spriteIndex;
 		if (alpha < 1f)
@@ -409,7 +409,7 @@ public partial class GameGui : MonoBehaviour
 		return true;
 	}
 
-	public 嘡趟辋钩紐臫蔓蓙 CreateBox(GameDefinitions.UiElementId controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
+	public UiControl CreateBox(GameDefinitions.UiElementId controlId, Rect area, Color color, ulong dwFlags = 0uL, uint textColor = 0u)
 	{
 		return CreateBox(controlId, (int)area.x, (int)area.y, (int)area.width, (int)area.height, color, dwFlags, textColor);
 	}

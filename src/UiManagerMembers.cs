@@ -3,7 +3,7 @@ using UnityEngine;
 
 // Members of the UI manager that its callers use and none of its parts declares, written from those callers. The
 // rest of the missing members are listed in the README ("Files not in the build yet").
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
     private void Awake()
     {
@@ -32,8 +32,8 @@ public partial class GameGui : MonoBehaviour
             }
         }
         ModalDim.況庍鼲蹛淐凭遞绖();
-        List<嘡趟辋钩紐臫蔓蓙> elements = new List<嘡趟辋钩紐臫蔓蓙>(uiElements);
-        foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+        List<UiControl> elements = new List<UiControl>(uiElements);
+        foreach (UiControl element in elements)
         {
             if (!element.IsVisible())
             {
@@ -63,9 +63,9 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>The element with this id, or null.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 FindElement(GameDefinitions.UiElementId id)
+    public UiControl FindElement(GameDefinitions.UiElementId id)
     {
-        foreach (嘡趟辋钩紐臫蔓蓙 element in uiElements)
+        foreach (UiControl element in uiElements)
         {
             if (element.琥沓摶狧粓鍨犘簠 == id)
             {
@@ -123,11 +123,11 @@ public partial class GameGui : MonoBehaviour
     /// The elements that take keyboard focus in order (visible, active, selectable, of the current dialog group when
     /// there is one) and, in index, the place of the focused one in it (-1 when it is not there).
     /// </summary>
-    public List<嘡趟辋钩紐臫蔓蓙> 娣岸卉堷鵾瓎迟澹(out int index)
+    public List<UiControl> 娣岸卉堷鵾瓎迟澹(out int index)
     {
-        List<嘡趟辋钩紐臫蔓蓙> list = new List<嘡趟辋钩紐臫蔓蓙>();
+        List<UiControl> list = new List<UiControl>();
         index = -1;
-        foreach (嘡趟辋钩紐臫蔓蓙 element in uiElements)
+        foreach (UiControl element in uiElements)
         {
             if (currentGroup != 0U && element.鴎嘢衿钟袏輿爔磎 != currentGroup)
             {
@@ -146,22 +146,22 @@ public partial class GameGui : MonoBehaviour
         return list;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddButton(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
+    public UiControl AddButton(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
     {
-        嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
+        UiControl button = new UiControl(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
         AddElement(button);
         return button;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddButton(GameDefinitions.UiElementId elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
+    public UiControl AddButton(GameDefinitions.UiElementId elementId, int x, int y, Vector2 size, string text, ulong flags = 0UL, uint group = 0u)
     {
         return AddButton(elementId, x, y, (int)size.x, (int)size.y, text, flags, group);
     }
 
     /// <summary>A plain box of one colour.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 CreateBox(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
+    public UiControl CreateBox(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
     {
-        嘡趟辋钩紐臫蔓蓙 box = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        UiControl box = new UiControl(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
         box.SetNormalColor(color);
         AddElement(box);
         return box;
@@ -195,7 +195,7 @@ public partial class GameGui : MonoBehaviour
     /// dialog builder raises a dialog's content over the backings it lays after it; a group is raised element by
     /// element).
     /// </summary>
-    public void RemoveElement(嘡趟辋钩紐臫蔓蓙 element)
+    public void RemoveElement(UiControl element)
     {
         if (uiElements.Remove(element))
         {
@@ -225,9 +225,9 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>A panel drawn in a gradient style.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, 镳譁扙凖樧槮魬麤 style, ulong flags = 0UL, uint group = 0u)
+    public UiControl 霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Theme style, ulong flags = 0UL, uint group = 0u)
     {
-        嘡趟辋钩紐臫蔓蓙 panel = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        UiControl panel = new UiControl(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
         panel.style = style;
         AddElement(panel);
         return panel;
@@ -247,9 +247,9 @@ public partial class GameGui : MonoBehaviour
 
     private List<QueuedItem> queuedItems;
 
-    public 嘡趟辋钩紐臫蔓蓙 progressBar;
+    public UiControl progressBar;
 
-    public 嘡趟辋钩紐臫蔓蓙 progressLabel;
+    public UiControl progressLabel;
 
     public float progressBarWidth;
 
@@ -340,9 +340,9 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>The elements of the group, in list order, or null when it has none.</summary>
-    public List<嘡趟辋钩紐臫蔓蓙> 塠毺惀冦玩遒儬楠(uint groupId, uint flags)
+    public List<UiControl> 塠毺惀冦玩遒儬楠(uint groupId, uint flags)
     {
-        List<嘡趟辋钩紐臫蔓蓙> elements = uiElements.FindAll(element => element.鴎嘢衿钟袏輿爔磎 == groupId);
+        List<UiControl> elements = uiElements.FindAll(element => element.鴎嘢衿钟袏輿爔磎 == groupId);
         return elements.Count > 0 ? elements : null;
     }
 }

@@ -6,13 +6,13 @@ using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
 
-// Members of the UI manager GameGui moved here unchanged from the file each block names. ReloadColors, ShowPopupText and
+// Members of the UI manager UiManager moved here unchanged from the file each block names. ReloadColors, ShowPopupText and
 // CycleVariant call a colour-table load, popup variants and a popup hide that stand nowhere, not even under another
 // name, and have no caller. Each member goes back to the file and class its block names when what it calls is in.
 
 
 // moved unchanged from src/GUIManager.cs
-public partial class GameGui
+public partial class UiManager
 {
 
     public void ReloadColors()
@@ -22,9 +22,9 @@ public partial class GameGui
 }
 
 // moved unchanged from src/UiManager.cs
-public partial class GameGui
+public partial class UiManager
 {
-	public void ShowPopupText(嘡趟辋钩紐臫蔓蓙 control, bool playSound, int chrSlotIdx = -1)
+	public void ShowPopupText(UiControl control, bool playSound, int chrSlotIdx = -1)
 	{
 		string text = FindElement(GameDefinitions.UiElementId.PopupText).controlText;
 		if (chrSlotIdx < 0)
@@ -37,7 +37,7 @@ public partial class GameGui
 			return;
 		}
 		CycleVariant(true);
-		嘡趟辋钩紐臫蔓蓙 openControl = null;
+		UiControl openControl = null;
 		if (soundEnabled && playSound)
 		{
 			鵝褅虪而扳胟袯顷(currentGroup, new Color(1f, 1f, 1f, 0f), 0.2f, 514u, GameDefinitions.EventChannel.FadeOut, 0f);

@@ -198,7 +198,7 @@ public partial class 昢囪菬婭迸霝穞嵒
 	}
 }
 
-public partial class 棥髿黖嬅畧簫蜿沿
+public partial class AssetBounds
 {
 	public static string 鐙致孚腞鏵顔瑂鑘()
 	{

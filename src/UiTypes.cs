@@ -3,7 +3,7 @@ using UnityEngine;
 
 // The UI's own classes that its callers use and no file declares, written from those callers: the element skin base,
 // the element control base, the font and the rich-text token. They come into the build with the UI manager
-// GameGui, which they call.
+// UiManager, which they call.
 
 public partial class 個鱜沈蠥鐤沊醳蕶
 {
@@ -12,7 +12,7 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
 	/// src/ButtonRenderer.cs replace it.
 	/// </summary>
-	public virtual void 硯屜暱阏掕婝疎寯(GameGui.ControlVisualState state, 嘡趟辋钩紐臫蔓蓙 element)
+	public virtual void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl element)
 	{
 		if (element.style != null)
 		{
@@ -20,7 +20,7 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 		}
 		if (element.textLayout != null)
 		{
-			GameGui.Singleton.DrawTextLayout(element.controlRect.x, element.controlRect.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
+			UiManager.Singleton.DrawTextLayout(element.controlRect.x, element.controlRect.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
 		}
 	}
 
@@ -38,7 +38,7 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
 {
 	/// <summary>The element this control belongs to; the element sets it when it creates the control.</summary>
-	public 嘡趟辋钩紐臫蔓蓙 殟虖进迲螸朥聚棑;
+	public UiControl 殟虖进迲螸朥聚棑;
 
 	/// <summary>Called when the element is added to the manager.</summary>
 	public virtual void 哬贺颊駰肰濖猷蕤()
@@ -150,7 +150,7 @@ public partial class 茑旻瑭庛眐邌藋探
 	public int 褬趜绤蟀桼竹觳芐;
 
 	/// <summary>The word's text laid out, kept by the view that draws it.</summary>
-	public 簛鍏鰿阎挱绛奪嗛 杙窖鹯毴齔醣怱績;
+	public UiLayoutItem 杙窖鹯毴齔醣怱績;
 
 	/// <summary>The manager's press count when the pointer went down over the word.</summary>
 	public int 袗骆褳詷盝琧耺娋;
@@ -220,10 +220,10 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 		return 0;
 	}
 
-	public 簛鍏鰿阎挱绛奪嗛 鼋竝龁诈腷償黰帆(string text, ulong flags)
+	public UiLayoutItem 鼋竝龁诈腷償黰帆(string text, ulong flags)
 	{
 		Vector2 size = 桟欬鈏善羽燊逶曌(text);
-		簛鍏鰿阎挱绛奪嗛 layout = new 簛鍏鰿阎挱绛奪嗛();
+		UiLayoutItem layout = new UiLayoutItem();
 		layout.layoutText = text;
 		layout.戅庲辻峓禤墧鞂葺 = flags;
 		layout.measuredWidth = (int)size.x;
@@ -233,7 +233,7 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	}
 
 	/// <summary>Draws a laid-out text at the corner of area.</summary>
-	public void Draw(Rect area, 簛鍏鰿阎挱绛奪嗛 layout, Color color, ulong flags)
+	public void Draw(Rect area, UiLayoutItem layout, Color color, ulong flags)
 	{
 		DrawLine(area.x, area.y, layout.layoutText, color);
 	}
@@ -410,7 +410,7 @@ public partial class 荈緉酺火螟櫠蔶棠
 /// <summary>A control that holds the word elements of a long dialog text, drawn as one batch.</summary>
 public partial class 柭嵞鹴铱瞅葈敔铃 : 卦馺鷺遱矸椐獼薐
 {
-	public List<嘡趟辋钩紐臫蔓蓙> 菐鳳鱃瑥煚驀鼌紘 = new List<嘡趟辋钩紐臫蔓蓙>();
+	public List<UiControl> 菐鳳鱃瑥煚驀鼌紘 = new List<UiControl>();
 }
 
 /// <summary>A payload the UI manager keeps: a value, an index and two switches.</summary>
@@ -463,6 +463,6 @@ public partial class DeveloperConsole
 	/// <summary>Plays the UI sound of that name.</summary>
 	public static void PlaySound(string name, ulong flags, uint color)
 	{
-		GameGui.Singleton.PlayUiSound(name, false);
+		UiManager.Singleton.PlayUiSound(name, false);
 	}
 }

@@ -429,11 +429,11 @@ public partial class Util
         {
             if (days > 0)
             {
-                return days + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+                return days + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
             }
             if (hours > 0)
             {
-                return hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+                return hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
             }
             return minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
         }
@@ -441,11 +441,11 @@ public partial class Util
         {
             if (days > 0)
             {
-                return days + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+                return days + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
             }
             if (hours > 0)
             {
-                return hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+                return hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
             }
             return minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
         }
@@ -471,7 +471,7 @@ public partial class Util
     /// </summary>
     public bool IsClipping()
     {
-        return 悄還妾絁煯閁魥蘢 && GameGui.Singleton.湘鮅絠劼笗蹿剽郗;
+        return 悄還妾絁煯閁魥蘢 && UiManager.Singleton.湘鮅絠劼笗蹿剽郗;
     }
 
     public long RandomLong()

@@ -182,7 +182,7 @@ public partial class Util {
     }
 
     public static string GetDeviceVariantText() { 
-        string[] all = new string[] {脍频骧馮飭硅吖浩.葝敥曻糅闟提旟刈(), 咇蝛蕛椤欍簀蒂鯕.廇湉谪蘹莎蘱茌纁(), 唐潤愬釾骶岉巨箱.稢戝怞笝婍某晵陱(), 簛鍏鰿阎挱绛奪嗛.禷無秠坥奤穏种鳗(), 穮籪襠頣緧竉麎斖.霻钪蠤湖迿毰湻办() , 褦洭蓋砪噢厇褊項.諛鴪鉏醬劯掵鼽貜()};
+        string[] all = new string[] {脍频骧馮飭硅吖浩.葝敥曻糅闟提旟刈(), 咇蝛蕛椤欍簀蒂鯕.廇湉谪蘹莎蘱茌纁(), 唐潤愬釾骶岉巨箱.稢戝怞笝婍某晵陱(), UiLayoutItem.禷無秠坥奤穏种鳗(), 穮籪襠頣緧竉麎斖.霻钪蠤湖迿毰湻办() , 褦洭蓋砪噢厇褊項.諛鴪鉏醬劯掵鼽貜()};
         // 获取设备信息
         string deviceModel = UnityEngine.SystemInfo.deviceModel.ToLower();
         int index = -1;
@@ -191,7 +191,7 @@ public partial class Util {
         else if (deviceModel.Contains(聀谝恱炆淢餟嶵偅.欿炈鱕衻鐴濄鞁牗())) index = 2;
         else if (deviceModel.Contains(簠葬脵夸瀑鳦胷鶩.剤沦熷钣怐僁詙郦())) index = 3;
         else if (deviceModel.Contains(ObscuredInt.鷮白鮣僡吘麹榘渁())) index = 5;
-        DeveloperConsole.Print($"{径捂睘賈琕鯱猫瑲.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
+        DeveloperConsole.Print($"{ForwardingCommandHandler.柲曎璙捞冮獓漌纣()}{deviceModel}{鮵蚞矿瘄獿喰鈊劉.鱫秜愣原候凵膤蚋()}{index}", 0ul, 0u);
         if (index < 0) return "";
         return all[index];
     }
@@ -229,12 +229,12 @@ public partial class Util {
 
     public static int ReadLengthPrefix(string text, ref int cursor, string pattern) {
         // 检查标签的头
-        if (text.Substring(cursor, pattern.Length) != pattern) throw new Exception($"{羧鎈桿鮪擲墥跐踪.尠泿廠搠朇麣衂逳()}{pattern}{棥髿黖嬅畧簫蜿沿.玣隓閔垚鸳嗕匂瘏()}{cursor}");
+        if (text.Substring(cursor, pattern.Length) != pattern) throw new Exception($"{羧鎈桿鮪擲墥跐踪.尠泿廠搠朇麣衂逳()}{pattern}{AssetBounds.玣隓閔垚鸳嗕匂瘏()}{cursor}");
         cursor = cursor + pattern.Length;
 
         // 获取其后八个字符
         string hexText = text.Substring(cursor, 8);
-        if (!TryParseInt(hexText, out int length)) throw new Exception($"{棥髿黖嬅畧簫蜿沿.荎匃囶祄娌盧莵蛰()}{pattern}{邀挪驻拦递搗赀鰸.懹珻醛銲銝嫑癲蘴()}{hexText}{陹诃濍瞓鐦匓謷嫗.魩槤磌饋煰鞍脀掹()}{cursor}");
+        if (!TryParseInt(hexText, out int length)) throw new Exception($"{AssetBounds.荎匃囶祄娌盧莵蛰()}{pattern}{邀挪驻拦递搗赀鰸.懹珻醛銲銝嫑癲蘴()}{hexText}{陹诃濍瞓鐦匓謷嫗.魩槤磌饋煰鞍脀掹()}{cursor}");
         if (length > text.Length - cursor) throw new Exception($"{羧鎈桿鮪擲墥跐踪.尠泿廠搠朇麣衂逳()}{pattern}{邀挪驻拦递搗赀鰸.懹珻醛銲銝嫑癲蘴()}{hexText}{陹诃濍瞓鐦匓謷嫗.魩槤磌饋煰鞍脀掹()}{cursor}");
 
         cursor = cursor + 8;
@@ -331,7 +331,7 @@ public partial class Util {
         // 如果 temp 不为空，则说明最后一个片段没有找到对应的结束引号
         if (temp != "")
         {
-            GameLog.LogWarningMessage(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 簛鍏鰿阎挱绛奪嗛.剦榋莠簹拐邆脫洸());
+            GameLog.LogWarningMessage(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + UiLayoutItem.剦榋莠簹拐邆脫洸());
         }
 
         return segments.ToArray();

@@ -79,7 +79,7 @@ public partial class Util
 		{
 			score += 50;
 		}
-		if (current == 湝隼角餋喴寭限稿.腍臿饺褳窖甹筳趕())
+		if (current == Modal.腍臿饺褳窖甹筳趕())
 		{
 			score += 60;
 		}

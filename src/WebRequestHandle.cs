@@ -21,7 +21,7 @@ public class WebRequestHandle
 
 	public UnityEngine.Networking.UnityWebRequest Request;
 
-	public EventListener RequestOwner;
+	public ItemActionBase RequestOwner;
 
 	public float Timeout;
 
@@ -93,7 +93,7 @@ public class WebRequestHandle
 		return new string(array);
 	}
 
-	public WebRequestHandle(EventListener owner, string url, GameDefinitions.EventChannel kind, string resourceType)
+	public WebRequestHandle(ItemActionBase owner, string url, GameDefinitions.EventChannel kind, string resourceType)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -113,7 +113,7 @@ public class WebRequestHandle
 		Init(owner, kind, null, -1f);
 	}
 
-	public WebRequestHandle(EventListener owner, string url, GameDefinitions.EventChannel kind, byte[] data, 終悝赼駾収誉獇金 listener, float timeout)
+	public WebRequestHandle(ItemActionBase owner, string url, GameDefinitions.EventChannel kind, byte[] data, 終悝赼駾収誉獇金 listener, float timeout)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -131,7 +131,7 @@ public class WebRequestHandle
 		return Decode("");
 	}
 
-	public WebRequestHandle(EventListener owner, string url, GameDefinitions.EventChannel kind)
+	public WebRequestHandle(ItemActionBase owner, string url, GameDefinitions.EventChannel kind)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -144,7 +144,7 @@ public class WebRequestHandle
 		Init(owner, kind, null, -1f);
 	}
 
-	private void Init(EventListener owner, GameDefinitions.EventChannel kind, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	private void Init(ItemActionBase owner, GameDefinitions.EventChannel kind, 終悝赼駾収誉獇金 listener, float timeout = -1f)
 	{
 		Id = nextId++;
 		RequestOwner = owner;
@@ -240,7 +240,7 @@ public class WebRequestHandle
 		return Decode("");
 	}
 
-	public WebRequestHandle(EventListener owner, string url, GameDefinitions.EventChannel kind, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout)
+	public WebRequestHandle(ItemActionBase owner, string url, GameDefinitions.EventChannel kind, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout)
 	{
 		if (UseUnityWebRequest())
 		{

@@ -29,7 +29,7 @@ public class 蠅镃廧奾鴇豇徶畽
 public partial class 前瑵枚芅舠蘋摼鳇
 {
 	/// <summary>The four gradient pairs a palette fills.</summary>
-	public 镳譁扙凖樧槮魬麤[] colorPairs;
+	public Theme[] colorPairs;
 }
 
 /// <summary>Smooths a stream of moves: each new move gives back the mean of the last few.</summary>

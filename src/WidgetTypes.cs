@@ -3,12 +3,12 @@ using UnityEngine;
 
 // The widgets' own classes that callers use and no file declares, written from those callers: the list box and its
 // item, the wrapped list with its row base, the tab, the tab payload and the dialog picture (the store list is in src/StoreList.cs). They come
-// into the build with the UI manager GameGui, which they call.
+// into the build with the UI manager UiManager, which they call.
 
 /// <summary>One row of a list box: its label and a number the owner attaches (a mark, a level id).</summary>
 public class 褦洭蓋砪噢厇褊項
 {
-	public 簛鍏鰿阎挱绛奪嗛 漘瓳楣蹧瞒蠚蜩謍;
+	public UiLayoutItem 漘瓳楣蹧瞒蠚蜩謍;
 
 	public int 镧揀黠腹媙惮辘柅;
 
@@ -51,12 +51,12 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	/// <summary>Fills the list with one row a string, in the font of flags, and selects a row.</summary>
 	public void 鬳薉澛膜喟韨頩崻(List<string> items, int selected, ulong flags)
 	{
-		LineHeight = GameGui.Singleton.GetFont(flags).緟醬鵗暶鼙紩罀虛() + 2;
+		LineHeight = UiManager.Singleton.GetFont(flags).緟醬鵗暶鼙紩罀虛() + 2;
 		歧刓裋柖猧炅慞啱 = new 褦洭蓋砪噢厇褊項[items.Count];
 		for (int i = 0; i < items.Count; i++)
 		{
 			歧刓裋柖猧炅慞啱[i] = new 褦洭蓋砪噢厇褊項();
-			歧刓裋柖猧炅慞啱[i].漘瓳楣蹧瞒蠚蜩謍 = GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(items[i], flags, 0, 0u);
+			歧刓裋柖猧炅慞啱[i].漘瓳楣蹧瞒蠚蜩謍 = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(items[i], flags, 0, 0u);
 		}
 		ItemCount = items.Count;
 		SelectedItem = selected;
@@ -72,14 +72,14 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	{
 		if (index == SelectedItem)
 		{
-			GameGui.Singleton.FillRect(rect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
+			UiManager.Singleton.FillRect(rect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
 		}
 	}
 
 	public override void DrawItem(int index, Rect rect)
 	{
 		DrawItemBackground(index, rect);
-		GameGui.Singleton.DrawTextLayout(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.GetNormalColor(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
+		UiManager.Singleton.DrawTextLayout(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.GetNormalColor(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
 	}
 
 	public static string 靡谺忛傡愘排閗瓛()
@@ -163,11 +163,11 @@ public class 兎衽噾麸爝璔厶狾
 /// <summary>What a tab strip sends when a tab is picked: the strip's element and the tab's index.</summary>
 public partial class 機傩羼糳觢踉掌蘮 : 霸目嚔轤焀騋彜门
 {
-	public 嘡趟辋钩紐臫蔓蓙 element;
+	public UiControl element;
 
 	public int index;
 
-	public 機傩羼糳觢踉掌蘮(嘡趟辋钩紐臫蔓蓙 element, int index)
+	public 機傩羼糳觢踉掌蘮(UiControl element, int index)
 	{
 		this.element = element;
 		this.index = index;
@@ -175,7 +175,7 @@ public partial class 機傩羼糳觢踉掌蘮 : 霸目嚔轤焀騋彜门
 }
 
 /// <summary>A dialog's picture: one sprite of an atlas at a scale, tint and material.</summary>
-public partial class 礞爉駆辑繷羰鯢癧 : DialogContent
+public partial class 礞爉駆辑繷羰鯢癧 : ItemHandlerBase
 {
 	protected 軸渭诟原塤嚙闈脣 atlas;
 

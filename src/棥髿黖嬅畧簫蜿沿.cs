@@ -1,4 +1,4 @@
-public partial class 棥髿黖嬅畧簫蜿沿
+public partial class AssetBounds
 {
 	public static string 玣隓閔垚鸳嗕匂瘏()
 	{

@@ -39,11 +39,11 @@ public class 殷暻邑簢玷嚧遶擶
 
 	public static int 绻粑樈堨聘趫錕檉 = 10;
 
-	private AccessoryBase owner;
+	private Accessory owner;
 
 	private readonly Dictionary<string, 頋忦狧鵱窆詠娆懋> groups = new Dictionary<string, 頋忦狧鵱窆詠娆懋>();
 
-	public void 穢舧嵍垔錽碆庣火(AccessoryBase accessory)
+	public void 穢舧嵍垔錽碆庣火(Accessory accessory)
 	{
 		owner = accessory;
 	}

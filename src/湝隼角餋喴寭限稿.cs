@@ -1,4 +1,4 @@
-public partial class 湝隼角餋喴寭限稿
+public partial class Modal
 {
 	public static string 腍臿饺褳窖甹筳趕()
 	{

@@ -43,11 +43,11 @@ public partial class 簖袪偠粿遖壞哥県
 /// <summary>The main tab and the tabs registered after it, each with its icon, overlay, badge and caption.</summary>
 public class TabBag
 {
-    public 簛鍏鰿阎挱绛奪嗛 MainIcon;
+    public UiLayoutItem MainIcon;
 
     public string MainIconName = "";
 
-    public 簛鍏鰿阎挱绛奪嗛 MainOverlay;
+    public UiLayoutItem MainOverlay;
 
     public string MainOverlayName = "";
 
@@ -69,11 +69,11 @@ public class TabBag
 /// <summary>A tab of the bag: a container the player owns (its index among them, 0 or more) or an item of the store.</summary>
 public class RegisteredTab
 {
-    public 簛鍏鰿阎挱绛奪嗛 Icon;
+    public UiLayoutItem Icon;
 
     public string IconName = "";
 
-    public 簛鍏鰿阎挱绛奪嗛 Overlay;
+    public UiLayoutItem Overlay;
 
     public string OverlayName = "";
 
@@ -128,7 +128,7 @@ public static class Texts
         {
             return;
         }
-        GameGui.Singleton.DrawTextLayout(rect, font.鼋竝龁诈腷償黰帆(text, 0uL), color);
+        UiManager.Singleton.DrawTextLayout(rect, font.鼋竝龁诈腷償黰帆(text, 0uL), color);
     }
 }
 

@@ -53,13 +53,13 @@ public class TitleData
 
 	public bool HasSecondaryMark;
 
-	public 簛鍏鰿阎挱绛奪嗛 NameText;
+	public UiLayoutItem NameText;
 
-	public 簛鍏鰿阎挱绛奪嗛 ConditionText;
+	public UiLayoutItem ConditionText;
 
-	public 簛鍏鰿阎挱绛奪嗛 DescriptionText;
+	public UiLayoutItem DescriptionText;
 
-	public 簛鍏鰿阎挱绛奪嗛 EffectText;
+	public UiLayoutItem EffectText;
 }
 
 public static class PrimaryMark

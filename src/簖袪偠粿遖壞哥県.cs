@@ -34,13 +34,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     {
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 藷壀櫞罣釕涒廠鍭;
+    public UiControl 藷壀櫞罣釕涒廠鍭;
 
     /// <summary>
     /// The app's listener: the dispatcher makes it the UI manager's listener while it opens a dialog, so the
     /// dialog's buttons report to it; an answer moves the app on to the next state.
     /// </summary>
-    public class AppDialogListener : EventListener
+    public class AppDialogListener : ItemActionBase
     {
         /// <summary>Of the events a dialog reports, the sign-in's credentials answer it and move the app on; Enter or
         /// Escape on an answer is left to the UI manager, which then takes the answer as a click.</summary>
@@ -58,10 +58,10 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         /// <summary>An answer clicked (or chosen by key): its dialog closes and the app moves on.</summary>
         public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
         {
-            嘡趟辋钩紐臫蔓蓙 answer = GameGui.Singleton.FindElement(slot);
+            UiControl answer = UiManager.Singleton.FindElement(slot);
             if (answer != null)
             {
-                GameGui.Singleton.其攀壹綕钄痏钢跏(answer.鴎嘢衿钟袏輿爔磎);
+                UiManager.Singleton.其攀壹綕钄痏钢跏(answer.鴎嘢衿钟袏輿爔磎);
             }
             簖袪偠粿遖壞哥県 app = AppInstance;
             app.穗妀僒鱶墣揑烇瑀((GameDefinitions.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
@@ -214,7 +214,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public 骢隘蝍涺鴒悥汪闯[] 桻諈髮匘皅秔漌掭;
 
-    public EventListener DialogListener;
+    public ItemActionBase DialogListener;
 
     public 磵熎柢鉜蘋冋耱鏨 CurrentEntry;
 
@@ -466,9 +466,9 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     }
 
     /// <summary>The laid-out text of a key in the player's language.</summary>
-    public 簛鍏鰿阎挱绛奪嗛 LayoutText(string key, int flags, int maxWidth)
+    public UiLayoutItem LayoutText(string key, int flags, int maxWidth)
     {
-        return GameGui.Singleton.篑皽鐡囋瀈粭蛯稘(TranslateKey(key), (ulong)flags, maxWidth);
+        return UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(TranslateKey(key), (ulong)flags, maxWidth);
     }
 
     public void 搷哞鯱釽茕蓭噺獬()

@@ -1,4 +1,4 @@
-public partial class 簛鍏鰿阎挱绛奪嗛
+public partial class UiLayoutItem
 {
 	public static string 剦榋莠簹拐邆脫洸()
 	{

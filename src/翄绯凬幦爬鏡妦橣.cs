@@ -4,7 +4,7 @@ using UnityEngine;
 /// Picture content of a dialog: a sprite of an atlas at an index, with a time or size, a colour and a material.
 /// The index of the last one made is kept for the callers that check whether a sprite was found.
 /// </summary>
-public partial class 翄绯凬幦爬鏡妦橣 : DialogContent
+public partial class 翄绯凬幦爬鏡妦橣 : ItemHandlerBase
 {
     static int 橣嗕嘴皒夋湢鄰鈐 = -1;
 

@@ -1,3 +1,3 @@
-public partial class 聆淥臻窔榅韼梭虷 : EventListener
+public partial class 聆淥臻窔榅韼梭虷 : ItemActionBase
 {
 }

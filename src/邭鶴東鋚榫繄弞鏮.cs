@@ -20,7 +20,7 @@ public partial class 邭鶴東鋚榫繄弞鏮
 		Phase = (Phase + deltaTime) % 1f;
 	}
 
-	public void 见神鼍欱繝鄱槈报(镳譁扙凖樧槮魬麤 background)
+	public void 见神鼍欱繝鄱槈报(Theme background)
 	{
 		background.DrawGradient(Area, new Color(1f, 1f, 1f, Mathf.PingPong(Phase * 2f, 1f)));
 	}

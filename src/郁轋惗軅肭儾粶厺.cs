@@ -5,7 +5,7 @@ using UnityEngine;
 /// Remote images by URL: the first ask sends a texture request through the HTTP queue, the reply fills the cache,
 /// and later asks get the texture (null until it is in, or when the download failed).
 /// </summary>
-public class 郁轋惗軅肭儾粶厺 : EventListener
+public class 郁轋惗軅肭儾粶厺 : ItemActionBase
 {
 	public static 郁轋惗軅肭儾粶厺 队挿譬堵鬝溬鰚贱 = new 郁轋惗軅肭儾粶厺();
 
@@ -22,7 +22,7 @@ public class 郁轋惗軅肭儾粶厺 : EventListener
 		}
 		if (!pending.ContainsValue(url))
 		{
-			pending[HttpRequestQueue.SharedQueue.SendTextureRequest(this, url, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)] = url;
+			pending[HttpUtil.SharedQueue.SendTextureRequest(this, url, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖)] = url;
 		}
 		return null;
 	}

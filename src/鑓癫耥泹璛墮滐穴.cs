@@ -1,4 +1,4 @@
 public static class 鑓癫耥泹璛墮滐穴
 {
-    public static EventListener 馔洬餶徑鞧鬍渟諌;
+    public static ItemActionBase 馔洬餶徑鞧鬍渟諌;
 }

@@ -1,4 +1,4 @@
-public partial class 镳譁扙凖樧槮魬麤
+public partial class Theme
 {
 	public static string 泭勆糋橊嘐炵硽揉()
 	{

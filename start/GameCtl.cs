@@ -1,4 +1,4 @@
-// The game scene's controller part: the viewer camera (邍賱硥鉪肊铌砥穨, Bullet2Particle, with its two lights) and the game
+// The game scene's controller part: the viewer camera (Bullet2Particle, with its two lights) and the game
 // controller MainGameController on its object, holding a model of a few parts (a body with a door and its hinge, a wheel) and
 // the texture-scroll effect's renderer. The viewer camera's Update runs the controller's tick each frame. When the
 // input ends, the camera's place, its main light and the controller's time, clicks and selected part are printed.
@@ -23,7 +23,7 @@ namespace Start
             viewer.tag = "MainCamera";
             viewer.AddComponent<Camera>();
             viewer.transform.position = new Vector3(0f, 3f, -10f);
-            邍賱硥鉪肊铌砥穨 view = viewer.AddComponent<邍賱硥鉪肊铌砥穨>();
+            Bullet2Particle view = viewer.AddComponent<Bullet2Particle>();
             view.mainLight = new GameObject("MainLight").AddComponent<Light>();
             view.摵衤邈鎰莮怑絈灃 = new GameObject("FillLight").AddComponent<Light>();
 

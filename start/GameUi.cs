@@ -1,4 +1,4 @@
-// The UI's part of the game scene: the UI camera (UiCamera on a Camera object), the UI manager (GameGui)
+// The UI's part of the game scene: the UI camera (UiCamera on a Camera object), the UI manager (UiManager)
 // and the WOG object, built as the scene file would hold them; the UI's display prints the focused element and its text.
 using UnityEngine;
 
@@ -13,7 +13,7 @@ namespace Start
         }
 
         /// <summary>The UI manager of the scene last built.</summary>
-        public static GameGui Manager;
+        public static UiManager Manager;
 
         public static void Build()
         {
@@ -28,7 +28,7 @@ namespace Start
             camera.orthographic = true;
             cameraObject.AddComponent<UiCamera>();
             GameObject ui = new GameObject("UI");
-            Manager = ui.AddComponent<GameGui>();
+            Manager = ui.AddComponent<UiManager>();
             ui.AddComponent<UiHud>();
         }
     }
@@ -41,7 +41,7 @@ namespace Start
 
         void LateUpdate()
         {
-            嘡趟辋钩紐臫蔓蓙 field = GameUi.Manager.focusElement;
+            UiControl field = GameUi.Manager.focusElement;
             string now = field == null ? "" : (int)field.琥沓摶狧粓鍨犘簠 + " '" + field.controlText + "'";
             if (now != shown) EngineHost.Print("focus", now == "" ? "none" : now);
             shown = now;

@@ -22,15 +22,15 @@ public class DispatcherTests
 
     static int Opens(簖袪偠粿遖壞哥県 app, GameDefinitions.皰雃帿蹱嵊婿奭曨 state)
     {
-        GameGui.Singleton.軛唕員蹙朙鋥撦锵();
+        UiManager.Singleton.軛唕員蹙朙鋥撦锵();
         app.穗妀僒鱶墣揑烇瑀(state, "");
-        return GameGui.Singleton.uiElements.Count;
+        return UiManager.Singleton.uiElements.Count;
     }
 
     static string Shown()
     {
         List<string> texts = new List<string>();
-        foreach (嘡趟辋钩紐臫蔓蓙 element in GameGui.Singleton.uiElements) texts.Add(element.controlText);
+        foreach (UiControl element in UiManager.Singleton.uiElements) texts.Add(element.controlText);
         return string.Join("|", texts);
     }
 
@@ -44,7 +44,7 @@ public class DispatcherTests
         // The second form installs its answer handler each time, but the screen stays the first one.
         app.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.鬣撏凹闙湗鏺誂硧, "");
         Assert.Same(shown, app.桻諈髮匘皅秔漌掭);
-        Assert.IsType<簖袪偠粿遖壞哥県.RewardAnswerHandler>(GameGui.Singleton.袟頺財狏铋鋩鍡苙);
+        Assert.IsType<簖袪偠粿遖壞哥県.RewardAnswerHandler>(UiManager.Singleton.袟頺財狏铋鋩鍡苙);
     }
 
     [Fact]
@@ -227,14 +227,14 @@ public class DispatcherTests
     {
         簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         // The manager's fills wait for the UI camera's material; the separators are atlas draws.
-        GameGui.Singleton.嶒挀腱寬銠左聼吏 = false;
+        UiManager.Singleton.嶒挀腱寬銠左聼吏 = false;
         app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
         foreach ((uint group, int quads) in new[] { (1015u, 2), (0u, 1) })
         {
             // With the top-line flag a page's tab draws its line above and its underline; another button only the line.
-            嘡趟辋钩紐臫蔓蓙 button = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, group);
+            UiControl button = new UiControl(default(逽邖龀剾赘儒劁騂), GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, group);
             button.沍醰偻忓蟻垳無枋 |= 4503599627370496UL;
-            Assert.Equal(quads, ButtonRendererTests.Draws(button, default(GameGui.ControlVisualState)));
+            Assert.Equal(quads, ButtonRendererTests.Draws(button, default(UiManager.ControlVisualState)));
         }
     }
 }

@@ -85,7 +85,7 @@ public class AppSceneTests
     public void FirstDialogIsAnsweredByAClickAndTheNextOnesByEnterAndEscape()
     {
         StartGame(0);
-        GameGui ui = GameGui.Singleton;
+        UiManager ui = UiManager.Singleton;
         // Dialogs show at their place at once (no slide-in, which runs on the wall clock).
         ui.唲衃岵煁猬詤篬滴 = false;
         EngineHost.Frames(2);
@@ -119,7 +119,7 @@ public class AppSceneTests
     public void TimePlayedSummaryPrintsItsRollAndAsksItsQuestion()
     {
         簖袪偠粿遖壞哥県 app = StartGame(1);
-        GameGui ui = GameGui.Singleton;
+        UiManager ui = UiManager.Singleton;
         StringWriter log = new StringWriter();
         EngineHost.Out = log;
         try
@@ -133,7 +133,7 @@ public class AppSceneTests
         // The roll is printed after its (blank) label; the time played goes into a blank template, so the text is
         // empty; the answers are the ones the app builds for it.
         Assert.Matches(@"log    \d+", log.ToString());
-        嘡趟辋钩紐臫蔓蓙[] answers = System.Array.FindAll(ui.涫堖劖貒籱陂員猨(ui.GetCurrentGroup()), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        UiControl[] answers = System.Array.FindAll(ui.涫堖劖貒籱陂員猨(ui.GetCurrentGroup()), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
         Assert.Single(answers);
     }
 
@@ -231,7 +231,7 @@ public class StateHandlerTests
     public void LeavingTheScreenClearsTheUiAndSwitchesTheApp()
     {
         AppSceneTests.StartGame(1);
-        GameGui ui = GameGui.Singleton;
+        UiManager ui = UiManager.Singleton;
         ui.AddButton(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 10, 10, "");
         Assert.NotEmpty(ui.uiElements);
         StateHandler.IsPending = true;
@@ -247,7 +247,7 @@ public class StateHandlerTests
     public void WaitBoxShowsOneBoxAtATimeAndIsDismissed()
     {
         AppSceneTests.StartGame(1);
-        GameGui ui = GameGui.Singleton;
+        UiManager ui = UiManager.Singleton;
         ui.軛唕員蹙朙鋥撦锵();
         ui.ShowWaitBox("", false);
         int shown = ui.uiElements.Count;
@@ -263,7 +263,7 @@ public class StateHandlerTests
     public void PromptBoxOpensOnceAndThenOnlyChangesItsTexts()
     {
         AppSceneTests.StartGame(1);
-        GameGui ui = GameGui.Singleton;
+        UiManager ui = UiManager.Singleton;
         ui.軛唕員蹙朙鋥撦锵();
         ui.ShowMessageBox("");
         int shown = ui.uiElements.Count;
@@ -277,7 +277,7 @@ public class StateHandlerTests
 public class ButtonRendererTests
 {
     /// <summary>The quads the renderer adds to a frame's draws (the console's notices left by other tests draw too).</summary>
-    internal static int Draws(嘡趟辋钩紐臫蔓蓙 button, GameGui.ControlVisualState state)
+    internal static int Draws(UiControl button, UiManager.ControlVisualState state)
     {
         return FrameQuads(() => ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(state, button)) - FrameQuads(() => { });
     }
@@ -298,21 +298,21 @@ public class ButtonRendererTests
     {
         簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         // The manager's fills wait for the UI camera's material; the atlas draws are what is counted here.
-        GameGui.Singleton.嶒挀腱寬銠左聼吏 = false;
+        UiManager.Singleton.嶒挀腱寬銠左聼吏 = false;
         app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
         GameDefinitions.Defs.瞱瞪繠墯沲让捖鶡 = new List<GameDefinitions.茏歉狔夷嚩偰浌秝> { new GameDefinitions.茏歉狔夷嚩偰浌秝 { key = "r" } };
-        嘡趟辋钩紐臫蔓蓙 slot = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), (GameDefinitions.UiElementId)162, 10, 10, 40, 40, "", 0, 0u);
+        UiControl slot = new UiControl(default(逽邖龀剾赘儒劁騂), (GameDefinitions.UiElementId)162, 10, 10, 40, 40, "", 0, 0u);
         // An item slot shows its item's picture besides its separator.
-        Assert.Equal(1, Draws(slot, default(GameGui.ControlVisualState)));
+        Assert.Equal(1, Draws(slot, default(UiManager.ControlVisualState)));
         app.ItemSlots[0] = new 簖袪偠粿遖壞哥県.ItemSlot { ResourceKey = "r" };
-        Assert.Equal(2, Draws(slot, default(GameGui.ControlVisualState)));
+        Assert.Equal(2, Draws(slot, default(UiManager.ControlVisualState)));
         // A swapped tab shows the icon once the counter passes 200.
-        嘡趟辋钩紐臫蔓蓙 tab = new 嘡趟辋钩紐臫蔓蓙(default(逽邖龀剾赘儒劁騂), GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
+        UiControl tab = new UiControl(default(逽邖龀剾赘儒劁騂), GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
         tab.skinFlags = 4u;
         鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 200;
-        Assert.Equal(1, Draws(tab, default(GameGui.ControlVisualState)));
+        Assert.Equal(1, Draws(tab, default(UiManager.ControlVisualState)));
         鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 201;
-        Assert.Equal(2, Draws(tab, default(GameGui.ControlVisualState)));
+        Assert.Equal(2, Draws(tab, default(UiManager.ControlVisualState)));
     }
 }
 

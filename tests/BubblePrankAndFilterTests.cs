@@ -49,7 +49,7 @@ public class BubblePrankAndFilterTests
         Assert.Equal(15936, LastCode());
     }
 
-    class Filter : EventListener
+    class Filter : ItemActionBase
     {
         public readonly List<string> Calls = new List<string>();
 

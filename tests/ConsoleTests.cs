@@ -14,7 +14,7 @@ using Id = GameDefinitions.CommandId;
 public class ConsoleTests
 {
     /// <summary>Records the lines its commands get and the events it is handed.</summary>
-    class Recorder : EventListener
+    class Recorder : ItemActionBase
     {
         public List<string> Calls = new List<string>();
 
@@ -401,9 +401,9 @@ public class ConsoleTests
         Assert.Contains(" url    http://127.0.0.1/", log.ToString());
         // Open asks the UI manager for the named text (no source address is set, so nothing is fetched) and shows the
         // screen handler's default page.
-        GameGui.ScreenHandler = Named;
+        UiManager.ScreenHandler = Named;
         Run(Id.Open, "page");
-        GameGui.ScreenHandler = null;
+        UiManager.ScreenHandler = null;
         Assert.Equal(new[] { 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳.ToString() }, Named.Calls);
     }
 
@@ -475,7 +475,7 @@ public class ConsoleTests
     public void DebugCommandsSetTheOptionsMaskBitsFeaturesLevelCrosshairTouchPadAndObject()
     {
         Scene();
-        GameGui manager = GameGui.Singleton;
+        UiManager manager = UiManager.Singleton;
         ConsoleVar shared = Console.CrosshairX;
         string kept = shared.GetValueText();
         try

@@ -9,7 +9,7 @@ using Xunit;
 [Collection("engine")]
 public class ControllerTests
 {
-    class Steps : AccessoryBase
+    class Steps : Accessory
     {
         public readonly List<string> Done = new List<string>();
 
@@ -58,7 +58,7 @@ public class ControllerTests
         MainGameController controller = Scene();
         controller.pendingNotices = 2u | 4u | 256u; // no one-shot bit: those go to the console (fallback report)
         controller.蕈肀悼鲸疕懼負鳻(1);
-        GameGui ui = GameGui.Singleton;
+        UiManager ui = UiManager.Singleton;
         Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿));
         Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨));
         Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙));
@@ -259,7 +259,7 @@ public class ControllerTests
     [Fact]
     public void BoundsGrowAroundPointsAndScale()
     {
-        棥髿黖嬅畧簫蜿沿 bounds = new 棥髿黖嬅畧簫蜿沿();
+        AssetBounds bounds = new AssetBounds();
         bounds.Encapsulate(new Vector3(-1f, 0f, -1f));
         bounds.Encapsulate(new Vector3(3f, 4f, 2f));
         bounds.蘤瑑菋劧萩輟鞧圁();
@@ -376,7 +376,7 @@ public class ControllerTests
     {
         Scene();
         繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.DragSpeed.SetValue("1", false); // shares the blank name: set here
-        TouchCameraController view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.cameraControl;
+        TouchCameraController view = Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl;
         Drag("mouse0", 30f, 0f); // left: one finger, the view turns
         Assert.NotEqual(0f, view.yaw);
         Assert.Equal(Vector3.zero, view.pivot);
@@ -411,7 +411,7 @@ public class ControllerTests
         Assert.True(controller.playTime > before);
         Assert.Null(MarkerList.鞷潼龛幆砒蓙遛蒪.FindMarker("tip")); // the tick expires the marker list
         // The viewer camera places itself and its main light on the orbit around the pivot.
-        邍賱硥鉪肊铌砥穨 view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩;
+        Bullet2Particle view = Bullet2Particle.桡嬥縸饰韫聡薁噩;
         Assert.Equal(10f, view.transform.position.magnitude, 3);
         Assert.Equal(10f, view.mainLight.transform.position.magnitude, 3);
     }
@@ -423,7 +423,7 @@ public class ControllerTests
         settings.棤帟疃蹿鳜盗禿汩.SetValue("0", false);
         settings.襃羫藙袸巰蹀覇轂.SetValue("2", false);
         Scene();
-        邍賱硥鉪肊铌砥穨 view = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩;
+        Bullet2Particle view = Bullet2Particle.桡嬥縸饰韫聡薁噩;
         Assert.Equal(Util.UIntToColor(4285587455U), view.mainLight.color); // no temperature: the fixed colours
         Assert.Equal(Util.UIntToColor(4290310143U), view.摵衤邈鎰莮怑絈灃.color);
         Assert.Equal(0.68f, view.mainLight.intensity, 3);

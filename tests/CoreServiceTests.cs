@@ -9,7 +9,7 @@ using Channel = GameDefinitions.EventChannel;
 // Timers, tweens, frame counters, key repeat, masked numbers, the rasteriser, config lines and the small caches.
 public class CoreServiceTests
 {
-    class Listener : EventListener
+    class Listener : ItemActionBase
     {
         public readonly List<string> Calls = new List<string>();
 

@@ -121,7 +121,7 @@ public class NetTests
     [Collection("engine")]
     public class Queue
     {
-        class Owner : EventListener
+        class Owner : ItemActionBase
         {
             public readonly List<(播坫匟栚晷雷瘁夵 kind, 撑烔厇蹟摛溩媯殓 reply)> Events = new List<(播坫匟栚晷雷瘁夵, 撑烔厇蹟摛溩媯殓)>();
 
@@ -142,7 +142,7 @@ public class NetTests
             using (var server = new Server())
             {
                 Scene("server", server.Url);
-                var queue = HttpRequestQueue.SharedQueue;
+                var queue = HttpUtil.SharedQueue;
                 var requestSwitch = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.醆镪単溘辋梿屃昧;
                 string stored = requestSwitch.GetValueText();
                 try
@@ -185,11 +185,11 @@ public class NetTests
             {
                 Scene("server", server.Url);
                 var owner = new Owner();
-                HttpRequestQueue.SharedQueue.Send(owner, Address + "slow", Channel.努箛渄驅我蟬偗覽, new WWWForm(), null, 0.1f);
+                HttpUtil.SharedQueue.Send(owner, Address + "slow", Channel.努箛渄驅我蟬偗覽, new WWWForm(), null, 0.1f);
                 RunUntil(() => owner.Events.Count == 1);
                 Assert.Equal(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, owner.Events[0].kind);
 
-                HttpRequestQueue.SharedQueue.Send(owner, "", Channel.努箛渄驅我蟬偗覽);
+                HttpUtil.SharedQueue.Send(owner, "", Channel.努箛渄驅我蟬偗覽);
                 RunUntil(() => owner.Events.Count == 2);
                 Assert.Equal(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, owner.Events[1].kind);
                 Assert.Equal("Malformed URL", owner.Events[1].reply.秷蟖绣諂閺魓軲獹.GetError());
@@ -216,7 +216,7 @@ public class NetTests
     {
         static 荄枨图縭餑敹论喒 Lesson { get { return MainGameController.ActiveController.荄枨图縭餑敹论喒; } }
         static Action_ LessonAction { get { return MainGameController.ActiveController.gameState; } }
-        static 嘡趟辋钩紐臫蔓蓙 Find(Id id) { return GameGui.Singleton.FindElement(id); }
+        static UiControl Find(Id id) { return UiManager.Singleton.FindElement(id); }
 
         [Fact]
         public void BuilderMarksTheSelectedTab()
@@ -314,7 +314,7 @@ public class NetTests
             Lesson.colors[1] = Color.red;
             controller.SetGameState(Action_.筗纃覜催嬾梡鏉怿);
             panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
-            Assert.Equal(GameGui.Singleton.匓觲繓寙繊根薣逞, Lesson.colors[1]);
+            Assert.Equal(UiManager.Singleton.匓觲繓寙繊根薣逞, Lesson.colors[1]);
 
             panel.焆呉殐誀韱郈纨蚕.Clear(); // confirm with nothing to confirm: the answer only ends the action
             controller.SetGameState(Action_.挭訩嫣迿啯滂晉咧);
@@ -392,7 +392,7 @@ public class NetTests
             using (var server = new Server())
             {
                 var panel = LessonScene("server", server.Url);
-                var queue = HttpRequestQueue.SharedQueue;
+                var queue = HttpUtil.SharedQueue;
                 queue.Send(panel.PanelListener, Address + "text", Channel.努箛渄驅我蟬偗覽);
                 RunUntil(() => LessonAction == Action_.鯓秅滧玩兯蔑斞兆); // a text reply is shown
                 Assert.Equal("GET  ", panel.MessageText);
@@ -414,7 +414,7 @@ public class NetTests
             var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "first", "second" }, 1, 0ul);
             levels.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 5;
             panel.襹咓裾饁富阮澳玮 = levels;
-            GameGui.Singleton.CreateWindowControl(Id.穆縺鰢頯篨謤痥孧, 10, 60, 200, 300, levels, 0ul, 1027u);
+            UiManager.Singleton.CreateWindowControl(Id.穆縺鰢頯篨謤痥孧, 10, 60, 200, 300, levels, 0ul, 1027u);
             Lesson.atlases["/second"] = new KeyValuePair<軸渭诟原塤嚙闈脣, int>(new 軸渭诟原塤嚙闈脣(), 3);
             panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.瞳鐩笪襖蘱齶鈮鼦, null);
             Assert.Equal(60, panel.逨鶾蘙旲黦鴅训暒);

@@ -52,7 +52,7 @@ public class TerminalTests
         IList lines = Lines();
         for (int i = first; i < lines.Count; i++)
         {
-            texts.Add(lines[i] == null ? "" : ((簛鍏鰿阎挱绛奪嗛)lines[i]).layoutText);
+            texts.Add(lines[i] == null ? "" : ((UiLayoutItem)lines[i]).layoutText);
         }
         return texts;
     }

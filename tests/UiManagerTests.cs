@@ -7,7 +7,7 @@ using Xunit;
 [Collection("engine")]
 public class UiManagerTests
 {
-    static GameGui Scene()
+    static UiManager Scene()
     {
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "uim-tests"));
         Start.GameUi.Build();
@@ -22,7 +22,7 @@ public class UiManagerTests
     [Fact]
     public void StatusBoxWithSubTextReportsItsGroupAndHidesItsBar()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         Assert.False(manager.鋝鍇拃辥蝮婕怠棍());
         manager.唝攢殏浳阩酛枭疾("loading", "hint");
         Assert.True(manager.鋝鍇拃辥蝮婕怠棍());
@@ -38,10 +38,10 @@ public class UiManagerTests
     [Fact]
     public void ButtonColumnStacksButtonsRightAlignedAtItsEdge()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         manager.雱惗摢柊鉄騏環割(300, 10, 18, 20, 1, 1021u);
-        嘡趟辋钩紐臫蔓蓙 first = manager.擥魝竞狻玧芟甩霖(Id(4101), "abcd", 0uL);
-        嘡趟辋钩紐臫蔓蓙 second = manager.擥魝竞狻玧芟甩霖(Id(4102), "ab", 0uL);
+        UiControl first = manager.擥魝竞狻玧芟甩霖(Id(4101), "abcd", 0uL);
+        UiControl second = manager.擥魝竞狻玧芟甩霖(Id(4102), "ab", 0uL);
         Assert.Equal(new Rect(268, 10, 32, 18), first.controlRect);
         Assert.Equal(new Rect(284, 30, 16, 18), second.controlRect);
         Assert.Equal(1021u, second.鴎嘢衿钟袏輿爔磎);
@@ -50,7 +50,7 @@ public class UiManagerTests
     [Fact]
     public void PointIsOverTheUiOnlyOnShownElementsOfTheOpenGroup()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         manager.CreateBox(Id(4201), 10, 10, 50, 50, Color.red, 0uL, 0u);
         Assert.True(manager.縴栳郕旮鼯泝梠鬏(20f, 20f, false));
         Assert.False(manager.縴栳郕旮鼯泝梠鬏(80f, 20f, false));
@@ -62,10 +62,10 @@ public class UiManagerTests
     [Fact]
     public void WrappedLabelTakesTheHeightOfItsLinesAndFitsItsWidthWhenAsked()
     {
-        GameGui manager = Scene();
-        ulong raw = GameGui.鏵鉣哢鸮椝虽皷殄;
-        嘡趟辋钩紐臫蔓蓙 fitted = manager.焝餘膁榭錿敪葛溶(Id(4301), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, true, false);
-        嘡趟辋钩紐臫蔓蓙 boxed = manager.焝餘膁榭錿敪葛溶(Id(4302), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, false, false);
+        UiManager manager = Scene();
+        ulong raw = UiManager.鏵鉣哢鸮椝虽皷殄;
+        UiControl fitted = manager.焝餘膁榭錿敪葛溶(Id(4301), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, true, false);
+        UiControl boxed = manager.焝餘膁榭錿敪葛溶(Id(4302), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, false, false);
         Assert.Equal(new Rect(5, 6, 24, 32), fitted.controlRect);
         Assert.Equal(new Rect(5, 6, 100, 32), boxed.controlRect);
     }
@@ -73,11 +73,11 @@ public class UiManagerTests
     [Fact]
     public void SpriteButtonsTakeTheSpriteSizeOrItsScaledSize()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 64, 64, false);
         atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 14f, 14f, "a", 1f);
-        嘡趟辋钩紐臫蔓蓙 plain = manager.AddSprite(Id(4401), 3, 4, atlas, 0, 0uL, 0u, 1f);
-        嘡趟辋钩紐臫蔓蓙 scaled = manager.AddSprite(Id(4402), 3, 4, 2f, atlas, 0, 0uL, 0u, 1f);
+        UiControl plain = manager.AddSprite(Id(4401), 3, 4, atlas, 0, 0uL, 0u, 1f);
+        UiControl scaled = manager.AddSprite(Id(4402), 3, 4, 2f, atlas, 0, 0uL, 0u, 1f);
         Assert.Equal(new Rect(3, 4, 14, 14), plain.controlRect);
         Assert.Equal(new Rect(3, 4, 28, 28), scaled.controlRect);
         Assert.Null(manager.AddSprite(Id(4403), 3, 4, 2f, atlas, 5, 0uL, 0u, 1f));
@@ -86,16 +86,16 @@ public class UiManagerTests
     [Fact]
     public void LevelBarFillsItsShareInTheColourOfItsLevel()
     {
-        GameGui manager = Scene();
-        嘡趟辋钩紐臫蔓蓙 low = manager.狞栛栵曛悮酨営才(Id(4501), 0, 0, 200, 14, Color.red, Color.yellow, Color.green, 25f, 0uL, 1027u, 6, 3);
-        嘡趟辋钩紐臫蔓蓙 full = manager.狞栛栵曛悮酨営才(Id(4502), 0, 0, 200, 14, Color.red, Color.yellow, Color.green, 150f, 0uL, 1027u, 6, 3);
+        UiManager manager = Scene();
+        UiControl low = manager.狞栛栵曛悮酨営才(Id(4501), 0, 0, 200, 14, Color.red, Color.yellow, Color.green, 25f, 0uL, 1027u, 6, 3);
+        UiControl full = manager.狞栛栵曛悮酨営才(Id(4502), 0, 0, 200, 14, Color.red, Color.yellow, Color.green, 150f, 0uL, 1027u, 6, 3);
         Assert.Equal(50f, low.controlRect.width);
         Assert.Equal(Color.red, low.GetNormalColor());
         Assert.Equal(200f, full.controlRect.width);
         Assert.Equal(Color.green, full.GetNormalColor());
     }
 
-    class Handler : EventListener
+    class Handler : ItemActionBase
     {
         public 播坫匟栚晷雷瘁夵 Event;
         public 霸目嚔轤焀騋彜门 Payload;
@@ -117,7 +117,7 @@ public class UiManagerTests
     [Fact]
     public void GroupRemovalEndsItsDialogAndElementsGoByIdOrByRelease()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         manager.曙迮篿晈鋝鹋彏詋(1043u, true);
         manager.CreateBox(Id(4601), 0, 0, 5, 5, Color.red, 0uL, 1043u);
         manager.CreateBox(Id(4602), 0, 0, 5, 5, Color.red, 0uL, 1043u);
@@ -127,7 +127,7 @@ public class UiManagerTests
         Assert.Empty(manager.modalStack);
         manager.CreateBox(Id(4603), 0, 0, 5, 5, Color.red, 0uL, 0u);
         manager.CreateBox(Id(4603), 9, 9, 5, 5, Color.red, 0uL, 0u);
-        嘡趟辋钩紐臫蔓蓙 kept = manager.CreateBox(Id(4604), 0, 0, 5, 5, Color.red, 0uL, 0u);
+        UiControl kept = manager.CreateBox(Id(4604), 0, 0, 5, 5, Color.red, 0uL, 0u);
         manager.禦暟暡囱跙劯薈麷(Id(4603));
         Assert.Null(manager.FindElement(Id(4603)));
         manager.凞雋澣卾旹墲刽齾(kept);
@@ -137,17 +137,17 @@ public class UiManagerTests
     [Fact]
     public void SignInSubmitSendsTheFieldsAndKeepsThemOnlyWhenRemembered()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         Handler handler = new Handler();
-        GameGui.ScreenHandler = handler;
+        UiManager.ScreenHandler = handler;
         manager.曙迮篿晈鋝鹋彏詋(1013u, true);
         manager.AddTextField(GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟, 0, 0, 100, 18, "ann", Color.white, 0uL, 1013u);
         manager.AddTextField(GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥, 0, 20, 100, 18, "t0k", Color.white, 0uL, 1013u);
         manager.CreateBox(GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞, 0, 60, 10, 10, Color.white, 0uL, 1013u).媯笤镳斻粍豜掬繸 = true;
-        嘡趟辋钩紐臫蔓蓙 ok = manager.AddButton(Id(4701), 0, 40, 50, 20, "ok", GameGui.洏幹墼鐛閍遨晙湇, 1013u);
+        UiControl ok = manager.AddButton(Id(4701), 0, 40, 50, 20, "ok", UiManager.洏幹墼鐛閍遨晙湇, 1013u);
         manager.诞汪獍雮浱巽烹浲(ok, true, -1);
         Assert.Equal(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, handler.Event);
-        蠀蓺晋禔旟街跕激 sent = Assert.IsType<蠀蓺晋禔旟街跕激>(handler.Payload);
+        StringPair sent = Assert.IsType<StringPair>(handler.Payload);
         Assert.Equal(("ann", "t0k"), (sent.First, sent.Second));
         Assert.Equal(0, manager.CountGroupElements(1013u));
         // Remembered, the token is kept encoded: its key is a hidden string, blank, so each character stands as its
@@ -160,30 +160,30 @@ public class UiManagerTests
         Assert.NotEqual(0, manager.CountGroupElements(1013u));
         // Not remembered (no toggle), both are forgotten.
         manager.诞汪獍雮浱巽烹浲(ok, true, -1);
-        Assert.Equal("", Util.GetStoredValue(EventListener.祸掹黴喙屴倾坐譸(), "x"));
-        GameGui.ScreenHandler = null;
+        Assert.Equal("", Util.GetStoredValue(ItemActionBase.祸掹黴喙屴倾坐譸(), "x"));
+        UiManager.ScreenHandler = null;
     }
 
     [Fact]
     public void ChosenDialogButtonIsClickedOnItsHandlerAndItsDialogCloses()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         Handler handler = new Handler();
-        GameGui.ScreenHandler = handler;
+        UiManager.ScreenHandler = handler;
         manager.曙迮篿晈鋝鹋彏詋(88u, true);
-        嘡趟辋钩紐臫蔓蓙 yes = manager.AddButton(Id(4801), 0, 0, 50, 20, "yes", GameGui.瀆綌刵筊孴嵞飦涉, 88u);
+        UiControl yes = manager.AddButton(Id(4801), 0, 0, 50, 20, "yes", UiManager.瀆綌刵筊孴嵞飦涉, 88u);
         manager.熱硙涜莀蟖専郙岽(yes, true, -1);
         Assert.Equal(Id(4801), handler.Clicked);
         Assert.Equal(0, manager.CountGroupElements(88u));
-        GameGui.ScreenHandler = null;
+        UiManager.ScreenHandler = null;
     }
 
     [Fact]
     public void PositionTweenAimsAtItsTargetOrAnOffsetAndFramesCarryIt()
     {
-        GameGui manager = Scene();
-        嘡趟辋钩紐臫蔓蓙 moved = manager.CreateBox(Id(4901), 0, 0, 10, 10, Color.red, 0uL, 5u);
-        嘡趟辋钩紐臫蔓蓙 shifted = manager.CreateBox(Id(4902), 20, 30, 10, 10, Color.red, 0uL, 6u);
+        UiManager manager = Scene();
+        UiControl moved = manager.CreateBox(Id(4901), 0, 0, 10, 10, Color.red, 0uL, 5u);
+        UiControl shifted = manager.CreateBox(Id(4902), 20, 30, 10, 10, Color.red, 0uL, 6u);
         manager.鶘粗狢髍蓃扤艰苲(5u, 100f, 50f, 0.1f, 0u);
         manager.鶘粗狢髍蓃扤艰苲(6u, 5f, -10f, 0.1f, 4u);
         Assert.Equal(new Vector2(100f, 50f), moved.primaryAnimation.State.To.Vector2Value);
@@ -197,58 +197,58 @@ public class UiManagerTests
     [Fact]
     public void MessageDialogStaysTheCurrentGroupUntilItsChosenButtonClosesIt()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         Handler handler = new Handler();
-        GameGui.ScreenHandler = handler;
+        UiManager.ScreenHandler = handler;
         manager.茂兽沏夦溦徟用牏(0, 0, "title", "text", new string[] { "ok" }, 0, -1, 0u);
         // Input (Enter, typing, hover) goes to the dialog's group while it is shown.
         uint group = manager.GetCurrentGroup();
         Assert.NotEqual(0u, group);
-        嘡趟辋钩紐臫蔓蓙 ok = System.Array.Find(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
-        Assert.NotEqual(0uL, ok.沍醰偻忓蟻垳無枋 & GameGui.瀆綌刵筊孴嵞飦涉);
+        UiControl ok = System.Array.Find(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        Assert.NotEqual(0uL, ok.沍醰偻忓蟻垳無枋 & UiManager.瀆綌刵筊孴嵞飦涉);
         manager.熱硙涜莀蟖専郙岽(ok, true, -1);
         Assert.Equal(0, manager.CountGroupElements(group));
         Assert.Equal(0u, manager.GetCurrentGroup());
-        GameGui.ScreenHandler = null;
+        UiManager.ScreenHandler = null;
     }
 
     [Fact]
     public void PictureDialogOpensWithItsAnswersInOneModalGroup()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 64, 64, false);
         atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 20f, 20f, "pic", 1f);
         manager.蓬滦受縿庣惏遹鐛(0, 1, "title", "text", atlas, 0, new string[] { "a", "b" }, -1, -1, null, 0u);
         uint group = manager.GetCurrentGroup();
         Assert.NotEqual(0u, group);
         // The answers get element ids in a row, so the Enter and Escape marks land on the first and second.
-        嘡趟辋钩紐臫蔓蓙[] answers = System.Array.FindAll(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        UiControl[] answers = System.Array.FindAll(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
         Assert.Equal(2, answers.Length);
-        Assert.NotEqual(0uL, answers[0].沍醰偻忓蟻垳無枋 & GameGui.FlagEnterButton);
-        Assert.NotEqual(0uL, answers[1].沍醰偻忓蟻垳無枋 & GameGui.FlagEscapeButton);
+        Assert.NotEqual(0uL, answers[0].沍醰偻忓蟻垳無枋 & UiManager.FlagEnterButton);
+        Assert.NotEqual(0uL, answers[1].沍醰偻忓蟻垳無枋 & UiManager.FlagEscapeButton);
         Assert.NotEmpty(manager.modalStack);
     }
 
     [Fact]
     public void ToastShowsAtTheNextDrawTimesOutAndIsExtendedOrReplacedByItsId()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         // The app's part of the scene gives the close icon's atlas; its sprite's name is a hidden string (blank).
         Start.GameApp.Build(new string[0]);
         簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 14f, 14f, "", 1f);
         var left = GameDefinitions.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊;
-        manager.ShowToast("one", left, 10, 20, 200, GameGui.鏵鉣哢鸮椝虽皷殄, 1f, 1053u);
+        manager.ShowToast("one", left, 10, 20, 200, UiManager.鏵鉣哢鸮椝虽皷殄, 1f, 1053u);
         Assert.Null(manager.FindGroupElement(1053u));
         EngineHost.Frame();
         // A label and its close button, in the toast's group.
         Assert.Equal(2, manager.CountGroupElements(1053u));
         Assert.Equal(10f, manager.FindGroupElement(1053u).controlRect.x);
         // Extend: the same toast gets a new time and stays past its first one (1 s, 0.02 s a frame).
-        manager.ShowToast("two", left, 10, 20, 200, GameGui.鏵鉣哢鸮椝虽皷殄, 2f, 1053u, 16, 8, GameGui.ToastMode.羏屵耍撰龇杲蘱衇);
+        manager.ShowToast("two", left, 10, 20, 200, UiManager.鏵鉣哢鸮椝虽皷殄, 2f, 1053u, 16, 8, UiManager.ToastMode.羏屵耍撰龇杲蘱衇);
         EngineHost.Frames(60);
         Assert.Equal("one", manager.FindGroupElement(1053u).controlText);
         // Replace: the old one goes at once, the new one shows at the next draw.
-        manager.ShowToast("three", left, 10, 20, 200, GameGui.鏵鉣哢鸮椝虽皷殄, 0.5f, 1053u, 16, 8, GameGui.ToastMode.蔤撰餙蓄餥掊聲馞);
+        manager.ShowToast("three", left, 10, 20, 200, UiManager.鏵鉣哢鸮椝虽皷殄, 0.5f, 1053u, 16, 8, UiManager.ToastMode.蔤撰餙蓄餥掊聲馞);
         Assert.Equal(0, manager.CountGroupElements(1053u));
         EngineHost.Frame();
         Assert.Equal("three", manager.FindGroupElement(1053u).controlText);
@@ -259,29 +259,29 @@ public class UiManagerTests
     [Fact]
     public void FactoryElementsTakeTheRectsTheirArgumentsImply()
     {
-        GameGui manager = Scene();
-        ulong raw = GameGui.鏵鉣哢鸮椝虽皷殄;
+        UiManager manager = Scene();
+        ulong raw = UiManager.鏵鉣哢鸮椝虽皷殄;
         // A label of no size takes its text's size; flags 2 and 8 put x at its centre and y at its bottom.
-        嘡趟辋钩紐臫蔓蓙 label = manager.AddLabel(Id(5001), 100, 50, 0, 0, "abcd", Color.white, raw | 2uL | 8uL, 0u);
+        UiControl label = manager.AddLabel(Id(5001), 100, 50, 0, 0, "abcd", Color.white, raw | 2uL | 8uL, 0u);
         Assert.Equal(new Rect(84, 34, 32, 16), label.controlRect);
         // A row of toggles splits its width on rounded edges: 100 in three is 33, 34, 33.
         var ids = new[] { Id(5011), Id(5012), Id(5013) };
         manager.屢闽疤僴淅礫嶰塇(ids, 0, 0, 100, 20, new[] { "a", "b", "c" }, Color.white, raw, 0u);
         Assert.Equal(new[] { 33f, 34f, 33f }, System.Array.ConvertAll(ids, i => manager.FindElement(i).controlRect.width));
         // A menu column drops the entries of no command and gives the others theirs.
-        嘡趟辋钩紐臫蔓蓙[] menu = manager.AddMenuColumn(0, 0, 300, 20, new[] { "a", "b", "c" }, new[] { "x", "", "z" }, Color.white, Color.red, raw, 0u);
+        UiControl[] menu = manager.AddMenuColumn(0, 0, 300, 20, new[] { "a", "b", "c" }, new[] { "x", "", "z" }, Color.white, Color.red, raw, 0u);
         Assert.Equal(new[] { "x", "z" }, System.Array.ConvertAll(menu, e => e.撒鴝蕶癣軟騍嚫雇));
         // A sprite button of negative size takes its sprite's, with its hover and pressed colours.
         軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 128, 64, false);
         atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 40f, 20f, "s", 1f);
-        嘡趟辋钩紐臫蔓蓙 sprite = manager.AddSpriteButton(Id(5021), 5, 6, -1, -1, atlas, "s", Color.white, Color.yellow, Color.red, 0uL, 0u);
+        UiControl sprite = manager.AddSpriteButton(Id(5021), 5, 6, -1, -1, atlas, "s", Color.white, Color.yellow, Color.red, 0uL, 0u);
         Assert.Equal((new Rect(5, 6, 40, 20), Color.yellow, Color.red), (sprite.controlRect, sprite.hoverTint, sprite.pressedTint));
     }
 
     [Fact]
     public void KeyMissingFromTheLanguageTableFallsBackToItsCapitalisedWords()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         bool found;
         Assert.Equal("My Item-Box", manager.LookupText("my_item-box", false, out found));
         Assert.False(found);
@@ -294,10 +294,10 @@ public class UiManagerTests
     [Fact]
     public void LanguageTableKeysAreFoundLowerCasedWithTheirFirstValueAndContinuationLines()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         Start.GameApp.Build(new string[0]);
         // The table is read from a text asset, which the stand-in's loads give blank: the loader is handed one.
-        typeof(GameGui).GetMethod("瀖穐鮹诬摼套豓化", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+        typeof(UiManager).GetMethod("瀖穐鮹诬摼套豓化", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
             .Invoke(manager, new object[] { new TextAsset("// texts\nTitle = \"Hello\"\nmore = a\n b\ntitle = again\n") });
         bool found;
         Assert.Equal("Hello", manager.LookupText("TITLE", false, out found));
@@ -308,7 +308,7 @@ public class UiManagerTests
     [Fact]
     public void ForcedUiSoundPlaysOnTheSoundObjectsSourceOncePerCall()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         // The sound object's name is a hidden string (blank): the scene's blank-named object, given its source here.
         GameObject.Find("").AddComponent<AudioSource>();
         StringWriter output = new StringWriter();
@@ -318,18 +318,18 @@ public class UiManagerTests
             manager.PlayUiSound("click", true);
             // A screen with sounds of its own has its suffixed variant tried first; the suffix is a hidden string
             // (blank), so the variant is the plain clip.
-            GameGui.ScreenHandler = new OwnSounds();
+            UiManager.ScreenHandler = new OwnSounds();
             manager.PlayUiSound("click", true);
         }
         finally
         {
             EngineHost.Out = System.Console.Out;
-            GameGui.ScreenHandler = null;
+            UiManager.ScreenHandler = null;
         }
         Assert.Equal(2, output.ToString().Split("sound  click").Length - 1);
     }
 
-    class OwnSounds : EventListener
+    class OwnSounds : ItemActionBase
     {
         public override bool 敠虺艭暧齆趲褆嗽() { return true; }
     }
@@ -353,16 +353,16 @@ public class UiManagerTests
     [Fact]
     public void UpdateTypesIntoTheFocusedFieldMovesTheFocusWithTabPastesAndSignsInWithEnter()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         Handler handler = new Handler();
-        GameGui.ScreenHandler = handler;
+        UiManager.ScreenHandler = handler;
         // Every pref key is blank, so the saved name and token are the value kept under the blank key (the console's
         // blank-named variables keep theirs there): the name shows it and takes no focus; the token decodes to nothing
         // without a key, so the dialog shows.
         Util.StoreValue("", "0");
         manager.ShowSignInDialog(0, 0, "", new string[] { "ok" }, -1, -1);
-        嘡趟辋钩紐臫蔓蓙 name = manager.FindElement(GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟);
-        嘡趟辋钩紐臫蔓蓙 token = manager.FindElement(GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥);
+        UiControl name = manager.FindElement(GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟);
+        UiControl token = manager.FindElement(GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥);
         Assert.Equal("0", name.controlText);
         Assert.Same(token, manager.focusElement);
         // The frame after a dialog opens takes no input.
@@ -384,23 +384,23 @@ public class UiManagerTests
         // The remember toggle off (the token encoder's key is blank); Enter signs in with the fields and closes.
         manager.FindElement(GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞).媯笤镳斻粍豜掬繸 = false;
         Press("Return");
-        蠀蓺晋禔旟街跕激 sent = Assert.IsType<蠀蓺晋禔旟街跕激>(handler.Payload);
+        StringPair sent = Assert.IsType<StringPair>(handler.Payload);
         Assert.Equal(("ann", "bo"), (sent.First, sent.Second));
         Assert.Equal(0, manager.CountGroupElements(1013u));
-        GameGui.ScreenHandler = null;
+        UiManager.ScreenHandler = null;
     }
 
     [Fact]
     public void UpdateScrollsTheListWindowUnderThePointerByWheelAndDrag()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         System.Collections.Generic.List<string> rows = new System.Collections.Generic.List<string>();
         for (int i = 0; i < 10; i++) rows.Add("row" + i);
         // A list window of ten 18-pixel rows in a 40-pixel view, on the window element its control is added with,
         // reporting to the screen's handler.
-        GameGui.ScreenHandler = new Handler();
-        嘡趟辋钩紐臫蔓蓙 window = manager.烱鶕麣匔捕醲宀蚛(Id(4951), 0, 0, 100, 40, rows, 0, 0uL, 0u);
-        GameGui.ScreenHandler = null;
+        UiManager.ScreenHandler = new Handler();
+        UiControl window = manager.烱鶕麣匔捕醲宀蚛(Id(4951), 0, 0, 100, 40, rows, 0, 0uL, 0u);
+        UiManager.ScreenHandler = null;
         ScrollView list = Assert.IsAssignableFrom<ScrollView>(window.inputHandler);
         Assert.Same(window, list.殟虖进迲螸朥聚棑);
         // At scale 2 the UI point (50, 20) is the pixel (100, 680).
@@ -426,10 +426,10 @@ public class UiManagerTests
     [Fact]
     public void ToastWhoseAtlasHasNoCloseIconShowsWithoutItAndTimesOut()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         // The app's atlas holds no sprite of the close icon's (blank) name.
         Start.GameApp.Build(new string[0]);
-        manager.ShowToast("one", GameDefinitions.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊, 10, 20, 200, GameGui.鏵鉣哢鸮椝虽皷殄, 0.5f, 1054u);
+        manager.ShowToast("one", GameDefinitions.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊, 10, 20, 200, UiManager.鏵鉣哢鸮椝虽皷殄, 0.5f, 1054u);
         EngineHost.Frame();
         Assert.Equal(1, manager.CountGroupElements(1054u));
         EngineHost.Frames(30);
@@ -450,7 +450,7 @@ public class UiManagerTests
         // Music plays from its bundle (a blank address and a blank track name) only while the music is on; the
         // viewer camera of the whole scene holds its source.
         AppTests.AppSceneTests.StartGame(1);
-        GameGui manager = GameGui.Singleton;
+        UiManager manager = UiManager.Singleton;
         AssetBundle bundle = new AssetBundle("", new string[0]);
         bundle.Hold("", new AudioClip { name = "track" });
         Resources.Hold("", bundle);

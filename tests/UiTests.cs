@@ -9,7 +9,7 @@ using Xunit;
 [Collection("engine")]
 public class UiTests
 {
-    static GameGui Scene()
+    static UiManager Scene()
     {
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "ui-tests"));
         Start.GameUi.Build();
@@ -19,8 +19,8 @@ public class UiTests
     [Fact]
     public void SceneBuildsTheManagerAsTheSharedInstanceAndRunsFrames()
     {
-        GameGui manager = Scene();
-        Assert.Same(manager, GameGui.Singleton);
+        UiManager manager = Scene();
+        Assert.Same(manager, UiManager.Singleton);
         Assert.NotNull(Object.FindObjectOfType<UiCamera>());
         EngineHost.Frames(3);
     }
@@ -28,7 +28,7 @@ public class UiTests
     [Fact]
     public void FontByFlagsTakesTheEntrySharingMostBitsAndMeasures()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         朁郿梨霢蹕碣鋒鮇 exact = manager.GetFont(36992uL);
         Assert.NotNull(exact);
         // 36992 | 1: no entry has bit 1, so the 36992 entry (four bits) wins over 128 (one bit).
@@ -40,7 +40,7 @@ public class UiTests
     [Fact]
     public void WordWrapBreaksAtTheWidthAndCountsLines()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         朁郿梨霢蹕碣鋒鮇 font = manager.GetFont(0uL);
         int widest = 0;
         int lines;
@@ -58,9 +58,9 @@ public class UiTests
     [Fact]
     public void ElementsAreFoundByIdAndGroupEditedAndDisabled()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         var id = (GameDefinitions.UiElementId)4001;
-        嘡趟辋钩紐臫蔓蓙 box = manager.CreateBox(id, 10, 20, 80, 30, Color.red, 0uL, 7u);
+        UiControl box = manager.CreateBox(id, 10, 20, 80, 30, Color.red, 0uL, 7u);
         manager.CreateBox((GameDefinitions.UiElementId)4002, 0, 0, 5, 5, Color.red, 0uL, 7u);
         Assert.Same(box, manager.FindElement(id));
         Assert.Null(manager.FindElement((GameDefinitions.UiElementId)4003));
@@ -88,7 +88,7 @@ public class UiTests
     /// <summary>Lets a dim a former scene forced or left fade out (the overlay is static).</summary>
     static void ClearDim()
     {
-        GameGui.ModalDim.孛笐焬埨晆愈联隍(false);
+        UiManager.ModalDim.孛笐焬埨晆愈联隍(false);
         EngineHost.Frames(15);
     }
 
@@ -106,7 +106,7 @@ public class UiTests
     [Fact]
     public void ScreenSwitchFadesOutEntersTheScreenFadesInAndGivesInputBack()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         UiCamera camera = Object.FindObjectOfType<UiCamera>();
         ClearDim();
         TestScreen screen = new TestScreen();
@@ -150,7 +150,7 @@ public class UiTests
     [Fact]
     public void DimOverlayFadesInBehindAModalDialogAndOutWhenItCloses()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         ClearDim();
         manager.曙迮篿晈鋝鹋彏詋(77u, true);
         manager.CreateBox((GameDefinitions.UiElementId)4003, 0, 0, 40, 40, Color.white, 0uL, 77u);
@@ -205,7 +205,7 @@ public class UiTests
     [Fact]
     public void RichTextPutsWordsOnLinesAndSplitsAWordWiderThanTheLine()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         int width = 0;
         int height;
         // 8 px a letter, 16 px a line, 40 px wide: "aaa bbb" does not fit, so each word takes a line.
@@ -226,16 +226,16 @@ public class UiTests
     [Fact]
     public void HoverFindsTheButtonUnderThePointerAndOnlyTheOpenDialogsOnes()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         EngineHost.Frame();
-        嘡趟辋钩紐臫蔓蓙 button = manager.馎蕨祶凬惌赮牠馀((GameDefinitions.UiElementId)4001, 100, 100, 80, 20, "ok", Color.white, false);
+        UiControl button = manager.馎蕨祶凬惌赮牠馀((GameDefinitions.UiElementId)4001, 100, 100, 80, 20, "ok", Color.white, false);
         // The pointer is given in pixels from the bottom of the 720-pixel screen, the UI counts from its top at scale 2.
         Input.mousePosition = new Vector3(240f, 500f, 0f);
         EngineHost.Frame();
         Assert.Same(button, manager.忁挊獥艵頒窊廭魾);
         // A dialog opened over it takes the hover for its own answer; the button under it is not hovered.
         manager.曙迮篿晈鋝鹋彏詋(88u, true);
-        嘡趟辋钩紐臫蔓蓙 answer = manager.AddButton((GameDefinitions.UiElementId)4002, 90, 90, 40, 40, "yes", GameGui.崘饃炭絜眞鍍薙鄀, 88u);
+        UiControl answer = manager.AddButton((GameDefinitions.UiElementId)4002, 90, 90, 40, 40, "yes", UiManager.崘饃炭絜眞鍍薙鄀, 88u);
         Input.mousePosition = new Vector3(242f, 500f, 0f);
         EngineHost.Frame();
         Assert.Same(answer, manager.忁挊獥艵頒窊廭魾);

@@ -9,7 +9,7 @@ using Xunit;
 public class WidgetJobTests
 {
     /// <summary>Records what an element tells its listener.</summary>
-    class Listener : EventListener
+    class Listener : ItemActionBase
     {
         public List<播坫匟栚晷雷瘁夵> Events = new List<播坫匟栚晷雷瘁夵>();
         public List<float> Values = new List<float>();
@@ -25,7 +25,7 @@ public class WidgetJobTests
         }
     }
 
-    static GameGui Scene()
+    static UiManager Scene()
     {
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "widget-job-tests"));
         Start.GameUi.Build();
@@ -39,9 +39,9 @@ public class WidgetJobTests
 
     /// <summary>An element carrying the control, added as the manager's CreateWindowControl adds it, less that method's trace
     /// report: the report asks the console, whose type initialiser throws while its command names are blank.</summary>
-    static 嘡趟辋钩紐臫蔓蓙 Add(GameGui manager, int id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 control, ulong flags = 0uL)
+    static UiControl Add(UiManager manager, int id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 control, ulong flags = 0uL)
     {
-        嘡趟辋钩紐臫蔓蓙 element = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, Id(id), x, y, width, height, "", flags, 0u);
+        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, Id(id), x, y, width, height, "", flags, 0u);
         element.inputHandler = control;
         control.殟虖进迲螸朥聚棑 = element;
         return manager.AddElement(element);
@@ -59,9 +59,9 @@ public class WidgetJobTests
     [Fact]
     public void SliderMapsThePointerToAPercentSnapsToFiftyAndReportsPressChangeRelease()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         PercentSlider slider = new PercentSlider();
-        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4501, 100, 50, 220, 20, slider, 34359738368uL);
+        UiControl element = Add(manager, 4501, 100, 50, 220, 20, slider, 34359738368uL);
         element.knobWidth = 20;
         Listener listener = new Listener();
         element.鬬歆翡鋒蕒崓莮廀 = listener;
@@ -84,14 +84,14 @@ public class WidgetJobTests
     [Fact]
     public void ColourPickerTakesThePalettePixelUnderThePointerAndSkipsTransparentOnes()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         軸渭诟原塤嚙闈脣 palette = new 軸渭诟原塤嚙闈脣();
         Texture2D texture = new Texture2D(512, 512);
         // The picker reads row 511 - y: pointer (30, 40) in a 320 px high picker is pixel (30, 471).
         texture.SetPixel(30, 471, new Color(1f, 0.5f, 0.25f, 0.5f));
         palette.火蒡謉激猣騍肏茭 = new Texture2D[] { texture };
         manager.入撫墓灾帆陃垦餻 = palette;
-        嘡趟辋钩紐臫蔓蓙 target = manager.CreateBox(Id(4602), 0, 0, 10, 10, Color.black, 0uL, 0u);
+        UiControl target = manager.CreateBox(Id(4602), 0, 0, 10, 10, Color.black, 0uL, 0u);
         NameColorPicker picker = new NameColorPicker { target = target };
         Add(manager, 4601, 0, 0, 337, 320, picker);
         Point(30f, 40f);
@@ -125,12 +125,12 @@ public class WidgetJobTests
     [Fact]
     public void ListSelectsTheRowUnderAClickCentresASelectionAndReportsADoubleClick()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         // The short-press distance is a definition nothing in the first commit sets; a scene sets it as the
         // definitions' loader would.
         GameDefinitions.鎦籠鰌砆釐栒崂豃 = 10f;
         Rows list = new Rows { ItemCount = 30 };
-        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4701, 0, 0, 100, 106, list);
+        UiControl element = Add(manager, 4701, 0, 0, 100, 106, list);
         Listener listener = new Listener();
         element.鬬歆翡鋒蕒崓莮廀 = listener;
         // The view starts 3 px in: y 50 is in row 2 (43 to 63). Half a second on, a release is not a second click.
@@ -164,15 +164,15 @@ public class WidgetJobTests
     [Fact]
     public void SkinsDrawTheirElementNormalHoveredAndPressed()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         CameraQuads();
         // The hovered and pressed backgrounds of the two gradient skins get one and two more colour stops: two and four
         // more triangles show which background is drawn. The last fill with the UI camera's material is the cloth
         // row's text and the state style's outline.
-        NormalButtonSkin highlight = new NormalButtonSkin();
+        HighlightItemRenderer highlight = new HighlightItemRenderer();
         ShadowButtonSkin shadow = new ShadowButtonSkin();
-        镳譁扙凖樧槮魬麤[] shadowBackgrounds = (镳譁扙凖樧槮魬麤[])typeof(ShadowButtonSkin).GetField("backgrounds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(shadow);
-        foreach (镳譁扙凖樧槮魬麤[] backgrounds in new[] { highlight.StateColors, shadowBackgrounds })
+        Theme[] shadowBackgrounds = (Theme[])typeof(ShadowButtonSkin).GetField("backgrounds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(shadow);
+        foreach (Theme[] backgrounds in new[] { highlight.StateColors, shadowBackgrounds })
         {
             backgrounds[1].InsertColorAt(50f);
             backgrounds[2].InsertColorAt(30f);
@@ -202,13 +202,13 @@ public class WidgetJobTests
         Object.FindObjectOfType<UiCamera>().enabled = false;
         for (int i = 0; i < skins.Length; i++)
         {
-            嘡趟辋钩紐臫蔓蓙 element = manager.CreateBox(Id(4801 + i), 10, 10 + 30 * i, 80, 20, Color.red, 0uL, 0u);
+            UiControl element = manager.CreateBox(Id(4801 + i), 10, 10 + 30 * i, 80, 20, Color.red, 0uL, 0u);
             element.SetText(i == 1 ? "top|bottom" : "label");
             for (int state = 0; state < 3; state++)
             {
                 StringWriter log = new StringWriter();
                 EngineHost.Out = log;
-                skins[i].硯屜暱阏掕婝疎寯((GameGui.ControlVisualState)state, element);
+                skins[i].硯屜暱阏掕婝疎寯((UiManager.ControlVisualState)state, element);
                 Color last = UiCamera.旕隅桋吇奫婼玹鑧.color;
                 EngineHost.Frame();
                 EngineHost.Out = System.Console.Out;
@@ -225,18 +225,18 @@ public class WidgetJobTests
     [Fact]
     public void ReleaseFocusesTheElementWhileItIsEnabledAndRefusesDrag()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         PlayerAction action = new PlayerAction();
-        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 4901, 0, 0, 50, 20, action);
+        UiControl element = Add(manager, 4901, 0, 0, 50, 20, action);
         Assert.False(action.臾塮惾欯瀚厗嵨潶());
         Assert.True(action.遦筽旃滺梳鰵魂薌());
         action.挳椒槠莟溷紲嗓蝇();
-        List<嘡趟辋钩紐臫蔓蓙> focusable = manager.娣岸卉堷鵾瓎迟澹(out int focused);
+        List<UiControl> focusable = manager.娣岸卉堷鵾瓎迟澹(out int focused);
         Assert.Same(element, focusable[focused]);
     }
 
     /// <summary>Records what the owner of a dragged item is told.</summary>
-    class Owner : EventListener
+    class Owner : ItemActionBase
     {
         public List<捼绮带彊迻颤峸肐> Told = new List<捼绮带彊迻颤峸肐>();
 
@@ -249,9 +249,9 @@ public class WidgetJobTests
     [Fact]
     public void DraggedItemTellsItsOwnerOfThePickAndHandsItToTheDropHandler()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         FlaggedOwnershipItem item = new FlaggedOwnershipItem();
-        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5001, 0, 0, 40, 40, item, 0x10000000uL | 0x200000uL);
+        UiControl element = Add(manager, 5001, 0, 0, 40, 40, item, 0x10000000uL | 0x200000uL);
         Owner owner = new Owner();
         element.鬬歆翡鋒蕒崓莮廀 = owner;
         Assert.False(item.臾塮惾欯瀚厗嵨潶());
@@ -262,7 +262,7 @@ public class WidgetJobTests
     [Fact]
     public void ScrollViewScrollsByWheelAndDragAndSpringsBackAtTheEdge()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         Rows list = new Rows { ItemCount = 30 };
         Add(manager, 5101, 0, 0, 100, 106, list);
         // One wheel step down sets a speed of 50 and moves half of it at once.
@@ -288,12 +288,12 @@ public class WidgetJobTests
     [Fact]
     public void TabStripPicksTheTabUnderAClick()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         GameDefinitions.鎦籠鰌砆釐栒崂豃 = 10f;
         軸渭诟原塤嚙闈脣 picture = new 軸渭诟原塤嚙闈脣();
         picture.浍闇蚷鮶巅棿筷鏺(0f, 0f, 40f, 20f, "tab", 1f);
         ScrollingTabBar bar = new ScrollingTabBar();
-        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5201, 0, 0, 100, 30, bar);
+        UiControl element = Add(manager, 5201, 0, 0, 100, 30, bar);
         List<int> picked = new List<int>();
         element.鬬歆翡鋒蕒崓莮廀 = new TabListener { Picked = picked };
         bar.SetTabs(new[] { new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture }, new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture } });
@@ -305,7 +305,7 @@ public class WidgetJobTests
         Assert.Equal(new[] { 1 }, picked);
     }
 
-    class TabListener : EventListener
+    class TabListener : ItemActionBase
     {
         public List<int> Picked;
 
@@ -319,7 +319,7 @@ public class WidgetJobTests
     [Fact]
     public void GlyphRowSelectsTheGlyphUnderAClick()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         CameraQuads();
         GameDefinitions.鎦籠鰌砆釐栒崂豃 = 10f;
         軸渭诟原塤嚙闈脣 glyphs = new 軸渭诟原塤嚙闈脣();
@@ -341,7 +341,7 @@ public class WidgetJobTests
     [Fact]
     public void TitleListSizesItsIconColumnAndShowsTheTooltipOfTheNameUnderThePointer()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         CameraQuads();
         簖袪偠粿遖壞哥県 app = new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
         app.TitleIcons = new 軸渭诟原塤嚙闈脣();
@@ -365,10 +365,10 @@ public class WidgetJobTests
     [Fact]
     public void RichTextViewLaysOutItsMarkupAndTakesItsHeight()
     {
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         CameraQuads();
         RichTextView view = new RichTextView();
-        嘡趟辋钩紐臫蔓蓙 element = Add(manager, 5501, 10, 20, 200, 0, view);
+        UiControl element = Add(manager, 5501, 10, 20, 200, 0, view);
         // Tag names are hidden strings (blank), so only plain words and line breaks lay out as such; the link tag
         // cannot be told from the others.
         view.SetMarkup("aaa\nbbb", null);
@@ -403,7 +403,7 @@ public class WidgetJobTests
     public void OptionListDrawsACheckMarkOnMarkedRows()
     {
         StringWriter output = new StringWriter();
-        GameGui manager = Scene();
+        UiManager manager = Scene();
         EngineHost.Out = output;
         try
         {
@@ -438,7 +438,7 @@ public class WidgetJobTests
     public void TabButtonOpensItsContainerShowsItsStoreItemOrSaysItIsUnavailableAndDrawsItsIcon()
     {
         簖袪偠粿遖壞哥県 app = AppTests.AppSceneTests.StartGame(1);
-        GameGui manager = GameGui.Singleton;
+        UiManager manager = UiManager.Singleton;
         // The bag: the main tab, a container the player owns and an item of the store.
         app.Bag.Tabs.Add(new RegisteredTab { IconName = "box", ContainerId = 5, OwnedIndex = 0, Kind = 2 });
         app.Bag.Tabs.Add(new RegisteredTab { ShopItemId = 9 });

@@ -1,4 +1,4 @@
-public partial class GameGui : UnityEngine.MonoBehaviour {
+public partial class UiManager : UnityEngine.MonoBehaviour {
 
     public void 隁囩搈鷠枓経唾癀(string text)
     {
@@ -37,7 +37,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
     public void 潨汚釠潼焁髊觬铗(GameDefinitions.UiElementId layer, 
         string key) 
     {
-        嘡趟辋钩紐臫蔓蓙 element = FindElement(layer);
+        UiControl element = FindElement(layer);
         if (element == null)
             return;
         if (element.岒芅蠰幇釄熙珍晫 == null)
@@ -71,7 +71,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         // id that the close path can match.
         waitBoxGroup = 竢戧鶦萗藪浿咟眩++;
         曙迮篿晈鋝鹋彏詋(waitBoxGroup, leadToTrouble);
-        AddElement(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, currentGroup));
+        AddElement(new UiControl(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, currentGroup));
         if (簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺 != null )
         {
             if (陁苾鶟薍岲瀳媅锵 < 0)
@@ -110,7 +110,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         foreach (var line in lines) {
             // Each line element gets the full text height, but its top advances by one line height
             // per line, stacking lines from the box top.
-            AddElement(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
+            AddElement(new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
                 line, 0, currentGroup));
             top += lineHeight;
         }
@@ -179,12 +179,12 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         }
         GameLog.RecordCode(2374);
     }
-    public 嘡趟辋钩紐臫蔓蓙 陳繖闄瓬歞笚濡織(
+    public UiControl 陳繖闄瓬歞笚濡織(
         GameDefinitions.UiElementId layer, 
         int x, int y, int width, int height, UnityEngine.Texture2D texture, UnityEngine.Rect uvRect,
         ulong id = 0, uint groupId = 0
         ) {
-        嘡趟辋钩紐臫蔓蓙 image = new 嘡趟辋钩紐臫蔓蓙(
+        UiControl image = new UiControl(
             逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, layer, x, y,
             width, height, "", id, groupId
         );
@@ -195,12 +195,12 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         return image;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId layer, 
+    public UiControl 馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId layer, 
             int x, int y, int width, int height,
             string text, UnityEngine.Color color, bool wrap,
         ulong id = 0, uint groupId = 0
             ) {
-        嘡趟辋钩紐臫蔓蓙 label = Singleton.AddElement(new 嘡趟辋钩紐臫蔓蓙(
+        UiControl label = Singleton.AddElement(new UiControl(
             逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 
             layer, x, y, width, height,
             text, id, groupId
@@ -218,14 +218,14 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
             return false;
 
         弞枣瀰澂腭鲙倜啪 = true;
-        var request = new GameGui.滕訒阽溅璲踻胘纑(name, path, flag, groupId);
+        var request = new UiManager.滕訒阽溅璲踻胘纑(name, path, flag, groupId);
         簖袪偠粿遖壞哥県.AppInstance.殘沝礨沀镈壏緊嚶(擩劼掤殟洜螔襆蜹, 鎡帛紇悌妫累勻銮.勻幞蘹闳猯憋舍栋(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(甂鐌驈嶦噶赊鬍婺), request, new 妛獾桀裠箽鸓鵡蜡.驖叼呮裍楧注璉嚅(蜩芗矛笧谭歠爔贞), true);
         return true;
     }
 
     public void 僘腦鷏栃鍁爛旜篹(GameDefinitions.UiElementId layer, float x, float y, float width, float height)
     {
-        嘡趟辋钩紐臫蔓蓙 element = FindElement(layer);
+        UiControl element = FindElement(layer);
         if (element == null)
             return;
         element.controlRect.Set(x, y, width, height);
@@ -269,24 +269,24 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         return 弞枣瀰澂腭鲙倜啪;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 燍岒厭琮頧賱祪鋖(UnityEngine.Color backColor, UnityEngine.Color borderColor,
+    public UiControl 燍岒厭琮頧賱祪鋖(UnityEngine.Color backColor, UnityEngine.Color borderColor,
         int borderSize, int padding, 
         GameDefinitions.UiElementId layer, int x, 
         int y, int width, int height,
-        string text, UnityEngine.Color textColor, 湝隼角餋喴寭限稿 alignment,
+        string text, UnityEngine.Color textColor, Modal alignment,
             ulong id = 0, uint groupId = 0
             )
     {
-        嘡趟辋钩紐臫蔓蓙 background = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, width, height, backColor, 0, groupId);
+        UiControl background = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, width, height, backColor, 0, groupId);
         // add text
-        嘡趟辋钩紐臫蔓蓙 label = 槵夡撀龏彋唴麓样(layer, x + padding,
+        UiControl label = 槵夡撀龏彋唴麓样(layer, x + padding,
             y, width - 2*padding, height,
             text, textColor, alignment, id, groupId);
         // The two border strips sit just above and just below the background rectangle, each
         // borderSize tall, and cover only top and bottom.
-        嘡趟辋钩紐臫蔓蓙 topBorder = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y - borderSize, width,
+        UiControl topBorder = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y - borderSize, width,
             borderSize, borderColor, 0, groupId);
-        嘡趟辋钩紐臫蔓蓙 bottomBorder = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y + height, width,
+        UiControl bottomBorder = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y + height, width,
             borderSize, borderColor, 0, groupId);
         // set sorting layers
         background.linkedControlId = topBorder.linkedControlId = bottomBorder.linkedControlId = layer;
@@ -295,14 +295,14 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
 
     public bool 鄹谤鶿笎牄荚炄哑(GameDefinitions.UiElementId layer, bool enabled)
     {
-        嘡趟辋钩紐臫蔓蓙 header = FindElement(layer);
+        UiControl header = FindElement(layer);
         if (header == null)
             return false;
         header.SetControlEnabled(enabled);
         return true;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId layer, 
+    public UiControl 烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId layer, 
         int x,
         int y, int width, int height,
         System.Collections.Generic.List<string> items, int selectedIndex, ulong id, uint groupId
@@ -390,7 +390,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         return true;
     }
 
-    public void 塏荔鏦茷婫統紛边(ref 簛鍏鰿阎挱绛奪嗛 animation, string motionName, ulong ownerId, int argument = 0)
+    public void 塏荔鏦茷婫統紛边(ref UiLayoutItem animation, string motionName, ulong ownerId, int argument = 0)
     {
         // The animation restarts only when missing, owned by someone else, or when a different
         // motion or argument is requested. Repeating the same request keeps the current playback

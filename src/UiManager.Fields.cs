@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
     public bool IsMusicPlaying()
     {
@@ -13,7 +13,7 @@ public partial class GameGui : MonoBehaviour
     /// Returns true only if the element was already tracked. The result is still false on the call
     /// that adds it.
     /// </summary>
-    public bool 昄簹罴揠蔳徽肰蘖(嘡趟辋钩紐臫蔓蓙 element, bool addIfMissing)
+    public bool 昄簹罴揠蔳徽肰蘖(UiControl element, bool addIfMissing)
     {
         if (this.uiElements.Contains(element))
         {
@@ -28,12 +28,12 @@ public partial class GameGui : MonoBehaviour
 
     public bool 潕荬掦幹跉鼱撶碴(GameDefinitions.UiElementId elementId)
     {
-        嘡趟辋钩紐臫蔓蓙 element = this.FindElement(elementId);
+        UiControl element = this.FindElement(elementId);
         // True only when the element exists and bit 艤撝杷蝒糶聺迾锆 is clear in its flags.
         return !(element == null) && (element.沍醰偻忓蟻垳無枋 & 艤撝杷蝒糶聺迾锆) == 0UL;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 詔殨阶駞緕饭榬禕(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
+    public UiControl 詔殨阶駞緕饭榬禕(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
     {
         圊恴幹脓粿吙啅樃 content = new 圊恴幹脓粿吙啅樃(lines, entries, flags);
         return this.CreateWindowControl(elementId, x, y, width, height, content, flags, style);
@@ -42,7 +42,7 @@ public partial class GameGui : MonoBehaviour
     public void 鵝娍騖褣湞枀鶸设()
     {
         int i;
-        List<嘡趟辋钩紐臫蔓蓙> focusable = this.娣岸卉堷鵾瓎迟澹(out i);
+        List<UiControl> focusable = this.娣岸卉堷鵾瓎迟澹(out i);
         // Steps back one element, wrapping from the first to the last, e.g. index 0 in 5 elements
         // gives 4. An empty focusable throws at focusable[-1].
         i--;
@@ -70,7 +70,7 @@ public partial class GameGui : MonoBehaviour
         {
             this.馧嶰晛魠轌筒鎻挰 = Util.ParseIntOrZero(textAsset.text);
         }
-        TextAsset localizedAsset = Resources.Load<TextAsset>(HttpRequestQueue.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
+        TextAsset localizedAsset = Resources.Load<TextAsset>(HttpUtil.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
         // With no localized layout text, the fallback call runs and 瀖穐鮹诬摼套豓化 is skipped.
         if (localizedAsset == null)
         {
@@ -80,7 +80,7 @@ public partial class GameGui : MonoBehaviour
         this.瀖穐鮹诬摼套豓化(localizedAsset);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 朥柖悞斺陃皋肾秪(int index)
+    public UiControl 朥柖悞斺陃皋肾秪(int index)
     {
         // The index is an offset from the base id 靰槈剅罴邙舮钫膖, e.g. 2 looks up base + 2.
         return this.FindElement(this.靰槈剅罴邙舮钫膖 + index);
@@ -113,7 +113,7 @@ public partial class GameGui : MonoBehaviour
         int top = 0;
         if (caption != "" && caption != null)
         {
-            嘡趟辋钩紐臫蔓蓙 captionElement = this.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, top, -1, -1, caption, this.dialogLayout.dialogTextColor, 0UL, this.currentGroup);
+            UiControl captionElement = this.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, top, -1, -1, caption, this.dialogLayout.dialogTextColor, 0UL, this.currentGroup);
             // The caption takes the top 20 px. The list moves down and shrinks by 20 after the 220
             // bound, so it can end up 200 high.
             top += 20;
@@ -121,7 +121,7 @@ public partial class GameGui : MonoBehaviour
             Util.烈稸傕釫鼐囧屲藚(ref width, (int)captionElement.controlRect.width);
         }
         // The list is built 4 px larger than the measured text in each direction.
-        嘡趟辋钩紐臫蔓蓙 listElement = this.烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.currentGroup);
+        UiControl listElement = this.烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.currentGroup);
         // The list element's inputHandler must be a 鋐掴泥桪嶗原珻蒳, or the cast throws InvalidCastException.
         this.镫杦詇腼酅铝哈屋 = (鋐掴泥桪嶗原珻蒳)listElement.inputHandler;
         this.dialogLayout.ShowDialog(null, focusX, focusY);
@@ -197,15 +197,15 @@ public partial class GameGui : MonoBehaviour
     {
         // Matches are gathered before RemoveElement is called, so that call may change uiElements without
         // breaking the enumeration.
-        List<嘡趟辋钩紐臫蔓蓙> matches = new List<嘡趟辋钩紐臫蔓蓙>();
-        foreach (嘡趟辋钩紐臫蔓蓙 element in this.uiElements)
+        List<UiControl> matches = new List<UiControl>();
+        foreach (UiControl element in this.uiElements)
         {
             if (element.鴎嘢衿钟袏輿爔磎 == groupId)
             {
                 matches.Add(element);
             }
         }
-        foreach (嘡趟辋钩紐臫蔓蓙 match in matches)
+        foreach (UiControl match in matches)
         {
             this.RemoveElement(match);
         }
@@ -244,13 +244,13 @@ public partial class GameGui : MonoBehaviour
 
     public Material 滗甡币憰蔊闹精徇;
 
-    public NormalButtonSkin 嵾翈娪鲉栮銪滅稘 = NormalButtonSkin.SharedSkin;
+    public HighlightItemRenderer 嵾翈娪鲉栮銪滅稘 = HighlightItemRenderer.SharedSkin;
 
     public Color 羮殩巄邍啶瘃舒瓥 = new Color32(126, 172, 220, byte.MaxValue);
 
-    public 镳譁扙凖樧槮魬麤 愷撏閝蘣烄誵豥篴;
+    public Theme 愷撏閝蘣烄誵豥篴;
 
-    public 镳譁扙凖樧槮魬麤 僖榊飝慀鶅森挘摺;
+    public Theme 僖榊飝慀鶅森挘摺;
 
     private const int DefaultDialogWidth = 400;
 
@@ -258,13 +258,13 @@ public partial class GameGui : MonoBehaviour
 
     private int 裊硆蝧囡湶摴桰恣 = 220;
 
-    public 嘡趟辋钩紐臫蔓蓙 忁挊獥艵頒窊廭魾;
+    public UiControl 忁挊獥艵頒窊廭魾;
 
-    public 嘡趟辋钩紐臫蔓蓙 pressedElement;
+    public UiControl pressedElement;
 
-    public 嘡趟辋钩紐臫蔓蓙 dragElement;
+    public UiControl dragElement;
 
-    public 嘡趟辋钩紐臫蔓蓙 focusElement;
+    public UiControl focusElement;
 
     /// <summary>
     /// Color * float scales alpha as well: the grey becomes about 0.48 per channel with alpha about
@@ -282,31 +282,31 @@ public partial class GameGui : MonoBehaviour
 
     private GameObject 齈紛譭寺寺冐踯椹;
 
-    public static GameGui Singleton;
+    public static UiManager Singleton;
 
-    public static EventListener ScreenHandler;
+    public static ItemActionBase ScreenHandler;
 
     public 邗鳠碭祭泩睞埌塒 嚆读斘婜椝闖螜敺 = new 邗鳠碭祭泩睞埌塒(107, int.MinValue, false, false);
 
-    private 嘡趟辋钩紐臫蔓蓙 瀡泎餶檦勆惢登犴;
+    private UiControl 瀡泎餶檦勆惢登犴;
 
-    private 嘡趟辋钩紐臫蔓蓙 劗杍鼇服寈宧瘎鈖;
+    private UiControl 劗杍鼇服寈宧瘎鈖;
 
-    private 嘡趟辋钩紐臫蔓蓙 靊癆疧坖塉蓵髗邠;
+    private UiControl 靊癆疧坖塉蓵髗邠;
 
-    private 嘡趟辋钩紐臫蔓蓙 泦粳艬衕橚撨矋朢;
+    private UiControl 泦粳艬衕橚撨矋朢;
 
-    private 嘡趟辋钩紐臫蔓蓙 騡齦烗徎鰍攵鸭骺;
+    private UiControl 騡齦烗徎鰍攵鸭骺;
 
-    private 嘡趟辋钩紐臫蔓蓙 橍鰅欭攴厪孇鷔誀;
+    private UiControl 橍鰅欭攴厪孇鷔誀;
 
-    private 嘡趟辋钩紐臫蔓蓙 呶讙豙樨厲栘艹湺;
+    private UiControl 呶讙豙樨厲栘艹湺;
 
-    private 嘡趟辋钩紐臫蔓蓙 甏覕囬就郬匓馛鶬;
+    private UiControl 甏覕囬就郬匓馛鶬;
 
-    private 嘡趟辋钩紐臫蔓蓙 曶颿鳝郇螗臤苴掯;
+    private UiControl 曶颿鳝郇螗臤苴掯;
 
-    private 嘡趟辋钩紐臫蔓蓙 甉阊嬀蹡摐跈籇勱;
+    private UiControl 甉阊嬀蹡摐跈籇勱;
 
     public 檗冽鼥獶塢鵷麣忾 袟頺財狏铋鋩鍡苙;
 
@@ -330,7 +330,7 @@ public partial class GameGui : MonoBehaviour
 
     public bool 憡锆穵聣宅獜卽姢 = true;
 
-    public 簛鍏鰿阎挱绛奪嗛 聬棙絣稧河琐帠嬪;
+    public UiLayoutItem 聬棙絣稧河琐帠嬪;
 
     public 鋐掴泥桪嶗原珻蒳 镫杦詇腼酅铝哈屋;
 

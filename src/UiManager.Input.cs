@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class GameGui : UnityEngine.MonoBehaviour
+public partial class UiManager : UnityEngine.MonoBehaviour
 {
     private void Update()
     {
@@ -125,7 +125,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour
                     // when 忁挊獥艵頒窊廭魾 is set.
                     for (int j = 0; j < this.pressCandidates.Count; j++)
                     {
-                        嘡趟辋钩紐臫蔓蓙 element = this.pressCandidates[j].剑颦渻皒鯤詇玻妮;
+                        UiControl element = this.pressCandidates[j].剑颦渻皒鯤詇玻妮;
                         if (element.IsClickable())
                         {
                             this.pressedElement = element;
@@ -301,7 +301,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour
             {
                 for (int k = this.uiElements.Count - 1; k >= 0; k--)
                 {
-                    嘡趟辋钩紐臫蔓蓙 scrollTarget = this.uiElements[k];
+                    UiControl scrollTarget = this.uiElements[k];
                     if (scrollTarget.IsVisible() && scrollTarget.IsInteractive() && (this.currentGroup == 0u || scrollTarget.鴎嘢衿钟袏輿爔磎 == this.currentGroup) && scrollTarget.inputHandler != null)
                     {
                         scrollTarget.inputHandler.漖濹驛委杯邿児聬(scroll * 2f);
@@ -331,8 +331,8 @@ public partial class GameGui : UnityEngine.MonoBehaviour
             bool escapePressed = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.Escape);
             if ((enterPressed || escapePressed) && !DeveloperConsole.IsConsoleVisible() && !UiCamera.IsChangingScreen() && FindGroupElement(1050u) == null)
             {
-                List<嘡趟辋钩紐臫蔓蓙> candidates = new System.Collections.Generic.List<嘡趟辋钩紐臫蔓蓙>();
-                foreach (嘡趟辋钩紐臫蔓蓙 candidate in this.uiElements)
+                List<UiControl> candidates = new System.Collections.Generic.List<UiControl>();
+                foreach (UiControl candidate in this.uiElements)
                 {
                     // Unlike scroll, the group must equal currentGroup exactly, so zero matches only
                     // group zero.
@@ -356,7 +356,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour
                 }
                 if (candidates.Count > 0)
                 {
-                    嘡趟辋钩紐臫蔓蓙 chosen = candidates[0];
+                    UiControl chosen = candidates[0];
                     // A lone candidate is used whichever key was pressed. With several, the last
                     // one carrying the bit for that key wins. If none carries it, ScreenHandler gets
                     // event 91 or 92 instead.
@@ -528,10 +528,10 @@ public partial class GameGui : UnityEngine.MonoBehaviour
     /// This returns the elements of one group in list order, or null rather than an empty array
     /// when none match.
     /// </summary>
-    public 嘡趟辋钩紐臫蔓蓙[] 涫堖劖貒籱陂員猨(uint groupId)
+    public UiControl[] 涫堖劖貒籱陂員猨(uint groupId)
     {
-        System.Collections.Generic.List<嘡趟辋钩紐臫蔓蓙> matches = new System.Collections.Generic.List<嘡趟辋钩紐臫蔓蓙>();
-        foreach (嘡趟辋钩紐臫蔓蓙 element in this.uiElements)
+        System.Collections.Generic.List<UiControl> matches = new System.Collections.Generic.List<UiControl>();
+        foreach (UiControl element in this.uiElements)
         {
             if (element.鴎嘢衿钟袏輿爔磎 == groupId)
             {
@@ -549,7 +549,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour
     /// </summary>
     public void 锌砟玧堁关菷徟钟()
     {
-        foreach (嘡趟辋钩紐臫蔓蓙 element in this.uiElements)
+        foreach (UiControl element in this.uiElements)
         {
             if (element.lockCount > 0)
             {

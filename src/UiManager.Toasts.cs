@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using ICSharpCode.SharpZipLib.Zip;
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
     #region VariableS
     private string 绋櫮聤鄻鴪賞瀹脼 = 祹箶續怴尫蚊鯓詎.谗嶚麓擕堺孻魬就();
@@ -16,7 +16,7 @@ public partial class GameGui : MonoBehaviour
     private string[] 襯妾喂枑嫀誎躊诌 = {
         澿菲卻晠噭泮缝炘.拡湅孿饱嫉觠筞覥(),
         鲂紁枣刊忨岀捁冷.樫瀣虣啻蒍锖费拸(),
-        EventListener.墽篐溴蜭鈤僡蕱奬()
+        ItemActionBase.墽篐溴蜭鈤僡蕱奬()
     };
     public uint 烍缷甔棖偋蝁紳辈 = 0xffffffff;
     public bool 蒠鑔幂譤筡攕埊夘 = true;
@@ -63,11 +63,11 @@ public partial class GameGui : MonoBehaviour
     private Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇> 唙阕珣撨貐澧嫛腛 = new Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇>();
     public bool 唲衃岵煁猬詤篬滴 = true;
     private Dictionary<Color32, Texture2D> 讘鉔嚡惴鷁誺鱱搊 = new Dictionary<Color32, Texture2D>();
-    private Dictionary<string, 簛鍏鰿阎挱绛奪嗛> 垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, 簛鍏鰿阎挱绛奪嗛>();
+    private Dictionary<string, UiLayoutItem> 垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, UiLayoutItem>();
     private List<HitCandidate> pressCandidates = new List<HitCandidate>();
     private Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇> 瞹肢哱漥鰯潰輾狑 = new Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇>();
     public MessageBoxLayout dialogLayout = new MessageBoxLayout();
-    public List<嘡趟辋钩紐臫蔓蓙> uiElements = new List<嘡趟辋钩紐臫蔓蓙>();
+    public List<UiControl> uiElements = new List<UiControl>();
     private Dictionary<string, AudioClip> 菊坪秿隐絆窋谞讜 = new Dictionary<string, AudioClip>();
     private List<string> wrappedLines = new List<string>();
     public GameDefinitions.哯靳椐她爖曹粂陟[] 朿瞥敛許瑾鱽怊麨 = new GameDefinitions.哯靳椐她爖曹粂陟[3];
@@ -128,7 +128,7 @@ public partial class GameGui : MonoBehaviour
         toastQueue.Add(new Toast(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
     }
     #endregion
-    public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
+    public UiControl AddSprite(GameDefinitions.UiElementId layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
     {
         // Returns null for a missing atlas or an unknown sprite name. A width or height of zero or
         // less takes the sprite's own size.
@@ -144,10 +144,10 @@ public partial class GameGui : MonoBehaviour
     {
         樻蟀弥橒饲夼越璞(rect.x, rect.y, rect.width, rect.height, thickness, color);
     }
-    public 嘡趟辋钩紐臫蔓蓙 矼阯旪偗罫駘霪鱕(GameDefinitions.UiElementId layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
+    public UiControl 矼阯旪偗罫駘霪鱕(GameDefinitions.UiElementId layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
     {
         // Text elements always get 馍欸咟嬟座嵕稠鮠 on top of the caller's flags and start white.
-        var item = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
+        var item = new UiControl(逽邖龀剾赘儒劁騂.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
         item.SetNormalColor(Color.white);
         AddElement(item);
         return item;
@@ -218,9 +218,9 @@ public partial class GameGui : MonoBehaviour
     /// The cache is keyed by the lowercased name. An entry is reused only when both soundId and
     /// variant match; otherwise it is evicted and reloaded.
     /// </summary>
-    public 簛鍏鰿阎挱绛奪嗛 鷀墊镍膑莀蟰訪鱗(string name, ulong soundId, int variant = 0, uint tag = 0)
+    public UiLayoutItem 鷀墊镍膑莀蟰訪鱗(string name, ulong soundId, int variant = 0, uint tag = 0)
     {
-        簛鍏鰿阎挱绛奪嗛 result = null;
+        UiLayoutItem result = null;
         name = name.ToLower();
         if (垢嶀壚嵾诉嚺茕椆.TryGetValue(name, out result))
         {
@@ -297,7 +297,7 @@ public partial class GameGui : MonoBehaviour
         if(clip != null)
             齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
     }
-    public 嘡趟辋钩紐臫蔓蓙 FindGroupElement(uint id)
+    public UiControl FindGroupElement(uint id)
     {
         foreach (var p in uiElements)
             if (p.鴎嘢衿钟袏輿爔磎 == id)
@@ -324,7 +324,7 @@ public partial class GameGui : MonoBehaviour
 
         齈紛譭寺寺冐踯椹.GetComponentInParent<AudioSource>().PlayOneShot(clip);
     }
-    public void SetFocus(嘡趟辋钩紐臫蔓蓙 item, bool notify = false)
+    public void SetFocus(UiControl item, bool notify = false)
     {
         // Reassigning the same item returns early only when 璉甸倍傅苸竮欩詄() holds. notify fires only
         // for a non-null item.
@@ -414,7 +414,7 @@ public partial class GameGui : MonoBehaviour
     }
     public void MarkDialogButtons(int firstOffset, int secondOffset)
     {
-        嘡趟辋钩紐臫蔓蓙 element;
+        UiControl element;
         // Offsets are relative to the layer stored by 隍昮幀敾轍东澵鬑, and negative offsets skip the
         // lookup. Bits are only ORed in, never cleared.
         if (firstOffset >= 0)
@@ -441,13 +441,13 @@ public partial class GameGui : MonoBehaviour
     }
     public void RemoveElement(GameDefinitions.UiElementId layer)
     {
-        嘡趟辋钩紐臫蔓蓙 target = Singleton.FindElement(layer);
+        UiControl target = Singleton.FindElement(layer);
         if (target == null) return;
         RemoveElement(target);
     }
     public void 潨汚釠潼焁髊觬铗(GameDefinitions.UiElementId layer, int value)
     {
-        嘡趟辋钩紐臫蔓蓙 target = FindElement(layer);
+        UiControl target = FindElement(layer);
         if (target == null) return;
         target.atlasSpriteIndex = value;
     }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
     public 茑旻瑭庛眐邌藋探[] 盈幔舥鑫簢艦昻讧(
         ulong flags,
@@ -9,7 +9,7 @@ public partial class GameGui : MonoBehaviour
         int maxWidth,
         ref int width,
         out int height,
-        湝隼角餋喴寭限稿 font = null,
+        Modal font = null,
         bool singlePass = false)
     {
         height = 0;
@@ -95,7 +95,7 @@ public partial class GameGui : MonoBehaviour
                             {
                                 tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.訃啿苊终毛釪頗桾));
                             }
-                            else if (name == 邍賱硥鉪肊铌砥穨.臅夲腿苇撰硲绬闁())
+                            else if (name == Bullet2Particle.臅夲腿苇撰硲绬闁())
                             {
                                 tokens.Add(new 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉.撮疛唍暾広鯦疨癏));
                             }
@@ -378,7 +378,7 @@ public partial class GameGui : MonoBehaviour
                             // they follow other content on the line.
                             if (x > 0f && token.稟擅檰妀椻鍰甌薔.Length == 1)
                             {
-                                if (token.稟擅檰妀椻鍰甌薔 == 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() || token.稟擅檰妀椻鍰甌薔 == 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() || token.稟擅檰妀椻鍰甌薔 == 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() || token.稟擅檰妀椻鍰甌薔 == AssetBundleIndex.双輵缎麅癩檝咸繻())
+                                if (token.稟擅檰妀椻鍰甌薔 == Theme.泭勆糋橊嘐炵硽揉() || token.稟擅檰妀椻鍰甌薔 == 窖貸樷齾栩翔娏為.傞烂嚛閑耖憨霮塼() || token.稟擅檰妀椻鍰甌薔 == 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() || token.稟擅檰妀椻鍰甌薔 == AssetBundleIndex.双輵缎麅癩檝咸繻())
                                 {
                                     x -= fontData.悿尐梇蔺砜憤朄昦;
                                 }

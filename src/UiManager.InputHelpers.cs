@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
 	public float 鲗箦雤武紂勴劊秇()
 	{
@@ -20,6 +20,6 @@ public partial class GameGui : MonoBehaviour
 
 	public static bool 於浭基績稶如邡鉄(KeyCode key)
 	{
-		return !DeveloperConsole.IsConsoleVisible() && GameGui.Singleton.inputEnabled && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(key);
+		return !DeveloperConsole.IsConsoleVisible() && UiManager.Singleton.inputEnabled && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(key);
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
     public class 竃朂樠鐗熊瞖壩鈧
     {
@@ -62,16 +62,16 @@ public partial class GameGui : MonoBehaviour
         坯蕨龒陴焋脡吲荺
     }
 
-    private class HitCandidate : IComparable<GameGui.HitCandidate>
+    private class HitCandidate : IComparable<UiManager.HitCandidate>
     {
-        public HitCandidate(嘡趟辋钩紐臫蔓蓙 element, float score, int index)
+        public HitCandidate(UiControl element, float score, int index)
         {
             this.剑颦渻皒鯤詇玻妮 = element;
             this.脸箪玹賹嵈粩晅驐 = score;
             this.卮櫬欂晌輘檵夵戞 = index;
         }
 
-        public int CompareTo(GameGui.HitCandidate other)
+        public int CompareTo(UiManager.HitCandidate other)
         {
             if (this.脸箪玹賹嵈粩晅驐 == 0f && other.脸箪玹賹嵈粩晅驐 == 0f)
             {
@@ -89,8 +89,8 @@ public partial class GameGui : MonoBehaviour
                 float otherArea = other.剑颦渻皒鯤詇玻妮.controlRect.size.x * other.剑颦渻皒鯤詇玻妮.controlRect.size.y;
                 if (area == otherArea)
                 {
-                    float distance = Vector2.Distance(GameGui.HitCandidate.韦溺顾賕鯍灕毅诤, this.剑颦渻皒鯤詇玻妮.controlRect.center);
-                    float otherDistance = Vector2.Distance(GameGui.HitCandidate.韦溺顾賕鯍灕毅诤, other.剑颦渻皒鯤詇玻妮.controlRect.center);
+                    float distance = Vector2.Distance(UiManager.HitCandidate.韦溺顾賕鯍灕毅诤, this.剑颦渻皒鯤詇玻妮.controlRect.center);
+                    float otherDistance = Vector2.Distance(UiManager.HitCandidate.韦溺顾賕鯍灕毅诤, other.剑颦渻皒鯤詇玻妮.controlRect.center);
                     if (distance < otherDistance)
                     {
                         return -1;
@@ -128,7 +128,7 @@ public partial class GameGui : MonoBehaviour
             return 0;
         }
 
-        public 嘡趟辋钩紐臫蔓蓙 剑颦渻皒鯤詇玻妮;
+        public UiControl 剑颦渻皒鯤詇玻妮;
 
         public float 脸箪玹賹嵈粩晅驐;
 
@@ -150,7 +150,7 @@ public partial class GameGui : MonoBehaviour
             dimAlpha += direction * 4f * Time.deltaTime;
             Util.ClampToRange(ref dimAlpha, 0f, 1f);
             float maxAlpha = 0.7f;
-            GameGui.Singleton.FillRect(-4f, -4f, (float)(UiCamera.GetViewWidth() + 8), (float)(UiCamera.GetViewHeight() + 8), new Color(0f, 0f, 0f, maxAlpha * dimAlpha), true);
+            UiManager.Singleton.FillRect(-4f, -4f, (float)(UiCamera.GetViewWidth() + 8), (float)(UiCamera.GetViewHeight() + 8), new Color(0f, 0f, 0f, maxAlpha * dimAlpha), true);
         }
 
         public static void 鹥辔爟驢釂雇畄綅(bool value)
@@ -158,7 +158,7 @@ public partial class GameGui : MonoBehaviour
             useCurrentFocus = value;
         }
 
-        public static void 鞼夁夭蝢劋襨覀忼(嘡趟辋钩紐臫蔓蓙 element)
+        public static void 鞼夁夭蝢劋襨覀忼(UiControl element)
         {
             if (drawnThisFrame || !object.ReferenceEquals(element, focusedElement))
             {
@@ -191,13 +191,13 @@ public partial class GameGui : MonoBehaviour
         {
             drawnThisFrame = false;
             focusedElement = null;
-            if (GameGui.Singleton.currentGroup == 0U)
+            if (UiManager.Singleton.currentGroup == 0U)
             {
                 return;
             }
             if (useCurrentFocus)
             {
-                focusedElement = GameGui.Singleton.FindGroupElement(GameGui.Singleton.currentGroup);
+                focusedElement = UiManager.Singleton.FindGroupElement(UiManager.Singleton.currentGroup);
                 if (focusedElement.藐斷嘌媢刼畍牺淯())
                 {
                     focusedElement = null;
@@ -207,11 +207,11 @@ public partial class GameGui : MonoBehaviour
             {
                 return;
             }
-            foreach (GameGui.ModalEntry entry in GameGui.Singleton.modalStack)
+            foreach (UiManager.ModalEntry entry in UiManager.Singleton.modalStack)
             {
                 if (entry.妎磡闦浡刹瘲篋嚾)
                 {
-                    嘡趟辋钩紐臫蔓蓙 element = GameGui.Singleton.FindGroupElement(entry.孄終匽蔹爇齹蜍滥);
+                    UiControl element = UiManager.Singleton.FindGroupElement(entry.孄終匽蔹爇齹蜍滥);
                     if (element != null && !element.藐斷嘌媢刼畍牺淯())
                     {
                         focusedElement = element;
@@ -222,7 +222,7 @@ public partial class GameGui : MonoBehaviour
 
         private static float dimAlpha;
 
-        private static 嘡趟辋钩紐臫蔓蓙 focusedElement = null;
+        private static UiControl focusedElement = null;
 
         private static bool drawnThisFrame = false;
 
@@ -231,7 +231,7 @@ public partial class GameGui : MonoBehaviour
         private static bool useCurrentFocus = false;
     }
 
-    private class Toast : EventListener
+    private class Toast : ItemActionBase
     {
         public Toast(string text, GameDefinitions.遏擻妛诉痯桕缰珙 alignment, int anchorX, int top, int width, ulong flags, float duration, uint id, int fontSize, int style, bool fadeIn)
         {
@@ -247,32 +247,32 @@ public partial class GameGui : MonoBehaviour
             this.style = style;
             this.fadeIn = fadeIn;
             Util.闇桻除髻耉沚蟅校(ref this.fontSize, 14);
-            this.state = GameGui.Toast.State.Pending;
+            this.state = UiManager.Toast.State.Pending;
         }
 
         public void 兌響酉鲇潻噅城辕()
         {
-            if (this.state != GameGui.Toast.State.Pending)
+            if (this.state != UiManager.Toast.State.Pending)
             {
-                GameGui.Singleton.RemoveGroupElements(this.猸董顶嘹绦徘逥癧);
+                UiManager.Singleton.RemoveGroupElements(this.猸董顶嘹绦徘逥癧);
             }
         }
 
         public void 鏬騕槭鎂媚渾煖頰(float duration)
         {
             this.timeLeft = duration;
-            if (this.state == GameGui.Toast.State.Visible)
+            if (this.state == UiManager.Toast.State.Visible)
             {
-                GameGui.Singleton.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                UiManager.Singleton.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
                 this.墌攼鐁琒毱櫡鱲櫹(false);
             }
         }
 
         public bool 拃囹歠笖矸腃蟗邫()
         {
-            if (this.state == GameGui.Toast.State.Pending)
+            if (this.state == UiManager.Toast.State.Pending)
             {
-                if (GameGui.Singleton.FindGroupElement(this.猸董顶嘹绦徘逥癧) != null)
+                if (UiManager.Singleton.FindGroupElement(this.猸董顶嘹绦徘逥癧) != null)
                 {
                     return true;
                 }
@@ -282,14 +282,14 @@ public partial class GameGui : MonoBehaviour
             else
             {
                 this.timeLeft -= Time.deltaTime;
-                if (this.timeLeft < 0.25f && this.state == GameGui.Toast.State.Visible)
+                if (this.timeLeft < 0.25f && this.state == UiManager.Toast.State.Visible)
                 {
-                    this.state = GameGui.Toast.State.FadingOut;
-                    GameGui.Singleton.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 0f);
+                    this.state = UiManager.Toast.State.FadingOut;
+                    UiManager.Singleton.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 0f);
                 }
                 if (this.timeLeft < 0f)
                 {
-                    GameGui.Singleton.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                    UiManager.Singleton.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
                     return false;
                 }
                 return true;
@@ -298,12 +298,12 @@ public partial class GameGui : MonoBehaviour
 
         public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId kind, 捼绮带彊迻颤峸肐 source, bool flag = false)
         {
-            this.timeLeft = ((this.state == GameGui.Toast.State.FadingOut) ? -1f : 0.25f);
+            this.timeLeft = ((this.state == UiManager.Toast.State.FadingOut) ? -1f : 0.25f);
         }
 
         public void 墌攼鐁琒毱櫡鱲櫹(bool fadeIn)
         {
-            嘡趟辋钩紐臫蔓蓙 label = GameGui.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
+            UiControl label = UiManager.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
             switch (this.alignment)
             {
                 case GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺:
@@ -324,7 +324,7 @@ public partial class GameGui : MonoBehaviour
                     label.controlRect.x = (float)this.anchorX;
                     break;
             }
-            嘡趟辋钩紐臫蔓蓙 closeButton = GameGui.Singleton.AddSprite(GameDefinitions.UiElementId.圾馇蠖煘泸呾倸韴, (int)(label.controlRect.x + label.controlRect.width - 14f), (int)(label.controlRect.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
+            UiControl closeButton = UiManager.Singleton.AddSprite(GameDefinitions.UiElementId.圾馇蠖煘泸呾倸韴, (int)(label.controlRect.x + label.controlRect.width - 14f), (int)(label.controlRect.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
             // The close icon's name is a hidden string, blank: an atlas with no sprite of that name gives no button,
             // and the toast shows without one.
             if (closeButton != null)
@@ -336,9 +336,9 @@ public partial class GameGui : MonoBehaviour
             }
             if (fadeIn)
             {
-                GameGui.Singleton.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
+                UiManager.Singleton.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
             }
-            this.state = GameGui.Toast.State.Visible;
+            this.state = UiManager.Toast.State.Visible;
         }
 
         private string text;
@@ -363,7 +363,7 @@ public partial class GameGui : MonoBehaviour
 
         private bool fadeIn;
 
-        private GameGui.Toast.State state;
+        private UiManager.Toast.State state;
 
         private const float FadeDuration = 0.25f;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 
 // Members of the UI manager that its callers use and none of its parts declares, written from those callers (the
 // app's dispatcher, the tab panel, the controller, the widgets and the manager's own parts).
-public partial class GameGui : MonoBehaviour
+public partial class UiManager : MonoBehaviour
 {
     /// <summary>Where the next entry of the button column 雱惗摢柊鉄騏環割 starts goes.</summary>
     private int columnX;
@@ -43,7 +43,7 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>The element under the pointer that a press would take, or null.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 遫鬠漉栚砈馈笃哹()
+    public UiControl 遫鬠漉栚砈馈笃哹()
     {
         return 忁挊獥艵頒窊廭魾;
     }
@@ -55,7 +55,7 @@ public partial class GameGui : MonoBehaviour
     public bool 縴栳郕旮鼯泝梠鬏(float x, float y, bool onlyInput)
     {
         Vector2 point = new Vector2(x, y);
-        foreach (嘡趟辋钩紐臫蔓蓙 element in uiElements)
+        foreach (UiControl element in uiElements)
         {
             if (currentGroup != 0U && element.鴎嘢衿钟袏輿爔磎 != currentGroup)
             {
@@ -105,14 +105,14 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>The next button of the column: as wide as its (translated) text, right-aligned at the column's x.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId elementId, string text, ulong flags)
+    public UiControl 擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId elementId, string text, ulong flags)
     {
         if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0UL)
         {
             text = TranslateText(text, false);
         }
-        int width = (int)MeasureText(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
-        嘡趟辋钩紐臫蔓蓙 button = AddButton(elementId, columnX - width, columnY, width, columnHeight, text, flags | 鏵鉣哢鸮椝虽皷殄, columnGroup);
+        int width = (int)MeasureText(flags, Theme.泭勆糋橊嘐炵硽揉() + text + Theme.泭勆糋橊嘐炵硽揉()).x;
+        UiControl button = AddButton(elementId, columnX - width, columnY, width, columnHeight, text, flags | 鏵鉣哢鸮椝虽皷殄, columnGroup);
         columnY += columnStep * columnDirection;
         return button;
     }
@@ -149,7 +149,7 @@ public partial class GameGui : MonoBehaviour
     /// A label of text wrapped to width (translated unless the flags say not); with fitWidth the label is as wide
     /// as its widest line, otherwise width wide; its height is that of the wrapped text.
     /// </summary>
-    public 嘡趟辋钩紐臫蔓蓙 焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId elementId, string text, int x, int y, int width, Color color, ulong flags, uint group, int fontSize, int style, bool fitWidth, bool wrap)
+    public UiControl 焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId elementId, string text, int x, int y, int width, Color color, ulong flags, uint group, int fontSize, int style, bool fitWidth, bool wrap)
     {
         if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0UL)
         {
@@ -160,7 +160,7 @@ public partial class GameGui : MonoBehaviour
             text = 瓫劉輩閹椧恨颗鶘(flags, text, width, true);
         }
         Vector2 size = MeasureText(flags, text);
-        嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, elementId, x, y, fitWidth ? (int)size.x : width, (int)size.y, text, flags | 鏵鉣哢鸮椝虽皷殄, group);
+        UiControl label = new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, elementId, x, y, fitWidth ? (int)size.x : width, (int)size.y, text, flags | 鏵鉣哢鸮椝虽皷殄, group);
         label.SetNormalColor(color);
         AddElement(label);
         return label;
@@ -170,7 +170,7 @@ public partial class GameGui : MonoBehaviour
     /// A bar element filled to percent of its width, in the low colour, the middle colour from half way, the full
     /// colour at 100.
     /// </summary>
-    public 嘡趟辋钩紐臫蔓蓙 狞栛栵曛悮酨営才(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Color low, Color middle, Color full, float percent, ulong flags, uint group, int segments, int gap)
+    public UiControl 狞栛栵曛悮酨営才(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Color low, Color middle, Color full, float percent, ulong flags, uint group, int segments, int gap)
     {
         Util.ClampToRange(ref percent, 0f, 100f);
         Color color = (percent >= 100f) ? full : ((percent >= 50f) ? middle : low);
@@ -178,19 +178,19 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>An image element showing the whole of a texture.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 鄨解铫螠礿礰媷達(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Texture2D texture, ulong flags, uint group)
+    public UiControl 鄨解铫螠礿礰媷達(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Texture2D texture, ulong flags, uint group)
     {
         return 陳繖闄瓬歞笚濡織(elementId, x, y, width, height, texture, new Rect(0f, 0f, 1f, 1f), flags, group);
     }
 
     /// <summary>A button showing a sprite of an atlas by index at its own size.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
+    public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
     {
         return AddSprite(controlId, x, y, -1, -1, atlas, spriteIndex, flags, group, alpha);
     }
 
     /// <summary>A button showing a sprite of an atlas by index, sized to the sprite times scale.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 AddSprite(GameDefinitions.UiElementId controlId, int x, int y, float scale, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
+    public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, float scale, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
     {
         if (atlas == null)
         {
@@ -277,12 +277,12 @@ public partial class GameGui : MonoBehaviour
     /// </summary>
     public void 鶘粗狢髍蓃扤艰苲(uint groupId, float x, float y, float duration, uint flags, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, float delay = 0)
     {
-        List<嘡趟辋钩紐臫蔓蓙> elements = 塠毺惀冦玩遒儬楠(groupId, flags);
+        List<UiControl> elements = 塠毺惀冦玩遒儬楠(groupId, flags);
         if (elements == null)
         {
             return;
         }
-        foreach (嘡趟辋钩紐臫蔓蓙 element in elements)
+        foreach (UiControl element in elements)
         {
             element.primaryAnimation = new ValueTween(flags);
             flags &= ~64u;
@@ -329,9 +329,9 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>A picture over the whole screen from a texture, tinted.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 喻崸橲駥净梷淗蟖(GameDefinitions.UiElementId elementId, Texture2D texture, uint group, Color color, ulong renderLayerList = 0UL)
+    public UiControl 喻崸橲駥净梷淗蟖(GameDefinitions.UiElementId elementId, Texture2D texture, uint group, Color color, ulong renderLayerList = 0UL)
     {
-        嘡趟辋钩紐臫蔓蓙 image = 陳繖闄瓬歞笚濡織(elementId, 0, 0, UiCamera.GetViewWidth(), UiCamera.GetViewHeight(), texture, new Rect(0f, 0f, 1f, 1f), renderLayerList, group);
+        UiControl image = 陳繖闄瓬歞笚濡織(elementId, 0, 0, UiCamera.GetViewWidth(), UiCamera.GetViewHeight(), texture, new Rect(0f, 0f, 1f, 1f), renderLayerList, group);
         image.SetNormalColor(color);
         return image;
     }
@@ -355,7 +355,7 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>Lays an element's text out again from its text, flags and (for wrapped text) width.</summary>
-    public void UpdateElement(嘡趟辋钩紐臫蔓蓙 element)
+    public void UpdateElement(UiControl element)
     {
         if (element.controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 || element.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
         {
@@ -429,7 +429,7 @@ public partial class GameGui : MonoBehaviour
     /// <summary>
     /// Releases an element: it leaves the list, and the manager no longer holds it as pressed, dragged or hovered.
     /// </summary>
-    public void 凞雋澣卾旹墲刽齾(嘡趟辋钩紐臫蔓蓙 element)
+    public void 凞雋澣卾旹墲刽齾(UiControl element)
     {
         int index = uiElements.IndexOf(element);
         if (index < 0)
@@ -462,7 +462,7 @@ public partial class GameGui : MonoBehaviour
     /// The message dialog's chosen button, as if clicked: its handler gets the click; with close, the dialog
     /// (the button's group) goes.
     /// </summary>
-    public void 熱硙涜莀蟖専郙岽(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
+    public void 熱硙涜莀蟖専郙岽(UiControl button, bool transferOwn, int index)
     {
         if (button.鬬歆翡鋒蕒崓莮廀 != null)
         {
@@ -475,13 +475,13 @@ public partial class GameGui : MonoBehaviour
     }
 
     /// <summary>The chosen button of a dialog whose Enter goes to its text field, as if clicked (see 熱硙涜莀蟖専郙岽).</summary>
-    public void 财鄹趇鰦鋴蒣啽苦(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
+    public void 财鄹趇鰦鋴蒣啽苦(UiControl button, bool transferOwn, int index)
     {
         熱硙涜莀蟖専郙岽(button, transferOwn, index);
     }
 
     /// <summary>The chosen button of the third dialog kind, as if clicked (see 熱硙涜莀蟖専郙岽).</summary>
-    public void 蛊旹浲貲敥摹蜮帧(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
+    public void 蛊旹浲貲敥摹蜮帧(UiControl button, bool transferOwn, int index)
     {
         熱硙涜莀蟖専郙岽(button, transferOwn, index);
     }
@@ -491,25 +491,25 @@ public partial class GameGui : MonoBehaviour
     /// toggle on, the name and the encoded token are kept for next time, otherwise they are cleared; with close,
     /// the dialog goes.
     /// </summary>
-    public void 诞汪獍雮浱巽烹浲(嘡趟辋钩紐臫蔓蓙 button, bool transferOwn, int index)
+    public void 诞汪獍雮浱巽烹浲(UiControl button, bool transferOwn, int index)
     {
-        嘡趟辋钩紐臫蔓蓙 nameField = FindElement(GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟);
-        嘡趟辋钩紐臫蔓蓙 tokenField = FindElement(GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥);
-        嘡趟辋钩紐臫蔓蓙 remember = FindElement(GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞);
+        UiControl nameField = FindElement(GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟);
+        UiControl tokenField = FindElement(GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥);
+        UiControl remember = FindElement(GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞);
         string name = (nameField != null) ? nameField.controlText : "";
         string token = (tokenField != null) ? tokenField.controlText : "";
         if (ScreenHandler != null)
         {
-            ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new 蠀蓺晋禔旟街跕激(name, token));
+            ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new StringPair(name, token));
         }
         if (remember != null && remember.媯笤镳斻粍豜掬繸)
         {
-            Util.StoreValue(EventListener.祸掹黴喙屴倾坐譸(), name);
+            Util.StoreValue(ItemActionBase.祸掹黴喙屴倾坐譸(), name);
             Util.StoreValue(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), 羟尲屷摹聭鍓虀硶(token));
         }
         else
         {
-            Util.StoreValue(EventListener.祸掹黴喙屴倾坐譸(), "");
+            Util.StoreValue(ItemActionBase.祸掹黴喙屴倾坐譸(), "");
             Util.StoreValue(捵嵳罾糨芮鎞飴驐.鼷欀玩瓎鬆軏盠薤(), "");
         }
         if (transferOwn)
@@ -521,7 +521,7 @@ public partial class GameGui : MonoBehaviour
     /// <summary>Whether the language has no text table built in.</summary>
     public bool 窿憱艗沘軮霄昷煜(string language)
     {
-        return Resources.Load<TextAsset>(HttpRequestQueue.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(language)) == null;
+        return Resources.Load<TextAsset>(HttpUtil.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(language)) == null;
     }
 
     /// <summary>
@@ -560,7 +560,7 @@ public partial class GameGui : MonoBehaviour
             return;
         }
         Vector2 size = dialogLayout.SetBodyText(text, 0);
-        嘡趟辋钩紐臫蔓蓙 field = AddTextField(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, (int)size.y, DefaultDialogWidth - 20, 18, input, dialogLayout.dialogTextColor, 0ul, currentGroup);
+        UiControl field = AddTextField(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, (int)size.y, DefaultDialogWidth - 20, 18, input, dialogLayout.dialogTextColor, 0ul, currentGroup);
         SetFocus(field, false);
         dialogLayout.ShowDialog(袟頺財狏铋鋩鍡苙, defaultButton, -1);
         袟頺財狏铋鋩鍡苙 = null;
@@ -580,7 +580,7 @@ public partial class GameGui : MonoBehaviour
             return;
         }
         int answer = 0;
-        foreach (嘡趟辋钩紐臫蔓蓙 element in 涫堖劖貒籱陂員猨(group) ?? new 嘡趟辋钩紐臫蔓蓙[0])
+        foreach (UiControl element in 涫堖劖貒籱陂員猨(group) ?? new UiControl[0])
         {
             if (element.controlType != 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
             {
@@ -588,7 +588,7 @@ public partial class GameGui : MonoBehaviour
             }
             if (answer < medalFxBuyType.Length && medalFxBuyType[answer] != null)
             {
-                嘡趟辋钩紐臫蔓蓙 icon = AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, (int)element.controlRect.x + congratsScreenMaxTimeInSeconds, (int)element.controlRect.y + congratsScreenCoinsToShow, medalFxType, medalFxType.楊蓔鐩驼颾簄狽钟(medalFxBuyType[answer]), 0ul, group, 1f);
+                UiControl icon = AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, (int)element.controlRect.x + congratsScreenMaxTimeInSeconds, (int)element.controlRect.y + congratsScreenCoinsToShow, medalFxType, medalFxType.楊蓔鐩驼颾簄狽钟(medalFxBuyType[answer]), 0ul, group, 1f);
                 if (icon != null)
                 {
                     icon.SetNormalColor(congratsScreenColor);
@@ -600,10 +600,10 @@ public partial class GameGui : MonoBehaviour
 
     /// <summary>A rich-text element (a scroll view) showing text laid out with a cell formatter; the framed box
     /// 燍岒厭琮頧賱祪鋖 puts its text in one.</summary>
-    public 嘡趟辋钩紐臫蔓蓙 槵夡撀龏彋唴麓样(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, string text, Color color, 湝隼角餋喴寭限稿 formatter, ulong flags = 0UL, uint group = 0U)
+    public UiControl 槵夡撀龏彋唴麓样(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, string text, Color color, Modal formatter, ulong flags = 0UL, uint group = 0U)
     {
         RichTextView view = new RichTextView();
-        嘡趟辋钩紐臫蔓蓙 element = CreateWindowControl(elementId, x, y, width, height, view, flags, group);
+        UiControl element = CreateWindowControl(elementId, x, y, width, height, view, flags, group);
         element.SetNormalColor(color);
         view.SetMarkup(text, formatter);
         return element;

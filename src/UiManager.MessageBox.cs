@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 
-public partial class GameGui : UnityEngine.MonoBehaviour {
+public partial class UiManager : UnityEngine.MonoBehaviour {
     private void 捊鬯諗矎鳅謊嘟眐(string bundleName, UnityEngine.AssetBundle bundle, object userData, string error) {
         // The bundle is stored even when null. The source is created only for a loaded bundle, and
         // the final call runs in either case.
         musicBundle = bundle;
         if (bundle != null) {
-            musicSource = 邍賱硥鉪肊铌砥穨.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
+            musicSource = Bullet2Particle.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
             musicSource.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
             DeveloperConsole.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
             if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩()) {
@@ -29,7 +29,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         return 入撫墓灾帆陃垦餻;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string text,
+    public UiControl AddLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string text,
         UnityEngine.Color color, ulong flags = 0, uint layerId = 0) {
         if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0) {
             text = Singleton.TranslateText(text, false);
@@ -37,7 +37,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
 
         if (width == 0 || (flags & 恲豔鑜駅哨蹂埾漶) != 0) {
             flags |= 恲豔鑜駅哨蹂埾漶;
-            width = (int)Singleton.MeasureText(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).x;
+            width = (int)Singleton.MeasureText(flags, Theme.泭勆糋橊嘐炵硽揉() + text + Theme.泭勆糋橊嘐炵硽揉()).x;
 
             // Low two bits choose the horizontal anchor. With 1, x is the right edge; with 2, it
             // is the centre. For example, width 60 with 2 moves x by 30.
@@ -47,7 +47,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
             }
         }
         if (height == 0) {
-            height = (int)Singleton.MeasureText(flags, 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉() + text + 镳譁扙凖樧槮魬麤.泭勆糋橊嘐炵硽揉()).y;
+            height = (int)Singleton.MeasureText(flags, Theme.泭勆糋橊嘐炵硽揉() + text + Theme.泭勆糋橊嘐炵硽揉()).y;
 
             // With 4, y is the vertical centre; with 8, it is the bottom edge.
             switch (flags & FlagVerticalAlignMask) {
@@ -60,7 +60,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
             }
         }
 
-        嘡趟辋钩紐臫蔓蓙 label = new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, id, x,
+        UiControl label = new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, id, x,
             y, width, height, text, flags | 鏵鉣哢鸮椝虽皷殄, layerId);
 
         label.SetNormalColor(color);
@@ -70,7 +70,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
     }
 
     public UnityEngine.Color GetElementColor(GameDefinitions.UiElementId id) {
-        嘡趟辋钩紐臫蔓蓙 element = FindElement(id);
+        UiControl element = FindElement(id);
         // Magenta marks an unknown id.
         return element == null ? UnityEngine.Color.magenta : element.GetNormalColor();
     }
@@ -83,17 +83,17 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         鼯覚剉鹒櫲殷戵楳(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height, thickness, color);
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 AddImage(GameDefinitions.UiElementId id, int x, int y, int width, int height,
+    public UiControl AddImage(GameDefinitions.UiElementId id, int x, int y, int width, int height,
         圊恴幹脓粿吙啅樃 image, ulong flags = 0, uint layerId = 0) {
         return CreateWindowControl(id, x, y, width,
             height, image, flags, layerId);
     }
 
     public int GetElementTextWidth(GameDefinitions.UiElementId id) {
-        嘡趟辋钩紐臫蔓蓙 element = FindElement(id);
+        UiControl element = FindElement(id);
         return element == null ? 0 : (int)MeasureText(element.沍醰偻忓蟻垳無枋, element.controlText).x;
     }
-    public 嘡趟辋钩紐臫蔓蓙[] AddMenuColumn(int x, int y, int width, int height, string[] labels, string[] commands, UnityEngine.Color color, UnityEngine.Color selectedColor, ulong flags, uint layerId) {
+    public UiControl[] AddMenuColumn(int x, int y, int width, int height, string[] labels, string[] commands, UnityEngine.Color color, UnityEngine.Color selectedColor, ulong flags, uint layerId) {
         // i is not advanced after a removal, because the next entry has shifted into slot i.
         // commands must be at least as long as labels.
         for (int i = 0; i < labels.Length;) {
@@ -109,7 +109,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
             return null;
         }
 
-        嘡趟辋钩紐臫蔓蓙[] items = CreateButtonRow(x, y, width, 0, height, labels, null, color, selectedColor, flags, layerId, 12);
+        UiControl[] items = CreateButtonRow(x, y, width, 0, height, labels, null, color, selectedColor, flags, layerId, 12);
         for (int i = 0; i < items.Length; i++) {
             // Commands are matched to items by index, which relies on the filtered labels and
             // commands staying aligned.
@@ -119,9 +119,9 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         return items;
     }
 
-    public 嘡趟辋钩紐臫蔓蓙 鮫樮搌墂闸拴謉毳(GameDefinitions.UiElementId id, int x, int y,
+    public UiControl 鮫樮搌墂闸拴謉毳(GameDefinitions.UiElementId id, int x, int y,
         int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
-        嘡趟辋钩紐臫蔓蓙 list = 阂採蔕岺僝藌們韦(id, x, y,
+        UiControl list = 阂採蔕岺僝藌們韦(id, x, y,
             width, height, out rows, flags, layerId);
 
         int index = 0;
@@ -200,7 +200,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
 
         Singleton.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, Singleton.僖榊飝慀鶅森挘摺, 0ul, currentGroup);
         prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
-        騡齦烗徎鰍攵鸭骺 = AddElement(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, currentGroup));
+        騡齦烗徎鰍攵鸭骺 = AddElement(new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, currentGroup));
         AddFrame(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, GameDefinitions.Defs.汘悹钎女睮赲夗莌, 0, currentGroup);
         // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
         innerX += 4;
@@ -210,7 +210,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, GameDefinitions.Defs.它辧礋骐閇殩諡慧, 0, currentGroup);
         瀡泎餶檦勆惢登犴 = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, GameDefinitions.Defs.汘悹钎女睮赲夗莌, 0, currentGroup);
         劗杍鼇服寈宧瘎鈖 = AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", GameDefinitions.Defs.鯿各瓺宎綞礐躏晱, 524294, currentGroup);
-        甉阊嬀蹡摐跈籇勱 = AddElement(new 嘡趟辋钩紐臫蔓蓙(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, currentGroup));
+        甉阊嬀蹡摐跈籇勱 = AddElement(new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, currentGroup));
         甉阊嬀蹡摐跈籇勱.SetNormalColor(GameDefinitions.Defs.喂篏缛名頩暩娗咭);
         if (hasButton) {
             string translatedButtonText = Singleton.TranslateText(closeVoice, false);
@@ -220,7 +220,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
             if (buttonWidth > boxWidth) {
                 buttonWidth = boxWidth;
             }
-            嘡趟辋钩紐臫蔓蓙 button = AddButton(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, currentGroup);
+            UiControl button = AddButton(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, currentGroup);
             button.際刌鎓橖攲若訲跠 = Singleton.鴝髗尓蛈齹菇穐掎;
         }
 
@@ -229,7 +229,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
     }
 
     public void 幓箥囸碾砹啁棓鈼(GameDefinitions.UiElementId id, string text) {
-        嘡趟辋钩紐臫蔓蓙 element = FindElement(id);
+        UiControl element = FindElement(id);
         if (element == null) {
             return;
         }
@@ -247,7 +247,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
     }
 
     public bool IsElementEnabled(GameDefinitions.UiElementId id) {
-        嘡趟辋钩紐臫蔓蓙 element = FindElement(id);
+        UiControl element = FindElement(id);
         return element != null && element.媯笤镳斻粍豜掬繸;
     }
 
@@ -265,13 +265,13 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         }
     }
 
-    public 簛鍏鰿阎挱绛奪嗛 篑皽鐡囋瀈粭蛯稘(string text, ulong flags, int maxWidth = 0, uint tag = 0) {
+    public UiLayoutItem 篑皽鐡囋瀈粭蛯稘(string text, ulong flags, int maxWidth = 0, uint tag = 0) {
         // Null or empty text gives no layout.
         if (text == null || text == "") {
             return null;
         }
 
-        簛鍏鰿阎挱绛奪嗛 layout = null;
+        UiLayoutItem layout = null;
         朁郿梨霢蹕碣鋒鮇 font = GetFont(flags);
 
         // The font path is used only when the text lacks the marker string; otherwise the text is
@@ -292,7 +292,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
                 }
             }
         } else {
-            layout = new 簛鍏鰿阎挱绛奪嗛();
+            layout = new UiLayoutItem();
             layout.layoutText = text;
             layout.戅庲辻峓禤墧鞂葺 = flags;
             UnityEngine.Vector2 size = MeasureText(flags, text);
@@ -314,7 +314,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
 
     public void 蜏订僴槓偖驘縎捰() {
         int focusIndex = 0;
-        List<嘡趟辋钩紐臫蔓蓙> focusable = 娣岸卉堷鵾瓎迟澹(out focusIndex);
+        List<UiControl> focusable = 娣岸卉堷鵾瓎迟澹(out focusIndex);
         // Wraps from the last focusable element back to the first; for example, index 2 of 3
         // becomes 0. The list must not be empty, or the modulo divides by zero.
         focusIndex = (focusIndex + 1) % focusable.Count;
@@ -326,7 +326,7 @@ public partial class GameGui : UnityEngine.MonoBehaviour {
         int i = 0;
         float deltaTime = Util.DeltaTime();
         while (i < uiElements.Count) {
-            嘡趟辋钩紐臫蔓蓙 element = uiElements[i];
+            UiControl element = uiElements[i];
 
             if (element.primaryAnimation != null && !element.primaryAnimation.State.Finished) {
                 element.primaryAnimation.Update(deltaTime, false);
