@@ -130,7 +130,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 			if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(1) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(2))
 			{
 				GameLog.RecordCode(0x101);
-				if (!UiManager.Singleton.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
+				if (!UiManager.Instance.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 				{
 					if (MainGameController.ActiveController.璿酾鍔澻扺瑄老扱())
 					{
@@ -185,7 +185,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 				{
 					GameLog.RecordCode(0x11C);
 					float deltaTime;
-					if (!UiManager.Singleton.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
+					if (!UiManager.Instance.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 					{
 						GameLog.RecordCode(0x11D);
 						float wheel = 聉鴴澫擓梒招瀵娯.羬讷貂苉荋绥欝懳();
@@ -350,12 +350,12 @@ public partial class Bullet2Particle : RenderHookBehaviour
 
 				if (_drawLineMode == DrawLineModeEnum.Requested)
 				{
-					UiManager.Singleton.ShowWaitBox(劭夙椎贮轆橿禫鮨.蛋姩猒陗喤暪鞑隯(), false, "", true);
+					UiManager.Instance.ShowWaitBox(劭夙椎贮轆橿禫鮨.蛋姩猒陗喤暪鞑隯(), false, "", true);
 					_drawLineMode = DrawLineModeEnum.Capturing;
 				}
 				else if (_drawLineMode == DrawLineModeEnum.Capturing)
 				{
-					UiManager.Singleton.HideWaitBox();
+					UiManager.Instance.HideWaitBox();
 					DrawBullet();
 				}
 

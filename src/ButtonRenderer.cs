@@ -25,7 +25,7 @@ using UnityEngine;
             if (isPressed)
             {
                 state = UiManager.ControlVisualState.麺懮厓很珄姁妨哛;
-                UiControl hovered = UiManager.Singleton.遫鬠漉栚砈馈笃哹();
+                UiControl hovered = UiManager.Instance.遫鬠漉栚砈馈笃哹();
                 if (hovered != null && (object)hovered != (object)button && (int)hovered.琥沓摶狧粓鍨犘簠 >= 280 && (int)hovered.琥沓摶狧粓鍨犘簠 <= 292)
                 {
                     bgTint.a = 0.7f * alpha;
@@ -43,7 +43,7 @@ using UnityEngine;
             GameLog.RecordCode(115);
             if ((button.skinFlags & 1U) > 0U && state != UiManager.ControlVisualState.麺懮厓很珄姁妨哛)
             {
-                UiManager.Singleton.FillRect(button.controlRect, GameDefinitions.Defs.糰鉳煗敼胘垆越浺);
+                UiManager.Instance.FillRect(button.controlRect, GameDefinitions.Defs.糰鉳煗敼胘垆越浺);
                 邭鶴東鋚榫繄弞鏮 highlight = (邭鶴東鋚榫繄弞鏮)button.蠭聂嵵廂觨醽瀒秷;
                 highlight.潭糉疱孑敆蟼獈湰(Util.DeltaTime());
                 highlight.见神鼍欱繝鄱槈报(highlightBackground);
@@ -56,7 +56,7 @@ using UnityEngine;
             {
                 if (state == UiManager.ControlVisualState.郆洞缺把徏鲑啙筋)
                 {
-                    UiManager.Singleton.FillRect(button.controlRect, isSwapped ? GameDefinitions.Defs.尾峯碟酜讥靬徝湒 : GameDefinitions.Defs.玴檼嘇冏蚰菨颻矁);
+                    UiManager.Instance.FillRect(button.controlRect, isSwapped ? GameDefinitions.Defs.尾峯碟酜讥靬徝湒 : GameDefinitions.Defs.玴檼嘇冏蚰菨颻矁);
                 }
                 if (state == UiManager.ControlVisualState.麺懮厓很珄姁妨哛)
                 {
@@ -68,10 +68,10 @@ using UnityEngine;
                     }
                     bgTint.a *= alpha;
                     normalBackground.DrawGradient(bgRect, Color.white * bgTint);
-                    UiManager.Singleton.FillRect(bgRect.x, bgRect.y, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
-                    UiManager.Singleton.FillRect(bgRect.x, bgRect.y + 1f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
-                    UiManager.Singleton.FillRect(bgRect.x, bgRect.y + bgRect.height - 2f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
-                    UiManager.Singleton.FillRect(bgRect.x, bgRect.y + bgRect.height - 1f, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
+                    UiManager.Instance.FillRect(bgRect.x, bgRect.y, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
+                    UiManager.Instance.FillRect(bgRect.x, bgRect.y + 1f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
+                    UiManager.Instance.FillRect(bgRect.x, bgRect.y + bgRect.height - 2f, bgRect.width, 1f, GameDefinitions.Defs.艋悪蔞鹧猧傅河認 * bgTint, true);
+                    UiManager.Instance.FillRect(bgRect.x, bgRect.y + bgRect.height - 1f, bgRect.width, 1f, GameDefinitions.Defs.犄稄見森彑暼酶瞁 * bgTint, true);
                 }
             }
             GameLog.RecordCode(144);
@@ -108,7 +108,7 @@ using UnityEngine;
                 {
                     textRect.height = 26f;
                 }
-                UiManager.Singleton.DrawTextLayout(textRect, button.textLayout, textColor, textFlags);
+                UiManager.Instance.DrawTextLayout(textRect, button.textLayout, textColor, textFlags);
             }
             else
             {
@@ -120,9 +120,9 @@ using UnityEngine;
                 textRect.y += (textRect.height - lineBlockHeight) / 2f;
                 textRect.height = lineBlockHeight / 2f;
                 textFlags &= 18446744073709551600UL;
-                UiManager.Singleton.DrawText(textRect, lines[0], textColor, textFlags | 0UL);
+                UiManager.Instance.DrawText(textRect, lines[0], textColor, textFlags | 0UL);
                 textRect.y += textRect.height;
-                UiManager.Singleton.DrawText(textRect, lines[1], textColor, (textFlags & 18446744073709039375UL) | 32768UL | 4UL);
+                UiManager.Instance.DrawText(textRect, lines[1], textColor, (textFlags & 18446744073709039375UL) | 32768UL | 4UL);
             }
             GameLog.RecordCode(186);
             if (isSwapped && 鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 > 200)

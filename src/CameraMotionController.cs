@@ -176,7 +176,7 @@ public partial class CameraMotionController : 淪儳躑尙崹捡班笪 {
 	public void DrawGroundGrid() {
 		try {
 			GameLog.RecordCode(416);
-			if (!UiManager.Singleton.肭祂歩氃烑辯漙疩) {
+			if (!UiManager.Instance.肭祂歩氃烑辯漙疩) {
 				return;
 			}
 			if (MainGameController.ActiveController == null || MainGameController.ActiveController.gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤) {

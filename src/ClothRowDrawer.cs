@@ -33,11 +33,11 @@ public class ClothRowDrawer : 個鱜沈蠥鐤沊醳蕶
 
 	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl row)
 	{
-		UiManager.Singleton.FillRect(row.controlRect, 3998240848u);
-		UiManager.Singleton.DrawBevel(row.controlRect, 13u);
+		UiManager.Instance.FillRect(row.controlRect, 3998240848u);
+		UiManager.Instance.DrawBevel(row.controlRect, 13u);
 		Rect textRect = row.controlRect;
 		textRect.x += 4f;
-		UiManager.Singleton.DrawTextLayout(textRect, row.textLayout, (state == default(UiManager.ControlVisualState)) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Util.UIntToColor(4278231295u), row.沍醰偻忓蟻垳無枋);
+		UiManager.Instance.DrawTextLayout(textRect, row.textLayout, (state == default(UiManager.ControlVisualState)) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Util.UIntToColor(4278231295u), row.沍醰偻忓蟻垳無枋);
 	}
 
 	public static string GetText4()

@@ -438,7 +438,7 @@ public partial class DeveloperConsole : ItemActionBase {
         }
         case GameDefinitions.CommandId.Open:
             if (args.Length > 1) {
-                UiManager.Singleton.肋猳畴钪圆絋煙姕(args[1], "", true, 0u);
+                UiManager.Instance.肋猳畴钪圆絋煙姕(args[1], "", true, 0u);
                 if (UiManager.ScreenHandler == null) {
                     break;
                 }
@@ -531,46 +531,46 @@ public partial class DeveloperConsole : ItemActionBase {
             break;
         case GameDefinitions.CommandId.DebugOptionA:
             if (args.Length > 1) {
-                UiManager.Singleton.DebugOptionA = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Instance.DebugOptionA = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionALabel() + UiManager.Singleton.DebugOptionA.ToString());
+            Print(ConsoleText.OptionALabel() + UiManager.Instance.DebugOptionA.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionB:
             if (args.Length > 1) {
-                UiManager.Singleton.DebugOptionB = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Instance.DebugOptionB = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionBLabel() + UiManager.Singleton.DebugOptionB.ToString());
+            Print(ConsoleText.OptionBLabel() + UiManager.Instance.DebugOptionB.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionC:
             if (args.Length > 1) {
-                UiManager.Singleton.DebugOptionC = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Instance.DebugOptionC = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionCLabel() + UiManager.Singleton.DebugOptionC.ToString());
+            Print(ConsoleText.OptionCLabel() + UiManager.Instance.DebugOptionC.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionD:
             if (args.Length > 1) {
-                UiManager.Singleton.DebugOptionD = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Instance.DebugOptionD = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionDLabel() + UiManager.Singleton.DebugOptionD.ToString());
+            Print(ConsoleText.OptionDLabel() + UiManager.Instance.DebugOptionD.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionE:
             if (args.Length > 1) {
-                UiManager.Singleton.DebugOptionE = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Instance.DebugOptionE = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionELabel() + UiManager.Singleton.DebugOptionE.ToString());
+            Print(ConsoleText.OptionELabel() + UiManager.Instance.DebugOptionE.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionF:
             if (args.Length > 1) {
-                UiManager.Singleton.DebugOptionF = Util.ParseIntOrZero(args[1]) != 0;
+                UiManager.Instance.DebugOptionF = Util.ParseIntOrZero(args[1]) != 0;
             }
-            Print(ConsoleText.OptionFLabel() + UiManager.Singleton.DebugOptionF.ToString());
+            Print(ConsoleText.OptionFLabel() + UiManager.Instance.DebugOptionF.ToString());
             break;
         case GameDefinitions.CommandId.DebugOptionG:
             if (args.Length > 1) {
                 // Unlike the other options, a negative number turns this one off.
-                UiManager.Singleton.DebugOptionG = Util.ParseIntOrZero(args[1]) > 0;
+                UiManager.Instance.DebugOptionG = Util.ParseIntOrZero(args[1]) > 0;
             }
-            Print(ConsoleText.OptionGLabel() + UiManager.Singleton.DebugOptionG.ToString());
+            Print(ConsoleText.OptionGLabel() + UiManager.Instance.DebugOptionG.ToString());
             break;
         case GameDefinitions.CommandId.FileTest:
             TestFileAccess(Application.dataPath + ConsoleText.TestFileData(), true);
@@ -596,9 +596,9 @@ public partial class DeveloperConsole : ItemActionBase {
             if (args.Length > 2) {
                 int value = Util.ParseIntOrZero(args[2]);
                 // C# uses only the low 5 bits of a uint shift count, so bit 33 acts on bit 1.
-                Util.奯挥塦铲儺箐砳捄(ref UiManager.Singleton.DebugMask, 1u << bit, value != 0);
+                Util.奯挥塦铲儺箐砳捄(ref UiManager.Instance.DebugMask, 1u << bit, value != 0);
             }
-            Print(ConsoleText.MaskBitLabel() + bit + ConsoleText.MaskBitState() + ((UiManager.Singleton.DebugMask & (1u << bit)) != 0 ? ConsoleText.OnText() : ConsoleText.OffText()));
+            Print(ConsoleText.MaskBitLabel() + bit + ConsoleText.MaskBitState() + ((UiManager.Instance.DebugMask & (1u << bit)) != 0 ? ConsoleText.OnText() : ConsoleText.OffText()));
             break;
         }
         case GameDefinitions.CommandId.ToggleObject: {
@@ -712,12 +712,12 @@ public partial class DeveloperConsole : ItemActionBase {
                 Print(ConsoleText.LevelLabel() + Util.碾綃焐琡翃籍角繠(ConsoleText.LevelPrefKey(), 0));
                 return;
             }
-            UiManager.Singleton.SetLevel(Util.ParseIntOrZero(args[1]));
+            UiManager.Instance.SetLevel(Util.ParseIntOrZero(args[1]));
             break;
         case GameDefinitions.CommandId.Markers: {
             int count = 0;
-            for (int i = 0; i < UiManager.Singleton.Markers.Count; i++) {
-                Marker marker = UiManager.Singleton.Markers[i];
+            for (int i = 0; i < UiManager.Instance.Markers.Count; i++) {
+                Marker marker = UiManager.Instance.Markers[i];
                 if (marker.IsActive()) {
                     Print(string.Concat(new string[]{count.ToString(), ConsoleText.IndexSeparator(), marker.X.ToString(), ConsoleText.Separator(), marker.Y.ToString(), ConsoleText.Separator(), marker.GetColor().ToString()}));
                     count++;
@@ -725,7 +725,7 @@ public partial class DeveloperConsole : ItemActionBase {
             }
             // The total counts inactive markers too, while the numbers above count only active
             // ones.
-            Print(ConsoleText.MarkerCountLabel() + UiManager.Singleton.Markers.Count);
+            Print(ConsoleText.MarkerCountLabel() + UiManager.Instance.Markers.Count);
             break;
         }
         case GameDefinitions.CommandId.Server:
@@ -783,22 +783,22 @@ public partial class DeveloperConsole : ItemActionBase {
         bool suspended;
         // Before the engine exists, plain text is stored with no layout; DrawPanel lays it out
         // later.
-        if (UiManager.Singleton == null) {
+        if (UiManager.Instance == null) {
             UiLayoutItem line = new UiLayoutItem();
             line.layoutText = text;
             line.layoutColorId = color;
             lines.Add(line);
             return;
         }
-        朁郿梨霢蹕碣鋒鮇 font = UiManager.Singleton.GetFont(0ul);
+        朁郿梨霢蹕碣鋒鮇 font = UiManager.Instance.GetFont(0ul);
         suspended = Util.Global.IsSuspended();
         if (font == null) {
-            lines.Add(UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
+            lines.Add(UiManager.Instance.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
         } else {
             if (!UiCamera.ActiveCamera.叝锚管酸姵糟诈矊()) {
                 UiCamera.ActiveCamera.跀颿邬贈借曗坹馑(ConsoleText.ViewSetupReason(), true, false);
             }
-            lines.Add(UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(text, 0ul, UiCamera.GetViewWidth(), color));
+            lines.Add(UiManager.Instance.篑皽鐡囋瀈粭蛯稘(text, 0ul, UiCamera.GetViewWidth(), color));
         }
         // Restores the text-input suspended state, which may have changed while the line was being
         // created.
@@ -876,7 +876,7 @@ public partial class DeveloperConsole : ItemActionBase {
         Print(ConsoleText.VirtualSizeLabel() + UiCamera.VirtualWidth + ConsoleText.SizeSeparator() + UiCamera.VirtualHeight + ConsoleText.ScreenSizeLabel() + UiCamera.GetViewWidth() + ConsoleText.SizeSeparator() + UiCamera.GetViewHeight());
         Print(ConsoleText.CurrentResolutionLabel() + Screen.currentResolution.width + ConsoleText.SizeSeparator() + Screen.currentResolution.height + ConsoleText.ScaleLabel() + UiCamera.Scale + ConsoleText.BracketOpen() + UiCamera.SafeWidth() + ConsoleText.SizeSeparator() + UiCamera.SafeHeight() + ConsoleText.BracketClose());
         Print(ConsoleText.PhysicalSizeLabel() + physicalWidth + ConsoleText.SizeSeparator() + physicalHeight + ConsoleText.DpiLabel() + dpi.ToString(ConsoleText.DpiFormat()) + ConsoleText.DeviceLabel() + Util.GetDeviceScale() + UiCamera.Orientation() + ConsoleText.FullscreenInfoLabel() + Screen.fullScreen.ToString() + ConsoleText.BackgroundInfoLabel() + Application.runInBackground.ToString());
-        Print(ConsoleText.ClearColorLabel() + GameDefinitions.Colors.ToHex(UiCamera.ClearColor) + ConsoleText.ClearColorSeparator() + GameDefinitions.Colors.ToHexAlt(UiManager.Singleton.GetClearColor()));
+        Print(ConsoleText.ClearColorLabel() + GameDefinitions.Colors.ToHex(UiCamera.ClearColor) + ConsoleText.ClearColorSeparator() + GameDefinitions.Colors.ToHexAlt(UiManager.Instance.GetClearColor()));
         features = "";
         if (SystemInfo.supportsShadows) {
             features += ConsoleText.FeatureShadows();
@@ -1347,7 +1347,7 @@ public partial class DeveloperConsole : ItemActionBase {
                 command = command.Substring(1);
             }
             if (fromUser) {
-                lines.Add(UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(command, 0ul, 0, 0u));
+                lines.Add(UiManager.Instance.篑皽鐡囋瀈粭蛯稘(command, 0ul, 0, 0u));
                 if (LogToFile.GetBool()) {
                     GameLog.LogMessage(ConsoleText.InputPrefix() + command);
                 }
@@ -1429,7 +1429,7 @@ public partial class DeveloperConsole : ItemActionBase {
     /// end.
     /// </summary>
     private void Draw() {
-        UiManager.Singleton.InConsoleDraw = true;
+        UiManager.Instance.InConsoleDraw = true;
         try {
             int top;
             if (IsConsoleVisible()) {
@@ -1444,14 +1444,14 @@ public partial class DeveloperConsole : ItemActionBase {
                 // each side than the text area.
                 int x = UiCamera.GetViewWidth() - 70;
                 int y = 2;
-                UiManager.Singleton.FillRect((float)(x - 2), (float)(y - 2), 72f, 20f, GameDefinitions.Colors.FpsBackground, true);
-                UiManager.Singleton.DrawText((float)x, (float)y, Fps.Text, GameDefinitions.Colors.FpsText, 528384ul);
+                UiManager.Instance.FillRect((float)(x - 2), (float)(y - 2), 72f, 20f, GameDefinitions.Colors.FpsBackground, true);
+                UiManager.Instance.DrawText((float)x, (float)y, Fps.Text, GameDefinitions.Colors.FpsText, 528384ul);
             }
         } catch (Exception e) {
             Debug.LogError(ConsoleText.DrawError());
             Debug.LogError(e.ToString());
         }
-        UiManager.Singleton.InConsoleDraw = false;
+        UiManager.Instance.InConsoleDraw = false;
     }
 
     /// <summary>
@@ -1462,7 +1462,7 @@ public partial class DeveloperConsole : ItemActionBase {
         if (watches.Count == 0) {
             return;
         }
-        朁郿梨霢蹕碣鋒鮇 font = UiManager.Singleton.GetFont(0ul);
+        朁郿梨霢蹕碣鋒鮇 font = UiManager.Instance.GetFont(0ul);
         int width = 0;
         int height = 0;
         Color background, foreground;
@@ -1490,7 +1490,7 @@ public partial class DeveloperConsole : ItemActionBase {
             background.a *= 0.5f;
             foreground.a *= 0.5f;
         }
-        UiManager.Singleton.FillRect(area, background);
+        UiManager.Instance.FillRect(area, background);
         x = (int)area.x + 2;
         y = (int)area.y + 2;
         expired = null;
@@ -1723,7 +1723,7 @@ public partial class DeveloperConsole : ItemActionBase {
                 i++;
             }
         }
-        朁郿梨霢蹕碣鋒鮇 font = UiManager.Singleton.GetFont(36992ul);
+        朁郿梨霢蹕碣鋒鮇 font = UiManager.Instance.GetFont(36992ul);
         int lineHeight = (int)font.桟欬鈏善羽燊逶曌(ConsoleText.NotificationSample()).y;
         // Only the newest notifications that fit below top are drawn. With height 720, top 100 and
         // 20 px lines, 31 fit; of 40 notifications, drawing starts at index 9.
@@ -1738,7 +1738,7 @@ public partial class DeveloperConsole : ItemActionBase {
             if (area.Contains(mouse)) {
                 background.a *= 0.5f;
             }
-            UiManager.Singleton.FillRect(area, background);
+            UiManager.Instance.FillRect(area, background);
             font.Draw(0f, top, notifications[i].Text, Color.yellow);
             top = top + (int)size.y;
         }
@@ -1880,7 +1880,7 @@ public partial class DeveloperConsole : ItemActionBase {
             float left = UiCamera.GetViewWidth() - 10 - 2;
             float right = UiCamera.GetViewWidth() - 2 + 2;
             Vector3 mouse = UiCamera.GetMousePosition(false);
-            if (UiManager.Singleton.MouseDown && Util.IsInRange(mouse.x, left, right)) {
+            if (UiManager.Instance.MouseDown && Util.IsInRange(mouse.x, left, right)) {
                 if (Util.IsInRange(mouse.y, 0f, 12f)) {
                     PageUp();
                 } else if (Util.IsInRange(mouse.y, (float)(height - 10 - 2), (float)(height - 2 + 2))) {
@@ -1905,8 +1905,8 @@ public partial class DeveloperConsole : ItemActionBase {
             Color textColor = new Color(1f, 1f, 0f, 0.75f);
             int height = (int)area.height;
             int visibleLines = GetVisibleLineCount();
-            UiManager.Singleton.FillRect(area, new Color(0.25f, 0f, 0f, 0.85f));
-            UiManager.Singleton.FillRect(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
+            UiManager.Instance.FillRect(area, new Color(0.25f, 0f, 0f, 0.85f));
+            UiManager.Instance.FillRect(area.x, area.y + area.height, area.width, 18f, new Color(0.5f, 0f, 0f, 0.95f), true);
             double now = Util.GetRealTime();
             // The cursor blinks by toggling every 0.35 s while the panel is drawn.
             if (now - lastBlink > 0.35f) {
@@ -1917,12 +1917,12 @@ public partial class DeveloperConsole : ItemActionBase {
             if (completion != "") {
                 // The completion is drawn at the prompt's position, and the prompt is then drawn
                 // over it. Only the untyped rest of the completion stays visible, faded.
-                UiManager.Singleton.DrawText(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
+                UiManager.Instance.DrawText(area.x, area.y + height + 1f, currentNamespace + ConsoleText.PromptSeparator() + completion, new Color(1f, 1f, 0f, 0.5f), 0ul);
             }
-            UiManager.Singleton.DrawText(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
+            UiManager.Instance.DrawText(area.x, area.y + height + 1f, prompt, new Color(1f, 1f, 0f, 1f), 0ul);
             if (statusText != "") {
-                UiManager.Singleton.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
-                UiManager.Singleton.DrawTextLayout(area.x + area.width - statusLine.measuredWidth, area.y + area.height + 1f, statusLine, textColor, 0ul);
+                UiManager.Instance.塏荔鏦茷婫統紛边(ref statusLine, statusText, 0ul, 0);
+                UiManager.Instance.DrawTextLayout(area.x + area.width - statusLine.measuredWidth, area.y + area.height + 1f, statusLine, textColor, 0ul);
             }
             // Lines are drawn from the bottom of the panel upward, starting scroll lines above the
             // newest one.
@@ -1936,15 +1936,15 @@ public partial class DeveloperConsole : ItemActionBase {
                         // Lines that were added before the engine existed have no layout yet. They
                         // are laid out here at the panel width and swapped into the same slot.
                         if (line.handler == null) {
-                            line = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(line.layoutText, 0ul, (int)area.width, 0u);
+                            line = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(line.layoutText, 0ul, (int)area.width, 0u);
                             lines.RemoveAt(index);
                             lines.Insert(index, line);
                         }
                         float y = area.y + offset + 1f;
                         if (searchText != "" && line.layoutText.ToLower().Contains(searchText.ToLower())) {
-                            UiManager.Singleton.FillRect(area.x, y, area.width - 20f, 18f, GameDefinitions.Colors.Highlight, true);
+                            UiManager.Instance.FillRect(area.x, y, area.width - 20f, 18f, GameDefinitions.Colors.Highlight, true);
                         }
-                        UiManager.Singleton.DrawTextLayout(area.x, y, line, textColor, 0ul);
+                        UiManager.Instance.DrawTextLayout(area.x, y, line, textColor, 0ul);
                     }
                 }
                 index--;
@@ -1964,24 +1964,24 @@ public partial class DeveloperConsole : ItemActionBase {
                 Util.闇桻除髻耉沚蟅校(ref thumbTop, 0f);
                 float barX = area.x + area.width - 10f;
                 float barWidth = 6f;
-                UiManager.Singleton.FillRect(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, GameDefinitions.Colors.Scrollbar, true);
+                UiManager.Instance.FillRect(barX, area.y + thumbTop + (height - trackHeight) / 2f, barWidth, thumbHeight, GameDefinitions.Colors.Scrollbar, true);
                 float arrowLeft = barX - 1f;
                 float arrowRight = barX + barWidth + 1f;
                 float arrowMiddle = barX + barWidth / 2f;
-                UiManager.Singleton.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, GameDefinitions.Colors.Scrollbar);
-                UiManager.Singleton.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, GameDefinitions.Colors.Scrollbar);
+                UiManager.Instance.DrawTriangle(arrowLeft, area.y + 10f, arrowMiddle, area.y + 2f, arrowRight, area.y + 10f, GameDefinitions.Colors.Scrollbar);
+                UiManager.Instance.DrawTriangle(arrowLeft, area.y + height - 10f, arrowMiddle, area.y + height - 2f, arrowRight, area.y + height - 10f, GameDefinitions.Colors.Scrollbar);
                 if (searchHits != null) {
                     foreach (float hit in searchHits) {
                         // Hit fractions count from the oldest line, which is drawn at the top, so
                         // they map straight onto the track below the 13 px arrow area.
-                        UiManager.Singleton.FillRect(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
+                        UiManager.Instance.FillRect(barX, area.y + hit * trackHeight + 13f, barWidth, 2f, Color.yellow, true);
                     }
                 }
             }
             // The crosshair is drawn only when both coordinates are positive.
             if (CrosshairX.GetInt() > 0 && CrosshairY.GetInt() > 0) {
-                UiManager.Singleton.FillRect((float)CrosshairX.GetInt(), 0f, 2f, (float)UiCamera.GetViewHeight(), Color.yellow, true);
-                UiManager.Singleton.FillRect(0f, (float)CrosshairY.GetInt(), (float)UiCamera.GetViewWidth(), 2f, Color.yellow, true);
+                UiManager.Instance.FillRect((float)CrosshairX.GetInt(), 0f, 2f, (float)UiCamera.GetViewHeight(), Color.yellow, true);
+                UiManager.Instance.FillRect(0f, (float)CrosshairY.GetInt(), (float)UiCamera.GetViewWidth(), 2f, Color.yellow, true);
             }
         } catch (Exception e) {
             Debug.LogError(ConsoleText.PanelDrawError());

@@ -61,19 +61,19 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 		}
 		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x200000L) != 0)
 		{
-			UiManager.Singleton.财鄹趇鰦鋴蒣啽苦(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			UiManager.Instance.财鄹趇鰦鋴蒣啽苦(殟虖进迲螸朥聚棑, transferOwn: true, -1);
 		}
 		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x400000L) != 0)
 		{
-			UiManager.Singleton.熱硙涜莀蟖専郙岽(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			UiManager.Instance.熱硙涜莀蟖専郙岽(殟虖进迲螸朥聚棑, transferOwn: true, -1);
 		}
 		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x800000L) != 0)
 		{
-			UiManager.Singleton.蛊旹浲貲敥摹蜮帧(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			UiManager.Instance.蛊旹浲貲敥摹蜮帧(殟虖进迲螸朥聚棑, transferOwn: true, -1);
 		}
 		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x20000000L) != 0)
 		{
-			UiManager.Singleton.诞汪獍雮浱巽烹浲(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			UiManager.Instance.诞汪獍雮浱巽烹浲(殟虖进迲螸朥聚棑, transferOwn: true, -1);
 		}
 	}
 

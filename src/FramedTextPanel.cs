@@ -90,18 +90,18 @@ public class FramedTextPanel : 卦馺鷺遱矸椐獼薐
         if (璺鈏嗲岀句邰甊厫)
         {
             var alpha = color.a;
-            if (懅煽痗躽麿蓁桂喋 && (殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (1u << 19)) != 0 && UiManager.Singleton.玴奥咏倓曵呎翼攚)
+            if (懅煽痗躽麿蓁桂喋 && (殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (1u << 19)) != 0 && UiManager.Instance.玴奥咏倓曵呎翼攚)
             {
-                UiManager.Singleton.FillRect(殟虖进迲螸朥聚棑.controlRect.x + 3f, 殟虖进迲螸朥聚棑.controlRect.y + 3f, 殟虖进迲螸朥聚棑.controlRect.width, 殟虖进迲螸朥聚棑.controlRect.height, Util.ScaleAlpha(GameDefinitions.Defs.犠踩愱石蟀罰骛鑊, alpha), true);
-                UiManager.Singleton.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.controlRect, Util.ScaleAlpha(UnityEngine.Color.white, alpha));
+                UiManager.Instance.FillRect(殟虖进迲螸朥聚棑.controlRect.x + 3f, 殟虖进迲螸朥聚棑.controlRect.y + 3f, 殟虖进迲螸朥聚棑.controlRect.width, 殟虖进迲螸朥聚棑.controlRect.height, Util.ScaleAlpha(GameDefinitions.Defs.犠踩愱石蟀罰骛鑊, alpha), true);
+                UiManager.Instance.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.controlRect, Util.ScaleAlpha(UnityEngine.Color.white, alpha));
             }
             else
             {
-                UiManager.Singleton.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.controlRect, Util.ScaleAlpha(GameDefinitions.Defs.喂篏缛名頩暩娗咭, alpha));
+                UiManager.Instance.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.controlRect, Util.ScaleAlpha(GameDefinitions.Defs.喂篏缛名頩暩娗咭, alpha));
             }
         }
         var rect = Util.InflateRect(殟虖进迲螸朥聚棑.controlRect, -尭弲梵儎飔炍茀蹰, -廓少芼骖櫹梁蕀袨);
-        UiManager.Singleton.贕霡矹锯雿鼸綕鵱(rect, 綋嘗憼妸熾资鲽榻, color, 0);
+        UiManager.Instance.贕霡矹锯雿鼸綕鵱(rect, 綋嘗憼妸熾资鲽榻, color, 0);
     }
 
     public static string 戲貶場銐邪疴缛滨()

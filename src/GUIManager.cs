@@ -153,12 +153,12 @@ public partial class UiManager : MonoBehaviour
         {
             frameColor *= 0.9f;
         }
-        else if (UiManager.Singleton.朿瞥敛許瑾鱽怊麨[0] == GameDefinitions.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
+        else if (UiManager.Instance.朿瞥敛許瑾鱽怊麨[0] == GameDefinitions.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺)
         {
             frameColor *= 1.2f;
         }
         this.FillRect(position, GameDefinitions.Colors.Shadow * frameColor);
-        this.鼯覚剉鹒櫲殷戵楳(position, 1f, Util.UIntToColor(UiManager.Singleton.爈赀谮鶋箓飻蜘煮) * frameColor);
+        this.鼯覚剉鹒櫲殷戵楳(position, 1f, Util.UIntToColor(UiManager.Instance.爈赀谮鶋箓飻蜘煮) * frameColor);
         this.DrawTextLayout(position, icon, Util.UIntToColor(this.禐镻鍩吆冱歜漏折) * iconColor, 524294UL);
     }
 
@@ -200,7 +200,7 @@ public partial class UiManager : MonoBehaviour
 
     public UiControl AddTooltipLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string txt, string tooltip, Color col, Color crop_col, ulong flags = 0UL, uint depth = 0U)
     {
-        UiControl uilabel = UiManager.Singleton.AddLabel(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
+        UiControl uilabel = UiManager.Instance.AddLabel(id, x, y, width, height, txt, col, flags | 鹛鹅峷魨颫絘螫賰 | 馍欸咟嬟座嵕稠鮠, depth);
         uilabel.撒鴝蕶癣軟騍嚫雇 = tooltip;
         uilabel.hoverTint = crop_col;
         return uilabel;

@@ -120,7 +120,7 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 			}
 		}
 
-		UiControl item = UiManager.Singleton.AddButton(style, column, row, position, text, id, flags);
+		UiControl item = UiManager.Instance.AddButton(style, column, row, position, text, id, flags);
 		if (found >= 0)
 		{
 			item.濃欽硛菨貁橌謌鸤 = itemKind;

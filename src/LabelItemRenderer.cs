@@ -38,22 +38,22 @@ public partial class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
 			rect.x += icon.須养錎扩圿麽噐罁 + (float)padding;
 			rect.width -= icon.須养錎扩圿麽噐罁 + (float)padding;
 		}
-		Color textColor = Util.UIntToColor(UiManager.Singleton.禐镻鍩吆冱歜漏折) * color * GetOpacityScale();
+		Color textColor = Util.UIntToColor(UiManager.Instance.禐镻鍩吆冱歜漏折) * color * GetOpacityScale();
 		if (state == UiManager.ControlVisualState.坯蕨龒陴焋脡吲荺)
 		{
 			textColor *= 0.75f;
 		}
 		if (item.controlText.IndexOf('|') < 0)
 		{
-			UiManager.Singleton.DrawTextLayout(rect, item.textLayout, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
+			UiManager.Instance.DrawTextLayout(rect, item.textLayout, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
 			return;
 		}
 		string[] lines = item.controlText.Split('|');
 		Rect position = rect;
 		position.height /= 2f;
-		UiManager.Singleton.DrawText(position, lines[0], textColor, 528394uL);
+		UiManager.Instance.DrawText(position, lines[0], textColor, 528394uL);
 		position.y += position.height + 2f;
-		UiManager.Singleton.DrawText(position, lines[1], textColor, 524290uL);
+		UiManager.Instance.DrawText(position, lines[1], textColor, 524290uL);
 	}
 
 	public static string GetString01()
@@ -106,10 +106,10 @@ public partial class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
 		Color color = new Color(1f, 1f, 1f, item.GetNormalColor().a);
 		if ((item.沍醰偻忓蟻垳無枋 & 2199023255552uL) == 0L)
 		{
-			UiManager.Singleton.FillRect(item.controlRect.x + 3f, item.controlRect.y + 3f, item.controlRect.width, item.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * color, true);
+			UiManager.Instance.FillRect(item.controlRect.x + 3f, item.controlRect.y + 3f, item.controlRect.width, item.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * color, true);
 		}
 		StateColors[(int)state].DrawGradient(item.controlRect, item.GetNormalColor() * GetOpacityScale());
-		UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(item.controlRect, 1f, Util.UIntToColor(UiManager.Singleton.爈赀谮鶋箓飻蜘煮) * color);
+		UiManager.Instance.鼯覚剉鹒櫲殷戵楳(item.controlRect, 1f, Util.UIntToColor(UiManager.Instance.爈赀谮鶋箓飻蜘煮) * color);
 	}
 
 	public static string GetString10()

@@ -104,51 +104,51 @@ public partial class MainGameController : Accessory
         // below (4, 16, 64, 256) are not among them, so they still see their bits.
         pendingNotices &= ~揠咛儌執铳蜐皺遁;
 
-        UiManager.Singleton.雱惗摢柊鉄騏環割(
+        UiManager.Instance.雱惗摢柊鉄騏環割(
             UiCamera.GetViewWidth() - GameDefinitions.糟菐愮辡頂蠞圶嗸(),
             value, a, b, 1, 1021u);
 
         if ((pendingNotices & 烥疧濚梛鞑藬毗郧) != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿,
                 磵熎柢鉜蘋冋耱鏨.礽魨驏镝鍯纱錔氝(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 16) != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.骧笓秏髶礈蝷扵躷,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.骧笓秏髶礈蝷扵躷,
                 鏖螻啥儙匿徲沶町.怲藆鰬犦躋掛讅曐(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 64) != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.篪酲芍縙睤燓薽妣,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.篪酲芍縙睤燓薽妣,
                 糛粸苬攏殶蠘霪猅.晗聺袕鼕圝友漧缍(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 4) != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨,
                 毪靜鶟冋狖紟贕轈.态壒嗦蘯颩玜黦驏(), 甩逖桺奵苓錬鰻鹹);
 
         if ((pendingNotices & 256) != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙,
                 馭蝿皇鞭掀馸抰蝨.殥媀鵻蕞撈賙魢鄒(), 甩逖桺奵苓錬鰻鹹);
         if ((int)UiCamera.酛榬汶敱甊朮醾藻 > 1 && (pendingNotices & 賵妩橾澷蒜竣赾颖) != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.荁啍铊镕氄酷頄瑀,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.荁啍铊镕氄酷頄瑀,
                 牚蟹谦鐠欄彩煖齰.篠澥瀹旭絝帚訁钿(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 裱蜟枅慎勐霻牯鵨) != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.刳棐楹泠蟡雸崁点,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.刳棐楹泠蟡雸崁点,
                 褅醚镕赇窾胂骱棠.藬利瞠殍汃婸慢殮(), 甩逖桺奵苓錬鰻鹹);
         // When d is false the fallback call runs. Otherwise a report is made only if the snapshot
         // had any bits.
         if (!d)
             餻偰尓搞蚒熤噂嵇();
         else if (羠藵潖蛘嶣嘀倭綑 != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.叙窜楗庑鲢罟蟋榌,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.叙窜楗庑鲢罟蟋榌,
                 鲂紁枣刊忨岀捁冷.濆贅諞坓雐麰玀浨(), 甩逖桺奵苓錬鰻鹹);
 
         if ((pendingNotices & 鯵僦峗孖腠擹寥暽) != 0)
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.捰偱縣椒騄蝼印僾,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.捰偱縣椒騄蝼印僾,
                 瘍鸐申洱繑氻哸衼.聺虢摁謴鑏珿耴剡(), 甩逖桺奵苓錬鰻鹹);
         if ((pendingNotices & 洑光秵応毤銥职瞆) != 0)
         {
-            UiManager.Singleton.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.卦屘满呹嬈芴偵塞,
+            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.卦屘满呹嬈芴偵塞,
                 葨鸆鞹敃獩鵰煝狌.毖膦呣受灛漁凞検(), 甩逖桺奵苓錬鰻鹹);
             棑舊溃湄泥袞棧雐();
         }
 
-        UiManager.Singleton.耥呵騟滛糘硋誉嶚(0, 0);
+        UiManager.Instance.耥呵騟滛糘硋誉嶚(0, 0);
         // Bit 64 is checked again after all reports and the call with (0, 0), so this call comes
         // last.
         if ((pendingNotices & 64) != 0)
@@ -219,7 +219,7 @@ public partial class MainGameController : Accessory
         }
 
         // While this value is above zero, no bar advances.
-        if (UiManager.Singleton.GetCurrentGroup() > 0u)
+        if (UiManager.Instance.GetCurrentGroup() > 0u)
         {
             return;
         }

@@ -145,7 +145,7 @@ public partial class MainGameController : Accessory
     {
         if (release)
         {
-            UiManager.Singleton.凞雋澣卾旹墲刽齾(item);
+            UiManager.Instance.凞雋澣卾旹墲刽齾(item);
         }
     }
 
@@ -161,7 +161,7 @@ public partial class MainGameController : Accessory
 
     private void 焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId id, 捼绮带彊迻颤峸肐 source, bool toggle, string argument)
     {
-        UiManager.Singleton.禦暟暡囱跙劯薈麷(id);
+        UiManager.Instance.禦暟暡囱跙劯薈麷(id);
     }
 
     private void 奬恥獔瞕掕窹絓畕(GameObject target, bool keep, string reason, bool notify, bool release)

@@ -213,7 +213,7 @@ public partial class MainGameController : Accessory
         }
 
         Vector3 screen_position = ((Vector3)UiCamera.GetMousePosition(false));
-        if (UiManager.Singleton.縴栳郕旮鼯泝梠鬏(screen_position.x, screen_position.y, true))
+        if (UiManager.Instance.縴栳郕旮鼯泝梠鬏(screen_position.x, screen_position.y, true))
         {
             return null;
         }
@@ -318,8 +318,8 @@ public partial class MainGameController : Accessory
     public void 殘矺豺汐部蓭郘瑯()
     {
         姦埌摺閹増绵賱氖 = new 希睕洮摶畈蜮躲睎();
-        UiManager.Singleton.CreateWindowControl(GameDefinitions.UiElementId.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, 姦埌摺閹増绵賱氖, 0ul, 1021u);
-        UiManager.Singleton.AddLabel(GameDefinitions.UiElementId.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, 茣燑翥籗媧踵苲旄, 1021u);
+        UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.銾迶崱嶘彮妘掺膺, 0, 0, 1, 1, 姦埌摺閹増绵賱氖, 0ul, 1021u);
+        UiManager.Instance.AddLabel(GameDefinitions.UiElementId.嬼畸赸籗橳漕儬培, 0, 0, 1, 1, "", Color.white, 茣燑翥籗媧踵苲旄, 1021u);
     }
 
     private bool 雓洰劒磺岑膝注綸()
@@ -454,7 +454,7 @@ public partial class MainGameController : Accessory
 
     private void 挨峲碞錺奣坃羰蠜()
     {
-        庤耄嘤笽帓殀迒珚 = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏);
+        庤耄嘤笽帓殀迒珚 = UiManager.Instance.FindElement(GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏);
         if ((currentBreakObject == null))
         {
             return;
@@ -483,19 +483,19 @@ public partial class MainGameController : Accessory
         庤耄嘤笽帓殀迒珚.knobWidth = 8;
         庤耄嘤笽帓殀迒珚.馐薄霈韡禐斌弧晝 = 8;
         庤耄嘤笽帓殀迒珚.sliderPercent = currentBreakObject.觔譲磹傔枯恔歠雺();
-        庤耄嘤笽帓殀迒珚.SetNormalColor(Util.UIntToColor(UiManager.Singleton.禐镻鍩吆冱歜漏折));
+        庤耄嘤笽帓殀迒珚.SetNormalColor(Util.UIntToColor(UiManager.Instance.禐镻鍩吆冱歜漏折));
         庤耄嘤笽帓殀迒珚.hoverTint = 庤耄嘤笽帓殀迒珚.GetNormalColor();
         庤耄嘤笽帓殀迒珚.pressedTint = 庤耄嘤笽帓殀迒珚.GetNormalColor();
-        庤耄嘤笽帓殀迒珚.際刌鎓橖攲若訲跠 = UiManager.Singleton.冲鬱薲緼犔揑批愕;
+        庤耄嘤笽帓殀迒珚.際刌鎓橖攲若訲跠 = UiManager.Instance.冲鬱薲緼犔揑批愕;
         int margin_width = 5;
         int shadow_width = 36;
         // The backdrop adds a margin of 5 on each side plus 36 on the left for the shadow. With
         // the numbers above: x 439, y 1037, width 1006, height 40.
-        炐弅狩蠢蓝啺苇腆 = UiManager.Singleton.CreateWindowControl(GameDefinitions.UiElementId.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
-        UiManager.Singleton.AddElement(庤耄嘤笽帓殀迒珚);
-        涂拲囓鐤胫胤坛謐 = UiManager.Singleton.AddSprite(GameDefinitions.UiElementId.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.AppInstance.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
+        炐弅狩蠢蓝啺苇腆 = UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
+        UiManager.Instance.AddElement(庤耄嘤笽帓殀迒珚);
+        涂拲囓鐤胫胤坛謐 = UiManager.Instance.AddSprite(GameDefinitions.UiElementId.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.AppInstance.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
         涂拲囓鐤胫胤坛謐.SetNormalColor(GameDefinitions.Defs.鉊綢焔鯭蛼眤鑊誄);
         涂拲囓鐤胫胤坛謐.hoverTint = GameDefinitions.Defs.鯿各瓺宎綞礐躏晱;
-        貌痦倭蜪铽曗銪舐 = UiManager.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, mega_x, (mega_y + 20), mega_width, -1, "", GameDefinitions.Defs.沒聾軬革冦覓靗鮻, 32770ul, 1021u);
+        貌痦倭蜪铽曗銪舐 = UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, mega_x, (mega_y + 20), mega_width, -1, "", GameDefinitions.Defs.沒聾軬革冦覓靗鮻, 32770ul, 1021u);
     }
 }

@@ -186,10 +186,10 @@ public partial class MainGameController : Accessory
         }
         // Only the first field is null-checked, but all four are released and cleared, so a second
         // call returns early.
-        UiManager.Singleton.凞雋澣卾旹墲刽齾(庤耄嘤笽帓殀迒珚);
-        UiManager.Singleton.凞雋澣卾旹墲刽齾(炐弅狩蠢蓝啺苇腆);
-        UiManager.Singleton.凞雋澣卾旹墲刽齾(涂拲囓鐤胫胤坛謐);
-        UiManager.Singleton.凞雋澣卾旹墲刽齾(貌痦倭蜪铽曗銪舐);
+        UiManager.Instance.凞雋澣卾旹墲刽齾(庤耄嘤笽帓殀迒珚);
+        UiManager.Instance.凞雋澣卾旹墲刽齾(炐弅狩蠢蓝啺苇腆);
+        UiManager.Instance.凞雋澣卾旹墲刽齾(涂拲囓鐤胫胤坛謐);
+        UiManager.Instance.凞雋澣卾旹墲刽齾(貌痦倭蜪铽曗銪舐);
         庤耄嘤笽帓殀迒珚 = null;
         炐弅狩蠢蓝啺苇腆 = null;
         涂拲囓鐤胫胤坛謐 = null;
@@ -238,8 +238,8 @@ public partial class MainGameController : Accessory
         {
             return;
         }
-        UiControl topItem = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.蹍錕菛瀈氁驎镚柣);
-        UiControl bottomItem = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.囮醼娯嵢邌嵫汄脑);
+        UiControl topItem = UiManager.Instance.FindElement(GameDefinitions.UiElementId.蹍錕菛瀈氁驎镚柣);
+        UiControl bottomItem = UiManager.Instance.FindElement(GameDefinitions.UiElementId.囮醼娯嵢邌嵫汄脑);
         if (topItem == null || bottomItem == null)
         {
             return;
@@ -250,10 +250,10 @@ public partial class MainGameController : Accessory
         }
         if (show)
         {
-            UiControl overlay = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻);
+            UiControl overlay = UiManager.Instance.FindElement(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻);
             if (overlay == null)
             {
-                overlay = UiManager.Singleton.AddButton(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, topItem.controlRect, (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? 檗冽鼥獶塢鵷麣忾.翌殉恔牗胋帨馥饼() : 朁郿梨霢蹕碣鋒鮇.螽泉哒鬋诧勅晹奰(), 甩逖桺奵苓錬鰻鹹, 1021U);
+                overlay = UiManager.Instance.AddButton(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, topItem.controlRect, (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? 檗冽鼥獶塢鵷麣忾.翌殉恔牗胋帨馥饼() : 朁郿梨霢蹕碣鋒鮇.螽泉哒鬋诧勅晹奰(), 甩逖桺奵苓錬鰻鹹, 1021U);
                 overlay.SetNormalColor((gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? new Color(1f, 0.75f, 0.75f, 1f) : new Color(0.75f, 0.75f, 1f, 1f));
             }
             else
@@ -275,7 +275,7 @@ public partial class MainGameController : Accessory
         }
         else
         {
-            UiManager.Singleton.鄹谤鶿笎牄荚炄哑(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, false);
+            UiManager.Instance.鄹谤鶿笎牄荚炄哑(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, false);
         }
         // The two items are hidden while the overlay shows, and shown again when it hides.
         topItem.SetControlEnabled(!show);
@@ -314,7 +314,7 @@ public partial class MainGameController : Accessory
         璯甂馫饅勬翦紁飣();
         if (active)
         {
-            UiManager.Singleton.ShowToast(UiManager.Singleton.TranslateText(揆猒蕙趄弶穏峦澭.民懎嗗琨卉鱇堀搎(), false), GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, UiCamera.GetViewWidth() / 2, 524288UL, 5f, 1053u, 25, 10, UiManager.ToastMode.疠桨鰄聳餤墩拊鉞);
+            UiManager.Instance.ShowToast(UiManager.Instance.TranslateText(揆猒蕙趄弶穏峦澭.民懎嗗琨卉鱇堀搎(), false), GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, UiCamera.GetViewWidth() / 2, 524288UL, 5f, 1053u, 25, 10, UiManager.ToastMode.疠桨鰄聳餤墩拊鉞);
         }
     }
 }

@@ -108,7 +108,7 @@ public partial class MainGameController : Accessory
         {
             if (梥惈咯复実垵媫烗.GetBool())
             {
-                UiManager.Singleton.PlayUiSound(鰬种埰硦鍡鎌袩婰);
+                UiManager.Instance.PlayUiSound(鰬种埰硦鍡鎌袩婰);
             }
             gameTimeScale.螹耵鏚靘矵抂粂菒(3d);
             湿磗謿懻眛鎍鶪刧.獅恂齣毘詤赲悗髀(1);
@@ -118,7 +118,7 @@ public partial class MainGameController : Accessory
         {
             if (梥惈咯复実垵媫烗.GetBool())
             {
-                UiManager.Singleton.PlayUiSound(鹢礁嚴彞踲遫闬璆);
+                UiManager.Instance.PlayUiSound(鹢礁嚴彞踲遫闬璆);
             }
             gameTimeScale.螹耵鏚靘矵抂粂菒(0.9f);
             missPenaltyTime.螹耵鏚靘矵抂粂菒(0.25);
@@ -170,7 +170,7 @@ public partial class MainGameController : Accessory
             // returns false even though a fish exists.
             if ((gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊) && 輮详礽擒榧羘刷關.MatchesValue(0) && forcesFinish)
             {
-                UiManager.Singleton.粆筧臘膚稿翇蹊狝(false);
+                UiManager.Instance.粆筧臘膚稿翇蹊狝(false);
                 ClearBarsAndSelection();
                 贳鸣烬檤澹栦铂灦(麜及朋薍韓莔言篸.聹猱魠虋韽恉鑥熘());
                 SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.时罠纩巜玴陣刴晏, "");
@@ -340,16 +340,16 @@ public partial class MainGameController : Accessory
         Color zoneColor = 喴播漞孋蝾韱竤剅.GetColorWithAlpha(ringAlpha);
         zoneColor.a *= 0.5f;
         Color markerColor = gUIScale > 1f ? 鉖缠嚩榠荸峧扸迈.GetColorWithAlpha(ringAlpha) : 陿爔点筅骵憈燷舑.GetColorWithAlpha(ringAlpha);
-        UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, backColor, null);
-        UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
+        UiManager.Instance.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, backColor, null);
+        UiManager.Instance.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
         float ratio = (ctrl.篼嘤庥惫搪襵払敗 - ctrl.餾抙搧鲌魝勒孓剓) / range;
         if (barDirection < 0)
         {
             ratio = 1f - ratio;
         }
-        UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * ratio, 40, fillColor, null);
+        UiManager.Instance.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, 0f, 360f * ratio, 40, fillColor, null);
         // The zone is drawn again over the fill so it stays visible.
-        UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
+        UiManager.Instance.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
         if (lastStrikePosition >= 0f)
         {
             ratio = (lastStrikePosition - ctrl.餾抙搧鲌魝勒孓剓) / range;
@@ -359,7 +359,7 @@ public partial class MainGameController : Accessory
             }
             float strikeAngle = 360f * ratio;
             // The strike marker is a 6° arc centred on the last strike.
-            UiManager.Singleton.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, strikeAngle - 3f, strikeAngle + 3f, 40, markerColor, null);
+            UiManager.Instance.DrawArc(centerX, centerY, barRadiusSmall + 2, barRadiusLarge - 2, strikeAngle - 3f, strikeAngle + 3f, 40, markerColor, null);
         }
     }
 

@@ -119,18 +119,18 @@ public partial class MainGameController : Accessory
                     酟檎甹賻毗笽透抦.午暣皝邑饆谖鱽疫();
                     if (珍夑羥豉唧诖釸発.曡堛鵩浒癡堇攢靄(false))
                     {
-                        UiManager.Singleton.HideWaitBox();
+                        UiManager.Instance.HideWaitBox();
                         蕈肀悼鲸疕懼負鳻(1);
                         焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId.虎壸遜脒怢鱭鶰灾, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false, "");
                     }
                     else if (蹰县艕靡賻暸悅痘 > 3f)
                     {
-                        UiManager.Singleton.HideWaitBox();
+                        UiManager.Instance.HideWaitBox();
                         SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.觰鍜堀孻羥鎫咊堧, "");
                     }
                     break;
             }
-            bool isBlocked = 艸窟縙邹蘇绷匮躏() || UiManager.Singleton.GetCurrentGroup() != 0;
+            bool isBlocked = 艸窟縙邹蘇绷匮躏() || UiManager.Instance.GetCurrentGroup() != 0;
             if (isBlocked)
             {
                 if (!cameraViewSaved)
@@ -304,7 +304,7 @@ public partial class MainGameController : Accessory
                 }
                 else
                 {
-                    UiManager.Singleton.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.竁隋攡嬕钁汆弲獳);
+                    UiManager.Instance.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.竁隋攡嬕钁汆弲獳);
                 }
             }
             GameLog.RecordCode(1814);

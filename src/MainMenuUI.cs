@@ -20,7 +20,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         int offset = dialogLayout.dialogWidth - textWidth;
         Util.闇桻除髻耉沚蟅校(ref offset, contentWidth / 2);
         dialogLayout.SetBodyText(targetSprite, -offset);
-        showTargetSprite.涠紡吙鞖諯鳳瞡腀(Singleton.GetCurrentGroup());
+        showTargetSprite.涠紡吙鞖諯鳳瞡腀(Instance.GetCurrentGroup());
         // The dialog is at least tall enough for the showTargetSprite plus two margins.
         int minHeight = 2 * dialogLayout.GetVerticalPadding() + contentHeight;
         Util.烈稸傕釫鼐囧屲藚(ref dialogLayout.bodyHeight, minHeight);
@@ -216,7 +216,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     }
 
     public UnityEngine.Vector2 夶咃豕牜膹苂鄐椗(UnityEngine.Rect area, string text, UnityEngine.Color color, ulong flags) {
-        int textWidth = (int)Singleton.MeasureText(flags, text).x;
+        int textWidth = (int)Instance.MeasureText(flags, text).x;
         bool multiLine = text.IndexOf('\n') >= 0;
         // Short single-line text draws as-is; the wrap path is taken only when the text is too
         // wide, or when the wrap flag is set and the text contains a newline.
@@ -229,7 +229,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             // the tail stays visible. Empty text measures zero, so the loop always ends.
             while (textWidth > area.width) {
                 text = text.Substring(1);
-                textWidth = (int)Singleton.MeasureText(flags, text).x;
+                textWidth = (int)Instance.MeasureText(flags, text).x;
             }
             DrawText(area, text, color, flags);
             return new UnityEngine.Vector2(area.x + textWidth, area.y);
@@ -273,7 +273,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         WOG.canvas.練瘥蟳蒏麨憓厬屿(0f, 0f, 溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙(), GameDefinitions.Defs.硵渂箟斁嵌镮璽苶, scale, (UnityEngine.Material)null);
         if (簖袪偠粿遖壞哥県.AppInstance.嗍焠闶粂暥蚒炟毆() == GameDefinitions.皰雃帿蹱嵊婿奭曨.椖娝窆顊矔蔗弯痄) {
             ulong textFlags = GameDefinitions.欫菹剏甥箼氒稊袯();
-            UnityEngine.Vector2 textSize = Singleton.MeasureText(textFlags, MainGameController.ActiveController.親鎀魕虆砀衖枀耆);
+            UnityEngine.Vector2 textSize = Instance.MeasureText(textFlags, MainGameController.ActiveController.親鎀魕虆砀衖枀耆);
             // The footer is centred horizontally and placed against the bottom edge, with a
             // backing box padded 10 px on each side and 2 px above and below.
             int textX = (int)(UiCamera.GetViewWidth() - textSize.x) / 2;

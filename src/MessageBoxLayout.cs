@@ -64,13 +64,13 @@ public partial class MessageBoxLayout
 	public bool CreateDialog(int windowId, int windowArg, string titleKey, string[] buttonKeys, int initialWidth, int initialHeight, ulong styleFlags, uint dialogHandle, int minWidth, ulong options = 0UL, ItemHandlerBase buttonProvider = null)
 	{
 		bool result;
-		if (dialogHandle > 0u && UiManager.Singleton.FindGroupElement(dialogHandle) != null)
+		if (dialogHandle > 0u && UiManager.Instance.FindGroupElement(dialogHandle) != null)
 		{
 			result = false;
 		}
 		else
 		{
-			UiManager.Singleton.粆筧臘膚稿翇蹊狝(true);
+			UiManager.Instance.粆筧臘膚稿翇蹊狝(true);
 			this.buttonProvider = buttonProvider;
 			this.windowId = windowId;
 			this.windowArg = windowArg;
@@ -83,17 +83,17 @@ public partial class MessageBoxLayout
 			this.contentWidth = initialWidth;
 			this.bodyHeight = initialHeight;
 			this.textRuns = null;
-			this.dialogTextColor = Util.UIntToColor(UiManager.Singleton.禐镻鍩吆冱歜漏折);
+			this.dialogTextColor = Util.UIntToColor(UiManager.Instance.禐镻鍩吆冱歜漏折);
 			this.buttonKinds = null;
 			this.options = options;
 			this.styleFlags = styleFlags;
-			this.title = UiManager.Singleton.TranslateText(titleKey, false);
+			this.title = UiManager.Instance.TranslateText(titleKey, false);
 			if (buttonKeys != null)
 			{
 				this.buttonLabels = new string[buttonKeys.Length];
 				for (int i = 0; i < this.buttonLabels.Length; i++)
 				{
-					this.buttonLabels[i] = UiManager.Singleton.TranslateText(buttonKeys[i], false);
+					this.buttonLabels[i] = UiManager.Instance.TranslateText(buttonKeys[i], false);
 				}
 			}
 			else
@@ -103,9 +103,9 @@ public partial class MessageBoxLayout
 			this.titleFontFlags = 528384ul | this.styleFlags;
 			this.bodyFontFlags = 524288ul | this.styleFlags;
 			this.buttonFontFlags = 528384ul | this.styleFlags;
-			this.titleFont = UiManager.Singleton.GetFont(this.titleFontFlags);
-			this.bodyFont = UiManager.Singleton.GetFont(this.bodyFontFlags);
-			this.buttonFont = UiManager.Singleton.GetFont(this.buttonFontFlags);
+			this.titleFont = UiManager.Instance.GetFont(this.titleFontFlags);
+			this.bodyFont = UiManager.Instance.GetFont(this.bodyFontFlags);
+			this.buttonFont = UiManager.Instance.GetFont(this.buttonFontFlags);
 			this.titleCharSize = this.titleFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
 			this.bodyLineSize = this.bodyFont.桟欬鈏善羽燊逶曌(礞爉駆辑繷羰鯢癧.蚸缰醁茧躁纩馸欤());
 			this.buttonCharSize = this.buttonFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
@@ -144,13 +144,13 @@ public partial class MessageBoxLayout
 			uint handle;
 			if (dialogHandle <= 0u)
 			{
-				handle = UiManager.Singleton.竢戧鶦萗藪浿咟眩++;
+				handle = UiManager.Instance.竢戧鶦萗藪浿咟眩++;
 			}
 			else
 			{
 				handle = dialogHandle;
 			}
-			UiManager.Singleton.曙迮篿晈鋝鹋彏詋(handle, true);
+			UiManager.Instance.曙迮篿晈鋝鹋彏詋(handle, true);
 			result = true;
 		}
 		return result;
@@ -183,9 +183,9 @@ public partial class MessageBoxLayout
 
 	public Vector2 SetBodyText(string textKey, int extraWidth = 0)
 	{
-		string text = UiManager.Singleton.TranslateText(textKey, false);
+		string text = UiManager.Instance.TranslateText(textKey, false);
 		this.textHeight = 0;
-		this.textRuns = UiManager.Singleton.盈幔舥鑫簢艦昻讧(this.bodyFontFlags, text, this.dialogWidth + extraWidth, ref this.contentWidth, out this.textHeight, null, false);
+		this.textRuns = UiManager.Instance.盈幔舥鑫簢艦昻讧(this.bodyFontFlags, text, this.dialogWidth + extraWidth, ref this.contentWidth, out this.textHeight, null, false);
 		Vector2 size = new Vector2((float)this.contentWidth, (float)this.textHeight);
 		this.contentWidth += this.textOffsetX;
 		this.dialogWidth = Mathf.Max(2 * this.horizontalPadding + this.contentWidth, 2 * this.horizontalPadding + this.minContentWidth);
@@ -203,7 +203,7 @@ public partial class MessageBoxLayout
 
 	public void ShowDialog(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
 	{
-		UiControl[] elements = UiManager.Singleton.涫堖劖貒籱陂員猨(UiManager.Singleton.GetCurrentGroup());
+		UiControl[] elements = UiManager.Instance.涫堖劖貒籱陂員猨(UiManager.Instance.GetCurrentGroup());
 		Rect rect = new Rect(0f, 0f, 1f, 1f);
 		if (elements != null)
 		{
@@ -231,15 +231,15 @@ public partial class MessageBoxLayout
 		int buttonTop = bodyTop + this.bodyHeight + this.sectionSpacing;
 		if (top >= 0)
 		{
-			this.titleBackground = UiManager.Singleton.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, top, this.dialogWidth, this.titleBarHeight, UiManager.Singleton.愷撏閝蘣烄誵豥篴, 524288ul | this.styleFlags, UiManager.Singleton.GetCurrentGroup());
+			this.titleBackground = UiManager.Instance.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, top, this.dialogWidth, this.titleBarHeight, UiManager.Instance.愷撏閝蘣烄誵豥篴, 524288ul | this.styleFlags, UiManager.Instance.GetCurrentGroup());
 			this.titleSize.x = (float)(this.dialogWidth - 2 * this.horizontalPadding);
-			UiManager.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.dialogTextColor, this.titleFontFlags, UiManager.Singleton.GetCurrentGroup());
+			UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left + this.horizontalPadding, top + 5, this.titleSize, this.title, this.dialogTextColor, this.titleFontFlags, UiManager.Instance.GetCurrentGroup());
 		}
 		else
 		{
 			this.titleBackground = null;
 		}
-		this.bodyBackground = UiManager.Singleton.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, bodyTop, this.dialogWidth, this.bodyHeight, UiManager.Singleton.僖榊飝慀鶅森挘摺, 524288ul | this.styleFlags, UiManager.Singleton.GetCurrentGroup());
+		this.bodyBackground = UiManager.Instance.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, bodyTop, this.dialogWidth, this.bodyHeight, UiManager.Instance.僖榊飝慀鶅森挘摺, 524288ul | this.styleFlags, UiManager.Instance.GetCurrentGroup());
 		if (this.textRuns != null)
 		{
 			int totalLength = 0;
@@ -253,7 +253,7 @@ public partial class MessageBoxLayout
 			柭嵞鹴铱瞅葈敔铃 batch = (totalLength > 100) ? new 柭嵞鹴铱瞅葈敔铃() : null;
 			if (batch != null)
 			{
-				UiManager.Singleton.CreateWindowControl(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 0, 0, batch, 0ul, UiManager.Singleton.GetCurrentGroup());
+				UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 0, 0, batch, 0ul, UiManager.Instance.GetCurrentGroup());
 			}
 			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
 			{
@@ -265,11 +265,11 @@ public partial class MessageBoxLayout
 					UiControl runElement;
 					if (run.媸鳆岂浱嶃兆汫譥 == null)
 					{
-						runElement = UiManager.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.喿偑藣摆婕褳礣嘂), run.荏梩嫐脟显黆鑵帻, run.稟擅檰妀椻鍰甌薔, color, run.匔霪埦彍觙盼麬觚 | 2147483648ul, UiManager.Singleton.GetCurrentGroup());
+						runElement = UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.喿偑藣摆婕褳礣嘂), run.荏梩嫐脟显黆鑵帻, run.稟擅檰妀椻鍰甌薔, color, run.匔霪埦彍觙盼麬觚 | 2147483648ul, UiManager.Instance.GetCurrentGroup());
 					}
 					else
 					{
-						runElement = UiManager.Singleton.泉砒急骨诗絜躃咒(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.稟擅檰妀椻鍰甌薔, GameDefinitions.Defs.鷧綐萏炀匐鬌趟肅, GameDefinitions.Defs.翌砖堮喡熱犯攵慒, run.匔霪埦彍觙盼麬觚 | 2147483648ul | 1073741824ul, UiManager.Singleton.GetCurrentGroup());
+						runElement = UiManager.Instance.泉砒急骨诗絜躃咒(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.稟擅檰妀椻鍰甌薔, GameDefinitions.Defs.鷧綐萏炀匐鬌趟肅, GameDefinitions.Defs.翌砖堮喡熱犯攵慒, run.匔霪埦彍觙盼麬觚 | 2147483648ul | 1073741824ul, UiManager.Instance.GetCurrentGroup());
 						runElement.撒鴝蕶癣軟騍嚫雇 = run.媸鳆岂浱嶃兆汫譥;
 					}
 					if (batch != null)
@@ -288,7 +288,7 @@ public partial class MessageBoxLayout
 			{
 				element.controlRect.x += (float)elementLeft;
 				element.controlRect.y += (float)elementTop;
-				UiManager.Singleton.RemoveElement(element);
+				UiManager.Instance.RemoveElement(element);
 			}
 		}
 		if (this.buttonLabels != null && this.buttonLabels.Length > 0)
@@ -328,27 +328,27 @@ public partial class MessageBoxLayout
 				UiControl button = null;
 				if (this.buttonProvider != null)
 				{
-					button = this.buttonProvider.CreateButton(k, kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, UiManager.Singleton.GetCurrentGroup());
+					button = this.buttonProvider.CreateButton(k, kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, UiManager.Instance.GetCurrentGroup());
 				}
 				if (button == null)
 				{
-					button = UiManager.Singleton.AddButton(kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, UiManager.Singleton.GetCurrentGroup());
+					button = UiManager.Instance.AddButton(kind, buttonLeft, buttonTop, size, this.buttonLabels[k], this.buttonFontFlags | 2ul, UiManager.Instance.GetCurrentGroup());
 				}
 				if (k == primaryButtonIndex)
 				{
-					button.際刌鎓橖攲若訲跠 = UiManager.Singleton.鴝髗尓蛈齹菇穐掎;
+					button.際刌鎓橖攲若訲跠 = UiManager.Instance.鴝髗尓蛈齹菇穐掎;
 				}
 				else if (k == secondaryButtonIndex)
 				{
-					button.際刌鎓橖攲若訲跠 = UiManager.Singleton.幵栜徐齨裄颪鐖蜘;
+					button.際刌鎓橖攲若訲跠 = UiManager.Instance.幵栜徐齨裄颪鐖蜘;
 				}
 				else
 				{
-					button.際刌鎓橖攲若訲跠 = UiManager.Singleton.嵾翈娪鲉栮銪滅稘;
+					button.際刌鎓橖攲若訲跠 = UiManager.Instance.嵾翈娪鲉栮銪滅稘;
 				}
 				if (k == 0)
 				{
-					UiManager.Singleton.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
+					UiManager.Instance.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
 				}
 				buttonLeft += (int)size.x + this.buttonSpacing;
 				if ((this.options & OptionGridButtons) != 0ul && (k + 1) % 2 == 0)
@@ -359,18 +359,18 @@ public partial class MessageBoxLayout
 			}
 			if (this.buttonProvider != null)
 			{
-				this.buttonProvider.鼴婾跫騪撪迠秾奀(UiManager.Singleton.鍙憅鋟樎秵籰竸潝(), this.buttonLabels.Length, UiManager.Singleton.GetCurrentGroup());
+				this.buttonProvider.鼴婾跫騪撪迠秾奀(UiManager.Instance.鍙憅鋟樎秵籰竸潝(), this.buttonLabels.Length, UiManager.Instance.GetCurrentGroup());
 			}
 		}
 		if (listener != null)
 		{
 			listener.戼環芪搫寣槀胛鯒();
 		}
-		if (UiManager.Singleton.唲衃岵煁猬詤篬滴)
+		if (UiManager.Instance.唲衃岵煁猬詤篬滴)
 		{
-			UiManager.Singleton.櫎遖瞃蓬緙褽擴咎(UiManager.Singleton.GetCurrentGroup(), 0.25f);
+			UiManager.Instance.櫎遖瞃蓬緙褽擴咎(UiManager.Instance.GetCurrentGroup(), 0.25f);
 		}
-		UiManager.Singleton.MarkDialogButtons(this.windowId, this.windowArg);
+		UiManager.Instance.MarkDialogButtons(this.windowId, this.windowArg);
 	}
 
 	public static string GetEncodedString1()

@@ -45,9 +45,9 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 
 	public override void 嫬慝薯墇瑜瘥呹半()
 	{
-		UiManager.Singleton.入撫墓灾帆陃垦餻.凟棼眙镭噚宸垬昑(殟虖进迲螸朥聚棑.controlRect, 0, 殟虖进迲螸朥聚棑.GetNormalColor());
+		UiManager.Instance.入撫墓灾帆陃垦餻.凟棼眙镭噚宸垬昑(殟虖进迲螸朥聚棑.controlRect, 0, 殟虖进迲螸朥聚棑.GetNormalColor());
 		Util.Global.SetClipping(殟虖进迲螸朥聚棑.controlRect);
-		UiManager.Singleton.入撫墓灾帆陃垦餻.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x + pickX - 9f, 殟虖进迲螸朥聚棑.controlRect.y + pickY * 殟虖进迲螸朥聚棑.controlRect.height / 320f - 9f, MessageBoxLayout.嫙狛鯻瞨哤沯琬快(), 殟虖进迲螸朥聚棑.GetNormalColor());
+		UiManager.Instance.入撫墓灾帆陃垦餻.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x + pickX - 9f, 殟虖进迲螸朥聚棑.controlRect.y + pickY * 殟虖进迲螸朥聚棑.controlRect.height / 320f - 9f, MessageBoxLayout.嫙狛鯻瞨哤沯琬快(), 殟虖进迲螸朥聚棑.GetNormalColor());
 		Util.Global.SuspendClipping();
 	}
 
@@ -103,17 +103,17 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 		pickY = Mathf.RoundToInt((float)pickY * 320f / 殟虖进迲螸朥聚棑.controlRect.height);
 		Util.ClampToRange(ref pickX, 0, 337);
 		Util.ClampToRange(ref pickY, 0, 320);
-		Color pickedColor = UiManager.Singleton.入撫墓灾帆陃垦餻.火蒡謉激猣騍肏茭[0].GetPixel(pickX, 511 - pickY);
+		Color pickedColor = UiManager.Instance.入撫墓灾帆陃垦餻.火蒡謉激猣騍肏茭[0].GetPixel(pickX, 511 - pickY);
 		if (!(pickedColor.a < 0.2f))
 		{
 			pickedColor.a = 1f;
 			target.SetNormalColor(pickedColor);
-			UiManager.Singleton.匓觲繓寙繊根薣逞.r = pickedColor.r;
-			UiManager.Singleton.匓觲繓寙繊根薣逞.g = pickedColor.g;
-			UiManager.Singleton.匓觲繓寙繊根薣逞.b = pickedColor.b;
-			if (!UiManager.Singleton.腢魾虾錸攗醋浱譆.TryGetValue(Util.ColorToUInt(UiManager.Singleton.匓觲繓寙繊根薣逞), out Vector2 existing))
+			UiManager.Instance.匓觲繓寙繊根薣逞.r = pickedColor.r;
+			UiManager.Instance.匓觲繓寙繊根薣逞.g = pickedColor.g;
+			UiManager.Instance.匓觲繓寙繊根薣逞.b = pickedColor.b;
+			if (!UiManager.Instance.腢魾虾錸攗醋浱譆.TryGetValue(Util.ColorToUInt(UiManager.Instance.匓觲繓寙繊根薣逞), out Vector2 existing))
 			{
-				UiManager.Singleton.腢魾虾錸攗醋浱譆.Add(Util.ColorToUInt(UiManager.Singleton.匓觲繓寙繊根薣逞), new UnityEngine.Vector2(pickX, pickY));
+				UiManager.Instance.腢魾虾錸攗醋浱譆.Add(Util.ColorToUInt(UiManager.Instance.匓觲繓寙繊根薣逞), new UnityEngine.Vector2(pickX, pickY));
 			}
 		}
 	}

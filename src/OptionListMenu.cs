@@ -119,11 +119,11 @@ internal class OptionListMenu : 鋐掴泥桪嶗原珻蒳
 			{
 				highlightRect.width -= ScrollbarWidth + 2;
 			}
-			UiManager.Singleton.FillRect(highlightRect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
+			UiManager.Instance.FillRect(highlightRect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
 		}
 		UnityEngine.Rect labelRect = rect;
 		labelRect.x += 2f;
-		UiManager.Singleton.DrawTextLayout(labelRect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, color, 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
+		UiManager.Instance.DrawTextLayout(labelRect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, color, 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
 		if (歧刓裋柖猧炅慞啱[index].镧揀黠腹媙惮辘柅 != 0)
 		{
 			int markWidth;

@@ -9,7 +9,7 @@ public class PlayerAction : 卦馺鷺遱矸椐獼薐
 	{
 		if (殟虖进迲螸朥聚棑.IsInteractive())
 		{
-			UiManager.Singleton.SetFocus(殟虖进迲螸朥聚棑, true);
+			UiManager.Instance.SetFocus(殟虖进迲螸朥聚棑, true);
 		}
 	}
 

@@ -56,7 +56,7 @@ public partial class RichTextView : ScrollView
 				}
 				if (element.杙窖鹯毴齔醣怱績 == null)
 				{
-					element.杙窖鹯毴齔醣怱績 = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(element.稟擅檰妀椻鍰甌薔, element.匔霪埦彍觙盼麬觚, 0, 0u);
+					element.杙窖鹯毴齔醣怱績 = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(element.稟擅檰妀椻鍰甌薔, element.匔霪埦彍觙盼麬觚, 0, 0u);
 				}
 				if (element.媸鳆岂浱嶃兆汫譥 != "" && element.媸鳆岂浱嶃兆汫譥 != null)
 				{
@@ -67,18 +67,18 @@ public partial class RichTextView : ScrollView
 					}
 					else if (this.activateRequested)
 					{
-						if (element.袗骆褳詷盝琧耺娋 == UiManager.Singleton.疽骜醫歬鮑锻禒沸)
+						if (element.袗骆褳詷盝琧耺娋 == UiManager.Instance.疽骜醫歬鮑锻禒沸)
 						{
-							UiManager.Singleton.奣鋖茴鼶麝輜鱫嶇(殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, element.媸鳆岂浱嶃兆汫譥);
+							UiManager.Instance.奣鋖茴鼶麝輜鱫嶇(殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, element.媸鳆岂浱嶃兆汫譥);
 						}
 					}
-					else if (UiManager.Singleton.怂吱嬪篓薓窤墬枴)
+					else if (UiManager.Instance.怂吱嬪篓薓窤墬枴)
 					{
-						element.袗骆褳詷盝琧耺娋 = UiManager.Singleton.疽骜醫歬鮑锻禒沸;
+						element.袗骆褳詷盝琧耺娋 = UiManager.Instance.疽骜醫歬鮑锻禒沸;
 					}
-					UiManager.Singleton.FillRect(x, y + (float)element.荏梩嫐脟显黆鑵帻, element.喿偑藣摆婕褳礣嘂, 1f, color, true);
+					UiManager.Instance.FillRect(x, y + (float)element.荏梩嫐脟显黆鑵帻, element.喿偑藣摆婕褳礣嘂, 1f, color, true);
 				}
-				UiManager.Singleton.DrawTextLayout((float)((int)x), (float)((int)y), element.杙窖鹯毴齔醣怱績, color, element.匔霪埦彍觙盼麬觚);
+				UiManager.Instance.DrawTextLayout((float)((int)x), (float)((int)y), element.杙窖鹯毴齔醣怱績, color, element.匔霪埦彍觙盼麬觚);
 			}
 		}
 		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (ulong)562949953421312L) != 0UL)
@@ -170,7 +170,7 @@ public partial class RichTextView : ScrollView
 	public void SetMarkup(string markup, Modal options)
 	{
 		int consumed = 0;
-		this.TextRuns = UiManager.Singleton.盈幔舥鑫簢艦昻讧(殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋, markup, (int)殟虖进迲螸朥聚棑.controlRect.width, ref consumed, out this.ContentHeight, options, true);
+		this.TextRuns = UiManager.Instance.盈幔舥鑫簢艦昻讧(殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋, markup, (int)殟虖进迲螸朥聚棑.controlRect.width, ref consumed, out this.ContentHeight, options, true);
 		if (this.TextRuns == null)
 		{
 			DeveloperConsole.PrintNotification(呥櫟豝蠶煻詄篬涶.菦邩訪窫睼烂櫝眉(), true, 0u, 0u);
@@ -231,7 +231,7 @@ public partial class RichTextView : ScrollView
 		}
 		lastPosition = position;
 		this.nearbyLinks.Clear();
-		uint owner = UiManager.Singleton.GetCurrentGroup();
+		uint owner = UiManager.Instance.GetCurrentGroup();
 		if (owner > 0u && 殟虖进迲螸朥聚棑.鴎嘢衿钟袏輿爔磎 != owner)
 		{
 			return;

@@ -144,9 +144,9 @@ public class SavedEntryInfo
 			int nYearsAgo, nMonthsAgo, nDaysAgo, nHoursAgo, nMinutesAgo;
 			Util.SplitDuration(簖袪偠粿遖壞哥県.AppInstance.鳔颗蛙鴮羸扳翤鏚 - (int)nTimestamp, out nYearsAgo, out nMonthsAgo, out nDaysAgo, out nHoursAgo, out nMinutesAgo);
 			if (nMonthsAgo > 0)
-				DateText = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(TimerEntry.锕绹鯧糵樁迱錾骸(), false), nMonthsAgo, nDaysAgo);
+				DateText = Util.FormatPlaceholders(UiManager.Instance.TranslateText(TimerEntry.锕绹鯧糵樁迱錾骸(), false), nMonthsAgo, nDaysAgo);
 			else
-				DateText = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(RichTextView.庐溛壌唢鑟蠶脿鈿(), false), nDaysAgo);
+				DateText = Util.FormatPlaceholders(UiManager.Instance.TranslateText(RichTextView.庐溛壌唢鑟蠶脿鈿(), false), nDaysAgo);
 		}
 
 		Name = components[4];
@@ -157,7 +157,7 @@ public class SavedEntryInfo
 		if (!Util.TryParseFloat(components[3], out fexposure))
 			return 6;
 
-		DisplayText = UiManager.Singleton.TranslateText(溽輯賖吖羐懶枆凳.柀谔畒崫翆虓翵靽(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + Util.FormatDuration(fexposure, true);
+		DisplayText = UiManager.Instance.TranslateText(溽輯賖吖羐懶枆凳.柀谔畒崫翆虓翵靽(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + Util.FormatDuration(fexposure, true);
 		if (Name != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴())
 			DisplayText = DisplayText + 咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + Name + 卦馺鷺遱矸椐獼薐.襝煁暡齼愝慫澳彃();
 

@@ -133,10 +133,10 @@ public class ScrollListWindow : ScrollView
 			outframe.width += 4;
 			outframe.height += 4;
 			float frame_alpha = 殟虖进迲螸朥聚棑.GetNormalColor().a;
-			UiManager.Singleton.痈叭耄荣锶岰籃鼺(殟虖进迲螸朥聚棑.controlRect, frame_alpha * Alpha);
+			UiManager.Instance.痈叭耄荣锶岰籃鼺(殟虖进迲螸朥聚棑.controlRect, frame_alpha * Alpha);
 			Color inframecolor = Color.white;
 			inframecolor.a *= 0.3f * frame_alpha;
-			UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(殟虖进迲螸朥聚棑.controlRect, 1f, inframecolor);
+			UiManager.Instance.鼯覚剉鹒櫲殷戵楳(殟虖进迲螸朥聚棑.controlRect, 1f, inframecolor);
 		}
 
 		Rect scroll_view_pos = GetViewRect();
@@ -229,7 +229,7 @@ public class ScrollListWindow : ScrollView
 	public override void 挳椒槠莟溷紲嗓蝇() // on_update
 	{
 		base.挳椒槠莟溷紲嗓蝇();
-		if (UiManager.Singleton.鲗箦雤武紂勴劊秇() < GameDefinitions.鎦籠鰌砆釐栒崂豃 && HoverIndex >= 0)
+		if (UiManager.Instance.鲗箦雤武紂勴劊秇() < GameDefinitions.鎦籠鰌砆釐栒崂豃 && HoverIndex >= 0)
 		{
 			SelectedItem = HoverIndex;
 			OnSelectionChanged();

@@ -7,7 +7,7 @@ public partial class ScrollView : 卦馺鷺遱矸椐獼薐
 		this.LastUpdateFrame = Time.frameCount;
 		Rect rect = this.GetViewRect();
 		Vector2 pointer = UiCamera.GetMousePosition(false);
-		if (UiManager.Singleton.鲗箦雤武紂勴劊秇() < GameDefinitions.鎦籠鰌砆釐栒崂豃)
+		if (UiManager.Instance.鲗箦雤武紂勴劊秇() < GameDefinitions.鎦籠鰌砆釐栒崂豃)
 		{
 			this.ScrollVelocity = 0f;
 			this.OnClick((int)(pointer.x - rect.x), (int)(pointer.y - rect.y));
@@ -140,7 +140,7 @@ public partial class ScrollView : 卦馺鷺遱矸椐獼薐
 		{
 			Color color = this.ScrollbarColor;
 			color.a *= 殟虖进迲螸朥聚棑.GetNormalColor().a;
-			UiManager.Singleton.FillRect(rect.x + rect.width - (float)this.ScrollbarWidth - 1f + (float)this.ScrollbarOffsetX, rect.y + thumbTop + (float)this.ScrollbarMargin, (float)this.ScrollbarWidth, (float)((int)thumbHeight), color, true);
+			UiManager.Instance.FillRect(rect.x + rect.width - (float)this.ScrollbarWidth - 1f + (float)this.ScrollbarOffsetX, rect.y + thumbTop + (float)this.ScrollbarMargin, (float)this.ScrollbarWidth, (float)((int)thumbHeight), color, true);
 		}
 	}
 

@@ -224,12 +224,12 @@ public class ScrollingTabBar : ScrollView
         }
         if (hiddenLeft)
         {
-            UiManager.Singleton.FillRect(殟虖进迲螸朥聚棑.controlRect.x, 殟虖进迲螸朥聚棑.controlRect.y, 18f, 殟虖进迲螸朥聚棑.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
+            UiManager.Instance.FillRect(殟虖进迲螸朥聚棑.controlRect.x, 殟虖进迲螸朥聚棑.controlRect.y, 18f, 殟虖进迲螸朥聚棑.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
             簖袪偠粿遖壞哥県.AppInstance.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x, 殟虖进迲螸朥聚棑.controlRect.y, 0, UnityEngine.Color.white, 1f, null);
         }
         if (hiddenRight)
         {
-            UiManager.Singleton.FillRect(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width - 18f, 殟虖进迲螸朥聚棑.controlRect.y, 18f, 殟虖进迲螸朥聚棑.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
+            UiManager.Instance.FillRect(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width - 18f, 殟虖进迲螸朥聚棑.controlRect.y, 18f, 殟虖进迲螸朥聚棑.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
             簖袪偠粿遖壞哥県.AppInstance.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width - 16f, 殟虖进迲螸朥聚棑.controlRect.y, 1, UnityEngine.Color.white, 1f, null);
         }
     }

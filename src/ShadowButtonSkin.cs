@@ -72,12 +72,12 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl control)
 	{
 				UnityEngine.Color alphaTint = new UnityEngine.Color(1.0f, 1.0f, 1.0f, control.GetNormalColor().a);
-				UiManager.Singleton.FillRect(control.controlRect.x + 3.0f, control.controlRect.y + 3.0f, control.controlRect.width, control.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * alphaTint, true);
+				UiManager.Instance.FillRect(control.controlRect.x + 3.0f, control.controlRect.y + 3.0f, control.controlRect.width, control.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * alphaTint, true);
 
 				backgrounds[(int) state].DrawGradient(control.controlRect, control.GetNormalColor() * alphaTint);
-				UiManager.Singleton.DrawTextLayout(control.controlRect, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
+				UiManager.Instance.DrawTextLayout(control.controlRect, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
 
-				UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(control.controlRect, 1.0f, Util.UIntToColor(UiManager.Singleton.爈赀谮鶋箓飻蜘煮) * alphaTint);
+				UiManager.Instance.鼯覚剉鹒櫲殷戵楳(control.controlRect, 1.0f, Util.UIntToColor(UiManager.Instance.爈赀谮鶋箓飻蜘煮) * alphaTint);
 	}
 
 	public static string EncodedText12()
@@ -112,7 +112,7 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 		backgrounds[1] = new Theme(1694498815u, 1686143104u);
 		backgrounds[2] = new Theme(2365587455u, 2357231744u);
 
-		labelColor = Util.UIntToColor(UiManager.Singleton.禐镻鍩吆冱歜漏折);
+		labelColor = Util.UIntToColor(UiManager.Instance.禐镻鍩吆冱歜漏折);
 	}
 
 	public static string EncodedText17()

@@ -143,7 +143,7 @@ public class StageConfig
 						}
 						if (segment.States.Length > 1 && segment.Labels != null && !groupLabelAdded)
 						{
-							text = text + Strings17.GroupLabelPrefix() + UiManager.Singleton.TranslateText(segment.Label, false);
+							text = text + Strings17.GroupLabelPrefix() + UiManager.Instance.TranslateText(segment.Label, false);
 							groupLabelAdded = true;
 						}
 						MainGameController.AppendStatus(ref text, label, segment.States[i] != 0, groupLabelAdded);

@@ -17,9 +17,9 @@ public class StateColorStyle : 個鱜沈蠥鐤沊醳蕶
 	{
 		int stateIndex = (int)state;
 		float a = element.GetNormalColor().a;
-		UiManager.Singleton.FillRect(element.controlRect, Util.ScaleAlpha(fillColors[stateIndex], a));
-		UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(element.controlRect, 1f, Util.ScaleAlpha(outlineColors[stateIndex], a));
-		UiManager.Singleton.DrawText(element.controlRect, element.controlText, Util.ScaleAlpha(textColors[stateIndex], a), element.沍醰偻忓蟻垳無枋);
+		UiManager.Instance.FillRect(element.controlRect, Util.ScaleAlpha(fillColors[stateIndex], a));
+		UiManager.Instance.鼯覚剉鹒櫲殷戵楳(element.controlRect, 1f, Util.ScaleAlpha(outlineColors[stateIndex], a));
+		UiManager.Instance.DrawText(element.controlRect, element.controlText, Util.ScaleAlpha(textColors[stateIndex], a), element.沍醰偻忓蟻垳無枋);
 	}
 
 	protected void SetColors(Color[] fills, Color[] outlines, Color[] texts)

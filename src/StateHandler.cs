@@ -69,7 +69,7 @@ public class StateHandler : 臈袞刂灸嫲饺砗陹
 
 	public override void 凾糂顋駶递盌倦捨()
 	{
-		UiManager.Singleton.軛唕員蹙朙鋥撦锵();
+		UiManager.Instance.軛唕員蹙朙鋥撦锵();
 		簖袪偠粿遖壞哥県.AppInstance.叵譈嬂躬殣磘虬忇(GameDefinitions.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, "", "", false);
 		if (IsPending)
 		{

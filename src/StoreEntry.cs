@@ -37,7 +37,7 @@ public class StoreEntry
         
         string prefix = Price > 0 ? Price.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), CultureInfo.InvariantCulture) : 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
         
-        PriceText = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(prefix + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + UiManager.Singleton.TranslateText(蒎暓箕惠逘怿瞻妬.糇瞨飙膿岄騣喀懏(), false), 4096, 0, 0);
+        PriceText = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(prefix + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + UiManager.Instance.TranslateText(蒎暓箕惠逘怿瞻妬.糇瞨飙膿岄騣喀懏(), false), 4096, 0, 0);
     }
     
     public void 齯袲褦焙薂揢郰需(徇顩汝搯地獖垻竡 list)
@@ -54,7 +54,7 @@ public class StoreEntry
         {
             if (僲筃縲廰鰀闭喭聾 == 0)
             {
-                if (UiManager.Singleton.GetCurrentGroup() == 1043) UiManager.Singleton.炤鷦矂諗毦纍賸撜();
+                if (UiManager.Instance.GetCurrentGroup() == 1043) UiManager.Instance.炤鷦矂諗毦纍賸撜();
                 簖袪偠粿遖壞哥県.AppInstance.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.濦吿瘈舙眄鉘虭眭, "");
                 return;
             }
@@ -70,7 +70,7 @@ public class StoreEntry
         else
             if (iconRect.Contains(mouse))
             {
-                if (UiManager.Singleton.GetCurrentGroup() == 1043) UiManager.Singleton.炤鷦矂諗毦纍賸撜();
+                if (UiManager.Instance.GetCurrentGroup() == 1043) UiManager.Instance.炤鷦矂諗毦纍賸撜();
                 鐐摄轠艒噥獅骚詾.匂譀擀霙租燉盎鲐(頊炖銒协掩欇肨晃.蛽爕訕閝擅狴璐暐() + 鲺憱搢笰冺縴埑膓 + RichTextView.攵鏫紋畺禢靻巆蜜(), GameDefinitions.EventChannel.庖勽貥駵陮崲勱與, TitleText.layoutText);
                 return;
             }
@@ -104,8 +104,8 @@ public class StoreEntry
         癡燏蹃瑪縀曌鐪糓 = Util.ParseIntOrZero(fields[0]);
         鲺憱搢笰冺縴埑膓 = fields[1];
         僲筃縲廰鰀闭喭聾 = Util.ParseIntOrZero(fields[2]);
-        TitleText = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(fields[4], 4096, 0, 0);
-        if (font == null) font = UiManager.Singleton.GetFont(0);
+        TitleText = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(fields[4], 4096, 0, 0);
+        if (font == null) font = UiManager.Instance.GetFont(0);
         description = fields[5];
         LinkUrl = fields[6];
         ScreenshotCount = Util.ParseIntOrZero(fields[8]);
@@ -139,9 +139,9 @@ public class StoreEntry
                 string dateText = new DateTime(2010, Util.ParseIntOrZero(dateParts[1]), 1).ToString(褦洭蓋砪噢厇褊項.蹼鎲桁兺釞闥鳭碮(), CultureInfo.InvariantCulture) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + dateParts[0];
                 
                 if (!shortFormat)
-                    dateText = UiManager.Singleton.TranslateText(珁铊建葓骸嫍宰繑.奠閔罰蟞塼癟鞿将(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + dateText;
+                    dateText = UiManager.Instance.TranslateText(珁铊建葓骸嫍宰繑.奠閔罰蟞塼癟鞿将(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + dateText;
                 
-                PriceText = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(dateText, 0, 0, 0);
+                PriceText = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(dateText, 0, 0, 0);
             }
         }
         
@@ -194,8 +194,8 @@ public class StoreEntry
         if (wordIndex < words.Length && secondLine.Length > 0)
             secondLine = secondLine.Substring(0, secondLine.Length - 1) + 熣圤覌麙昖喟竱翢.藲姘漳鑬鰯褱有砸();
         
-        DescriptionFirstLine        = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(firstLine, 0, 0, 0);
-        DescriptionSecondLine  = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(secondLine, 0, 0, 0);
+        DescriptionFirstLine        = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(firstLine, 0, 0, 0);
+        DescriptionSecondLine  = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(secondLine, 0, 0, 0);
     }
     
     public static string 嶾覇抶韌貸廪瀢鈥() { return 衋掔皲翑唬惵艻進(""); }
@@ -220,11 +220,11 @@ public class StoreEntry
             textWidth -= 42;
         
         Rect textRect = new Rect(area.x + 130, area.y, textWidth, 60);
-        UiManager.Singleton.FillRect(textRect, new Color(0f, 0f, 0.75f, alpha * 0.2f));
-        UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(textRect, 1, new Color(1, 1, 1, alpha * 0.15f));
+        UiManager.Instance.FillRect(textRect, new Color(0f, 0f, 0.75f, alpha * 0.2f));
+        UiManager.Instance.鼯覚剉鹒櫲殷戵楳(textRect, 1, new Color(1, 1, 1, alpha * 0.15f));
         
         int textX = (int)area.x + 134, textY = (int)area.y + 2;
-        UiManager.Singleton.DrawTextLayout(textX, textY, TitleText, opaque, 0);
+        UiManager.Instance.DrawTextLayout(textX, textY, TitleText, opaque, 0);
         
         if (PriceText != null)
         {
@@ -232,7 +232,7 @@ public class StoreEntry
             if (僲筃縲廰鰀闭喭聾 == 0) priceX -= 46;
             Color priceColor = faded;
             if (僲筃縲廰鰀闭喭聾 > 0) priceColor = new Color(0f, 1f, 0f, alpha * 0.75f);
-            UiManager.Singleton.DrawTextLayout(priceX, textY, PriceText, priceColor, 0);
+            UiManager.Instance.DrawTextLayout(priceX, textY, PriceText, priceColor, 0);
         }
         
         textWidth = (int)(area.width - 134);
@@ -242,8 +242,8 @@ public class StoreEntry
         if (DescriptionFirstLine == null || textWidth != wrappedWidth)
             WrapDescription(textWidth);
         
-        UiManager.Singleton.DrawTextLayout(textX, textY + 19, DescriptionFirstLine, faded, 0);
-        UiManager.Singleton.DrawTextLayout(textX, textY + 38, DescriptionSecondLine, faded, 0);
+        UiManager.Instance.DrawTextLayout(textX, textY + 19, DescriptionFirstLine, faded, 0);
+        UiManager.Instance.DrawTextLayout(textX, textY + 38, DescriptionSecondLine, faded, 0);
         
         int linkX = textX;
         if (DescriptionSecondLine != null)
@@ -255,10 +255,10 @@ public class StoreEntry
         
         linkColor.a *= 0.75f * alpha;
         
-        UiManager.Singleton.DrawTextLayout(linkX, textY + 38, linkLabel, linkColor, 1073741824ul);
+        UiManager.Instance.DrawTextLayout(linkX, textY + 38, linkLabel, linkColor, 1073741824ul);
         
         if (僲筃縲廰鰀闭喭聾 == 0)
-            UiManager.Singleton.DrawIconButton(buttonRect, null, alpha);
+            UiManager.Instance.DrawIconButton(buttonRect, null, alpha);
         
         if (ScreenshotCount > 0)
         {
@@ -266,7 +266,7 @@ public class StoreEntry
             
             buttonRect = new Rect(area.x + area.width - 120 - 2, area.y + 40, 120, 18);
             
-            UiManager.Singleton.DrawIconButton(buttonRect, toggleLabel, alpha);
+            UiManager.Instance.DrawIconButton(buttonRect, toggleLabel, alpha);
         }
         
         textX = (int)area.x;

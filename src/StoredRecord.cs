@@ -55,7 +55,7 @@ public class StoredRecord
 	public StoredRecord(筙貾夑吙睃楨讁泴 settings, string suffix)
 	{
 		this.PrimaryText = settings.湦鱔瞰狉聻光僈柦(蜐锳単衝忨堜餓欀.襫椊歮鹥爐畓鶫圯() + suffix, "");
-		this.FormattedText = UiManager.Singleton.瓫劉輩閹椧恨颗鶘(0UL, this.PrimaryText, 64f, true);
+		this.FormattedText = UiManager.Instance.瓫劉輩閹椧恨颗鶘(0UL, this.PrimaryText, 64f, true);
 		this.RegisteredText = settings.湦鱔瞰狉聻光僈柦(蒎暓箕惠逘怿瞻妬.杋騞締棫鏟蝫廙蓰() + suffix, "");
 		this.Number = settings.舯龓珓兢猈歎薱縜(淈楮霶雞鰑蒞饉琹.岢鮐蝈刋硘卣鈹湛() + suffix, -1);
 		this.LowerCaseText = settings.湦鱔瞰狉聻光僈柦(瓘帝餱啹眇蝅搞鲥.闗慅悐癵垐蝟雋粴() + suffix, "").ToLower();

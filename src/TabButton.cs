@@ -22,9 +22,9 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
                 tint = Color.white;
                 drawFlags |= 4096UL;
             }
-            UiManager.Singleton.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.AppInstance.Bag.MainIcon, (簖袪偠粿遖壞哥県.AppInstance.Bag.MainIconName), drawFlags, iconSize);
+            UiManager.Instance.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.AppInstance.Bag.MainIcon, (簖袪偠粿遖壞哥県.AppInstance.Bag.MainIconName), drawFlags, iconSize);
             icon = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainIcon;
-            UiManager.Singleton.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.AppInstance.Bag.MainOverlay, 簖袪偠粿遖壞哥県.AppInstance.Bag.GetOverlayName(), drawFlags, 0);
+            UiManager.Instance.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.AppInstance.Bag.MainOverlay, 簖袪偠粿遖壞哥県.AppInstance.Bag.GetOverlayName(), drawFlags, 0);
             overlay        = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainOverlay;
             caption         = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainCaption;
             badge        = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainBadge;
@@ -35,18 +35,18 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
                 tint = Color.white;
                 drawFlags |= 4096UL;
             }
-            UiManager.Singleton.塏荔鏦茷婫統紛边(ref registeredTab.Icon, registeredTab.IconName, drawFlags, iconSize);
+            UiManager.Instance.塏荔鏦茷婫統紛边(ref registeredTab.Icon, registeredTab.IconName, drawFlags, iconSize);
             icon         = registeredTab.Icon;
             caption         = registeredTab.Caption;
             badge        = registeredTab.Badge;
             expiring         = (registeredTab.SecondsLeft < 3600);
             if (registeredTab.OwnedIndex >= 0) {
-                UiManager.Singleton.塏荔鏦茷婫統紛边(ref registeredTab.Overlay, registeredTab.OverlayName, drawFlags, 0);
+                UiManager.Instance.塏荔鏦茷婫統紛边(ref registeredTab.Overlay, registeredTab.OverlayName, drawFlags, 0);
                 overlay = registeredTab.Overlay;
             }
             else {
                 if (!Features.IsEnabled(512U)) {
-                    overlay = UiManager.Singleton.鷀墊镍膑莀蟰訪鱗(IconNames.Lock(), drawFlags, 0);
+                    overlay = UiManager.Instance.鷀墊镍膑莀蟰訪鱗(IconNames.Lock(), drawFlags, 0);
                 }
                 else {
                     overlay = null;
@@ -54,8 +54,8 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
                 expiring = false;
             }
         }
-        bool hovered = UiManager.Singleton.modalStack.Count <= 0U && ReferenceEquals(UiManager.Singleton.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
-        bool focused = ReferenceEquals(UiManager.Singleton.focusElement, this.殟虖进迲螸朥聚棑);
+        bool hovered = UiManager.Instance.modalStack.Count <= 0U && ReferenceEquals(UiManager.Instance.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
+        bool focused = ReferenceEquals(UiManager.Instance.focusElement, this.殟虖进迲螸朥聚棑);
 
         if (hovered && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count)) {
             hovered = false;
@@ -81,10 +81,10 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
             if (hovered | focused) {
                 col2 = Util.UIntToColor(4278231295U);
             }
-            UiManager.Singleton.DrawTextLayout((float)((int)this.殟虖进迲螸朥聚棑.controlRect.x), (float)((int)this.殟虖进迲螸朥聚棑.controlRect.y - 1), icon, col2, drawFlags);
+            UiManager.Instance.DrawTextLayout((float)((int)this.殟虖进迲螸朥聚棑.controlRect.x), (float)((int)this.殟虖进迲螸朥聚棑.controlRect.y - 1), icon, col2, drawFlags);
             rect.y += (float)iconSize;
             if (overlay != null) {
-                UiManager.Singleton.DrawTextLayout(rect, overlay, col2, drawFlags | 1UL);
+                UiManager.Instance.DrawTextLayout(rect, overlay, col2, drawFlags | 1UL);
             }
         }
     }//Draw
@@ -96,12 +96,12 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         this.selectedTab = selected;
         this.tabIndex = this.tabOffset + this.selectedTab;
         if (this.tabIndex == 0) {
-            this.label = UiManager.Singleton.TranslateText(簖袪偠粿遖壞哥県.AppInstance.Bag.MainLabelKey, false);
+            this.label = UiManager.Instance.TranslateText(簖袪偠粿遖壞哥県.AppInstance.Bag.MainLabelKey, false);
             return;
         }
         if (this.tabIndex <= 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count) {
             string text = 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs[this.tabIndex - 1].LabelKey;
-            this.label = UiManager.Singleton.TranslateText(text, false);
+            this.label = UiManager.Instance.TranslateText(text, false);
             GameLog.ReportCode(336, (LogPrefixText.Get() + this.label) + LogSeparator.Get() + text);
             return;
         }

@@ -12,7 +12,7 @@ public partial class TabPanel : MonoBehaviour {
                     // statically derive from. A reply carrying any other runtime type throws
                     // InvalidCastException here.
                     撑烔厇蹟摛溩媯殓 startBean = (撑烔厇蹟摛溩媯殓)(object)data;
-                    UiManager.Singleton.HideWaitBox();
+                    UiManager.Instance.HideWaitBox();
                     MessageText = 鲟磕垂快蜖壗苿箠.偂讵鋜缙约瘞艼腅();
                     // This rebuilds the field from scratch on every start. When the bean's first
                     // value is null, the fallback value is appended instead.
@@ -23,7 +23,7 @@ public partial class TabPanel : MonoBehaviour {
             case 播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱:
                 switch (status) {
                     case GameDefinitions.EventChannel.努箛渄驅我蟬偗覽:
-                        UiManager.Singleton.HideWaitBox();
+                        UiManager.Instance.HideWaitBox();
                         撑烔厇蹟摛溩媯殓 errorBean = (撑烔厇蹟摛溩媯殓)(object)data;
                         if (errorBean.秷蟖绣諂閺魓軲獹.GetError() != null) {
                             ShowErrorMessage(errorBean.秷蟖绣諂閺魓軲獹.GetError());
@@ -35,7 +35,7 @@ public partial class TabPanel : MonoBehaviour {
                         // While this flag is set, the dismiss call here and the final call after
                         // message building are both skipped. The reply is still parsed and logged.
                         if (!粵譌竣蒏鋰竣錯訃) {
-                        UiManager.Singleton.HideWaitBox();
+                        UiManager.Instance.HideWaitBox();
                         }
                         撑烔厇蹟摛溩媯殓 successBean = (撑烔厇蹟摛溩媯殓)(object)data;
                         if (successBean.秷蟖绣諂閺魓軲獹.GetError() != null) {
@@ -52,7 +52,7 @@ public partial class TabPanel : MonoBehaviour {
                             // scene. Any other reply is formatted into an error-style message and
                             // logged.
                             if (lines.Length >= 1 && lines[0] == 釟狂族敖纽慚冁滤.蹿鞜牉飤肁腫醤饧()) {
-                                message = UiManager.Singleton.TranslateText(噟朚艇后旔啿逕駙.叵褯珁衢手軀剥祋(), false);
+                                message = UiManager.Instance.TranslateText(噟朚艇后旔啿逕駙.叵褯珁衢手軀剥祋(), false);
                                 foreach (string line in lines) {
                                     // RemoveEmptyEntries means "key=" yields one part and is
                                     // skipped. "key=a=b" yields three parts, and only "a" is used.
@@ -65,7 +65,7 @@ public partial class TabPanel : MonoBehaviour {
                             else 
                             {
                                 isNewScene = false;
-                                message = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(缫茣蜈噅嬀鰊萡烝.贑雜菏緡戂圀碈膏(), false), new object[] { successBean.秷蟖绣諂閺魓軲獹.GetResponseText() });
+                                message = Util.FormatPlaceholders(UiManager.Instance.TranslateText(缫茣蜈噅嬀鰊萡烝.贑雜菏緡戂圀碈膏(), false), new object[] { successBean.秷蟖绣諂閺魓軲獹.GetResponseText() });
                                 DeveloperConsole.PrintNotification(鎓烤霐判噈籕燎隶.靮癤擟鎭倃韽裱菦() + message, true, 0u, 0u);
                             }
 
@@ -75,7 +75,7 @@ public partial class TabPanel : MonoBehaviour {
                         }
                     break;
                     case GameDefinitions.EventChannel.單踺齼紐缁祅隑耡:
-                        UiManager.Singleton.HideWaitBox();
+                        UiManager.Instance.HideWaitBox();
                         EndLessonAction();
                         撑烔厇蹟摛溩媯殓 commonBean = (撑烔厇蹟摛溩媯殓)(object)data;
                         if (commonBean.秷蟖绣諂閺魓軲獹.GetError() != null) {
@@ -119,8 +119,8 @@ public partial class TabPanel : MonoBehaviour {
                     // before anything is drawn.
                     褦洭蓋砪噢厇褊項 levelBean = 襹咓裾饁富阮澳玮.歧刓裋柖猧炅慞啱[襹咓裾饁富阮澳玮.SelectedItem];
                     bool isImgExist = levelBean.镧揀黠腹媙惮辘柅 != 0;
-                    UiManager.Singleton.幓箥囸碾砹啁棓鈼(UiManager.Singleton.鍙憅鋟樎秵籰竸潝(), UiManager.Singleton.TranslateText(isImgExist ? 唚纚瓀擡鄍噮鷁狉.未嘥陃竩瘄處夺撫() : 痖漐欀湧瞓褯遌尧.蔁明贪昭慴溑忏詐(), false));
-                    UiControl rvRenderer = UiManager.Singleton.FindElement(GameDefinitions.UiElementId.穆縺鰢頯篨謤痥孧);
+                    UiManager.Instance.幓箥囸碾砹啁棓鈼(UiManager.Instance.鍙憅鋟樎秵籰竸潝(), UiManager.Instance.TranslateText(isImgExist ? 唚纚瓀擡鄍噮鷁狉.未嘥陃竩瘄處夺撫() : 痖漐欀湧瞓褯遌尧.蔁明贪昭慴溑忏詐(), false));
+                    UiControl rvRenderer = UiManager.Instance.FindElement(GameDefinitions.UiElementId.穆縺鰢頯篨謤痥孧);
                     // A negative value means the top edge is not cached yet. It is taken from the
                     // renderer once, and later draws reuse it even if the layout moves.
                     if(逨鶾蘙旲黦鴅训暒 < 0) {
@@ -129,24 +129,24 @@ public partial class TabPanel : MonoBehaviour {
                     int startLine = 逨鶾蘙旲黦鴅训暒;
                     int endLine = GameDefinitions.鱙蛕覞勄歰揃嚾賂();
                     Rect layoutParam = rvRenderer.controlRect;
-                    UiManager.Singleton.凞雋澣卾旹墲刽齾(rvRenderer);
-                    UiManager.Singleton.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.脑旆瘼簍鯥繦淺薫);
-                    UiManager.Singleton.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.鯃竞先牵浾鬙媶翇);
-                    UiManager.Singleton.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.煾磽樢擈塽鸸櫆紉);
+                    UiManager.Instance.凞雋澣卾旹墲刽齾(rvRenderer);
+                    UiManager.Instance.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.脑旆瘼簍鯥繦淺薫);
+                    UiManager.Instance.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.鯃竞先牵浾鬙媶翇);
+                    UiManager.Instance.禦暟暡囱跙劯薈麷(GameDefinitions.UiElementId.煾磽樢擈塽鸸櫆紉);
                     if (isImgExist)
                     {
                         // Reserves 74 units for the 70-high header strip drawn below plus a 4-unit
                         // gap. For example, start 100 and end 500 become 174 and 426.
                         startLine += 74;
                         endLine -= 74;
-                        UiManager.Singleton.CreateBox(GameDefinitions.UiElementId.脑旆瘼簍鯥繦淺薫, (int)layoutParam.x, 逨鶾蘙旲黦鴅训暒, (int)layoutParam.width, 70, GameDefinitions.Defs.溝篭鵔棁觫咹烤炊, 0ul, UiManager.Singleton.GetCurrentGroup());
-                        UiManager.Singleton.AddFrame(GameDefinitions.UiElementId.鯃竞先牵浾鬙媶翇, (int)layoutParam.x, 逨鶾蘙旲黦鴅训暒, (int)layoutParam.width, 70, 1, GameDefinitions.Defs.鋶楳繃翇睗鯨覅檫, 0ul, UiManager.Singleton.GetCurrentGroup());
+                        UiManager.Instance.CreateBox(GameDefinitions.UiElementId.脑旆瘼簍鯥繦淺薫, (int)layoutParam.x, 逨鶾蘙旲黦鴅训暒, (int)layoutParam.width, 70, GameDefinitions.Defs.溝篭鵔棁觫咹烤炊, 0ul, UiManager.Instance.GetCurrentGroup());
+                        UiManager.Instance.AddFrame(GameDefinitions.UiElementId.鯃竞先牵浾鬙媶翇, (int)layoutParam.x, 逨鶾蘙旲黦鴅训暒, (int)layoutParam.width, 70, 1, GameDefinitions.Defs.鋶楳繃翇睗鯨覅檫, 0ul, UiManager.Instance.GetCurrentGroup());
                         Texture2D resultImgTex = 郁轋惗軅肭儾粶厺.队挿譬堵鬝溬鰚贱.桜藎担墆驥祠富崿(鞪倃弙瑏钩謆具瀓.鐩肰招柧鲣曳蕳駲() + levelBean.镧揀黠腹媙惮辘柅);
                         // The 64-high image is offset by 3 inside the 70-high strip, so it ends at
                         // 67.
-                        UiManager.Singleton.鄨解铫螠礿礰媷達(GameDefinitions.UiElementId.煾磽樢擈塽鸸櫆紉, (int)layoutParam.x + 12, 逨鶾蘙旲黦鴅训暒 + 3, 256, 64, resultImgTex, 134217728ul, UiManager.Singleton.GetCurrentGroup());
+                        UiManager.Instance.鄨解铫螠礿礰媷達(GameDefinitions.UiElementId.煾磽樢擈塽鸸櫆紉, (int)layoutParam.x + 12, 逨鶾蘙旲黦鴅训暒 + 3, 256, 64, resultImgTex, 134217728ul, UiManager.Instance.GetCurrentGroup());
                         if (鏵郞閔筚峱岍泬褱.鐁傖数膐澪轜鏚犰(Modal.腍臿饺褳窖甹筳趕())) {
-                            UiManager.Singleton.AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, (int)layoutParam.x + 12, 逨鶾蘙旲黦鴅训暒 + 3, 1f, 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿, 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟(嚳脳垔撊恛猓瓦瑫.鹧茱灑釁潰喪軦钧()), 0ul, UiManager.Singleton.GetCurrentGroup(), 1f);
+                            UiManager.Instance.AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, (int)layoutParam.x + 12, 逨鶾蘙旲黦鴅训暒 + 3, 1f, 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿, 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟(嚳脳垔撊恛猓瓦瑫.鹧茱灑釁潰喪軦钧()), 0ul, UiManager.Instance.GetCurrentGroup(), 1f);
                         }
                     }
                     // The same mode test picks the order string again when a level starts. Keep
@@ -157,7 +157,7 @@ public partial class TabPanel : MonoBehaviour {
                     // orderColor is written to the shared component below and read back as the
                     // scene game type when a level starts.
                     軸渭诟原塤嚙闈脣 showTex = MainGameController.ActiveController.荄枨图縭餑敹论喒.獡礙洭螥鐒秵琰锇(orderStr,resourcesLessonType,out orderColor);
-                    UiManager.Singleton.鮫樮搌墂闸拴謉毳(GameDefinitions.UiElementId.穆縺鰢頯篨謤痥孧, (int)layoutParam.x, startLine, (int)layoutParam.width, endLine, out 嶩賫輫噀砃綣潫鴭, showTex, 0ul, UiManager.Singleton.GetCurrentGroup());
+                    UiManager.Instance.鮫樮搌墂闸拴謉毳(GameDefinitions.UiElementId.穆縺鰢頯篨謤痥孧, (int)layoutParam.x, startLine, (int)layoutParam.width, endLine, out 嶩賫輫噀砃綣潫鴭, showTex, 0ul, UiManager.Instance.GetCurrentGroup());
                     嶩賫輫噀砃綣潫鴭.妫楑针裃芶轛慚它 = orderColor;
                 }
             break;
@@ -332,7 +332,7 @@ public partial class TabPanel : MonoBehaviour {
                     break;
                     case GameDefinitions.吾鵘勛璼傱櫒矇聫.筗纃覜催嬾梡鏉怿:
                         if(code==0) {
-                            MainGameController.ActiveController.荄枨图縭餑敹论喒.莪髳楆刐犝零閂曞(UiManager.Singleton.匓觲繓寙繊根薣逞, GetColorSlot());
+                            MainGameController.ActiveController.荄枨图縭餑敹论喒.莪髳楆刐犝零閂曞(UiManager.Instance.匓觲繓寙繊根薣逞, GetColorSlot());
                             RebuildPanel();
                         }
                         MainGameController.ActiveController.蕈肀悼鲸疕懼負鳻(1);

@@ -98,8 +98,8 @@ public partial class TabPanel : MonoBehaviour
     {
         int width = 300;
         int left = UiCamera.GetViewWidth() - width;
-        UiManager.Singleton.屢闽疤僴淅礫嶰塇(TabIds, left, 0, width, 20, TabTitles, GameDefinitions.Defs.硵渂箟斁嵌镮璽苶, 0ul, 1026u);
-        UiManager.Singleton.CreateBox(GameDefinitions.UiElementId.雯犿騥関倛场斁帹, left, 22, width, UiCamera.GetViewHeight() - 22, GameDefinitions.Defs.溝篭鵔棁觫咹烤炊, 0ul, 1026u);
+        UiManager.Instance.屢闽疤僴淅礫嶰塇(TabIds, left, 0, width, 20, TabTitles, GameDefinitions.Defs.硵渂箟斁嵌镮璽苶, 0ul, 1026u);
+        UiManager.Instance.CreateBox(GameDefinitions.UiElementId.雯犿騥関倛场斁帹, left, 22, width, UiCamera.GetViewHeight() - 22, GameDefinitions.Defs.溝篭鵔棁觫咹烤炊, 0ul, 1026u);
         RebuildPanel();
     }
 

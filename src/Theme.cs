@@ -115,10 +115,10 @@ public partial class Theme {
     void DrawBorder(Rect rect, float alpha = 1f) {
         Color tint = new Color(1f, 1f, 1f, alpha);
         if (borderWidth != 0u && borderColor != 0u) {
-            UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, Util.UIntToColor(borderColor) * tint);
+            UiManager.Instance.鼯覚剉鹒櫲殷戵楳(rect, (int)borderWidth, Util.UIntToColor(borderColor) * tint);
         }
         if (outlineColor != 0u) {
-            UiManager.Singleton.鼯覚剉鹒櫲殷戵楳(rect, 1f, Util.UIntToColor(outlineColor) * tint);
+            UiManager.Instance.鼯覚剉鹒櫲殷戵楳(rect, 1f, Util.UIntToColor(outlineColor) * tint);
         }
     }
     void DrawMatrix(Matrix4x4 matrix, Color color) {

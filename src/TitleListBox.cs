@@ -86,10 +86,10 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 			descriptionColor = GameDefinitions.Colors.HighlightDescription;
 		}
 		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(titleData.Label, rect.x, rect.y + 2f, 12f, Color.white, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.MiddleLeft);
-		UiManager.Singleton.塏荔鏦茷婫統紛边(ref titleData.NameText, titleData.Name, 528384UL, 0);
-		UiManager.Singleton.塏荔鏦茷婫統紛边(ref titleData.ConditionText, titleData.Condition, 528385UL, 0);
-		UiManager.Singleton.塏荔鏦茷婫統紛边(ref titleData.DescriptionText, titleData.Description, 524288UL, 0);
-		UiManager.Singleton.塏荔鏦茷婫統紛边(ref titleData.EffectText, titleData.Effect, 524289UL, 0);
+		UiManager.Instance.塏荔鏦茷婫統紛边(ref titleData.NameText, titleData.Name, 528384UL, 0);
+		UiManager.Instance.塏荔鏦茷婫統紛边(ref titleData.ConditionText, titleData.Condition, 528385UL, 0);
+		UiManager.Instance.塏荔鏦茷婫統紛边(ref titleData.DescriptionText, titleData.Description, 524288UL, 0);
+		UiManager.Instance.塏荔鏦茷婫統紛边(ref titleData.EffectText, titleData.Effect, 524289UL, 0);
 		Color nameColor = color;
 		if (titleData.Tooltip != null)
 		{
@@ -106,12 +106,12 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 				nameColor = (overName ? GameDefinitions.Colors.LinkHover : GameDefinitions.Colors.Link);
 			}
 		}
-		UiManager.Singleton.DrawTextLayout((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, nameColor, 528384UL);
+		UiManager.Instance.DrawTextLayout((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, nameColor, 528384UL);
 		if (titleData.IconIndex >= 0)
 		{
 			簖袪偠粿遖壞哥県.AppInstance.TitleIcons.練瘥蟳蒏麨憓厬屿(rect.x + 20f, rect.y + 2f, titleData.IconIndex, GameDefinitions.Colors.Icon, 1f, null);
 		}
-		UiManager.Singleton.DrawTextLayout(rect, titleData.ConditionText, color, 528385UL);
+		UiManager.Instance.DrawTextLayout(rect, titleData.ConditionText, color, 528385UL);
 		int markX = (int)(rect.x + rect.width - 80f);
 		if (showPrimaryMark && titleData.HasPrimaryMark)
 		{
@@ -124,8 +124,8 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 			markX -= 20;
 		}
 		rect.y += (float)LineHeight;
-		UiManager.Singleton.DrawTextLayout(rect, titleData.DescriptionText, descriptionColor, 524288UL);
-		UiManager.Singleton.DrawTextLayout(rect, titleData.EffectText, descriptionColor, 524289UL);
+		UiManager.Instance.DrawTextLayout(rect, titleData.DescriptionText, descriptionColor, 524288UL);
+		UiManager.Instance.DrawTextLayout(rect, titleData.EffectText, descriptionColor, 524289UL);
 	}
 
     public static string GetText12()

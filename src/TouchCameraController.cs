@@ -233,7 +233,7 @@ public partial class TouchCameraController : CameraMotionController  {
         }
     }
     public uint MoveTouches(int count, TouchSnapshot[] touches, bool force = false) {
-        if (!force && UiManager.Singleton.遫鬠漉栚砈馈笃哹() != null) {
+        if (!force && UiManager.Instance.遫鬠漉栚砈馈笃哹() != null) {
             return 0;
         }
         if ((handledGestures & 1024) != 0) {
@@ -250,7 +250,7 @@ public partial class TouchCameraController : CameraMotionController  {
 
         switch (count) {
         case 1:
-            if ((gestureFlags & 潁觏氵蕜论藭覫屲) != 0 && Util.GetRealTime() - touchEndTime > 0.5f && !(UiManager.Singleton.剥籜屵铣延痡藳艓() < 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.痁蕉辚銙讨嚛镭錁.粑訫匯鈕椨挢湌鱿())) {
+            if ((gestureFlags & 潁觏氵蕜论藭覫屲) != 0 && Util.GetRealTime() - touchEndTime > 0.5f && !(UiManager.Instance.剥籜屵铣延痡藳艓() < 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.痁蕉辚銙讨嚛镭錁.粑訫匯鈕椨挢湌鱿())) {
                 UnityEngine.Vector2 drag = touches[0].TouchPosition - lastTouches[0].TouchPosition;
                 if ((gestureFlags & 鄯筇勱圀裠羬毚熗) == 0) {
                     drag.x = 0;

@@ -223,10 +223,10 @@ public partial class UiCamera : MonoBehaviour
 		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
 		fadeTime = 0f;
 		autoFadeIn = fadeInAfter;
-		UiManager.Singleton.inputEnabled = false;
+		UiManager.Instance.inputEnabled = false;
 		if (notify)
 		{
-			UiManager.Singleton.粆筧臘膚稿翇蹊狝(true);
+			UiManager.Instance.粆筧臘膚稿翇蹊狝(true);
 		}
 	}
 
@@ -283,7 +283,7 @@ public partial class UiCamera : MonoBehaviour
 	/// </summary>
 	public static void 磜唂焖綧礭葊閑幡(System.Collections.Generic.List<Vector2> points, float size, Material material, Texture2D texture, Color color)
 	{
-		if (!UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
+		if (!UiManager.Instance.嶒挀腱寬銠左聼吏 && !UiManager.Instance.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
@@ -676,7 +676,7 @@ public partial class UiCamera : MonoBehaviour
 	public static void 鵔耦荇嚬礧螦鐋銅(Rect rect, Material material, Texture texture, Color color)
 	{
 		color = 羏衕検洆齱误倬蜠(color);
-		if ((Object)(object)UiManager.Singleton != (Object)null && !UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
+		if ((Object)(object)UiManager.Instance != (Object)null && !UiManager.Instance.嶒挀腱寬銠左聼吏 && !UiManager.Instance.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}
@@ -848,7 +848,7 @@ public partial class UiCamera : MonoBehaviour
 		fadeTime = 0f;
 		fadeState = 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯;
 		nextScreen = null;
-		UiManager.Singleton.inputEnabled = true;
+		UiManager.Instance.inputEnabled = true;
 	}
 
 	public static Texture2D 檖芽叚礊槯犪眈嘺()
@@ -909,7 +909,7 @@ public partial class UiCamera : MonoBehaviour
 
 	public static Vector2 GetMousePosition(bool seeScreenCoordinate = false)
 	{
-		if (UiManager.Singleton.inputEnabled)
+		if (UiManager.Instance.inputEnabled)
 		{
 			return 帬勭挋隠噅糛跡吙(Input.mousePosition);
 		}
@@ -950,7 +950,7 @@ public partial class UiCamera : MonoBehaviour
 			{
 				return;
 			}
-			if ((Object)(object)UiManager.Singleton != (Object)null && !UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
+			if ((Object)(object)UiManager.Instance != (Object)null && !UiManager.Instance.嶒挀腱寬銠左聼吏 && !UiManager.Instance.墆墀髮槃測倊尶杨)
 			{
 				return;
 			}
@@ -972,7 +972,7 @@ public partial class UiCamera : MonoBehaviour
 		}
 		else
 		{
-			if (!UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
+			if (!UiManager.Instance.嶒挀腱寬銠左聼吏 && !UiManager.Instance.墆墀髮槃測倊尶杨)
 			{
 				return;
 			}
@@ -1491,9 +1491,9 @@ public partial class UiCamera : MonoBehaviour
 	{
 		try
 		{
-			if ((Object)UiManager.Singleton != (Object)null)
+			if ((Object)UiManager.Instance != (Object)null)
 			{
-				UiManager.Singleton.顖衭悍镟哉籨浻绁();
+				UiManager.Instance.顖衭悍镟哉籨浻绁();
 			}
 			// A fade-out lasts 0.25 s, with alpha going from 0 to 1. Then the pending screen is
 			// entered. The fade-in follows automatically, or waits for the call that restarts it.
@@ -1501,7 +1501,7 @@ public partial class UiCamera : MonoBehaviour
 			{
 			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
 				fadeTime += Util.DeltaTime();
-				UiManager.Singleton.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
+				UiManager.Instance.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
 				if (fadeTime > FadeDuration)
 				{
 					fadeTime = 0f;
@@ -1529,7 +1529,7 @@ public partial class UiCamera : MonoBehaviour
 				break;
 			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
 				fadeTime += Util.DeltaTime();
-				UiManager.Singleton.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, 1f - Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
+				UiManager.Instance.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, 1f - Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
 				if (fadeTime > FadeDuration)
 				{
 					if (nextScreen != null)
@@ -1591,7 +1591,7 @@ public partial class UiCamera : MonoBehaviour
 
 	public static void 榀羛豢惧衺癲偂鐋(Rect rect, Material material, Color color)
 	{
-		if (!UiManager.Singleton.嶒挀腱寬銠左聼吏 && !UiManager.Singleton.墆墀髮槃測倊尶杨)
+		if (!UiManager.Instance.嶒挀腱寬銠左聼吏 && !UiManager.Instance.墆墀髮槃測倊尶杨)
 		{
 			return;
 		}

@@ -187,7 +187,7 @@ public partial class UiControl
 		if (!(controlText == newText))
 		{
 			controlText = newText;
-			textLayout = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(newText, 沍醰偻忓蟻垳無枋, 0, 0u);
+			textLayout = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(newText, 沍醰偻忓蟻垳無枋, 0, 0u);
 			if ((沍醰偻忓蟻垳無枋 & 0x8000000000L) != 0L)
 			{
 				float width = textLayout.measuredWidth;
@@ -354,7 +354,7 @@ public partial class UiControl
 		uint assignedId;
 		if (controlId == GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙)
 		{
-			UiManager manager = UiManager.Singleton;
+			UiManager manager = UiManager.Instance;
 			uint nextId = manager.祜罝闝左傯晎軵圎 + 1;
 			manager.祜罝闝左傯晎軵圎 = nextId;
 			assignedId = nextId;
@@ -371,7 +371,7 @@ public partial class UiControl
 		沍醰偻忓蟻垳無枋 = options;
 		if (controlType != 逽邖龀剾赘儒劁騂.縏讏憁芛蘨綣潫憭 && controlType != 逽邖龀剾赘儒劁騂.玘掗岾圿槺鮊鯵遽 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
 		{
-			controlText = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? UiManager.Singleton.TranslateText(label, 譃夕賴臙喻沊簓鰒: false) : label;
+			controlText = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? UiManager.Instance.TranslateText(label, 譃夕賴臙喻沊簓鰒: false) : label;
 		}
 		else
 		{
@@ -386,11 +386,11 @@ public partial class UiControl
 				{
 					layoutWidth -= 25;
 				}
-				textLayout = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
+				textLayout = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
 			}
 			else
 			{
-				textLayout = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, 0, 0u);
+				textLayout = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, 0, 0u);
 			}
 		}
 		if (width < 0)
@@ -428,7 +428,7 @@ public partial class UiControl
 		際刌鎓橖攲若訲跠 = ((controlId != GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.GetControlSkin(controlId) : null);
 		if (際刌鎓橖攲若訲跠 == null)
 		{
-			際刌鎓橖攲若訲跠 = UiManager.Singleton.冲鬱薲緼犔揑批愕;
+			際刌鎓橖攲若訲跠 = UiManager.Instance.冲鬱薲緼犔揑批愕;
 		}
 		if (鬬歆翡鋒蕒崓莮廀 == null)
 		{
@@ -474,7 +474,7 @@ public partial class UiControl
 			Debug.Log(皻娂扌鎝胘誵頞逷.悅蠱垻玃憆蕝玢洴() + value.ToString());
 		}
 		enabled = value;
-		UiManager.Singleton.ResetHover();
+		UiManager.Instance.ResetHover();
 	}
 
 	public static string GetString19()

@@ -52,7 +52,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         if (waitBoxGroup != 0) {
             HideWaitBox();
         }
-        string message = Util.FormatPlaceholders(Singleton.TranslateText(leafName, false), cantUseAlreadyString);
+        string message = Util.FormatPlaceholders(Instance.TranslateText(leafName, false), cantUseAlreadyString);
         朁郿梨霢蹕碣鋒鮇 font = GetFont(0ul);
         UnityEngine.Vector2 charSize = font.桟欬鈏善羽燊逶曌(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
         int maxWidth = 0;
@@ -82,7 +82,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             }
             if (closeWorkBenches)
             {
-                Singleton.AddSprite(GameDefinitions.UiElementId.u36693鱗崁姽斕數忸镡 ,
+                Instance.AddSprite(GameDefinitions.UiElementId.u36693鱗崁姽斕數忸镡 ,
                     left + boxWidth + 6,
                     top + (lineCount - 1) * 8 - 4 - 4,
                     -1, -1,
@@ -92,7 +92,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             }
             else
             {
-                Singleton.AddSprite(GameDefinitions.UiElementId.喚堑蹴薪鷚焊描燆 ,
+                Instance.AddSprite(GameDefinitions.UiElementId.喚堑蹴薪鷚焊描燆 ,
                     left + boxWidth + 6 - 10,
                     top + (lineCount - 1) * 8 - 4 - 4 + 4,
                     -1, -1,
@@ -200,7 +200,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             string text, UnityEngine.Color color, bool wrap,
         ulong id = 0, uint groupId = 0
             ) {
-        UiControl label = Singleton.AddElement(new UiControl(
+        UiControl label = Instance.AddElement(new UiControl(
             逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 
             layer, x, y, width, height,
             text, id, groupId
@@ -420,7 +420,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     {
         // Keys are ignored while that state check is true or input is disabled, so callers see
         // false rather than a stale key state.
-        if (DeveloperConsole.IsConsoleVisible() || !Singleton.inputEnabled)
+        if (DeveloperConsole.IsConsoleVisible() || !Instance.inputEnabled)
             return false;
         return 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(key);
     }

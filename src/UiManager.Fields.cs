@@ -99,7 +99,7 @@ public partial class UiManager : MonoBehaviour
         int padding = 4;
         foreach (string line in lines)
         {
-            Vector2 size = Singleton.MeasureText(0UL, line);
+            Vector2 size = Instance.MeasureText(0UL, line);
             Util.烈稸傕釫鼐囧屲藚(ref width, (int)size.x);
             Util.烈稸傕釫鼐囧屲藚(ref height, (int)size.y);
         }
@@ -214,7 +214,7 @@ public partial class UiManager : MonoBehaviour
 
     public static bool 霕抏葪鄇犠竐奚踎(int value)
     {
-        return !DeveloperConsole.IsConsoleVisible() && Singleton.inputEnabled && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
+        return !DeveloperConsole.IsConsoleVisible() && Instance.inputEnabled && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
     }
 
     public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
@@ -282,7 +282,7 @@ public partial class UiManager : MonoBehaviour
 
     private GameObject 齈紛譭寺寺冐踯椹;
 
-    public static UiManager Singleton;
+    public static UiManager Instance;
 
     public static ItemActionBase ScreenHandler;
 

@@ -16,7 +16,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             }
             DeveloperConsole.Print(簠葬脵夸瀑鳦胷鶩.莐剱糁鍅腆謔滚赿(), 0ul, 0);
         }
-        Singleton.UpdateGroup(1065u);
+        Instance.UpdateGroup(1065u);
     }
 
     public 軸渭诟原塤嚙闈脣 GetSharedList() {
@@ -32,12 +32,12 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     public UiControl AddLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string text,
         UnityEngine.Color color, ulong flags = 0, uint layerId = 0) {
         if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0) {
-            text = Singleton.TranslateText(text, false);
+            text = Instance.TranslateText(text, false);
         }
 
         if (width == 0 || (flags & 恲豔鑜駅哨蹂埾漶) != 0) {
             flags |= 恲豔鑜駅哨蹂埾漶;
-            width = (int)Singleton.MeasureText(flags, Theme.泭勆糋橊嘐炵硽揉() + text + Theme.泭勆糋橊嘐炵硽揉()).x;
+            width = (int)Instance.MeasureText(flags, Theme.泭勆糋橊嘐炵硽揉() + text + Theme.泭勆糋橊嘐炵硽揉()).x;
 
             // Low two bits choose the horizontal anchor. With 1, x is the right edge; with 2, it
             // is the centre. For example, width 60 with 2 moves x by 30.
@@ -47,7 +47,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             }
         }
         if (height == 0) {
-            height = (int)Singleton.MeasureText(flags, Theme.泭勆糋橊嘐炵硽揉() + text + Theme.泭勆糋橊嘐炵硽揉()).y;
+            height = (int)Instance.MeasureText(flags, Theme.泭勆糋橊嘐炵硽揉() + text + Theme.泭勆糋橊嘐炵硽揉()).y;
 
             // With 4, y is the vertical centre; with 8, it is the bottom edge.
             switch (flags & FlagVerticalAlignMask) {
@@ -154,7 +154,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         UnityEngine.TextAsset asset = null;
         // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
         // is used as the fallback. The result is null if both fail.
-        if (簖袪偠粿遖壞哥県.AppInstance != null && 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue != null && 簖袪偠粿遖壞哥県.AppInstance.摅齧緜頃羽垻秀湭 > Singleton.馧嶰晛魠轌筒鎻挰) {
+        if (簖袪偠粿遖壞哥県.AppInstance != null && 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue != null && 簖袪偠粿遖壞哥県.AppInstance.摅齧緜頃羽垻秀湭 > Instance.馧嶰晛魠轌筒鎻挰) {
             string assetPath = 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
             string text = 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue.FindAssetName(assetPath, AssetBundleIndex.AssetKind.挀洑鶪朢牦詘铯英);
             if (text != null) {
@@ -176,7 +176,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             隁囩搈鷠枓経唾癀(closeClick);
             return;
         }
-        prompt = Singleton.TranslateText(prompt, false);
+        prompt = Instance.TranslateText(prompt, false);
 
         messageBoxGroup = 竢戧鶦萗藪浿咟眩++;
         曙迮篿晈鋝鹋彏詋(messageBoxGroup, throwWorker);
@@ -198,7 +198,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         int innerWidth = boxWidth - 8;
         int innerHeight = 30;
 
-        Singleton.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, Singleton.僖榊飝慀鶅森挘摺, 0ul, currentGroup);
+        Instance.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, Instance.僖榊飝慀鶅森挘摺, 0ul, currentGroup);
         prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
         騡齦烗徎鰍攵鸭骺 = AddElement(new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, currentGroup));
         AddFrame(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, GameDefinitions.Defs.汘悹钎女睮赲夗莌, 0, currentGroup);
@@ -213,15 +213,15 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         甉阊嬀蹡摐跈籇勱 = AddElement(new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, currentGroup));
         甉阊嬀蹡摐跈籇勱.SetNormalColor(GameDefinitions.Defs.喂篏缛名頩暩娗咭);
         if (hasButton) {
-            string translatedButtonText = Singleton.TranslateText(closeVoice, false);
+            string translatedButtonText = Instance.TranslateText(closeVoice, false);
             // The button is twice the text width, capped at the box width. At boxY+98 with height
             // 25 it fits within the 140 px box.
-            int buttonWidth = 2 * (int)Singleton.MeasureText(0, translatedButtonText).x;
+            int buttonWidth = 2 * (int)Instance.MeasureText(0, translatedButtonText).x;
             if (buttonWidth > boxWidth) {
                 buttonWidth = boxWidth;
             }
             UiControl button = AddButton(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, currentGroup);
-            button.際刌鎓橖攲若訲跠 = Singleton.鴝髗尓蛈齹菇穐掎;
+            button.際刌鎓橖攲若訲跠 = Instance.鴝髗尓蛈齹菇穐掎;
         }
 
         氬簪嗡縑捒泄毥揬 = innerWidth;
@@ -260,7 +260,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         float position = x;
         for (int i = 0; i < ids.Length; i++) {
             int left = UnityEngine.Mathf.RoundToInt(position);
-            Singleton.馎蕨祶凬惌赮牠馀(ids[i], left, y, UnityEngine.Mathf.RoundToInt(position + step) - left, height, labels[i], color, false, (肞蝲株砍腉吪曦猕) | flags, layerId);
+            Instance.馎蕨祶凬惌赮牠馀(ids[i], left, y, UnityEngine.Mathf.RoundToInt(position + step) - left, height, labels[i], color, false, (肞蝲株砍腉吪曦猕) | flags, layerId);
             position += step;
         }
     }

@@ -150,7 +150,7 @@ public partial class UiManager : MonoBehaviour
             dimAlpha += direction * 4f * Time.deltaTime;
             Util.ClampToRange(ref dimAlpha, 0f, 1f);
             float maxAlpha = 0.7f;
-            UiManager.Singleton.FillRect(-4f, -4f, (float)(UiCamera.GetViewWidth() + 8), (float)(UiCamera.GetViewHeight() + 8), new Color(0f, 0f, 0f, maxAlpha * dimAlpha), true);
+            UiManager.Instance.FillRect(-4f, -4f, (float)(UiCamera.GetViewWidth() + 8), (float)(UiCamera.GetViewHeight() + 8), new Color(0f, 0f, 0f, maxAlpha * dimAlpha), true);
         }
 
         public static void 鹥辔爟驢釂雇畄綅(bool value)
@@ -191,13 +191,13 @@ public partial class UiManager : MonoBehaviour
         {
             drawnThisFrame = false;
             focusedElement = null;
-            if (UiManager.Singleton.currentGroup == 0U)
+            if (UiManager.Instance.currentGroup == 0U)
             {
                 return;
             }
             if (useCurrentFocus)
             {
-                focusedElement = UiManager.Singleton.FindGroupElement(UiManager.Singleton.currentGroup);
+                focusedElement = UiManager.Instance.FindGroupElement(UiManager.Instance.currentGroup);
                 if (focusedElement.藐斷嘌媢刼畍牺淯())
                 {
                     focusedElement = null;
@@ -207,11 +207,11 @@ public partial class UiManager : MonoBehaviour
             {
                 return;
             }
-            foreach (UiManager.ModalEntry entry in UiManager.Singleton.modalStack)
+            foreach (UiManager.ModalEntry entry in UiManager.Instance.modalStack)
             {
                 if (entry.妎磡闦浡刹瘲篋嚾)
                 {
-                    UiControl element = UiManager.Singleton.FindGroupElement(entry.孄終匽蔹爇齹蜍滥);
+                    UiControl element = UiManager.Instance.FindGroupElement(entry.孄終匽蔹爇齹蜍滥);
                     if (element != null && !element.藐斷嘌媢刼畍牺淯())
                     {
                         focusedElement = element;
@@ -254,7 +254,7 @@ public partial class UiManager : MonoBehaviour
         {
             if (this.state != UiManager.Toast.State.Pending)
             {
-                UiManager.Singleton.RemoveGroupElements(this.猸董顶嘹绦徘逥癧);
+                UiManager.Instance.RemoveGroupElements(this.猸董顶嘹绦徘逥癧);
             }
         }
 
@@ -263,7 +263,7 @@ public partial class UiManager : MonoBehaviour
             this.timeLeft = duration;
             if (this.state == UiManager.Toast.State.Visible)
             {
-                UiManager.Singleton.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                UiManager.Instance.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
                 this.墌攼鐁琒毱櫡鱲櫹(false);
             }
         }
@@ -272,7 +272,7 @@ public partial class UiManager : MonoBehaviour
         {
             if (this.state == UiManager.Toast.State.Pending)
             {
-                if (UiManager.Singleton.FindGroupElement(this.猸董顶嘹绦徘逥癧) != null)
+                if (UiManager.Instance.FindGroupElement(this.猸董顶嘹绦徘逥癧) != null)
                 {
                     return true;
                 }
@@ -285,11 +285,11 @@ public partial class UiManager : MonoBehaviour
                 if (this.timeLeft < 0.25f && this.state == UiManager.Toast.State.Visible)
                 {
                     this.state = UiManager.Toast.State.FadingOut;
-                    UiManager.Singleton.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 0f);
+                    UiManager.Instance.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 0f);
                 }
                 if (this.timeLeft < 0f)
                 {
-                    UiManager.Singleton.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                    UiManager.Instance.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
                     return false;
                 }
                 return true;
@@ -303,7 +303,7 @@ public partial class UiManager : MonoBehaviour
 
         public void 墌攼鐁琒毱櫡鱲櫹(bool fadeIn)
         {
-            UiControl label = UiManager.Singleton.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
+            UiControl label = UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
             switch (this.alignment)
             {
                 case GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺:
@@ -324,7 +324,7 @@ public partial class UiManager : MonoBehaviour
                     label.controlRect.x = (float)this.anchorX;
                     break;
             }
-            UiControl closeButton = UiManager.Singleton.AddSprite(GameDefinitions.UiElementId.圾馇蠖煘泸呾倸韴, (int)(label.controlRect.x + label.controlRect.width - 14f), (int)(label.controlRect.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
+            UiControl closeButton = UiManager.Instance.AddSprite(GameDefinitions.UiElementId.圾馇蠖煘泸呾倸韴, (int)(label.controlRect.x + label.controlRect.width - 14f), (int)(label.controlRect.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
             // The close icon's name is a hidden string, blank: an atlas with no sprite of that name gives no button,
             // and the toast shows without one.
             if (closeButton != null)
@@ -336,7 +336,7 @@ public partial class UiManager : MonoBehaviour
             }
             if (fadeIn)
             {
-                UiManager.Singleton.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
+                UiManager.Instance.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
             }
             this.state = UiManager.Toast.State.Visible;
         }

@@ -446,7 +446,7 @@ public partial class UiManager : MonoBehaviour
                                     line += 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕();
                                 }
                                 line += token.稟擅檰妀椻鍰甌薔;
-                                if ((int)Singleton.MeasureText(token.匔霪埦彍觙盼麬觚, line).x > maxWidth && (token.諱唛濺愎铝劫膛鋬 & 1U) == 0U)
+                                if ((int)Instance.MeasureText(token.匔霪埦彍觙盼麬觚, line).x > maxWidth && (token.諱唛濺愎铝劫膛鋬 & 1U) == 0U)
                                 {
                                     wrap = true;
                                 }

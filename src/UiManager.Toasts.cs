@@ -103,7 +103,7 @@ public partial class UiManager : MonoBehaviour
                     }
                     else if (mode == ToastMode.蔤撰餙蓄餥掊聲馞 || mode == ToastMode.疠桨鰄聳餤墩拊鉞)
                     {
-                        Singleton.其攀壹綕钄痏钢跏(p.猸董顶嘹绦徘逥癧);
+                        Instance.其攀壹綕钄痏钢跏(p.猸董顶嘹绦徘逥癧);
                         toastQueue.RemoveAt(i);
                         add = true;
                     }
@@ -355,7 +355,7 @@ public partial class UiManager : MonoBehaviour
         var result = "";
         int wordWidth;
         var lineWidth = 0;
-        眥赢囈鶗驽泴黽祔 = Singleton.GetFont(fontId);
+        眥赢囈鶗驽泴黽祔 = Instance.GetFont(fontId);
         while (i < words.Length)
         {
             var word = words[i];
@@ -419,13 +419,13 @@ public partial class UiManager : MonoBehaviour
         // lookup. Bits are only ORed in, never cleared.
         if (firstOffset >= 0)
         {
-            element = Singleton.FindElement(靰槈剅罴邙舮钫膖 + firstOffset);
+            element = Instance.FindElement(靰槈剅罴邙舮钫膖 + firstOffset);
             if (element != null)
                 element.沍醰偻忓蟻垳無枋 |= FlagEnterButton;
         }
         if (secondOffset >= 0)
         {
-            element = Singleton.FindElement(靰槈剅罴邙舮钫膖 + secondOffset);
+            element = Instance.FindElement(靰槈剅罴邙舮钫膖 + secondOffset);
             if (element != null)
                 element.沍醰偻忓蟻垳無枋 |= FlagEscapeButton;
         }
@@ -441,7 +441,7 @@ public partial class UiManager : MonoBehaviour
     }
     public void RemoveElement(GameDefinitions.UiElementId layer)
     {
-        UiControl target = Singleton.FindElement(layer);
+        UiControl target = Instance.FindElement(layer);
         if (target == null) return;
         RemoveElement(target);
     }

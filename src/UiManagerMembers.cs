@@ -7,7 +7,7 @@ public partial class UiManager : MonoBehaviour
 {
     private void Awake()
     {
-        Singleton = this;
+        Instance = this;
         InitAtlasTable();
         籎帽摆燃票躹羑椎();
     }

@@ -20,7 +20,7 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 		}
 		if (element.textLayout != null)
 		{
-			UiManager.Singleton.DrawTextLayout(element.controlRect.x, element.controlRect.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
+			UiManager.Instance.DrawTextLayout(element.controlRect.x, element.controlRect.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
 		}
 	}
 
@@ -463,6 +463,6 @@ public partial class DeveloperConsole
 	/// <summary>Plays the UI sound of that name.</summary>
 	public static void PlaySound(string name, ulong flags, uint color)
 	{
-		UiManager.Singleton.PlayUiSound(name, false);
+		UiManager.Instance.PlayUiSound(name, false);
 	}
 }

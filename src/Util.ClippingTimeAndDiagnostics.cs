@@ -471,7 +471,7 @@ public partial class Util
     /// </summary>
     public bool IsClipping()
     {
-        return 悄還妾絁煯閁魥蘢 && UiManager.Singleton.湘鮅絠劼笗蹿剽郗;
+        return 悄還妾絁煯閁魥蘢 && UiManager.Instance.湘鮅絠劼笗蹿剽郗;
     }
 
     public long RandomLong()

@@ -67,7 +67,7 @@ public partial class Util
 		int position = index;
 		while (position < text.Length && System.Array.IndexOf(separators, text[position]) < 0 && stringBuilder.Length < maxLength)
 		{
-			if (maxWidth > 0 && stringBuilder.Length > 0 && UiManager.Singleton.MeasureText(flags, stringBuilder.ToString() + text[position]).x > (float)maxWidth)
+			if (maxWidth > 0 && stringBuilder.Length > 0 && UiManager.Instance.MeasureText(flags, stringBuilder.ToString() + text[position]).x > (float)maxWidth)
 			{
 				break;
 			}

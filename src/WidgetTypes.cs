@@ -51,12 +51,12 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	/// <summary>Fills the list with one row a string, in the font of flags, and selects a row.</summary>
 	public void 鬳薉澛膜喟韨頩崻(List<string> items, int selected, ulong flags)
 	{
-		LineHeight = UiManager.Singleton.GetFont(flags).緟醬鵗暶鼙紩罀虛() + 2;
+		LineHeight = UiManager.Instance.GetFont(flags).緟醬鵗暶鼙紩罀虛() + 2;
 		歧刓裋柖猧炅慞啱 = new 褦洭蓋砪噢厇褊項[items.Count];
 		for (int i = 0; i < items.Count; i++)
 		{
 			歧刓裋柖猧炅慞啱[i] = new 褦洭蓋砪噢厇褊項();
-			歧刓裋柖猧炅慞啱[i].漘瓳楣蹧瞒蠚蜩謍 = UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(items[i], flags, 0, 0u);
+			歧刓裋柖猧炅慞啱[i].漘瓳楣蹧瞒蠚蜩謍 = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(items[i], flags, 0, 0u);
 		}
 		ItemCount = items.Count;
 		SelectedItem = selected;
@@ -72,14 +72,14 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	{
 		if (index == SelectedItem)
 		{
-			UiManager.Singleton.FillRect(rect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
+			UiManager.Instance.FillRect(rect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
 		}
 	}
 
 	public override void DrawItem(int index, Rect rect)
 	{
 		DrawItemBackground(index, rect);
-		UiManager.Singleton.DrawTextLayout(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.GetNormalColor(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
+		UiManager.Instance.DrawTextLayout(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.GetNormalColor(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
 	}
 
 	public static string 靡谺忛傡愘排閗瓛()

@@ -38,7 +38,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 				}
 			}
 			sourceNeuronGroupList += NervousSystem.kGroupDelimiter;	
-			菀淙漠砏輿縜癭虡 = 菀淙漠砏輿縜癭虡 + Constants.kValue + Util.FormatPlaceholders(UiManager.Singleton.TranslateText(Constants.kStringFormat, false), new object[] { sourceNeuronGroupList });	
+			菀淙漠砏輿縜癭虡 = 菀淙漠砏輿縜癭虡 + Constants.kValue + Util.FormatPlaceholders(UiManager.Instance.TranslateText(Constants.kStringFormat, false), new object[] { sourceNeuronGroupList });	
 		}
 
 		int geneCount = rIndices.GetIntValueOrDefault(Constants.kWriteGenomeCount, 0);
@@ -83,22 +83,22 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 			煻嫨鬪鶁渘栩鉰铮 = adapter;
 			if (adapter != null) {
 		    	if (targetGeneType == ConstantsBrain.kNumeFertilityID()) {
-		    		謦貴蘮枟飐颒蕒傚 = UiManager.Singleton.TranslateText(Constants.kNumeFertilityText, false);
+		    		謦貴蘮枟飐颒蕒傚 = UiManager.Instance.TranslateText(Constants.kNumeFertilityText, false);
 		    	} else if (targetGeneType == ConstantsBrain.kNumeFertilityWhenMaleID()) {
-		    		謦貴蘮枟飐颒蕒傚 = UiManager.Singleton.TranslateText(Constants.kNumeFertilityWhenMaleText, false);
+		    		謦貴蘮枟飐颒蕒傚 = UiManager.Instance.TranslateText(Constants.kNumeFertilityWhenMaleText, false);
 		    	} else if (targetGeneType == ConstantsBrain.kNumeLatentConstructionVariableID()) {
-	    			謦貴蘮枟飐颒蕒傚 = UiManager.Singleton.TranslateText(蛞姘贡蓖溶唋臑娑 ? Constants.kFullGenomeText : NervousSystem.kLatentConstructionText, false);
+	    			謦貴蘮枟飐颒蕒傚 = UiManager.Instance.TranslateText(蛞姘贡蓖溶唋臑娑 ? Constants.kFullGenomeText : NervousSystem.kLatentConstructionText, false);
 		    	} else if (targetGeneType.IndexOf(ConstantsCPP.kWeightFromID()) == 0) {
-					謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(Constants.kWeightFromText, false), new object[] { adapter.GetDisplayName(), weightFrom.ToString(Constants.kNumberFormat, CultureInfo.InvariantCulture) });
+					謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(UiManager.Instance.TranslateText(Constants.kWeightFromText, false), new object[] { adapter.GetDisplayName(), weightFrom.ToString(Constants.kNumberFormat, CultureInfo.InvariantCulture) });
 				} else if (targetGeneType.IndexOf(ConstantsCPP.kWeightToID()) == 0) {
-					謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(Constants.kWeightToText, false), new object[] { adapter.GetDisplayName(), weightTo.ToString(Constants.kNumberFormat, CultureInfo.InvariantCulture) });
+					謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(UiManager.Instance.TranslateText(Constants.kWeightToText, false), new object[] { adapter.GetDisplayName(), weightTo.ToString(Constants.kNumberFormat, CultureInfo.InvariantCulture) });
 				} else {
 					bool pAlreadyProcessed;
-					謦貴蘮枟飐颒蕒傚 = UiManager.Singleton.LookupText(NervousSystem.kGroupLookupPrefix + targetGeneType.ToLower(), false, out pAlreadyProcessed);
+					謦貴蘮枟飐颒蕒傚 = UiManager.Instance.LookupText(NervousSystem.kGroupLookupPrefix + targetGeneType.ToLower(), false, out pAlreadyProcessed);
 					// With no localized entry for the group, the generic unknown-gene text is
 					// filled with the group name.
 					if (!pAlreadyProcessed) {
-						謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(Constants.kUnknownGeneText, false), new object[] { Constants.kGroupListOpen + adapter.GetName() + NervousSystem.kGroupDelimiter });
+						謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(UiManager.Instance.TranslateText(Constants.kUnknownGeneText, false), new object[] { Constants.kGroupListOpen + adapter.GetName() + NervousSystem.kGroupDelimiter });
 					}
 				}
 				Write(NervousSystem.WriteGenomeResult.Accepted, "");
@@ -135,7 +135,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 		targetNeuronGroupList += NervousSystem.kGroupDelimiter;
 		// Cleared after the loop, so a multi-gene write leaves no single target set.
 		煻嫨鬪鶁渘栩鉰铮 = null;
-		謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(Constants.kGeneListText, false), new object[] { targetNeuronGroupList });
+		謦貴蘮枟飐颒蕒傚 = Util.FormatPlaceholders(UiManager.Instance.TranslateText(Constants.kGeneListText, false), new object[] { targetNeuronGroupList });
 		Write(NervousSystem.WriteGenomeResult.Accepted, "");
 	}
 }

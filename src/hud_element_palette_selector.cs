@@ -62,7 +62,7 @@ public class GlyphPaletteRow : 痗贌限當鱗巐蔧飈
             itemRects[i].Set(x, y, size.須养錎扩圿麽噐罁, size.搏蒳鸮续哃尊觬轄);
             if (isSelected)
             {
-                UiManager.Singleton.樻蟀弥橒饲夼越璞(x - 2, y - 2, size.須养錎扩圿麽噐罁 + 4, size.搏蒳鸮续哃尊觬轄 + 4, 1f, frameColor);
+                UiManager.Instance.樻蟀弥橒饲夼越璞(x - 2, y - 2, size.須养錎扩圿麽噐罁 + 4, size.搏蒳鸮续哃尊觬轄 + 4, 1f, frameColor);
             }
             x += size.須养錎扩圿麽噐罁 + 4;
         }

@@ -8,11 +8,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
     public override void DispatchState(GameDefinitions.皰雃帿蹱嵊婿奭曨 state, string text = "", string extra = "") {
         string prompt = "";
         // Holds the selected word from before this call so it can be restored after the switch. It
-        // stays null when Singleton is null, and one case clears it on purpose.
+        // stays null when Instance is null, and one case clears it on purpose.
         ItemActionBase prevWord = null;
         // The selected word is swapped for DialogListener while the case below runs, but only when
-        // Singleton exists.
-        if (UiManager.Singleton != null) {
+        // Instance exists.
+        if (UiManager.Instance != null) {
             prevWord = UiManager.ScreenHandler;
             UiManager.ScreenHandler = DialogListener;
         }
@@ -21,11 +21,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
         // tail always runs.
         switch (state) {
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.廨织喧嚻损鞿卛蟩:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 軤犗贖萙垼糣痃騲.礆輊紊曃褸擐就螬(),
-                text: UiManager.Singleton.TranslateText(嗆嵐渡媴枤蹐甇躚.胓嫉嘳黻釕颌胠緘(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
+                text: UiManager.Instance.TranslateText(嗆嵐渡媴枤蹐甇躚.胓嫉嘳黻釕颌胠緘(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                 answers: new string[] {
@@ -37,11 +37,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.鼠岬竔鏜魏鯼砡恾:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 軤犗贖萙垼糣痃騲.礆輊紊曃褸擐就螬(),
-                text: UiManager.Singleton.TranslateText(WebRequestHandle.胉栟箑獐藱崙褹镩(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
+                text: UiManager.Instance.TranslateText(WebRequestHandle.胉栟箑獐藱崙褹镩(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                 answers: new string[] {
@@ -53,7 +53,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.盛薣靫跳鷨儕緮稅:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 陹诃濍瞓鐦匓謷嫗.簙缚寮嬉裶蠮茷鶂(),
@@ -72,7 +72,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             // The position from 楊蓔鐩驼颾簄狽钟 is passed as showPositionInt, so the target sprite is
             // placed at that index.
             int plantPosistion = 酋厂韕縜褰懻勛飨.楊蓔鐩驼颾簄狽钟(禗狈垰跁錳弥莒偵.淝矌硼嵬漉堿绿脍());
-            UiManager.Singleton.嬢葋崿焑鮅徶躵祷(
+            UiManager.Instance.嬢葋崿焑鮅徶躵祷(
                 posX: 2,
                 posY: 0,
                 clickTarget: 齜葫挠詗癟筫镨裢.霞砦宪窨揎钘岠綫(),
@@ -97,10 +97,10 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             // returns, found by int arithmetic. Example: if that returns the member with value 5,
             // the member with value 7 is used. This depends on the order and numbering of that
             // enum. The second argument is true when 棧羋鵍奚徠秌墌覴() is zero or more.
-            UiManager.Singleton.瓇嶸邼渚紇唸渶牭((GameDefinitions.UiElementId)((int)UiManager.Singleton.鍙憅鋟樎秵籰竸潝() + 2), 翄绯凬幦爬鏡妦橣.棧羋鵍奚徠秌墌覴() >= 0);
+            UiManager.Instance.瓇嶸邼渚紇唸渶牭((GameDefinitions.UiElementId)((int)UiManager.Instance.鍙憅鋟樎秵籰竸潝() + 2), 翄绯凬幦爬鏡妦橣.棧羋鵍奚徠秌墌覴() >= 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.紵趐趬簈甜秩籂涪:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 齜葫挠詗癟筫镨裢.霞砦宪窨揎钘岠綫(),
@@ -114,7 +114,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.詊緆厤阊兩響科筌:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 齜葫挠詗癟筫镨裢.霞砦宪窨揎钘岠綫(),
@@ -128,11 +128,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.匳烋绹捪訟嶦靮壡:
-            prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(馭蝿皇鞭掀馸抰蝨.禝蜬郮媂崺脬攛鵋(), false), new object[] { GetEntryCount() })
+            prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(馭蝿皇鞭掀馸抰蝨.禝蜬郮媂崺脬攛鵋(), false), new object[] { GetEntryCount() })
                     + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
-                    + UiManager.Singleton.TranslateText(弾塎禂蕞哂礬驨啤.檉酴轝既麶搃讐榖(), false);
+                    + UiManager.Instance.TranslateText(弾塎禂蕞哂礬驨啤.檉酴轝既麶搃讐榖(), false);
 
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 2,
                 posY: 0,
                 title: 褅醚镕赇窾胂骱棠.垓皇稔翖裄粊潩昗(),
@@ -150,7 +150,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.頔妠豺熇廖豦悢瞦:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 塷鎪訫嗲盪銔绣锘.橥娄遂嵴覷琤麂暟(),
@@ -164,17 +164,17 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.厄塷魓齂绂懃顛怬:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 楗覐褌汑叭溫彁襡.贾掴蒽喴黕跞駘茙(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.倕癗阣搳莱誛萻覶:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 踺鐂怹卽幖鋨麱唟.架鴙趵睧檰墲带蟫(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.徵孆傐竍霄胡螼罉:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 烘酉箙翔釙汗煮晒.啝寠礘騒順傽寒諤(),
@@ -188,7 +188,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.辰塄兏趜肀嗜氨炉:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 篁常尿晫搙捴藘嵏.喖柒拗禦類僛煎尨(),
                 closeWorkBenches: true);
             break;
@@ -210,18 +210,18 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // shift the count would be masked to five bits, and 1 << 32 would test bit 0
                 // again.
                 if (((long)埜妪忡澀藅比掣葺 & 1L << answerInt) != 0) {
-                    string AnswerCorrectlyLabel = UiManager.Singleton.TranslateText(GameLog.姮嘀哺浅礨厍鰣鐈(), false);
+                    string AnswerCorrectlyLabel = UiManager.Instance.TranslateText(GameLog.姮嘀哺浅礨厍鰣鐈(), false);
 
                     // The bit index is cast straight to 压綖彾銨蝌棢劃辶, so that enum's numeric values
                     // must line up with the bit positions. Renumbering or reordering its members
                     // changes which text appears for a given bit.
                     GameDefinitions.压綖彾銨蝌棢劃辶 Q4Answer = (GameDefinitions.压綖彾銨蝌棢劃辶)answerInt;
                     string prompt4 = GameDefinitions.Defs.颥堔砗剴軵眿县業(Q4Answer);
-                    prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(捵嵳罾糨芮鎞飴驐.囘瘽踞榭飗攜諴遁(), false), new object[] { UiManager.Singleton.TranslateText(欅蒟橢姤杦漏寺羼.蜤魷嚉罤懐唱零醿() + prompt4, false) });
+                    prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(捵嵳罾糨芮鎞飴驐.囘瘽踞榭飗攜諴遁(), false), new object[] { UiManager.Instance.TranslateText(欅蒟橢姤杦漏寺羼.蜤魷嚉罤懐唱零醿() + prompt4, false) });
 
                     int correctBallon = GameDefinitions.Defs.多廵腾寬脡庘蒮氐;
                     string correctBallonPromptInt = correctBallon.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), System.Globalization.CultureInfo.InvariantCulture);
-                    string correctBallonPrompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(栂蓡耵鼫即鏵竦嬱.陲绩蝀磋硋羼渷欲(), false), new object[] { correctBallonPromptInt });
+                    string correctBallonPrompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(栂蓡耵鼫即鏵竦嬱.陲绩蝀磋硋羼渷欲(), false), new object[] { correctBallonPromptInt });
                     鐐摄轠艒噥獅骚詾.椺霻幰銧鄃匓雮蕩(
                         AnswerCorrectlyLabel,
                         prompt,
@@ -240,7 +240,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // The title chosen above is also part of the lookup key, as title plus a fixed
                 // suffix, and it is reused as the dialog title below. A key must exist for each of
                 // the two title choices.
-                prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(title + TouchCameraController.肊湖霢鹨犪寅頢蟢(), false), new object[] { targetWord.哩懩峁檿羣拕襴鸐 });
+                prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(title + TouchCameraController.肊湖霢鹨犪寅頢蟢(), false), new object[] { targetWord.哩懩峁檿羣拕襴鸐 });
                 // A positive 拼袳劶錁郤倻匉弸 gives 5 percent of it, truncated to int, which MaxOf then
                 // combines with 100. Zero or a negative value falls back to a flat 1000. Example:
                 // 4000 yields 200 before that call.
@@ -255,9 +255,9 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // used with an extra argument of 1. Example: with a divisor of 5, the values 4, 9
                 // and 14 hit it. The divisor must be non-zero.
                 if ((貲趑氉悷匟噙翌昽.恝爹蝹裄赍泶寻鐽 + 1) % GameDefinitions.Defs.浘鼴粞軧廀監憾矀 == 0)
-                    correctBallonPrompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(铴癔髑駒铵像墜怼.扞诂爀唀驔舫摕盋(), false), new object[] { correctBallonPrompt1, 1 });
+                    correctBallonPrompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(铴癔髑駒铵像墜怼.扞诂爀唀驔舫摕盋(), false), new object[] { correctBallonPrompt1, 1 });
                 else {
-                    correctBallonPrompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(栂蓡耵鼫即鏵竦嬱.陲绩蝀磋硋羼渷欲(), false), new object[] {
+                    correctBallonPrompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(栂蓡耵鼫即鏵竦嬱.陲绩蝀磋硋羼渷欲(), false), new object[] {
                         correctBallonPrompt1
                     });
                 }
@@ -266,17 +266,17 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 break;
             }
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.疱披躧囎昬珉埃詤:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 捵嵳罾糨芮鎞飴驐.讝擨卮蛯筁蜮鍔逜(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.腊哑偍烑籙桤晨藙:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 鎝椩絉朒笵媆悄襇.痏譼皜顿疨撺愵衋(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.朾轔聢畿枲鴁弰梡:
-            UiManager.Singleton.嬢葋崿焑鮅徶躵祷(
+            UiManager.Instance.嬢葋崿焑鮅徶躵祷(
                 posX: 0,
                 posY: 0,
                 clickTarget: 袬翥湵欠沁甅莑毎.鏲噼熡眬辔尦諘抉(),
@@ -294,11 +294,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 parentModel: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.腔薠冉玼镥靊曱摤:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: TriangleRasterizer.浄脂兘绳燈卂妷洋(),
-                text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(皻娂扌鎝胘誵頞逷.愰櫅臞鵘啂执須紙(), false), new object[] { text }),
+                text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(皻娂扌鎝胘誵頞逷.愰櫅臞鵘啂执須紙(), false), new object[] { text }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -308,7 +308,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.牱缙鋨惬厫宂趟湒:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 舴颃搂壱觻开垁醧.癟熠濔鄴奸浻辔雩(),
@@ -322,7 +322,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.緝剹酅繏蹁赓鑞燄:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 倏躲兜覺砙蜑硽崿.鯷葜扱竂揋虹颉怒(),
@@ -336,7 +336,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.梓茼嬷訄橵鬿晄蘻:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 1,
                 title: 纄殱秝飛硔蠵樇淬.蚣骜齄駒圆碑泄齑(),
@@ -350,7 +350,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.魳韆蝡幔褾煡趀帊:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 1,
                 title: AnimationCounter.曦苀遛褄槔棹鳙檨(),
@@ -364,11 +364,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.脟幾诲衾给眚洇諐:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 汵鸷斠箆鰘况鰱楠.醥澫谘綼穷鉥誺盎(),
-                    text: UiManager.Singleton.TranslateText(MainGameController.舻痎品诰澦孾址鲾(), false)
+                    text: UiManager.Instance.TranslateText(MainGameController.舻痎品诰澦孾址鲾(), false)
                     + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
                     + text,
                     clickedCorner: 嘔阢倐翓皶贎眃谗,
@@ -385,7 +385,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.笿緘緂聏庫狥袴鹱:
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.魩蒶功翧嘒豴曨柹:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 汵鸷斠箆鰘况鰱楠.醥澫谘綼穷鉥誺盎(),
@@ -406,7 +406,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.漤琽谵谰檔螺驿肱:
             // 郹萓嬀邡買矷訿癗 runs only when the check returns false.
-            if (UiManager.Singleton.飄憝軵隟厧稫链敠() == false) {
+            if (UiManager.Instance.飄憝軵隟厧稫链敠() == false) {
                 郹萓嬀邡買矷訿癗();
             }
             break;
@@ -444,9 +444,9 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 general = 豏隉史嶷譒雚圏钪.稾益餤鋊樺啗弰眽();
 
             // The text uses the raw 芤簿籀晔獇齰籅矹, not the lowered and trimmed area string built above.
-            prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(HttpUtil.歡琁厷阯徿鬟囎皠(), false), new object[] { 剣憌堜锼郐鑃翿挼, 芤簿籀晔獇齰籅矹 });
+            prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(HttpUtil.歡琁厷阯徿鬟囎皠(), false), new object[] { 剣憌堜锼郐鑃翿挼, 芤簿籀晔獇齰籅矹 });
             bool haveClasification = false;
-            string classification = UiManager.Singleton.LookupText(衸郜菠塭含聾碩扽.苉关緉僱照藺喎虹()
+            string classification = UiManager.Instance.LookupText(衸郜菠塭含聾碩扽.苉关緉僱照藺喎虹()
                     + 鏵郞閔筚峱岍泬褱.懝搛勒剡賳藮甀怀(), false, out haveClasification);
             // The classification line is added only when the lookup reports one through its out
             // flag.
@@ -456,7 +456,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         + classification
                         ;
             }
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 褅醚镕赇窾胂骱棠.垓皇稔翖裄粊潩昗(),
@@ -475,11 +475,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.諅阙肛汗蓄煇扯蕒:
             GameLog.RecordCode(3507);
 
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 褅醚镕赇窾胂骱棠.垓皇稔翖裄粊潩昗(),
-                text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(嫣倛歨鹬貚躆鰶虛.暆龏盌糝呂謶顷捂(), false), new object[] { 芤簿籀晔獇齰籅矹, 剣憌堜锼郐鑃翿挼 }),
+                text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(嫣倛歨鹬貚躆鰶虛.暆龏盌糝呂謶顷捂(), false), new object[] { 芤簿籀晔獇齰籅矹, 剣憌堜锼郐鑃翿挼 }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -491,11 +491,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.嚄稳娎穘邓拸抁皢:
             GameLog.RecordCode(3510);
 
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 褅醚镕赇窾胂骱棠.垓皇稔翖裄粊潩昗(),
-                text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(奮确廷茏韾鉺蔟覡.痭暋笖麂嫕踣褐擏(), false), new object[] { 芤簿籀晔獇齰籅矹, 趢熔楪铏矿珫磺馩 }),
+                text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(奮确廷茏韾鉺蔟覡.痭暋笖麂嫕踣褐擏(), false), new object[] { 芤簿籀晔獇齰籅矹, 趢熔楪铏矿珫磺馩 }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 淀顷獠恚褟瀉勓护.毓絭夑旈闙扗筍洁(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -505,11 +505,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.釛矾虋殆湹箫魰囤:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 橲儶聋峍鹃梶詚黤.敏媧哺鯑已缧埠苋(),
-                text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(卦馺鷺遱矸椐獼薐.崳啟雑谡郠姾讖嫵(), false), new object[] { 孍滺篧酎踩鄏柼啶 }),
+                text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(卦馺鷺遱矸椐獼薐.崳啟雑谡郠姾讖嫵(), false), new object[] { 孍滺篧酎踩鄏柼啶 }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 娳莴祲帨宮踀齜鬸.劼蘓妗癜悿韾欻崂(),
                 answers: new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱(), 柴奐腘闊呲鷗息渚.湩禭謖妳薆飐韈滨() },
@@ -541,13 +541,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         骢隘蝍涺鴒悥汪闯.饅暸猤碼怉麯鉜腖
                     };
 
-                    UiManager.Singleton.雀鷐鈫纁慬僑麁顟(
+                    UiManager.Instance.雀鷐鈫纁慬僑麁顟(
                         posX: -1,
                         posY: 0,
                         title: 褅醚镕赇窾胂骱棠.垓皇稔翖裄粊潩昗(),
-                        text: UiManager.Singleton.TranslateText(鋐掴泥桪嶗原珻蒳.殁剟暽釀鐒覚鰧憽(), false)
+                        text: UiManager.Instance.TranslateText(鋐掴泥桪嶗原珻蒳.殁剟暽釀鐒覚鰧憽(), false)
                             + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
-                            + UiManager.Singleton.TranslateText(弾塎禂蕞哂礬驨啤.檉酴轝既麶搃讐榖(), false)
+                            + UiManager.Instance.TranslateText(弾塎禂蕞哂礬驨啤.檉酴轝既麶搃讐榖(), false)
                             ,
                         clickedCorner: 酋厂韕縜褰懻勛飨,
                         area: Theme.辇鵄笺梽郺瑗颢蟏(),
@@ -574,7 +574,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.鬣撏凹闙湗鏺誂硧: {
                 // This assignment runs before the null guard below, so it happens on every
                 // occurrence of this event, even when the screen is not reopened.
-                UiManager.Singleton.袟頺財狏铋鋩鍡苙 = new 簖袪偠粿遖壞哥県.RewardAnswerHandler();
+                UiManager.Instance.袟頺財狏铋鋩鍡苙 = new 簖袪偠粿遖壞哥県.RewardAnswerHandler();
 
                 int seconds = 4;
                 int coins = 2;
@@ -597,13 +597,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                             骢隘蝍涺鴒悥汪闯.饅暸猤碼怉麯鉜腖
                     };
 
-                    UiManager.Singleton.雀鷐鈫纁慬僑麁顟(
+                    UiManager.Instance.雀鷐鈫纁慬僑麁顟(
                         posX: -1,
                         posY: -1,
                         title: 褅醚镕赇窾胂骱棠.垓皇稔翖裄粊潩昗(),
-                        text: UiManager.Singleton.TranslateText(駅傴鹏觸嚤际柼椫.剺鯔誇纚梖鐞夗秴(), false)
+                        text: UiManager.Instance.TranslateText(駅傴鹏觸嚤际柼椫.剺鯔誇纚梖鐞夗秴(), false)
                             + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
-                            + UiManager.Singleton.TranslateText(弾塎禂蕞哂礬驨啤.檉酴轝既麶搃讐榖(), false),
+                            + UiManager.Instance.TranslateText(弾塎禂蕞哂礬驨啤.檉酴轝既麶搃讐榖(), false),
                         clickedCorner: 酋厂韕縜褰懻勛飨,
                         area: Theme.辇鵄笺梽郺瑗颢蟏(),
                         answers: new string[] {
@@ -628,7 +628,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             break;
 
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.碅獪棾稡柪簑瓨竪:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 1,
                 title: 噣纐泐蔊彯楱群翪.甔陟鈉踿蛰縚煳饈(),
@@ -645,7 +645,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.蔝蘎炲袐笤薌揽穭:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: -1,
                 posY: -1,
                 title: MessageBoxLayout.鈹郸鄛瞰趈銥彛岺(),
@@ -668,11 +668,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             // Turns a multiplier into a whole percent. Example: 1.25 gives 25 and 0.9 gives -10.
             // Mathf.RoundToInt sends exact halves to the even neighbour.
             int percentageBonus = UnityEngine.Mathf.RoundToInt((黰蹨磘袨欔嵘騘沣 - 1) * 100);
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: ValueTween.沸飈汆嗦鋯鏴瓓獤(),
-                text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(盧蒙椋蕽鸃廦漘贓.泯襳晿糱葚瀦黓庸(), false), new object[] { KeywordsApproved, percentageBonus.ToString() + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡() }),
+                text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(盧蒙椋蕽鸃廦漘贓.泯襳晿糱葚瀦黓庸(), false), new object[] { KeywordsApproved, percentageBonus.ToString() + 泥蹒變毫羠槟蝤爱.哚諒湫鳲犪枬撜骡() }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -682,21 +682,21 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.谄倓狴燝浓孥瘗礃:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 燐搊圢緜胏洮砬瑻.槐瓌銐餓垨肪誁鳒(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.竺懵終眝囹璭蘁磝:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 闆峱黃筃霷居诲摿.覤阐麔碛釅貅鷊閄(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.澧蛤迖枾脊墦杁垵:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 聆淥臻窔榅韼梭虷.紶皖才諏蒟肼慞艀(),
-                text: UiManager.Singleton.TranslateText(膐趁本抸篌鯢訝蟩.碮粺胣眩诃谷觑選(), false)
+                text: UiManager.Instance.TranslateText(膐趁本抸篌鯢訝蟩.碮粺胣眩诃谷觑選(), false)
                         + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
                         + 趢熔楪铏矿珫磺馩,
                 clickedCorner: 酋厂韕縜褰懻勛飨,
@@ -708,11 +708,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.冎媅寳味髆愊牜靊:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 蚵倿嘂煟棎坁終黀.軆觉牶菤扢歓盄嘍(),
-                text: UiManager.Singleton.TranslateText(鋀褴氉昫戱養逩岚.记遂紲閘椑槒翶镸(), false)
+                text: UiManager.Instance.TranslateText(鋀褴氉昫戱養逩岚.记遂紲閘椑槒翶镸(), false)
                         + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
                         + 趢熔楪铏矿珫磺馩,
                 clickedCorner: 酋厂韕縜褰懻勛飨,
@@ -727,11 +727,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             趇笒榓坲车芟矒甑();
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.藤傲噢鑷岖鐵軧狤:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 頊炖銒协掩欇肨晃.花鼐偷餦缬換勤锕(),
-                text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(掉砦痋揙矉鷟柔焭.柺韕谆颥譒铊急醫(), false), new object[] { 貲趑氉悷匟噙翌昽.势寜焨翍榼泂畾秇 }),
+                text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(掉砦痋揙矉鷟柔焭.柺韕谆颥譒铊急醫(), false), new object[] { 貲趑氉悷匟噙翌昽.势寜焨翍榼泂畾秇 }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 淀顷獠恚褟瀉勓护.毓絭夑旈闙扗筍洁(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -741,7 +741,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.鼃咩霃鄆蟯諏燉鰒:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 頊炖銒协掩欇肨晃.花鼐偷餦缬換勤锕(),
@@ -755,32 +755,32 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.穫鶁蘸譮糳賱魜诊:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 聆淥臻窔榅韼梭虷.箿孉缪槏杕獋矛貦(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.烲屐凣姡焭贝炛陒:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 噟朚艇后旔啿逕駙.揣鲀鬬晻鴽蓼骩幁(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.检總竓輎裯宛膹胡:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: AnimationCounter.傺薸鏝笜揝聭耩唟(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.豣牍渢瑓奏綮箝硢:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 希睕洮摶畈蜮躲睎.睪鳨疹赡畍桃赣粔(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.駶夰廗觙弨盎嶪晅:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 燐搊圢緜胏洮砬瑻.隁纪瘕诺苠趥訧誤(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.逈砆魎爐杰倵疙剾:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: TimerManager.帜徖硱碼押鮭籒臲(),
                 closeWorkBenches: true);
             break;
@@ -788,7 +788,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             鐐摄轠艒噥獅骚詾.謷岿猫鮉谪馆湞酽();
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.艍絪捦菽犏诎柷椆:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 韱忠砆哺痺浔躎蕣.琗蝫鮦諣裦縟兗瓵(),
@@ -808,7 +808,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             鐐摄轠艒噥獅骚詾.匰蜵鑞雜淭嬦篋鳻();
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.謟褆肼躽设贆枧蘾:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 韱忠砆哺痺浔躎蕣.琗蝫鮦諣裦縟兗瓵(),
@@ -822,21 +822,21 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.斿鉇綝骹聖砧眯觉:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: Theme.燅隅抶臻鷤郺鏈詏(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.閊灃瘧酩若庤氘僑:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 鐐摄轠艒噥獅骚詾.呟逐灘薂剚邼骛呎(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.沮麧骓韤慡餯馀蕵:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 1,
                 posY: 0,
                 title: 韱忠砆哺痺浔躎蕣.琗蝫鮦諣裦縟兗瓵(),
-                text: UiManager.Singleton.TranslateText(鎝椩絉朒笵媆悄襇.軗缼羰踿旀醸髍綫(), false)
+                text: UiManager.Instance.TranslateText(鎝椩絉朒笵媆悄襇.軗缼羰踿旀醸髍綫(), false)
                         + 驥惁曅赜偘甈鴤收.栖橅淃庾裊榯绹吏()
                         + 貲趑氉悷匟噙翌昽.势寜焨翍榼泂畾秇
                         + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉(),
@@ -852,7 +852,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.飈綏誵瞭溺嗄橝剨:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 八瀮葧娍骫苦膂剟.燤堙阱宿墴光鮐娃(),
@@ -866,11 +866,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.度黍畺斖笲瞵誌杁:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 簠葬脵夸瀑鳦胷鶩.諧竃鲅鐦邚鄚譱渨(),
-                text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(前瑵枚芅舠蘋摼鳇.腘錧局畃銭胆碧氠(), false), new object[] { 鐐摄轠艒噥獅骚詾.雊鐰姌铜肵獔鳇嵌.controlText }),
+                text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(前瑵枚芅舠蘋摼鳇.腘錧局畃銭胆碧氠(), false), new object[] { 鐐摄轠艒噥獅骚詾.雊鐰姌铜肵獔鳇嵌.controlText }),
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 相讇倓眦詩唏訶錋.谌幌楉撜醼獻剅愚(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -887,7 +887,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             鐐摄轠艒噥獅骚詾.糝坦鶡躦犝缟针锯();
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.龋尅奱胫哼蹴籖辦:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 1,
                 title: 虭簤锕槄沼譯箑薕.鎧助奄耯減要淘鯏(),
@@ -904,7 +904,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.匳輏縖鐋葩鳛跌筒:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 1,
                 title: 觃柮飴鲦愞濃崎擗.鮺爄筞莠闍鸣靀課(),
@@ -925,17 +925,17 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.是鄇睨累厬怚璩婔:
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.曂腞磹危鎊皶褼蚑:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: AnimationCounter.眽抉敊跾榉鬎绞桃(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.胉嚳己料烄岸濍桞:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 鑨陞圛躛憞霞鈩簍.澡撻碝啳颁鳓峥肮(),
                 closeWorkBenches: true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.辇鉻癝掯锾獉鏵顛:
-            UiManager.Singleton.ShowWaitBox(
+            UiManager.Instance.ShowWaitBox(
                 leafName: 蚵倿嘂煟棎坁終黀.儺劫湨衲苐軹噧瞙(),
                 closeWorkBenches: true);
             break;
@@ -980,7 +980,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             }
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.铪鰃嘠窄鰃毱怞北:
-            UiManager.Singleton.茂兽沏夦溦徟用牏(
+            UiManager.Instance.茂兽沏夦溦徟用牏(
                 posX: 0,
                 posY: 0,
                 title: 鐐摄轠艒噥獅骚詾.唟恎挧峉倗假狱閧,
@@ -994,7 +994,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             UiManager.ModalDim.孛笐焬埨晆愈联隍(true);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.题峿匛哐偁瀸犵濕:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 殸騅鑉暝払睐驷緈.濼厂媃巵紵媝刉烩(),
@@ -1012,7 +1012,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.巧共蟰墕邅鵍鬄蚄:
-            UiManager.Singleton.茂兽沏夦溦徟用牏(
+            UiManager.Instance.茂兽沏夦溦徟用牏(
                 posX: 0,
                 posY: 0,
                 title: 疣暫鷓辿髿忞禤獍.钏鄠秪浡敟皎迤睸(),
@@ -1024,7 +1024,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.漆蜭闾殈垳塡綽蕯:
-            UiManager.Singleton.茂兽沏夦溦徟用牏(
+            UiManager.Instance.茂兽沏夦溦徟用牏(
                 posX: 0,
                 posY: 0,
                 title: 疣暫鷓辿髿忞禤獍.钏鄠秪浡敟皎迤睸(),
@@ -1043,12 +1043,12 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 int howMuchCoins = (int)GetSecondsSinceStart();
 
                 prompt =
-                    Util.FormatPlaceholders(UiManager.Singleton.TranslateText(鎡帛紇悌妫累勻銮.禬狛鉌衿璥桄濷鉊(), false), new object[] { 機傩羼糳觢踉掌蘮.鈃嫢埄抎踼痒喻蜪() + Util.FormatDuration(howMuchCoins, false) + 愿碽留庤姶劷瀘暄.技篧紗硎鉚秭媎銧() });
+                    Util.FormatPlaceholders(UiManager.Instance.TranslateText(鎡帛紇悌妫累勻銮.禬狛鉌衿璥桄濷鉊(), false), new object[] { 機傩羼糳觢踉掌蘮.鈃嫢埄抎踼痒喻蜪() + Util.FormatDuration(howMuchCoins, false) + 愿碽留庤姶劷瀘暄.技篧紗硎鉚秭媎銧() });
 
                 // 樠徺纼肇覈睽眄嵻 takes prompt by ref and may rewrite it, so prompt is handed to the
                 // dialog only after this call. The returned phrases become the answers.
                 string[] micCheckPhrases = 樠徺纼肇覈睽眄嵻(ref prompt, true);
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 1,
                     posY: 0,
                     title: 嚴胓睰屐菠吚崱箙.槚语吓庁盱嗵闁鞪(),
@@ -1064,9 +1064,9 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 break;
             }
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.籞縲枮軏塱糂箎鎐:
-            prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(纅误豵簥悯怳耭黊.醯鮫辤穒蝑堌顱倶(), false), new object[] { 楳姈賅芑寸序宎芪.GetIntValue(), 邉躼椛騣駯隨祒跼.GetIntValue(), 肂朕覜宧凼单瓵緹.GetIntValue() });
+            prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(纅误豵簥悯怳耭黊.醯鮫辤穒蝑堌顱倶(), false), new object[] { 楳姈賅芑寸序宎芪.GetIntValue(), 邉躼椛騣駯隨祒跼.GetIntValue(), 肂朕覜宧凼单瓵緹.GetIntValue() });
 
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: -1,
                 posY: -1,
                 title: 嚴胓睰屐菠吚崱箙.槚语吓庁盱嗵闁鞪(),
@@ -1080,11 +1080,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 groupId: 0);
             break;
         case GameDefinitions.皰雃帿蹱嵊婿奭曨.螩漀僳琄螝饲梞族:
-            UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+            UiManager.Instance.蓬滦受縿庣惏遹鐛(
                 posX: 0,
                 posY: 0,
                 title: 嚴胓睰屐菠吚崱箙.槚语吓庁盱嗵闁鞪(),
-                text: UiManager.Singleton.TranslateText(曈鲘熰够燔托碶驑.簥苪說笜愳軤沏琸(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
+                text: UiManager.Instance.TranslateText(曈鲘熰够燔托碶驑.簥苪說笜愳軤沏琸(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                 clickedCorner: 酋厂韕縜褰懻勛飨,
                 area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                 answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -1104,13 +1104,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // custom material and coin color. The other path builds the text piece by piece,
                 // and only that path adds the later lines.
                 if (customCongratScreen) {
-                    prompt = UiManager.Singleton.TranslateText(殷暻邑簢玷嚧遶擶.閻骧浡纤悿芨廄虳(), false);
+                    prompt = UiManager.Instance.TranslateText(殷暻邑簢玷嚧遶擶.閻骧浡纤悿芨廄虳(), false);
                     congratsScreenMaterial = UiCamera.曀蠵蝽噉喇僫單焦;
                     coinColor = GameDefinitions.Defs.喂篏缛名頩暩娗咭;
                 } else {
                     // A positive 靾叿翕泰峨呒晻媫 selects the template here and also the wording of the
                     // block further down.
-                    prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(靾叿翕泰峨呒晻媫 > 0 ? StoreEntry.磆阆鹇幠忹鉞跐耈() : 珚榶罈狜甐霃偬遚.懓煉覿讣鱩沗熶雙(), false), new object[] {
+                    prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(靾叿翕泰峨呒晻媫 > 0 ? StoreEntry.磆阆鹇幠忹鉞跐耈() : 珚榶罈狜甐霃偬遚.懓煉覿讣鱩沗熶雙(), false), new object[] {
                     宑襩璐劎裵澛鴒秖.習牝僑濸狟藈庄衹()
                         + 宾靿瘨醹挪辭鄒瞌.膖隞村紭鴙婳捴贌.GetIntValue()
                         + 麜及朋薍韓莔言篸.睎厨繆斫潠焯礞舃(),
@@ -1127,14 +1127,14 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         if (圷齍烂鐩媈靳葵璌 >= 1000) {
                             amountText = amountText + 竂継粧紌聐牠蟊謼.峯跡赖塅恹翧坿怇();
                         }
-                        prompt = prompt + Util.FormatPlaceholders(UiManager.Singleton.TranslateText(銪恿譱蝊舽壹頖烟.磹桞鯞腙曉毥厯砰(), false), new object[] {
+                        prompt = prompt + Util.FormatPlaceholders(UiManager.Instance.TranslateText(銪恿譱蝊舽壹頖烟.磹桞鯞腙曉毥厯砰(), false), new object[] {
                             宑襩璐劎裵澛鴒秖.習牝僑濸狟藈庄衹() + amountText + 麜及朋薍韓莔言篸.睎厨繆斫潠焯礞舃()}) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩();
                     }
 
                     // This line is added only when the flag is set. It sits between the amount
                     // line and the wording block.
                     if (檣闂嚲鸦茻愧糌岙) {
-                        prompt = prompt + 圊恴幹脓粿吙啅樃.鐯穝襮髵蟆鈞氼躉() + Util.FormatPlaceholders(UiManager.Singleton.TranslateText(Theme.堑锸熗兠緥崘謞顝(), false), new object[] {
+                        prompt = prompt + 圊恴幹脓粿吙啅樃.鐯穝襮髵蟆鈞氼躉() + Util.FormatPlaceholders(UiManager.Instance.TranslateText(Theme.堑锸熗兠緥崘謞顝(), false), new object[] {
                             宑襩璐劎裵澛鴒秖.習牝僑濸狟藈庄衹()
                             + 圷齍烂鐩媈靳葵璌
                             + 麜及朋薍韓莔言篸.睎厨繆斫潠焯礞舃()
@@ -1146,7 +1146,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     if (靾叿翕泰峨呒晻媫 > 0f) {
                         prompt = prompt
                             + 邀挪驻拦递搗赀鰸.纭醡皋淆蘞护禗痖()
-                            + UiManager.Singleton.TranslateText(軸渭诟原塤嚙闈脣.謬銳弇梽簘沊趮鸞(), false)
+                            + UiManager.Instance.TranslateText(軸渭诟原塤嚙闈脣.謬銳弇梽簘沊趮鸞(), false)
                             + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕()
                             + Util.暓浖冄魫譑悻涗獛(扫榴覍芖薂葤杗繫)
                             + KeyValueLine.麺蔀瞢槛壚够楷挃()
@@ -1160,7 +1160,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         // truncated toward zero by the int cast. Example: 3 times 1.5 gives 4.
                         prompt = prompt
                             + 掉砦痋揙矉鷟柔焭.玝齛贅舜玊馎妘蜸()
-                            + UiManager.Singleton.TranslateText(邭鶴東鋚榫繄弞鏮.雮雭褴癯麫汞氯眘(), false)
+                            + UiManager.Instance.TranslateText(邭鶴東鋚榫繄弞鏮.雮雭褴癯麫汞氯眘(), false)
                             + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕()
                             + Util.暓浖冄魫譑悻涗獛(斺槁呟盒铋鲻燅襳)
                             + KeyValueLine.麺蔀瞢槛壚够楷挃()
@@ -1173,14 +1173,14 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
 
                     // The last line of the non-custom text, appended after either wording.
                     prompt = prompt
-                        + Util.FormatPlaceholders(UiManager.Singleton.TranslateText(咇蝛蕛椤欍簀蒂鯕.輁咈鋊崄怖氒絁腯(), false), new object[] { 宑襩璐劎裵澛鴒秖.習牝僑濸狟藈庄衹() + 肂朕覜宧凼单瓵緹.GetIntValue() + 麜及朋薍韓莔言篸.睎厨繆斫潠焯礞舃() });
+                        + Util.FormatPlaceholders(UiManager.Instance.TranslateText(咇蝛蕛椤欍簀蒂鯕.輁咈鋊崄怖氒絁腯(), false), new object[] { 宑襩璐劎裵澛鴒秖.習牝僑濸狟藈庄衹() + 肂朕覜宧凼单瓵緹.GetIntValue() + 麜及朋薍韓莔言篸.睎厨繆斫潠焯礞舃() });
                 }
                 // This runs on both branches, after the whole prompt is built, because it receives
                 // prompt by ref. customCongratScreen is forwarded so the call gets the same flag
                 // that chose the text form.
                 micCheckPhrasesFinishedProduct = 樠徺纼肇覈睽眄嵻(ref prompt, customCongratScreen);
 
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 1,
                     posY: 0,
                     title: 嚴胓睰屐菠吚崱箙.槚语吓庁盱嗵闁鞪(),
@@ -1197,13 +1197,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 break;
             }
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.繭走螇菶苇唫獛蚣:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 皻娂扌鎝胘誵頞逷.軿媔篈冡焺柾卲赤(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.掾壎凒斍疌讖髈鯳:
                 // The close click and close voice are left empty, and no worker is thrown.
-                UiManager.Singleton.ShowMessageBox(
+                UiManager.Instance.ShowMessageBox(
                     prompt: 胞轹癯艛庺顯誄逾.崇蛠豧浪蘜黬菸籸(),
                     closeClick: "",
                     closeVoice: "",
@@ -1211,17 +1211,17 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     throwWorker: false);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.挤焤姝贔烼諰掃竸:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 唐潤愬釾骶岉巨箱.偝籾陱撮瘓淓朆嵤(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.洁嚿惊鑘腥诫蘧掄:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: ItemActionBase.耸礰駕华圷潀捱笶(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.岯季鄚属嫘巜璨漫:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: TextureCache.叻嚌憏縢鬽撣襏嬹(),
                    closeWorkBenches: true);
                 break;
@@ -1234,7 +1234,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     // ahead of it, the four-value text with one answer is used. Otherwise a fixed
                     // text with two answers is used.
                     if (椈蜌擄毿鵹酣淖凯 > UnityEngine.Time.time) {
-                        prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(踺鐂怹卽幖鋨麱唟.脸颇潚撞袙釳蠋鑊(), false), new object[] {
+                        prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(踺鐂怹卽幖鋨麱唟.脸颇潚撞袙釳蠋鑊(), false), new object[] {
                              蘆籏煊鎆洑怭孫鬥,
                              饭袿矸烤趣璛笚霿,
                              驣嬢忄檔枪頓鑖爄,
@@ -1244,12 +1244,12 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                               圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋()
                         };
                     } else {
-                        prompt = UiManager.Singleton.TranslateText(豐怒艇攡瞸栯夋鸊.莱筛蹶释粎緩崔崣(), false);
+                        prompt = UiManager.Instance.TranslateText(豐怒艇攡瞸栯夋鸊.莱筛蹶释粎緩崔崣(), false);
                         micCheckPhrases = new string[]{
                             圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋(),
                             AnimationCounter.曦苀遛褄槔棹鳙檨()};
                     }
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(
                       posX: 1,
                       posY: 0,
                       title: 闆峱黃筃霷居诲摿.凔騰獷偗詡娱竟岪(),
@@ -1270,11 +1270,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 鐐摄轠艒噥獅骚詾.頯芠嶮如呜恖軘埤(邴誣鐿秖裼蛲稷汎);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.菃尉凶枛粳糇繓碍:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: CameraMotionController.耸雍脐溴鈒刑胇諗(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(旴衴剁砉呉夼箋醵.儖驡洂磉巁钻甜倘(), false), new object[] { GameDefinitions.踧攖忛婂磩拳糸瑹, GameDefinitions.沘嫓烝躔鶠釞蛐榨 }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(旴衴剁砉呉夼箋醵.儖驡洂磉巁钻甜倘(), false), new object[] { GameDefinitions.踧攖忛婂磩拳糸瑹, GameDefinitions.沘嫓烝躔鶠釞蛐榨 }),
                     clickedCorner: 酋厂韕縜褰懻勛飨,
                     area: 蒎暓箕惠逘怿瞻妬.銽馯藈昇錷轏舳潌(),
                     answers: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
@@ -1284,7 +1284,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.耶衬殣黡锅礱栰榡:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 顇媟返烾淠蘫泆輊.肪鑆鞸月闢奭橡瑁(),
@@ -1313,7 +1313,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.嬘爣誡溍舘娤昆鮲:
                 // 盌靠褑肪摫欽標構 is treated as 1-based. It is shown as is and, minus one, used as the
                 // index into 拃嬺终垢愛倲檔畃. Example: 3 reads entry 2.
-                prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(脍频骧馮飭硅吖浩.逹嗯槑鬽冾苎喵鏆(), false), new object[] { 盌靠褑肪摫欽標構, 拃嬺终垢愛倲檔畃[盌靠褑肪摫欽標構 - 1] });
+                prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(脍频骧馮飭硅吖浩.逹嗯槑鬽冾苎喵鏆(), false), new object[] { 盌靠褑肪摫欽標構, 拃嬺终垢愛倲檔畃[盌靠褑肪摫欽標構 - 1] });
                 prompt = prompt + 簍缁杵徱諷皓矁餠.犝胔顣駣粏羱陸坤();
 
                 int currentIndex = 盌靠褑肪摫欽標構 - 1;
@@ -1339,7 +1339,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     }
                 }
 
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 鎡帛紇悌妫累勻銮.锒濫蟝嬨踨曋耲飃(),
@@ -1353,7 +1353,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.霖宁接鵂膮駝姻嗶:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 機傩羼糳觢踉掌蘮.堘溛粑緈虷疶创欎(),
                     closeWorkBenches: true);
                 break;
@@ -1374,13 +1374,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.箎晝缹冾駘隒吲剋: {
                     GameLog.RecordCode(3821);
 
-                    string socialLegacyEndOfYearLetter = UiManager.Singleton.TranslateText(檗冽鼥獶塢鵷麣忾.氯霢麟缷鳄溺祙鮹(), false);
+                    string socialLegacyEndOfYearLetter = UiManager.Instance.TranslateText(檗冽鼥獶塢鵷麣忾.氯霢麟缷鳄溺祙鮹(), false);
                     socialLegacyEndOfYearLetter = socialLegacyEndOfYearLetter + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
-                        + UiManager.Singleton.TranslateText(鞪倃弙瑏钩謆具瀓.欎鞦茓觱埕前嵶櫨(), false);
+                        + UiManager.Instance.TranslateText(鞪倃弙瑏钩謆具瀓.欎鞦茓觱埕前嵶櫨(), false);
 
                     string textUnderButton = 剪瓑庡確澦鳐鋽癨.稧谜韶捆嫒帅徰唦();
 
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(
                         posX: 1,
                         posY: 0,
                         title: 蒎暓箕惠逘怿瞻妬.繌寊暔笗喰锰首痌(),
@@ -1395,7 +1395,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     break;
                 }
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.炆条驭搯穃婘孑觼:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 1,
                     title: 蒎暓箕惠逘怿瞻妬.繌寊暔笗喰锰首痌(),
@@ -1411,7 +1411,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.峻樲譿揧斂鴨搛胐:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 氯礐慨緙犝姴剾夔.鍢鲯繞鑒釂糀涐蚑(),
@@ -1425,11 +1425,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // after the localized head line.
                 string workerText = 貲趑氉悷匟噙翌昽.瑵鲃婱筒辝矷禞劸() ? 釟狂族敖纽慚冁滤.滄曈烥寨婥怠踚梴() : 瓕凑金藠嶗蓚扂彆.揪鈲此沌鵩镤囉噒();
 
-                prompt = UiManager.Singleton.TranslateText(邭鶴東鋚榫繄弞鏮.膡歓蝏唷死藒弩斋() + GameDefinitions.副詜箊鎼糄縬秤話(裑磾氷携栓攱淉墖), false)
+                prompt = UiManager.Instance.TranslateText(邭鶴東鋚榫繄弞鏮.膡歓蝏唷死藒弩斋() + GameDefinitions.副詜箊鎼糄縬秤話(裑磾氷携栓攱淉墖), false)
                         + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
-                        + UiManager.Singleton.TranslateText(workerText, false);
+                        + UiManager.Instance.TranslateText(workerText, false);
 
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 1,
                     title: 霸目嚔轤焀騋彜门.僢醽墁镔訶转痿綈(),
@@ -1443,11 +1443,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鳎闄艁嵿榾朘顮邟:
-                prompt = UiManager.Singleton.TranslateText(邭鶴東鋚榫繄弞鏮.膡歓蝏唷死藒弩斋() + GameDefinitions.副詜箊鎼糄縬秤話(裑磾氷携栓攱淉墖), false)
-                        + Util.FormatPlaceholders(UiManager.Singleton.TranslateText(掉砦痋揙矉鷟柔焭.鉐搴濷瑇爫儃焲占(), false), new object[] {
+                prompt = UiManager.Instance.TranslateText(邭鶴東鋚榫繄弞鏮.膡歓蝏唷死藒弩斋() + GameDefinitions.副詜箊鎼糄縬秤話(裑磾氷携栓攱淉墖), false)
+                        + Util.FormatPlaceholders(UiManager.Instance.TranslateText(掉砦痋揙矉鷟柔焭.鉐搴濷瑇爫儃焲占(), false), new object[] {
                             觶殔堰運您厍烎鴪.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), System.Globalization.CultureInfo.InvariantCulture) });
 
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 1,
                     title: 霸目嚔轤焀騋彜门.僢醽墁镔訶转痿綈(),
@@ -1473,19 +1473,19 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // The prompt built so far, including the suffixes appended by the two checks
                 // above, is looked up as one key and then formatted with 溸送梣鴑衈摆鯻嚑. Each
                 // combination of those suffixes therefore needs its own entry.
-                prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(prompt, false), new object[] { 溸送梣鴑衈摆鯻嚑 });
+                prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(prompt, false), new object[] { 溸送梣鴑衈摆鯻嚑 });
                 string micPhrase = 觶詭濄虪壂蝍耰摈.寕跒诖嬒駂燴零吶();
 
                 if (跰夡瘡飶衹霆奠胋 == null) {
                     prompt = prompt + 駅傴鹏觸嚤际柼椫.麩騁藫跙纩闿歷礣()
                                     + GameDefinitions.Defs.芹璜砈滜昴畗褻岇
                                     + 朁郿梨霢蹕碣鋒鮇.谀翊戮薅詃嬺缯鋥()
-                                    + UiManager.Singleton.TranslateText(斅忻錠翼岖銾涐銑.砤膒鄶嵮櫨覝蹲郬(), false)
+                                    + UiManager.Instance.TranslateText(斅忻錠翼岖銾涐銑.砤膒鄶嵮櫨覝蹲郬(), false)
                                     + ObscuredString.钻絽琮櫩贽袱弼餖();
                     micPhrase = UiLayoutItem.覉憃睚儆鼤拾江麁();
                 }
 
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 蚵倿嘂煟棎坁終黀.歸菴垗嚰墮牊璽哜(),
@@ -1499,7 +1499,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.騊颖坓糞炬瘼岟艝:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 邗鳠碭祭泩睞埌塒.錒捔詘査腣绛洍邿(),
                    closeWorkBenches: true);
                 break;
@@ -1507,7 +1507,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // Without 煻嫨鬪鶁渘栩鉰铮 the plain dialog is shown. With it, its field supplies the
                 // area, the corner changes, and the text is drawn at half size.
                 if (煻嫨鬪鶁渘栩鉰铮 == null)
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(
                         posX: 0,
                         posY: 0,
                         title: 臈袞刂灸嫲饺砗陹.诈宕勇張睛燶翎狥(),
@@ -1520,7 +1520,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         material: null,
                         groupId: 0);
                 else
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(
                         posX: 0,
                         posY: 0,
                         title: 臈袞刂灸嫲饺砗陹.诈宕勇張睛燶翎狥(),
@@ -1536,42 +1536,42 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.杔鋆韓热呤獰犡銈:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 楗覐褌汑叭溫彁襡.扤皛碹噶堣棛琼埸(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鲵踘籞谶姶授勪囶:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 噟朚艇后旔啿逕駙.飀鉒溲攐賵徇魬鶚(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(HttpUtil.嘱龓贴爈扃響犀榘(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(HttpUtil.嘱龓贴爈扃響犀榘(), false), new object[] { text }),
                     micCheckPhrase: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
                     sayAudioId: -1,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.赤傭垷傒眄吳竨狣:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 礞爉駆辑繷羰鯢癧.餅屖闦綯馆鞋出祍(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.踃屦烆凉簨澛瑆銉:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: ItemActionBase.藫鯥粃臜猲瓕唸傉(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.瑏梾抄娵阦宲翭辆:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 谨剓檂领鍋鼿巖痈.蜬睶沟轂類榢牥帜(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鰥礧幥摕趱薫豔祎:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 斅忻錠翼岖銾涐銑.夨咠冬緑鵵榦惠讍(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.梬厡瞥术鰤婁軙椢:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 前瑵枚芅舠蘋摼鳇.収銍穪樧濬鎏媝栮(),
                    closeWorkBenches: true);
                 break;
@@ -1579,11 +1579,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // String == compares values ordinally. A match starts the tutorial leaf, and any
                 // other value shows the notice instead.
                 if (text == 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵()) {
-                    UiManager.Singleton.ShowWaitBox(
+                    UiManager.Instance.ShowWaitBox(
                         leafName: 樧囗艓稘捕癴黳摜.黆祉罢罢绯髇龇橀(),
                         closeWorkBenches: true);
                 } else {
-                    UiManager.Singleton.ShowMessageBox(
+                    UiManager.Instance.ShowMessageBox(
                         prompt: 棜珴腏麎鏜槣溨讑.觉瀐嗤愶胡媳峵狷(),
                         closeClick: "",
                         closeVoice: "",
@@ -1592,11 +1592,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 }
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鏌鴃箲柙攢盺賨甕:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: AssetBounds.痒瘎赫準緘挓緩蜨(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(鋀褴氉昫戱養逩岚.矃硤圔猻皪坷鷁婘(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(鋀褴氉昫戱養逩岚.矃硤圔猻皪坷鷁婘(), false), new object[] { text }),
                     clickedCorner: 酋厂韕縜褰懻勛飨,
                     area: 欅蒟橢姤杦漏寺羼.蔙鰽费寮袯垎忳浐(),
                     answers: new string[] { 珁铊建葓骸嫍宰繑.傶漘遢飩懚緱慛鏅() },
@@ -1606,11 +1606,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鯉巓雗鎫煼鋒眒甪:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: StoreEntry.枭籂盈郹煲浑旯螥(),
-                    text: UiManager.Singleton.TranslateText(StoreEntry.鹊歋階狯寱烛軂鏁(), false),
+                    text: UiManager.Instance.TranslateText(StoreEntry.鹊歋階狯寱烛軂鏁(), false),
                     clickedCorner: 酋厂韕縜褰懻勛飨,
                     area: 軸渭诟原塤嚙闈脣.緻阺馇嗹殠帟匮缥(),
                     answers: new string[] { AnimationCounter.曦苀遛褄槔棹鳙檨() },
@@ -1620,17 +1620,17 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.缫鱄胭艫髯觕僡剱:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 瘍鸐申洱繑氻哸衼.夲裌烎掵憮鰑柌駪(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鱙箓鬤愝鋚笠媵眩:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 頊炖銒协掩欇肨晃.好闪栿鑤痎孰玁姇(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.骶撋剌岖塐墏溟葀:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 餉瞙蒇缏豳翯哾臶.谗黑週蜑膍晇槲躼(),
                     closeWorkBenches: true);
                 break;
@@ -1667,7 +1667,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     題给晘瑟咄賳箿癁 = true;
 
                 // 鮰喜楌猍緉骃挄膜() also picks the second argument: 2 when true, -1 otherwise.
-                UiManager.Singleton.ShowSignInDialog(0, UiCamera.鮰喜楌猍緉骃挄膜() ? 2 : -1,
+                UiManager.Instance.ShowSignInDialog(0, UiCamera.鮰喜楌猍緉骃挄膜() ? 2 : -1,
                     駅傴鹏觸嚤际柼椫.霑谈娇灙汙藛姰贋(),
                     new string[] { Modal.畸瀐爊苝鴌槗橰趧(),
                                    玉痥瞔鳫氨薠匓寒.秛襙碋檻頄貮梃遛(),
@@ -1675,11 +1675,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     锑鄘燿獻愞舋澧饚, 2);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.爾襢豖踅嶷剙讈嚷:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 頊炖銒协掩欇肨晃.艜望靧羃覜炽讼厍(),
-                    text: UiManager.Singleton.TranslateText(铩炆叾郇鞊藠唚栔.呴郹賟滥玥祗醢祮(), false) + 樧囗艓稘捕癴黳摜.廓馎笾喘饹齲壆鼃() + 慒膥凃嬞毕萙夿艒 + 砙绞蘭祹璹禼縘漠.舟坭湝璸腻嬇朦諀(),
+                    text: UiManager.Instance.TranslateText(铩炆叾郇鞊藠唚栔.呴郹賟滥玥祗醢祮(), false) + 樧囗艓稘捕癴黳摜.廓馎笾喘饹齲壆鼃() + 慒膥凃嬞毕萙夿艒 + 砙绞蘭祹璹禼縘漠.舟坭湝璸腻嬇朦諀(),
                     clickedCorner: AppInstance.酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] { AnimationCounter.曦苀遛褄槔棹鳙檨() },
@@ -1689,7 +1689,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.喓貎絥翭黛欣苟褓:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 萟恒廥磲蓟耯弎祒.嗝跨帒莝呛齵腕硅(),
@@ -1703,28 +1703,28 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.餒螓蠝罖峵見酅梤:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 玉痥瞔鳫氨薠匓寒.末渜烍坤諡鴇塊饘(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(糛粸苬攏殶蠘霪猅.寒党哂破蓷燧呖澘(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(糛粸苬攏殶蠘霪猅.寒党哂破蓷燧呖澘(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                         銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥()},
                     sayAudioId: 0,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.叺郟墰窞晕尫鋙宖:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 撑烔厇蹟摛溩媯殓.旪塽蛤敁终謑孩焨(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(鋐掴泥桪嶗原珻蒳.顂捏武瑐貇癥兺冹(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(鋐掴泥桪嶗原珻蒳.顂捏武瑐貇癥兺冹(), false), new object[] { text }),
                     micCheckPhrase: new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() },
                     sayAudioId: -1,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.皛傹轪糨溿停碠訝:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                    posX: 0,
                    posY: 0,
                    title: 蔎謤姘半嘅蝯橈噉.勲绚兠倎骒戧牞氊(),
@@ -1735,7 +1735,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                    groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鍩槈壁啑絞集汒渵:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 柭嵞鹴铱瞅葈敔铃.臿渦泒衴鏹譼錚挥(),
@@ -1749,7 +1749,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.昢簢囇昩峊諑妡圽:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 珚榶罈狜甐霃偬遚.隝敇搩汳萋庘倉狈(),
@@ -1767,7 +1767,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鱻瘅慢諑瓿域誘襓:
                 // Both case labels share this dialog, and only the answer list differs. 滈剂鍆戥瑒橋渙鋐
                 // gets one answer and 鱻瘅慢諑瓿域誘襓 gets two.
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: GlyphPaletteRow.芌髨躠奜詴棒襎窨(),
@@ -1789,7 +1789,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.揣踰閃鋥涞瘊齚縿:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: GlyphPaletteRow.芌髨躠奜詴棒襎窨(),
@@ -1800,7 +1800,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.遱韍褗垤鋅擗幪庒:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 1,
                     title: GlyphPaletteRow.芌髨躠奜詴棒襎窨(),
@@ -1812,7 +1812,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鴝垼瑝磋謞釢禗术:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: GlyphPaletteRow.芌髨躠奜詴棒襎窨(),
@@ -1827,11 +1827,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.粒鐹灙毧槮辁蜘发:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: GlyphPaletteRow.芌髨躠奜詴棒襎窨(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(嫣倛歨鹬貚躆鰶虛.问冚宫貓謺孔啻运(), false), new object[] { UiManager.Singleton.TranslateText(text, false) }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(嫣倛歨鹬貚躆鰶虛.问冚宫貓謺孔啻运(), false), new object[] { UiManager.Instance.TranslateText(text, false) }),
                     clickedCorner: AppInstance.酋厂韕縜褰懻勛飨,
                     area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                     answers: new string[] {
@@ -1842,11 +1842,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.窣鋢隇腵潽軬踋竒:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: GlyphPaletteRow.芌髨躠奜詴棒襎窨(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(馭蝿皇鞭掀馸抰蝨.塳閊嵗胕瑰骞蔦米(), false), new object[] { UiManager.Singleton.TranslateText(text, false) }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(馭蝿皇鞭掀馸抰蝨.塳閊嵗胕瑰骞蔦米(), false), new object[] { UiManager.Instance.TranslateText(text, false) }),
                     clickedCorner: AppInstance.酋厂韕縜褰懻勛飨,
                     area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                     answers: new string[] {
@@ -1857,11 +1857,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.憙术嘧蕭諸坐脩塄:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: GlyphPaletteRow.芌髨躠奜詴棒襎窨(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(麜及朋薍韓莔言篸.辥幗贩痥蚴栌脰溧(), false), new object[] { UiManager.Singleton.TranslateText(text, false) }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(麜及朋薍韓莔言篸.辥幗贩痥蚴栌脰溧(), false), new object[] { UiManager.Instance.TranslateText(text, false) }),
                     clickedCorner: AppInstance.酋厂韕縜褰懻勛飨,
                     area: 憤贙篊嬝槁弰蛉脤.嫟胐覓濓坁腶哤舆(),
                     answers: new string[] {
@@ -1890,43 +1890,43 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 extra);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.晳桚麳滈詢穪蓄庑:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 蔎謤姘半嘅蝯橈噉.崉娛霸剀劒筷憙跱(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.暄嘤鐏椘灇膡蝖赥:
                 switch (LastResultCode) {
                 case 簖袪偠粿遖壞哥県.ResultKind.鐢冒哌齮麔昲鏯巨:
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(1, 0, Modal.稐搘格葇牌恨轅瑢(), 纅误豵簥悯怳耭黊.蛳宮蔕檁凥盰榨撞(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 駏豅礃鐘瘓抹灝悞.殳玼诙碔鉆殱蚻宸(), Util.淰濌肋鱩餓斁蹧晓() }, -1, 1, material: null, groupId: 0);
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(1, 0, Modal.稐搘格葇牌恨轅瑢(), 纅误豵簥悯怳耭黊.蛳宮蔕檁凥盰榨撞(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 駏豅礃鐘瘓抹灝悞.殳玼诙碔鉆殱蚻宸(), Util.淰濌肋鱩餓斁蹧晓() }, -1, 1, material: null, groupId: 0);
                     break;
                 case 簖袪偠粿遖壞哥県.ResultKind.憉葱鄴刄隶銆泏浻:
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), 淪儳躑尙崹捡班笪.鋪立驐鼼撓鴃鱄豶(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { AnimationCounter.曦苀遛褄槔棹鳙檨() }, -1, 0, material: null, groupId: 0);
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), 淪儳躑尙崹捡班笪.鋪立驐鼼撓鴃鱄豶(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { AnimationCounter.曦苀遛褄槔棹鳙檨() }, -1, 0, material: null, groupId: 0);
                     break;
                 case 簖袪偠粿遖壞哥県.ResultKind.璭蕘谏鼫廃噂恚觧:
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), Util.FormatPlaceholders(UiManager.Singleton.TranslateText(鲂紁枣刊忨岀捁冷.徫詔漱槔燌栶性炛(), false), new object[] { 汕榄矫迄瀧兕鼫熝 }), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 駏豅礃鐘瘓抹灝悞.殳玼诙碔鉆殱蚻宸() }, -1, 0, material: null, groupId: 0);
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), Util.FormatPlaceholders(UiManager.Instance.TranslateText(鲂紁枣刊忨岀捁冷.徫詔漱槔燌栶性炛(), false), new object[] { 汕榄矫迄瀧兕鼫熝 }), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 駏豅礃鐘瘓抹灝悞.殳玼诙碔鉆殱蚻宸() }, -1, 0, material: null, groupId: 0);
                     break;
                 case 簖袪偠粿遖壞哥県.ResultKind.讂鞿鱽鞎匡郧眆膷:
-                    prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(LabelItemRenderer.蘜擵鹧図灹桻訯觥(), false), new object[] { 趢熔楪铏矿珫磺馩 });
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), prompt, AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { AnimationCounter.曦苀遛褄槔棹鳙檨() }, -1, 0, material: null, groupId: 0);
+                    prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(LabelItemRenderer.蘜擵鹧図灹桻訯觥(), false), new object[] { 趢熔楪铏矿珫磺馩 });
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), prompt, AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { AnimationCounter.曦苀遛褄槔棹鳙檨() }, -1, 0, material: null, groupId: 0);
                     break;
                 case 簖袪偠粿遖壞哥県.ResultKind.姷蝢碓哀寣惇縃婄:
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), 瘲雀頪鞏縴須奩榄.泷倞鯠褱竍硼膰姀(), AppInstance.酋厂韕縜褰懻勛飨, 娳莴祲帨宮踀齜鬸.劼蘓妗癜悿韾欻崂(), new string[] { 駏豅礃鐘瘓抹灝悞.殳玼诙碔鉆殱蚻宸() }, -1, -1, material: null, groupId: 0);
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), 瘲雀頪鞏縴須奩榄.泷倞鯠褱竍硼膰姀(), AppInstance.酋厂韕縜褰懻勛飨, 娳莴祲帨宮踀齜鬸.劼蘓妗癜悿韾欻崂(), new string[] { 駏豅礃鐘瘓抹灝悞.殳玼诙碔鉆殱蚻宸() }, -1, -1, material: null, groupId: 0);
                     break;
                 case 簖袪偠粿遖壞哥県.ResultKind.磯婒啚趀槍睴螆跺:
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), Bullet2Particle.荒靟嫅皳鏊鏲觷胈(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, -1, -1, material: null, groupId: 0);
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), Bullet2Particle.荒靟嫅皳鏊鏲觷胈(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, -1, -1, material: null, groupId: 0);
                     break;
                 case 簖袪偠粿遖壞哥県.ResultKind.鰨痃鳈鏵笫髗譃餈:
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), 婸鳏軂告耯弦醆唨.鎔怐勂滨縮疵軿珊(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, -1, -1, material: null, groupId: 0);
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), 婸鳏軂告耯弦醆唨.鎔怐勂滨縮疵軿珊(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, -1, -1, material: null, groupId: 0);
                     break;
                 case 簖袪偠粿遖壞哥県.ResultKind.蠣釰盎篁鵟祮镱葭:
-                    prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(磵熎柢鉜蘋冋耱鏨.鹴偷喦忊剌牤妇有(), false), new object[] { 苌绉猟楖掕钱腼椚 })
+                    prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(磵熎柢鉜蘋冋耱鏨.鹴偷喦忊剌牤妇有(), false), new object[] { 苌绉猟楖掕钱腼椚 })
                             + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩()
                             + 趢熔楪铏矿珫磺馩;
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), prompt, AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 嚳脳垔撊恛猓瓦瑫.揽芵鍓磪漄毣隀騧() }, 0, -1, material: null, groupId: 0);
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), prompt, AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 嚳脳垔撊恛猓瓦瑫.揽芵鍓磪漄毣隀騧() }, 0, -1, material: null, groupId: 0);
                     break;
                 case 簖袪偠粿遖壞哥県.ResultKind.炯成镹椚糾埡菞娺:
-                    prompt = Util.FormatPlaceholders(UiManager.Singleton.TranslateText(魤箓魩躪吓僈淧繊.耹罄刾鴘抛鍷榼鎰(), false), new object[] { 妛獾桀裠箽鸓鵡蜡.脧蹕匑洩慞掏糃皚(), 疅鮴勡籴踭脉愇畺 });
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), prompt, AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 嚳脳垔撊恛猓瓦瑫.揽芵鍓磪漄毣隀騧() }, 0, -1, material: null, groupId: 0);
+                    prompt = Util.FormatPlaceholders(UiManager.Instance.TranslateText(魤箓魩躪吓僈淧繊.耹罄刾鴘抛鍷榼鎰(), false), new object[] { 妛獾桀裠箽鸓鵡蜡.脧蹕匑洩慞掏糃皚(), 疅鮴勡籴踭脉愇畺 });
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 0, Modal.稐搘格葇牌恨轅瑢(), prompt, AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 嚳脳垔撊恛猓瓦瑫.揽芵鍓磪漄毣隀騧() }, 0, -1, material: null, groupId: 0);
                     break;
                 }
                 break;
@@ -1952,9 +1952,9 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 GameLog.ReportCode(4005, "");
                 鯛澓冃枣鑊愼飁窧();
                 GameLog.ReportCode(4007, "");
-                UiManager.Singleton.其攀壹綕钄痏钢跏(GameDefinitions.UiElementId.囝崟錨皲筆謴灝瑅);
+                UiManager.Instance.其攀壹綕钄痏钢跏(GameDefinitions.UiElementId.囝崟錨皲筆謴灝瑅);
                 GameLog.ReportCode(4009, "");
-                UiManager.Singleton.其攀壹綕钄痏钢跏(GameDefinitions.UiElementId.奛蛥忝揍奡赜笪沷);
+                UiManager.Instance.其攀壹綕钄痏钢跏(GameDefinitions.UiElementId.奛蛥忝揍奡赜笪沷);
                 GameLog.ReportCode(4011, "");
                 卶涏峝萬欯鴠霭濄(GameDefinitions.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, 1002);
                 GameLog.ReportCode(4013, "");
@@ -1977,7 +1977,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 GameLog.ReportCode(4022, "");
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.経漢蘓奼椻蜫彊勺:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 捵嵳罾糨芮鎞飴驐.讝擨卮蛯筁蜮鍔逜(),
                     closeWorkBenches: true);
                 break;
@@ -1985,14 +1985,14 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // The clearing call runs first, and only when IsTutorialActive() holds. The tutorial leaf
                 // starts either way.
                 if (IsTutorialActive()) {
-                    UiManager.Singleton.軛唕員蹙朙鋥撦锵();
+                    UiManager.Instance.軛唕員蹙朙鋥撦锵();
                 }
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                    leafName: 捵嵳罾糨芮鎞飴驐.讝擨卮蛯筁蜮鍔逜(),
                    closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.釠氂搬冒誑韾挂腀:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: TouchCameraController.峽眣窘油燇尥蕭贛(),
@@ -2003,7 +2003,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.虽儚夓鲖颾澤軪倨:
-                UiManager.Singleton.軛唕員蹙朙鋥撦锵();
+                UiManager.Instance.軛唕員蹙朙鋥撦锵();
                 磵熎柢鉜蘋冋耱鏨 Keyword = CurrentEntry;
                 // An empty string stands in when there is no keyword. The keyword text is only
                 // drawn inside the non-null check further down.
@@ -2011,19 +2011,19 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 颓鄆汱飕杰畐勋尞(CurrentEntry, true);
                 if (圈業啿峼绕飿逅龂 != null) {
                     // Drawn only when 圈業啿峼绕飿逅龂 is set, tinted mid grey at full opacity.
-                    UiManager.Singleton.喻崸橲駥净梷淗蟖(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 圈業啿峼绕飿逅龂, 0, new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1), renderLayerList: 137438953472ul);
+                    UiManager.Instance.喻崸橲駥净梷淗蟖(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 圈業啿峼绕飿逅龂, 0, new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1), renderLayerList: 137438953472ul);
                 }
-                UiManager.Singleton.AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 0.5f, WOG.canvas, WOG.canvas.楊蓔鐩驼颾簄狽钟(溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙()))
+                UiManager.Instance.AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 0.5f, WOG.canvas, WOG.canvas.楊蓔鐩驼颾簄狽钟(溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙()))
                     .SetNormalColor(GameDefinitions.Defs.塙潗呝陁靱縞鋸载);
                 if (Keyword != null) {
                     // The first line spans the full width from GetViewWidth() at the top, 60 high. The
                     // second starts 40 above GetViewHeight(), 50 high.
-                    UiManager.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, new UnityEngine.Rect(0, 0, UiCamera.GetViewWidth(), 60), Text, GameDefinitions.Defs.喂篏缛名頩暩娗咭, renderLayerList: 790534ul);
+                    UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, new UnityEngine.Rect(0, 0, UiCamera.GetViewWidth(), 60), Text, GameDefinitions.Defs.喂篏缛名頩暩娗咭, renderLayerList: 790534ul);
                     // Declared only to receive the out argument of 焗吩嬃鈡鄾審轰滧.
                     string fileName;
                     // The second line joins the keyword's field, a separator and the result of
                     // 焗吩嬃鈡鄾審轰滧.
-                    UiManager.Singleton.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, new UnityEngine.Rect(0, UiCamera.GetViewHeight() - 40, UiCamera.GetViewWidth(), 50), Keyword.臛霜钒赮慓汎拦鈃 + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + Keyword.焗吩嬃鈡鄾審轰滧(out fileName), GameDefinitions.Defs.喂篏缛名頩暩娗咭, renderLayerList: 524294ul);
+                    UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, new UnityEngine.Rect(0, UiCamera.GetViewHeight() - 40, UiCamera.GetViewWidth(), 50), Keyword.臛霜钒赮慓汎拦鈃 + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + Keyword.焗吩嬃鈡鄾審轰滧(out fileName), GameDefinitions.Defs.喂篏缛名頩暩娗咭, renderLayerList: 524294ul);
                 }
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.弗寛埲鹁墤鼄捽柰:
@@ -2035,22 +2035,22 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     // modulo uses Length - 1.
                     舠爺腟轳啠圢梺徚 = (舠爺腟轳啠圢梺徚 + 1 + Util.Global.燲濜儸吶輌廀昩脓() % (葲倘泾絍蔅盕嬱得.Length - 1)) % 葲倘泾絍蔅盕嬱得.Length;
 
-                    UiManager.Singleton.唝攢殏浳阩酛枭疾(UiManager.Singleton.TranslateText(末鵗鑟恌逾漜酷礡.鹴啫徽飭媺槒戲珁(), false) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + GetCurrentEntry().哩懩峁檿羣拕襴鸐, 葲倘泾絍蔅盕嬱得[舠爺腟轳啠圢梺徚]);
+                    UiManager.Instance.唝攢殏浳阩酛枭疾(UiManager.Instance.TranslateText(末鵗鑟恌逾漜酷礡.鹴啫徽飭媺槒戲珁(), false) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + GetCurrentEntry().哩懩峁檿羣拕襴鸐, 葲倘泾絍蔅盕嬱得[舠爺腟轳啠圢梺徚]);
 
                     if (鍤皱曫淛稟拻涏蓋.Count > 0) {
-                        UiManager.Singleton.橱轃鸕煃阆塊鸕緕(false);
+                        UiManager.Instance.橱轃鸕煃阆塊鸕緕(false);
                     }
                 } else {
-                    UiManager.Singleton.ShowMessageBox(UiManager.Singleton.TranslateText(末鵗鑟恌逾漜酷礡.鹴啫徽飭媺槒戲珁(), false) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + GetCurrentEntry().哩懩峁檿羣拕襴鸐, "", "", GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, false);
+                    UiManager.Instance.ShowMessageBox(UiManager.Instance.TranslateText(末鵗鑟恌逾漜酷礡.鹴啫徽飭媺槒戲珁(), false) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + GetCurrentEntry().哩懩峁檿羣拕襴鸐, "", "", GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, false);
                 }
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.疂哭尨軂貨微檅蜅:
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.傓叾椯榙贚鐸蚎榾:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: TimerEntry.呈窵誀騆蒸刷藹葱(),
-                    text: UiManager.Singleton.TranslateText(StoreEntry.唌嶽鑺適滑骀屶隳(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
+                    text: UiManager.Instance.TranslateText(StoreEntry.唌嶽鑺適滑骀屶隳(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                     clickedCorner: AppInstance.酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
@@ -2060,11 +2060,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.幩塸桤琎聍気熆挷:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: TimerEntry.呈窵誀騆蒸刷藹葱(),
-                    text: UiManager.Singleton.TranslateText(跙飙诔櫋姣鯆釰徲.鸰羨牻蒍玛謉鷖遒(), false),
+                    text: UiManager.Instance.TranslateText(跙飙诔櫋姣鯆釰徲.鸰羨牻蒍玛謉鷖遒(), false),
                     clickedCorner: AppInstance.酋厂韕縜褰懻勛飨,
                     area: 軸渭诟原塤嚙闈脣.緻阺馇嗹殠帟匮缥(),
                     answers: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
@@ -2074,11 +2074,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鞍踾締執哄闛鶄蘳:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 阜當岮黸垌籵共楙.頱鉥窈覈稄猍锩譌(),
-                    text: UiManager.Singleton.TranslateText(谨剓檂领鍋鼿巖痈.晣峳笖洿輻崌痠枥(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
+                    text: UiManager.Instance.TranslateText(谨剓檂领鍋鼿巖痈.晣峳笖洿輻崌痠枥(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                     clickedCorner: AppInstance.酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
@@ -2088,11 +2088,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鹖臩殹聉鬻耒躌愵:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 嫣倛歨鹬貚躆鰶虛.斁譇譁贍题窏逭闠(),
-                    text: UiManager.Singleton.TranslateText(阭歿譡漋刿檅咼楈.鯌堂鶲磋檼廃瑧汈(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
+                    text: UiManager.Instance.TranslateText(阭歿譡漋刿檅咼楈.鯌堂鶲磋檼廃瑧汈(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                     clickedCorner: AppInstance.酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
@@ -2108,8 +2108,8 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.塋枅衝垴鸍愡琤笊();
                     }
                     // The clear and the call run only when CountGroupElements returns 0 for 缠娦蘓韊昔隒曨獍.
-                    if (UiManager.Singleton.CountGroupElements(GameDefinitions.皰雃帿蹱嵊婿奭曨.缠娦蘓韊昔隒曨獍) == 0) {
-                        UiManager.Singleton.軛唕員蹙朙鋥撦锵();
+                    if (UiManager.Instance.CountGroupElements(GameDefinitions.皰雃帿蹱嵊婿奭曨.缠娦蘓韊昔隒曨獍) == 0) {
+                        UiManager.Instance.軛唕員蹙朙鋥撦锵();
                         MainGameController.ActiveController.GetEventDispatcher().逻珻踅漧汋縱艜茻(false, false);
                     }
                 }
@@ -2119,12 +2119,12 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // event leaves no word selected instead of the one from before the call.
                 prevWord = null;
 
-                UiManager.Singleton.軛唕員蹙朙鋥撦锵();
+                UiManager.Instance.軛唕員蹙朙鋥撦锵();
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.蟔粠蔦彂驠糟羆陕:
                 // Unlike most leaf cases, this case and the next pass closeWorkBenches false with
                 // leadToTrouble true.
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 駏豅礃鐘瘓抹灝悞.埖掋苾琧炿盂弹赑(),
                     closeWorkBenches: false,
                     cantUseAlreadyString: "",
@@ -2132,19 +2132,19 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
 
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.蘣讃唗擏璸滱囕餠:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 鐐摄轠艒噥獅骚詾.鑮櫙跍祥迴码裂鵤(),
                     closeWorkBenches: false,
                     cantUseAlreadyString: "",
                     leadToTrouble: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鞢湗魋隻畒籅奠邠:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 塷鎪訫嗲盪銔绣锘.鯡比凛兌铉盠飂憩(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.坠抩楺贇豆绨爖倧:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 殸騅鑉暝払睐驷緈.硶澇铜鶫鬥駷最萐(),
                     closeWorkBenches: true);
                 break;
@@ -2154,7 +2154,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 if (IsTutorialActive() && TutorialStep == 3) {
                     显嘈帀鋉矩珈求霓();
 
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(
                         posX: 0,
                         posY: 1,
                         title: 繡楦榟蝸绢舾栐窮(),
@@ -2169,7 +2169,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         material: null,
                         groupId: 0);
                 } else {
-                    UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                    UiManager.Instance.蓬滦受縿庣惏遹鐛(
                         posX: 0,
                         posY: 1,
                         title: 朁郿梨霢蹕碣鋒鮇.埩製礵春楱掷冽囘(),
@@ -2186,17 +2186,17 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 }
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.轚喭緋犸籺羣姭砝:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: WebRequestHandle.崙堍寖悴碸睗錁帟(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.荟傛翾棻瀥欨榢朠:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 貗澈腹詭錒褊摱礧.輁悍雵尺祛鶵宠邁(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.凒媱硞埆鬻挴篣筰:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 兗匛瑗醑厖盋艮滱.棾蜭取哂晔棡襛頜(),
@@ -2210,14 +2210,14 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.髅葖泅簧唕冒鴝娯:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(1, 0, 刕紱车欥韎鄷従峭.霓懶殉鏨頊褿堻嶘(), 葨鸆鞹敃獩鵰煝狌.揰錰渾穴灻煪擔彂(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱(), 鲟磕垂快蜖壗苿箠.莿鋊橍胡岪盼韥蠂() }, 1, -1, material: null, groupId: 0);
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(1, 0, 刕紱车欥韎鄷従峭.霓懶殉鏨頊褿堻嶘(), 葨鸆鞹敃獩鵰煝狌.揰錰渾穴灻煪擔彂(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱(), 鲟磕垂快蜖壗苿箠.莿鋊橍胡岪盼韥蠂() }, 1, -1, material: null, groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.样陥螒泵喎妈鹾彎:
                 // A null or empty first parameter falls back to the stock text.
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(1, 0, 鐐摄轠艒噥獅骚詾.詌绡姊吁邊另茠匙(), text != null && text != "" ? text : 燐搊圢緜胏洮砬瑻.得炁黦臱惜箛拮騱(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱(), 唚纚瓀擡鄍噮鷁狉.未嘥陃竩瘄處夺撫() }, 1, -1, material: null, groupId: 0);
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(1, 0, 鐐摄轠艒噥獅骚詾.詌绡姊吁邊另茠匙(), text != null && text != "" ? text : 燐搊圢緜胏洮砬瑻.得炁黦臱惜箛拮騱(), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱(), 唚纚瓀擡鄍噮鷁狉.未嘥陃竩瘄處夺撫() }, 1, -1, material: null, groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.砺贩艡堛櫀広芤鄚:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(0, 1, 檗冽鼥獶塢鵷麣忾.澧磕檕垺钖邇嫦奌(), Util.FormatPlaceholders(UiManager.Singleton.TranslateText(鰜姉鷃憗栬枣龘欇.跟巄讘謒固蔃聸啵(), false), new object[] { 睼峡蝕躵萟魌庵枤 }), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 盀喘螎垂砫勁昱裑.柂滈境棊曎黅軲姷(), 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, 0, 1);
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(0, 1, 檗冽鼥獶塢鵷麣忾.澧磕檕垺钖邇嫦奌(), Util.FormatPlaceholders(UiManager.Instance.TranslateText(鰜姉鷃憗栬枣龘欇.跟巄讘謒固蔃聸啵(), false), new object[] { 睼峡蝕躵萟魌庵枤 }), AppInstance.酋厂韕縜褰懻勛飨, 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(), new string[] { 盀喘螎垂砫勁昱裑.柂滈境棊曎黅軲姷(), 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, 0, 1);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鷈碡颕坖男范冏瞺:
                 // The two checks need different step values, so at most one of them calls
@@ -2233,13 +2233,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 string[] yarnSaysNo = 劧衈硘愗耿濌滦蟎 ?
                     new string[] { 贮偑鲂脫蠇掎籭捂(), 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() } :
                     new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() };
-                UiManager.Singleton.濴琅昡甆圪竛噝飉(0, 0, WebRequestHandle.擶麂释暤黇袠鬒閽(), 馏箃嬄濸糳賨叹贼, 鲣矠芢鍁勄綋荪矚, 韹谨暜八蓻緸霎溕, 10, 10, 1,
+                UiManager.Instance.濴琅昡甆圪竛噝飉(0, 0, WebRequestHandle.擶麂释暤黇袠鬒閽(), 馏箃嬄濸糳賨叹贼, 鲣矠芢鍁勄綋荪矚, 韹谨暜八蓻緸霎溕, 10, 10, 1,
                     GameDefinitions.Defs.焌帜屏檨吒誂澫湝, yarnSaysNo, yarnSaysNo.Length - 1, -1);
 
                 // 劧衈硘愗耿濌滦蟎 was just recomputed above, so the character update follows the same
                 // result that chose the answers.
                 if (劧衈硘愗耿濌滦蟎) {
-                    UiControl charYarn = UiManager.Singleton.FindElement(UiManager.Singleton.鍙憅鋟樎秵籰竸潝());
+                    UiControl charYarn = UiManager.Instance.FindElement(UiManager.Instance.鍙憅鋟樎秵籰竸潝());
                     charYarn.岒芅蠰幇釄熙珍晫 = 蛲芧纏珎牜悴車縍;
                     charYarn.atlasSpriteIndex = 蛲芧纏珎牜悴車縍.楊蓔鐩驼颾簄狽钟(嚒芗帎尀跰偭后髢.礯讗唵踊魁驤貕拦());
                 }
@@ -2254,11 +2254,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     yarnSaysNo2 = new string[] { 贮偑鲂脫蠇掎籭捂(), 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() };
                 }
 
-                UiManager.Singleton.濴琅昡甆圪竛噝飉(0, 0, 虭簤锕槄沼譯箑薕.靓逯蘰蕉吣祑閷柀(), 馏箃嬄濸糳賨叹贼, 鲣矠芢鍁勄綋荪矚, 韹谨暜八蓻緸霎溕, 10, 10, 1,
+                UiManager.Instance.濴琅昡甆圪竛噝飉(0, 0, 虭簤锕槄沼譯箑薕.靓逯蘰蕉吣祑閷柀(), 馏箃嬄濸糳賨叹贼, 鲣矠芢鍁勄綋荪矚, 韹谨暜八蓻緸霎溕, 10, 10, 1,
                     GameDefinitions.Defs.焌帜屏檨吒誂澫湝, yarnSaysNo2, yarnSaysNo2.Length - 1, -1);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.菻鲉贏螸鸵娨鯌錂:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: TimerManager.计焹石莵篘槅娓痺(),
                     closeWorkBenches: true,
                     cantUseAlreadyString: "",
@@ -2266,7 +2266,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.敨绗杴螒縢簕鄁蜀:
                 // Created only when the lookup returns null, before the two calls that follow.
-                if (UiManager.Singleton.FindGroupElement(囄鉜嫎綊龖蟍阩.腋殝濃叏浕蟠飼斛愵) == null) {
+                if (UiManager.Instance.FindGroupElement(囄鉜嫎綊龖蟍阩.腋殝濃叏浕蟠飼斛愵) == null) {
                     峬鯷踧箅嫹雊蘌癡(囄鉜嫎綊龖蟍阩.腋殝濃叏浕蟠飼斛愵);
                 }
                 螿鰨烠赦骊鉹褟婡();
@@ -2274,21 +2274,21 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 辈鯮裂鋅媱剺徨璳(2);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.搮鏰腜鑥騔撒瓂択:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 捵嵳罾糨芮鎞飴驐.嗯瞘僊鴸辽撙餬負(),
                     closeWorkBenches: true,
                     cantUseAlreadyString: "",
                     leadToTrouble: !HasBeenInState(GameDefinitions.皰雃帿蹱嵊婿奭曨.赔柀棐杅蓣焯醂瞗));
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.赔柀棐杅蓣焯醂瞗:
-                if (UiManager.Singleton.FindGroupElement(囄鉜嫎綊龖蟍阩.擧掶樄裧脡瑬鐽鴣儎) == null) {
+                if (UiManager.Instance.FindGroupElement(囄鉜嫎綊龖蟍阩.擧掶樄裧脡瑬鐽鴣儎) == null) {
                     峬鯷踧箅嫹雊蘌癡(囄鉜嫎綊龖蟍阩.擧掶樄裧脡瑬鐽鴣儎);
                 }
                 螿鰨烠赦骊鉹褟婡();
                 辈鯮裂鋅媱剺徨璳(1);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.漄縆輒椕旄顟惎表:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 捵嵳罾糨芮鎞飴驐.讝擨卮蛯筁蜮鍔逜(),
                     closeWorkBenches: true);
                 break;
@@ -2334,12 +2334,12 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 // empty, so a null field would add the surrounding strings with nothing between
                 // them.
                 if (bonusExtraText != "") {
-                    YarnsTales2 = YarnsTales2 + 嗫匝韃鶓軒少昮帋.邏郣覎悴輙榜酋蔎() + UiManager.Singleton.TranslateText(淀顷獠恚褟瀉勓护.劶懗暼厌匭猅鏍攡(), false) + 萰嗘癱瀣覦嶋飰轐.逑衊祧磦蒄镣灴鱼() + bonusExtraText + 砙绞蘭祹璹禼縘漠.舟坭湝璸腻嬇朦諀();
+                    YarnsTales2 = YarnsTales2 + 嗫匝韃鶓軒少昮帋.邏郣覎悴輙榜酋蔎() + UiManager.Instance.TranslateText(淀顷獠恚褟瀉勓护.劶懗暼厌匭猅鏍攡(), false) + 萰嗘癱瀣覦嶋飰轐.逑衊祧磦蒄镣灴鱼() + bonusExtraText + 砙绞蘭祹璹禼縘漠.舟坭湝璸腻嬇朦諀();
                 }
 
                 // The area is 瑙淟鸛绀驚岛瀂蹚 with the font size appended as digits. The corner comes
                 // from 呥饤靍撑絚宐邴洡 at the entry's index.
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: YarnsTales,
@@ -2358,7 +2358,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.谍汷袳褒儵逿噠枾(false);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.瑂隭忀盝麢雍阦噽:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 憤贙篊嬝槁弰蛉脤.妔格琨掜诛獀鐲蟄(),
@@ -2368,7 +2368,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     dialogId: -1);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.厤醝縩帷繜毩怠敛:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: ConsoleVar.剾媭褅刐抌诖湫殑(),
                     closeWorkBenches: true);
                 break;
@@ -2376,7 +2376,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 搷哞鯱釽茕蓭噺獬();
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.綕牚鷲囸讠刢漧嬽:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 樧囗艓稘捕癴黳摜.傗默闛考齚銤鲷鞻(),
@@ -2386,7 +2386,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.溥蟑跆挆奎銫嵖蝜:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 貗澈腹詭錒褊摱礧.炆抌偈绊媜焏玧嵠(),
@@ -2396,26 +2396,26 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.燯曦堅魳镻箒訷耹:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 噣纐泐蔊彯楱群翪.鹜刪藊闁貈驮逅蕹(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.捶棈而脘瑮攸围禹:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 噣纐泐蔊彯楱群翪.鹜刪藊闁貈驮逅蕹(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.咹埼齆榁聐猺躅貜:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 畛鷚彪踭禚襛覺馠.郄鈪稄晑釷繐殥屷(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.觨犹芰塁鷯骪錁髻:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 橲儶聋峍鹃梶詚黤.敏媧哺鯑已缧埠苋(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(卦馺鷺遱矸椐獼薐.崳啟雑谡郠姾讖嫵(), false), new object[] { 孍滺篧酎踩鄏柼啶 }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(卦馺鷺遱矸椐獼薐.崳啟雑谡郠姾讖嫵(), false), new object[] { 孍滺篧酎踩鄏柼啶 }),
                     clickedCorner: 酋厂韕縜褰懻勛飨,
                     area: 娳莴祲帨宮踀齜鬸.劼蘓妗癜悿韾欻崂(),
                     answers: new string[] {
@@ -2426,11 +2426,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.浟鴣眴媯銣僒荍菸:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 淈楮霶雞鰑蒞饉琹.眂匰粶窒叛曂怈裹(),
-                    text: UiManager.Singleton.TranslateText(毪靜鶟冋狖紟贕轈.粏嬻罋琹宁暋鎬苣(), false) + 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩() + UiManager.Singleton.TranslateText(趢熔楪铏矿珫磺馩, false),
+                    text: UiManager.Instance.TranslateText(毪靜鶟冋狖紟贕轈.粏嬻罋琹宁暋鎬苣(), false) + 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩() + UiManager.Instance.TranslateText(趢熔楪铏矿珫磺馩, false),
                     clickedCorner: 酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] {
@@ -2441,11 +2441,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.氒儘徽迓媠氀皌騝:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 殷暻邑簢玷嚧遶擶.挝榒蟆怈瞵轚儓垢(),
-                    text: UiManager.Singleton.TranslateText(盧蒙椋蕽鸃廦漘贓.拀匵昛顰菠豢赫諺(), false) + 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩() + UiManager.Singleton.TranslateText(趢熔楪铏矿珫磺馩, false),
+                    text: UiManager.Instance.TranslateText(盧蒙椋蕽鸃廦漘贓.拀匵昛顰菠豢赫諺(), false) + 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩() + UiManager.Instance.TranslateText(趢熔楪铏矿珫磺馩, false),
                     clickedCorner: 酋厂韕縜褰懻勛飨,
                     area: 倏躲兜覺砙蜑硽崿.楀橒岸鄍厈鶌袟褊(),
                     answers: new string[] {
@@ -2456,7 +2456,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.槻岽旘逽廇賍鳇豾:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 铴癔髑駒铵像墜怼.珌瓦煻詡純圼陼蒕(),
@@ -2471,7 +2471,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.铡窴铜虯淃踳责緙:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 铴癔髑駒铵像墜怼.珌瓦煻詡純圼陼蒕(),
@@ -2486,7 +2486,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.烤疕壑訐觉蓉淫胟:
-                UiManager.Singleton.蓬滦受縿庣惏遹鐛(
+                UiManager.Instance.蓬滦受縿庣惏遹鐛(
                     posX: 0,
                     posY: 0,
                     title: 铴癔髑駒铵像墜怼.珌瓦煻詡純圼陼蒕(),
@@ -2553,7 +2553,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 }
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.霰羵鷭竨惺扯釧彲:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 濴枤翤奁諼縝鰠韵.茊谫陾篰騮執蟊赾(),
@@ -2570,55 +2570,55 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     祧鮻澺嚏鸢魌换锴();
                     跰夡瘡飶衹霆奠胋.酁爨到奢銑蟏湂縇();
                 } else {
-                    UiManager.Singleton.涥蒘蝒贾徛蟮墬囍(0, 1, 畛鷚彪踭禚襛覺馠.脗牣舐眼谺瓎迃疸(), 盧蒙椋蕽鸃廦漘贓.碚铬欇黣鱮问瓀礵(), new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥(), 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, 锑鄘燿獻愞舋澧饚, 10, 仄燽椑蘏紗秡蝊邵.锤瑍黃渢呧奵魠剏, "");
+                    UiManager.Instance.涥蒘蝒贾徛蟮墬囍(0, 1, 畛鷚彪踭禚襛覺馠.脗牣舐眼谺瓎迃疸(), 盧蒙椋蕽鸃廦漘贓.碚铬欇黣鱮问瓀礵(), new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥(), 觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() }, 锑鄘燿獻愞舋澧饚, 10, 仄燽椑蘏紗秡蝊邵.锤瑍黃渢呧奵魠剏, "");
                 }
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.舿臟鴩蹀逢徇傺映:
                 // Here the first parameter is passed on as cantUseAlreadyString.
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 嚒芗帎尀跰偭后髢.摫謃餴浦鉖兹毋榍(),
                     closeWorkBenches: true,
                     cantUseAlreadyString: text,
                     leadToTrouble: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.娇闄脨羂瞑冶闏圡:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 萟恒廥磲蓟耯弎祒.難妋直嗖莧獾衑韨(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(簍缁杵徱諷皓矁餠.咬渥慱殇阽搦柧殾(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(簍缁杵徱諷皓矁餠.咬渥慱殇阽搦柧殾(), false), new object[] { text }),
                     micCheckPhrase: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鈜慄涂窴詜汹舂葮:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 萟恒廥磲蓟耯弎祒.難妋直嗖莧獾衑韨(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(旴衴剁砉呉夼箋醵.挲馪敍巁纼綞禢薕(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(旴衴剁砉呉夼箋醵.挲馪敍巁纼綞禢薕(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                         銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.茄瞻坾棛縈喳鴙臀:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 萟恒廥磲蓟耯弎祒.難妋直嗖莧獾衑韨(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(篁常尿晫搙捴藘嵏.皤魷镇檿鹮躔魽纛(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(篁常尿晫搙捴藘嵏.皤魷镇檿鹮躔魽纛(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                         銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.灩爭托吒擩垧安胀:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 1,
                     title: HttpUtil.篾餪瑗讑堋惧櫆藃(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(抯笟銄惓昊鞻饨啵.餐榏浲柵攙壷櫙簔(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(抯笟銄惓昊鞻饨啵.餐榏浲柵攙壷櫙簔(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                         銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥(),
                         觃柮飴鲦愞濃崎擗.榛蛱揀腅谼銹冭桱() },
@@ -2626,73 +2626,73 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.酵粖僫籤秙菧紃鈯:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 匑榬汤玖雩縓獃緁.欮夋嵽碐謿嗀吹簲(),
                     closeWorkBenches: true,
                     cantUseAlreadyString: text,
                     leadToTrouble: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.接終奦鈂蛘敤膋邷:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 欅蒟橢姤杦漏寺羼.瑃鬲嚴萭膢牂颢鋦(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(HttpUtil.薑綿漬羃啐几霜婺(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(HttpUtil.薑綿漬羃啐几霜婺(), false), new object[] { text }),
                     micCheckPhrase: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.愲棯踲拝鼙盢媿宩:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 欅蒟橢姤杦漏寺羼.瑃鬲嚴萭膢牂颢鋦(),
-                    text: Util.FormatPlaceholders(UiManager.Singleton.TranslateText(TextureScrollTask.恝櫰杝茢禲鬢鞝譺(), false), new object[] { text }),
+                    text: Util.FormatPlaceholders(UiManager.Instance.TranslateText(TextureScrollTask.恝櫰杝茢禲鬢鞝譺(), false), new object[] { text }),
                     micCheckPhrase: new string[] {
                               銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.檔郙呆癞遣儛嘁蜓:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 蓘蘛鮍蒼遭漗榨椧.苢筚痩綘倉闂覫蕚(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.氵骆籕蓛緛锔岨招:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 禗狈垰跁錳弥莒偵.洄蹵媧竬捙溨懘釻(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.諚顝镽黣錝鞼栬瞟:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 娳莴祲帨宮踀齜鬸.噀蕶錖憎鳛硎媌顣(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.蕷蟯苚抭搶芫顊启:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 昢囪菬婭迸霝穞嵒.櫇嶩嵕髙翜螳榩疈(),
                     closeWorkBenches: true);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.盏棞哰鵹櫜嘣鱚阗:
-                UiManager.Singleton.ShowMessageBox(
-                    prompt: UiManager.Singleton.TranslateText(GameLog.飹瘊敼潑穼性籠獃(), false) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + GetCurrentEntry().哩懩峁檿羣拕襴鸐,
+                UiManager.Instance.ShowMessageBox(
+                    prompt: UiManager.Instance.TranslateText(GameLog.飹瘊敼潑穼性籠獃(), false) + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + GetCurrentEntry().哩懩峁檿羣拕襴鸐,
                     closeClick: "",
                     closeVoice: "",
                     closeWorkbench: GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳,
                     throwWorker: false);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.渽潁珄您嗖盥諚癨:
-                UiManager.Singleton.茂兽沏夦溦徟用牏(
+                UiManager.Instance.茂兽沏夦溦徟用牏(
                     posX: 0,
                     posY: 0,
                     title: 嚒芗帎尀跰偭后髢.陽苳利栫槔荓褳傘(),
-                    text: UiManager.Singleton.TranslateText(咇蝛蕛椤欍簀蒂鯕.庑騹砀祑藄褴瞔恰(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
+                    text: UiManager.Instance.TranslateText(咇蝛蕛椤欍簀蒂鯕.庑騹砀祑藄褴瞔恰(), false) + 悃魢觎约鱊嵎鮖篹.枨羐絙嗝圂绤携愩() + text,
                     micCheckPhrase: new string[] { 銪恿譱蝊舽壹頖烟.继鼳馩縡溰昐鵑铥() },
                     sayAudioId: -1,
                     groupId: 0);
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.軣哒趫險鮿碻矖閡:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 捵嵳罾糨芮鎞飴驐.嫍拙穵歷诛蝡阍鄆(),
                     closeWorkBenches: true);
                 break;
@@ -2702,7 +2702,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 GameLog.ReportCode(4267, "");
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.鏉利笟譽橝騈嚇淙:
-                UiManager.Singleton.ShowWaitBox(
+                UiManager.Instance.ShowWaitBox(
                     leafName: 終悝赼駾収誉獇金.鎯財尦总鯔叢痖挢(),
                     closeWorkBenches: true);
                 break;
@@ -2723,7 +2723,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                         0f,
                         播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
                 // Cleared only after the call above has been made.
-                UiManager.Singleton.inputEnabled = false;
+                UiManager.Instance.inputEnabled = false;
                 break;
             case GameDefinitions.皰雃帿蹱嵊婿奭曨.椒眔龅隝钔岂粔齴:
                 鬏瑤鎪駧杄裇鷁臨(text);
@@ -2733,8 +2733,8 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡 {
                 break;
             }
         // Puts back the word saved at entry. The null check is evaluated again here rather than
-        // remembered, so if Singleton was null at entry but is set now, the field receives null.
-        if (UiManager.Singleton != null) {
+        // remembered, so if Instance was null at entry but is set now, the field receives null.
+        if (UiManager.Instance != null) {
             UiManager.ScreenHandler = prevWord;
         }
         // Runs after every case, including event types that have no case.

@@ -26,7 +26,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
             string caption = entry.哩懩峁檿羣拕襴鸐 + AssetBundleIndex.驱芲毤粢桬蝋楏浒() + extraText;
             if (entry.晸蕖鄈黍黑虚洝咡())
             {
-                caption = caption + AssetBundleIndex.驱芲毤粢桬蝋楏浒() + UiManager.Singleton.TranslateText(篁常尿晫搙捴藘嵏.梦抗素阹营矀攀勈(), false);
+                caption = caption + AssetBundleIndex.驱芲毤粢桬蝋楏浒() + UiManager.Instance.TranslateText(篁常尿晫搙捴藘嵏.梦抗素阹营矀攀勈(), false);
             }
             DeveloperConsole.Print(宑襩璐劎裵澛鴒秖.榌碭甉婣顰簳铆熢(), 0UL, 0U);
             if (鏵郞閔筚峱岍泬褱.雹岄禝埝譏鬣蚽靱(32U))

@@ -128,7 +128,7 @@ public static class Texts
         {
             return;
         }
-        UiManager.Singleton.DrawTextLayout(rect, font.鼋竝龁诈腷償黰帆(text, 0uL), color);
+        UiManager.Instance.DrawTextLayout(rect, font.鼋竝龁诈腷償黰帆(text, 0uL), color);
     }
 }
 

@@ -3,11 +3,11 @@ public partial class 簖袪偠粿遖壞哥県
 {
     public string TranslateKey(string key)
     {
-        return UiManager.Singleton.TranslateText(key, false);
+        return UiManager.Instance.TranslateText(key, false);
     }
 
     public string 哭袡莅汨迌别汤殄(string key)
     {
-        return UiManager.Singleton.TranslateText(key, false);
+        return UiManager.Instance.TranslateText(key, false);
     }
 }

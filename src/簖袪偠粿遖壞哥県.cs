@@ -58,10 +58,10 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         /// <summary>An answer clicked (or chosen by key): its dialog closes and the app moves on.</summary>
         public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
         {
-            UiControl answer = UiManager.Singleton.FindElement(slot);
+            UiControl answer = UiManager.Instance.FindElement(slot);
             if (answer != null)
             {
-                UiManager.Singleton.其攀壹綕钄痏钢跏(answer.鴎嘢衿钟袏輿爔磎);
+                UiManager.Instance.其攀壹綕钄痏钢跏(answer.鴎嘢衿钟袏輿爔磎);
             }
             簖袪偠粿遖壞哥県 app = AppInstance;
             app.穗妀僒鱶墣揑烇瑀((GameDefinitions.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
@@ -468,7 +468,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// <summary>The laid-out text of a key in the player's language.</summary>
     public UiLayoutItem LayoutText(string key, int flags, int maxWidth)
     {
-        return UiManager.Singleton.篑皽鐡囋瀈粭蛯稘(TranslateKey(key), (ulong)flags, maxWidth);
+        return UiManager.Instance.篑皽鐡囋瀈粭蛯稘(TranslateKey(key), (ulong)flags, maxWidth);
     }
 
     public void 搷哞鯱釽茕蓭噺獬()

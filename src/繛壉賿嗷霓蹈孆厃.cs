@@ -151,6 +151,6 @@ public partial class 繛壉賿嗷霓蹈孆厃
 		{
 			y -= size / 2f;
 		}
-		UiManager.Singleton.DrawText(x, y, text, color);
+		UiManager.Instance.DrawText(x, y, text, color);
 	}
 }

@@ -22,15 +22,15 @@ public class DispatcherTests
 
     static int Opens(簖袪偠粿遖壞哥県 app, GameDefinitions.皰雃帿蹱嵊婿奭曨 state)
     {
-        UiManager.Singleton.軛唕員蹙朙鋥撦锵();
+        UiManager.Instance.軛唕員蹙朙鋥撦锵();
         app.穗妀僒鱶墣揑烇瑀(state, "");
-        return UiManager.Singleton.uiElements.Count;
+        return UiManager.Instance.uiElements.Count;
     }
 
     static string Shown()
     {
         List<string> texts = new List<string>();
-        foreach (UiControl element in UiManager.Singleton.uiElements) texts.Add(element.controlText);
+        foreach (UiControl element in UiManager.Instance.uiElements) texts.Add(element.controlText);
         return string.Join("|", texts);
     }
 
@@ -44,7 +44,7 @@ public class DispatcherTests
         // The second form installs its answer handler each time, but the screen stays the first one.
         app.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.鬣撏凹闙湗鏺誂硧, "");
         Assert.Same(shown, app.桻諈髮匘皅秔漌掭);
-        Assert.IsType<簖袪偠粿遖壞哥県.RewardAnswerHandler>(UiManager.Singleton.袟頺財狏铋鋩鍡苙);
+        Assert.IsType<簖袪偠粿遖壞哥県.RewardAnswerHandler>(UiManager.Instance.袟頺財狏铋鋩鍡苙);
     }
 
     [Fact]
@@ -227,7 +227,7 @@ public class DispatcherTests
     {
         簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         // The manager's fills wait for the UI camera's material; the separators are atlas draws.
-        UiManager.Singleton.嶒挀腱寬銠左聼吏 = false;
+        UiManager.Instance.嶒挀腱寬銠左聼吏 = false;
         app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
         foreach ((uint group, int quads) in new[] { (1015u, 2), (0u, 1) })
         {

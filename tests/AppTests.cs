@@ -85,7 +85,7 @@ public class AppSceneTests
     public void FirstDialogIsAnsweredByAClickAndTheNextOnesByEnterAndEscape()
     {
         StartGame(0);
-        UiManager ui = UiManager.Singleton;
+        UiManager ui = UiManager.Instance;
         // Dialogs show at their place at once (no slide-in, which runs on the wall clock).
         ui.唲衃岵煁猬詤篬滴 = false;
         EngineHost.Frames(2);
@@ -119,7 +119,7 @@ public class AppSceneTests
     public void TimePlayedSummaryPrintsItsRollAndAsksItsQuestion()
     {
         簖袪偠粿遖壞哥県 app = StartGame(1);
-        UiManager ui = UiManager.Singleton;
+        UiManager ui = UiManager.Instance;
         StringWriter log = new StringWriter();
         EngineHost.Out = log;
         try
@@ -231,7 +231,7 @@ public class StateHandlerTests
     public void LeavingTheScreenClearsTheUiAndSwitchesTheApp()
     {
         AppSceneTests.StartGame(1);
-        UiManager ui = UiManager.Singleton;
+        UiManager ui = UiManager.Instance;
         ui.AddButton(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 10, 10, "");
         Assert.NotEmpty(ui.uiElements);
         StateHandler.IsPending = true;
@@ -247,7 +247,7 @@ public class StateHandlerTests
     public void WaitBoxShowsOneBoxAtATimeAndIsDismissed()
     {
         AppSceneTests.StartGame(1);
-        UiManager ui = UiManager.Singleton;
+        UiManager ui = UiManager.Instance;
         ui.軛唕員蹙朙鋥撦锵();
         ui.ShowWaitBox("", false);
         int shown = ui.uiElements.Count;
@@ -263,7 +263,7 @@ public class StateHandlerTests
     public void PromptBoxOpensOnceAndThenOnlyChangesItsTexts()
     {
         AppSceneTests.StartGame(1);
-        UiManager ui = UiManager.Singleton;
+        UiManager ui = UiManager.Instance;
         ui.軛唕員蹙朙鋥撦锵();
         ui.ShowMessageBox("");
         int shown = ui.uiElements.Count;
@@ -298,7 +298,7 @@ public class ButtonRendererTests
     {
         簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
         // The manager's fills wait for the UI camera's material; the atlas draws are what is counted here.
-        UiManager.Singleton.嶒挀腱寬銠左聼吏 = false;
+        UiManager.Instance.嶒挀腱寬銠左聼吏 = false;
         app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
         GameDefinitions.Defs.瞱瞪繠墯沲让捖鶡 = new List<GameDefinitions.茏歉狔夷嚩偰浌秝> { new GameDefinitions.茏歉狔夷嚩偰浌秝 { key = "r" } };
         UiControl slot = new UiControl(default(逽邖龀剾赘儒劁騂), (GameDefinitions.UiElementId)162, 10, 10, 40, 40, "", 0, 0u);

@@ -475,7 +475,7 @@ public class ConsoleTests
     public void DebugCommandsSetTheOptionsMaskBitsFeaturesLevelCrosshairTouchPadAndObject()
     {
         Scene();
-        UiManager manager = UiManager.Singleton;
+        UiManager manager = UiManager.Instance;
         ConsoleVar shared = Console.CrosshairX;
         string kept = shared.GetValueText();
         try

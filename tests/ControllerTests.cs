@@ -58,7 +58,7 @@ public class ControllerTests
         MainGameController controller = Scene();
         controller.pendingNotices = 2u | 4u | 256u; // no one-shot bit: those go to the console (fallback report)
         controller.蕈肀悼鲸疕懼負鳻(1);
-        UiManager ui = UiManager.Singleton;
+        UiManager ui = UiManager.Instance;
         Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿));
         Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨));
         Assert.NotNull(ui.FindElement(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙));

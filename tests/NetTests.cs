@@ -216,7 +216,7 @@ public class NetTests
     {
         static 荄枨图縭餑敹论喒 Lesson { get { return MainGameController.ActiveController.荄枨图縭餑敹论喒; } }
         static Action_ LessonAction { get { return MainGameController.ActiveController.gameState; } }
-        static UiControl Find(Id id) { return UiManager.Singleton.FindElement(id); }
+        static UiControl Find(Id id) { return UiManager.Instance.FindElement(id); }
 
         [Fact]
         public void BuilderMarksTheSelectedTab()
@@ -314,7 +314,7 @@ public class NetTests
             Lesson.colors[1] = Color.red;
             controller.SetGameState(Action_.筗纃覜催嬾梡鏉怿);
             panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
-            Assert.Equal(UiManager.Singleton.匓觲繓寙繊根薣逞, Lesson.colors[1]);
+            Assert.Equal(UiManager.Instance.匓觲繓寙繊根薣逞, Lesson.colors[1]);
 
             panel.焆呉殐誀韱郈纨蚕.Clear(); // confirm with nothing to confirm: the answer only ends the action
             controller.SetGameState(Action_.挭訩嫣迿啯滂晉咧);
@@ -414,7 +414,7 @@ public class NetTests
             var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "first", "second" }, 1, 0ul);
             levels.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 5;
             panel.襹咓裾饁富阮澳玮 = levels;
-            UiManager.Singleton.CreateWindowControl(Id.穆縺鰢頯篨謤痥孧, 10, 60, 200, 300, levels, 0ul, 1027u);
+            UiManager.Instance.CreateWindowControl(Id.穆縺鰢頯篨謤痥孧, 10, 60, 200, 300, levels, 0ul, 1027u);
             Lesson.atlases["/second"] = new KeyValuePair<軸渭诟原塤嚙闈脣, int>(new 軸渭诟原塤嚙闈脣(), 3);
             panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.瞳鐩笪襖蘱齶鈮鼦, null);
             Assert.Equal(60, panel.逨鶾蘙旲黦鴅训暒);

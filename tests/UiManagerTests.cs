@@ -450,7 +450,7 @@ public class UiManagerTests
         // Music plays from its bundle (a blank address and a blank track name) only while the music is on; the
         // viewer camera of the whole scene holds its source.
         AppTests.AppSceneTests.StartGame(1);
-        UiManager manager = UiManager.Singleton;
+        UiManager manager = UiManager.Instance;
         AssetBundle bundle = new AssetBundle("", new string[0]);
         bundle.Hold("", new AudioClip { name = "track" });
         Resources.Hold("", bundle);

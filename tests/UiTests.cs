@@ -20,7 +20,7 @@ public class UiTests
     public void SceneBuildsTheManagerAsTheSharedInstanceAndRunsFrames()
     {
         UiManager manager = Scene();
-        Assert.Same(manager, UiManager.Singleton);
+        Assert.Same(manager, UiManager.Instance);
         Assert.NotNull(Object.FindObjectOfType<UiCamera>());
         EngineHost.Frames(3);
     }

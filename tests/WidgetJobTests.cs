@@ -438,7 +438,7 @@ public class WidgetJobTests
     public void TabButtonOpensItsContainerShowsItsStoreItemOrSaysItIsUnavailableAndDrawsItsIcon()
     {
         簖袪偠粿遖壞哥県 app = AppTests.AppSceneTests.StartGame(1);
-        UiManager manager = UiManager.Singleton;
+        UiManager manager = UiManager.Instance;
         // The bag: the main tab, a container the player owns and an item of the store.
         app.Bag.Tabs.Add(new RegisteredTab { IconName = "box", ContainerId = 5, OwnedIndex = 0, Kind = 2 });
         app.Bag.Tabs.Add(new RegisteredTab { ShopItemId = 9 });
