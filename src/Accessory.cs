@@ -12,7 +12,7 @@ public partial class Accessory : MonoBehaviour
     public Accessory()
     {
         breakObjects = new List<AnimationCounter>();
-        damageGroups = new 殷暻邑簢玷嚧遶擶();
+        damageGroups = new DamageGroupSet();
         currentBreakObject = null;
         mainRenderer = null;
         meshRenderers = null;
@@ -25,11 +25,11 @@ public partial class Accessory : MonoBehaviour
     /// </summary>
     public virtual void Release()
     {
-        foreach (簍缁杵徱諷皓矁餠 partInfo in partInfos)
+        foreach (PartInfo partInfo in partInfos)
         {
             partInfo.槴蔓鞑顉奏奏摬膍();
         }
-        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        foreach (MeshPart meshPart in meshParts)
         {
             meshPart.槴蔓鞑顉奏奏摬膍();
         }
@@ -49,7 +49,7 @@ public partial class Accessory : MonoBehaviour
     public void Initialise()
     {
         damageGroups.穢舧嵍垔錽碆庣火(this);
-        handle = DeveloperConsole.AddVar(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), GameDefinitions.VariableType.Int, 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
+        handle = DeveloperConsole.AddVar(捵嵳罾糨芮鎞飴驐.箠顷滬瑽靜覔瘣螷(), GameDefinitions.VariableType.Int, PrimaryButtonSkin.躏潴眉黔郻圥價榴());
         meshRenderers = base.GetComponentsInChildren<MeshRenderer>();
         foreach (MeshRenderer meshRenderer in meshRenderers)
         {
@@ -90,11 +90,11 @@ public partial class Accessory : MonoBehaviour
             {
                 DeveloperConsole.ShowWatch("IBO_Info_" + i.ToString(), breakObject.GetHashCode().ToString("X") + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + breakObject.馣妾攫镎敛橴胿堈 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + percent.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + "%, value = " + breakObject.minFrame + RichTextView.饎纊澚鯫蒻赣擇袕() + breakObject.current.ToString(缫茣蜈噅嬀鰊萡烝.刹摺湠厬憛臅或荳()) + RichTextView.饎纊澚鯫蒻赣擇袕() + breakObject.maxFrame + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
             }
-            // The tick runs before 裒着藮餴撁旚發僁 so the damage amount read on the next line reflects
+            // The tick runs before ApplyDamage so the damage amount read on the next line reflects
             // this frame's deltaTime.
             breakObject.AdvanceFrames(deltaTime, false);
-            this.裒着藮餴撁旚發僁(breakObject.CurrentFrame(), breakObject.attachedObjects, null, breakObject.馣妾攫镎敛橴胿堈);
-            eventDispatcher.HandleEvent(播坫匟栚晷雷瘁夵.覇锯礬鰋鵸嵇洵怤, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
+            this.ApplyDamage(breakObject.CurrentFrame(), breakObject.attachedObjects, null, breakObject.馣妾攫镎敛橴胿堈);
+            eventDispatcher.HandleEvent(GameEvent.覇锯礬鰋鵸嵇洵怤, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
             // When this flag is set the piece has broken: a detached object is produced, and the
             // entry leaves the list unless bit 1 of its flags is set, in which case it stays and
             // is ticked again next frame.
@@ -112,7 +112,7 @@ public partial class Accessory : MonoBehaviour
                 // This runs after the list is updated, so anything it triggers sees the list
                 // without the removed entry.
                 detachedObject.FireFinishEvent();
-                eventDispatcher.HandleEvent(播坫匟栚晷雷瘁夵.醓徻擪襹劏膂檆輴, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
+                eventDispatcher.HandleEvent(GameEvent.醓徻擪襹劏膂檆輴, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, breakObject.finishEventData, 0, breakObject);
             }
             else
             {
@@ -125,12 +125,12 @@ public partial class Accessory : MonoBehaviour
         // entries were re-added.
         if (breakObjects.Count == 0)
         {
-            eventDispatcher.HandleEvent(播坫匟栚晷雷瘁夵.襉橙榠椲闡阭兺鎺, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, null);
+            eventDispatcher.HandleEvent(GameEvent.襉橙榠椲闡阭兺鎺, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, null);
         }
     }
     public void 臣彰懵艭輻玛陆膥(GameObject target, bool hidden, uint flags, bool recursive)
     {
-        target.GetComponent<朒詽妞埊绖阝帽翘>().殻涉梬襼朹凢蓱毩(!hidden, flags);
+        target.GetComponent<MeshPart>().殻涉梬襼朹凢蓱毩(!hidden, flags);
         if (recursive)
         {
             foreach (object item in target.transform)
@@ -151,7 +151,7 @@ public partial class Accessory : MonoBehaviour
         {
             for (int i = startIndex; i < meshParts.Length; i++)
             {
-                朒詽妞埊绖阝帽翘 meshPart = meshParts[i];
+                MeshPart meshPart = meshParts[i];
                 if (string.Compare(meshPart.驚陔操笮襓蒢邚腧, name, StringComparison.OrdinalIgnoreCase) == 0)
                 {
                     lastFoundIndex = i;
@@ -185,7 +185,7 @@ public partial class Accessory : MonoBehaviour
     {
         int searchIndex = 0;
         int count = 0;
-        朒詽妞埊绖阝帽翘.鉭进萹谻搅渁褎韦 = 0;
+        MeshPart.鉭进萹谻搅渁褎韦 = 0;
         for (;;)
         {
             MeshRenderer meshRenderer = this.GetObjectWithName(name, searchIndex, false);
@@ -194,7 +194,7 @@ public partial class Accessory : MonoBehaviour
                 break;
             }
             searchIndex = this.lastFoundIndex + 1;
-            meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>().殻涉梬襼朹凢蓱毩(visible, 1U);
+            meshRenderer.GetComponent<MeshPart>().殻涉梬襼朹凢蓱毩(visible, 1U);
             count++;
         }
         return count;
@@ -215,7 +215,7 @@ public partial class Accessory : MonoBehaviour
             {
                 continue;
             }
-            meshRenderer.gameObject.GetComponent<朒詽妞埊绖阝帽翘>().偂猱叁殟祘姌异擽(flags, value, false, 0);
+            meshRenderer.gameObject.GetComponent<MeshPart>().偂猱叁殟祘姌异擽(flags, value, false, 0);
             count++;
         }
         return count;
@@ -232,7 +232,7 @@ public partial class Accessory : MonoBehaviour
                 break;
             }
             searchIndex = this.lastFoundIndex + 1;
-            朒詽妞埊绖阝帽翘 part = meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>();
+            MeshPart part = meshRenderer.GetComponent<MeshPart>();
             // The part is shown when forced, or otherwise only if its state query returns false.
             part.殻涉梬襼朹凢蓱毩(force || !part.撬饽倘读釀騽縍曱(false), 1U);
             count++;
@@ -241,7 +241,7 @@ public partial class Accessory : MonoBehaviour
     }
     public void SetVisibleByPrefix(string prefix, bool visible)
     {
-        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        foreach (MeshPart meshPart in meshParts)
         {
             if (meshPart.name.IndexOf(prefix) == 0)
             {
@@ -251,7 +251,7 @@ public partial class Accessory : MonoBehaviour
     }
     public void ResetMeshParts()
     {
-        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        foreach (MeshPart meshPart in meshParts)
         {
             meshPart.咍凎懺玠雃褆耨搁();
         }
@@ -264,7 +264,7 @@ public partial class Accessory : MonoBehaviour
     {
         foreach (MeshRenderer meshRenderer in meshRenderers)
         {
-            簍缁杵徱諷皓矁餠 partInfo = meshRenderer.GetComponent<簍缁杵徱諷皓矁餠>();
+            PartInfo partInfo = meshRenderer.GetComponent<PartInfo>();
             if (partInfo && partInfo.烺怃赞翡砗韵茉郧 == partId)
             {
                 return meshRenderer;
@@ -331,7 +331,7 @@ public partial class Accessory : MonoBehaviour
     /// Returns null and logs if an entry with this name is still unbroken; an entry that has
     /// already broken under the same name does not block adding a new one.
     /// </summary>
-    public AnimationCounter AddBreakObject(string name, GameObject[] objects, int value1, int value2, int value3, int value4, float amount, GameDefinitions.EventChannel type, 觃柮飴鲦愞濃崎擗 owner, 播坫匟栚晷雷瘁夵 eventType = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
+    public AnimationCounter AddBreakObject(string name, GameObject[] objects, int value1, int value2, int value3, int value4, float amount, GameDefinitions.EventChannel type, 觃柮飴鲦愞濃崎擗 owner, GameEvent eventType = GameEvent.阳唡貽綍栭槦涷鲖)
     {
         if (this.FindActiveBreakObject(name) != null)
         {
@@ -381,7 +381,7 @@ public partial class Accessory : MonoBehaviour
     }
     public void SetFlagsOnAllParts(uint flags, bool value, uint mask = 4294967295U)
     {
-        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        foreach (MeshPart meshPart in meshParts)
         {
             // The all-ones mask means every part, including those whose own flags are 0.
             if ((meshPart.炁芚蹯蒅遊猘厳禦() & mask) != 0U || mask == 4294967295U)
@@ -402,7 +402,7 @@ public partial class Accessory : MonoBehaviour
                 break;
             }
             searchIndex = this.lastFoundIndex + 1;
-            count += meshRenderer.GetComponent<朒詽妞埊绖阝帽翘>().偂猱叁殟祘姌异擽(flags, value, recursive, 0);
+            count += meshRenderer.GetComponent<MeshPart>().偂猱叁殟祘姌异擽(flags, value, recursive, 0);
         }
         return count;
     }
@@ -445,11 +445,11 @@ public partial class Accessory : MonoBehaviour
         }
         this.TickBreakObjects(MainGameController.ActiveController.GetFrameDeltaTime());
     }
-    public void 裒着藮餴撁旚發僁(float amount, 簍缁杵徱諷皓矁餠 part, string groupName)
+    public void ApplyDamage(float amount, PartInfo part, string groupName)
     {
-        this.裒着藮餴撁旚發僁(amount, null, (part != null) ? new List<簍缁杵徱諷皓矁餠> { part } : null, groupName);
+        this.ApplyDamage(amount, null, (part != null) ? new List<PartInfo> { part } : null, groupName);
     }
-    public void 裒着藮餴撁旚發僁(float amount, GameObject[] objects, List<簍缁杵徱諷皓矁餠> parts, string groupName)
+    public void ApplyDamage(float amount, GameObject[] objects, List<PartInfo> parts, string groupName)
     {
         // The stored amount is only updated for calls with no explicit targets, which is the form
         // used by the tick loop when a break object has no objects set.
@@ -458,7 +458,7 @@ public partial class Accessory : MonoBehaviour
             this.damageAmount = amount;
         }
         bool damaged = amount > 0f;
-        頋忦狧鵱窆詠娆懋 group = this.damageGroups.鴯欿湦唎韅洸趶誅(groupName);
+        DamageGroup group = this.damageGroups.鴯欿湦唎韅洸趶誅(groupName);
         // 999 works as a marker that this group's hierarchy pass has already run, so later calls
         // only push the amount; ResetDamageGroup sets -1 to allow the pass again.
         if (group.锯秚齝梈瞔淙剙暵 != 999)
@@ -476,7 +476,7 @@ public partial class Accessory : MonoBehaviour
             }
             if (parts != null)
             {
-                foreach (簍缁杵徱諷皓矁餠 part in parts)
+                foreach (PartInfo part in parts)
                 {
                     if (part != null)
                     {
@@ -498,14 +498,14 @@ public partial class Accessory : MonoBehaviour
     /// the descent at any node below the root, bit 67108864 skips this node but still visits its
     /// children, and bit 4096 changes the last argument passed to the group.
     /// </summary>
-    public void ApplyDamageToHierarchy(Transform root, int depth, bool damaged, 頋忦狧鵱窆詠娆懋 group)
+    public void ApplyDamageToHierarchy(Transform root, int depth, bool damaged, DamageGroup group)
     {
         if (!damaged)
         {
             group.菟獊狎覦旞痿蜤袚(root, true, true);
             return;
         }
-        uint partFlags = 朒詽妞埊绖阝帽翘.炁芚蹯蒅遊猘厳禦(root.gameObject);
+        uint partFlags = MeshPart.炁芚蹯蒅遊猘厳禦(root.gameObject);
         bool stopsAtDepth = (partFlags & 2048U) > 0U;
         bool noScale = (partFlags & 4096U) > 0U;
         if (stopsAtDepth && depth > 0)
@@ -530,19 +530,19 @@ public partial class Accessory : MonoBehaviour
 
     public MeshRenderer[] meshRenderers;
 
-    public 簍缁杵徱諷皓矁餠[] partInfos;
+    public PartInfo[] partInfos;
 
     protected float damageAmount;
 
     public MeshRenderer mainRenderer;
 
-    public 朒詽妞埊绖阝帽翘[] meshParts;
+    public MeshPart[] meshParts;
 
     public static ItemActionBase eventDispatcher;
 
     public AnimationCounter currentBreakObject;
 
-    public 殷暻邑簢玷嚧遶擶 damageGroups;
+    public DamageGroupSet damageGroups;
 
     public List<AnimationCounter> breakObjects;
 

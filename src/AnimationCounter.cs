@@ -12,7 +12,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 	public float speed;
 	public int pauseCount;
 	public bool triggered;
-	public 播坫匟栚晷雷瘁夵 finishEventKind;
+	public GameEvent finishEventKind;
 	public GameDefinitions.EventChannel finishEventTarget;
 	public AnimationCounter linked;
 	public uint tag;
@@ -47,7 +47,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 	public void Reset()
 	{
 			current = previous = 0.0f;
-			finishEventKind = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖;
+			finishEventKind = GameEvent.阳唡貽綍栭槦涷鲖;
 			finishEventTarget = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖;
 			finishEventData = null;
 			minFrame = 0;
@@ -277,7 +277,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 					triggered = true;
 					if (owner != null)
 					{
-						owner.HandleEvent(播坫匟栚晷雷瘁夵.钌垳岳雜尳浃懧禒, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
+						owner.HandleEvent(GameEvent.钌垳岳雜尳浃懧禒, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
 						return;
 					}
 				}
@@ -306,7 +306,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 					triggered = true;
 					if (owner != null)
 					{
-						owner.HandleEvent(播坫匟栚晷雷瘁夵.钌垳岳雜尳浃懧禒, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
+						owner.HandleEvent(GameEvent.钌垳岳雜尳浃懧禒, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, finishEventData, 0, new 唐潤愬釾骶岉巨箱(this));
 					}
 				}
 			}
@@ -332,7 +332,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 			return DecodeText("");
 	}
 
-	public void SetFinishEvent(GameDefinitions.EventChannel target, 觃柮飴鲦愞濃崎擗 data, 播坫匟栚晷雷瘁夵 kind = 播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖)
+	public void SetFinishEvent(GameDefinitions.EventChannel target, 觃柮飴鲦愞濃崎擗 data, GameEvent kind = GameEvent.阳唡貽綍栭槦涷鲖)
 	{
 			finishEventTarget = target;
 			finishEventData = data;

@@ -8,18 +8,18 @@ using UnityEngine;
 /// </summary>
 public partial class UiManager
 {
-    public void 蓬滦受縿庣惏遹鐛(int posX, int posY, string title, string text, 軸渭诟原塤嚙闈脣 clickedCorner, string area, string[] answers, int iconIndex = -1, int clickInteractionType = -1, Material material = null, int groupId = 0)
+    public void ShowSpriteDialog(int posX, int posY, string title, string text, UiAtlas clickedCorner, string area, string[] answers, int iconIndex = -1, int clickInteractionType = -1, Material material = null, int groupId = 0)
     {
-        蓬滦受縿庣惏遹鐛(posX, posY, title, text, clickedCorner, (clickedCorner != null) ? clickedCorner.楊蓔鐩驼颾簄狽钟(area) : -1, 1f, Color.white, answers, iconIndex, clickInteractionType, material, (uint)groupId);
+        ShowSpriteDialog(posX, posY, title, text, clickedCorner, (clickedCorner != null) ? clickedCorner.FindSprite(area) : -1, 1f, Color.white, answers, iconIndex, clickInteractionType, material, (uint)groupId);
     }
 
-    public void 蓬滦受縿庣惏遹鐛(int posX, int posY, string title, string text, 軸渭诟原塤嚙闈脣 clickedCorner, string area, float textsize, Color textcolor, string[] micCheckPhrase, int sayAudioId, int soundId, Material material = null, int groupId = 0)
+    public void ShowSpriteDialog(int posX, int posY, string title, string text, UiAtlas clickedCorner, string area, float textsize, Color textcolor, string[] micCheckPhrase, int sayAudioId, int soundId, Material material = null, int groupId = 0)
     {
-        蓬滦受縿庣惏遹鐛(posX, posY, title, text, clickedCorner, (clickedCorner != null) ? clickedCorner.楊蓔鐩驼颾簄狽钟(area) : -1, textsize, textcolor, micCheckPhrase, sayAudioId, soundId, material, (uint)groupId);
+        ShowSpriteDialog(posX, posY, title, text, clickedCorner, (clickedCorner != null) ? clickedCorner.FindSprite(area) : -1, textsize, textcolor, micCheckPhrase, sayAudioId, soundId, material, (uint)groupId);
     }
 
     /// <summary>The number of elements in the group the state's number names.</summary>
-    public int CountGroupElements(GameDefinitions.皰雃帿蹱嵊婿奭曨 group)
+    public int CountGroupElements(GameDefinitions.AppState group)
     {
         return CountGroupElements((uint)group);
     }

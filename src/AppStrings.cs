@@ -11,7 +11,7 @@ public partial class 倏躲兜覺砙蜑硽崿
 	}
 }
 
-public partial class 兗匛瑗醑厖盋艮滱
+public partial class PartCandidate
 {
 	public static string 棾蜭取哂晔棡襛頜()
 	{
@@ -40,7 +40,7 @@ public partial class 刕紱车欥韎鄷従峭
 	}
 }
 
-public partial class 前瑵枚芅舠蘋摼鳇
+public partial class ColorPalette
 {
 	public static string 収銍穪樧濬鎏媝栮()
 	{
@@ -217,7 +217,7 @@ public partial class 嚴胓睰屐菠吚崱箙
 	}
 }
 
-public partial class 圊恴幹脓粿吙啅樃
+public partial class TextListControl
 {
 	public static string 瘆礄盩隲暪峗嗙酋()
 	{
@@ -246,7 +246,7 @@ public partial class 埢嫬豩肓簤汳涙恽
 	}
 }
 
-public partial class 塷鎪訫嗲盪銔绣锘
+public partial class PrimaryButtonSkin
 {
 	public static string 橥娄遂嵴覷琤麂暟()
 	{
@@ -675,7 +675,7 @@ public partial class 淈楮霶雞鰑蒞饉琹
 	}
 }
 
-public partial class 澿菲卻晠噭泮缝炘
+public partial class LevelScript
 {
 	public static string 驞睰韥旎輵揬呚痹()
 	{
@@ -871,7 +871,7 @@ public partial class 砙绞蘭祹璹禼縘漠
 	}
 }
 
-public partial class 礞爉駆辑繷羰鯢癧
+public partial class DialogSprite
 {
 	public static string 湃凾肌馔蟓鋜稨峛()
 	{
@@ -1010,7 +1010,7 @@ public partial class 膐趁本抸篌鯢訝蟩
 	}
 }
 
-public partial class 臈袞刂灸嫲饺砗陹
+public partial class ScreenBase
 {
 	public static string 秧剸檌辌吨驋旖副()
 	{
@@ -1088,7 +1088,7 @@ public partial class 葨鸆鞹敃獩鵰煝狌
 	}
 }
 
-public partial class 蒎暓箕惠逘怿瞻妬
+public partial class PartSizeComparer
 {
 	public static string 繌寊暔笗喰锰首痌()
 	{
@@ -1297,7 +1297,7 @@ public partial class 逨敞鏣铧渮辜娊枻
 	}
 }
 
-public partial class 逴褗祏兝魋鷄滤捨
+public partial class RowListWindow
 {
 	public static string 蚇风豥踹瀒恆蛽诅()
 	{
@@ -1368,7 +1368,7 @@ public partial class 鋀褴氉昫戱養逩岚
 	}
 }
 
-public partial class 鋐掴泥桪嶗原珻蒳
+public partial class UIItemsBox
 {
 	public static string 殁剟暽釀鐒覚鰧憽()
 	{
@@ -1491,7 +1491,7 @@ public partial class 韱忠砆哺痺浔躎蕣
 	}
 }
 
-public partial class 頊炖銒协掩欇肨晃
+public partial class GameActionEntry
 {
 	public static string 好闪栿鑤痎孰玁姇()
 	{
@@ -1514,7 +1514,7 @@ public partial class 頊炖銒协掩欇肨晃
 	}
 }
 
-public partial class 頋忦狧鵱窆詠娆懋
+public partial class DamageGroup
 {
 	public static string 戡椟脪顥拹筺緬顑()
 	{
@@ -1663,7 +1663,7 @@ public partial class 埢嫬豩肓簤汳涙恽
 	}
 }
 
-public partial class 塷鎪訫嗲盪銔绣锘
+public partial class PrimaryButtonSkin
 {
 	public static string 躏潴眉黔郻圥價榴()
 	{
@@ -1703,7 +1703,7 @@ public partial class 穧瑾驿阵嶱慲誹漫
 	}
 }
 
-public partial class 臈袞刂灸嫲饺砗陹
+public partial class ScreenBase
 {
 	public static string 霓蕅狑鰾蕒祣鸷壝()
 	{
@@ -1719,7 +1719,7 @@ public partial class 萟恒廥磲蓟耯弎祒
 	}
 }
 
-public partial class 蒎暓箕惠逘怿瞻妬
+public partial class PartSizeComparer
 {
 	public static string 杋騞締棫鏟蝫廙蓰()
 	{
@@ -1850,19 +1850,19 @@ public partial class LabelItemRenderer
 {
 }
 
-public partial class 礞爉駆辑繷羰鯢癧
+public partial class DialogSprite
 {
 }
 
-public partial class 逴褗祏兝魋鷄滤捨
+public partial class RowListWindow
 {
 }
 
-public partial class 鋐掴泥桪嶗原珻蒳
+public partial class UIItemsBox
 {
 }
 
-public partial class 鋐掴泥桪嶗原珻蒳
+public partial class UIItemsBox
 {
 	public static string 蒣鶻媖忤畩裌髎絺()
 	{
@@ -1891,7 +1891,7 @@ public partial class Accessory
 	}
 }
 
-public partial class 檗冽鼥獶塢鵷麣忾
+public partial class DialogShownListener
 {
 	public static string 氯霢麟缷鳄溺祙鮹()
 	{
@@ -1904,7 +1904,7 @@ public partial class 檗冽鼥獶塢鵷麣忾
 	}
 }
 
-public partial class 毪靜鶟冋狖紟贕轈
+public partial class MoveSmoother
 {
 	public static string 粏嬻罋琹宁暋鎬苣()
 	{
@@ -1912,7 +1912,7 @@ public partial class 毪靜鶟冋狖紟贕轈
 	}
 }
 
-public partial class 痗贌限當鱗巐蔧飈
+public partial class ListRow
 {
 	public static string 唘泚袌枻鏺獿洱屁()
 	{
@@ -1937,7 +1937,7 @@ public partial class ConsoleVar
 {
 }
 
-public partial class 咇蝛蕛椤欍簀蒂鯕
+public partial class PickCandidate
 {
 	public static string 輁咈鋊崄怖氒絁腯()
 	{
@@ -1950,7 +1950,7 @@ public partial class 咇蝛蕛椤欍簀蒂鯕
 	}
 }
 
-public partial class 铩炆叾郇鞊藠唚栔
+public partial class MarkerEntry
 {
 	public static string 呴郹賟滥玥祗醢祮()
 	{
@@ -1966,7 +1966,7 @@ public partial class 糛粸苬攏殶蠘霪猅
 	}
 }
 
-public partial class 淪儳躑尙崹捡班笪
+public partial class OrbitCamera
 {
 	public static string 鋪立驐鼼撓鴃鱄豶()
 	{

@@ -104,7 +104,7 @@ public class BoundingSphere
 		bool result;
 		if (isConcentric)
 		{
-			Util.烈稸傕釫鼐囧屲藚(ref this.Radius, other.Radius);
+			Util.ClampMin(ref this.Radius, other.Radius);
 			result = true;
 		}
 		else
@@ -259,7 +259,7 @@ public class BoundingSphere
 				{
 					Vector3 offset = points[n] - this.Center;
 					float sqrMagnitude = offset.sqrMagnitude;
-					Util.烈稸傕釫鼐囧屲藚(ref maxSquaredDistance, sqrMagnitude);
+					Util.ClampMin(ref maxSquaredDistance, sqrMagnitude);
 				}
 				this.Radius = Mathf.Sqrt(maxSquaredDistance);
 			}
@@ -391,7 +391,7 @@ public class BoundingSphere
 			bool isConcentric = Util.IsNearZero(distance, 1E-06f);
 			if (isConcentric)
 			{
-				Util.烈稸傕釫鼐囧屲藚(ref this.Radius, sphere.Radius);
+				Util.ClampMin(ref this.Radius, sphere.Radius);
 			}
 			else
 			{
@@ -409,7 +409,7 @@ public class BoundingSphere
 						Vector3 nearPoint = this.Center - this.Radius * direction;
 						Vector3 farPoint = sphere.Center + sphere.Radius * direction;
 						float x = (distance + this.Radius + sphere.Radius) * 0.5f;
-						Util.烈稸傕釫鼐囧屲藚(ref x, this.Radius);
+						Util.ClampMin(ref x, this.Radius);
 						this.Radius = x;
 						this.Center = 0.5f * (nearPoint + farPoint);
 					}

@@ -45,7 +45,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
         {
             return;
         }
-        Material material = UiCamera.旕隅桋吇奫婼玹鑧;
+        Material material = UiCamera.defaultMaterial;
         material.color = GameDefinitions.Defs.壤瓿山馥悳痱瘾淎;
         material.mainTexture = shadowTexture;
         material.SetPass(0);
@@ -112,7 +112,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 	
 	private void Update()
 	{
-		cameraControl.淑歟地憇痃颪瞮昨();
+		cameraControl.UpdateCamera();
 		GameLog.RecordCode(0xF5);
 		if (MainGameController.ActiveController != null)
 		{
@@ -127,22 +127,22 @@ public partial class Bullet2Particle : RenderHookBehaviour
 			GameLog.RecordCode(0xFE);
 			float moveDistance = Vector2.Distance(lastMousePos, mousePos);
 			lastMousePos = mousePos;
-			if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(1) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(2))
+			if (KeyInput.沧藥龊灨湉臎聠黒(0) || KeyInput.沧藥龊灨湉臎聠黒(1) || KeyInput.沧藥龊灨湉臎聠黒(2))
 			{
 				GameLog.RecordCode(0x101);
 				if (!UiManager.Instance.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 				{
 					if (MainGameController.ActiveController.璿酾鍔澻扺瑄老扱())
 					{
-						if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(0))
+						if (KeyInput.誳敏儡榎麴阑拊冣(0))
 						{
 							shouldShootSlot = 0;
 						}
-						else if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(1))
+						else if (KeyInput.誳敏儡榎麴阑拊冣(1))
 						{
 							shouldShootSlot = 1;
 						}
-						else if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(2))
+						else if (KeyInput.誳敏儡榎麴阑拊冣(2))
 						{
 							shouldShootSlot = 2;
 						}
@@ -154,7 +154,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 					}
 				}
 			}
-			else if (聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0) || 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) || 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(2))
+			else if (KeyInput.IsMouseButtonUp(0) || KeyInput.IsMouseButtonUp(1) || KeyInput.IsMouseButtonUp(2))
 			{
 				GameLog.RecordCode(0x10B);
 				dragDistance = 0f;
@@ -163,7 +163,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 			else if (shouldShootSlot >= 0)
 			{
 				GameLog.RecordCode(0x10E);
-				if (!聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(shouldShootSlot))
+				if (!KeyInput.誳敏儡榎麴阑拊冣(shouldShootSlot))
 				{
 					GameLog.RecordCode(0x10F);
 					GetMouseInput();
@@ -188,7 +188,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 					if (!UiManager.Instance.縴栳郕旮鼯泝梠鬏(lastMousePos.x, lastMousePos.y, true))
 					{
 						GameLog.RecordCode(0x11D);
-						float wheel = 聉鴴澫擓梒招瀵娯.羬讷貂苉荋绥欝懳();
+						float wheel = KeyInput.羬讷貂苉荋绥欝懳();
 						if (wheel != 0f)
 						{
 							float zoomFactor = (wheel < 0f) ? 1.05f : 0.95f;
@@ -197,49 +197,49 @@ public partial class Bullet2Particle : RenderHookBehaviour
 					}
 					deltaTime = Util.DeltaTime();
 					GameLog.RecordCode(0x128);
-					float speedScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.圤拢邿槤綪雮輙痛();
+					float speedScale = GameSettings.SettingsInstance.圤拢邿槤綪雮輙痛();
 	                float upDownSpeed = 50f * speedScale;
 	                float leftRightSpeed = 75f * speedScale;
 	                float sideSpeed = 40f * speedScale;
 	                float riseSpeed = 40f * speedScale;
 	                float forwardSpeed = 40f * speedScale;
-	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.UpArrow))
+	                if (KeyInput.IsKeyHeld(KeyCode.UpArrow))
 	                {
 	                    cameraControl.騙阡雸熇鳵朾泽璿(0f, -deltaTime * upDownSpeed);
 	                }
-	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.DownArrow))
+	                else if (KeyInput.IsKeyHeld(KeyCode.DownArrow))
 	                {
 	                    cameraControl.騙阡雸熇鳵朾泽璿(0f, deltaTime * upDownSpeed);
 	                }
-	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftArrow))
+	                if (KeyInput.IsKeyHeld(KeyCode.LeftArrow))
 	                {
 	                    cameraControl.騙阡雸熇鳵朾泽璿(-deltaTime * leftRightSpeed, 0f);
 	                }
-	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightArrow))
+	                else if (KeyInput.IsKeyHeld(KeyCode.RightArrow))
 	                {
 	                    cameraControl.騙阡雸熇鳵朾泽璿(deltaTime * leftRightSpeed, 0f);
 	                }
-	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.A))
+	                if (KeyInput.IsKeyHeld(KeyCode.A))
 	                {
 	                    cameraControl.獅缮毜遲赥镺擂獚(deltaTime * sideSpeed, 0f, 0f);
 	                }
-	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.D))
+	                else if (KeyInput.IsKeyHeld(KeyCode.D))
 	                {
 	                    cameraControl.獅缮毜遲赥镺擂獚(-deltaTime * sideSpeed, 0f, 0f);
 	                }
-	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.W))
+	                if (KeyInput.IsKeyHeld(KeyCode.W))
 	                {
 	                    cameraControl.獅缮毜遲赥镺擂獚(0f, 0f, deltaTime * forwardSpeed);
 	                }
-	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.S))
+	                else if (KeyInput.IsKeyHeld(KeyCode.S))
 	                {
 	                    cameraControl.獅缮毜遲赥镺擂獚(0f, 0f, -deltaTime * forwardSpeed);
 	                }
-	                if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.E))
+	                if (KeyInput.IsKeyHeld(KeyCode.E))
 	                {
 	                    cameraControl.骕廜濦醄傾躓鉬曼(deltaTime * riseSpeed);
 	                }
-	                else if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.Q))
+	                else if (KeyInput.IsKeyHeld(KeyCode.Q))
 	                {
 	                    cameraControl.骕廜濦醄傾躓鉬曼(-deltaTime * riseSpeed);
 	                }
@@ -270,7 +270,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
             return;
         }
         tankBounds = new AssetBounds();
-		MainGameController.ActiveController.氡镾鞤喉毅壗鮖蹼(前瑵枚芅舠蘋摼鳇.褔羮陣潣死兦鏕竘(), MainGameController.ActiveController.gameObject, ref tankBounds, 0);
+		MainGameController.ActiveController.氡镾鞤喉毅壗鮖蹼(ColorPalette.褔羮陣潣死兦鏕竘(), MainGameController.ActiveController.gameObject, ref tankBounds, 0);
 
 		tankBounds.蘤瑑菋劧萩輟鞧圁();
 
@@ -308,11 +308,11 @@ public partial class Bullet2Particle : RenderHookBehaviour
         shadowCamera.transform.position = new Vector3(tankBounds.鎯锼颌姸禺窑冿鳱.x, tankBounds.Min.y - 5f, tankBounds.鎯锼颌姸禺窑冿鳱.z);
         tankBounds.插灦肎鹐険責骉寶 *= 1.2f;
         shadowCamera.orthographicSize = tankBounds.插灦肎鹐険責骉寶;
-        List<朒詽妞埊绖阝帽翘> hiddenParts = new List<朒詽妞埊绖阝帽翘>();
+        List<MeshPart> hiddenParts = new List<MeshPart>();
 
-		foreach (朒詽妞埊绖阝帽翘 trailRenderer in MainGameController.ActiveController.meshParts)
+		foreach (MeshPart trailRenderer in MainGameController.ActiveController.meshParts)
 		{
-			if (trailRenderer.gameObject.activeSelf && trailRenderer.憳慤荍羏麩秣綰谺(1073741824u))
+			if (trailRenderer.gameObject.activeSelf && trailRenderer.HasAnyFlag(1073741824u))
 			{
 				trailRenderer.gameObject.SetActive(false);
 				hiddenParts.Add(trailRenderer);
@@ -320,7 +320,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 		}
 		shadowCamera.Render();
 
-		foreach (朒詽妞埊绖阝帽翘 hiddenPart in hiddenParts)
+		foreach (MeshPart hiddenPart in hiddenParts)
 		{
 			hiddenPart.gameObject.SetActive(true);
 		}
@@ -341,7 +341,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
                 MainGameController.ActiveController.奿橰纍酣悒螤啁斉();
             }
 
-            if (桡嬥縸饰韫聡薁噩 != null)
+            if (ActiveView != null)
 			{
 				if (MaterialPreview != null)
 				{
@@ -363,14 +363,14 @@ public partial class Bullet2Particle : RenderHookBehaviour
 				{
 					IndirectLight();
 				}
-				桡嬥縸饰韫聡薁噩.cameraControl.DrawGroundGrid();
+				ActiveView.cameraControl.DrawGroundGrid();
 			}
         }
         catch (System.Exception ex)
         {
-            if (簖袪偠粿遖壞哥県.AppInstance != null)
+            if (AppController.AppInstance != null)
             {
-                簖袪偠粿遖壞哥県.AppInstance.ReportError(390, ex.ToString());
+                AppController.AppInstance.ReportError(390, ex.ToString());
             }
         }
     }
@@ -382,7 +382,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
         {
             if (args.Length > 1)
             {
-                SetShadowEnabled(args[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴());
+                SetShadowEnabled(args[1] != PrimaryButtonSkin.躏潴眉黔郻圥價榴());
             }
 			DeveloperConsole.Print(舴颃搂壱觻开垁醧.娚賞娒糴賫纄薷砥() + _drawLineMode.ToString(), 0ul, 0u);
         }
@@ -390,7 +390,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 
     private void GetMouseInput()
     {
-        if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftAlt) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightAlt) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftControl) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightControl))
+        if (KeyInput.IsKeyHeld(KeyCode.LeftAlt) || KeyInput.IsKeyHeld(KeyCode.RightAlt) || KeyInput.IsKeyHeld(KeyCode.LeftControl) || KeyInput.IsKeyHeld(KeyCode.RightControl))
         {
             shouldShootSlot = 2;
         }
@@ -410,7 +410,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 	{
 		if (MaterialPreview == null)
 		{
-			MaterialPreview = Util.畈吚頉噏繢涼椙湫(憎夲葪畮吓镠场跉.鸢鑄朰赽摺馠曇奒());
+			MaterialPreview = Util.畈吚頉噏繢涼椙湫(SliderEventData.鸢鑄朰赽摺馠曇奒());
 		}
 		if (ShaderMaterial == null)
 		{
@@ -494,9 +494,9 @@ public partial class Bullet2Particle : RenderHookBehaviour
     protected override void Start()
     {
         base.Start();
-        桡嬥縸饰韫聡薁噩 = this;
+        ActiveView = this;
         base.gameObject.AddComponent<AudioSource>();
-        base.GetComponent<AudioSource>().volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.籶匛攈撘裰硱儉茴();
+        base.GetComponent<AudioSource>().volume = GameSettings.SettingsInstance.籶匛攈撘裰硱儉茴();
         cameraControl = new TouchCameraController();
         LoadMaterials();
         commandHandler = new ForwardingCommandHandler();
@@ -506,7 +506,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
         QualityMode = DeveloperConsole.AddVar(壦呖椭挴呫鶸悒耉.憡淍袭渵楈爫铯宜(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 0.3f.ToString());
         scalePower = DeveloperConsole.AddVar(MessageBoxLayout.虊葦湗珆贔昱入洴(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵());
         blurIterations = DeveloperConsole.AddVar(AssetBundleIndex.藹瓕寊姕浡芮骜眓(), GameDefinitions.VariableType.Int, 萟恒廥磲蓟耯弎祒.朩帯瓺霘對禵揈奡());
-        blurExponent = DeveloperConsole.AddVar(氯礐慨緙犝姴剾夔.糾飰炐赙譃釮躇攷(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, 淪儳躑尙崹捡班笪.降溶帉狵岱湕哲麎());
+        blurExponent = DeveloperConsole.AddVar(氯礐慨緙犝姴剾夔.糾飰炐赙譃釮躇攷(), GameDefinitions.VariableType.字鲵唧萺虹牰羝雴, OrbitCamera.降溶帉狵岱湕哲麎());
     }
 
 	public void SetShadowEnabled(bool enabled)
@@ -710,7 +710,7 @@ public partial class Bullet2Particle : RenderHookBehaviour
 
 	public static Material ShaderMaterial = null;
 
-	public static Bullet2Particle 桡嬥縸饰韫聡薁噩 = null;
+	public static Bullet2Particle ActiveView = null;
 
 	private static Texture2D shadowTexture = null;
 

@@ -36,11 +36,11 @@ public partial class GameDefinitions
 		/// <summary>Draws the resource's picture, the sprite of its key in the app's icon atlas, scaled to the width.</summary>
 		public void 鞲鱎稵國肎欸暔冥(float x, float y, float width, float alpha, bool blend, bool frame)
 		{
-			軸渭诟原塤嚙闈脣 atlas = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺;
-			int index = atlas.楊蓔鐩驼颾簄狽钟(key);
-			餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(index);
-			float scale = (sprite == null || sprite.須养錎扩圿麽噐罁 == 0) ? 1f : width / sprite.須养錎扩圿麽噐罁;
-			atlas.練瘥蟳蒏麨憓厬屿(x, y, index, new Color(1f, 1f, 1f, alpha), scale, null);
+			UiAtlas atlas = AppController.AppInstance.GlyphAtlas;
+			int index = atlas.FindSprite(key);
+			UiSprite sprite = atlas.LookupSprite(index);
+			float scale = (sprite == null || sprite.pixelWidth == 0) ? 1f : width / sprite.pixelWidth;
+			atlas.DrawSprite(x, y, index, new Color(1f, 1f, 1f, alpha), scale, null);
 		}
 	}
 }

@@ -1,23 +1,23 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-    public class ButtonRenderer : 個鱜沈蠥鐤沊醳蕶
+    public class ButtonRenderer : ElementStyle
     {
-        public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl button)
+        public override void DrawControl(UiManager.ControlVisualState state, UiControl button)
         {
             GameLog.RecordCode(78);
-            bool isItemSlot = (int)button.琥沓摶狧粓鍨犘簠 >= 162 && (int)button.琥沓摶狧粓鍨犘簠 < 168;
+            bool isItemSlot = (int)button.uiElementId >= 162 && (int)button.uiElementId < 168;
             float alpha = button.GetNormalColor().a;
             Color bgTint = new Color(1f, 1f, 1f, 1f);
-            bool hasUnderline = (button.鴎嘢衿钟袏輿爔磎 == 1015u || button.鴎嘢衿钟袏輿爔磎 == 1048u || button.鴎嘢衿钟袏輿爔磎 == 1036u || button.鴎嘢衿钟袏輿爔磎 == 1066u) && button.琥沓摶狧粓鍨犘簠 != GameDefinitions.UiElementId.腨嗆砝藪妇树眅緊 && button.琥沓摶狧粓鍨犘簠 != GameDefinitions.UiElementId.殰魤哊总滄麊硼騆;
-            bool isSpecialPage = button.鴎嘢衿钟袏輿爔磎 == 1018u;
+            bool hasUnderline = (button.controlGroup == 1015u || button.controlGroup == 1048u || button.controlGroup == 1036u || button.controlGroup == 1066u) && button.uiElementId != GameDefinitions.UiElementId.腨嗆砝藪妇树眅緊 && button.uiElementId != GameDefinitions.UiElementId.殰魤哊总滄麊硼騆;
+            bool isSpecialPage = button.controlGroup == 1018u;
             GameLog.RecordCode(87);
-            bool isPressed = hasUnderline && 愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛 == button.琥沓摶狧粓鍨犘簠 || isSpecialPage && 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.電腃卲綌篫澂敏夸 == button.琥沓摶狧粓鍨犘簠;
-            if (button.琥沓摶狧粓鍨犘簠 == GameDefinitions.UiElementId.睞沛翑瑢倝趯冼嶚 && 曤覚錫婉唢讏尪殺.蟼魦剚鷔竚鄖翶詬(愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛))
+            bool isPressed = hasUnderline && 愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛 == button.uiElementId || isSpecialPage && GameSettings.SettingsInstance.電腃卲綌篫澂敏夸 == button.uiElementId;
+            if (button.uiElementId == GameDefinitions.UiElementId.睞沛翑瑢倝趯冼嶚 && 曤覚錫婉唢讏尪殺.蟼魦剚鷔竚鄖翶詬(愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛))
             {
                 isPressed = true;
             }
-            if (!isPressed && button.琥沓摶狧粓鍨犘簠 == GameDefinitions.UiElementId.胝駄灸犠覀蹿堈谀)
+            if (!isPressed && button.uiElementId == GameDefinitions.UiElementId.胝駄灸犠覀蹿堈谀)
             {
                 isPressed = 埢嫬豩肓簤汳涙恽.葭鰓递稾厘悠霻踔(愰檫緼泬瘫咒驶鹤.邩啵弟樧楿髉迷飛);
             }
@@ -26,13 +26,13 @@ using UnityEngine;
             {
                 state = UiManager.ControlVisualState.麺懮厓很珄姁妨哛;
                 UiControl hovered = UiManager.Instance.遫鬠漉栚砈馈笃哹();
-                if (hovered != null && (object)hovered != (object)button && (int)hovered.琥沓摶狧粓鍨犘簠 >= 280 && (int)hovered.琥沓摶狧粓鍨犘簠 <= 292)
+                if (hovered != null && (object)hovered != (object)button && (int)hovered.uiElementId >= 280 && (int)hovered.uiElementId <= 292)
                 {
                     bgTint.a = 0.7f * alpha;
                 }
             }
             GameLog.RecordCode(109);
-            ulong textFlags = button.沍醰偻忓蟻垳無枋 & 18446744073709551613UL;
+            ulong textFlags = button.controlFlags & 18446744073709551613UL;
             Color textColor = state == default(UiManager.ControlVisualState) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Color.white;
             bool isSwapped = (button.skinFlags & 4U) > 0U;
             if (isSwapped)
@@ -80,22 +80,22 @@ using UnityEngine;
                 DrawSeparator(button.controlRect.x, button.controlRect.y + button.controlRect.height, button.controlRect.width, alpha);
             }
             GameLog.RecordCode(148);
-            if (!hasUnderline || (button.沍醰偻忓蟻垳無枋 & 4503599627370496UL) > 0UL)
+            if (!hasUnderline || (button.controlFlags & 4503599627370496UL) > 0UL)
             {
                 DrawSeparator(button.controlRect.x, button.controlRect.y, button.controlRect.width, alpha);
             }
             GameLog.RecordCode(153);
             Rect textRect = button.controlRect;
-            int offset = GetTextOffset(button.鴎嘢衿钟袏輿爔磎);
+            int offset = GetTextOffset(button.controlGroup);
             textRect.x += offset;
             textRect.width -= offset;
             GameLog.RecordCode(159);
             if (isItemSlot)
             {
-                int itemIndex = (int)button.琥沓摶狧粓鍨犘簠 - 162;
-                if (Util.IsInRange(itemIndex, 0, 簖袪偠粿遖壞哥県.AppInstance.ItemSlots.Length - 1) && 簖袪偠粿遖壞哥県.AppInstance.ItemSlots[itemIndex] != null)
+                int itemIndex = (int)button.uiElementId - 162;
+                if (Util.IsInRange(itemIndex, 0, AppController.AppInstance.ItemSlots.Length - 1) && AppController.AppInstance.ItemSlots[itemIndex] != null)
                 {
-                    GameDefinitions.茏歉狔夷嚩偰浌秝 itemBackground = GameDefinitions.愹哭缚冈瞵孔蔡鳭(簖袪偠粿遖壞哥県.AppInstance.ItemSlots[itemIndex].ResourceKey);
+                    GameDefinitions.茏歉狔夷嚩偰浌秝 itemBackground = GameDefinitions.愹哭缚冈瞵孔蔡鳭(AppController.AppInstance.ItemSlots[itemIndex].ResourceKey);
                     bool isActive = state == UiManager.ControlVisualState.郆洞缺把徏鲑啙筋 || state == UiManager.ControlVisualState.麺懮厓很珄姁妨哛;
                     itemBackground.鞲鱎稵國肎欸暔冥(button.controlRect.x + 2f, button.controlRect.y + 2f, button.controlRect.width - 2f, isActive ? 1f : 0.9f, true, false);
                     textColor = (isActive ? GameDefinitions.Defs.塖翤绀黫鸁酯謬曺 : GameDefinitions.Defs.判思攊隂諴靴補崁);
@@ -104,7 +104,7 @@ using UnityEngine;
             GameLog.RecordCode(171);
             if (button.controlText.IndexOf('|') < 0)
             {
-                if ((int)button.琥沓摶狧粓鍨犘簠 >= 162 && (int)button.琥沓摶狧粓鍨犘簠 < 168)
+                if ((int)button.uiElementId >= 162 && (int)button.uiElementId < 168)
                 {
                     textRect.height = 26f;
                 }
@@ -125,19 +125,19 @@ using UnityEngine;
                 UiManager.Instance.DrawText(textRect, lines[1], textColor, (textFlags & 18446744073709039375UL) | 32768UL | 4UL);
             }
             GameLog.RecordCode(186);
-            if (isSwapped && 鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 > 200)
+            if (isSwapped && GameServices.襌葕呔寳剥鏣黊玏 > 200)
             {
-                餉瞙蒇缏豳翯哾臶 icon = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(0);
-                簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(button.controlRect.x + button.controlRect.width - 19f, button.controlRect.y + (button.controlRect.height - icon.搏蒳鸮续哃尊觬轄) / 2f, 0, textColor, 1f, null);
+                UiSprite icon = AppController.AppInstance.GlyphAtlas.LookupSprite(0);
+                AppController.AppInstance.GlyphAtlas.DrawSprite(button.controlRect.x + button.controlRect.width - 19f, button.controlRect.y + (button.controlRect.height - icon.pixelHeight) / 2f, 0, textColor, 1f, null);
             }
             GameLog.RecordCode(192);
-            if ((object)簖袪偠粿遖壞哥県.AppInstance.藷壀櫞罣釕涒廠鍭 == (object)button)
+            if ((object)AppController.AppInstance.藷壀櫞罣釕涒廠鍭 == (object)button)
             {
                 DrawSeparator(button.controlRect.x, button.controlRect.y + button.controlRect.height, button.controlRect.width, alpha);
             }
-            if ((button.skinFlags & 2U) > 0U && !簖袪偠粿遖壞哥県.AppInstance.纝鋎谽謹熎曦蘐蒠 && 簖袪偠粿遖壞哥県.AppInstance.TutorialStep < 16)
+            if ((button.skinFlags & 2U) > 0U && !AppController.AppInstance.纝鋎谽謹熎曦蘐蒠 && AppController.AppInstance.TutorialStep < 16)
             {
-                簖袪偠粿遖壞哥県.AppInstance.DrawMarker(button.controlRect.x, button.controlRect.y + button.controlRect.height / 2f);
+                AppController.AppInstance.DrawMarker(button.controlRect.x, button.controlRect.y + button.controlRect.height / 2f);
             }
         }
 
@@ -159,7 +159,7 @@ using UnityEngine;
 
         public static void DrawSeparator(float x, float y, float width, float alpha)
         {
-            簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.凟棼眙镭噚宸垬昑(x, y - 1f, width, 3f, 簖袪偠粿遖壞哥県.AppInstance.SeparatorSprite, new Color(1f, 1f, 1f, alpha), null);
+            AppController.AppInstance.GlyphAtlas.凟棼眙镭噚宸垬昑(x, y - 1f, width, 3f, AppController.AppInstance.SeparatorSprite, new Color(1f, 1f, 1f, alpha), null);
         }
 
         public static int GetTextOffset(uint pageId = 0U)

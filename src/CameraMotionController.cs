@@ -1,5 +1,5 @@
 using UnityEngine;
-public partial class CameraMotionController : 淪儳躑尙崹捡班笪 {
+public partial class CameraMotionController : OrbitCamera {
 	public float 狫棳獐掹矫鈹瓕轹;
 	public float 趂夠牻囅溳哥埠飴;
 	public const int 嗼霎唝鼓蓰蕹閞芐 = 3000;
@@ -17,8 +17,8 @@ public partial class CameraMotionController : 淪儳躑尙崹捡班笪 {
 
 	public Vector3 辛揘魘血薡蚠潩鳖 = Vector3.zero;
 	public const uint 颙雰酧小医刊曋觪 = 4278231295;
-	protected 毪靜鶟冋狖紟贕轈 敡酩眮魶崳漥堄纈;
-	protected 毪靜鶟冋狖紟贕轈 受凕訨絖頹贙虡慃;
+	protected MoveSmoother 敡酩眮魶崳漥堄纈;
+	protected MoveSmoother 受凕訨絖頹贙虡慃;
 	uint stateFlags;
 
 	public Vector3[] gridLineVertices;
@@ -30,8 +30,8 @@ public partial class CameraMotionController : 淪儳躑尙崹捡班笪 {
 	public const int 狟鲫釻鱗挦梡噩呇 = 240;
 	public const uint 潒嫥皳现通雁残魍 = 8;
 	public const char 艕臣畵攠禙矦廥慴 = '#';
-	public override void 淑歟地憇痃颪瞮昨() {
-		base.淑歟地憇痃颪瞮昨();
+	public override void UpdateCamera() {
+		base.UpdateCamera();
 		UpdateEffects();
 	}
 	public static string 爱贼旮硧冎訵禫郍() {
@@ -122,8 +122,8 @@ public partial class CameraMotionController : 淪儳躑尙崹捡班笪 {
 		autoMoveVelocity = new Vector2(0,0);
 		knockbackVelocity = new Vector2(0,0);
 		pulseScale = 0f;
-		敡酩眮魶崳漥堄纈 = new 毪靜鶟冋狖紟贕轈(3);
-		受凕訨絖頹贙虡慃 = new 毪靜鶟冋狖紟贕轈(3);
+		敡酩眮魶崳漥堄纈 = new MoveSmoother(3);
+		受凕訨絖頹贙虡慃 = new MoveSmoother(3);
 	}
 	public static string 慘碛戳忭穔諏韑蔤() {
 		return 腯界瞇夎瞂睁璶鑵("");
@@ -150,11 +150,11 @@ public partial class CameraMotionController : 淪儳躑尙崹捡班笪 {
 		}
 		if((stateFlags & 4u) != 0){
 			float speed ;
-			if( 抋葿倐藍債寓購藹() < 62.5f){
-				speed = 抋葿倐藍債寓購藹() / 50;
+			if( GetDistance() < 62.5f){
+				speed = GetDistance() / 50;
 				Util.ClampToRange(ref speed , 0.2f , 1.25f );
 			} else {
-				speed = 抋葿倐藍債寓購藹() / 50;
+				speed = GetDistance() / 50;
 				Util.ClampToRange(ref speed , 0.2f , 5 );
 			}
 			獅缮毜遲赥镺擂獚(speed * knockbackVelocity.x, speed * knockbackVelocity.y, 0);
@@ -179,8 +179,8 @@ public partial class CameraMotionController : 淪儳躑尙崹捡班笪 {
 			if (!UiManager.Instance.肭祂歩氃烑辯漙疩) {
 				return;
 			}
-			if (MainGameController.ActiveController == null || MainGameController.ActiveController.gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤) {
-				if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.粨裍氓鉌茈士谕煗.GetBool() || !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.缪戜嗲癑靎遫弘騅.GetBool()) {
+			if (MainGameController.ActiveController == null || MainGameController.ActiveController.gameMode != GameDefinitions.GameMode.畀割胘錪鐴奝泉憤) {
+				if (GameSettings.SettingsInstance.粨裍氓鉌茈士谕煗.GetBool() || !GameSettings.SettingsInstance.缪戜嗲癑靎遫弘騅.GetBool()) {
 					return;
 				}
 			}
@@ -227,8 +227,8 @@ public partial class CameraMotionController : 淪儳躑尙崹捡班笪 {
 
 			GameLog.RecordCode(448);
 		} catch (System.Exception e) {
-			if (簖袪偠粿遖壞哥県.AppInstance != null) {
-				簖袪偠粿遖壞哥県.AppInstance.ReportError(451, e.ToString());
+			if (AppController.AppInstance != null) {
+				AppController.AppInstance.ReportError(451, e.ToString());
 			}
 		}
 	}

@@ -1,4 +1,4 @@
-public enum 捼绮带彊迻颤峸肐
+public enum ClickSource
 {
 	鴉墺嬖譭阓哺閷殨,
 	请餙妙桼鐮猄鬛覸,

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class ClothRowDrawer : 個鱜沈蠥鐤沊醳蕶
+public class ClothRowDrawer : ElementStyle
 {
 	public const int ReservedValue1 = 5327;
 
@@ -31,13 +31,13 @@ public class ClothRowDrawer : 個鱜沈蠥鐤沊醳蕶
 		return Decode("");
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl row)
+	public override void DrawControl(UiManager.ControlVisualState state, UiControl row)
 	{
 		UiManager.Instance.FillRect(row.controlRect, 3998240848u);
 		UiManager.Instance.DrawBevel(row.controlRect, 13u);
 		Rect textRect = row.controlRect;
 		textRect.x += 4f;
-		UiManager.Instance.DrawTextLayout(textRect, row.textLayout, (state == default(UiManager.ControlVisualState)) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Util.UIntToColor(4278231295u), row.沍醰偻忓蟻垳無枋);
+		UiManager.Instance.DrawTextLayout(textRect, row.textLayout, (state == default(UiManager.ControlVisualState)) ? GameDefinitions.Defs.玊嬠墺靔识堝錙豨 : Util.UIntToColor(4278231295u), row.controlFlags);
 	}
 
 	public static string GetText4()

@@ -155,7 +155,7 @@ public class ConfigTable : 霸目嚔轤焀騋彜门
                         continue;
                     }
                 }
-                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + entry.Key + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + entry.Value, 0UL, textColor);
+                DeveloperConsole.Print(PickCandidate.徣豴力螉崫砺彘臽() + entry.Key + DamageGroupSet.砌哗紥危菃艄唪蚁() + entry.Value, 0UL, textColor);
             }
         }
         if (firstPrefixCount > 0)

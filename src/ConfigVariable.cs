@@ -206,8 +206,8 @@ public partial class ConsoleVar : IComparable<ConsoleVar> {
             }
             return ok;
         } catch (Exception exception) {
-            if (簖袪偠粿遖壞哥県.AppInstance != null) {
-                簖袪偠粿遖壞哥県.AppInstance.ReportError(7469, exception.ToString());
+            if (AppController.AppInstance != null) {
+                AppController.AppInstance.ReportError(7469, exception.ToString());
             }
             return false;
         }

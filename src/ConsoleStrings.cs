@@ -5,7 +5,7 @@ public partial class 倏躲兜覺砙蜑硽崿
 	public static string 蒁燝垊枠刨脝諼藚() { return ""; }
 }
 
-public partial class 前瑵枚芅舠蘋摼鳇
+public partial class ColorPalette
 {
 	public static string 臿欌紋况棕藭嗮鍊() { return ""; }
 }
@@ -35,7 +35,7 @@ public partial class 淀顷獠恚褟瀉勓护
 	public static string 瘟瘞淓栿崧扟惛卲() { return ""; }
 }
 
-public partial class 蒎暓箕惠逘怿瞻妬
+public partial class PartSizeComparer
 {
 	public static string 潈鐲熱輄鈒筷劻芉() { return ""; }
 }

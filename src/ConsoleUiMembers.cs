@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-// Members of the UI manager UiManager, the UI camera UiCamera, the font 朁郿梨霢蹕碣鋒鮇 and the text layout
+// Members of the UI manager UiManager, the UI camera UiCamera, the font GUIFont and the text layout
 // UiLayoutItem that only the console (src/DevConsole.cs) calls and none of their parts declares, written from the
 // console's calls. They come into the build with the UI manager.
 public partial class UiManager
@@ -44,7 +44,7 @@ public partial class UiManager
 	/// <summary>Keeps the level, under the key the console's level command reads back.</summary>
 	public void SetLevel(int level)
 	{
-		Util.噚科逭墠腟皐睒葻(ConsoleText.LevelPrefKey(), level);
+		Util.SetPrefInt(ConsoleText.LevelPrefKey(), level);
 	}
 
 	public Color GetClearColor()
@@ -126,13 +126,13 @@ public partial class UiCamera
 	}
 }
 
-public partial class 朁郿梨霢蹕碣鋒鮇
+public partial class GUIFont
 {
 	/// <summary>Draws one text at x, y; returns its size.</summary>
 	public Vector2 Draw(float x, float y, string text, Color color)
 	{
 		DrawLine(x, y, text, color);
-		return 桟欬鈏善羽燊逶曌(text);
+		return MeasureString(text);
 	}
 }
 

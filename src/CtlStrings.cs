@@ -32,7 +32,7 @@ public partial class 刕紱车欥韎鄷従峭
     }
 }
 
-public partial class 前瑵枚芅舠蘋摼鳇
+public partial class ColorPalette
 {
     public static string 褔羮陣潣死兦鏕竘()
     {
@@ -74,7 +74,7 @@ public partial class 呥櫟豝蠶煻詄篬涶
     }
 }
 
-public partial class 塷鎪訫嗲盪銔绣锘
+public partial class PrimaryButtonSkin
 {
     public static string 跼舑静妤堑觡飂廵()
     {
@@ -453,7 +453,7 @@ public partial class 鞪倃弙瑏钩謆具瀓
     }
 }
 
-public partial class 頋忦狧鵱窆詠娆懋
+public partial class DamageGroup
 {
     public static string 稖穖宬凼廃歎莤顿()
     {
@@ -503,7 +503,7 @@ public partial class Bullet2Particle
 {
 }
 
-public partial class 淪儳躑尙崹捡班笪
+public partial class OrbitCamera
 {
 }
 
@@ -511,11 +511,11 @@ public partial class 盧蒙椋蕽鸃廦漘贓
 {
 }
 
-public partial class 咇蝛蕛椤欍簀蒂鯕
+public partial class PickCandidate
 {
 }
 
-public partial class 铩炆叾郇鞊藠唚栔
+public partial class MarkerEntry
 {
 }
 

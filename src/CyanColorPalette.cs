@@ -1,4 +1,4 @@
-public class CyanColorPalette : 前瑵枚芅舠蘋摼鳇
+public class CyanColorPalette : ColorPalette
 {
 	public CyanColorPalette()
 	{

@@ -1,7 +1,7 @@
 using GameCore;
 using UnityEngine;
 
-public class DarkColorTheme : 前瑵枚芅舠蘋摼鳇 {
+public class DarkColorTheme : ColorPalette {
     public const int Value01 = 15;
     public const int Value02 = 14040;
     public const int Value03 = 7072;

@@ -442,7 +442,7 @@ public partial class DeveloperConsole : ItemActionBase {
                 if (UiManager.ScreenHandler == null) {
                     break;
                 }
-                UiManager.ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
+                UiManager.ScreenHandler.HandleEvent(GameEvent.粹蚤勵榫食毒槊牳, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
                 return;
             }
             Print(ConsoleText.OpenUsage());
@@ -502,7 +502,7 @@ public partial class DeveloperConsole : ItemActionBase {
             if (args.Length > 1) {
                 FpsMode = Util.ParseIntOrZero(args[1]);
             }
-            Util.噚科逭墠腟皐睒葻(ConsoleText.CmdShowFps(), FpsMode);
+            Util.SetPrefInt(ConsoleText.CmdShowFps(), FpsMode);
             break;
         case GameDefinitions.CommandId.CacheInfo:
             PrintCacheInfo();
@@ -790,15 +790,15 @@ public partial class DeveloperConsole : ItemActionBase {
             lines.Add(line);
             return;
         }
-        朁郿梨霢蹕碣鋒鮇 font = UiManager.Instance.GetFont(0ul);
+        GUIFont font = UiManager.Instance.GetFont(0ul);
         suspended = Util.Global.IsSuspended();
         if (font == null) {
-            lines.Add(UiManager.Instance.篑皽鐡囋瀈粭蛯稘(text, 0ul, 0, color));
+            lines.Add(UiManager.Instance.CreateTextLayout(text, 0ul, 0, color));
         } else {
             if (!UiCamera.ActiveCamera.叝锚管酸姵糟诈矊()) {
                 UiCamera.ActiveCamera.跀颿邬贈借曗坹馑(ConsoleText.ViewSetupReason(), true, false);
             }
-            lines.Add(UiManager.Instance.篑皽鐡囋瀈粭蛯稘(text, 0ul, UiCamera.GetViewWidth(), color));
+            lines.Add(UiManager.Instance.CreateTextLayout(text, 0ul, UiCamera.GetViewWidth(), color));
         }
         // Restores the text-input suspended state, which may have changed while the line was being
         // created.
@@ -864,7 +864,7 @@ public partial class DeveloperConsole : ItemActionBase {
         Print(ConsoleText.HardwareHeader());
         Print(ConsoleText.OsLabel() + SystemInfo.operatingSystem);
         Print(ConsoleText.CpuLabel() + SystemInfo.processorType + ConsoleText.CpuCountLabel() + SystemInfo.processorCount + ConsoleText.CpuFrequencyLabel() + SystemInfo.processorFrequency);
-        Print(ConsoleText.MemoryLabel() + Util.暓浖冄魫譑悻涗獛(SystemInfo.systemMemorySize) + ConsoleText.VideoMemoryLabel() + Util.暓浖冄魫譑悻涗獛(SystemInfo.graphicsMemorySize));
+        Print(ConsoleText.MemoryLabel() + Util.FormatMegabytes(SystemInfo.systemMemorySize) + ConsoleText.VideoMemoryLabel() + Util.FormatMegabytes(SystemInfo.graphicsMemorySize));
         Print(ConsoleText.GraphicsTypeLabel() + SystemInfo.graphicsDeviceType + ConsoleText.GraphicsNameLabel() + SystemInfo.graphicsDeviceName);
         Print(ConsoleText.GraphicsVendorLabel() + SystemInfo.graphicsDeviceVendor + ConsoleText.GraphicsThreadedLabel() + SystemInfo.graphicsMultiThreaded.ToString());
         Print(ConsoleText.GraphicsVersionLabel() + SystemInfo.graphicsDeviceVersion);
@@ -1060,16 +1060,16 @@ public partial class DeveloperConsole : ItemActionBase {
             HandleInput();
         }
         // The toggle key is ignored while LockToggle is in effect.
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.BackQuote) && !toggleLocked) {
+        if (KeyInput.WasKeyPressed(KeyCode.BackQuote) && !toggleLocked) {
             if (IsConsoleVisible()) {
                 Hide();
             } else {
                 Show();
             }
         }
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.F)) {
-            bool leftControl = 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.LeftControl);
-            bool rightControl = 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.RightControl);
+        if (KeyInput.WasKeyPressed(KeyCode.F)) {
+            bool leftControl = KeyInput.IsKeyHeld(KeyCode.LeftControl);
+            bool rightControl = KeyInput.IsKeyHeld(KeyCode.RightControl);
             if (leftControl | rightControl) {
                 // The fullscreen hotkey works only when there is no menu or the menu is idle.
                 if (UiManager.ScreenHandler == null || UiManager.ScreenHandler.IsAvailable()) {
@@ -1225,8 +1225,8 @@ public partial class DeveloperConsole : ItemActionBase {
                 Print(ConsoleText.TestFileError() + e.ToString());
             }
             string message = e.ToString();
-            if (!Util.騄讂成鵳雔嬹洙嘓(e) && 簖袪偠粿遖壞哥県.AppInstance != null) {
-                簖袪偠粿遖壞哥県.AppInstance.ReportError(7909, message);
+            if (!Util.騄讂成鵳雔嬹洙嘓(e) && AppController.AppInstance != null) {
+                AppController.AppInstance.ReportError(7909, message);
             }
             return false;
         }
@@ -1347,7 +1347,7 @@ public partial class DeveloperConsole : ItemActionBase {
                 command = command.Substring(1);
             }
             if (fromUser) {
-                lines.Add(UiManager.Instance.篑皽鐡囋瀈粭蛯稘(command, 0ul, 0, 0u));
+                lines.Add(UiManager.Instance.CreateTextLayout(command, 0ul, 0, 0u));
                 if (LogToFile.GetBool()) {
                     GameLog.LogMessage(ConsoleText.InputPrefix() + command);
                 }
@@ -1462,7 +1462,7 @@ public partial class DeveloperConsole : ItemActionBase {
         if (watches.Count == 0) {
             return;
         }
-        朁郿梨霢蹕碣鋒鮇 font = UiManager.Instance.GetFont(0ul);
+        GUIFont font = UiManager.Instance.GetFont(0ul);
         int width = 0;
         int height = 0;
         Color background, foreground;
@@ -1474,7 +1474,7 @@ public partial class DeveloperConsole : ItemActionBase {
             if (text.IndexOf(ConsoleText.FormatMarker()) >= 0) {
                 text = Util.FormatPlaceholders(text, new object[]{pair.Value.Count});
             }
-            Vector2 size = font.桟欬鈏善羽燊逶曌(text);
+            Vector2 size = font.MeasureString(text);
             height += 2 + (int)size.y;
             Util.闇桻除髻耉沚蟅校(ref width, (int)size.x);
         }
@@ -1675,7 +1675,7 @@ public partial class DeveloperConsole : ItemActionBase {
 
     public static bool IsDebug() {
         // Holding D counts as debug mode.
-        if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.D)) {
+        if (KeyInput.IsKeyHeld(KeyCode.D)) {
             return true;
         }
         if (Instance != null) {
@@ -1723,8 +1723,8 @@ public partial class DeveloperConsole : ItemActionBase {
                 i++;
             }
         }
-        朁郿梨霢蹕碣鋒鮇 font = UiManager.Instance.GetFont(36992ul);
-        int lineHeight = (int)font.桟欬鈏善羽燊逶曌(ConsoleText.NotificationSample()).y;
+        GUIFont font = UiManager.Instance.GetFont(36992ul);
+        int lineHeight = (int)font.MeasureString(ConsoleText.NotificationSample()).y;
         // Only the newest notifications that fit below top are drawn. With height 720, top 100 and
         // 20 px lines, 31 fit; of 40 notifications, drawing starts at index 9.
         int fit = (UiCamera.GetViewHeight() - top) / lineHeight;
@@ -1732,7 +1732,7 @@ public partial class DeveloperConsole : ItemActionBase {
         Util.闇桻除髻耉沚蟅校(ref first, 0);
         Vector2 mouse = UiCamera.GetMousePosition(false);
         for (i = first; i < notifications.Count; i++) {
-            Vector2 size = font.桟欬鈏善羽燊逶曌(notifications[i].Text);
+            Vector2 size = font.MeasureString(notifications[i].Text);
             Rect area = new Rect(0f, (float)top, size.x, size.y);
             Color background = GameDefinitions.Colors.PanelBackground;
             if (area.Contains(mouse)) {
@@ -1804,9 +1804,9 @@ public partial class DeveloperConsole : ItemActionBase {
         bool submit = false;
         int height = GetConsoleHeight();
         int visibleLines = height / LineHeight;
-        submit = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Return);
+        submit = KeyInput.WasKeyPressed(KeyCode.Return);
         double now = Util.GetRealTime();
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Backspace)) {
+        if (KeyInput.WasKeyPressed(KeyCode.Backspace)) {
             // A fresh press resets the repeat count and the timestamp, so the first character goes
             // at once.
             backspaceRepeat = 0;
@@ -1815,7 +1815,7 @@ public partial class DeveloperConsole : ItemActionBase {
         float wheel;
         // While Backspace is held, one character is removed every 0.1 s. After more than 10
         // repeats (about a second) the whole input is cleared.
-        if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(KeyCode.Backspace) && input.Length > 0 && now - lastBackspace > 0.1f) {
+        if (KeyInput.IsKeyHeld(KeyCode.Backspace) && input.Length > 0 && now - lastBackspace > 0.1f) {
             input = input.Substring(0, input.Length - 1);
             lastBackspace = now;
             backspaceRepeat++;
@@ -1824,12 +1824,12 @@ public partial class DeveloperConsole : ItemActionBase {
             }
             UpdateCompletion();
         }
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Escape)) {
+        if (KeyInput.WasKeyPressed(KeyCode.Escape)) {
             input = "";
             UpdateCompletion();
             historyIndex = -1;
         }
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.Tab) && completion != "") {
+        if (KeyInput.WasKeyPressed(KeyCode.Tab) && completion != "") {
             input = completion;
             // Completions that end in ':' are namespaces and get no trailing separator, so the
             // command can follow straight after.
@@ -1840,7 +1840,7 @@ public partial class DeveloperConsole : ItemActionBase {
         }
         // Typed text is skipped on the frame the toggle key is pressed, so the key that opens or
         // closes the console does not end up in the input.
-        if (!聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.BackQuote)) {
+        if (!KeyInput.WasKeyPressed(KeyCode.BackQuote)) {
             string composition;
             string typed = Util.Global.儾謔繤鲎慻蓴釿馇(out composition);
             for (int i = 0; i < typed.Length; i++) {
@@ -1853,16 +1853,16 @@ public partial class DeveloperConsole : ItemActionBase {
                 }
             }
         }
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.UpArrow)) {
+        if (KeyInput.WasKeyPressed(KeyCode.UpArrow)) {
             HistoryPrevious();
         }
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.DownArrow)) {
+        if (KeyInput.WasKeyPressed(KeyCode.DownArrow)) {
             HistoryNext();
         }
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.PageUp)) {
+        if (KeyInput.WasKeyPressed(KeyCode.PageUp)) {
             PageUp();
         }
-        if (聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(KeyCode.PageDown)) {
+        if (KeyInput.WasKeyPressed(KeyCode.PageDown)) {
             PageDown();
         }
         wheel = UiManager.藐迉悟蟹症蚛褃颛(true);
@@ -1936,7 +1936,7 @@ public partial class DeveloperConsole : ItemActionBase {
                         // Lines that were added before the engine existed have no layout yet. They
                         // are laid out here at the panel width and swapped into the same slot.
                         if (line.handler == null) {
-                            line = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(line.layoutText, 0ul, (int)area.width, 0u);
+                            line = UiManager.Instance.CreateTextLayout(line.layoutText, 0ul, (int)area.width, 0u);
                             lines.RemoveAt(index);
                             lines.Insert(index, line);
                         }

@@ -3,11 +3,11 @@ using UnityEngine;
 
 public struct ItemCount
 {
-	public 軸渭诟原塤嚙闈脣 Item;
+	public UiAtlas Item;
 
 	public int Count;
 
-	public ItemCount(軸渭诟原塤嚙闈脣 item, int count)
+	public ItemCount(UiAtlas item, int count)
 	{
 		Item = item;
 		Count = count;
@@ -101,7 +101,7 @@ public class DownloadProgressScreen : ItemActionBase
 		base.烬渝嶙薋許籤譐黶();
 		if (active)
 		{
-			float percent = 妛獾桀裠箽鸓鵡蜡.勦苮镉羔躰癙浣燄() * 100f;
+			float percent = AppBase.勦苮镉羔躰癙浣燄() * 100f;
 			if (percent - lastPercent >= 1f)
 			{
 				lastPercent = percent;
@@ -137,7 +137,7 @@ public class DownloadProgressScreen : ItemActionBase
 		return Decode("");
 	}
 }
-public class PlatformIconButton : 個鱜沈蠥鐤沊醳蕶
+public class PlatformIconButton : ElementStyle
 {
 	public const int Reserved1 = 10128;
 
@@ -162,12 +162,12 @@ public class PlatformIconButton : 個鱜沈蠥鐤沊醳蕶
 		return Decode("");
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl control)
+	public override void DrawControl(UiManager.ControlVisualState state, UiControl control)
 	{
-		鐐摄轠艒噥獅骚詾.勢菡赘盶瘉懰鼣韹.硯屜暱阏掕婝疎寯(state, control);
-		int iconIndex = 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟((!埢嫬豩肓簤汳涙恽.瑙葑襚墼鼹儘誴銪) ? 抯笟銄惓昊鞻饨啵.斣匶磶欴龋鶶覺粝() : 八瀮葧娍骫苦膂剟.縡飥櫛悭硣兹蜈钀());
-		餉瞙蒇缏豳翯哾臶 iconSize = 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.鲉驪術靳倪情癃占(iconIndex);
-		簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.練瘥蟳蒏麨憓厬屿(control.controlRect.x + control.controlRect.width - iconSize.須养錎扩圿麽噐罁 - 4f, control.controlRect.y + (control.controlRect.height - iconSize.搏蒳鸮续哃尊觬轄) / 2f, iconIndex, state == UiManager.ControlVisualState.郆洞缺把徏鲑啙筋 || state == UiManager.ControlVisualState.麺懮厓很珄姁妨哛 ? GameDefinitions.Defs.蠗焣瑜曶形邖糿挗 : GameDefinitions.Defs.喂篏缛名頩暩娗咭, 1f, null);
+		GameServices.勢菡赘盶瘉懰鼣韹.DrawControl(state, control);
+		int iconIndex = AppController.AppInstance.穇睞藮兡犦晲耧瘿.FindSprite((!埢嫬豩肓簤汳涙恽.瑙葑襚墼鼹儘誴銪) ? 抯笟銄惓昊鞻饨啵.斣匶磶欴龋鶶覺粝() : 八瀮葧娍骫苦膂剟.縡飥櫛悭硣兹蜈钀());
+		UiSprite iconSize = AppController.AppInstance.穇睞藮兡犦晲耧瘿.LookupSprite(iconIndex);
+		AppController.AppInstance.穇睞藮兡犦晲耧瘿.DrawSprite(control.controlRect.x + control.controlRect.width - iconSize.pixelWidth - 4f, control.controlRect.y + (control.controlRect.height - iconSize.pixelHeight) / 2f, iconIndex, state == UiManager.ControlVisualState.郆洞缺把徏鲑啙筋 || state == UiManager.ControlVisualState.麺懮厓很珄姁妨哛 ? GameDefinitions.Defs.蠗焣瑜曶形邖糿挗 : GameDefinitions.Defs.喂篏缛名頩暩娗咭, 1f, null);
 	}
 
 	public static string String2()

@@ -1,4 +1,4 @@
-public enum 逽邖龀剾赘儒劁騂
+public enum ElementKind
 {
 	馘沑粦饱駯茒畡槡,
 	款锺鼣錰刕钆崱毂,

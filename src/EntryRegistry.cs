@@ -4,7 +4,7 @@ public class EntryRegistry
 {
 	public static EntryRegistry Instance = new EntryRegistry();
 
-	private List<揆猒蕙趄弶穏峦澭> items = new List<揆猒蕙趄弶穏峦澭>();
+	private List<TimedTask> items = new List<TimedTask>();
 
 	public void RemoveFinished()
 	{
@@ -27,14 +27,14 @@ public class EntryRegistry
 		items.Clear();
 	}
 
-	public void Remove(揆猒蕙趄弶穏峦澭 entry)
+	public void Remove(TimedTask entry)
 	{
 		items.Remove(entry);
 	}
 
-	public 揆猒蕙趄弶穏峦澭 Find(string key)
+	public TimedTask Find(string key)
 	{
-		foreach (揆猒蕙趄弶穏峦澭 item in items)
+		foreach (TimedTask item in items)
 		{
 			if (item.膏恳審寺釥爖麓町 == key)
 			{
@@ -44,7 +44,7 @@ public class EntryRegistry
 		return null;
 	}
 
-	public void Add(揆猒蕙趄弶穏峦澭 entry)
+	public void Add(TimedTask entry)
 	{
 		items.Add(entry);
 	}

@@ -8,7 +8,7 @@ public class ExecuterFilterPlugin : ItemActionBase
 		}
 	}
 
-	public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 options = null, int index = 0, 霸目嚔轤焀騋彜门 callback = null)
+	public override int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 options = null, int index = 0, 霸目嚔轤焀騋彜门 callback = null)
 	{
 		if (FiltersExecuter.Instance != null)
 		{

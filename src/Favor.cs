@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Favor : 前瑵枚芅舠蘋摼鳇
+public class Favor : ColorPalette
 {
 	public static string GetString1()
 	{

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
+public class FlaggedOwnershipItem : GUIWindow
 {
 	public const int Value755 = 755;
 
@@ -14,11 +14,11 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 
 	public const int Value14130 = 14130;
 
-	public override bool 臾塮惾欯瀚厗嵨潶()
+	public override bool BeginDrag()
 	{
-		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 268435456L) != 0)
+		if ((ownerElement.controlFlags & 268435456L) != 0)
 		{
-			殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.凕笾瑉鸼醱澗倁產, value: false);
+			ownerElement.eventListener.塹屑褞軈各臬驹眓(ownerElement.uiElementId, ClickSource.凕笾瑉鸼醱澗倁產, value: false);
 		}
 		return false;
 	}
@@ -50,30 +50,30 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 		return XorDecode("");
 	}
 
-	public override void 挳椒槠莟溷紲嗓蝇()
+	public override void EndDrag()
 	{
-		if (!殟虖进迲螸朥聚棑.IsInteractive())
+		if (!ownerElement.IsInteractive())
 		{
-			if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 268435456L) != 0)
+			if ((ownerElement.controlFlags & 268435456L) != 0)
 			{
-				殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, value: false);
+				ownerElement.eventListener.塹屑褞軈各臬驹眓(ownerElement.uiElementId, ClickSource.鴉墺嬖譭阓哺閷殨, value: false);
 			}
 		}
-		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x200000L) != 0)
+		else if ((ownerElement.controlFlags & 0x200000L) != 0)
 		{
-			UiManager.Instance.财鄹趇鰦鋴蒣啽苦(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			UiManager.Instance.财鄹趇鰦鋴蒣啽苦(ownerElement, transferOwn: true, -1);
 		}
-		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x400000L) != 0)
+		else if ((ownerElement.controlFlags & 0x400000L) != 0)
 		{
-			UiManager.Instance.熱硙涜莀蟖専郙岽(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			UiManager.Instance.熱硙涜莀蟖専郙岽(ownerElement, transferOwn: true, -1);
 		}
-		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x800000L) != 0)
+		else if ((ownerElement.controlFlags & 0x800000L) != 0)
 		{
-			UiManager.Instance.蛊旹浲貲敥摹蜮帧(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			UiManager.Instance.蛊旹浲貲敥摹蜮帧(ownerElement, transferOwn: true, -1);
 		}
-		else if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 0x20000000L) != 0)
+		else if ((ownerElement.controlFlags & 0x20000000L) != 0)
 		{
-			UiManager.Instance.诞汪獍雮浱巽烹浲(殟虖进迲螸朥聚棑, transferOwn: true, -1);
+			UiManager.Instance.诞汪獍雮浱巽烹浲(ownerElement, transferOwn: true, -1);
 		}
 	}
 
@@ -84,7 +84,7 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 
 	public override bool 岺勘密騥坿踞枿窰()
 	{
-		if (殟虖进迲螸朥聚棑.IsAnimating())
+		if (ownerElement.IsAnimating())
 		{
 			return false;
 		}
@@ -108,7 +108,7 @@ public class FlaggedOwnershipItem : 卦馺鷺遱矸椐獼薐
 
 	public override bool 餳鉑榬鐜坢鲓蟣嫃()
 	{
-		if (殟虖进迲螸朥聚棑.IsAnimating())
+		if (ownerElement.IsAnimating())
 		{
 			return false;
 		}

@@ -1,4 +1,4 @@
-public class FramedTextPanel : 卦馺鷺遱矸椐獼薐
+public class FramedTextPanel : GUIWindow
 {
     public static string 幸銌雜妎夰欏瑊諾()
     {
@@ -81,26 +81,26 @@ public class FramedTextPanel : 卦馺鷺遱矸椐獼薐
     public const float 躲輴鶗茐欪謈焼煌 = 0.8f;
     public float 尭弲梵儎飔炍茀蹰;
     public float 廓少芼骖櫹梁蕀袨;
-    public 茑旻瑭庛眐邌藋探[] 綋嘗憼妸熾资鲽榻;
+    public RichTextToken[] 綋嘗憼妸熾资鲽榻;
     public const uint 膿胈殚所摦沷飣閦 = 536871112u;
 
-    public override void 嫬慝薯墇瑜瘥呹半()
+    public override void Paint()
     {
-        var color = 殟虖进迲螸朥聚棑.GetNormalColor();
+        var color = ownerElement.GetNormalColor();
         if (璺鈏嗲岀句邰甊厫)
         {
             var alpha = color.a;
-            if (懅煽痗躽麿蓁桂喋 && (殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (1u << 19)) != 0 && UiManager.Instance.玴奥咏倓曵呎翼攚)
+            if (懅煽痗躽麿蓁桂喋 && (ownerElement.controlFlags & (1u << 19)) != 0 && UiManager.Instance.玴奥咏倓曵呎翼攚)
             {
-                UiManager.Instance.FillRect(殟虖进迲螸朥聚棑.controlRect.x + 3f, 殟虖进迲螸朥聚棑.controlRect.y + 3f, 殟虖进迲螸朥聚棑.controlRect.width, 殟虖进迲螸朥聚棑.controlRect.height, Util.ScaleAlpha(GameDefinitions.Defs.犠踩愱石蟀罰骛鑊, alpha), true);
-                UiManager.Instance.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.controlRect, Util.ScaleAlpha(UnityEngine.Color.white, alpha));
+                UiManager.Instance.FillRect(ownerElement.controlRect.x + 3f, ownerElement.controlRect.y + 3f, ownerElement.controlRect.width, ownerElement.controlRect.height, Util.ScaleAlpha(GameDefinitions.Defs.犠踩愱石蟀罰骛鑊, alpha), true);
+                UiManager.Instance.僖榊飝慀鶅森挘摺.DrawVertical(ownerElement.controlRect, Util.ScaleAlpha(UnityEngine.Color.white, alpha));
             }
             else
             {
-                UiManager.Instance.僖榊飝慀鶅森挘摺.DrawVertical(殟虖进迲螸朥聚棑.controlRect, Util.ScaleAlpha(GameDefinitions.Defs.喂篏缛名頩暩娗咭, alpha));
+                UiManager.Instance.僖榊飝慀鶅森挘摺.DrawVertical(ownerElement.controlRect, Util.ScaleAlpha(GameDefinitions.Defs.喂篏缛名頩暩娗咭, alpha));
             }
         }
-        var rect = Util.InflateRect(殟虖进迲螸朥聚棑.controlRect, -尭弲梵儎飔炍茀蹰, -廓少芼骖櫹梁蕀袨);
+        var rect = Util.InflateRect(ownerElement.controlRect, -尭弲梵儎飔炍茀蹰, -廓少芼骖櫹梁蕀袨);
         UiManager.Instance.贕霡矹锯雿鼸綕鵱(rect, 綋嘗憼妸熾资鲽榻, color, 0);
     }
 

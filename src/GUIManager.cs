@@ -62,7 +62,7 @@ public partial class UiManager : MonoBehaviour
                     // Substitutions run only on values that are actually stored, after
                     // continuation lines are joined; a blank mark matches nothing.
                     value = 嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏() == "" ? value : value.Replace(嗫匝韃鶓軒少昮帋.邘尓軋茤龌膕巋鳏(), 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
-                    value = 殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺() == "" ? value : value.Replace(殷暻邑簢玷嚧遶擶.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
+                    value = DamageGroupSet.绮勢缼瞍癬鹷籼叺() == "" ? value : value.Replace(DamageGroupSet.绮勢缼瞍癬鹷籼叺(), 鎡帛紇悌妫累勻銮.蚒陂覜镔導蜃妕蛘());
                     this.textTable.Add(key, value);
                 }
             }
@@ -71,7 +71,7 @@ public partial class UiManager : MonoBehaviour
 
     public int DrawText(Rect rect, string text, Color color, ulong flags = 0UL)
     {
-        朁郿梨霢蹕碣鋒鮇 guifont = this.GetFont(flags);
+        GUIFont guifont = this.GetFont(flags);
         if (guifont == null)
         {
             return 0;
@@ -141,7 +141,7 @@ public partial class UiManager : MonoBehaviour
         {
             if (this.聬棙絣稧河琐帠嬪 == null)
             {
-                this.聬棙絣稧河琐帠嬪 = this.鷀墊镍膑莀蟰訪鱗(蒎暓箕惠逘怿瞻妬.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
+                this.聬棙絣稧河琐帠嬪 = this.鷀墊镍膑莀蟰訪鱗(PartSizeComparer.熐鋳氧戏嵒矗妢訒(), 0UL, 0, 0U);
             }
             icon = this.聬棙絣稧河琐帠嬪;
         }
@@ -169,7 +169,7 @@ public partial class UiManager : MonoBehaviour
         List<UiControl> matches = new List<UiControl>();
         for (int i = this.uiElements.Count - 1; i >= 0; i--)
         {
-            if (this.uiElements[i].鴎嘢衿钟袏輿爔磎 == group_id)
+            if (this.uiElements[i].controlGroup == group_id)
             {
                 matches.Add(this.uiElements[i]);
             }
@@ -206,12 +206,12 @@ public partial class UiManager : MonoBehaviour
         return uilabel;
     }
 
-    public UiControl CreateWindow(GameDefinitions.UiElementId id, Rect rect, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    public UiControl CreateWindow(GameDefinitions.UiElementId id, Rect rect, GUIWindow window, ulong flags = 0UL, uint depth = 0U)
     {
-        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
+        UiControl element = new UiControl(ElementKind.锨韷撴藁螖瓳寪臯, id, (int)rect.x, (int)rect.y, (int)rect.width, (int)rect.height, "", flags, depth);
         element.inputHandler = window;
         // The window and element point at each other; AddElement then calls OnAttached.
-        window.殟虖进迲螸朥聚棑 = element;
+        window.ownerElement = element;
         this.AddElement(element);
         return element;
     }
@@ -243,7 +243,7 @@ public partial class UiManager : MonoBehaviour
             {
                 // Descendants are removed depth-first before their parent. Only direct children
                 // are counted in the return value.
-                this.RemoveChildren(this.uiElements[i].琥沓摶狧粓鍨犘簠);
+                this.RemoveChildren(this.uiElements[i].uiElementId);
                 this.RemoveElementAt(i, 抯笟銄惓昊鞻饨啵.瑇榾鲕僎鸞蕭瘭鷈());
                 removed++;
             }
@@ -295,10 +295,10 @@ public partial class UiManager : MonoBehaviour
     {
         // A duplicate id is logged and the existing element is returned, so the new element is
         // never added or attached.
-        UiControl existing = this.FindElement(element.琥沓摶狧粓鍨犘簠);
+        UiControl existing = this.FindElement(element.uiElementId);
         if (existing != null)
         {
-            GameLog.LogErrorMessage(string.Concat(憤贙篊嬝槁弰蛉脤.營醤種縓萦盡僝惿(), element.琥沓摶狧粓鍨犘簠, 簠葬脵夸瀑鳦胷鶩.饛簁凩孯轢蟃巸噮()));
+            GameLog.LogErrorMessage(string.Concat(憤贙篊嬝槁弰蛉脤.營醤種縓萦盡僝惿(), element.uiElementId, 簠葬脵夸瀑鳦胷鶩.饛簁凩孯轢蟃巸噮()));
             return existing;
         }
         this.uiElements.Add(element);
@@ -311,11 +311,11 @@ public partial class UiManager : MonoBehaviour
         return element;
     }
 
-    public UiControl CreateWindowControl(GameDefinitions.UiElementId id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 window, ulong flags = 0UL, uint depth = 0U)
+    public UiControl CreateWindowControl(GameDefinitions.UiElementId id, int x, int y, int width, int height, GUIWindow window, ulong flags = 0UL, uint depth = 0U)
     {
-        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
+        UiControl element = new UiControl(ElementKind.锨韷撴藁螖瓳寪臯, id, x, y, width, height, "", flags, depth);
         element.inputHandler = window;
-        window.殟虖进迲螸朥聚棑 = element;
+        window.ownerElement = element;
         GameLog.ReportCode(2185, "");
         this.AddElement(element);
         return element;
@@ -335,13 +335,13 @@ public partial class UiManager : MonoBehaviour
         this.粆筧臘膚稿翇蹊狝(false);
     }
 
-    public void RemoveGroup(uint group_id, 逽邖龀剾赘儒劁騂 kind)
+    public void RemoveGroup(uint group_id, ElementKind kind)
     {
         int i = 0;
         // As in RemoveChildren, i advances only when nothing is removed at that index.
         while (i < this.uiElements.Count)
         {
-            if (this.uiElements[i].鴎嘢衿钟袏輿爔磎 == group_id && this.uiElements[i].controlType == kind)
+            if (this.uiElements[i].controlGroup == group_id && this.uiElements[i].controlType == kind)
             {
                 this.RemoveElementAt(i, 砙绞蘭祹璹禼縘漠.鶄棨稏礃顣馷凘虓());
             }
@@ -383,7 +383,7 @@ public partial class UiManager : MonoBehaviour
         }
         // The element starts out screen-sized; UpdateElement is then called right after it is
         // added.
-        UiControl uipicture = new UiControl(逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, id, 0, 0, UiCamera.GetViewWidth(), UiCamera.GetViewHeight(), "", flags, depth);
+        UiControl uipicture = new UiControl(ElementKind.嫁鞛崆匑摽瑛媶衼, id, 0, 0, UiCamera.GetViewWidth(), UiCamera.GetViewHeight(), "", flags, depth);
         uipicture.m_icon = icon;
         uipicture.m_padding = padding;
         uipicture.SetNormalColor(color);

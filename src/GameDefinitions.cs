@@ -615,7 +615,7 @@ public partial class GameDefinitions
     public const uint 脽柘矝弞鱼绦鷁呲 = 8388608u;
     public static uint 痮咞湵儀褀胁鑠榿;
     public const int 玆过嘌媻匥鷝觚縜 = 5;
-    private Dictionary<婸莌瞥鉝莊抑扜沋, string> 定礤蒴茹匰儆輐渣;
+    private Dictionary<GameMode, string> 定礤蒴茹匰儆輐渣;
     public const uint 嗥嬙值墏疱餅櫌溫 = 1u;
     public const uint 胭纱儫誼返牤紳媜 = 1024u;
     /// <summary>
@@ -709,7 +709,7 @@ public partial class GameDefinitions
     public const int 糆幢壔谾孶脓牆斗 = 11;
     public Color 苪湸傤濕驭漻粅謃;
     public const int 顋蛫地蒀裾礇革堔 = 0;
-    public 軸渭诟原塤嚙闈脣 咹茓叇轥驎崪謓鵖;
+    public UiAtlas 咹茓叇轥驎崪謓鵖;
     public const uint 澜犲喑胿粪觸淥籲 = 4281518335u;
     public const uint 龅綋湰僇髠钐殸齦 = 4279854208u;
     public const uint 梪襄尦詑嶂鰌粣劀 = 2150811903u;
@@ -890,7 +890,7 @@ public partial class GameDefinitions
         PopupText,
         Separator,
     }
-    public enum 皰雃帿蹱嵊婿奭曨
+    public enum AppState
     {
         廨织喧嚻损鞿卛蟩,
         鼠岬竔鏜魏鯼砡恾,
@@ -1139,7 +1139,7 @@ public partial class GameDefinitions
         FadeOut,
         Pop,
     }
-    public enum 婸莌瞥鉝莊抑扜沋
+    public enum GameMode
     {
         畀割胘錪鐴奝泉憤,
         髾渞肷麽嵿肮蚤讗,
@@ -1152,7 +1152,7 @@ public partial class GameDefinitions
         箏喱祿啱瞌厬鍳賩,
         嵻处黻阛愎纲睫屼,
     }
-    public enum 吾鵘勛璼傱櫒矇聫
+    public enum GameplayState
     {
         鹼礓迁腤輮赪簉椨,
         潛榰拦鍣滪禙蹻寀,
@@ -1422,7 +1422,7 @@ public partial class GameDefinitions
         string name;
         return 蜜郊裑鐳棏当絲牬 != null && 蜜郊裑鐳棏当絲牬.TryGetValue(key, out name) ? name : key.ToString();
     }
-    public string 曠鈱妌晎袺鍥爓颮(婸莌瞥鉝莊抑扜沋 key)
+    public string 曠鈱妌晎袺鍥爓颮(GameMode key)
     {
         string name;
         return 定礤蒴茹匰儆輐渣 != null && 定礤蒴茹匰儆輐渣.TryGetValue(key, out name) ? name : key.ToString();
@@ -1431,7 +1431,7 @@ public partial class GameDefinitions
     {
         return key.ToString();
     }
-    public string 头魽灕堗蓓榕嵱暊(皰雃帿蹱嵊婿奭曨 key)
+    public string 头魽灕堗蓓榕嵱暊(AppState key)
     {
         return key.ToString();
     }

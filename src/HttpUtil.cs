@@ -35,7 +35,7 @@ public class HttpUtil
 		return Decode("");
 	}
 
-	public int Send(ItemActionBase owner, string url, GameDefinitions.EventChannel handler, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	public int Send(ItemActionBase owner, string url, GameDefinitions.EventChannel handler, WWWForm form, RequestContext listener, float timeout = -1f)
 	{
 		return Send(new WebRequestHandle(owner, url, handler, form, listener, timeout));
 	}
@@ -127,13 +127,13 @@ public class HttpUtil
 			WebRequestHandle request = requests[index];
 			if (request.IsDone())
 			{
-				GameLog.ReportCode(3028, 朁郿梨霢蹕碣鋒鮇.叏繌咮氭嘟枙茞驛() + request.Id + 磵熎柢鉜蘋冋耱鏨.螮骓黋奨泡杞姹隧() + request.GetUrl());
+				GameLog.ReportCode(3028, GUIFont.叏繌咮氭嘟枙茞驛() + request.Id + BoardEntry.螮骓黋奨泡杞姹隧() + request.GetUrl());
 				requests.RemoveAt(index);
 				GameLog.ReportCode(3030, "");
 				if (request.RequestOwner != null)
 				{
 					GameLog.ReportCode(3032, "");
-					request.RequestOwner.HandleEvent(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
+					request.RequestOwner.HandleEvent(GameEvent.鶵審憨钑鉸谟阊獱, request.Kind, null, 0, new WebRequestEventData(request, request.Listener));
 					GameLog.ReportCode(3034, "");
 				}
 			}
@@ -142,7 +142,7 @@ public class HttpUtil
 				DeveloperConsole.PrintNotification(NameColorPicker.GetRequestTimeoutText() + request.GetUrl(), print: true, 0u, 0u);
 				if (request.RequestOwner != null)
 				{
-					request.RequestOwner.HandleEvent(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, request.Kind, null, 0, new 撑烔厇蹟摛溩媯殓(request, request.Listener));
+					request.RequestOwner.HandleEvent(GameEvent.潥廵鍩橮馲諈悷磈, request.Kind, null, 0, new WebRequestEventData(request, request.Listener));
 				}
 				requests.RemoveAt(index);
 			}
@@ -200,7 +200,7 @@ public class HttpUtil
 		return Decode("");
 	}
 
-	public int Send(ItemActionBase owner, string url, GameDefinitions.EventChannel handler, byte[] body, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	public int Send(ItemActionBase owner, string url, GameDefinitions.EventChannel handler, byte[] body, RequestContext listener, float timeout = -1f)
 	{
 		return Send(new WebRequestHandle(owner, url, handler, body, listener, timeout));
 	}

@@ -10,7 +10,7 @@ public partial class ItemActionBase
 	{
 	}
 
-	public virtual int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+	public virtual int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
 	{
 		return 0;
 	}
@@ -25,7 +25,7 @@ public partial class ItemActionBase
 		return true;
 	}
 
-	public virtual void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+	public virtual void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, ClickSource item, bool value = false)
 	{
 	}
 
@@ -34,7 +34,7 @@ public partial class ItemActionBase
 		return false;
 	}
 
-	public virtual 個鱜沈蠥鐤沊醳蕶 GetControlSkin(GameDefinitions.UiElementId slot)
+	public virtual ElementStyle GetControlSkin(GameDefinitions.UiElementId slot)
 	{
 		return null;
 	}

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 
-public class KeyComparer : IComparer<磵熎柢鉜蘋冋耱鏨>
+public class KeyComparer : IComparer<BoardEntry>
 {
     public const int Number1 = 13703;
     public const char Symbol = '%';
@@ -64,9 +64,9 @@ public class KeyComparer : IComparer<磵熎柢鉜蘋冋耱鏨>
         return "";
     }
 
-    public int Compare(磵熎柢鉜蘋冋耱鏨 x, 磵熎柢鉜蘋冋耱鏨 y)
+    public int Compare(BoardEntry x, BoardEntry y)
     {
-        return x.哩懩峁檿羣拕襴鸐.CompareTo(y.哩懩峁檿羣拕襴鸐);
+        return x.EntryName.CompareTo(y.EntryName);
     }
 
     public static string Text10()

@@ -19,7 +19,7 @@ public class KeyRepeater
 			return false;
 		}
 		fired = false;
-		if (!聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(key))
+		if (!KeyInput.IsKeyHeld(key))
 		{
 			isHeld = false;
 			return false;

@@ -19,7 +19,7 @@ public class KeyValueLine
 
     public string FormatLine()
     {
-        return this.KeyText() + 殷暻邑簢玷嚧遶擶.砌哗紥危菃艄唪蚁() + this.ValueText();
+        return this.KeyText() + DamageGroupSet.砌哗紥危菃艄唪蚁() + this.ValueText();
     }
 
     public bool ParseLine(string line, string prefix = "")

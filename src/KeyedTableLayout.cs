@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>依鍵值從資料表找出項目，用其高度調整位置的版面</summary>
-internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
+internal class KeyedTableLayout : DialogSprite
 {
 	public const int Code7169 = 7169;
 
@@ -27,26 +27,26 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 
 	private Color entryColor;
 
-	private 軸渭诟原塤嚙闈脣 table;
+	private UiAtlas table;
 
 	/// <summary>依索引取出鍵值並在資料表中查找，找不到時傳回 -1</summary>
-	private int FindEntry(int index, out 餉瞙蒇缏豳翯哾臶 entry)
+	private int FindEntry(int index, out UiSprite entry)
 	{
 		string key = keys[index];
 		entry = null;
 		int found = -1;
 		if (!string.IsNullOrEmpty(key))
 		{
-			found = table.楊蓔鐩驼颾簄狽钟(key);
+			found = table.FindSprite(key);
 			if (found >= 0)
 			{
-				entry = table.鲉驪術靳倪情癃占(found);
+				entry = table.LookupSprite(found);
 			}
 		}
 		return found;
 	}
 
-	public KeyedTableLayout(軸渭诟原塤嚙闈脣 owner, int mode, float size, Color tint, Material material, 軸渭诟原塤嚙闈脣 lookupTable, string[] lookupKeys, int kind, int offset, Color color)
+	public KeyedTableLayout(UiAtlas owner, int mode, float size, Color tint, Material material, UiAtlas lookupTable, string[] lookupKeys, int kind, int offset, Color color)
 	{
 		橱蕋粊癈兗齼姨柲(owner, mode, size, tint, material);
 		table = lookupTable;
@@ -98,11 +98,11 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 
 	public override UiControl CreateButton(int index, GameDefinitions.UiElementId style, int column, int row, Vector2 position, string text, ulong id, uint flags)
 	{
-		餉瞙蒇缏豳翯哾臶 entry = null;
+		UiSprite entry = null;
 		int found = FindEntry(index, out entry);
 		if (found >= 0)
 		{
-			Util.闇桻除髻耉沚蟅校(ref position.y, (float)(entry.搏蒳鸮续哃尊觬轄 + heightOffset));
+			Util.闇桻除髻耉沚蟅校(ref position.y, (float)(entry.pixelHeight + heightOffset));
 		}
 		else
 		{
@@ -110,10 +110,10 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 			{
 				if (!string.IsNullOrEmpty(key))
 				{
-					餉瞙蒇缏豳翯哾臶 candidate = table.鲉驪術靳倪情癃占(key);
+					UiSprite candidate = table.LookupSprite(key);
 					if (candidate != null)
 					{
-						Util.闇桻除髻耉沚蟅校(ref position.y, (float)(candidate.搏蒳鸮续哃尊觬轄 + heightOffset));
+						Util.闇桻除髻耉沚蟅校(ref position.y, (float)(candidate.pixelHeight + heightOffset));
 						break;
 					}
 				}
@@ -132,10 +132,10 @@ internal class KeyedTableLayout : 礞爉駆辑繷羰鯢癧
 
 	public override int GetButtonExtraWidth(int index)
 	{
-		餉瞙蒇缏豳翯哾臶 entry = null;
+		UiSprite entry = null;
 		if (FindEntry(index, out entry) < 0)
 			return 0;
-		return entry.須养錎扩圿麽噐罁;
+		return entry.pixelWidth;
 	}
 
 	public static string Text09()

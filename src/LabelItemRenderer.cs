@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
+public partial class LabelItemRenderer : ElementStyle
 {
 	public const float InversePi = 0.31830987f;
 
@@ -23,20 +23,20 @@ public partial class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
 		return 1f;
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl item)
+	public override void DrawControl(UiManager.ControlVisualState state, UiControl item)
 	{
 		Color color = new Color(1f, 1f, 1f, item.GetNormalColor().a);
 		DrawBackground(state, item);
 		Rect rect = item.controlRect;
 		if (item.岒芅蠰幇釄熙珍晫 != null && item.atlasSpriteIndex >= 0)
 		{
-			餉瞙蒇缏豳翯哾臶 icon = item.岒芅蠰幇釄熙珍晫.鲉驪術靳倪情癃占(item.atlasSpriteIndex);
+			UiSprite icon = item.岒芅蠰幇釄熙珍晫.LookupSprite(item.atlasSpriteIndex);
 			int padding = item.濃欽硛菨貁橌謌鸤;
 			int iconX = (int)(item.controlRect.x + (float)padding);
-			int iconY = (int)(item.controlRect.y + (item.controlRect.height - icon.搏蒳鸮续哃尊觬轄) / 2f);
-			item.岒芅蠰幇釄熙珍晫.練瘥蟳蒏麨憓厬屿(iconX, iconY, item.atlasSpriteIndex, color, 1f, null);
-			rect.x += icon.須养錎扩圿麽噐罁 + (float)padding;
-			rect.width -= icon.須养錎扩圿麽噐罁 + (float)padding;
+			int iconY = (int)(item.controlRect.y + (item.controlRect.height - icon.pixelHeight) / 2f);
+			item.岒芅蠰幇釄熙珍晫.DrawSprite(iconX, iconY, item.atlasSpriteIndex, color, 1f, null);
+			rect.x += icon.pixelWidth + (float)padding;
+			rect.width -= icon.pixelWidth + (float)padding;
 		}
 		Color textColor = Util.UIntToColor(UiManager.Instance.禐镻鍩吆冱歜漏折) * color * GetOpacityScale();
 		if (state == UiManager.ControlVisualState.坯蕨龒陴焋脡吲荺)
@@ -45,7 +45,7 @@ public partial class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
 		}
 		if (item.controlText.IndexOf('|') < 0)
 		{
-			UiManager.Instance.DrawTextLayout(rect, item.textLayout, textColor, item.沍醰偻忓蟻垳無枋 | 524288uL);
+			UiManager.Instance.DrawTextLayout(rect, item.textLayout, textColor, item.controlFlags | 524288uL);
 			return;
 		}
 		string[] lines = item.controlText.Split('|');
@@ -104,7 +104,7 @@ public partial class LabelItemRenderer : 個鱜沈蠥鐤沊醳蕶
 	public void DrawBackground(UiManager.ControlVisualState state, UiControl item)
 	{
 		Color color = new Color(1f, 1f, 1f, item.GetNormalColor().a);
-		if ((item.沍醰偻忓蟻垳無枋 & 2199023255552uL) == 0L)
+		if ((item.controlFlags & 2199023255552uL) == 0L)
 		{
 			UiManager.Instance.FillRect(item.controlRect.x + 3f, item.controlRect.y + 3f, item.controlRect.width, item.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * color, true);
 		}

@@ -26,8 +26,8 @@ public partial class MainGameController : Accessory
 
     public bool 掴鈙舧繨橛窇綋塼()
     {
-        if (gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨 ||
-            gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀)
+        if (gameState == GameDefinitions.GameplayState.鹼礓迁腤輮赪簉椨 ||
+            gameState == GameDefinitions.GameplayState.潛榰拦鍣滪禙蹻寀)
         {
             if (!彄汨鶳捹裗氍锏澲(GameDefinitions.EventChannel.崿磚葰搅馮籷鼉岶))
             {
@@ -47,7 +47,7 @@ public partial class MainGameController : Accessory
         if (鷢愑鳣敀馁瓧猹薋())
             return false;
 
-        return 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.鯯渥鬟粍傫釞饈裍.GetBool() 
+        return GameSettings.SettingsInstance.鯯渥鬟粍傫釞饈裍.GetBool() 
             || 坹鸋芊鳥柇馝轧铇;
     }
 
@@ -56,7 +56,7 @@ public partial class MainGameController : Accessory
         // Bit 8 selects the close view. When it is clear, the other branch runs instead.
         if ((雤蛄鋝燇癣凴崛醇 & 8) != 0)
         {
-            var camera = Bullet2Particle.桡嬥縸饰韫聡薁噩.GetComponentInChildren<UnityEngine.Camera>();
+            var camera = Bullet2Particle.ActiveView.GetComponentInChildren<UnityEngine.Camera>();
             // With no camera under this object, a report is raised and nothing is changed, so the
             // saved field of view stays as it was.
             if (camera == null)
@@ -68,19 +68,19 @@ public partial class MainGameController : Accessory
             // Only the first switch creates the helper and saves the field of view. Later switches
             // keep the value from before any change to 35.
             if (玢赟齳囼煴骧瞮鶼 == null) {
-                玢赟齳囼煴骧瞮鶼 = new 羧鎈桿鮪擲墥跐踪(Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl);
+                玢赟齳囼煴骧瞮鶼 = new 羧鎈桿鮪擲墥跐踪(Bullet2Particle.ActiveView.cameraControl);
                 電谷筿鮭駵嶄坾餭 = camera.fieldOfView;
             }
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.StopMotion();
+            Bullet2Particle.ActiveView.cameraControl.StopMotion();
 
             camera.fieldOfView = 35;
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(癔剱蜽雁颎欋呖塜.鮫蠼洹淃雃淿闇攍);
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.这縳维硉弅嬑梪恣(10.0f);
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.誦躏龂巷嫈帨櫔臹(0);
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.隠曤畆髷鋍县嶞刘(180);
-            if (簖袪偠粿遖壞哥県.AppInstance.羞摞纽椸穀柧肉鲷())
+            Bullet2Particle.ActiveView.cameraControl.蛑夽虃鎎碤娥梙鎔(癔剱蜽雁颎欋呖塜.鮫蠼洹淃雃淿闇攍);
+            Bullet2Particle.ActiveView.cameraControl.这縳维硉弅嬑梪恣(10.0f);
+            Bullet2Particle.ActiveView.cameraControl.誦躏龂巷嫈帨櫔臹(0);
+            Bullet2Particle.ActiveView.cameraControl.隠曤畆髷鋍县嶞刘(180);
+            if (AppController.AppInstance.羞摞纽椸穀柧肉鲷())
             {
-                DeveloperConsole.ShowWatch(簍缁杵徱諷皓矁餠.衩搨覯斸蟘蛲臕罚(),
+                DeveloperConsole.ShowWatch(PartInfo.衩搨覯斸蟘蛲臕罚(),
                     ObscuredDouble.輌撙冃艡舃怳詈髛() + 癔剱蜽雁颎欋呖塜.鮫蠼洹淃雃淿闇攍);
             }
         }
@@ -109,42 +109,42 @@ public partial class MainGameController : Accessory
             value, a, b, 1, 1021u);
 
         if ((pendingNotices & 烥疧濚梛鞑藬毗郧) != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿,
-                磵熎柢鉜蘋冋耱鏨.礽魨驏镝鍯纱錔氝(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.薏拳翓葱牰埒笘玿,
+                BoardEntry.礽魨驏镝鍯纱錔氝(), noticeButtonFlags);
         if ((pendingNotices & 16) != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.骧笓秏髶礈蝷扵躷,
-                鏖螻啥儙匿徲沶町.怲藆鰬犦躋掛讅曐(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.骧笓秏髶礈蝷扵躷,
+                鏖螻啥儙匿徲沶町.怲藆鰬犦躋掛讅曐(), noticeButtonFlags);
         if ((pendingNotices & 64) != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.篪酲芍縙睤燓薽妣,
-                糛粸苬攏殶蠘霪猅.晗聺袕鼕圝友漧缍(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.篪酲芍縙睤燓薽妣,
+                糛粸苬攏殶蠘霪猅.晗聺袕鼕圝友漧缍(), noticeButtonFlags);
         if ((pendingNotices & 4) != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨,
-                毪靜鶟冋狖紟贕轈.态壒嗦蘯颩玜黦驏(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.湕库刜秌嗑畊隧礨,
+                MoveSmoother.态壒嗦蘯颩玜黦驏(), noticeButtonFlags);
 
         if ((pendingNotices & 256) != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙,
-                馭蝿皇鞭掀馸抰蝨.殥媀鵻蕞撈賙魢鄒(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.贊夭阻謒卧兝沺杙,
+                馭蝿皇鞭掀馸抰蝨.殥媀鵻蕞撈賙魢鄒(), noticeButtonFlags);
         if ((int)UiCamera.酛榬汶敱甊朮醾藻 > 1 && (pendingNotices & 賵妩橾澷蒜竣赾颖) != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.荁啍铊镕氄酷頄瑀,
-                牚蟹谦鐠欄彩煖齰.篠澥瀹旭絝帚訁钿(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.荁啍铊镕氄酷頄瑀,
+                牚蟹谦鐠欄彩煖齰.篠澥瀹旭絝帚訁钿(), noticeButtonFlags);
         if ((pendingNotices & 裱蜟枅慎勐霻牯鵨) != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.刳棐楹泠蟡雸崁点,
-                褅醚镕赇窾胂骱棠.藬利瞠殍汃婸慢殮(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.刳棐楹泠蟡雸崁点,
+                褅醚镕赇窾胂骱棠.藬利瞠殍汃婸慢殮(), noticeButtonFlags);
         // When d is false the fallback call runs. Otherwise a report is made only if the snapshot
         // had any bits.
         if (!d)
             餻偰尓搞蚒熤噂嵇();
         else if (羠藵潖蛘嶣嘀倭綑 != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.叙窜楗庑鲢罟蟋榌,
-                鲂紁枣刊忨岀捁冷.濆贅諞坓雐麰玀浨(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.叙窜楗庑鲢罟蟋榌,
+                鲂紁枣刊忨岀捁冷.濆贅諞坓雐麰玀浨(), noticeButtonFlags);
 
         if ((pendingNotices & 鯵僦峗孖腠擹寥暽) != 0)
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.捰偱縣椒騄蝼印僾,
-                瘍鸐申洱繑氻哸衼.聺虢摁謴鑏珿耴剡(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.捰偱縣椒騄蝼印僾,
+                瘍鸐申洱繑氻哸衼.聺虢摁謴鑏珿耴剡(), noticeButtonFlags);
         if ((pendingNotices & 洑光秵応毤銥职瞆) != 0)
         {
-            UiManager.Instance.擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId.卦屘满呹嬈芴偵塞,
-                葨鸆鞹敃獩鵰煝狌.毖膦呣受灛漁凞検(), 甩逖桺奵苓錬鰻鹹);
+            UiManager.Instance.AddColumnButton(GameDefinitions.UiElementId.卦屘满呹嬈芴偵塞,
+                葨鸆鞹敃獩鵰煝狌.毖膦呣受灛漁凞検(), noticeButtonFlags);
             棑舊溃湄泥袞棧雐();
         }
 
@@ -160,7 +160,7 @@ public partial class MainGameController : Accessory
         int count;
 
         System.Collections.Generic.List<string> expected = null;
-        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗 &&
+        if (gameMode != GameDefinitions.GameMode.髾渞肷麽嵿肮蚤讗 &&
             UnityEngine.Application.isEditor && 頮媸萼応糲厰缻鍠 != null)
         {
             expected = new System.Collections.Generic.List<string>();
@@ -174,7 +174,7 @@ public partial class MainGameController : Accessory
         }
 
         count = 0;
-        foreach (簍缁杵徱諷皓矁餠 hr in partInfos)
+        foreach (PartInfo hr in partInfos)
         {
             if (hr.豥淮荠续恒锈柟嘈()) {
                 count++;
@@ -184,7 +184,7 @@ public partial class MainGameController : Accessory
                     int leftOver = expected.IndexOf(hr.驚陔操笮襓蒢邚腧);
                     if (leftOver < 0) {
                         DeveloperConsole.Print(
-                            婸鳏軂告耯弦醆唨.殌躝彁裬狕诿跳榭() + hr.驚陔操笮襓蒢邚腧 + 個鱜沈蠥鐤沊醳蕶.车麲镡櫭胇檕蛒嫚()
+                            婸鳏軂告耯弦醆唨.殌躝彁裬狕诿跳榭() + hr.驚陔操笮襓蒢邚腧 + ElementStyle.车麲镡櫭胇檕蛒嫚()
                             + hr.name + 頳妃憋祃憡薃竀襻.溻姦紿蟚涟烔鱿廉());
                     } else {
                         expected.RemoveAt(leftOver);
@@ -213,7 +213,7 @@ public partial class MainGameController : Accessory
 
     public void UpdateRunningBars()
     {
-        if (gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.敏房归齃芇愙髓唴)
+        if (gameState == GameDefinitions.GameplayState.敏房归齃芇愙髓唴)
         {
             瘘麖碨禥増販偲筌();
         }
@@ -224,7 +224,7 @@ public partial class MainGameController : Accessory
             return;
         }
 
-        if (gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.覦祸翆忂廸鐺兂応)
+        if (gameState == GameDefinitions.GameplayState.覦祸翆忂廸鐺兂応)
             return;
 
         int liCur = 0;
@@ -239,7 +239,7 @@ public partial class MainGameController : Accessory
         // the next one into the same index.
         while (liCur < runningBars.Count)
         {
-            簍缁杵徱諷皓矁餠 cf = runningBars[liCur];
+            PartInfo cf = runningBars[liCur];
             GameObject taBar = cf.gameObject;
             bool dir = barDirection > 0;
             float dt = GetFrameDeltaTime();
@@ -252,7 +252,7 @@ public partial class MainGameController : Accessory
                 float i64RegularTimeScale = missPenaltyTime.GetValueAsFloat();
                 if (i64RegularTimeScale > 0) {
                     i64TimeScale = 0;
-                    missPenaltyTime.螹耵鏚靘矵抂粂菒(i64RegularTimeScale - dt);
+                    missPenaltyTime.SetDoubleValue(i64RegularTimeScale - dt);
                 }
             }
 
@@ -260,24 +260,24 @@ public partial class MainGameController : Accessory
             {
                 // Step = 25 * rate * dt * scale. For example, rate 2, dt 0.02 and scale 1 gives
                 // 1.0 per frame.
-                cf.篼嘤庥惫搪襵払敗 += 25.0f * cf.揎咁蟘窒到肙糷怓 * dt * i64TimeScale;
-                Util.鳣項葩箶廍狶欳匚(ref cf.篼嘤庥惫搪襵払敗, cf.鹗染敭咥釉扔鵛湨);
+                cf.currentValue += 25.0f * cf.揎咁蟘窒到肙糷怓 * dt * i64TimeScale;
+                Util.鳣項葩箶廍狶欳匚(ref cf.currentValue, cf.maxValue);
                 // Exact equality holds because the call above clamps the value to the target.
-                done = (cf.篼嘤庥惫搪襵払敗 == cf.鹗染敭咥釉扔鵛湨);
+                done = (cf.currentValue == cf.maxValue);
             }
             else
             {
-                cf.篼嘤庥惫搪襵払敗 -= 25.0f * cf.揎咁蟘窒到肙糷怓 * dt * i64TimeScale;
-                Util.闇桻除髻耉沚蟅校(ref cf.篼嘤庥惫搪襵払敗, cf.餾抙搧鲌魝勒孓剓);
-                done = (cf.篼嘤庥惫搪襵払敗 == cf.餾抙搧鲌魝勒孓剓);
+                cf.currentValue -= 25.0f * cf.揎咁蟘窒到肙糷怓 * dt * i64TimeScale;
+                Util.闇桻除髻耉沚蟅校(ref cf.currentValue, cf.minValue);
+                done = (cf.currentValue == cf.minValue);
             }
 
-            float value = cf.篼嘤庥惫搪襵払敗;
+            float value = cf.currentValue;
             // Unfinished bars without flag bit 1 show a value derived from the current value, the
             // minimum and the maximum. A finished bar shows the raw value.
             if (!done && (cf.鹥礥耳轫飙哮髖譾 & 1u) == 0u)
             {
-                value = Util.姆梒隱楪馃轆展凈(cf.篼嘤庥惫搪襵払敗, cf.餾抙搧鲌魝勒孓剓, cf.鹗染敭咥釉扔鵛湨);
+                value = Util.姆梒隱楪馃轆展凈(cf.currentValue, cf.minValue, cf.maxValue);
             }
 
             if (hudBarItem != null)
@@ -285,8 +285,8 @@ public partial class MainGameController : Accessory
                 // Building counts up from the minimum and removal counts down from the maximum.
                 // With min 0, max 100 and value 40, the fraction is 0.4 for building and 0.6 for
                 // removal.
-                float localWidth = dir ? (value - cf.餾抙搧鲌魝勒孓剓) : (cf.鹗染敭咥釉扔鵛湨 - value);
-                localWidth /= (cf.鹗染敭咥釉扔鵛湨 - cf.餾抙搧鲌魝勒孓剓);
+                float localWidth = dir ? (value - cf.minValue) : (cf.maxValue - value);
+                localWidth /= (cf.maxValue - cf.minValue);
                 float hpWidth = hudBarWidth * localWidth;
                 if (hpWidth > hudBarItem.controlRect.width) {
                     hudBarItem.controlRect.width = hpWidth;
@@ -302,12 +302,12 @@ public partial class MainGameController : Accessory
             string label = cf.迚鮷筁漓萋獧婠咰;
             if (label == null)
                 label = 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨() + cf.涾屭幟鬿逞燷褔資;
-            裒着藮餴撁旚發僁(value, cf, label);
+            ApplyDamage(value, cf, label);
 
             // The camera reacts only when exactly one bar is running and the mode is not one of
             // the two excluded ones.
-            if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 &&
-                gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 &&
+            if (gameMode != GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽 &&
+                gameMode != GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊 &&
                 runningBars.Count == 1)
             {
                 uint action;
@@ -315,11 +315,11 @@ public partial class MainGameController : Accessory
                 {
                     // 28 keeps bits 4, 8 and 16, and 1792 keeps bits 256, 512 and 1024. If more
                     // than one bit is set, no case below matches.
-                    action = cf.榔貃碱嵝羏匪褞泙 & 28u;
+                    action = cf.behaviourFlags & 28u;
                 }
                 else
                 {
-                    action = cf.榔貃碱嵝羏匪褞泙 & 1792u;
+                    action = cf.behaviourFlags & 1792u;
                     if (action == 0)
                     {
                         // A removal with none of its bits set acts as 16.
@@ -329,11 +329,11 @@ public partial class MainGameController : Accessory
                 if (紀峱疛樻婏忞呟桅()) {
                     switch (action) {
                         case 8: case 512: {
-                            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(驣钣捋囝鵐堛偡譺().荝蛔卙驝隒籖癧柯);
+                            Bullet2Particle.ActiveView.cameraControl.蛑夽虃鎎碤娥梙鎔(驣钣捋囝鵐堛偡譺().荝蛔卙驝隒籖癧柯);
                             break;
                         }
                         case 16: case 1024: {
-                            Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.旫岹蘲顕鍀璤镩娞(驣钣捋囝鵐堛偡譺().荝蛔卙驝隒籖癧柯);
+                            Bullet2Particle.ActiveView.cameraControl.旫岹蘲顕鍀璤镩娞(驣钣捋囝鵐堛偡譺().荝蛔卙驝隒籖癧柯);
                             break;
                         }
                     }
@@ -347,7 +347,7 @@ public partial class MainGameController : Accessory
             else
             {
                 // Finishing a bar restores the scale to 1.
-                gameTimeScale.螹耵鏚靘矵抂粂菒(1);
+                gameTimeScale.SetDoubleValue(1);
                 ShowModeOverlay(false);
                 if (hudBarItem != null)
                 {
@@ -367,18 +367,18 @@ public partial class MainGameController : Accessory
                     if (媯鸀钠飾薧郴鼂嚟.MatchesValue(0) && dir == 鴺鱓鸉瞧揻鑀歒厦())
                     {
                         贳鸣烬檤澹栦铂灦(婸鳏軂告耯弦醆唨.詡敟能鹊鋚縥炆齝());
-                        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖)
+                        if (gameMode != GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖)
                         {
                             跓蠝繩隋跓匑赾蹙(false, 0.5f);
                         }
                         跎夑紈豒簣鬤瀂鴧(2.5f, GameDefinitions.EventChannel.崿磚葰搅馮籷鼉岶, null, 1, 0f,
-                                       播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
+                                       GameEvent.粹蚤勵榫食毒槊牳);
                     }
                     else if (坹鸋芊鳥柇馝轧铇)
                     {
                         愚皵艪學鯿撙逐洧 = null;
                         UnityEngine.MeshRenderer gatePart = cf.问姭諑飦埕毠歑喕 != null ? 皢笻烹継劅枹豙繀(cf.问姭諑飦埕毠歑喕[0]) : null;
-                        if (gatePart != null && 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(gatePart.gameObject, 0)) {
+                        if (gatePart != null && PartInfo.砣摬刕聻捚慠憑裦(gatePart.gameObject, 0)) {
                             愚皵艪學鯿撙逐洧 = gatePart.gameObject;
                         }
                         if (愚皵艪學鯿撙逐洧 == null) {
@@ -396,18 +396,18 @@ public partial class MainGameController : Accessory
                 {
                     foreach (UnityEngine.MeshRenderer meshRenderer in meshRenderers)
                     {
-                        簍缁杵徱諷皓矁餠 hc = meshRenderer.gameObject.GetComponent<簍缁杵徱諷皓矁餠>();
+                        PartInfo hc = meshRenderer.gameObject.GetComponent<PartInfo>();
                         // Other parts with the same owner that still carry bit 1 lose it if their
                         // range is empty or the check against this bar fails.
-                        if (hc && (hc.榔貃碱嵝羏匪褞泙 & 1u) != 0u && hc.攤餙捲簹嶤咜馲盎 == cf.攤餙捲簹嶤咜馲盎)
+                        if (hc && (hc.behaviourFlags & 1u) != 0u && hc.攤餙捲簹嶤咜馲盎 == cf.攤餙捲簹嶤咜馲盎)
                         {
-                            if (hc.鹗染敭咥釉扔鵛湨 <= hc.餾抙搧鲌魝勒孓剓 || !hc.申珋鮇只秎憕抈頁(taBar))
+                            if (hc.maxValue <= hc.minValue || !hc.申珋鮇只秎憕抈頁(taBar))
                             {
-                                hc.榔貃碱嵝羏匪褞泙 &= ~1u;
+                                hc.behaviourFlags &= ~1u;
                             }
                         }
                     }
-                    cf.榔貃碱嵝羏匪褞泙 &= ~1u;
+                    cf.behaviourFlags &= ~1u;
 
                     诒旈媵锖硬鎧栾糉++;
                     媯鸀钠飾薧郴鼂嚟.獅恂齣毘詤赲悗髀(cf.洃赖铻迢汗寮崇鳅);
@@ -416,19 +416,19 @@ public partial class MainGameController : Accessory
                     if (媯鸀钠飾薧郴鼂嚟.GetIntValue() == 搎夊挹必能輘汶璇.GetIntValue() &&
                         dir == 鴺鱓鸉瞧揻鑀歒厦())
                     {
-                        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖)
+                        if (gameMode != GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖)
                         {
                             跓蠝繩隋跓匑赾蹙(true, 0.5f);
                         }
                         跎夑紈豒簣鬤瀂鴧(2.5f, GameDefinitions.EventChannel.嵇愠髶汅鯏櫽腁兝, null, 1, 0f,
-                                       播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
+                                       GameEvent.粹蚤勵榫食毒槊牳);
                         贳鸣烬檤澹栦铂灦(噟朚艇后旔啿逕駙.躱柴鬇譩鑶擕辽桋());
                     }
                 }
 
                 uint ownerId = cf.攤餙捲簹嶤咜馲盎;
                 // Every gate with the removed bar's owner gets the same call.
-                foreach (朒詽妞埊绖阝帽翘 gate in meshParts)
+                foreach (MeshPart gate in meshParts)
                 {
                     if (gate.攤餙捲簹嶤咜馲盎 == ownerId)
                     {
@@ -441,7 +441,7 @@ public partial class MainGameController : Accessory
                 }
                 else if (selectedObject != null && 鷢愑鳣敀馁瓧猹薋() && 條虎耩枂晀舤膥輻(selectedObject) == false)
                 {
-                    bool bDir = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(selectedObject,0);
+                    bool bDir = PartInfo.砣摬刕聻捚慠憑裦(selectedObject,0);
 
                     if (糮痵迤辕弁熉矙魈 != bDir )
                     {
@@ -464,7 +464,7 @@ public partial class MainGameController : Accessory
     public void 旼噧穧慜殦對铰葯()
     {
         簟猼陦铹忕臐筂箇.SetColor(滆輗媠禾嫐葈桧挤.嗚憕鬬焜壩谿竞颡(), 北脴葞鸇鲶局結壐);
-        foreach (朒詽妞埊绖阝帽翘 ais in 滓焮萦矌收椁徲杏)
+        foreach (MeshPart ais in 滓焮萦矌收椁徲杏)
         {
             垣鐗癥沲郜擆攫浓(true, ais);
             if (ais.GetComponent<UnityEngine.Collider>() != null)
@@ -480,13 +480,13 @@ public partial class MainGameController : Accessory
     {
         switch (gameMode)
         {
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗: return 妟歸匛麳苤杺爇鶇;
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡: return 椶肞倉苬軔缪絒獌;
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹: return 戈包妶唑婡鏯趝鵛;
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩: return 篚蹖搿塣菄豑醦纒;
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊: return 通玌粱玖淰嗧訍鼵;
+            case GameDefinitions.GameMode.髾渞肷麽嵿肮蚤讗: return 妟歸匛麳苤杺爇鶇;
+            case GameDefinitions.GameMode.訉欍森崡緢而桐笡: return 椶肞倉苬軔缪絒獌;
+            case GameDefinitions.GameMode.洨獱冡韭燓獏琷麹: return 戈包妶唑婡鏯趝鵛;
+            case GameDefinitions.GameMode.箏喱祿啱瞌厬鍳賩: return 篚蹖搿塣菄豑醦纒;
+            case GameDefinitions.GameMode.獞偢纚馓耡誙样灅:
+            case GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽:
+            case GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊: return 通玌粱玖淰嗧訍鼵;
             default:
                 break;
         }
@@ -494,7 +494,7 @@ public partial class MainGameController : Accessory
     }
     public bool 騦泮铘匣儶站园劂()
     {
-        return (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩 && 冭漤尕聃铗櫪迱秩(13u) && gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨);
+        return (gameMode == GameDefinitions.GameMode.箏喱祿啱瞌厬鍳賩 && 冭漤尕聃铗櫪迱秩(13u) && gameState == GameDefinitions.GameplayState.鹼礓迁腤輮赪簉椨);
     }
 
     private void 钧皋醇車鉮怞院眙()
@@ -518,7 +518,7 @@ public partial class MainGameController : Accessory
 
             UnityEngine.GameObject goParent = mr.gameObject;
             // Objects without the gate component are skipped and are not counted.
-            朒詽妞埊绖阝帽翘 gateInfo = goParent.GetComponent<朒詽妞埊绖阝帽翘>();
+            MeshPart gateInfo = goParent.GetComponent<MeshPart>();
             if (gateInfo == null)
             {
                 continue;
@@ -536,7 +536,7 @@ public partial class MainGameController : Accessory
         {
             DeveloperConsole.Print(ObscuredLong.坢过遹榖嗨濃簧樼() + objectName
                 + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + label
-                + 軤犗贖萙垼糣痃騲.犝廣櫆綗轰樻睬紺() + lcnt + 铩炆叾郇鞊藠唚栔.涞忘軯竱墦鈈喯毵());
+                + 軤犗贖萙垼糣痃騲.犝廣櫆綗轰樻睬紺() + lcnt + MarkerEntry.涞忘軯竱墦鈈喯毵());
         }
     }
 

@@ -11,7 +11,7 @@ public partial class MainGameController : Accessory
 
     public 旴衴剁砉呉夼箋醵 诫聘喫鐽晚呠糪蜔 = new 旴衴剁砉呉夼箋醵();
 
-    public UiControl 庤耄嘤笽帓殀迒珚;
+    public UiControl breakSlider;
 
     public UiControl 炐弅狩蠢蓝啺苇腆;
 
@@ -24,8 +24,8 @@ public partial class MainGameController : Accessory
 
     private void Start()
     {
-        partInfos = GetComponentsInChildren<簍缁杵徱諷皓矁餠>();
-        meshParts = GetComponentsInChildren<朒詽妞埊绖阝帽翘>();
+        partInfos = GetComponentsInChildren<PartInfo>();
+        meshParts = GetComponentsInChildren<MeshPart>();
         Initialise();
         eventDispatcher = GetEventDispatcher();
         缜虰虳帝嬺泡粯縰 = true;
@@ -68,7 +68,7 @@ public partial class MainGameController : Accessory
 
     private void 鱨籍桘鞴迯鹮硕埶()
     {
-        簍缁杵徱諷皓矁餠 picked = 竬曳犓潾鵹跶歮狍();
+        PartInfo picked = 竬曳犓潾鵹跶歮狍();
         if (picked != null)
         {
             selectedObject = picked.gameObject;
@@ -135,7 +135,7 @@ public partial class MainGameController : Accessory
         ShowModeOverlay(show);
     }
 
-    private void 斴輿騙恗崇屦繊疻(GameDefinitions.吾鵘勛璼傱櫒矇聫 state, string argument)
+    private void 斴輿騙恗崇屦繊疻(GameDefinitions.GameplayState state, string argument)
     {
         蹰县艕靡賻暸悅痘 = 0f;
         DeveloperConsole.Print(state.ToString() + argument, 0UL, 0U);
@@ -149,9 +149,9 @@ public partial class MainGameController : Accessory
         }
     }
 
-    private void 赚媿钵檛熯踿禗鑔(帀駐沨創猪潠傧簒 view, float duration, int partId)
+    private void 赚媿钵檛熯踿禗鑔(CameraView view, float duration, int partId)
     {
-        Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.蛑夽虃鎎碤娥梙鎔(view.荝蛔卙驝隒籖癧柯);
+        Bullet2Particle.ActiveView.cameraControl.蛑夽虃鎎碤娥梙鎔(view.荝蛔卙驝隒籖癧柯);
     }
 
     private void 阿菇挌堸靃梴廰轺(int previous, float value, string label)
@@ -159,7 +159,7 @@ public partial class MainGameController : Accessory
         DeveloperConsole.ShowWatch(previous.ToString(), value.ToString() + label);
     }
 
-    private void 焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId id, 捼绮带彊迻颤峸肐 source, bool toggle, string argument)
+    private void 焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId id, ClickSource source, bool toggle, string argument)
     {
         UiManager.Instance.禦暟暡囱跙劯薈麷(id);
     }
@@ -180,7 +180,7 @@ public partial class MainGameController : Accessory
         }
     }
 
-    private void 跎夑紈豒簣鬤瀂鴧(float delay, GameDefinitions.EventChannel type, 觃柮飴鲦愞濃崎擗 owner, int count, float amount, 播坫匟栚晷雷瘁夵 eventType)
+    private void 跎夑紈豒簣鬤瀂鴧(float delay, GameDefinitions.EventChannel type, 觃柮飴鲦愞濃崎擗 owner, int count, float amount, GameEvent eventType)
     {
         AddBreakObject(type.ToString(), null, 0, (int)(delay * 60f), 0, count, 60f, type, owner, eventType); // 60 frames a second
     }
@@ -201,7 +201,7 @@ public partial class MainGameController : Accessory
         float distance;
         Vector2 offset;
         Vector3 hitPoint;
-        return Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.PickObjectAt(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
+        return Bullet2Particle.ActiveView.cameraControl.PickObjectAt(mouse.x, mouse.y, out distance, out offset, out hitPoint, 4, 16f, TargetRule.Instance, layerMask, 0f);
     }
 
     private MeshRenderer 皢笻烹継劅枹豙繀(string name)
@@ -271,7 +271,7 @@ public partial class MainGameController : Accessory
 
     private void 猰觑旈藌鴜坲妄搒()
     {
-        Camera camera = Bullet2Particle.桡嬥縸饰韫聡薁噩.GetComponentInChildren<Camera>();
+        Camera camera = Bullet2Particle.ActiveView.GetComponentInChildren<Camera>();
         if (camera != null && 玢赟齳囼煴骧瞮鶼 != null)
         {
             camera.fieldOfView = 電谷筿鮭駵嶄坾餭;
@@ -291,8 +291,8 @@ public partial class MainGameController : Accessory
         // The bars run the miss penalty down; once it is over, the slowed scale goes back to 1.
         if (missPenaltyTime.GetValue() <= 0.0 && gameTimeScale.GetValue() < 1.0)
         {
-            missPenaltyTime.螹耵鏚靘矵抂粂菒(0.0);
-            gameTimeScale.螹耵鏚靘矵抂粂菒(1.0);
+            missPenaltyTime.SetDoubleValue(0.0);
+            gameTimeScale.SetDoubleValue(1.0);
         }
     }
 

@@ -7,16 +7,16 @@ public partial class MainGameController : Accessory
     /// <summary>
     /// Fills both lists by appending; neither is cleared first.
     /// </summary>
-    public void SelectPartsToKeep(int sideIndex, List<兗匛瑗醑厖盋艮滱> keptParts, List<兗匛瑗醑厖盋艮滱> droppedParts)
+    public void SelectPartsToKeep(int sideIndex, List<PartCandidate> keptParts, List<PartCandidate> droppedParts)
     {
         List<int> childIndices = new List<int>();
-        List<兗匛瑗醑厖盋艮滱> candidates = new List<兗匛瑗醑厖盋艮滱>();
+        List<PartCandidate> candidates = new List<PartCandidate>();
 
         for (int index = 0; index < partInfos.Length; index++)
         {
-            簍缁杵徱諷皓矁餠 part = partInfos[index];
+            PartInfo part = partInfos[index];
 
-            if (part.憳慤荍羏麩秣綰谺(536870928) || !part.撬饽倘读釀騽縍曱(true)) continue;
+            if (part.HasAnyFlag(536870928) || !part.撬饽倘读釀騽縍曱(true)) continue;
 
             part.瑭挚縍潯淸惙衫脀(true);
 
@@ -29,18 +29,18 @@ public partial class MainGameController : Accessory
 
             // Meshes under 6 vertices are skipped unless the part carries the flag tested here;
             // flagged parts go on regardless of size.
-            if (mesh.vertexCount < 6 && (part.榔貃碱嵝羏匪褞泙 & 烥疧濚梛鞑藬毗郧) == 0) continue;
+            if (mesh.vertexCount < 6 && (part.behaviourFlags & 烥疧濚梛鞑藬毗郧) == 0) continue;
 
             float size = mesh.bounds.size.magnitude;
 
-            if ((part.榔貃碱嵝羏匪褞泙 & 烥疧濚梛鞑藬毗郧) != 0)
+            if ((part.behaviourFlags & 烥疧濚梛鞑藬毗郧) != 0)
             {
                 // A flagged part with no ancestor, or whose ancestor has flag 16, becomes its own
                 // candidate. Otherwise it is held back to join a parent.
                 var ancestor = part.蠹墹矣詪臱騖鼟焷();
-                if (ancestor == null || ancestor.憳慤荍羏麩秣綰谺(16))
+                if (ancestor == null || ancestor.HasAnyFlag(16))
                 {
-                    candidates.Add(new 兗匛瑗醑厖盋艮滱(sideIndex, index, size));
+                    candidates.Add(new PartCandidate(sideIndex, index, size));
                     continue;
                 }
                 else
@@ -50,7 +50,7 @@ public partial class MainGameController : Accessory
                 }
             }
 
-            candidates.Add(new 兗匛瑗醑厖盋艮滱(sideIndex, index, size));
+            candidates.Add(new PartCandidate(sideIndex, index, size));
         }
 
         // This runs only after the first loop, so every possible parent is already in the
@@ -68,7 +68,7 @@ public partial class MainGameController : Accessory
             // a parent is logged and kept as a candidate.
             while (!found)
             {
-                foreach (兗匛瑗醑厖盋艮滱 candidate in candidates)
+                foreach (PartCandidate candidate in candidates)
                 {
                     if (candidate.燥轛蛬桀栋杴锜飑 != sideIndex || candidate.汙噁樦処诣銁緥祐() != ancestor) continue;
 
@@ -94,10 +94,10 @@ public partial class MainGameController : Accessory
 
             if (!found)
             {
-                DeveloperConsole.PrintNotification(頋忦狧鵱窆詠娆懋.稖穖宬凼廃歎莤顿() + parent.name + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + part.name + 疣暫鷓辿髿忞禤獍.甕貕殙樄音糡児蘠()
-                    + (sideIndex == 0 ? ActiveController.桦秵謧浢碳绦惙媽 : ActiveController.捪饆聋祢舉鑐繮哨.桦秵謧浢碳绦惙媽), true, 0, 0);
+                DeveloperConsole.PrintNotification(DamageGroup.稖穖宬凼廃歎莤顿() + parent.name + 穧瑾驿阵嶱慲誹漫.瀲鷮忯栘娿殠坸際() + part.name + 疣暫鷓辿髿忞禤獍.甕貕殙樄音糡児蘠()
+                    + (sideIndex == 0 ? ActiveController.baseName : ActiveController.捪饆聋祢舉鑐繮哨.baseName), true, 0, 0);
 
-                candidates.Add(new 兗匛瑗醑厖盋艮滱(sideIndex, i, childSize));
+                candidates.Add(new PartCandidate(sideIndex, i, childSize));
             }
         }
 
@@ -116,13 +116,13 @@ public partial class MainGameController : Accessory
             }
         }
 
-        candidates.Sort(new 蒎暓箕惠逘怿瞻妬());
+        candidates.Sort(new PartSizeComparer());
 
         // Removes from the front of the sorted list, so the entries that sort first go to the
         // dropped list until the count fits the cap.
-        if (candidates.Count > 簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.GetIntValue())
+        if (candidates.Count > AppController.嫈熥炖殹鏹逨剠煨.GetIntValue())
         {
-            while (candidates.Count > 簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.GetIntValue())
+            while (candidates.Count > AppController.嫈熥炖殹鏹逨剠煨.GetIntValue())
             {
                 droppedParts.Add(candidates[0]);
                 candidates.RemoveAt(0);

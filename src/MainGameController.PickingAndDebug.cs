@@ -7,21 +7,21 @@ public partial class MainGameController : Accessory
 {
     public string 鯵鴖郖钗敫櫩鲕舸()
     {
-        if ((桦秵謧浢碳绦惙媽 == null))
+        if ((baseName == null))
         {
             // The name must contain the first marker; otherwise IndexOf returns -1 and Substring
             // throws. The result is computed once and cached.
-            桦秵謧浢碳绦惙媽 = 曛醳鹖列噈騏猰笤.name.Substring(0, 曛醳鹖列噈騏猰笤.name.IndexOf(劭夙椎贮轆橿禫鮨.厲卐鯍迻叚蔚譠邱()));
-            int idx = 桦秵謧浢碳绦惙媽.IndexOf(谨剓檂领鍋鼿巖痈.配诺踰劮翏袢畯雓());
+            baseName = 曛醳鹖列噈騏猰笤.name.Substring(0, 曛醳鹖列噈騏猰笤.name.IndexOf(劭夙椎贮轆橿禫鮨.厲卐鯍迻叚蔚譠邱()));
+            int idx = baseName.IndexOf(谨剓檂领鍋鼿巖痈.配诺踰劮翏袢畯雓());
             // A second marker at position 0 is ignored, so this step never cuts the name to empty.
             if ((idx > 0))
             {
-                桦秵謧浢碳绦惙媽 = 桦秵謧浢碳绦惙媽.Substring(0, idx);
+                baseName = baseName.Substring(0, idx);
             }
 
         }
 
-        return 桦秵謧浢碳绦惙媽;
+        return baseName;
     }
 
     private IEnumerator CaptureScreenshot()
@@ -39,7 +39,7 @@ public partial class MainGameController : Accessory
             Directory.CreateDirectory(folder);
         }
 
-        string path = folder + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + 桦秵謧浢碳绦惙媽 + 整襤芆罖嗛颔棎姒.蕚糯邱躧稗鐦螰槧();
+        string path = folder + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + baseName + 整襤芆罖嗛颔棎姒.蕚糯邱躧稗鐦螰槧();
         Util.謲泿洌潚页蝡窅樈(texture, path);
         DeveloperConsole.PrintNotification(TimerEntry.浐籦牃寫焥箙牬璽() + path, true, 0u, 0u);
     }
@@ -48,7 +48,7 @@ public partial class MainGameController : Accessory
     {
         DeveloperConsole.Print(GameDefinitions.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
         DeveloperConsole.PrintNotification(畛鷚彪踭禚襛覺馠.戸婫圉诅曖磕坔錀(), true, 0u, 4294902015u);
-        int frameCount = 殷暻邑簢玷嚧遶擶.绻粑樈堨聘趫錕檉;
+        int frameCount = DamageGroupSet.绻粑樈堨聘趫錕檉;
         float restoreValue = damageAmount;
         double startTime = Util.UnixSeconds();
         Dictionary<MeshRenderer, Vector3> scales = new Dictionary<MeshRenderer, Vector3>();
@@ -64,7 +64,7 @@ public partial class MainGameController : Accessory
         DeveloperConsole.Print(frameCount.ToString() + UiLayoutItem.魩版蠠感厏蓷皷嫴() + renderers.Length.ToString() + 宑襩璐劎裵澛鴒秖.揁鼕歎罌鋊遣袳絠(), 0ul, 4294902015u);
         for (int frame = 0; (frame < frameCount); frame++)
         {
-            裒着藮餴撁旚發僁(frame, null, 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨());
+            ApplyDamage(frame, null, 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨());
             foreach (MeshRenderer m in renderers)
             {
                 Vector3 before;
@@ -132,7 +132,7 @@ public partial class MainGameController : Accessory
         }
 
         // Returns to the value read before stepping, so the scan leaves the state as it found it.
-        裒着藮餴撁旚發僁(restoreValue, null, 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨());
+        ApplyDamage(restoreValue, null, 欅蒟橢姤杦漏寺羼.誐垲轕鯅雄搪痥鶨());
         // This run's list becomes the baseline the next run compares against.
         璁瑨琤皜碟畍矪潳 = changed;
         Util.煅閭龊鐱薆嶆欙覺(鞪倃弙瑏钩謆具瀓.霽鮤踚烞釼责飽葚(), startTime);
@@ -143,9 +143,9 @@ public partial class MainGameController : Accessory
         }
 
         DeveloperConsole.Print(GameDefinitions.銊澻櫽舲菁鵘苰澔(), 0ul, 4294902015u);
-        if (簖袪偠粿遖壞哥県.AppInstance.羞摞纽椸穀柧肉鲷())
+        if (AppController.AppInstance.羞摞纽椸穀柧肉鲷())
         {
-            if ((簖袪偠粿遖壞哥県.AppInstance.貲趑氉悷匟噙翌昽.嶷椼觲棍斒攉枟韲 == 0))
+            if ((AppController.AppInstance.PlayerState.嶷椼觲棍斒攉枟韲 == 0))
             {
                 string ps = "";
                 foreach (GameObject g in changed)
@@ -165,7 +165,7 @@ public partial class MainGameController : Accessory
                     ps = (ps + (root + 嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩()));
                 }
 
-                簖袪偠粿遖壞哥県.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.璗漪埕哊鴛褽慕蠿, new string[] { 鋀褴氉昫戱養逩岚.鴈祸銟筣禊滺锠璴(), 礞爉駆辑繷羰鯢癧.溭劥枎箃証讚厹县() }, new string[] { 桦秵謧浢碳绦惙媽, ps });
+                AppController.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.璗漪埕哊鴛褽慕蠿, new string[] { 鋀褴氉昫戱養逩岚.鴈祸銟筣禊滺锠璴(), DialogSprite.溭劥枎箃証讚厹县() }, new string[] { baseName, ps });
             }
             else
             {
@@ -195,7 +195,7 @@ public partial class MainGameController : Accessory
         砲霔掞戜蘠咿朤嶎.Add(name, entry);
     }
 
-    private 簍缁杵徱諷皓矁餠 竬曳犓潾鵹跶歮狍()
+    private PartInfo 竬曳犓潾鵹跶歮狍()
     {
         // Picking needs bit 8 of 軰籔獁嶠遫籮腕郺 set or an Alt key held.
         if ((((軰籔獁嶠遫籮腕郺 & 8) == 0)
@@ -205,9 +205,9 @@ public partial class MainGameController : Accessory
             return null;
         }
 
-        if (((聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(0)
-                    || (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(1)
-                        || 聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(2)))))
+        if (((KeyInput.誳敏儡榎麴阑拊冣(0)
+                    || (KeyInput.誳敏儡榎麴阑拊冣(1)
+                        || KeyInput.誳敏儡榎麴阑拊冣(2)))))
         {
             return null;
         }
@@ -225,7 +225,7 @@ public partial class MainGameController : Accessory
         }
 
         // Null when the object under the cursor lacks the component.
-        簍缁杵徱諷皓矁餠 result = picked.GetComponent<簍缁杵徱諷皓矁餠>();
+        PartInfo result = picked.GetComponent<PartInfo>();
         return result;
     }
 
@@ -257,7 +257,7 @@ public partial class MainGameController : Accessory
 
                 澭諴槀栃虱祫寍澙(LabelItemRenderer.萾倳駤鲮鹮裹骮嵑(), 4194304, true, false);
                 澭諴槀栃虱祫寍澙(懭囤塨鷲鈵痱舖入.膌纱覞灔掁傘徢眷(), 4194304, true, false);
-                foreach (簍缁杵徱諷皓矁餠 z in partInfos)
+                foreach (PartInfo z in partInfos)
                 {
                     // Only entities whose mask includes bit 22 and whose 鹥礥耳轫飙哮髖譾 has bit 16 set
                     // are changed.
@@ -300,7 +300,7 @@ public partial class MainGameController : Accessory
                     / (睽鮥僅廇欢矢噖膏.攖嵾肯棺櫷覦竀惏 - 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲));
         Util.ClampToRange(ref percent, 0, 1);
         float mapped = Util.LerpFloat(睽鮥僅廇欢矢噖膏.鸰絁闖騫搃鍆鴕焩, 睽鮥僅廇欢矢噖膏.濊遗敒釦倲顬譏筿, percent);
-        DeveloperConsole.ShowWatch(楚瓈攱鱈埾蛑竎鏝, 桑倨袹魠帏螯瘑濤.血瘐阳耡鬊歙韁袱(), 鋐掴泥桪嶗原珻蒳.靡谺忛傡愘排閗瓛() + mapped.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 禗狈垰跁錳弥莒偵.裴黕苑準漞暒麯纪() + 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + RichTextView.饎纊澚鯫蒻赣擇袕() + value.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + RichTextView.饎纊澚鯫蒻赣擇袕() + 睽鮥僅廇欢矢噖膏.攖嵾肯棺櫷覦竀惏.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃());
+        DeveloperConsole.ShowWatch(楚瓈攱鱈埾蛑竎鏝, 桑倨袹魠帏螯瘑濤.血瘐阳耡鬊歙韁袱(), UIItemsBox.靡谺忛傡愘排閗瓛() + mapped.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 禗狈垰跁錳弥莒偵.裴黕苑準漞暒麯纪() + 睽鮥僅廇欢矢噖膏.単扥竍分傣攆訬鶲.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + RichTextView.饎纊澚鯫蒻赣擇袕() + value.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + RichTextView.饎纊澚鯫蒻赣擇袕() + 睽鮥僅廇欢矢噖膏.攖嵾肯棺櫷覦竀惏.ToString(蠅镃廧奾鴇豇徶畽.隚锊謎挓榠粹譳猡()) + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃());
         狸踎蟃鮊殜謚湵鯿.帿讣祸誅狵汇氉脂((睽鮥僅廇欢矢噖膏.優鈴笰畡檉钷撶夋 + mapped));
         SetHudBarWidth(-1f);
     }
@@ -332,7 +332,7 @@ public partial class MainGameController : Accessory
     /// into all its children, or only flagged ones when flaggedOnly is set. An unflagged node at
     /// depth 0 gathers only its flagged children. An unflagged node deeper down ends the branch.
     /// </summary>
-    public void CollectPartGroup(List<朒詽妞埊绖阝帽翘> result, 朒詽妞埊绖阝帽翘 vertical, int depth = 0, bool flaggedOnly = false)
+    public void CollectPartGroup(List<MeshPart> result, MeshPart vertical, int depth = 0, bool flaggedOnly = false)
     {
         // This only logs deep recursion; it does not stop it.
         if ((depth > 100))
@@ -353,7 +353,7 @@ public partial class MainGameController : Accessory
             {
                 foreach (object child in vertical.transform)
                 {
-                    朒詽妞埊绖阝帽翘 child_vertical = ((Transform)child).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+                    MeshPart child_vertical = ((Transform)child).gameObject.GetComponent<MeshPart>();
                     if ((child_vertical == null))
                     {
                         continue;
@@ -369,7 +369,7 @@ public partial class MainGameController : Accessory
 
         foreach (object child in vertical.transform)
         {
-            朒詽妞埊绖阝帽翘 child_vertical = ((Transform)child).gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+            MeshPart child_vertical = ((Transform)child).gameObject.GetComponent<MeshPart>();
             if ((child_vertical == null))
             {
                 continue;
@@ -392,7 +392,7 @@ public partial class MainGameController : Accessory
         Transform parent_transform = vertical.transform.parent;
         while ((parent_transform != null))
         {
-            朒詽妞埊绖阝帽翘 parent_vertical = parent_transform.gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+            MeshPart parent_vertical = parent_transform.gameObject.GetComponent<MeshPart>();
             // Ancestors without the component are passed over rather than ending the chain.
             if ((parent_vertical == null))
             {
@@ -427,7 +427,7 @@ public partial class MainGameController : Accessory
             return false;
         }
 
-        簍缁杵徱諷皓矁餠 target_entity = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        PartInfo target_entity = target.GetComponent<PartInfo>();
         if ((target_entity == null))
         {
             return false;
@@ -440,7 +440,7 @@ public partial class MainGameController : Accessory
             return true;
         }
 
-        foreach (簍缁杵徱諷皓矁餠 entity in runningBars)
+        foreach (PartInfo entity in runningBars)
         {
             if ((target_entity.申珋鮇只秎憕抈頁(entity.gameObject) == true))
             {
@@ -454,14 +454,14 @@ public partial class MainGameController : Accessory
 
     private void 挨峲碞錺奣坃羰蠜()
     {
-        庤耄嘤笽帓殀迒珚 = UiManager.Instance.FindElement(GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏);
+        breakSlider = UiManager.Instance.FindElement(GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏);
         if ((currentBreakObject == null))
         {
             return;
         }
 
         // The bar is built once; while it exists, later calls do nothing.
-        if ((庤耄嘤笽帓殀迒珚 != null))
+        if ((breakSlider != null))
         {
             return;
         }
@@ -479,21 +479,21 @@ public partial class MainGameController : Accessory
         int button_height = 25;
         int mega_x = ((UiCamera.GetViewWidth() - mega_width) / 2);
         int mega_y = (int)((UiCamera.GetViewHeight() - (button_height * 1.5f)));
-        庤耄嘤笽帓殀迒珚 = new UiControl(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏, mega_x, (mega_y + 4), mega_width, button_height, "", 9223372036854775808ul, 1021u);
-        庤耄嘤笽帓殀迒珚.knobWidth = 8;
-        庤耄嘤笽帓殀迒珚.馐薄霈韡禐斌弧晝 = 8;
-        庤耄嘤笽帓殀迒珚.sliderPercent = currentBreakObject.觔譲磹傔枯恔歠雺();
-        庤耄嘤笽帓殀迒珚.SetNormalColor(Util.UIntToColor(UiManager.Instance.禐镻鍩吆冱歜漏折));
-        庤耄嘤笽帓殀迒珚.hoverTint = 庤耄嘤笽帓殀迒珚.GetNormalColor();
-        庤耄嘤笽帓殀迒珚.pressedTint = 庤耄嘤笽帓殀迒珚.GetNormalColor();
-        庤耄嘤笽帓殀迒珚.際刌鎓橖攲若訲跠 = UiManager.Instance.冲鬱薲緼犔揑批愕;
+        breakSlider = new UiControl(ElementKind.锨韷撴藁螖瓳寪臯, GameDefinitions.UiElementId.瑗荗葼饵桶炐胙稏, mega_x, (mega_y + 4), mega_width, button_height, "", 9223372036854775808ul, 1021u);
+        breakSlider.knobWidth = 8;
+        breakSlider.馐薄霈韡禐斌弧晝 = 8;
+        breakSlider.sliderPercent = currentBreakObject.觔譲磹傔枯恔歠雺();
+        breakSlider.SetNormalColor(Util.UIntToColor(UiManager.Instance.禐镻鍩吆冱歜漏折));
+        breakSlider.hoverTint = breakSlider.GetNormalColor();
+        breakSlider.pressedTint = breakSlider.GetNormalColor();
+        breakSlider.controlSkin = UiManager.Instance.冲鬱薲緼犔揑批愕;
         int margin_width = 5;
         int shadow_width = 36;
         // The backdrop adds a margin of 5 on each side plus 36 on the left for the shadow. With
         // the numbers above: x 439, y 1037, width 1006, height 40.
         炐弅狩蠢蓝啺苇腆 = UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.甔膳鷙唙庲鶰憜牍, ((mega_x - margin_width) - shadow_width), (mega_y - margin_width), ((mega_width + (2 * margin_width)) + shadow_width), ((button_height + (2 * margin_width)) + 5), 诫聘喫鐽晚呠糪蜔, 0ul, 1021u);
-        UiManager.Instance.AddElement(庤耄嘤笽帓殀迒珚);
-        涂拲囓鐤胫胤坛謐 = UiManager.Instance.AddSprite(GameDefinitions.UiElementId.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, 簖袪偠粿遖壞哥県.AppInstance.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
+        UiManager.Instance.AddElement(breakSlider);
+        涂拲囓鐤胫胤坛謐 = UiManager.Instance.AddSprite(GameDefinitions.UiElementId.庭葫墊蚽錮狤嶉锐, (mega_x - shadow_width), mega_y, AppController.AppInstance.蛲芧纏珎牜悴車縍, 1, 134217728ul, 1021u, 1f);
         涂拲囓鐤胫胤坛謐.SetNormalColor(GameDefinitions.Defs.鉊綢焔鯭蛼眤鑊誄);
         涂拲囓鐤胫胤坛謐.hoverTint = GameDefinitions.Defs.鯿各瓺宎綞礐躏晱;
         貌痦倭蜪铽曗銪舐 = UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, mega_x, (mega_y + 20), mega_width, -1, "", GameDefinitions.Defs.沒聾軬革冦覓靗鮻, 32770ul, 1021u);

@@ -26,13 +26,13 @@ public partial class MainGameController : Accessory
 
         if (key == null)
         {
-            DeveloperConsole.PrintNotification(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)sourceSet).ToString() + 妨顇鐳跢婊籆苭襓.旭嫨關肴蛞幫鳥唣(), true, 0U, 0U);
+            DeveloperConsole.PrintNotification(PrimaryButtonSkin.跼舑静妤堑觡飂廵() + ((int)sourceSet).ToString() + 妨顇鐳跢婊籆苭襓.旭嫨關肴蛞幫鳥唣(), true, 0U, 0U);
             return null;
         }
         Texture2D result = null;
         if (!targetTextures.TryGetValue(key, out result))
         {
-            DeveloperConsole.PrintNotification(塷鎪訫嗲盪銔绣锘.跼舑静妤堑觡飂廵() + ((int)targetSet).ToString() + GameDefinitions.移雔禞倒樵涾浶噊(), true, 0U, 0U);
+            DeveloperConsole.PrintNotification(PrimaryButtonSkin.跼舑静妤堑觡飂廵() + ((int)targetSet).ToString() + GameDefinitions.移雔禞倒樵涾浶噊(), true, 0U, 0U);
             return null;
         }
         return result;
@@ -55,7 +55,7 @@ public partial class MainGameController : Accessory
         癔剱蜽雁颎欋呖塜.寏縠魺申磬巸訆晔 = stats[5];
     }
 
-    public void 鋉汢钋瘇渦続厕缳(float amount, 簍缁杵徱諷皓矁餠 source, int reason)
+    public void 鋉汢钋瘇渦続厕缳(float amount, PartInfo source, int reason)
     {
         if (source != null)
         {
@@ -66,46 +66,46 @@ public partial class MainGameController : Accessory
         DeveloperConsole.PrintNotification(眬顠蹎楚莫褘擽璥, 逨敞鏣铧渮辜娊枻.躹汘鵔嗽淏錕錺剮() + amount.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + (source != null ? source.name : 椕聹琈洆徖扥徴臅.莁巄鳑脤麭閽锦瓹()) + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + reason.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 1);
 
         ApplyDamageStep((int)amount, "", false, reason, true);
-        裒着藮餴撁旚發僁(amount, source, (source != null) ? source.迚鮷筁漓萋獧婠咰 : null);
+        ApplyDamage(amount, source, (source != null) ? source.迚鮷筁漓萋獧婠咰 : null);
     }
 
     public static void ApplyLightSettings()
     {
-        float kelvin = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.棤帟疃蹿鳜盗禿汩.GetInt();
+        float kelvin = GameSettings.SettingsInstance.棤帟疃蹿鳜盗禿汩.GetInt();
         // Zero or negative values fall back to two fixed colours.
         if (kelvin > 0f)
         {
             Color lightColor = Util.村鞱珳毫晿騭轐掚(kelvin);
             // For channel values in 0..1 the square root raises green, e.g. 0.25 becomes 0.5.
             lightColor.g = Mathf.Pow(lightColor.g, 0.5f);
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.mainLight.color = lightColor;
+            Bullet2Particle.ActiveView.mainLight.color = lightColor;
             // Halfway to white lightens each channel, e.g. 0.2 becomes 0.6.
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Color.Lerp(lightColor, Color.white, 0.5f);
+            Bullet2Particle.ActiveView.摵衤邈鎰莮怑絈灃.color = Color.Lerp(lightColor, Color.white, 0.5f);
         }
         else
         {
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.mainLight.color = Util.UIntToColor(4285587455U);
-            Bullet2Particle.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.color = Util.UIntToColor(4290310143U);
+            Bullet2Particle.ActiveView.mainLight.color = Util.UIntToColor(4285587455U);
+            Bullet2Particle.ActiveView.摵衤邈鎰莮怑絈灃.color = Util.UIntToColor(4290310143U);
         }
-        float intensityScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.襃羫藙袸巰蹀覇轂.粑訫匯鈕椨挢湌鱿();
+        float intensityScale = GameSettings.SettingsInstance.襃羫藙袸巰蹀覇轂.粑訫匯鈕椨挢湌鱿();
         // The second light is always about 2.94 times brighter than the first. With a scale of 1,
         // the intensities are 0.34 and 1.
-        Bullet2Particle.桡嬥縸饰韫聡薁噩.mainLight.intensity = 0.34f * intensityScale;
-        Bullet2Particle.桡嬥縸饰韫聡薁噩.摵衤邈鎰莮怑絈灃.intensity = 1f * intensityScale;
+        Bullet2Particle.ActiveView.mainLight.intensity = 0.34f * intensityScale;
+        Bullet2Particle.ActiveView.摵衤邈鎰莮怑絈灃.intensity = 1f * intensityScale;
     }
 
     public void 蛇闤鳾貋燨錻硩标()
     {
         栣神莈紊舣喜軬邑(1U);
-        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
+        if (gameMode != GameDefinitions.GameMode.獞偢纚馓耡誙样灅 && gameMode != GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽 && gameMode != GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊)
         {
             bool flag = (耡忞妇藃刄苨僛迢 & 32U) > 0U;
             bool flag2 = 糮痵迤辕弁熉矙魈;
             if (flag2 || flag)
             {
-                foreach (簍缁杵徱諷皓矁餠 unit in partInfos)
+                foreach (PartInfo unit in partInfos)
                 {
-                    朒詽妞埊绖阝帽翘 part = unit.GetComponent<朒詽妞埊绖阝帽翘>();
+                    MeshPart part = unit.GetComponent<MeshPart>();
                     if (part)
                     {
                         // The per-unit bit is only consulted when the second flag is set. The
@@ -114,11 +114,11 @@ public partial class MainGameController : Accessory
                         bool flag3 = flag2 && (unit.炁芚蹯蒅遊猘厳禦() & 8U) > 0U;
                         if (!flag3 && flag)
                         {
-                            flag3 = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(unit.gameObject, 0);
+                            flag3 = PartInfo.砣摬刕聻捚慠憑裦(unit.gameObject, 0);
                             // Walks up the parent chain until the check passes or the root is
                             // reached. The root is still checked, because the check runs after
                             // each step up.
-                            for (GameObject ancestor = unit.gameObject; !flag3 && !(ancestor.transform.parent == null); flag3 = 簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(ancestor, 0))
+                            for (GameObject ancestor = unit.gameObject; !flag3 && !(ancestor.transform.parent == null); flag3 = PartInfo.砣摬刕聻捚慠憑裦(ancestor, 0))
                             {
                                 ancestor = ancestor.transform.parent.gameObject;
                             }
@@ -134,9 +134,9 @@ public partial class MainGameController : Accessory
         鍠釪怡瞨坁籉赹詘[] componentsInChildren = base.GetComponentsInChildren<鍠釪怡瞨坁籉赹詘>();
         for (int i = 0; i < componentsInChildren.Length; i++)
         {
-            if (componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>() && componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>().撬饽倘读釀騽縍曱(true))
+            if (componentsInChildren[i].gameObject.GetComponent<MeshPart>() && componentsInChildren[i].gameObject.GetComponent<MeshPart>().撬饽倘读釀騽縍曱(true))
             {
-                朒詽妞埊绖阝帽翘 childComponent = componentsInChildren[i].gameObject.GetComponent<朒詽妞埊绖阝帽翘>();
+                MeshPart childComponent = componentsInChildren[i].gameObject.GetComponent<MeshPart>();
                 if (childComponent)
                 {
                     豋脃觶妑檟氍檔鯈(childComponent, 1U);
@@ -145,9 +145,9 @@ public partial class MainGameController : Accessory
         }
     }
 
-    private 頋忦狧鵱窆詠娆懋 躿粲聮教冺翶偽厢(簍缁杵徱諷皓矁餠 owner, string resourceName)
+    private DamageGroup 躿粲聮教冺翶偽厢(PartInfo owner, string resourceName)
     {
-        頋忦狧鵱窆詠娆懋 instance = damageGroups.鴯欿湦唎韅洸趶誅(resourceName);
+        DamageGroup instance = damageGroups.鴯欿湦唎韅洸趶誅(resourceName);
         // The reassignment and the refresh of the owner and its children only happen when the
         // value differs.
         if (instance.锯秚齝梈瞔淙剙暵 != owner.烺怃赞翡砗韵茉郧)
@@ -156,7 +156,7 @@ public partial class MainGameController : Accessory
             ApplyDamageToHierarchy(owner.transform, 0, true, instance);
             if (owner.皴嫹閃劓鎝窻饴酢.Count > 0)
             {
-                foreach (簍缁杵徱諷皓矁餠 child in owner.皴嫹閃劓鎝窻饴酢)
+                foreach (PartInfo child in owner.皴嫹閃劓鎝窻饴酢)
                 {
                     ApplyDamageToHierarchy(child.transform, 0, true, instance);
                 }
@@ -170,7 +170,7 @@ public partial class MainGameController : Accessory
         return !葉鹢潦袥煃忒蒭擞() && (((呿杰兹嘠遁洨璠袪 & 8U) <= 0U || (耡忞妇藃刄苨僛迢 & 1024U) <= 0U) && ((癔剱蜽雁颎欋呖塜.儅憨錅剁訋憤旘娞 & 16384U) <= 0U || (呿杰兹嘠遁洨璠袪 & 8U) > 0U) && (癔剱蜽雁颎欋呖塜.啞壋箆敒椐蹀餖繂 == null || !癔剱蜽雁颎欋呖塜.啞壋箆敒椐蹀餖繂.蚷暉騟菮盝韹榨誆) && 埙瀢摯拎楸鵌勦廚 > 0);
     }
 
-    public bool SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫 state, string argument = "")
+    public bool SetGameState(GameDefinitions.GameplayState state, string argument = "")
     {
         // The state is stored before the handler runs, and the method always returns true.
         gameState = state;
@@ -180,17 +180,17 @@ public partial class MainGameController : Accessory
 
     private void 蹙励禊搑蚢广謣文()
     {
-        if (庤耄嘤笽帓殀迒珚 == null)
+        if (breakSlider == null)
         {
             return;
         }
         // Only the first field is null-checked, but all four are released and cleared, so a second
         // call returns early.
-        UiManager.Instance.凞雋澣卾旹墲刽齾(庤耄嘤笽帓殀迒珚);
+        UiManager.Instance.凞雋澣卾旹墲刽齾(breakSlider);
         UiManager.Instance.凞雋澣卾旹墲刽齾(炐弅狩蠢蓝啺苇腆);
         UiManager.Instance.凞雋澣卾旹墲刽齾(涂拲囓鐤胫胤坛謐);
         UiManager.Instance.凞雋澣卾旹墲刽齾(貌痦倭蜪铽曗銪舐);
-        庤耄嘤笽帓殀迒珚 = null;
+        breakSlider = null;
         炐弅狩蠢蓝啺苇腆 = null;
         涂拲囓鐤胫胤坛謐 = null;
         貌痦倭蜪铽曗銪舐 = null;
@@ -234,7 +234,7 @@ public partial class MainGameController : Accessory
 
     public void ShowModeOverlay(bool show)
     {
-        if (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹 && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡)
+        if (gameMode != GameDefinitions.GameMode.獞偢纚馓耡誙样灅 && gameMode != GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽 && gameMode != GameDefinitions.GameMode.髾渞肷麽嵿肮蚤讗 && gameMode != GameDefinitions.GameMode.洨獱冡韭燓獏琷麹 && gameMode != GameDefinitions.GameMode.訉欍森崡緢而桐笡)
         {
             return;
         }
@@ -244,7 +244,7 @@ public partial class MainGameController : Accessory
         {
             return;
         }
-        if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 & show)
+        if (gameMode == GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽 & show)
         {
             show = (GetSingleRunningBar() != null);
         }
@@ -253,8 +253,8 @@ public partial class MainGameController : Accessory
             UiControl overlay = UiManager.Instance.FindElement(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻);
             if (overlay == null)
             {
-                overlay = UiManager.Instance.AddButton(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, topItem.controlRect, (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? 檗冽鼥獶塢鵷麣忾.翌殉恔牗胋帨馥饼() : 朁郿梨霢蹕碣鋒鮇.螽泉哒鬋诧勅晹奰(), 甩逖桺奵苓錬鰻鹹, 1021U);
-                overlay.SetNormalColor((gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) ? new Color(1f, 0.75f, 0.75f, 1f) : new Color(0.75f, 0.75f, 1f, 1f));
+                overlay = UiManager.Instance.AddButton(GameDefinitions.UiElementId.揭酦鵹鋧氤概堈坻, topItem.controlRect, (gameMode == GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽) ? DialogShownListener.翌殉恔牗胋帨馥饼() : GUIFont.螽泉哒鬋诧勅晹奰(), noticeButtonFlags, 1021U);
+                overlay.SetNormalColor((gameMode == GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽) ? new Color(1f, 0.75f, 0.75f, 1f) : new Color(0.75f, 0.75f, 1f, 1f));
             }
             else
             {
@@ -314,7 +314,7 @@ public partial class MainGameController : Accessory
         璯甂馫饅勬翦紁飣();
         if (active)
         {
-            UiManager.Instance.ShowToast(UiManager.Instance.TranslateText(揆猒蕙趄弶穏峦澭.民懎嗗琨卉鱇堀搎(), false), GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, UiCamera.GetViewWidth() / 2, 524288UL, 5f, 1053u, 25, 10, UiManager.ToastMode.疠桨鰄聳餤墩拊鉞);
+            UiManager.Instance.ShowToast(UiManager.Instance.TranslateText(TimedTask.民懎嗗琨卉鱇堀搎(), false), GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺, -1, 30, UiCamera.GetViewWidth() / 2, 524288UL, 5f, 1053u, 25, 10, UiManager.ToastMode.疠桨鰄聳餤墩拊鉞);
         }
     }
 }

@@ -15,20 +15,20 @@ public partial class MainGameController : Accessory
         // A fixed seed of 999 gives the same shiny colours on every run. The shared generator is
         // saved first and put back further down, so other code keeps its own sequence.
         Util.Global.朶哚囹港褤黉憋華 = new System.Random(999);
-        List<朒詽妞埊绖阝帽翘> shinyGroup = new List<朒詽妞埊绖阝帽翘>();
+        List<MeshPart> shinyGroup = new List<MeshPart>();
         for (int i = 0; i < meshParts.Length; i++)
         {
-            朒詽妞埊绖阝帽翘 ctrl = meshParts[i];
+            MeshPart ctrl = meshParts[i];
             // Only entries that are still uncoloured (clear) and lack bit 26 start a group. Every
             // member of that group gets the same single colour.
-            if (!(ctrl.娽勩漠葍塃罯籦驿 != Color.clear) && !ctrl.憳慤荍羏麩秣綰谺(1u << 26))
+            if (!(ctrl.娽勩漠葍塃罯籦驿 != Color.clear) && !ctrl.HasAnyFlag(1u << 26))
             {
                 shinyGroup.Clear();
                 CollectPartGroup(shinyGroup, ctrl, 0, false);
                 // The hue can be anything from 0 to 1. Saturation and value are drawn between
                 // their configured bounds.
                 Color newColor = Color.HSVToRGB(Util.Global.RandomFloat(0f, 1f), Util.Global.RandomFloat(燍吆呝隤赈闣鬠嵜, 茯炰戧獆叕濢綈颒), Util.Global.RandomFloat(妲澣銘匥雖淗谜崐, 岮鐃榭捉孥浇膁贾));
-                foreach (朒詽妞埊绖阝帽翘 member in shinyGroup)
+                foreach (MeshPart member in shinyGroup)
                 {
                     member.娽勩漠葍塃罯籦驿 = newColor;
                 }
@@ -37,11 +37,11 @@ public partial class MainGameController : Accessory
         DeveloperConsole.PrintLog(濧縌忿樹茀榵臑渴.姅曏芞頛鋕罬誌绵());
         // Entries with bit 26 take their parent's colour. This happens after the groups are
         // coloured, so they follow the final colour. An entry with no parent keeps its own colour.
-        foreach (朒詽妞埊绖阝帽翘 part in meshParts)
+        foreach (MeshPart part in meshParts)
         {
-            if (part.憳慤荍羏麩秣綰谺(1u << 26))
+            if (part.HasAnyFlag(1u << 26))
             {
-                朒詽妞埊绖阝帽翘 parent = part.耨规斘备訮迌捇歐();
+                MeshPart parent = part.耨规斘备訮迌捇歐();
                 if (!(parent == null))
                 {
                     part.娽勩漠葍塃罯籦驿 = parent.娽勩漠葍塃罯籦驿;
@@ -58,30 +58,30 @@ public partial class MainGameController : Accessory
         眲曜哰毩焭劝遑兗 = false;
         switch (gameMode)
         {
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗:
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹:
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡:
+            case GameDefinitions.GameMode.獞偢纚馓耡誙样灅:
+            case GameDefinitions.GameMode.髾渞肷麽嵿肮蚤讗:
+            case GameDefinitions.GameMode.洨獱冡韭燓獏琷麹:
+            case GameDefinitions.GameMode.訉欍森崡緢而桐笡:
                 // The strike is only accepted when the value is exactly 1. It is then replaced by
                 // a random value between 7 and 9.
                 if (gameTimeScale.GetValueAsFloat() == 1f)
                 {
-                    gameTimeScale.螹耵鏚靘矵抂粂菒(Util.Global.RandomFloat(7f, 9f));
+                    gameTimeScale.SetDoubleValue(Util.Global.RandomFloat(7f, 9f));
                     ShowModeOverlay(false);
                     眲曜哰毩焭劝遑兗 = true;
                     return true;
                 }
                 return false;
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
+            case GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽:
                 if (姦埌摺閹増绵賱氖 == null)
                     return false;
                 if (gameTimeScale.GetValueAsFloat() != 1f)
                     return false;
                 break;
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊:
+            case GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊:
                 return false;
-            case GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧:
-                if (脑頻臧蕨洪锕鸹賯 != GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽)
+            case GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧:
+                if (脑頻臧蕨洪锕鸹賯 != GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽)
                     return false;
                 if (姦埌摺閹増绵賱氖 == null || gameTimeScale.GetValueAsFloat() != 1f)
                     return false;
@@ -89,7 +89,7 @@ public partial class MainGameController : Accessory
             default:
                 return false;
         }
-        簍缁杵徱諷皓矁餠 ctrl = GetSingleRunningBar();
+        PartInfo ctrl = GetSingleRunningBar();
         if (ctrl == null)
             return false;
         float hitWidth = ctrl.斃翬鯂唷夃鈜踷阺();
@@ -98,10 +98,10 @@ public partial class MainGameController : Accessory
         // the same way, so the ring matches what is tested.
         if (barDirection < 0)
             targetRatio = 1f - targetRatio;
-        float target = Util.LerpFloat(ctrl.餾抙搧鲌魝勒孓剓, ctrl.鹗染敭咥釉扔鵛湨, targetRatio);
-        float offset = ctrl.篼嘤庥惫搪襵払敗 - target;
+        float target = Util.LerpFloat(ctrl.minValue, ctrl.maxValue, targetRatio);
+        float offset = ctrl.currentValue - target;
         // OnGUI2 reads this position to draw the strike marker.
-        lastStrikePosition = ctrl.篼嘤庥惫搪襵払敗;
+        lastStrikePosition = ctrl.currentValue;
         // The bounds count as hits. With a target of 5 and a width of 1, a position of 5.8 hits
         // and 6.2 misses.
         if (Mathf.Abs(offset) <= hitWidth)
@@ -110,7 +110,7 @@ public partial class MainGameController : Accessory
             {
                 UiManager.Instance.PlayUiSound(鰬种埰硦鍡鎌袩婰);
             }
-            gameTimeScale.螹耵鏚靘矵抂粂菒(3d);
+            gameTimeScale.SetDoubleValue(3d);
             湿磗謿懻眛鎍鶪刧.獅恂齣毘詤赲悗髀(1);
             NotifyMessage(string.Concat(竂継粧紌聐牠蟊謼.峯跡赖塅恹翧坿怇(), ctrl.烺怃赞翡砗韵茉郧), true);
         }
@@ -120,8 +120,8 @@ public partial class MainGameController : Accessory
             {
                 UiManager.Instance.PlayUiSound(鹢礁嚴彞踲遫闬璆);
             }
-            gameTimeScale.螹耵鏚靘矵抂粂菒(0.9f);
-            missPenaltyTime.螹耵鏚靘矵抂粂菒(0.25);
+            gameTimeScale.SetDoubleValue(0.9f);
+            missPenaltyTime.SetDoubleValue(0.25);
             裭隮傟壧巓鮎埉袥.獅恂齣毘詤赲悗髀(1);
             NotifyMessage(string.Concat(RichTextView.饎纊澚鯫蒻赣擇袕(), ctrl.烺怃赞翡砗韵茉郧), true);
         }
@@ -140,7 +140,7 @@ public partial class MainGameController : Accessory
     private bool IsShinyEnabled()
     {
         // Both bits of mask 9 (bits 0 and 3) must be set, not just one.
-        return gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩 && (雤蛄鋝燇癣凴崛醇 & 9u) == 9u;
+        return gameMode == GameDefinitions.GameMode.箏喱祿啱瞌厬鍳賩 && (雤蛄鋝燇癣凴崛醇 & 9u) == 9u;
     }
 
     private bool ShouldRegisterFish()
@@ -168,12 +168,12 @@ public partial class MainGameController : Accessory
             }
             // On a forced finish in these categories the catch is abandoned, and the method
             // returns false even though a fish exists.
-            if ((gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊) && 輮详礽擒榧羘刷關.MatchesValue(0) && forcesFinish)
+            if ((gameMode == GameDefinitions.GameMode.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊) && 輮详礽擒榧羘刷關.MatchesValue(0) && forcesFinish)
             {
                 UiManager.Instance.粆筧臘膚稿翇蹊狝(false);
                 ClearBarsAndSelection();
                 贳鸣烬檤澹栦铂灦(麜及朋薍韓莔言篸.聹猱魠虋韽恉鑥熘());
-                SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.时罠纩巜玴陣刴晏, "");
+                SetGameState(GameDefinitions.GameplayState.时罠纩巜玴陣刴晏, "");
                 return false;
             }
             bool shinyEnabled = 蔷冰霎祏籞戻狍嵕();
@@ -187,7 +187,7 @@ public partial class MainGameController : Accessory
             {
                 潀羿沉靽戦虣砯嫡();
             }
-            if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊)
+            if (gameMode == GameDefinitions.GameMode.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊)
             {
                 // The same amount of 30 is added and then shown in the message.
                 int bonus = 30;
@@ -202,7 +202,7 @@ public partial class MainGameController : Accessory
                 贳鸣烬檤澹栦铂灦(牚蟹谦鐠欄彩煖齰.僸隢夤滔髌蘺鵩辢() + bonus.ToString());
             }
             奬恥獔瞕掕窹絓畕(fish, false, AssetBundleIndex.艥裷硜梜朇萸薪綶(), true, forcesRelease);
-            簍缁杵徱諷皓矁餠 partInfo = GetSelectedPartInfo();
+            PartInfo partInfo = GetSelectedPartInfo();
             if (partInfo != null)
             {
                 partInfo.镘歾铅鶃豴瑴多瓓 = partInfo.蛔嶂棔兖郇鶡輍裢();
@@ -241,7 +241,7 @@ public partial class MainGameController : Accessory
             // when the lookup returns null.
             searchIndex = lastFoundIndex + 1;
             bool usedCustomMeshFilter = false;
-            簍缁杵徱諷皓矁餠 sc = mr.gameObject.GetComponent<簍缁杵徱諷皓矁餠>();
+            PartInfo sc = mr.gameObject.GetComponent<PartInfo>();
             if (sc != null)
             {
                 usedCustomMeshFilter = sc.蔧癘祋瀁垬悮犼癆();
@@ -268,13 +268,13 @@ public partial class MainGameController : Accessory
         // strengthScale is applied after the call with the first entry, so that call does not see
         // it.
         result.罷辚閲珩疀瀻叇漭 *= strengthScale;
-        Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.菟訲譹祋哲渏烣嫴(result.鎯锼颌姸禺窑冿鳱, result.罷辚閲珩疀瀻叇漭, friction, gravities);
+        Bullet2Particle.ActiveView.cameraControl.菟訲譹祋哲渏烣嫴(result.鎯锼颌姸禺窑冿鳱, result.罷辚閲珩疀瀻叇漭, friction, gravities);
         return result;
     }
 
     public void OnGUI2(Rect rect)
     {
-        簍缁杵徱諷皓矁餠 ctrl = GetSingleRunningBar();
+        PartInfo ctrl = GetSingleRunningBar();
         if (ctrl == null)
             return;
         Vector3 screenPos = ctrl.藋遅嫚郹鮝捋苨猚;
@@ -282,7 +282,7 @@ public partial class MainGameController : Accessory
             return;
         int centerX = (int)screenPos.x;
         int centerY = (int)screenPos.y;
-        float range = ctrl.鹗染敭咥釉扔鵛湨 - ctrl.餾抙搧鲌魝勒孓剓;
+        float range = ctrl.maxValue - ctrl.minValue;
         float hitWidth = ctrl.斃翬鯂唷夃鈜踷阺();
         float targetRatio = ctrl.牫蚉躢袦蘑謹糬逫();
         // The zone runs from targetPos - hitWidth to targetPos + hitWidth, clamped to 0..range. With range 10,
@@ -294,7 +294,7 @@ public partial class MainGameController : Accessory
         float zoneEnd = targetPos + hitWidth;
         if (zoneEnd > range)
             zoneEnd = range;
-        float shinyProgressScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.斯馈帎盳倦騚蝻娢();
+        float shinyProgressScale = GameSettings.SettingsInstance.斯馈帎盳倦騚蝻娢();
         if (UiCamera.IsHighDensity())
             shinyProgressScale *= 2f;
         // The radii are 10 and 32, scaled, and doubled again when that check is true.
@@ -303,13 +303,13 @@ public partial class MainGameController : Accessory
         ringAlpha = 1f;
         if (ctrl.灲絴濁蕔妀当鵸齠 < 0f)
         {
-            float position = ctrl.篼嘤庥惫搪襵払敗;
+            float position = ctrl.currentValue;
             if (barDirection < 0)
             {
-                position = ctrl.餾抙搧鲌魝勒孓剓 + (ctrl.鹗染敭咥釉扔鵛湨 - position);
+                position = ctrl.minValue + (ctrl.maxValue - position);
             }
             // Once the position passes the far edge of the zone, the fade starts.
-            if (position > ctrl.餾抙搧鲌魝勒孓剓 + zoneEnd)
+            if (position > ctrl.minValue + zoneEnd)
             {
                 ctrl.灲絴濁蕔妀当鵸齠 = 0f;
             }
@@ -325,7 +325,7 @@ public partial class MainGameController : Accessory
             }
             ctrl.灲絴濁蕔妀当鵸齠 += Util.DeltaTime();
         }
-        ringAlpha *= 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.暺繅睹鯺褶竫钔蛩();
+        ringAlpha *= GameSettings.SettingsInstance.暺繅睹鯺褶竫钔蛩();
         float gUIScale = gameTimeScale.GetValueAsFloat();
         Color backColor = 瑀絸炘鯺撈磿囨鱁.GetColorWithAlpha(ringAlpha);
         Color fillColor = 繵芹顂霈鈳昤糎某.GetColorWithAlpha(ringAlpha);
@@ -342,7 +342,7 @@ public partial class MainGameController : Accessory
         Color markerColor = gUIScale > 1f ? 鉖缠嚩榠荸峧扸迈.GetColorWithAlpha(ringAlpha) : 陿爔点筅骵憈燷舑.GetColorWithAlpha(ringAlpha);
         UiManager.Instance.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, 0f, 360f, 40, backColor, null);
         UiManager.Instance.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
-        float ratio = (ctrl.篼嘤庥惫搪襵払敗 - ctrl.餾抙搧鲌魝勒孓剓) / range;
+        float ratio = (ctrl.currentValue - ctrl.minValue) / range;
         if (barDirection < 0)
         {
             ratio = 1f - ratio;
@@ -352,7 +352,7 @@ public partial class MainGameController : Accessory
         UiManager.Instance.DrawArc(centerX, centerY, barRadiusSmall, barRadiusLarge, zoneStart * 360f / range, zoneEnd * 360f / range, 40, zoneColor, null);
         if (lastStrikePosition >= 0f)
         {
-            ratio = (lastStrikePosition - ctrl.餾抙搧鲌魝勒孓剓) / range;
+            ratio = (lastStrikePosition - ctrl.minValue) / range;
             if (barDirection < 0)
             {
                 ratio = 1f - ratio;
@@ -388,13 +388,13 @@ public partial class MainGameController : Accessory
         拴黂蚥鰼洣迩斳逪();
         if (!鴋陘骖郹譢花焻擵(GameDefinitions.EventChannel.勳泲冧驽竬闆腣斒))
         {
-            跎夑紈豒簣鬤瀂鴧(1f, GameDefinitions.EventChannel.勳泲冧驽竬闆腣斒, null, 1, 0f, 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳);
+            跎夑紈豒簣鬤瀂鴧(1f, GameDefinitions.EventChannel.勳泲冧驽竬闆腣斒, null, 1, 0f, GameEvent.粹蚤勵榫食毒槊牳);
         }
     }
 
     private bool IsFixedTensionCategory()
     {
-        return gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 && 脑頻臧蕨洪锕鸹賯 == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽);
+        return gameMode == GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽 || (gameMode == GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧 && 脑頻臧蕨洪锕鸹賯 == GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽);
     }
 
     private 鞪倃弙瑏钩謆具瀓 FindEntryById(int id)

@@ -50,10 +50,10 @@ public partial class MainGameController : Accessory
                 double ratio = 0.5f * 葽舝錔堏臂殗妕唻.GetIntValue() / 暜娯睡秧炈茂屳瘜.GetValue();
                 if (ratio > 抾書凇錐遖臁默牐.GetValue())
                 {
-                    抾書凇錐遖臁默牐.螹耵鏚靘矵抂粂菒(ratio);
+                    抾書凇錐遖臁默牐.SetDoubleValue(ratio);
                 }
                 葽舝錔堏臂殗妕唻.SetValue(0);
-                暜娯睡秧炈茂屳瘜.螹耵鏚靘矵抂粂菒(0.0);
+                暜娯睡秧炈茂屳瘜.SetDoubleValue(0.0);
             }
             GameLog.RecordCode(1599);
             胬鼣骱敻詀垆忁橕();
@@ -63,18 +63,18 @@ public partial class MainGameController : Accessory
             }
             if (!DeveloperConsole.IsConsoleVisible())
             {
-                if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0))
+                if (KeyInput.沧藥龊灨湉臎聠黒(0))
                 {
                     晹礮緾烮婂謆鲯窿();
                 }
-                if (聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0))
+                if (KeyInput.IsMouseButtonUp(0))
                 {
                     葽舝錔堏臂殗妕唻.獅恂齣毘詤赲悗髀(1);
                     桦禽凌筬篫莌爓旺.獅恂齣毘詤赲悗髀(1);
                     鱨籍桘鞴迯鹮硕埶();
                 }
             }
-            if (衪瑕闒孲劏隘酢趶.GetBool() && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1) && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && !艸窟縙邹蘇绷匮躏() && Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.鱔賐耀扭饤潁褨樎() == 0)
+            if (衪瑕闒孲劏隘酢趶.GetBool() && KeyInput.IsMouseButtonUp(1) && gameMode != GameDefinitions.GameMode.畀割胘錪鐴奝泉憤 && !艸窟縙邹蘇绷匮躏() && Bullet2Particle.ActiveView.cameraControl.鱔賐耀扭饤潁褨樎() == 0)
             {
                 GameObject picked = PickObjectUnderMouse(false, false, 65535);
                 if (picked != null)
@@ -85,34 +85,34 @@ public partial class MainGameController : Accessory
             GameLog.RecordCode(1637);
             switch (gameState)
             {
-                case GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
-                case GameDefinitions.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
+                case GameDefinitions.GameplayState.鹼礓迁腤輮赪簉椨:
+                case GameDefinitions.GameplayState.潛榰拦鍣滪禙蹻寀:
                     switch (gameMode)
                     {
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.髾渞肷麽嵿肮蚤讗:
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.洨獱冡韭燓獏琷麹:
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.訉欍森崡緢而桐笡:
+                        case GameDefinitions.GameMode.髾渞肷麽嵿肮蚤讗:
+                        case GameDefinitions.GameMode.洨獱冡韭燓獏琷麹:
+                        case GameDefinitions.GameMode.訉欍森崡緢而桐笡:
                             铱廸勿鲻尢烺鱈观(彁恔椾庺聣穅血膕);
                             break;
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧:
+                        case GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧:
                             铱廸勿鲻尢烺鱈观(墿瑊噑逄耻鵊鏯臶);
                             break;
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅:
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽:
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊:
+                        case GameDefinitions.GameMode.獞偢纚馓耡誙样灅:
+                        case GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽:
+                        case GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊:
                             铱廸勿鲻尢烺鱈观(珬汹僉悢舫鸄谬末);
                             break;
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩:
+                        case GameDefinitions.GameMode.箏喱祿啱瞌厬鍳賩:
                             铱廸勿鲻尢烺鱈观(肬畃譗呴嶓騏澜审() ? 簖灌豏戲膲羋毚樜 : 殪形渮畔努鑍兛釣);
                             break;
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.嵻处黻阛愎纲睫屼:
+                        case GameDefinitions.GameMode.嵻处黻阛愎纲睫屼:
                             铱廸勿鲻尢烺鱈观(朋缧漯馷覷旘辅湯);
                             break;
-                        case GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤:
+                        case GameDefinitions.GameMode.畀割胘錪鐴奝泉憤:
                             break;
                     }
                     break;
-                case GameDefinitions.吾鵘勛璼傱櫒矇聫.鶸嵡縔禩褰媙栚敟:
+                case GameDefinitions.GameplayState.鶸嵡縔禩褰媙栚敟:
                     // Once 3 seconds have built up without the check succeeding, the else branch
                     // leaves this mode.
                     蹰县艕靡賻暸悅痘 += Time.deltaTime;
@@ -121,12 +121,12 @@ public partial class MainGameController : Accessory
                     {
                         UiManager.Instance.HideWaitBox();
                         蕈肀悼鲸疕懼負鳻(1);
-                        焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId.虎壸遜脒怢鱭鶰灾, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false, "");
+                        焸髃邖轝烤痽壳顒(GameDefinitions.UiElementId.虎壸遜脒怢鱭鶰灾, ClickSource.鴉墺嬖譭阓哺閷殨, false, "");
                     }
                     else if (蹰县艕靡賻暸悅痘 > 3f)
                     {
                         UiManager.Instance.HideWaitBox();
-                        SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.觰鍜堀孻羥鎫咊堧, "");
+                        SetGameState(GameDefinitions.GameplayState.觰鍜堀孻羥鎫咊堧, "");
                     }
                     break;
             }
@@ -138,7 +138,7 @@ public partial class MainGameController : Accessory
                     cameraViewSaved = true;
                     // Keeps the current value when blocking starts, so it can be handed back when
                     // blocking ends. The flag makes this happen only once per blocked stretch.
-                    帀駐沨創猪潠傧簒.暨狆殥毦曞藼姸崯(Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl);
+                    CameraView.暨狆殥毦曞藼姸崯(Bullet2Particle.ActiveView.cameraControl);
                 }
             }
             else if (cameraViewSaved)
@@ -146,9 +146,9 @@ public partial class MainGameController : Accessory
                 // The flag is cleared even when the restore below is skipped, so a skipped restore
                 // is never retried.
                 cameraViewSaved = false;
-                if (鎙慅洏颊鰲瓴輳昪.GetBool() && !UiCamera.ActiveCamera.瀒蔍溔寁圇旐綂钔() && (gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖))
+                if (鎙慅洏颊鰲瓴輳昪.GetBool() && !UiCamera.ActiveCamera.瀒蔍溔寁圇旐綂钔() && (gameMode != GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧 || !暹圠沯忠肦瀚壞怖))
                 {
-                    Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.廽驎棪缨猔羞筁竽(帀駐沨創猪潠傧簒);
+                    Bullet2Particle.ActiveView.cameraControl.廽驎棪缨猔羞筁竽(CameraView);
                     cameraShake = 0f;
                 }
             }
@@ -157,16 +157,16 @@ public partial class MainGameController : Accessory
             if (Mathf.Abs(cameraShake) > 0.01)
             {
                 float shake = cameraShake * Util.DeltaTime();
-                if (gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.葉顼素喆蒤隼栘屦)
+                if (gameState == GameDefinitions.GameplayState.葉顼素喆蒤隼栘屦)
                 {
                     shake *= 0.5f;
                 }
-                Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl.稦囡鶂嬜寏閣咠邙(shake);
+                Bullet2Particle.ActiveView.cameraControl.稦囡鶂嬜寏閣咠邙(shake);
                 cameraShake *= 0.95f;
             }
             // While this holds, the value is set back to -12 every frame, so decay only starts
             // once the condition ends.
-            if ((耡忞妇藃刄苨僛迢 & 0x10) != 0 || (isBlocked && gameMode != GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤 && gameState != GameDefinitions.吾鵘勛璼傱櫒矇聫.柣犔嶾駙饔鏎好襰 && gameState != GameDefinitions.吾鵘勛璼傱櫒矇聫.妮釋咷鍑禝揉因嵹 && gameState != GameDefinitions.吾鵘勛璼傱櫒矇聫.筗纃覜催嬾梡鏉怿 && gameState != GameDefinitions.吾鵘勛璼傱櫒矇聫.烸媸睒贯礴綄皫鯖 && !珍夑羥豉唧诖釸発.苤廖徯辮溌翧鎂蕺() && !畼錻錜蚜痰岦鐑苶()))
+            if ((耡忞妇藃刄苨僛迢 & 0x10) != 0 || (isBlocked && gameMode != GameDefinitions.GameMode.畀割胘錪鐴奝泉憤 && gameState != GameDefinitions.GameplayState.柣犔嶾駙饔鏎好襰 && gameState != GameDefinitions.GameplayState.妮釋咷鍑禝揉因嵹 && gameState != GameDefinitions.GameplayState.筗纃覜催嬾梡鏉怿 && gameState != GameDefinitions.GameplayState.烸媸睒贯礴綄皫鯖 && !珍夑羥豉唧诖釸発.苤廖徯辮溌翧鎂蕺() && !畼錻錜蚜痰岦鐑苶()))
             {
                 cameraShake = -12f;
             }
@@ -183,10 +183,10 @@ public partial class MainGameController : Accessory
                 }
                 switch (gameState)
                 {
-                    case GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
+                    case GameDefinitions.GameplayState.鹼礓迁腤輮赪簉椨:
                         豀郞煖絽綂洣嗨戢.聽瘚籆啲圄筂麪檴(t);
                         break;
-                    case GameDefinitions.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
+                    case GameDefinitions.GameplayState.潛榰拦鍣滪禙蹻寀:
                         謱脛傕緄廧脸哕唈.聽瘚籆啲圄筂麪檴(t);
                         break;
                 }
@@ -195,16 +195,16 @@ public partial class MainGameController : Accessory
             UpdateRunningBars();
             switch (gameState)
             {
-                case GameDefinitions.吾鵘勛璼傱櫒矇聫.鹼礓迁腤輮赪簉椨:
-                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
+                case GameDefinitions.GameplayState.鹼礓迁腤輮赪簉椨:
+                    if (gameMode == GameDefinitions.GameMode.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽 || gameMode == GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊 || gameMode == GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧)
                     {
                         璯甂馫饅勬翦紁飣();
                     }
-                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
+                    if (gameMode == GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧)
                     {
                         嬢岘搈阠舷豸懪把();
                     }
-                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩)
+                    if (gameMode == GameDefinitions.GameMode.箏喱祿啱瞌厬鍳賩)
                     {
                         if (!歠礷搐黍閆挹荳噗() && 妰县櫟竢溌浶哮搦())
                         {
@@ -220,7 +220,7 @@ public partial class MainGameController : Accessory
                                 {
                                     栶鑃潷沇靃褡塪熟 -= interval;
                                 }
-                                戚栈鳻湉笭嚕掁縉(終悝赼駾収誉獇金.踉嵨豐恄鎵蓊僎賘());
+                                戚栈鳻湉笭嚕掁縉(RequestContext.踉嵨豐恄鎵蓊僎賘());
                                 if (埙瀢摯拎楸鵌勦廚 == 0)
                                 {
                                     屎偺览怊蛜陲糺嵷 = false;
@@ -256,12 +256,12 @@ public partial class MainGameController : Accessory
                     }
                     湭腽锓扬咭嶫蛿拘();
                     break;
-                case GameDefinitions.吾鵘勛璼傱櫒矇聫.潛榰拦鍣滪禙蹻寀:
-                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.諯稁闩僮蚮埜脸嘊 || gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
+                case GameDefinitions.GameplayState.潛榰拦鍣滪禙蹻寀:
+                    if (gameMode == GameDefinitions.GameMode.獞偢纚馓耡誙样灅 || gameMode == GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽 || gameMode == GameDefinitions.GameMode.諯稁闩僮蚮埜脸嘊 || gameMode == GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧)
                     {
                         璯甂馫饅勬翦紁飣();
                     }
-                    if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.倬皈葸鳠韃疔爵霧)
+                    if (gameMode == GameDefinitions.GameMode.倬皈葸鳠韃疔爵霧)
                     {
                         嬢岘搈阠舷豸懪把();
                     }
@@ -300,7 +300,7 @@ public partial class MainGameController : Accessory
                 if (!祯悾皭燓鹀懪鑞僿)
                 {
                     祯悾皭燓鹀懪鑞僿 = true;
-                    簖袪偠粿遖壞哥県.AppInstance.杚稩滗峧惿廝法瓨(false);
+                    AppController.AppInstance.杚稩滗峧惿廝法瓨(false);
                 }
                 else
                 {
@@ -311,7 +311,7 @@ public partial class MainGameController : Accessory
             MarkerList.鞷潼龛幆砒蓙遛蒪.TickMarkers(currentBreakObject == null, playTime);
             if (姦埌摺閹増绵賱氖 != null)
             {
-                foreach (簍缁杵徱諷皓矁餠 item in runningBars)
+                foreach (PartInfo item in runningBars)
                 {
                     item.藋遅嫚郹鮝捋苨猚 = Camera.main.WorldToScreenPoint(item.镘歾铅鶃豴瑴多瓓);
                     // Subtracting from the height moves the origin to the top edge. Unity screen
@@ -319,13 +319,13 @@ public partial class MainGameController : Accessory
                     item.藋遅嫚郹鮝捋苨猚.y = Util.ScreenHeight() - item.藋遅嫚郹鮝捋苨猚.y;
                     // With a scale of 1.5 the margin is 48 pixels. Both axes are kept at least
                     // that far from the screen edges.
-                    float margin = 32f * 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.斯馈帎盳倦騚蝻娢();
+                    float margin = 32f * GameSettings.SettingsInstance.斯馈帎盳倦騚蝻娢();
                     Util.ClampToRange(ref item.藋遅嫚郹鮝捋苨猚.x, margin, Util.ScreenWidth() - margin);
                     Util.ClampToRange(ref item.藋遅嫚郹鮝捋苨猚.y, margin, Util.ScreenHeight() - margin);
                 }
             }
             GameLog.RecordCode(1836);
-            if (gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.畀割胘錪鐴奝泉憤)
+            if (gameMode == GameDefinitions.GameMode.畀割胘錪鐴奝泉憤)
             {
                 GameLog.RecordCode(1838);
                 硞拸鸶搾贁躤畟唄.晎礱槆媁玭槸纉螧();
@@ -334,7 +334,7 @@ public partial class MainGameController : Accessory
         }
         catch (Exception e)
         {
-            簖袪偠粿遖壞哥県.AppInstance.ReportError(1847, e.ToString());
+            AppController.AppInstance.ReportError(1847, e.ToString());
         }
     }
 
@@ -342,7 +342,7 @@ public partial class MainGameController : Accessory
     {
         // True only when the instance exists and its field equals the empty string; a null field
         // gives false.
-        return 簖袪偠粿遖壞哥県.AppInstance != null && 簖袪偠粿遖壞哥県.AppInstance.懠竻铛禩潶姚蠳畀 == "";
+        return AppController.AppInstance != null && AppController.AppInstance.懠竻铛禩潶姚蠳畀 == "";
     }
 
     private bool 其塀秊忲營檴味襢()
@@ -367,13 +367,13 @@ public partial class MainGameController : Accessory
             return;
         }
         GameObject target = selectedObject;
-        簍缁杵徱諷皓矁餠 marker = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        PartInfo marker = target.GetComponent<PartInfo>();
         marker.羼嗃斮買瘑毨硎屘();
         NotifyMessage(鎓烤霐判噈籕燎隶.怠瑵癷靘襖碯忒捡() + marker.烺怃赞翡砗韵茉郧, true);
         marker.壼牂唱吘谥襄煜途(false);
         臣彰懵艭輻玛陆膥(target, false, 1u, marker.蔧癘祋瀁垬悮犼癆());
         // Clears bit 0 and keeps all other bits.
-        marker.榔貃碱嵝羏匪褞泙 &= uint.MaxValue - 1;
+        marker.behaviourFlags &= uint.MaxValue - 1;
         StartBar(selectedObject, -1);
         餏怣裶玀坥检鏺鄾.Add(GetSelectedPartInfo());
     }

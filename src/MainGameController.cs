@@ -23,21 +23,21 @@ public partial class MainGameController : Accessory
 
     public MainGameController 捪饆聋祢舉鑐繮哨;
 
-    public 荄枨图縭餑敹论喒 荄枨图縭餑敹论喒 = new 荄枨图縭餑敹论喒();
+    public LessonSettings LessonSettings = new LessonSettings();
 
-    public 帀駐沨創猪潠傧簒 帀駐沨創猪潠傧簒 = new 帀駐沨創猪潠傧簒();
+    public CameraView CameraView = new CameraView();
 
     public Renderer 顩覔厌姲蒺栖冈泛;
 
     public string 親鎀魕虆砀衖枀耆 = "";
 
-    public GameDefinitions.吾鵘勛璼傱櫒矇聫 gameState;
+    public GameDefinitions.GameplayState gameState;
 
-    public GameDefinitions.婸莌瞥鉝莊抑扜沋 gameMode;
+    public GameDefinitions.GameMode gameMode;
 
-    public GameDefinitions.婸莌瞥鉝莊抑扜沋 脑頻臧蕨洪锕鸹賯;
+    public GameDefinitions.GameMode 脑頻臧蕨洪锕鸹賯;
 
-    public GameDefinitions.婸莌瞥鉝莊抑扜沋 曠榐畚趌卼铐勨地;
+    public GameDefinitions.GameMode 曠榐畚趌卼铐勨地;
 
     public uint 耡忞妇藃刄苨僛迢;
 
@@ -195,11 +195,11 @@ public partial class MainGameController : Accessory
 
     public ConsoleVar 衏岢濺睅孽踋梉蘴;
 
-    public List<簍缁杵徱諷皓矁餠> runningBars = new List<簍缁杵徱諷皓矁餠>();
+    public List<PartInfo> runningBars = new List<PartInfo>();
 
-    public List<簍缁杵徱諷皓矁餠> 餏怣裶玀坥检鏺鄾 = new List<簍缁杵徱諷皓矁餠>();
+    public List<PartInfo> 餏怣裶玀坥检鏺鄾 = new List<PartInfo>();
 
-    public List<朒詽妞埊绖阝帽翘> 滓焮萦矌收椁徲杏 = new List<朒詽妞埊绖阝帽翘>();
+    public List<MeshPart> 滓焮萦矌收椁徲杏 = new List<MeshPart>();
 
     public List<GameObject> 璁瑨琤皜碟畍矪潳 = new List<GameObject>();
 
@@ -215,17 +215,17 @@ public partial class MainGameController : Accessory
 
     public GameObject 靦巿弹旸溚噑濎舩;
 
-    public 簍缁杵徱諷皓矁餠 堜骎倯淛薢替弲蜮;
+    public PartInfo 堜骎倯淛薢替弲蜮;
 
     public 狸踎蟃鮊殜謚湵鯿 狸踎蟃鮊殜謚湵鯿;
 
     public 羧鎈桿鮪擲墥跐踪 玢赟齳囼煴骧瞮鶼;
 
-    public ulong 甩逖桺奵苓錬鰻鹹;
+    public ulong noticeButtonFlags;
 
     public UnityEngine.Object 曛醳鹖列噈騏猰笤;
 
-    public string 桦秵謧浢碳绦惙媽;
+    public string baseName;
 
     public TextAsset 頮媸萼応糲厰缻鍠;
 
@@ -387,9 +387,9 @@ public partial class MainGameController : Accessory
 
     private void 禵隺貭莧镤彈鶟筞(bool show)
     {
-        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        foreach (MeshPart meshPart in meshParts)
         {
-            meshPart.殻涉梬襼朹凢蓱毩(show || !meshPart.憳慤荍羏麩秣綰谺(1U), 1U);
+            meshPart.殻涉梬襼朹凢蓱毩(show || !meshPart.HasAnyFlag(1U), 1U);
         }
     }
 
@@ -416,7 +416,7 @@ public partial class MainGameController : Accessory
 
     private void StartBar(GameObject target, int direction)
     {
-        簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        PartInfo part = target.GetComponent<PartInfo>();
         if (part != null && !runningBars.Contains(part))
         {
             barDirection = direction;
@@ -430,19 +430,19 @@ public partial class MainGameController : Accessory
         栶鑃潷沇靃褡塪熟 = -delay;
     }
 
-    private void 垣鐗癥沲郜擆攫浓(bool show, 朒詽妞埊绖阝帽翘 part)
+    private void 垣鐗癥沲郜擆攫浓(bool show, MeshPart part)
     {
         part.殻涉梬襼朹凢蓱毩(show, 1U);
     }
 
-    private void 豋脃觶妑檟氍檔鯈(朒詽妞埊绖阝帽翘 part, uint flags)
+    private void 豋脃觶妑檟氍檔鯈(MeshPart part, uint flags)
     {
         part.偂猱叁殟祘姌异擽(flags, true, false, 0);
     }
 
     private int GetPartId(GameObject target)
     {
-        簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        PartInfo part = target.GetComponent<PartInfo>();
         return part != null ? part.烺怃赞翡砗韵茉郧 : -1;
     }
 
@@ -456,7 +456,7 @@ public partial class MainGameController : Accessory
         {
             return null;
         }
-        foreach (簍缁杵徱諷皓矁餠 part in partInfos)
+        foreach (PartInfo part in partInfos)
         {
             if (part.gameObject.activeSelf)
             {
@@ -466,19 +466,19 @@ public partial class MainGameController : Accessory
         return null;
     }
 
-    private 簍缁杵徱諷皓矁餠 GetSingleRunningBar()
+    private PartInfo GetSingleRunningBar()
     {
         return runningBars.Count == 1 ? runningBars[0] : null;
     }
 
-    private 簍缁杵徱諷皓矁餠 GetSelectedPartInfo()
+    private PartInfo GetSelectedPartInfo()
     {
-        return selectedObject != null ? selectedObject.GetComponent<簍缁杵徱諷皓矁餠>() : null;
+        return selectedObject != null ? selectedObject.GetComponent<PartInfo>() : null;
     }
 
-    private 帀駐沨創猪潠傧簒 驣钣捋囝鵐堛偡譺()
+    private CameraView 驣钣捋囝鵐堛偡譺()
     {
-        return 帀駐沨創猪潠傧簒;
+        return CameraView;
     }
 
     private int 椘趯鍭蹯溍鹠院奛(GameObject target)
@@ -497,7 +497,7 @@ public partial class MainGameController : Accessory
 
     private bool 艸窟縙邹蘇绷匮躏()
     {
-        return 匕虗瀃鍑馇馋駅蜩 || gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.鶸嵡縔禩褰媙栚敟;
+        return 匕虗瀃鍑馇馋駅蜩 || gameState == GameDefinitions.GameplayState.鶸嵡縔禩褰媙栚敟;
     }
 
     private bool 鷢愑鳣敀馁瓧猹薋()
@@ -507,7 +507,7 @@ public partial class MainGameController : Accessory
 
     private bool 葉鹢潦袥煃忒蒭擞()
     {
-        return gameState == GameDefinitions.吾鵘勛璼傱櫒矇聫.葉顼素喆蒤隼栘屦;
+        return gameState == GameDefinitions.GameplayState.葉顼素喆蒤隼栘屦;
     }
 
     private bool 鴺鱓鸉瞧揻鑀歒厦()
@@ -517,7 +517,7 @@ public partial class MainGameController : Accessory
 
     private bool 紋楥郏怄愯権襙珂(uint unitId, bool built)
     {
-        foreach (簍缁杵徱諷皓矁餠 part in partInfos)
+        foreach (PartInfo part in partInfos)
         {
             if (part.攤餙捲簹嶤咜馲盎 == unitId && part.豥淮荠续恒锈柟嘈() == built)
             {
@@ -535,7 +535,7 @@ public partial class MainGameController : Accessory
     private void ClearShinyColors()
     {
         shinyColorsApplied = false;
-        foreach (朒詽妞埊绖阝帽翘 meshPart in meshParts)
+        foreach (MeshPart meshPart in meshParts)
         {
             meshPart.娽勩漠葍塃罯籦驿 = Color.clear;
         }

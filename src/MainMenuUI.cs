@@ -4,7 +4,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         // Content that fails this check falls back to the plain message dialog; renderLayerList and
         // parentModel are then ignored.
         if (!showTargetSprite.HasContent()) {
-            茂兽沏夦溦徟用牏(posX, posY, clickTarget, targetSprite, answers, dialogId, groupId, 0u);
+            ShowMessageDialog(posX, posY, clickTarget, targetSprite, answers, dialogId, groupId, 0u);
             return;
         }
         int contentWidth = showTargetSprite.GetContentWidth();
@@ -23,7 +23,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         showTargetSprite.涠紡吙鞖諯鳳瞡腀(Instance.GetCurrentGroup());
         // The dialog is at least tall enough for the showTargetSprite plus two margins.
         int minHeight = 2 * dialogLayout.GetVerticalPadding() + contentHeight;
-        Util.烈稸傕釫鼐囧屲藚(ref dialogLayout.bodyHeight, minHeight);
+        Util.ClampMin(ref dialogLayout.bodyHeight, minHeight);
         dialogLayout.ShowDialog(袟頺財狏铋鋩鍡苙, dialogId, groupId);
         // The pending button list is cleared after use, so the next dialog does not reuse it.
         袟頺財狏铋鋩鍡苙 = null;
@@ -44,7 +44,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             savedToken = 阗蝠夗齚膮鉱恨犀(savedToken);
             if (savedToken != "") {
                 if (ScreenHandler != null) {
-                    ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new StringPair(savedName, savedToken));
+                    ScreenHandler.HandleEvent(GameEvent.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new StringPair(savedName, savedToken));
                 }
                 return;
             }
@@ -60,19 +60,19 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         int fieldWidth = DefaultDialogWidth - fieldX;
         // The row counter is reset so that each field shares a row with its label.
         row = 0;
-        UiControl nameField = new UiControl(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, currentGroup);
+        UiControl nameField = new UiControl(ElementKind.志遂漬巋髿蝫啜李, GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟, fieldX, row, fieldWidth, 18, savedName, 洏幹墼鐛閍遨晙湇, currentGroup);
         nameField.SetNormalColor(dialogLayout.dialogTextColor);
         AddElement(nameField);
-        UiControl tokenField = new UiControl(逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞, GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥, fieldX, dialogLayout.AdvanceLine(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, currentGroup);
+        UiControl tokenField = new UiControl(ElementKind.鞽豇龁驐做炊煵捞, GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥, fieldX, dialogLayout.AdvanceLine(ref row, 2f), fieldWidth, 18, savedToken, 洏幹墼鐛閍遨晙湇, currentGroup);
         tokenField.SetNormalColor(dialogLayout.dialogTextColor);
         AddElement(tokenField);
         // Focus goes to the token field when a name was saved, otherwise to the name field.
         SetFocus(savedName != "" ? tokenField : nameField, false);
         // The toggle is shifted 4 px left, presumably so its box lines up with the field edge.
-        UiControl rememberToggle = new UiControl(逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, dialogLayout.AdvanceLine(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, currentGroup);
+        UiControl rememberToggle = new UiControl(ElementKind.嚒輌捝雫騙窫铣垉, GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞, fieldX - 4, dialogLayout.AdvanceLine(ref row, 2f), -1, -1, 窖貸樷齾栩翔娏為.剀機涻哿実燈豓厀(), 537395200ul, currentGroup);
         rememberToggle.媯笤镳斻粍豜掬繸 = true;
         rememberToggle.SetNormalColor(dialogLayout.dialogTextColor);
-        rememberToggle.際刌鎓橖攲若訲跠 = 冲鬱薲緼犔揑批愕;
+        rememberToggle.controlSkin = 冲鬱薲緼犔揑批愕;
         AddElement(rememberToggle);
         艸腌繅蓑沌宒灢忹(null, 0, -1);
     }
@@ -102,8 +102,8 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         return AddLabel(elementId, posX, posY, (int)size.x, (int)size.y, text, color, flags, group);
     }
 
-    public UiControl 阂採蔕岺僝藌們韦(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, out 逴褗祏兝魋鷄滤捨 settings, ulong flags = 0UL, uint group = 0u) {
-        settings = new 逴褗祏兝魋鷄滤捨();
+    public UiControl 阂採蔕岺僝藌們韦(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, out RowListWindow settings, ulong flags = 0UL, uint group = 0u) {
+        settings = new RowListWindow();
         return CreateWindowControl(elementId, posX, posY, width, height, settings, flags, group);
     }
 
@@ -130,7 +130,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         if (found) {
             result = 唚纚瓀擡鄍噮鷁狉.統航咁屲竤銎飺峾() == "" ? result : result.Replace(唚纚瓀擡鄍噮鷁狉.統航咁屲竤銎飺峾(), "");
             GameLog.RecordCode(986);
-            if (簖袪偠粿遖壞哥県.AppInstance.兵巳情窜檗苕歌灊) {
+            if (AppController.AppInstance.兵巳情窜檗苕歌灊) {
                 result = 獷餧趲醲敪矪鋈忕(椕聹琈洆徖扥徴臅.钲刼圱滘奴虛谰柩(), 竂継粧紌聐牠蟊謼.萟紒袛眒鋕麴荗贻(), result);
                 GameLog.RecordCode(989);
             }
@@ -143,29 +143,29 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     }
 
     public UiControl AddTextField(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, string text, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李, elementId, posX, posY, width, height, text, flags | 掸躯旜薳摴耭庱蒭, group);
+        UiControl element = new UiControl(ElementKind.志遂漬巋髿蝫啜李, elementId, posX, posY, width, height, text, flags | 掸躯旜薳摴耭庱蒭, group);
         element.SetNormalColor(color);
         AddElement(element);
         return element;
     }
 
-    public UiControl AddSpriteButton(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, UnityEngine.Color color, UnityEngine.Color hoverColor, UnityEngine.Color pressedColor, ulong flags = 0UL, uint group = 0u) {
+    public UiControl AddSpriteButton(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, UiAtlas atlas, string spriteName, UnityEngine.Color color, UnityEngine.Color hoverColor, UnityEngine.Color pressedColor, ulong flags = 0UL, uint group = 0u) {
         // A missing atlas or an unknown sprite name yields null, not an element.
         if (atlas == null) {
             return null;
         }
-        int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+        int spriteIndex = atlas.FindSprite(spriteName);
         if (spriteIndex < 0) {
             return null;
         }
         // A negative width or height means the sprite's own size is used on that axis.
         if (width < 0 || height < 0) {
-            餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
+            UiSprite sprite = atlas.LookupSprite(spriteIndex);
             if (width < 0) {
-                width = sprite.須养錎扩圿麽噐罁;
+                width = sprite.pixelWidth;
             }
             if (height < 0) {
-                height = sprite.搏蒳鸮续哃尊觬轄;
+                height = sprite.pixelHeight;
             }
         }
         UiControl element = AddSprite(elementId, posX, posY, width, height, atlas, spriteIndex, flags, group, 1f);
@@ -176,7 +176,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     }
 
     public bool 戵鰃鸷歿銓憘染否(UnityEngine.Rect area, string text, UnityEngine.Color color, UnityEngine.Color hoverColor, ulong flags = 0UL) {
-        朁郿梨霢蹕碣鋒鮇 font = GetFont(flags);
+        GUIFont font = GetFont(flags);
         if (font != null) {
             return font.绵硿礋鹧逖杖谞再(area, text, color, hoverColor, flags);
         }
@@ -249,7 +249,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         }
         // This reads the last wrapped line, so the line list must hold at least one entry after
         // the wrap call.
-        lastLineSize = 眥赢囈鶗驽泴黽祔.桟欬鈏善羽燊逶曌(wrappedLines[wrappedLines.Count - 1]);
+        lastLineSize = 眥赢囈鶗驽泴黽祔.MeasureString(wrappedLines[wrappedLines.Count - 1]);
         // The returned point sits at the end of the last drawn line, where a caller can place a
         // caret or follow-on text.
         return new UnityEngine.Vector2(area.x + lastLineSize.x, area.y + lineHeight * (drawnLines - 1));
@@ -270,8 +270,8 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     private void 幈盪挼窛櫋梀譀鸸() {
         // The scale is screen height divided by 1000, so at 1080 px it is 1.08.
         float scale = UiCamera.GetViewHeight() / 1000f;
-        WOG.canvas.練瘥蟳蒏麨憓厬屿(0f, 0f, 溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙(), GameDefinitions.Defs.硵渂箟斁嵌镮璽苶, scale, (UnityEngine.Material)null);
-        if (簖袪偠粿遖壞哥県.AppInstance.嗍焠闶粂暥蚒炟毆() == GameDefinitions.皰雃帿蹱嵊婿奭曨.椖娝窆顊矔蔗弯痄) {
+        WOG.canvas.DrawSprite(0f, 0f, 溽輯賖吖羐懶枆凳.踅黮讻芒躰褐忾纙(), GameDefinitions.Defs.硵渂箟斁嵌镮璽苶, scale, (UnityEngine.Material)null);
+        if (AppController.AppInstance.GetCurrentState() == GameDefinitions.AppState.椖娝窆顊矔蔗弯痄) {
             ulong textFlags = GameDefinitions.欫菹剏甥箼氒稊袯();
             UnityEngine.Vector2 textSize = Instance.MeasureText(textFlags, MainGameController.ActiveController.親鎀魕虆砀衖枀耆);
             // The footer is centred horizontally and placed against the bottom edge, with a
@@ -288,7 +288,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     }
 
     public UiControl AddFrame(GameDefinitions.UiElementId elementId, int posX, int posY, int width, int height, int lineWidth, UnityEngine.Color color, ulong flags = 0UL, uint group = 0u) {
-        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.呣捫諄贋罘宥欑皍, elementId, posX, posY, width, height, "", flags, group);
+        UiControl element = new UiControl(ElementKind.呣捫諄贋罘宥欑皍, elementId, posX, posY, width, height, "", flags, group);
         AddElement(element);
         element.濃欽硛菨貁橌謌鸤 = lineWidth;
         element.SetNormalColor(color);

@@ -46,7 +46,7 @@ public class MarkerList
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public 铩炆叾郇鞊藠唚栔 FindMarkerByPrefix(string prefix)
+	public MarkerEntry FindMarkerByPrefix(string prefix)
 	{
 		for (int i = 0; i < this.markerEntries.Count; i++)
 		{
@@ -119,7 +119,7 @@ public class MarkerList
 		return new string(array);
 	}
 
-	public void AddMarker(铩炆叾郇鞊藠唚栔 entry)
+	public void AddMarker(MarkerEntry entry)
 	{
 		if (MainGameController.ActiveController != null && MainGameController.ActiveController.transform.eulerAngles.x != 0f)
 		{
@@ -134,7 +134,7 @@ public class MarkerList
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public 铩炆叾郇鞊藠唚栔 FindMarker(string name)
+	public MarkerEntry FindMarker(string name)
 	{
 		for (int i = 0; i < this.markerEntries.Count; i++)
 		{
@@ -208,7 +208,7 @@ public class MarkerList
 		return 麅蝼碐员嘾芍滨橵("");
 	}
 
-	public List<铩炆叾郇鞊藠唚栔> markerEntries = new List<铩炆叾郇鞊藠唚栔>();
+	public List<MarkerEntry> markerEntries = new List<MarkerEntry>();
 
 	public const int 粭葿塕璿鳱摙奄桾 = 1203;
 

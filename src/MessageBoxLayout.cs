@@ -26,10 +26,10 @@ public partial class MessageBoxLayout
 	private int verticalPadding;
 	public GameDefinitions.UiElementId[] buttonKinds;
 	public const int LayoutId = 2410;
-	private 茑旻瑭庛眐邌藋探[] textRuns;
-	public 朁郿梨霢蹕碣鋒鮇 titleFont;
-	public 朁郿梨霢蹕碣鋒鮇 buttonFont;
-	public 朁郿梨霢蹕碣鋒鮇 bodyFont;
+	private RichTextToken[] textRuns;
+	public GUIFont titleFont;
+	public GUIFont buttonFont;
+	public GUIFont bodyFont;
 	public const int StyleId = 14017;
 	public const int EffectId = 901;
 	public Vector2 titleCharSize;
@@ -106,10 +106,10 @@ public partial class MessageBoxLayout
 			this.titleFont = UiManager.Instance.GetFont(this.titleFontFlags);
 			this.bodyFont = UiManager.Instance.GetFont(this.bodyFontFlags);
 			this.buttonFont = UiManager.Instance.GetFont(this.buttonFontFlags);
-			this.titleCharSize = this.titleFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
-			this.bodyLineSize = this.bodyFont.桟欬鈏善羽燊逶曌(礞爉駆辑繷羰鯢癧.蚸缰醁茧躁纩馸欤());
-			this.buttonCharSize = this.buttonFont.桟欬鈏善羽燊逶曌(柴奐腘闊呲鷗息渚.罂蚗騼制宪鳤鼷檿());
-			this.titleSize = this.titleFont.桟欬鈏善羽燊逶曌(this.title);
+			this.titleCharSize = this.titleFont.MeasureString(BatchMesh.罂蚗騼制宪鳤鼷檿());
+			this.bodyLineSize = this.bodyFont.MeasureString(DialogSprite.蚸缰醁茧躁纩馸欤());
+			this.buttonCharSize = this.buttonFont.MeasureString(BatchMesh.罂蚗騼制宪鳤鼷檿());
+			this.titleSize = this.titleFont.MeasureString(this.title);
 			this.titleSize.x = this.titleSize.x + 2f * this.titleCharSize.x;
 			this.buttonsSize = Vector2.zero;
 			this.maxButtonWidth = 0;
@@ -117,15 +117,15 @@ public partial class MessageBoxLayout
 			{
 				for (int i = 0; i < this.buttonLabels.Length; i++)
 				{
-					Vector2 labelSize = this.buttonFont.桟欬鈏善羽燊逶曌(this.buttonLabels[i]);
+					Vector2 labelSize = this.buttonFont.MeasureString(this.buttonLabels[i]);
 					float width = labelSize.x + 2f * this.buttonCharSize.x + (float)this.buttonSpacing;
 					if (this.buttonProvider != null)
 					{
 						width += this.buttonProvider.GetButtonExtraWidth(i);
 					}
 					this.buttonsSize.x = this.buttonsSize.x + width;
-					Util.烈稸傕釫鼐囧屲藚(ref this.buttonsSize.y, labelSize.y);
-					Util.烈稸傕釫鼐囧屲藚(ref this.maxButtonWidth, Mathf.RoundToInt(width));
+					Util.ClampMin(ref this.buttonsSize.y, labelSize.y);
+					Util.ClampMin(ref this.maxButtonWidth, Mathf.RoundToInt(width));
 				}
 			}
 			if ((this.options & OptionGridButtons) != 0ul)
@@ -150,7 +150,7 @@ public partial class MessageBoxLayout
 			{
 				handle = dialogHandle;
 			}
-			UiManager.Instance.曙迮篿晈鋝鹋彏詋(handle, true);
+			UiManager.Instance.OpenGroup(handle, true);
 			result = true;
 		}
 		return result;
@@ -201,7 +201,7 @@ public partial class MessageBoxLayout
 		return size;
 	}
 
-	public void ShowDialog(檗冽鼥獶塢鵷麣忾 listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
+	public void ShowDialog(DialogShownListener listener = null, int primaryButtonIndex = -1, int secondaryButtonIndex = -1)
 	{
 		UiControl[] elements = UiManager.Instance.涫堖劖貒籱陂員猨(UiManager.Instance.GetCurrentGroup());
 		Rect rect = new Rect(0f, 0f, 1f, 1f);
@@ -212,11 +212,11 @@ public partial class MessageBoxLayout
 				Util.GrowToInclude(ref rect, element.controlRect);
 			}
 			rect.height += (float)(2 * this.verticalPadding);
-			Util.烈稸傕釫鼐囧屲藚(ref this.contentWidth, (int)rect.width);
-			Util.烈稸傕釫鼐囧屲藚(ref this.bodyHeight, (int)rect.height);
+			Util.ClampMin(ref this.contentWidth, (int)rect.width);
+			Util.ClampMin(ref this.bodyHeight, (int)rect.height);
 		}
-		Util.烈稸傕釫鼐囧屲藚(ref this.dialogWidth, this.contentWidth + 2 * this.horizontalPadding);
-		Util.烈稸傕釫鼐囧屲藚(ref this.dialogHeight, this.titleBarHeight + this.sectionSpacing + this.bodyHeight + this.sectionSpacing + this.buttonBarHeight);
+		Util.ClampMin(ref this.dialogWidth, this.contentWidth + 2 * this.horizontalPadding);
+		Util.ClampMin(ref this.dialogHeight, this.titleBarHeight + this.sectionSpacing + this.bodyHeight + this.sectionSpacing + this.buttonBarHeight);
 		int left = (UiCamera.GetViewWidth() - this.dialogWidth) / 2 + this.offsetX;
 		int top = (UiCamera.GetViewHeight() - this.dialogHeight) / 2 + this.offsetY;
 		if ((this.options & OptionGridButtons) != 0ul)
@@ -243,11 +243,11 @@ public partial class MessageBoxLayout
 		if (this.textRuns != null)
 		{
 			int totalLength = 0;
-			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
+			foreach (RichTextToken run in this.textRuns)
 			{
-				if (run.稟擅檰妀椻鍰甌薔 != null)
+				if (run.tokenText != null)
 				{
-					totalLength += run.稟擅檰妀椻鍰甌薔.Length + 1;
+					totalLength += run.tokenText.Length + 1;
 				}
 			}
 			柭嵞鹴铱瞅葈敔铃 batch = (totalLength > 100) ? new 柭嵞鹴铱瞅葈敔铃() : null;
@@ -255,21 +255,21 @@ public partial class MessageBoxLayout
 			{
 				UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, 0, 0, 0, batch, 0ul, UiManager.Instance.GetCurrentGroup());
 			}
-			foreach (茑旻瑭庛眐邌藋探 run in this.textRuns)
+			foreach (RichTextToken run in this.textRuns)
 			{
-				if (run.徱睃嶕史劓穒鍘怞 == 0)
+				if (run.tokenKind == 0)
 				{
-					Color color = (run.髾樠瑵痤鄤幆掶碆 > 0u) ? Util.UIntToColor(run.髾樠瑵痤鄤幆掶碆) : this.dialogTextColor;
-					int x = Mathf.RoundToInt(run.夑蔼蓗嗛揫繆詪斆) + left + this.horizontalPadding + this.textOffsetX;
-					int y = run.狸祷穓如挴腶岸樜 + bodyTop + this.verticalPadding + this.textOffsetY;
+					Color color = (run.TextColor > 0u) ? Util.UIntToColor(run.TextColor) : this.dialogTextColor;
+					int x = Mathf.RoundToInt(run.tokenX) + left + this.horizontalPadding + this.textOffsetX;
+					int y = run.LineY + bodyTop + this.verticalPadding + this.textOffsetY;
 					UiControl runElement;
 					if (run.媸鳆岂浱嶃兆汫譥 == null)
 					{
-						runElement = UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.喿偑藣摆婕褳礣嘂), run.荏梩嫐脟显黆鑵帻, run.稟擅檰妀椻鍰甌薔, color, run.匔霪埦彍觙盼麬觚 | 2147483648ul, UiManager.Instance.GetCurrentGroup());
+						runElement = UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, Mathf.RoundToInt(run.tokenWidth), run.荏梩嫐脟显黆鑵帻, run.tokenText, color, run.tokenFlags | 2147483648ul, UiManager.Instance.GetCurrentGroup());
 					}
 					else
 					{
-						runElement = UiManager.Instance.泉砒急骨诗絜躃咒(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.稟擅檰妀椻鍰甌薔, GameDefinitions.Defs.鷧綐萏炀匐鬌趟肅, GameDefinitions.Defs.翌砖堮喡熱犯攵慒, run.匔霪埦彍觙盼麬觚 | 2147483648ul | 1073741824ul, UiManager.Instance.GetCurrentGroup());
+						runElement = UiManager.Instance.泉砒急骨诗絜躃咒(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, x, y, 0, -1, run.tokenText, GameDefinitions.Defs.鷧綐萏炀匐鬌趟肅, GameDefinitions.Defs.翌砖堮喡熱犯攵慒, run.tokenFlags | 2147483648ul | 1073741824ul, UiManager.Instance.GetCurrentGroup());
 						runElement.撒鴝蕶癣軟騍嚫雇 = run.媸鳆岂浱嶃兆汫譥;
 					}
 					if (batch != null)
@@ -298,7 +298,7 @@ public partial class MessageBoxLayout
 			int buttonLeft = left;
 			for (int k = 0; k < this.buttonLabels.Length; k++)
 			{
-				Vector2 size = this.buttonFont.桟欬鈏善羽燊逶曌(this.buttonLabels[k]);
+				Vector2 size = this.buttonFont.MeasureString(this.buttonLabels[k]);
 				if (this.buttonProvider != null)
 				{
 					size.x += this.buttonProvider.GetButtonExtraWidth(k);
@@ -336,19 +336,19 @@ public partial class MessageBoxLayout
 				}
 				if (k == primaryButtonIndex)
 				{
-					button.際刌鎓橖攲若訲跠 = UiManager.Instance.鴝髗尓蛈齹菇穐掎;
+					button.controlSkin = UiManager.Instance.鴝髗尓蛈齹菇穐掎;
 				}
 				else if (k == secondaryButtonIndex)
 				{
-					button.際刌鎓橖攲若訲跠 = UiManager.Instance.幵栜徐齨裄颪鐖蜘;
+					button.controlSkin = UiManager.Instance.幵栜徐齨裄颪鐖蜘;
 				}
 				else
 				{
-					button.際刌鎓橖攲若訲跠 = UiManager.Instance.嵾翈娪鲉栮銪滅稘;
+					button.controlSkin = UiManager.Instance.嵾翈娪鲉栮銪滅稘;
 				}
 				if (k == 0)
 				{
-					UiManager.Instance.隍昮幀敾轍東澵鬑(button.琥沓摶狧粓鍨犘簠);
+					UiManager.Instance.隍昮幀敾轍東澵鬑(button.uiElementId);
 				}
 				buttonLeft += (int)size.x + this.buttonSpacing;
 				if ((this.options & OptionGridButtons) != 0ul && (k + 1) % 2 == 0)

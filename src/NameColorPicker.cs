@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public class NameColorPicker : 卦馺鷺遱矸椐獼薐
+public class NameColorPicker : GUIWindow
 {
 	public const int ReservedValue1 = 6627;
 
@@ -43,11 +43,11 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 		return Decode("");
 	}
 
-	public override void 嫬慝薯墇瑜瘥呹半()
+	public override void Paint()
 	{
-		UiManager.Instance.入撫墓灾帆陃垦餻.凟棼眙镭噚宸垬昑(殟虖进迲螸朥聚棑.controlRect, 0, 殟虖进迲螸朥聚棑.GetNormalColor());
-		Util.Global.SetClipping(殟虖进迲螸朥聚棑.controlRect);
-		UiManager.Instance.入撫墓灾帆陃垦餻.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x + pickX - 9f, 殟虖进迲螸朥聚棑.controlRect.y + pickY * 殟虖进迲螸朥聚棑.controlRect.height / 320f - 9f, MessageBoxLayout.嫙狛鯻瞨哤沯琬快(), 殟虖进迲螸朥聚棑.GetNormalColor());
+		UiManager.Instance.入撫墓灾帆陃垦餻.凟棼眙镭噚宸垬昑(ownerElement.controlRect, 0, ownerElement.GetNormalColor());
+		Util.Global.SetClipping(ownerElement.controlRect);
+		UiManager.Instance.入撫墓灾帆陃垦餻.DrawSprite(ownerElement.controlRect.x + pickX - 9f, ownerElement.controlRect.y + pickY * ownerElement.controlRect.height / 320f - 9f, MessageBoxLayout.嫙狛鯻瞨哤沯琬快(), ownerElement.GetNormalColor());
 		Util.Global.SuspendClipping();
 	}
 
@@ -70,7 +70,7 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 	{
 	}
 
-	public override bool 遦筽旃滺梳鰵魂薌()
+	public override bool HandleClick()
 	{
 		PickColor();
 		return true;
@@ -81,7 +81,7 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 		return Decode("");
 	}
 
-	public override void 挳椒槠莟溷紲嗓蝇()
+	public override void EndDrag()
 	{
 	}
 
@@ -98,9 +98,9 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 	private void PickColor()
 	{
 		UnityEngine.Vector3 pointer = (UnityEngine.Vector3)UiCamera.GetMousePosition(seeScreenCoordinate: false);
-		pickX = Mathf.RoundToInt(pointer.x - 殟虖进迲螸朥聚棑.controlRect.x);
-		pickY = Mathf.RoundToInt(pointer.y - 殟虖进迲螸朥聚棑.controlRect.y);
-		pickY = Mathf.RoundToInt((float)pickY * 320f / 殟虖进迲螸朥聚棑.controlRect.height);
+		pickX = Mathf.RoundToInt(pointer.x - ownerElement.controlRect.x);
+		pickY = Mathf.RoundToInt(pointer.y - ownerElement.controlRect.y);
+		pickY = Mathf.RoundToInt((float)pickY * 320f / ownerElement.controlRect.height);
 		Util.ClampToRange(ref pickX, 0, 337);
 		Util.ClampToRange(ref pickY, 0, 320);
 		Color pickedColor = UiManager.Instance.入撫墓灾帆陃垦餻.火蒡謉激猣騍肏茭[0].GetPixel(pickX, 511 - pickY);
@@ -128,7 +128,7 @@ public class NameColorPicker : 卦馺鷺遱矸椐獼薐
 		return Decode("");
 	}
 
-	public override bool 臾塮惾欯瀚厗嵨潶()
+	public override bool BeginDrag()
 	{
 		PickColor();
 		return true;

@@ -348,7 +348,7 @@ public partial class UiControl
 	}
 }
 
-public partial class 檗冽鼥獶塢鵷麣忾
+public partial class DialogShownListener
 {
 	public static string 笿汹筦誯酦楡阂罤()
 	{
@@ -356,7 +356,7 @@ public partial class 檗冽鼥獶塢鵷麣忾
 	}
 }
 
-public partial class 蒎暓箕惠逘怿瞻妬
+public partial class PartSizeComparer
 {
 	public static string 硠凳欼蹱僉挬馜玩()
 	{

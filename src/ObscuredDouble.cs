@@ -44,17 +44,17 @@ public class ObscuredDouble
 
 	public double Decrement(double amount = 1.0)
 	{
-		return 螹耵鏚靘矵抂粂菒(GetValue() - amount);
+		return SetDoubleValue(GetValue() - amount);
 	}
 
 	public float DecrementFloat(float amount = 1f)
 	{
-		return (float)螹耵鏚靘矵抂粂菒(GetValue() - (double)amount);
+		return (float)SetDoubleValue(GetValue() - (double)amount);
 	}
 
 	public double 聽瘚籆啲圄筂麪檴(double amount = 1.0)
 	{
-		return 螹耵鏚靘矵抂粂菒(GetValue() + amount);
+		return SetDoubleValue(GetValue() + amount);
 	}
 
 	public float GetValueAsFloat()
@@ -64,7 +64,7 @@ public class ObscuredDouble
 
 	public ObscuredDouble(double initialValue = 0.0)
 	{
-		螹耵鏚靘矵抂粂菒(initialValue);
+		SetDoubleValue(initialValue);
 	}
 
 	public static string GetText2()
@@ -89,10 +89,10 @@ public class ObscuredDouble
 
 	public float IncrementFloat(float amount = 1f)
 	{
-		return (float)螹耵鏚靘矵抂粂菒(GetValue() + (double)amount);
+		return (float)SetDoubleValue(GetValue() + (double)amount);
 	}
 
-	public double 螹耵鏚靘矵抂粂菒(double value)
+	public double SetDoubleValue(double value)
 	{
 		cryptoKey = Util.Global.RandomLong();
 		long bits = BitConverter.DoubleToInt64Bits(value);
@@ -128,7 +128,7 @@ public class ObscuredDouble
 	public double GetValue()
 	{
 		double value = BitConverter.Int64BitsToDouble(encryptedValue ^ cryptoKey);
-		螹耵鏚靘矵抂粂菒(value);
+		SetDoubleValue(value);
 		return value;
 	}
 	public static string 輌撙冃艡舃怳詈髛()

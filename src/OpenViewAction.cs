@@ -1,4 +1,4 @@
-internal class OpenViewAction : 卦馺鷺遱矸椐獼薐 {
+internal class OpenViewAction : GUIWindow {
     public const int ConstantA = 229;
     public const int ConstantB = 7841;
     private bool flag;
@@ -109,19 +109,19 @@ internal class OpenViewAction : 卦馺鷺遱矸椐獼薐 {
         return Decode("");
     }
 
-    public override void 嫬慝薯墇瑜瘥呹半() {
-        磵熎柢鉜蘋冋耱鏨 controller = 嚒芗帎尀跰偭后髢.征唿愴蓣撰澞牻銭();
+    public override void Paint() {
+        BoardEntry controller = 嚒芗帎尀跰偭后髢.征唿愴蓣撰澞牻銭();
         if (controller == null) {
             return;
         }
 
         controller.汉皎葖腙滥艆讥僾(
             false, 
-            殟虖进迲螸朥聚棑.controlRect, 
+            ownerElement.controlRect, 
             1, 
-            磵熎柢鉜蘋冋耱鏨.蒼坄熋幝礷蔧讲拓.脖徶塄蕃股权腃甈, 
+            BoardEntry.蒼坄熋幝礷蔧讲拓.脖徶塄蕃股权腃甈, 
             flag, 
-            殟虖进迲螸朥聚棑.GetNormalColor().a, 
+            ownerElement.GetNormalColor().a, 
             true, 
             true);
     }

@@ -1,4 +1,4 @@
-internal class OptionListMenu : 鋐掴泥桪嶗原珻蒳
+internal class OptionListMenu : UIItemsBox
 {
 	public const float LowRatio = 0.3f;
 
@@ -110,7 +110,7 @@ internal class OptionListMenu : 鋐掴泥桪嶗原珻蒳
 	public override void DrawItem(int index, UnityEngine.Rect rect)
 	{
 		bool isSelected = index == SelectedItem;
-		UnityEngine.Color color = (isSelected ? 殟虖进迲螸朥聚棑.ApplyAlpha(殟虖进迲螸朥聚棑.GetHoverColor()) : 殟虖进迲螸朥聚棑.GetNormalColor());
+		UnityEngine.Color color = (isSelected ? ownerElement.ApplyAlpha(ownerElement.GetHoverColor()) : ownerElement.GetNormalColor());
 		if (isSelected)
 		{
 			color.a *= 2f;
@@ -119,23 +119,23 @@ internal class OptionListMenu : 鋐掴泥桪嶗原珻蒳
 			{
 				highlightRect.width -= ScrollbarWidth + 2;
 			}
-			UiManager.Instance.FillRect(highlightRect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
+			UiManager.Instance.FillRect(highlightRect, ownerElement.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
 		}
 		UnityEngine.Rect labelRect = rect;
 		labelRect.x += 2f;
-		UiManager.Instance.DrawTextLayout(labelRect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, color, 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
-		if (歧刓裋柖猧炅慞啱[index].镧揀黠腹媙惮辘柅 != 0)
+		UiManager.Instance.DrawTextLayout(labelRect, ListItems[index].漘瓳楣蹧瞒蠚蜩謍, color, ownerElement.controlFlags);
+		if (ListItems[index].UserValue != 0)
 		{
 			int markWidth;
 			int markHeight;
-			簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.鮉潴豓偹迀际毥龔(鲟磕垂快蜖壗苿箠.艭弤牔饷稨髚熳戊(), out markWidth, out markHeight);
+			AppController.AppInstance.GlyphAtlas.鮉潴豓偹迀际毥龔(鲟磕垂快蜖壗苿箠.艭弤牔饷稨髚熳戊(), out markWidth, out markHeight);
 			float x = rect.x + rect.width - (float)markWidth;
 			if (scrollbarVisible)
 			{
 				x -= (float)(ScrollbarWidth + 2);
 			}
 			float y = 3f + rect.y + (rect.height - (float)markHeight) / 2f;
-			簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(x, y, 鲟磕垂快蜖壗苿箠.艭弤牔饷稨髚熳戊(), color, 0.75f, (UnityEngine.Material)null);
+			AppController.AppInstance.GlyphAtlas.DrawSprite(x, y, 鲟磕垂快蜖壗苿箠.艭弤牔饷稨髚熳戊(), color, 0.75f, (UnityEngine.Material)null);
 		}
 	}
 

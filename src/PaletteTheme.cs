@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>含四組顏色配對的配色</summary>
-public class PaletteTheme : 前瑵枚芅舠蘋摼鳇
+public class PaletteTheme : ColorPalette
 {
 	public const int Code3201 = 3201;
 

@@ -1,33 +1,33 @@
 using UnityEngine;
 
-public class PercentSlider : 卦馺鷺遱矸椐獼薐
+public class PercentSlider : GUIWindow
 {
 	public static float LastChange;
 
-	public override bool 臾塮惾欯瀚厗嵨潶()
+	public override bool BeginDrag()
 	{
-		殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.鏔嬘抮義扡鉷踑忾, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, new 憎夲葪畮吓镠场跉(殟虖进迲螸朥聚棑.sliderPercent));
+		ownerElement.eventListener.HandleEvent(GameEvent.鏔嬘抮義扡鉷踑忾, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)ownerElement.uiElementId, new SliderEventData(ownerElement.sliderPercent));
 		UpdateValueFromPointer();
 		return true;
 	}
 
 	private void UpdateValueFromPointer()
 	{
-		Vector2 pointer = UiCamera.GetMousePosition((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 9223372036854775808UL) != 0UL);
-		float value = 100f * (pointer.x - 殟虖进迲螸朥聚棑.controlRect.x - (float)(殟虖进迲螸朥聚棑.knobWidth / 2)) / (殟虖进迲螸朥聚棑.controlRect.width - (float)殟虖进迲螸朥聚棑.knobWidth);
+		Vector2 pointer = UiCamera.GetMousePosition((ownerElement.controlFlags & 9223372036854775808UL) != 0UL);
+		float value = 100f * (pointer.x - ownerElement.controlRect.x - (float)(ownerElement.knobWidth / 2)) / (ownerElement.controlRect.width - (float)ownerElement.knobWidth);
 		Util.ClampToRange(ref value, 0f, 100f);
-		PercentSlider.LastChange = value - 殟虖进迲螸朥聚棑.sliderPercent;
-		殟虖进迲螸朥聚棑.sliderPercent = value;
-		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 34359738368UL) != 0UL && Mathf.Abs(殟虖进迲螸朥聚棑.sliderPercent - 50f) < 3f)
+		PercentSlider.LastChange = value - ownerElement.sliderPercent;
+		ownerElement.sliderPercent = value;
+		if ((ownerElement.controlFlags & 34359738368UL) != 0UL && Mathf.Abs(ownerElement.sliderPercent - 50f) < 3f)
 		{
-			殟虖进迲螸朥聚棑.sliderPercent = 50f;
+			ownerElement.sliderPercent = 50f;
 		}
-		殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, new 憎夲葪畮吓镠场跉(殟虖进迲螸朥聚棑.sliderPercent));
+		ownerElement.eventListener.HandleEvent(GameEvent.汳魊屆莃跔潪橀垆, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)ownerElement.uiElementId, new SliderEventData(ownerElement.sliderPercent));
 	}
 
-	public override void 挳椒槠莟溷紲嗓蝇()
+	public override void EndDrag()
 	{
-		殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, new 憎夲葪畮吓镠场跉(殟虖进迲螸朥聚棑.sliderPercent));
+		ownerElement.eventListener.HandleEvent(GameEvent.庚浺螲醤覨碀讍蒁, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)ownerElement.uiElementId, new SliderEventData(ownerElement.sliderPercent));
 	}
 
 	public override void 懑癓糅煺膥检喙溊(Vector2 position)

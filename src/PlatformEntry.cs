@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public class PlatformEntry : 終悝赼駾収誉獇金
+public class PlatformEntry : RequestContext
 {
 	public const int Reserved1 = 7359;
 
@@ -141,9 +141,9 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 	public string ComputeCheckCode()
 	{
 		string user = null;
-		if (鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 != null)
+		if (UserSession.ActiveSession != null)
 		{
-			user = 鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.鏒叜铹热鮘贱牜嶅 + 鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.憤笃歳脰嵡烇豒蔞;
+			user = UserSession.ActiveSession.鏒叜铹热鮘贱牜嶅 + UserSession.ActiveSession.憤笃歳脰嵡烇豒蔞;
 		}
 		if (user == null)
 		{
@@ -160,7 +160,7 @@ public class PlatformEntry : 終悝赼駾収誉獇金
 		case GameDefinitions.匒醿踎拨抉圗荀瞿.倕椚檳皐謻硽嫄篲:
 		case GameDefinitions.匒醿踎拨抉圗荀瞿.巟媁萏薖璼簑郡欞:
 		case GameDefinitions.匒醿踎拨抉圗荀瞿.諂栨荻汅嗖詀轜唿:
-			platformId = 鋐掴泥桪嶗原珻蒳.蒣鶻媖忤畩裌髎絺();
+			platformId = UIItemsBox.蒣鶻媖忤畩裌髎絺();
 			break;
 		case GameDefinitions.匒醿踎拨抉圗荀瞿.斜誱瑗浢嶆瓾玷媸:
 			platformId = GetValue(鋀褴氉昫戱養逩岚.鴈祸銟筣禊滺锠璴());

@@ -1,19 +1,19 @@
-public class PlayerAction : 卦馺鷺遱矸椐獼薐
+public class PlayerAction : GUIWindow
 {
-	public override bool 遦筽旃滺梳鰵魂薌()
+	public override bool HandleClick()
 	{
 		return true;
 	}
 
-	public override void 挳椒槠莟溷紲嗓蝇()
+	public override void EndDrag()
 	{
-		if (殟虖进迲螸朥聚棑.IsInteractive())
+		if (ownerElement.IsInteractive())
 		{
-			UiManager.Instance.SetFocus(殟虖进迲螸朥聚棑, true);
+			UiManager.Instance.SetFocus(ownerElement, true);
 		}
 	}
 
-	public override bool 臾塮惾欯瀚厗嵨潶()
+	public override bool BeginDrag()
 	{
 		return false;
 	}

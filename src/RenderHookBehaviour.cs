@@ -35,9 +35,9 @@ public class RenderHookBehaviour : MonoBehaviour
 		}
 		catch (Exception ex)
 		{
-			if (簖袪偠粿遖壞哥県.AppInstance != null)
+			if (AppController.AppInstance != null)
 			{
-				簖袪偠粿遖壞哥県.AppInstance.ReportError(356, ex.ToString());
+				AppController.AppInstance.ReportError(356, ex.ToString());
 			}
 		}
 	}
@@ -58,9 +58,9 @@ public class RenderHookBehaviour : MonoBehaviour
 		}
 		catch (Exception ex)
 		{
-			if (簖袪偠粿遖壞哥県.AppInstance != null)
+			if (AppController.AppInstance != null)
 			{
-				簖袪偠粿遖壞哥県.AppInstance.ReportError(345, ex.ToString());
+				AppController.AppInstance.ReportError(345, ex.ToString());
 			}
 		}
 	}

@@ -1,8 +1,8 @@
-public class RequestCommand : 卦馺鷺遱矸椐獼薐
+public class RequestCommand : GUIWindow
 {
-	public override void 嫬慝薯墇瑜瘥呹半()
+	public override void Paint()
 	{
-		UiManager.Instance.FillRect(殟虖进迲螸朥聚棑.controlRect, 殟虖进迲螸朥聚棑.GetNormalColor());
+		UiManager.Instance.FillRect(ownerElement.controlRect, ownerElement.GetNormalColor());
 	}
 
 	public RequestCommand()

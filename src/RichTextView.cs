@@ -19,44 +19,44 @@ public partial class RichTextView : ScrollView
 		return 蹻嵼南挌忝暦厜暤("");
 	}
 
-	public override void 嫬慝薯墇瑜瘥呹半()
+	public override void Paint()
 	{
 		if (this.TextRuns == null)
 		{
 			return;
 		}
-		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (ulong)562949953421312L) != 0UL)
+		if ((ownerElement.controlFlags & (ulong)562949953421312L) != 0UL)
 		{
-			Util.Global.SetClipping(殟虖进迲螸朥聚棑.controlRect);
+			Util.Global.SetClipping(ownerElement.controlRect);
 		}
 		this.UpdateInertia();
 		this.UpdateNearbyLinks();
-		Color baseColor = 殟虖进迲螸朥聚棑.GetNormalColor();
+		Color baseColor = ownerElement.GetNormalColor();
 		float offsetY = this.GetVerticalOffset();
 		for (int i = 0; i < this.TextRuns.Length; i++)
 		{
-			茑旻瑭庛眐邌藋探 element = this.TextRuns[i];
-			float x = element.夑蔼蓗嗛揫繆詪斆 + 殟虖进迲螸朥聚棑.controlRect.x;
-			float y = (float)element.狸祷穓如挴腶岸樜 + 殟虖进迲螸朥聚棑.controlRect.y - offsetY;
-			if (element.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.壸蛝塍柵孅悪晙齠)
+			RichTextToken element = this.TextRuns[i];
+			float x = element.tokenX + ownerElement.controlRect.x;
+			float y = (float)element.LineY + ownerElement.controlRect.y - offsetY;
+			if (element.tokenKind != RichTextTokenKind.壸蛝塍柵孅悪晙齠)
 			{
-				if (element.徱睃嶕史劓穒鍘怞 == 戩窔煖坤嘎腢翺耉.诛橎贐綽饯澏簷窇 && element.褬趜绤蟀桼竹觳芐 >= 0)
+				if (element.tokenKind == RichTextTokenKind.诛橎贐綽饯澏簷窇 && element.褬趜绤蟀桼竹觳芐 >= 0)
 				{
-					簖袪偠粿遖壞哥県.AppInstance.慄腓憾琗嗌敼嗻匯.練瘥蟳蒏麨憓厬屿((float)((int)x), (float)((int)y), element.褬趜绤蟀桼竹觳芐, baseColor, 1f, null);
+					AppController.AppInstance.慄腓憾琗嗌敼嗻匯.DrawSprite((float)((int)x), (float)((int)y), element.褬趜绤蟀桼竹觳芐, baseColor, 1f, null);
 				}
 			}
-			else if (Util.RectsOverlap(殟虖进迲螸朥聚棑.controlRect, x, y, element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻))
+			else if (Util.RectsOverlap(ownerElement.controlRect, x, y, element.tokenWidth, (float)element.荏梩嫐脟显黆鑵帻))
 			{
 				Color color = baseColor;
-				if (element.髾樠瑵痤鄤幆掶碆 != 0u)
+				if (element.TextColor != 0u)
 				{
 					float alpha = color.a;
-					color = Util.UIntToColor(element.髾樠瑵痤鄤幆掶碆);
+					color = Util.UIntToColor(element.TextColor);
 					color.a *= alpha;
 				}
 				if (element.杙窖鹯毴齔醣怱績 == null)
 				{
-					element.杙窖鹯毴齔醣怱績 = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(element.稟擅檰妀椻鍰甌薔, element.匔霪埦彍觙盼麬觚, 0, 0u);
+					element.杙窖鹯毴齔醣怱績 = UiManager.Instance.CreateTextLayout(element.tokenText, element.tokenFlags, 0, 0u);
 				}
 				if (element.媸鳆岂浱嶃兆汫譥 != "" && element.媸鳆岂浱嶃兆汫譥 != null)
 				{
@@ -69,19 +69,19 @@ public partial class RichTextView : ScrollView
 					{
 						if (element.袗骆褳詷盝琧耺娋 == UiManager.Instance.疽骜醫歬鮑锻禒沸)
 						{
-							UiManager.Instance.奣鋖茴鼶麝輜鱫嶇(殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, element.媸鳆岂浱嶃兆汫譥);
+							UiManager.Instance.奣鋖茴鼶麝輜鱫嶇(ownerElement.uiElementId, element.媸鳆岂浱嶃兆汫譥);
 						}
 					}
 					else if (UiManager.Instance.怂吱嬪篓薓窤墬枴)
 					{
 						element.袗骆褳詷盝琧耺娋 = UiManager.Instance.疽骜醫歬鮑锻禒沸;
 					}
-					UiManager.Instance.FillRect(x, y + (float)element.荏梩嫐脟显黆鑵帻, element.喿偑藣摆婕褳礣嘂, 1f, color, true);
+					UiManager.Instance.FillRect(x, y + (float)element.荏梩嫐脟显黆鑵帻, element.tokenWidth, 1f, color, true);
 				}
-				UiManager.Instance.DrawTextLayout((float)((int)x), (float)((int)y), element.杙窖鹯毴齔醣怱績, color, element.匔霪埦彍觙盼麬觚);
+				UiManager.Instance.DrawTextLayout((float)((int)x), (float)((int)y), element.杙窖鹯毴齔醣怱績, color, element.tokenFlags);
 			}
 		}
-		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & (ulong)562949953421312L) != 0UL)
+		if ((ownerElement.controlFlags & (ulong)562949953421312L) != 0UL)
 		{
 			Util.Global.SuspendClipping();
 		}
@@ -145,9 +145,9 @@ public partial class RichTextView : ScrollView
 
 	private float GetVerticalOffset()
 	{
-		if ((殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋 & 4UL) != 0UL && (float)this.ContentHeight < 殟虖进迲螸朥聚棑.controlRect.height)
+		if ((ownerElement.controlFlags & 4UL) != 0UL && (float)this.ContentHeight < ownerElement.controlRect.height)
 		{
-			return ScrollPosition - (殟虖进迲螸朥聚棑.controlRect.height - (float)this.ContentHeight) / 2f;
+			return ScrollPosition - (ownerElement.controlRect.height - (float)this.ContentHeight) / 2f;
 		}
 		return ScrollPosition;
 	}
@@ -170,14 +170,14 @@ public partial class RichTextView : ScrollView
 	public void SetMarkup(string markup, Modal options)
 	{
 		int consumed = 0;
-		this.TextRuns = UiManager.Instance.盈幔舥鑫簢艦昻讧(殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋, markup, (int)殟虖进迲螸朥聚棑.controlRect.width, ref consumed, out this.ContentHeight, options, true);
+		this.TextRuns = UiManager.Instance.盈幔舥鑫簢艦昻讧(ownerElement.controlFlags, markup, (int)ownerElement.controlRect.width, ref consumed, out this.ContentHeight, options, true);
 		if (this.TextRuns == null)
 		{
 			DeveloperConsole.PrintNotification(呥櫟豝蠶煻詄篬涶.菦邩訪窫睼烂櫝眉(), true, 0u, 0u);
 		}
-		if (殟虖进迲螸朥聚棑.controlRect.height == 0f)
+		if (ownerElement.controlRect.height == 0f)
 		{
-			殟虖进迲螸朥聚棑.controlRect.height = (float)this.ContentHeight;
+			ownerElement.controlRect.height = (float)this.ContentHeight;
 		}
 		this.ScrollPosition = 0f;
 		this.ScrollVelocity = 0f;
@@ -198,13 +198,13 @@ public partial class RichTextView : ScrollView
 		return 蹻嵼南挌忝暦厜暤("");
 	}
 
-	public override bool 遦筽旃滺梳鰵魂薌()
+	public override bool HandleClick()
 	{
 		this.activateRequested = true;
 		return false;
 	}
 
-	private bool IsNearby(茑旻瑭庛眐邌藋探 element)
+	private bool IsNearby(RichTextToken element)
 	{
 		foreach (RichTextView.LinkDistance link in this.nearbyLinks)
 		{
@@ -232,15 +232,15 @@ public partial class RichTextView : ScrollView
 		lastPosition = position;
 		this.nearbyLinks.Clear();
 		uint owner = UiManager.Instance.GetCurrentGroup();
-		if (owner > 0u && 殟虖进迲螸朥聚棑.鴎嘢衿钟袏輿爔磎 != owner)
+		if (owner > 0u && ownerElement.controlGroup != owner)
 		{
 			return;
 		}
-		foreach (茑旻瑭庛眐邌藋探 element in this.TextRuns)
+		foreach (RichTextToken element in this.TextRuns)
 		{
 			if (!(element.媸鳆岂浱嶃兆汫譥 == "") && element.媸鳆岂浱嶃兆汫譥 != null)
 			{
-				float distance = Util.嫴贷翽翏鯂帆痖蛨(new Rect(殟虖进迲螸朥聚棑.controlRect.x + element.夑蔼蓗嗛揫繆詪斆, 殟虖进迲螸朥聚棑.controlRect.y + (float)element.狸祷穓如挴腶岸樜, element.喿偑藣摆婕褳礣嘂, (float)element.荏梩嫐脟显黆鑵帻), position);
+				float distance = Util.嫴贷翽翏鯂帆痖蛨(new Rect(ownerElement.controlRect.x + element.tokenX, ownerElement.controlRect.y + (float)element.LineY, element.tokenWidth, (float)element.荏梩嫐脟显黆鑵帻), position);
 				if (!(distance > UiCamera.懊穔抩禍靰睄铝壂))
 				{
 					this.nearbyLinks.Add(new RichTextView.LinkDistance(element, distance));
@@ -284,13 +284,13 @@ public partial class RichTextView : ScrollView
 
 	public int ContentHeight;
 
-	public 茑旻瑭庛眐邌藋探[] TextRuns;
+	public RichTextToken[] TextRuns;
 
 	private bool activateRequested;
 
 	private class LinkDistance : IComparable<RichTextView.LinkDistance>
 	{
-		public LinkDistance(茑旻瑭庛眐邌藋探 element, float distance)
+		public LinkDistance(RichTextToken element, float distance)
 		{
 			this.Element = element;
 			this.Distance = distance;
@@ -309,7 +309,7 @@ public partial class RichTextView : ScrollView
 			return 0;
 		}
 
-		public 茑旻瑭庛眐邌藋探 Element;
+		public RichTextToken Element;
 
 		public float Distance;
 	}

@@ -135,14 +135,14 @@ public class SavedEntryInfo
 		System.DateTime dtForCreation = new System.DateTime(1970, 1, 1);
 		dtForCreation = dtForCreation.AddSeconds(nTimestamp);
 
-		if (簖袪偠粿遖壞哥県.AppInstance.鵦圣隧茤炿鎡嘑皻 != GameDefinitions.稒馽雡癰谠瑠橋鮹.逼烏槞憿瞋鉦搆踣)
+		if (AppController.AppInstance.鵦圣隧茤炿鎡嘑皻 != GameDefinitions.稒馽雡癰谠瑠橋鮹.逼烏槞憿瞋鉦搆踣)
 		{
 			DateText = dtForCreation.ToString(跙飙诔櫋姣鯆釰徲.帝蟋鲌鬟縏羐葫裖());
 		}
 		else
 		{
 			int nYearsAgo, nMonthsAgo, nDaysAgo, nHoursAgo, nMinutesAgo;
-			Util.SplitDuration(簖袪偠粿遖壞哥県.AppInstance.鳔颗蛙鴮羸扳翤鏚 - (int)nTimestamp, out nYearsAgo, out nMonthsAgo, out nDaysAgo, out nHoursAgo, out nMinutesAgo);
+			Util.SplitDuration(AppController.AppInstance.鳔颗蛙鴮羸扳翤鏚 - (int)nTimestamp, out nYearsAgo, out nMonthsAgo, out nDaysAgo, out nHoursAgo, out nMinutesAgo);
 			if (nMonthsAgo > 0)
 				DateText = Util.FormatPlaceholders(UiManager.Instance.TranslateText(TimerEntry.锕绹鯧糵樁迱錾骸(), false), nMonthsAgo, nDaysAgo);
 			else
@@ -158,14 +158,14 @@ public class SavedEntryInfo
 			return 6;
 
 		DisplayText = UiManager.Instance.TranslateText(溽輯賖吖羐懶枆凳.柀谔畒崫翆虓翵靽(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + Util.FormatDuration(fexposure, true);
-		if (Name != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴())
-			DisplayText = DisplayText + 咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + Name + 卦馺鷺遱矸椐獼薐.襝煁暡齼愝慫澳彃();
+		if (Name != PrimaryButtonSkin.躏潴眉黔郻圥價榴())
+			DisplayText = DisplayText + PickCandidate.徣豴力螉崫砺彘臽() + Name + GUIWindow.襝煁暡齼愝慫澳彃();
 
 		Id = components[6].ToLower();
 		if (components.Length > 7 && components[7] == 曈鲘熰够燔托碶驑.鷑茿芖藬蕯貴昐臵())
 			IsMarked = true;
 
-		IsLegacyDefault = Version == 0 && Name == 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+		IsLegacyDefault = Version == 0 && Name == PrimaryButtonSkin.躏潴眉黔郻圥價榴();
 
 		HasValidMode = false;
 		if (components.Length > 8)
@@ -190,7 +190,7 @@ public class SavedEntryInfo
 			LinkedId = Util.ParseIntOrZero(components[11]);
 
 			if (LinkedId >= 0)
-				LinkedIndex = 簖袪偠粿遖壞哥県.AppInstance.穇睞藮兡犦晲耧瘿.楊蓔鐩驼颾簄狽钟(毪靜鶟冋狖紟贕轈.涁雙正罟馥瑒醈堉() + LinkedId);
+				LinkedIndex = AppController.AppInstance.穇睞藮兡犦晲耧瘿.FindSprite(MoveSmoother.涁雙正罟馥瑒醈堉() + LinkedId);
 		}
 
 		if (components.Length > 12)

@@ -20,7 +20,7 @@ public class ScrollListWindow : ScrollView
 
 	public override Rect GetViewRect() // frame_viewport
 	{
-		Rect result = 殟虖进迲螸朥聚棑.controlRect; // frame.position
+		Rect result = ownerElement.controlRect; // frame.position
 		result.x += FramePaddingH;
 		result.width -= 2 * FramePaddingH;
 		result.y += FramePaddingV;
@@ -56,7 +56,7 @@ public class ScrollListWindow : ScrollView
 
 	public virtual void OnSelectionChanged() // on_selection_changed();
 	{
-		殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)殟虖进迲螸朥聚棑.琥沓摶狧粓鍨犘簠, this);
+		ownerElement.eventListener.HandleEvent(GameEvent.迋硓鳎茊鷵靆窎暁, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)ownerElement.uiElementId, this);
 	}
 
 	public virtual void DrawItem(int index, Rect pos) // draw_item(int index, Rect pos)
@@ -120,23 +120,23 @@ public class ScrollListWindow : ScrollView
 	public bool ShowFrame = true; // show_frame
 	public int FramePaddingV = 3; // frame_padding_v
 	public int FramePaddingH = 3; // frame_padding_h
-	public override void 嫬慝薯墇瑜瘥呹半() // on_paint
+	public override void Paint() // on_paint
 	{
 		UpdateInertia();
 
 		// Draw background frame
 		if (ShowFrame)
 		{
-			Rect outframe = new Rect(殟虖进迲螸朥聚棑.controlRect); // frame
+			Rect outframe = new Rect(ownerElement.controlRect); // frame
 			outframe.x -= 2;
 			outframe.y -= 2;
 			outframe.width += 4;
 			outframe.height += 4;
-			float frame_alpha = 殟虖进迲螸朥聚棑.GetNormalColor().a;
-			UiManager.Instance.痈叭耄荣锶岰籃鼺(殟虖进迲螸朥聚棑.controlRect, frame_alpha * Alpha);
+			float frame_alpha = ownerElement.GetNormalColor().a;
+			UiManager.Instance.痈叭耄荣锶岰籃鼺(ownerElement.controlRect, frame_alpha * Alpha);
 			Color inframecolor = Color.white;
 			inframecolor.a *= 0.3f * frame_alpha;
-			UiManager.Instance.鼯覚剉鹒櫲殷戵楳(殟虖进迲螸朥聚棑.controlRect, 1f, inframecolor);
+			UiManager.Instance.鼯覚剉鹒櫲殷戵楳(ownerElement.controlRect, 1f, inframecolor);
 		}
 
 		Rect scroll_view_pos = GetViewRect();
@@ -226,9 +226,9 @@ public class ScrollListWindow : ScrollView
 		Select(index);
 	}
 
-	public override void 挳椒槠莟溷紲嗓蝇() // on_update
+	public override void EndDrag() // on_update
 	{
-		base.挳椒槠莟溷紲嗓蝇();
+		base.EndDrag();
 		if (UiManager.Instance.鲗箦雤武紂勴劊秇() < GameDefinitions.鎦籠鰌砆釐栒崂豃 && HoverIndex >= 0)
 		{
 			SelectedItem = HoverIndex;
@@ -291,9 +291,9 @@ public class ScrollListWindow : ScrollView
 		return "";
 	}
 
-	public override bool 臾塮惾欯瀚厗嵨潶() // on_left_mouse_down
+	public override bool BeginDrag() // on_left_mouse_down
 	{
-		base.臾塮惾欯瀚厗嵨潶();
+		base.BeginDrag();
 		HoverIndex = IndexAtPosition(UiCamera.GetMousePosition(false).y); // hover_index
 		return true;
 	}

@@ -1,8 +1,8 @@
 using UnityEngine;
 
-public partial class ScrollView : 卦馺鷺遱矸椐獼薐
+public partial class ScrollView : GUIWindow
 {
-	public override void 挳椒槠莟溷紲嗓蝇()
+	public override void EndDrag()
 	{
 		this.LastUpdateFrame = Time.frameCount;
 		Rect rect = this.GetViewRect();
@@ -17,7 +17,7 @@ public partial class ScrollView : 卦馺鷺遱矸椐獼薐
 
 	public virtual Rect GetViewRect()
 	{
-		return 殟虖进迲螸朥聚棑.controlRect;
+		return ownerElement.controlRect;
 	}
 
 	public override void 漖濹驛委杯邿児聬(float wheelDelta)
@@ -26,7 +26,7 @@ public partial class ScrollView : 卦馺鷺遱矸椐獼薐
 		this.ApplyScroll(this.ScrollVelocity, this.GetContentSize());
 	}
 
-	public override bool 臾塮惾欯瀚厗嵨潶()
+	public override bool BeginDrag()
 	{
 		this.ScrollVelocity = 0f;
 		return true;
@@ -139,7 +139,7 @@ public partial class ScrollView : 卦馺鷺遱矸椐獼薐
 		if (thumbHeight > 0f)
 		{
 			Color color = this.ScrollbarColor;
-			color.a *= 殟虖进迲螸朥聚棑.GetNormalColor().a;
+			color.a *= ownerElement.GetNormalColor().a;
 			UiManager.Instance.FillRect(rect.x + rect.width - (float)this.ScrollbarWidth - 1f + (float)this.ScrollbarOffsetX, rect.y + thumbTop + (float)this.ScrollbarMargin, (float)this.ScrollbarWidth, (float)((int)thumbHeight), color, true);
 		}
 	}
@@ -158,7 +158,7 @@ public partial class ScrollView : 卦馺鷺遱矸椐獼薐
 
 	public bool Horizontal;
 
-	public 毪靜鶟冋狖紟贕轈 DragTracker = new 毪靜鶟冋狖紟贕轈(3);
+	public MoveSmoother DragTracker = new MoveSmoother(3);
 
 	public int ScrollbarWidth = 4;
 

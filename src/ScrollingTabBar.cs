@@ -41,7 +41,7 @@ public class ScrollingTabBar : ScrollView
         }
         if (tabIndex >= 0)
         {
-            殟虖进迲螸朥聚棑.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.勍綇韋浠頌錯袁圌, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new 機傩羼糳觢踉掌蘮(殟虖进迲螸朥聚棑, tabIndex));
+            ownerElement.eventListener.HandleEvent(GameEvent.勍綇韋浠頌錯袁圌, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new 機傩羼糳觢踉掌蘮(ownerElement, tabIndex));
         }
     }
 
@@ -129,10 +129,10 @@ public class ScrollingTabBar : ScrollView
         {
             this.TotalWidth += t.憧硒収螥汕勡腘棙();
         }
-        if ((float)this.TotalWidth < 殟虖进迲螸朥聚棑.controlRect.width)
+        if ((float)this.TotalWidth < ownerElement.controlRect.width)
         {
-            殟虖进迲螸朥聚棑.controlRect.x += (殟虖进迲螸朥聚棑.controlRect.width - (float)this.TotalWidth) * 0.5f;
-            殟虖进迲螸朥聚棑.controlRect.width = (float)this.TotalWidth;
+            ownerElement.controlRect.x += (ownerElement.controlRect.width - (float)this.TotalWidth) * 0.5f;
+            ownerElement.controlRect.width = (float)this.TotalWidth;
         }
     }
 
@@ -166,8 +166,8 @@ public class ScrollingTabBar : ScrollView
             centre += this.Tabs[i].憧硒収螥汕勡腘棙();
         }
         centre += this.Tabs[tabIndex].憧硒収螥汕勡腘棙() / 2;
-        float target = (float)centre - 殟虖进迲螸朥聚棑.controlRect.width / 2f;
-        Util.ClampToRange(ref target, 0f, (float)this.TotalWidth - 殟虖进迲螸朥聚棑.controlRect.width);
+        float target = (float)centre - ownerElement.controlRect.width / 2f;
+        Util.ClampToRange(ref target, 0f, (float)this.TotalWidth - ownerElement.controlRect.width);
         this.scrollFrom = ScrollPosition;
         this.scrollTo = target;
         this.isScrolling = true;
@@ -184,7 +184,7 @@ public class ScrollingTabBar : ScrollView
         return Decode("");
     }
 
-    public override void 嫬慝薯墇瑜瘥呹半()
+    public override void Paint()
     {
         if (this.isScrolling)
         {
@@ -200,8 +200,8 @@ public class ScrollingTabBar : ScrollView
             }
         }
         this.UpdateInertia();
-        int x = (int)(殟虖进迲螸朥聚棑.controlRect.x - ScrollPosition);
-        int right = (int)(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width);
+        int x = (int)(ownerElement.controlRect.x - ScrollPosition);
+        int right = (int)(ownerElement.controlRect.x + ownerElement.controlRect.width);
         bool hiddenLeft = false;
         bool hiddenRight = false;
         foreach (兎衽噾麸爝璔厶狾 tab in this.Tabs)
@@ -211,10 +211,10 @@ public class ScrollingTabBar : ScrollView
                 hiddenRight = true;
                 break;
             }
-            int blockWidth = (int)(tab.頕腽鈰鰙宂傛騔蟚.鲉驪術靳倪情癃占(0).須养錎扩圿麽噐罁 * tab.滞籲銃碖钜諝諏釣);
-            if (x + blockWidth > 殟虖进迲螸朥聚棑.controlRect.x)
+            int blockWidth = (int)(tab.頕腽鈰鰙宂傛騔蟚.LookupSprite(0).pixelWidth * tab.滞籲銃碖钜諝諏釣);
+            if (x + blockWidth > ownerElement.controlRect.x)
             {
-                tab.頕腽鈰鰙宂傛騔蟚.練瘥蟳蒏麨憓厬屿((float)x, 殟虖进迲螸朥聚棑.controlRect.y, 0, tab.簲鼳偵兩鮵襆圚瀀, tab.滞籲銃碖钜諝諏釣, null);
+                tab.頕腽鈰鰙宂傛騔蟚.DrawSprite((float)x, ownerElement.controlRect.y, 0, tab.簲鼳偵兩鮵襆圚瀀, tab.滞籲銃碖钜諝諏釣, null);
             }
             else
             {
@@ -224,13 +224,13 @@ public class ScrollingTabBar : ScrollView
         }
         if (hiddenLeft)
         {
-            UiManager.Instance.FillRect(殟虖进迲螸朥聚棑.controlRect.x, 殟虖进迲螸朥聚棑.controlRect.y, 18f, 殟虖进迲螸朥聚棑.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
-            簖袪偠粿遖壞哥県.AppInstance.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x, 殟虖进迲螸朥聚棑.controlRect.y, 0, UnityEngine.Color.white, 1f, null);
+            UiManager.Instance.FillRect(ownerElement.controlRect.x, ownerElement.controlRect.y, 18f, ownerElement.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
+            AppController.AppInstance.簸圃樊枝肇鎯谔鮿.DrawSprite(ownerElement.controlRect.x, ownerElement.controlRect.y, 0, UnityEngine.Color.white, 1f, null);
         }
         if (hiddenRight)
         {
-            UiManager.Instance.FillRect(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width - 18f, 殟虖进迲螸朥聚棑.controlRect.y, 18f, 殟虖进迲螸朥聚棑.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
-            簖袪偠粿遖壞哥県.AppInstance.簸圃樊枝肇鎯谔鮿.練瘥蟳蒏麨憓厬屿(殟虖进迲螸朥聚棑.controlRect.x + 殟虖进迲螸朥聚棑.controlRect.width - 16f, 殟虖进迲螸朥聚棑.controlRect.y, 1, UnityEngine.Color.white, 1f, null);
+            UiManager.Instance.FillRect(ownerElement.controlRect.x + ownerElement.controlRect.width - 18f, ownerElement.controlRect.y, 18f, ownerElement.controlRect.height, GameDefinitions.Defs.屽劬涩媱馍媗匷捽, true);
+            AppController.AppInstance.簸圃樊枝肇鎯谔鮿.DrawSprite(ownerElement.controlRect.x + ownerElement.controlRect.width - 16f, ownerElement.controlRect.y, 1, UnityEngine.Color.white, 1f, null);
         }
     }
 

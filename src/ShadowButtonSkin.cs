@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
+public class ShadowButtonSkin : ElementStyle
 {
 	public static string EncodedText01()
 	{
@@ -69,13 +69,13 @@ public class ShadowButtonSkin : 個鱜沈蠥鐤沊醳蕶
 			return DecodeText("");
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl control)
+	public override void DrawControl(UiManager.ControlVisualState state, UiControl control)
 	{
 				UnityEngine.Color alphaTint = new UnityEngine.Color(1.0f, 1.0f, 1.0f, control.GetNormalColor().a);
 				UiManager.Instance.FillRect(control.controlRect.x + 3.0f, control.controlRect.y + 3.0f, control.controlRect.width, control.controlRect.height, GameDefinitions.Defs.犠踩愱石蟀罰骛鑊 * alphaTint, true);
 
 				backgrounds[(int) state].DrawGradient(control.controlRect, control.GetNormalColor() * alphaTint);
-				UiManager.Instance.DrawTextLayout(control.controlRect, control.textLayout, labelColor * alphaTint, control.沍醰偻忓蟻垳無枋 | 524288ul);
+				UiManager.Instance.DrawTextLayout(control.controlRect, control.textLayout, labelColor * alphaTint, control.controlFlags | 524288ul);
 
 				UiManager.Instance.鼯覚剉鹒櫲殷戵楳(control.controlRect, 1.0f, Util.UIntToColor(UiManager.Instance.爈赀谮鶋箓飻蜘煮) * alphaTint);
 	}

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
-public class SortKeyComparer : IComparer<磵熎柢鉜蘋冋耱鏨>
+public class SortKeyComparer : IComparer<BoardEntry>
 {
-	public int Compare(磵熎柢鉜蘋冋耱鏨 left, 磵熎柢鉜蘋冋耱鏨 right)
+	public int Compare(BoardEntry left, BoardEntry right)
 	{
 		if (left.稩鬑瘣糽槬銢豨獏 < right.稩鬑瘣糽槬銢豨獏)
 		{

@@ -1,8 +1,8 @@
-public class 餉瞙蒇缏豳翯哾臶
+public class UiSprite
 {
-	public int 須养錎扩圿麽噐罁;
+	public int pixelWidth;
 
-	public int 搏蒳鸮续哃尊觬轄;
+	public int pixelHeight;
 
 	public static string 馅沏璠澞湘徵鈞欑()
 	{

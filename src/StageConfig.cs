@@ -50,7 +50,7 @@ public class StageConfig
 		else if ((segment.Name == Strings06.SplitSegmentName() && this.HasEvent(GameData.EventType.SplitStart)) || (segment.Name == Strings07.NumberedSegmentName() && this.HasEvent(GameData.EventType.Numbered)))
 		{
 			int partCount = segment.GetPartCount();
-			Util.烈稸傕釫鼐囧屲藚(ref partCount, 2);
+			Util.ClampMin(ref partCount, 2);
 			segment.States = new int[partCount];
 			segment.States[0] = 2;
 		}
@@ -1078,7 +1078,7 @@ public class StageConfig
 						{
 							Segment segment = this.FindSegment(Strings39.NamePrefix() + stageEvent.TargetName);
 							float endOffset = (segment != null) ? (0.05f * segment.Speed) : 2f;
-							Util.烈稸傕釫鼐囧屲藚(ref endOffset, 1f);
+							Util.ClampMin(ref endOffset, 1f);
 							int endPosition = stageEvent.Position + Mathf.RoundToInt(endOffset);
 							if (segment != null && endPosition >= segment.End)
 							{

@@ -109,17 +109,17 @@ public class TargetRule : 糛粸苬攏殶蠘霪猅 {
     public const int ReservedCodeF = 4013;
     
     public override bool 斁褐瑺搷潘沧笘愹(UnityEngine.GameObject candidate, UnityEngine.GameObject source, ref float score) {
-        if (MainGameController.ActiveController.gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.箏喱祿啱瞌厬鍳賩) {
+        if (MainGameController.ActiveController.gameMode == GameDefinitions.GameMode.箏喱祿啱瞌厬鍳賩) {
             if (MainGameController.ActiveController.冭漤尕聃铗櫪迱秩(4096u)) {
                 return true;
             }
-            var part = candidate.GetComponent<朒詽妞埊绖阝帽翘>();
+            var part = candidate.GetComponent<MeshPart>();
             if (part == null) {
                 return false;
             }
             return part.鉱渠鷮塅礴媁欼勈() != null;
         }
-        if (!簍缁杵徱諷皓矁餠.砣摬刕聻捚慠憑裦(candidate, 0)) {
+        if (!PartInfo.砣摬刕聻捚慠憑裦(candidate, 0)) {
             return false;
         }
         if (candidate == MainGameController.ActiveController.selectedObject) {
@@ -131,7 +131,7 @@ public class TargetRule : 糛粸苬攏殶蠘霪猅 {
         return true;
     }
     
-    public override int 蓳滱踔姻贀勳潎缬(咇蝛蕛椤欍簀蒂鯕 left, 咇蝛蕛椤欍簀蒂鯕 right) {
+    public override int 蓳滱踔姻贀勳潎缬(PickCandidate left, PickCandidate right) {
         bool leftFlag = left.彷絴驝豫懟咷痟湩;
         bool rightFlag = right.彷絴驝豫懟咷痟湩;
         if (leftFlag && !rightFlag) {
@@ -146,11 +146,11 @@ public class TargetRule : 糛粸苬攏殶蠘霪猅 {
                 return 1;
             }
         } else {
-            if (MainGameController.ActiveController.gameMode == GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽) {
+            if (MainGameController.ActiveController.gameMode == GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽) {
                 return 0;
             }
-            var leftComponent = left.錐搴寬棁暧渫夒蝍.GetComponent<簍缁杵徱諷皓矁餠>();
-            var rightComponent = right.錐搴寬棁暧渫夒蝍.GetComponent<簍缁杵徱諷皓矁餠>();
+            var leftComponent = left.錐搴寬棁暧渫夒蝍.GetComponent<PartInfo>();
+            var rightComponent = right.錐搴寬棁暧渫夒蝍.GetComponent<PartInfo>();
             int leftOrder = leftComponent != null ? leftComponent.锛匲麗窔绽線逎胞 : 0;
             int rightOrder = rightComponent != null ? rightComponent.锛匲麗窔绽線逎胞 : 0;
             if (leftOrder < rightOrder) {
@@ -164,7 +164,7 @@ public class TargetRule : 糛粸苬攏殶蠘霪猅 {
     }
     
     public override UnityEngine.GameObject 勯粳苞捳褦电愘羼(UnityEngine.GameObject target) {
-        return 簍缁杵徱諷皓矁餠.諩虱玒諱椰源誱駀(target);
+        return PartInfo.諩虱玒諱椰源誱駀(target);
     }
     
     public static TargetRule Instance = new TargetRule();

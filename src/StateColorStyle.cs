@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class StateColorStyle : 個鱜沈蠥鐤沊醳蕶
+public class StateColorStyle : ElementStyle
 {
 	private Color[] fillColors;
 
@@ -13,13 +13,13 @@ public class StateColorStyle : 個鱜沈蠥鐤沊醳蕶
 		SetColors(fills, outlines, texts);
 	}
 
-	public override void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl element)
+	public override void DrawControl(UiManager.ControlVisualState state, UiControl element)
 	{
 		int stateIndex = (int)state;
 		float a = element.GetNormalColor().a;
 		UiManager.Instance.FillRect(element.controlRect, Util.ScaleAlpha(fillColors[stateIndex], a));
 		UiManager.Instance.鼯覚剉鹒櫲殷戵楳(element.controlRect, 1f, Util.ScaleAlpha(outlineColors[stateIndex], a));
-		UiManager.Instance.DrawText(element.controlRect, element.controlText, Util.ScaleAlpha(textColors[stateIndex], a), element.沍醰偻忓蟻垳無枋);
+		UiManager.Instance.DrawText(element.controlRect, element.controlText, Util.ScaleAlpha(textColors[stateIndex], a), element.controlFlags);
 	}
 
 	protected void SetColors(Color[] fills, Color[] outlines, Color[] texts)

@@ -1,4 +1,4 @@
-public class StateHandler : 臈袞刂灸嫲饺砗陹
+public class StateHandler : ScreenBase
 {
 	public static bool IsPending = false;
 	public const int ConstantA = 1528;
@@ -70,11 +70,11 @@ public class StateHandler : 臈袞刂灸嫲饺砗陹
 	public override void 凾糂顋駶递盌倦捨()
 	{
 		UiManager.Instance.軛唕員蹙朙鋥撦锵();
-		簖袪偠粿遖壞哥県.AppInstance.叵譈嬂躬殣磘虬忇(GameDefinitions.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, "", "", false);
+		AppController.AppInstance.叵譈嬂躬殣磘虬忇(GameDefinitions.AppState.诫缙關甎啩鵧謲幵, "", "", false);
 		if (IsPending)
 		{
 			IsPending = false;
-			簖袪偠粿遖壞哥県.AppInstance.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, "");
+			AppController.AppInstance.SwitchState(GameDefinitions.AppState.罗嗊邌峑衰媍刁訄, "");
 		}
 	}
 

@@ -23,7 +23,7 @@ public class StoreEntry
     
     private string[] screenshotIds;
 
-    private static 朁郿梨霢蹕碣鋒鮇 font;
+    private static GUIFont font;
     
     private static UiLayoutItem linkLabel;
     
@@ -35,9 +35,9 @@ public class StoreEntry
     {
         Price = value;
         
-        string prefix = Price > 0 ? Price.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), CultureInfo.InvariantCulture) : 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+        string prefix = Price > 0 ? Price.ToString(虭簤锕槄沼譯箑薕.激膟坽契湫燡瑥潾(), CultureInfo.InvariantCulture) : PrimaryButtonSkin.躏潴眉黔郻圥價榴();
         
-        PriceText = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(prefix + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + UiManager.Instance.TranslateText(蒎暓箕惠逘怿瞻妬.糇瞨飙膿岄騣喀懏(), false), 4096, 0, 0);
+        PriceText = UiManager.Instance.CreateTextLayout(prefix + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + UiManager.Instance.TranslateText(PartSizeComparer.糇瞨飙膿岄騣喀懏(), false), 4096, 0, 0);
     }
     
     public void 齯袲褦焙薂揢郰需(徇顩汝搯地獖垻竡 list)
@@ -55,7 +55,7 @@ public class StoreEntry
             if (僲筃縲廰鰀闭喭聾 == 0)
             {
                 if (UiManager.Instance.GetCurrentGroup() == 1043) UiManager.Instance.炤鷦矂諗毦纍賸撜();
-                簖袪偠粿遖壞哥県.AppInstance.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.濦吿瘈舙眄鉘虭眭, "");
+                AppController.AppInstance.SwitchState(GameDefinitions.AppState.濦吿瘈舙眄鉘虭眭, "");
                 return;
             }
             
@@ -71,13 +71,13 @@ public class StoreEntry
             if (iconRect.Contains(mouse))
             {
                 if (UiManager.Instance.GetCurrentGroup() == 1043) UiManager.Instance.炤鷦矂諗毦纍賸撜();
-                鐐摄轠艒噥獅骚詾.匂譀擀霙租燉盎鲐(頊炖銒协掩欇肨晃.蛽爕訕閝擅狴璐暐() + 鲺憱搢笰冺縴埑膓 + RichTextView.攵鏫紋畺禢靻巆蜜(), GameDefinitions.EventChannel.庖勽貥駵陮崲勱與, TitleText.layoutText);
+                GameServices.匂譀擀霙租燉盎鲐(GameActionEntry.蛽爕訕閝擅狴璐暐() + 鲺憱搢笰冺縴埑膓 + RichTextView.攵鏫紋畺禢靻巆蜜(), GameDefinitions.EventChannel.庖勽貥駵陮崲勱與, TitleText.layoutText);
                 return;
             }
             else
                 if (hoveredScreenshot >= 0)
                 {
-                    鐐摄轠艒噥獅骚詾.匂譀擀霙租燉盎鲐(驥惁曅赜偘甈鴤收.棠呝彚蹅兿媿帞繿() + 鲺憱搢笰冺縴埑膓 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + (hoveredScreenshot + 1).ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + RichTextView.攵鏫紋畺禢靻巆蜜(), GameDefinitions.EventChannel.庖勽貥駵陮崲勱與, TitleText.layoutText);
+                    GameServices.匂譀擀霙租燉盎鲐(驥惁曅赜偘甈鴤收.棠呝彚蹅兿媿帞繿() + 鲺憱搢笰冺縴埑膓 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + (hoveredScreenshot + 1).ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + RichTextView.攵鏫紋畺禢靻巆蜜(), GameDefinitions.EventChannel.庖勽貥駵陮崲勱與, TitleText.layoutText);
                 }
     }
     
@@ -104,24 +104,24 @@ public class StoreEntry
         癡燏蹃瑪縀曌鐪糓 = Util.ParseIntOrZero(fields[0]);
         鲺憱搢笰冺縴埑膓 = fields[1];
         僲筃縲廰鰀闭喭聾 = Util.ParseIntOrZero(fields[2]);
-        TitleText = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(fields[4], 4096, 0, 0);
+        TitleText = UiManager.Instance.CreateTextLayout(fields[4], 4096, 0, 0);
         if (font == null) font = UiManager.Instance.GetFont(0);
         description = fields[5];
         LinkUrl = fields[6];
         ScreenshotCount = Util.ParseIntOrZero(fields[8]);
         
-        string path = 簖袪偠粿遖壞哥県.AppInstance.鹵蕂捓纘禇颀歯頓(淀顷獠恚褟瀉勓护.謄怓鹂詖肶焍值嘵() + 鲺憱搢笰冺縴埑膓 + 嚒芗帎尀跰偭后髢.朧洜緡阸諉碨蟣情());
+        string path = AppController.AppInstance.鹵蕂捓纘禇颀歯頓(淀顷獠恚褟瀉勓护.謄怓鹂詖肶焍值嘵() + 鲺憱搢笰冺縴埑膓 + 嚒芗帎尀跰偭后髢.朧洜緡阸諉碨蟣情());
         
         iconTextureId = 郁轋惗軅肭儾粶厺.靣彪殿醆繚勘儬蠝(path, true);
         
-        linkLabel = 簖袪偠粿遖壞哥県.AppInstance.LayoutText(瓘帝餱啹眇蝅搞鲥.蔏崎埏弲弰衍稗蹛(), 0, 0);
+        linkLabel = AppController.AppInstance.LayoutText(瓘帝餱啹眇蝅搞鲥.蔏崎埏弲弰衍稗蹛(), 0, 0);
         
         if (ScreenshotCount > 0)
         {
             screenshotIds = new string[ScreenshotCount];
             for (int index = 1; index <= ScreenshotCount; index++)
             {
-                path = 簖袪偠粿遖壞哥県.AppInstance.鹵蕂捓纘禇颀歯頓(愰檫緼泬瘫咒驶鹤.苯堶蚳輜鏢荑軙厏() + 鲺憱搢笰冺縴埑膓 + 個鱜沈蠥鐤沊醳蕶.綪軫恅瞮瀙漃緃鰟() + index.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + RichTextView.攵鏫紋畺禢靻巆蜜());
+                path = AppController.AppInstance.鹵蕂捓纘禇颀歯頓(愰檫緼泬瘫咒驶鹤.苯堶蚳輜鏢荑軙厏() + 鲺憱搢笰冺縴埑膓 + ElementStyle.綪軫恅瞮瀙漃緃鰟() + index.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + RichTextView.攵鏫紋畺禢靻巆蜜());
                 
                 screenshotIds[index - 1] = 郁轋惗軅肭儾粶厺.靣彪殿醆繚勘儬蠝(path, true);
             }
@@ -141,7 +141,7 @@ public class StoreEntry
                 if (!shortFormat)
                     dateText = UiManager.Instance.TranslateText(珁铊建葓骸嫍宰繑.奠閔罰蟞塼癟鞿将(), false) + 八瀮葧娍骫苦膂剟.赪尒韣韊麙鹉瀭琫() + dateText;
                 
-                PriceText = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(dateText, 0, 0, 0);
+                PriceText = UiManager.Instance.CreateTextLayout(dateText, 0, 0, 0);
             }
         }
         
@@ -170,7 +170,7 @@ public class StoreEntry
         
         while (wordIndex < words.Length)
         {
-            int wordWidth = (int)font.桟欬鈏善羽燊逶曌(words[wordIndex]).x +  font.悿尐梇蔺砜憤朄昦;
+            int wordWidth = (int)font.MeasureString(words[wordIndex]).x +  font.SpaceWidth;
             if (lineWidth + wordWidth > limit) break;
             
             lineWidth += wordWidth;
@@ -184,7 +184,7 @@ public class StoreEntry
         
         while (wordIndex < words.Length)
         {
-            int wordWidth = (int)font.桟欬鈏善羽燊逶曌(words[wordIndex]).x + font.悿尐梇蔺砜憤朄昦;
+            int wordWidth = (int)font.MeasureString(words[wordIndex]).x + font.SpaceWidth;
             if (lineWidth + wordWidth > limit) break;
             
             lineWidth += wordWidth;
@@ -194,8 +194,8 @@ public class StoreEntry
         if (wordIndex < words.Length && secondLine.Length > 0)
             secondLine = secondLine.Substring(0, secondLine.Length - 1) + 熣圤覌麙昖喟竱翢.藲姘漳鑬鰯褱有砸();
         
-        DescriptionFirstLine        = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(firstLine, 0, 0, 0);
-        DescriptionSecondLine  = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(secondLine, 0, 0, 0);
+        DescriptionFirstLine        = UiManager.Instance.CreateTextLayout(firstLine, 0, 0, 0);
+        DescriptionSecondLine  = UiManager.Instance.CreateTextLayout(secondLine, 0, 0, 0);
     }
     
     public static string 嶾覇抶韌貸廪瀢鈥() { return 衋掔皲翑唬惵艻進(""); }
@@ -262,7 +262,7 @@ public class StoreEntry
         
         if (ScreenshotCount > 0)
         {
-            UiLayoutItem toggleLabel = 簖袪偠粿遖壞哥県.AppInstance.LayoutText(ObscuredLong.胦嗵螢樉靌鞼敘柬(), 0, 0);
+            UiLayoutItem toggleLabel = AppController.AppInstance.LayoutText(ObscuredLong.胦嗵螢樉靌鞼敘柬(), 0, 0);
             
             buttonRect = new Rect(area.x + area.width - 120 - 2, area.y + 40, 120, 18);
             
@@ -291,7 +291,7 @@ public class StoreEntry
         }
         
         if (緀苼捽敆騢恸褊擟 != "")
-            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(緀苼捽敆騢恸褊擟, area.x + 2, area.y + 2, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, opaque, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.僳右儃帇飦珐眻躆);
+            GameSettings.SettingsInstance.址鮄寘界浪墸蚷屠(緀苼捽敆騢恸褊擟, area.x + 2, area.y + 2, GameSettings.SettingsInstance.LineHeight, opaque, GameSettings.利鏋芢蒎彫硸腹顇.僳右儃帇飦珐眻躆);
     }
     
     public static string 磆阆鹇幠忹鉞跐耈() { return 衋掔皲翑唬惵艻進(""); }

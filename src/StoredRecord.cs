@@ -56,13 +56,13 @@ public class StoredRecord
 	{
 		this.PrimaryText = settings.湦鱔瞰狉聻光僈柦(蜐锳単衝忨堜餓欀.襫椊歮鹥爐畓鶫圯() + suffix, "");
 		this.FormattedText = UiManager.Instance.瓫劉輩閹椧恨颗鶘(0UL, this.PrimaryText, 64f, true);
-		this.RegisteredText = settings.湦鱔瞰狉聻光僈柦(蒎暓箕惠逘怿瞻妬.杋騞締棫鏟蝫廙蓰() + suffix, "");
+		this.RegisteredText = settings.湦鱔瞰狉聻光僈柦(PartSizeComparer.杋騞締棫鏟蝫廙蓰() + suffix, "");
 		this.Number = settings.舯龓珓兢猈歎薱縜(淈楮霶雞鰑蒞饉琹.岢鮐蝈刋硘卣鈹湛() + suffix, -1);
 		this.LowerCaseText = settings.湦鱔瞰狉聻光僈柦(瓘帝餱啹眇蝅搞鲥.闗慅悐癵垐蝟雋粴() + suffix, "").ToLower();
 		this.SecondaryText = settings.湦鱔瞰狉聻光僈柦(萟恒廥磲蓟耯弎祒.窏翣弖崙酤岒罆褖() + suffix, "");
 		this.ExtraText = settings.湦鱔瞰狉聻光僈柦(StoredRecord.GetExtraTextKey() + suffix, "");
-		this.TertiaryText = settings.湦鱔瞰狉聻光僈柦(臈袞刂灸嫲饺砗陹.霓蕅狑鰾蕒祣鸷壝() + suffix, "");
-		簖袪偠粿遖壞哥県.AppInstance.沚沥嫍礂呏玊幛倂(this.RegisteredText);
+		this.TertiaryText = settings.湦鱔瞰狉聻光僈柦(ScreenBase.霓蕅狑鰾蕒祣鸷壝() + suffix, "");
+		AppController.AppInstance.沚沥嫍礂呏玊幛倂(this.RegisteredText);
 	}
 
 	public static string GetKey11()

@@ -1,10 +1,10 @@
 using UnityEngine;
 
-public class TabButton : 卦馺鷺遱矸椐獼薐 {
-    public override void 嫬慝薯墇瑜瘥呹半() {
-        Rect rect = this.殟虖进迲螸朥聚棑.controlRect;
-        int iconSize = ((int)this.殟虖进迲螸朥聚棑.controlRect.width);
-        rect.y = this.殟虖进迲螸朥聚棑.controlRect.y + (this.殟虖进迲螸朥聚棑.controlRect.height - iconSize) / 2f;
+public class TabButton : GUIWindow {
+    public override void Paint() {
+        Rect rect = this.ownerElement.controlRect;
+        int iconSize = ((int)this.ownerElement.controlRect.width);
+        rect.y = this.ownerElement.controlRect.y + (this.ownerElement.controlRect.height - iconSize) / 2f;
         rect.height = ((float)iconSize);
         UiLayoutItem icon = null;
         UiLayoutItem overlay = null;
@@ -14,24 +14,24 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         ulong drawFlags = 0UL;
         string caption = "";
         int badge = -1;
-        this.SelectTab(簖袪偠粿遖壞哥県.AppInstance.SelectedTab);
+        this.SelectTab(AppController.AppInstance.SelectedTab);
         RegisteredTab registeredTab = null;
 
         if (this.tabIndex == 0) {
-            if (簖袪偠粿遖壞哥県.AppInstance.OpenContainerId < 0) {
+            if (AppController.AppInstance.OpenContainerId < 0) {
                 tint = Color.white;
                 drawFlags |= 4096UL;
             }
-            UiManager.Instance.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.AppInstance.Bag.MainIcon, (簖袪偠粿遖壞哥県.AppInstance.Bag.MainIconName), drawFlags, iconSize);
-            icon = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainIcon;
-            UiManager.Instance.塏荔鏦茷婫統紛边(ref 簖袪偠粿遖壞哥県.AppInstance.Bag.MainOverlay, 簖袪偠粿遖壞哥県.AppInstance.Bag.GetOverlayName(), drawFlags, 0);
-            overlay        = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainOverlay;
-            caption         = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainCaption;
-            badge        = 簖袪偠粿遖壞哥県.AppInstance.Bag.MainBadge;
+            UiManager.Instance.塏荔鏦茷婫統紛边(ref AppController.AppInstance.Bag.MainIcon, (AppController.AppInstance.Bag.MainIconName), drawFlags, iconSize);
+            icon = AppController.AppInstance.Bag.MainIcon;
+            UiManager.Instance.塏荔鏦茷婫統紛边(ref AppController.AppInstance.Bag.MainOverlay, AppController.AppInstance.Bag.GetOverlayName(), drawFlags, 0);
+            overlay        = AppController.AppInstance.Bag.MainOverlay;
+            caption         = AppController.AppInstance.Bag.MainCaption;
+            badge        = AppController.AppInstance.Bag.MainBadge;
         }
-        else if (this.tabIndex <= 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count) {
-            registeredTab = 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs[this.tabIndex - 1];
-            if (簖袪偠粿遖壞哥県.AppInstance.OpenContainerId == registeredTab.ContainerId && registeredTab.OwnedIndex >= 0) {
+        else if (this.tabIndex <= AppController.AppInstance.Bag.Tabs.Count) {
+            registeredTab = AppController.AppInstance.Bag.Tabs[this.tabIndex - 1];
+            if (AppController.AppInstance.OpenContainerId == registeredTab.ContainerId && registeredTab.OwnedIndex >= 0) {
                 tint = Color.white;
                 drawFlags |= 4096UL;
             }
@@ -54,34 +54,34 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
                 expiring = false;
             }
         }
-        bool hovered = UiManager.Instance.modalStack.Count <= 0U && ReferenceEquals(UiManager.Instance.忁挊獥艵頒窊廭魾, this.殟虖进迲螸朥聚棑);
-        bool focused = ReferenceEquals(UiManager.Instance.focusElement, this.殟虖进迲螸朥聚棑);
+        bool hovered = UiManager.Instance.modalStack.Count <= 0U && ReferenceEquals(UiManager.Instance.hoveredControl, this.ownerElement);
+        bool focused = ReferenceEquals(UiManager.Instance.focusElement, this.ownerElement);
 
-        if (hovered && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count)) {
+        if (hovered && Features.IsEnabled(512U) && (registeredTab != null && registeredTab.ContainerId < 0 || this.tabIndex > AppController.AppInstance.Bag.Tabs.Count)) {
             hovered = false;
             focused = false;
         }
         if (hovered) {
             tint.a *= 1.5f;
         }
-        Texts.DrawTooltip(this.label, rect, 簖袪偠粿遖壞哥県.AppInstance.TooltipFont, tint);
+        Texts.DrawTooltip(this.label, rect, AppController.AppInstance.TooltipFont, tint);
         if (badge >= 0) {
-            int badgeSprite = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(BadgeSpriteText.Prefix() + badge);
-            餉瞙蒇缏豳翯哾臶 spriteFrame = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.鲉驪術靳倪情癃占(badgeSprite);
+            int badgeSprite = AppController.AppInstance.GlyphAtlas.FindSprite(BadgeSpriteText.Prefix() + badge);
+            UiSprite spriteFrame = AppController.AppInstance.GlyphAtlas.LookupSprite(badgeSprite);
             Color col = GameDefinitions.Colors.Badge;
 
             col.a *= tint.a;
-            簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(rect.x + rect.width - spriteFrame.須养錎扩圿麽噐罁, rect.y + rect.height - spriteFrame.搏蒳鸮续哃尊觬轄, badgeSprite, col, 1f, null);
+            AppController.AppInstance.GlyphAtlas.DrawSprite(rect.x + rect.width - spriteFrame.pixelWidth, rect.y + rect.height - spriteFrame.pixelHeight, badgeSprite, col, 1f, null);
         }
         if (caption != "") {
-            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(caption, rect.x, rect.y + (float)iconSize - 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.LineHeight, tint, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.僳右儃帇飦珐眻躆);
+            GameSettings.SettingsInstance.址鮄寘界浪墸蚷屠(caption, rect.x, rect.y + (float)iconSize - GameSettings.SettingsInstance.LineHeight, GameSettings.SettingsInstance.LineHeight, tint, GameSettings.利鏋芢蒎彫硸腹顇.僳右儃帇飦珐眻躆);
         }
         if (icon != null) {
             Color col2 = (expiring ? expiringColor : tint);
             if (hovered | focused) {
                 col2 = Util.UIntToColor(4278231295U);
             }
-            UiManager.Instance.DrawTextLayout((float)((int)this.殟虖进迲螸朥聚棑.controlRect.x), (float)((int)this.殟虖进迲螸朥聚棑.controlRect.y - 1), icon, col2, drawFlags);
+            UiManager.Instance.DrawTextLayout((float)((int)this.ownerElement.controlRect.x), (float)((int)this.ownerElement.controlRect.y - 1), icon, col2, drawFlags);
             rect.y += (float)iconSize;
             if (overlay != null) {
                 UiManager.Instance.DrawTextLayout(rect, overlay, col2, drawFlags | 1UL);
@@ -96,11 +96,11 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         this.selectedTab = selected;
         this.tabIndex = this.tabOffset + this.selectedTab;
         if (this.tabIndex == 0) {
-            this.label = UiManager.Instance.TranslateText(簖袪偠粿遖壞哥県.AppInstance.Bag.MainLabelKey, false);
+            this.label = UiManager.Instance.TranslateText(AppController.AppInstance.Bag.MainLabelKey, false);
             return;
         }
-        if (this.tabIndex <= 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count) {
-            string text = 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs[this.tabIndex - 1].LabelKey;
+        if (this.tabIndex <= AppController.AppInstance.Bag.Tabs.Count) {
+            string text = AppController.AppInstance.Bag.Tabs[this.tabIndex - 1].LabelKey;
             this.label = UiManager.Instance.TranslateText(text, false);
             GameLog.ReportCode(336, (LogPrefixText.Get() + this.label) + LogSeparator.Get() + text);
             return;
@@ -112,23 +112,23 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
         this.tabOffset = tabOffset;
     }
 
-    public override bool 遦筽旃滺梳鰵魂薌() {
-        if (!簖袪偠粿遖壞哥県.AppInstance.IsActionAllowed(ActionNames.BagTab())) {
+    public override bool HandleClick() {
+        if (!AppController.AppInstance.IsActionAllowed(ActionNames.BagTab())) {
             return true;
         }
-        int index = this.tabOffset + 簖袪偠粿遖壞哥県.AppInstance.SelectedTab;
+        int index = this.tabOffset + AppController.AppInstance.SelectedTab;
 
         if (index == 0) {
-            if (簖袪偠粿遖壞哥県.AppInstance.OpenContainerId > 0) {
-                簖袪偠粿遖壞哥県.AppInstance.OpenContainer(null);
+            if (AppController.AppInstance.OpenContainerId > 0) {
+                AppController.AppInstance.OpenContainer(null);
             }
         }
-        else if (index <= 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs.Count) {
-            RegisteredTab tab = 簖袪偠粿遖壞哥県.AppInstance.Bag.Tabs[index - 1];
+        else if (index <= AppController.AppInstance.Bag.Tabs.Count) {
+            RegisteredTab tab = AppController.AppInstance.Bag.Tabs[index - 1];
             if (tab.OwnedIndex >= 0) {
-                if (簖袪偠粿遖壞哥県.AppInstance.OpenContainerId != tab.ContainerId) {
-                    簖袪偠粿遖壞哥県.AppInstance.ShowMessage(GameDefinitions.Messages.OpeningContainer, "");
-                    簖袪偠粿遖壞哥県.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.OpenContainer, new string[] { ContainerParam.Name(), KindParam.Name() }, new string[] { tab.ContainerId.ToString(), tab.Kind.ToString() });
+                if (AppController.AppInstance.OpenContainerId != tab.ContainerId) {
+                    AppController.AppInstance.ShowMessage(GameDefinitions.Messages.OpeningContainer, "");
+                    AppController.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.OpenContainer, new string[] { ContainerParam.Name(), KindParam.Name() }, new string[] { tab.ContainerId.ToString(), tab.Kind.ToString() });
                 }
             }
             else {
@@ -136,7 +136,7 @@ public class TabButton : 卦馺鷺遱矸椐獼薐 {
             }
         }
         else {
-            簖袪偠粿遖壞哥県.AppInstance.ShowMessage(GameDefinitions.Messages.TabUnavailable, "");
+            AppController.AppInstance.ShowMessage(GameDefinitions.Messages.TabUnavailable, "");
         }
         return true;
     }//OnClick

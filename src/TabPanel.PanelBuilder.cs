@@ -35,7 +35,7 @@ public partial class TabPanel : MonoBehaviour
             // The selected tab must be in the tab list. Otherwise IndexOf returns -1, the header
             // lookup below throws, and the catch handles it.
             int typeIndex = Array.IndexOf(TabIds, CurrentTab);
-            UiManager.Instance.其攀壹綕钄痏钢跏(1027u);
+            UiManager.Instance.CloseGroup(1027u);
             Color textColor = GameDefinitions.Defs.硵渂箟斁嵌镮璽苶;
             int rowHeight = 20;
             // Rows are 20 px high with a 2 px gap, so consecutive rows start 22 px apart.
@@ -79,10 +79,10 @@ public partial class TabPanel : MonoBehaviour
             // For these three tabs, a zero value shows only a message. All content is skipped,
             // including the call just before the end of the else branch. The two steps after it
             // still run.
-            if ((CurrentTab == GameDefinitions.UiElementId.琂钤緊鴔僇緷娟瘹 || CurrentTab == GameDefinitions.UiElementId.鬵鏛撹萃翬鄦頝鵽 || CurrentTab == GameDefinitions.UiElementId.葿粒暮讽絚蠳鱱鎙) && MainGameController.ActiveController.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() == 0)
+            if ((CurrentTab == GameDefinitions.UiElementId.琂钤緊鴔僇緷娟瘹 || CurrentTab == GameDefinitions.UiElementId.鬵鏛撹萃翬鄦頝鵽 || CurrentTab == GameDefinitions.UiElementId.葿粒暮讽絚蠳鱱鎙) && MainGameController.ActiveController.LessonSettings.冓晔蔩陝溯堸愺鴫() == 0)
             {
                 string message = UiManager.Instance.TranslateText(釟狂族敖纽慚冁滤.宆炲鎔畧銡邫髴倽(), false);
-                UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, message, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, message, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
             }
             else
             {
@@ -96,9 +96,9 @@ public partial class TabPanel : MonoBehaviour
                         GameLog.RecordCode(558);
                         // The same check guards the two tabs that follow. When it fails, only a
                         // message is shown.
-                        if (!MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
+                        if (!MainGameController.ActiveController.LessonSettings.姝鈒玝荍嫜栄玶穚())
                         {
-                            UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, UiManager.Instance.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                            UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, UiManager.Instance.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                         }
                         else
                         {
@@ -107,7 +107,7 @@ public partial class TabPanel : MonoBehaviour
                                 case TabPanel.PageMode.嘓皽據拝嚼兌枎瓾:
                                     GameLog.RecordCode(566);
                                     string info = UiManager.Instance.TranslateText(橲儶聋峍鹃梶詚黤.郘剪鈞曡靶鷐垵斍(), false);
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     // Jump past the text to the fixed bottom rows. The first
                                     // button lands on the second-last row and the next on the
                                     // last, whatever the text length.
@@ -120,7 +120,7 @@ public partial class TabPanel : MonoBehaviour
                                 case TabPanel.PageMode.摅蝿辘矦最妣階芸:
                                     GameLog.RecordCode(576);
                                     string notice = UiManager.Instance.TranslateText(TextureScrollTask.卹替臹命糍謑额薷(), false);
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
                                     control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
                                     control.SetNormalColor(Color.green);
@@ -129,8 +129,8 @@ public partial class TabPanel : MonoBehaviour
                                     break;
                                 case TabPanel.PageMode.弰耛驶晷陠鴃螃肔:
                                     GameLog.RecordCode(586);
-                                    string warning = Util.FormatPlaceholders(UiManager.Instance.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    string warning = Util.FormatPlaceholders(UiManager.Instance.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.LessonSettings.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
                                     control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 趕近眩槢灋誫虽遜.鷔篬幺籝窄倌嶅甁(), 0ul, 1027u);
                                     control.SetNormalColor(Color.red);
@@ -142,18 +142,18 @@ public partial class TabPanel : MonoBehaviour
                                     GameLog.RecordCode(597);
                                     // The level is carried in the alpha channel. The bar below
                                     // shows it as 100 * a, so a = 0.35 draws 35.
-                                    Color level = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(0);
+                                    Color level = MainGameController.ActiveController.LessonSettings.嘠僉摐瑅睜唿免摯(0);
                                     UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
-                                    UiControl swatch = UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
+                                    UiControl swatch = UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (GUIWindow)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
                                     y += rowStep;
                                     // Color is a struct, so setting a here changes only this copy.
                                     // The swatch is drawn fully opaque, and level.a still holds
                                     // the value for the bar.
-                                    Color swatchColor = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(0);
+                                    Color swatchColor = MainGameController.ActiveController.LessonSettings.嘠僉摐瑅睜唿免摯(0);
                                     swatchColor.a = 1f;
                                     swatch.SetNormalColor(swatchColor);
                                     GameLog.RecordCode(604);
-                                    UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
+                                    UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, QueuedAction.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
                                     UiManager.Instance.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
                                     y += rowStep;
                                     UiManager.Instance.屢闽疤僴淅礫嶰塇(new GameDefinitions.UiElementId[] { GameDefinitions.UiElementId.黜隰緷腒隶漆豧濞, GameDefinitions.UiElementId.赃駦怉孃朜陌撎鷵 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), 齜葫挠詗癟筫镨裢.穆铋耷別騗榹暁燣() }, legendColor, 0ul, 1027u);
@@ -183,9 +183,9 @@ public partial class TabPanel : MonoBehaviour
                         break;
                     case GameDefinitions.UiElementId.鬵鏛撹萃翬鄦頝鵽:
                         GameLog.RecordCode(636);
-                        if (!MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
+                        if (!MainGameController.ActiveController.LessonSettings.姝鈒玝荍嫜栄玶穚())
                         {
-                            UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, UiManager.Instance.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                            UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, UiManager.Instance.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                         }
                         else
                         {
@@ -194,7 +194,7 @@ public partial class TabPanel : MonoBehaviour
                                 case TabPanel.PageMode.嘓皽據拝嚼兌枎瓾:
                                     GameLog.RecordCode(643);
                                     string info = UiManager.Instance.TranslateText(貗澈腹詭錒褊摱礧.洵怐趌巽劜恋魪墆(), false);
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
                                     control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 蓘蘛鮍蒼遭漗榨椧.砛沰酬眗酴蔏殥鉋(), 0ul, 1027u);
                                     control.SetNormalColor(Color.green);
@@ -204,7 +204,7 @@ public partial class TabPanel : MonoBehaviour
                                 case TabPanel.PageMode.摅蝿辘矦最妣階芸:
                                     GameLog.RecordCode(653);
                                     string notice = UiManager.Instance.TranslateText(鎓烤霐判噈籕燎隶.迓忥邍懄釪麗荗燔(), false);
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
                                     control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
                                     control.SetNormalColor(Color.green);
@@ -213,8 +213,8 @@ public partial class TabPanel : MonoBehaviour
                                     break;
                                 case TabPanel.PageMode.弰耛驶晷陠鴃螃肔:
                                     GameLog.RecordCode(663);
-                                    string warning = Util.FormatPlaceholders(UiManager.Instance.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    string warning = Util.FormatPlaceholders(UiManager.Instance.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.LessonSettings.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
                                     control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
                                     control.SetNormalColor(Color.red);
@@ -226,11 +226,11 @@ public partial class TabPanel : MonoBehaviour
                                     GameLog.RecordCode(674);
                                     // Index 1 here, where the first tab reads index 0 and the
                                     // third reads index 2. Each tab shows its own entry.
-                                    Color level = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(1);
-                                    float speed = MainGameController.ActiveController.荄枨图縭餑敹论喒.嚣狹嬡橄烴荢鸣橇();
+                                    Color level = MainGameController.ActiveController.LessonSettings.嘠僉摐瑅睜唿免摯(1);
+                                    float speed = MainGameController.ActiveController.LessonSettings.嚣狹嬡橄烴荢鸣橇();
                                     UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, wideLabelWidth, -1, 鰃靍唰釐蘓斵骦揫.茦湊客慝豰夏笃崍(), textColor, 512ul, 1027u);
                                     int iconSize = 0;
-                                    軸渭诟原塤嚙闈脣 icon = MainGameController.ActiveController.荄枨图縭餑敹论喒.獡礙洭螥鐒秵琰锇(瑣惦澏鸒笑茴譍牒.羼絿踑鲬玵甘骋劌(), MainGameController.ActiveController.荄枨图縭餑敹论喒.堞留鋟櫾鰰途赔絓(), out iconSize);
+                                    UiAtlas icon = MainGameController.ActiveController.LessonSettings.獡礙洭螥鐒秵琰锇(瑣惦澏鸒笑茴譍牒.羼絿踑鲬玵甘骋劌(), MainGameController.ActiveController.LessonSettings.堞留鋟櫾鰰途赔絓(), out iconSize);
                                     // The icon sits right-aligned in the 64 px slot reserved by
                                     // wideLabelWidth. y then advances 66 rather than rowStep, to
                                     // clear the icon's height.
@@ -238,12 +238,12 @@ public partial class TabPanel : MonoBehaviour
                                     control.hoverTint = Color.white;
                                     y += 66;
                                     UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
-                                    UiControl swatch = UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
+                                    UiControl swatch = UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (GUIWindow)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
                                     y += rowStep;
-                                    Color swatchColor = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(1);
+                                    Color swatchColor = MainGameController.ActiveController.LessonSettings.嘠僉摐瑅睜唿免摯(1);
                                     swatchColor.a = 1f;
                                     swatch.SetNormalColor(swatchColor);
-                                    UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
+                                    UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, QueuedAction.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
                                     UiManager.Instance.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
                                     y += rowStep;
                                     UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, UiControl.定讑靈騊鉥馨蔪鹡(), textColor, 512ul, 1027u);
@@ -258,7 +258,7 @@ public partial class TabPanel : MonoBehaviour
                                     if (CurrentPageMode == TabPanel.PageMode.蒪膏思辥馍呮蠤鬖)
                                     {
                                         UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, ForwardingCommandHandler.悻傺菤龂堌見岵髇(), textColor, 512ul, 1027u);
-                                        UiManager.Instance.馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId.芲岣娫劫泵絤輻拭, barLeft, y, barWidth, 20, "", barColor, MainGameController.ActiveController.荄枨图縭餑敹论喒.犩藏畣啹枷昆糟燹(), 524290ul, 1027u);
+                                        UiManager.Instance.馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId.芲岣娫劫泵絤輻拭, barLeft, y, barWidth, 20, "", barColor, MainGameController.ActiveController.LessonSettings.犩藏畣啹枷昆糟燹(), 524290ul, 1027u);
                                         y += rowStep;
                                         control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.攘岈夈惩沑叱膝琦, rightHalfLeft, y, halfWidth, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
                                         control.SetNormalColor(Color.red);
@@ -284,10 +284,10 @@ public partial class TabPanel : MonoBehaviour
                         // This small 30 x 18 button is placed 3 px inside the top-right corner of
                         // the raw panel rect. It ignores the margin-inset area used by everything
                         // else. It is drawn before the check below, so it shows in both outcomes.
-                        UiManager.Instance.馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId.髵宾踶柝啀簜犗竟, (int)(panel.controlRect.x + panel.controlRect.width) - 30 - 3, (int)panel.controlRect.y + 3, 30, 18, 瓘帝餱啹眇蝅搞鲥.欃阤蚹廟悽鮡溤鵪(), GameDefinitions.Defs.蛪謴悼鳚甗苪恔譬, 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.植祳袶瑲際瞞嵰嵵.GetBool(), 9007199254740992ul, 1027u);
-                        if (!MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
+                        UiManager.Instance.馎蕨祶凬惌赮牠馀(GameDefinitions.UiElementId.髵宾踶柝啀簜犗竟, (int)(panel.controlRect.x + panel.controlRect.width) - 30 - 3, (int)panel.controlRect.y + 3, 30, 18, 瓘帝餱啹眇蝅搞鲥.欃阤蚹廟悽鮡溤鵪(), GameDefinitions.Defs.蛪謴悼鳚甗苪恔譬, GameSettings.SettingsInstance.植祳袶瑲際瞞嵰嵵.GetBool(), 9007199254740992ul, 1027u);
+                        if (!MainGameController.ActiveController.LessonSettings.姝鈒玝荍嫜栄玶穚())
                         {
-                            UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, UiManager.Instance.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                            UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, UiManager.Instance.TranslateText(曤覚錫婉唢讏尪殺.醊兒崿锜魖欂馎厏(), false), left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                         }
                         else
                         {
@@ -296,7 +296,7 @@ public partial class TabPanel : MonoBehaviour
                                 case TabPanel.PageMode.嘓皽據拝嚼兌枎瓾:
                                     GameLog.RecordCode(739);
                                     string info = UiManager.Instance.TranslateText(絓跼峑槰债稱葹集.榐甴榶璖危炆箳韘(), false);
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, info, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
                                     control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.衩篿珐潭膶砘焇蹬, left, y, width, rowHeight, 聀谝恱炆淢餟嶵偅.瓟恣年痟霦媍聆傟(), 0ul, 1027u);
                                     control.SetNormalColor(Color.green);
@@ -306,7 +306,7 @@ public partial class TabPanel : MonoBehaviour
                                 case TabPanel.PageMode.摅蝿辘矦最妣階芸:
                                     GameLog.RecordCode(749);
                                     string notice = UiManager.Instance.TranslateText(ObscuredString.話頀設鵷笘海祀蚼(), false);
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, notice, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
                                     control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.頪靂缿臓檿毓緂鲦, left, y, width, rowHeight, 衸郜菠塭含聾碩扽.媯耞藔蛔倎屐琷瓂(), 0ul, 1027u);
                                     control.SetNormalColor(Color.green);
@@ -315,8 +315,8 @@ public partial class TabPanel : MonoBehaviour
                                     break;
                                 case TabPanel.PageMode.弰耛驶晷陠鴃螃肔:
                                     GameLog.RecordCode(759);
-                                    string warning = Util.FormatPlaceholders(UiManager.Instance.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.荄枨图縭餑敹论喒.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    string warning = Util.FormatPlaceholders(UiManager.Instance.TranslateText(蔎謤姘半嘅蝯橈噉.娜濫魬撬袀揚嫫讁(), false), new object[] { MainGameController.ActiveController.LessonSettings.珪姰爹朗蠷訢策虹.獏嘙陚懛球鐭靷珜 });
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, warning, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
                                     control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.桿莉铑崿瞭镊鎤執, left, y, width, rowHeight, 瓕凑金藠嶗蓚扂彆.骍枻菂浤則檨攉岄(), 0ul, 1027u);
                                     control.SetNormalColor(Color.red);
@@ -329,30 +329,30 @@ public partial class TabPanel : MonoBehaviour
                                 // tabs, that mode matches no case and adds nothing.
                                 case TabPanel.PageMode.鹝瀲点飇鑘曈帓虳:
                                     GameLog.RecordCode(771);
-                                    Color level = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(2);
+                                    Color level = MainGameController.ActiveController.LessonSettings.嘠僉摐瑅睜唿免摯(2);
                                     UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, wideLabelWidth, -1, 鰃靍唰釐蘓斵骦揫.茦湊客慝豰夏笃崍(), textColor, 512ul, 1027u);
                                     int iconSize = 0;
                                     GameLog.RecordCode(775);
-                                    軸渭诟原塤嚙闈脣 icon = MainGameController.ActiveController.荄枨图縭餑敹论喒.獡礙洭螥鐒秵琰锇(翄绯凬幦爬鏡妦橣.鱩紺鄣呖巸劇娂圎(), MainGameController.ActiveController.荄枨图縭餑敹论喒.蠿勣峢喱薃革釭馁(), out iconSize);
+                                    UiAtlas icon = MainGameController.ActiveController.LessonSettings.獡礙洭螥鐒秵琰锇(翄绯凬幦爬鏡妦橣.鱩紺鄣呖巸劇娂圎(), MainGameController.ActiveController.LessonSettings.蠿勣峢喱薃革釭馁(), out iconSize);
                                     control = UiManager.Instance.AddSprite(GameDefinitions.UiElementId.彎蟱媼届郴曾瓠萹, barLeft + barWidth - 64, y, icon, iconSize, 134217728ul, 1027u, 1f);
                                     GameLog.RecordCode(778);
                                     control.hoverTint = Color.white;
                                     y += 66;
                                     GameLog.RecordCode(781);
                                     UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 穮籪襠頣緧竉麎斖.尀铆豘骖擉臷泎竰(), textColor, 512ul, 1027u);
-                                    UiControl swatch = UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (卦馺鷺遱矸椐獼薐)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
+                                    UiControl swatch = UiManager.Instance.CreateWindowControl(GameDefinitions.UiElementId.娑踜曮剏浦瓴嫧豰, barLeft, y, barWidth, rowHeight, (GUIWindow)new 跙飙诔櫋姣鯆釰徲(), 134217728ul, 1027u);
                                     y += rowStep;
                                     GameLog.RecordCode(784);
-                                    Color swatchColor = MainGameController.ActiveController.荄枨图縭餑敹论喒.嘠僉摐瑅睜唿免摯(2);
+                                    Color swatchColor = MainGameController.ActiveController.LessonSettings.嘠僉摐瑅睜唿免摯(2);
                                     swatchColor.a = 1f;
                                     swatch.SetNormalColor(swatchColor);
                                     GameLog.RecordCode(788);
-                                    UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 魤箓魩躪吓僈淧繊.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
+                                    UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, QueuedAction.衸馫黗瞛灬呁蓚疤(), textColor, 512ul, 1027u);
                                     GameLog.RecordCode(791);
                                     UiManager.Instance.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.鱫牱題獸哵厱槢魆, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, 100f * level.a, 0ul, 1027u, 6, 3);
                                     y += rowStep;
                                     GameLog.RecordCode(793);
-                                    UiManager.Instance.屢闽疤僴淅礫嶰塇(new GameDefinitions.UiElementId[] { GameDefinitions.UiElementId.黜隰緷腒隶漆豧濞, GameDefinitions.UiElementId.閲跄帥復嵄誷艟璇 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), 軸渭诟原塤嚙闈脣.幕欥闔阧晉楀楖祗() }, legendColor, 0ul, 1027u);
+                                    UiManager.Instance.屢闽疤僴淅礫嶰塇(new GameDefinitions.UiElementId[] { GameDefinitions.UiElementId.黜隰緷腒隶漆豧濞, GameDefinitions.UiElementId.閲跄帥復嵄誷艟璇 }, left, y, width, 20, new string[] { 宑襩璐劎裵澛鴒秖.暬矻晑蝏賛异鐟傌(), UiAtlas.幕欥闔阧晉楀楖祗() }, legendColor, 0ul, 1027u);
                                     y += rowStep;
                                     GameLog.ReportCode(799, "");
                                     // The slider row and the pair of half-width buttons appear
@@ -361,7 +361,7 @@ public partial class TabPanel : MonoBehaviour
                                     if (CurrentPageMode == TabPanel.PageMode.寊鵎湦鎲櫍鱇籌洵 || CurrentPageMode == TabPanel.PageMode.鹝瀲点飇鑘曈帓虳)
                                     {
                                         UiManager.Instance.AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left, y, labelTextWidth, -1, 畛鷚彪踭禚襛覺馠.騼餛逋蕬躏摖姄裏(), textColor, 512ul, 1027u);
-                                        UiManager.Instance.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.钆餶全駘燓娛脴寨, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, Util.蠢蝇粮曅瓙葽璵潴(MainGameController.ActiveController.荄枨图縭餑敹论喒.益幒鎲髻斕奨牍魌()), 34359738368ul, 1027u, 6, 3);
+                                        UiManager.Instance.狞栛栵曛悮酨営才(GameDefinitions.UiElementId.钆餶全駘燓娛脴寨, barLeft, y + 3, barWidth, 14, barColor, barColorMid, barColorFull, Util.蠢蝇粮曅瓙葽璵潴(MainGameController.ActiveController.LessonSettings.益幒鎲髻斕奨牍魌()), 34359738368ul, 1027u, 6, 3);
                                         y += rowStep;
                                         UiManager.Instance.AddButton(GameDefinitions.UiElementId.捣碏廲瘆豂盁蒌噽, left, y, halfWidth, rowHeight, 栂蓡耵鼫即鏵竦嬱.矌瀏鯴賾螇玙噕跈(), 0ul, 1027u);
                                         UiManager.Instance.AddButton(GameDefinitions.UiElementId.眾卖蓱鸫鋿猩幛呩, rightHalfLeft, y, halfWidth, rowHeight, 嚴胓睰屐菠吚崱箙.篪縇涄风虵该邕埆(), 0ul, 1027u);
@@ -412,8 +412,8 @@ public partial class TabPanel : MonoBehaviour
                     case GameDefinitions.UiElementId.鏜煠清麹挢糔剌袚:
                         {
                             GameLog.RecordCode(865);
-                            string text = UiManager.Instance.TranslateText(痗贌限當鱗巐蔧飈.詢惮楉詣苩潌扼頧(), false);
-                            control = UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, text, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                            string text = UiManager.Instance.TranslateText(ListRow.詢惮楉詣苩潌扼頧(), false);
+                            control = UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, text, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                             // Move y to 2 px below the rect the wrapped text actually occupies.
                             // The area below then starts after the text, however many lines it
                             // took. Example: text ending at 85 gives y = 87.
@@ -422,8 +422,8 @@ public partial class TabPanel : MonoBehaviour
                             // 355, y 87 gives 355 - 62 = 293. Longer text shrinks this, and it can
                             // reach zero or go negative.
                             int remainingHeight = height - (y - top);
-                            control = UiManager.Instance.烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId.咵沍嗤鋋囔墎疍刼, left, y, width, remainingHeight, MainGameController.ActiveController.荄枨图縭餑敹论喒.綅洍鼙宸坕衱預镥(), 2, 0ul, 1027u);
-                            ((鋐掴泥桪嶗原珻蒳)control.inputHandler).SelectedItem = MainGameController.ActiveController.荄枨图縭餑敹论喒.怊弓禦笜濦繶瘄偛();
+                            control = UiManager.Instance.烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId.咵沍嗤鋋囔墎疍刼, left, y, width, remainingHeight, MainGameController.ActiveController.LessonSettings.綅洍鼙宸坕衱預镥(), 2, 0ul, 1027u);
+                            ((UIItemsBox)control.inputHandler).SelectedItem = MainGameController.ActiveController.LessonSettings.怊弓禦笜濦繶瘄偛();
                             control.SetNormalColor(GameDefinitions.Defs.壤瓿山馥悳痱瘾淎);
                             control.pressedTint = GameDefinitions.Defs.鯿各瓺宎綞礐躏晱;
                             break;
@@ -442,8 +442,8 @@ public partial class TabPanel : MonoBehaviour
                                     int optionCount = extended ? 7 : 4;
                                     string bonusFormat = UiManager.Instance.TranslateText(牚蟹谦鐠欄彩煖齰.求岉慷睬鮥珁柕箅(), false);
                                     string plainFormat = UiManager.Instance.TranslateText(禗狈垰跁錳弥莒偵.幧郧蛦脔葔橥褷耥(), false);
-                                    string buttonStyle = 鐐摄轠艒噥獅骚詾.銀彀谯穲褗葒鰈燕();
-                                    if (鏵郞閔筚峱岍泬褱.鐁傖数膐澪轜鏚犰(Modal.腍臿饺褳窖甹筳趕()))
+                                    string buttonStyle = GameServices.銀彀谯穲褗葒鰈燕();
+                                    if (UserSession.鐁傖数膐澪轜鏚犰(Modal.腍臿饺褳窖甹筳趕()))
                                     {
                                         buttonStyle += KeyValueLine.闦咨胸各娕粍珖尨();
                                     }
@@ -453,9 +453,9 @@ public partial class TabPanel : MonoBehaviour
                                         // suffix added for one option would carry over into the
                                         // style of every later option.
                                         string style = buttonStyle;
-                                        if (!MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚(option))
+                                        if (!MainGameController.ActiveController.LessonSettings.姝鈒玝荍嫜栄玶穚(option))
                                         {
-                                            style += 蒎暓箕惠逘怿瞻妬.硠凳欼蹱僉挬馜玩();
+                                            style += PartSizeComparer.硠凳欼蹱僉挬馜玩();
                                         }
                                         // Option buttons use consecutive enum values starting at
                                         // 371, so options 0 to 6 map to 371 to 377. The icons
@@ -463,29 +463,29 @@ public partial class TabPanel : MonoBehaviour
                                         // options 1 to 6. Both ranges must stay contiguous in the
                                         // enum, and they must not overlap.
                                         GameDefinitions.UiElementId optionType = (GameDefinitions.UiElementId)(371 + option);
-                                        string caption = UiManager.Instance.TranslateText(撑烔厇蹟摛溩媯殓.熣潠狷忭坾偣軜拐(), false);
+                                        string caption = UiManager.Instance.TranslateText(WebRequestEventData.熣潠狷忭坾偣軜拐(), false);
                                         int indent = 0;
                                         // Option 0 gets a plain caption, no icon and no indent.
                                         // Later options get an 18 px icon and shift their button
                                         // right by 22 px.
                                         if (option > 0)
                                         {
-                                            int bonus = MainGameController.ActiveController.荄枨图縭餑敹论喒.姏褆缘郳听焞傡嬧(option);
+                                            int bonus = MainGameController.ActiveController.LessonSettings.姏褆缘郳听焞傡嬧(option);
                                             // A positive bonus uses the two-argument format
                                             // (option, bonus). Zero or a negative bonus uses the
                                             // one-argument format (option).
                                             caption = bonus > 0 ? Util.FormatPlaceholders(bonusFormat, new object[] { option, bonus }) : Util.FormatPlaceholders(plainFormat, new object[] { option });
                                             // (rowStep - 20) / 2 = 1 centres the icon within the
                                             // row step.
-                                            control = UiManager.Instance.AddSprite((GameDefinitions.UiElementId)(378 + option), left, y + (rowStep - 20) / 2, 0, 0, 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, style, 134217728ul, 1027u);
+                                            control = UiManager.Instance.AddSprite((GameDefinitions.UiElementId)(378 + option), left, y + (rowStep - 20) / 2, 0, 0, AppController.AppInstance.GlyphAtlas, style, 134217728ul, 1027u);
                                             control.濃欽硛菨貁橌謌鸤 = 18;
-                                            bool available = MainGameController.ActiveController.荄枨图縭餑敹论喒.郟鏓轉刺艶羼镯蓪(option);
+                                            bool available = MainGameController.ActiveController.LessonSettings.郟鏓轉刺艶羼镯蓪(option);
                                             control.SetNormalColor(available ? GameDefinitions.Defs.笥圏昦鈂髏瞼勺疱 : GameDefinitions.Defs.搸箴鷾閠嵲蕋籰遼);
                                             control.hoverTint = available ? GameDefinitions.Defs.鯿各瓺宎綞礐躏晱 : control.GetNormalColor();
                                             indent = 22;
                                         }
                                         control = UiManager.Instance.AddButton(optionType, left + indent, y, width - indent, rowHeight, caption, 0ul, 1027u);
-                                        if (MainGameController.ActiveController.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() == option)
+                                        if (MainGameController.ActiveController.LessonSettings.冓晔蔩陝溯堸愺鴫() == option)
                                         {
                                             control.SetNormalColor(Color.green);
                                         }
@@ -501,25 +501,25 @@ public partial class TabPanel : MonoBehaviour
                                     }
                                     if (!extended)
                                     {
-                                        control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.蛄纭舫泔鰱劎鉒姂, left, y, width, rowHeight, 魤箓魩躪吓僈淧繊.软粼詡鏩嶢妊渇嫃(), 0ul, 1027u);
+                                        control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.蛄纭舫泔鰱劎鉒姂, left, y, width, rowHeight, QueuedAction.软粼詡鏩嶢妊渇嫃(), 0ul, 1027u);
                                         control.SetNormalColor(Color.yellow);
                                     }
                                     // The bottom action rows appear only once a non-zero option is
                                     // the current one. The same value marks the current option in
                                     // green above.
-                                    if (MainGameController.ActiveController.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() > 0)
+                                    if (MainGameController.ActiveController.LessonSettings.冓晔蔩陝溯堸愺鴫() > 0)
                                     {
                                         // When the flag is set, start one row higher. This makes
                                         // room for the extra cyan row, so three rows end on the
                                         // last row instead of two.
-                                        y = 鏵郞閔筚峱岍泬褱.稵聰蚋宮閾犘號泭() ? thirdLastRowY : secondLastRowY;
+                                        y = UserSession.稵聰蚋宮閾犘號泭() ? thirdLastRowY : secondLastRowY;
                                         int applyWidth = width;
                                         int applyLeft = left;
                                         // The apply button gives up the left half to a second
                                         // button. Example: width 290 gives a left button 144 wide
                                         // and the apply button at left + 145, 145 wide, leaving a
                                         // 1 px gap.
-                                        if (MainGameController.ActiveController.荄枨图縭餑敹论喒.却盽鶚捊蘍枔橬酫() > 0 && MainGameController.ActiveController.荄枨图縭餑敹论喒.姝鈒玝荍嫜栄玶穚())
+                                        if (MainGameController.ActiveController.LessonSettings.却盽鶚捊蘍枔橬酫() > 0 && MainGameController.ActiveController.LessonSettings.姝鈒玝荍嫜栄玶穚())
                                         {
                                             UiManager.Instance.AddButton(GameDefinitions.UiElementId.呆鞞晣煠道鬇巩尦, left, y, width / 2 - 1, rowHeight, 悃魢觎约鱊嵎鮖篹.資晙叴尰滋邅牻皓(), 0ul, 1027u);
                                             applyWidth = width / 2;
@@ -527,13 +527,13 @@ public partial class TabPanel : MonoBehaviour
                                         }
                                         UiManager.Instance.AddButton(GameDefinitions.UiElementId.袿褮垄搉榈譢喊颽, applyLeft, y, applyWidth, rowHeight, 鲂紁枣刊忨岀捁冷.杲灴蜩堔副唸欜抠(), 0ul, 1027u);
                                         y += rowStep;
-                                        if (鏵郞閔筚峱岍泬褱.稵聰蚋宮閾犘號泭())
+                                        if (UserSession.稵聰蚋宮閾犘號泭())
                                         {
                                             control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.嚳恄午硲厳瞰驹览, left, y, width, rowHeight, 皻娂扌鎝胘誵頞逷.遼拔覩妇衼枈荍飄(), 0ul, 1027u);
                                             control.SetNormalColor(Color.cyan);
                                             y += rowStep;
                                         }
-                                        control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.簦鷸善碛鶶熭挬燺, left, y, width, rowHeight, 毪靜鶟冋狖紟贕轈.蹏储禩潳碀黶噶趢(), 0ul, 1027u);
+                                        control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.簦鷸善碛鶶熭挬燺, left, y, width, rowHeight, MoveSmoother.蹏储禩潳碀黶噶趢(), 0ul, 1027u);
                                         control.SetNormalColor(Color.red);
                                     }
                                     break;
@@ -541,10 +541,10 @@ public partial class TabPanel : MonoBehaviour
                             case TabPanel.PageMode.醱屬釈維娼劳唖謫:
                                 {
                                     GameLog.RecordCode(880);
-                                    string summary = Util.FormatPlaceholders(UiManager.Instance.TranslateText(桑倨袹魠帏螯瘑濤.嚾安噴訨暉孈踇哥(), false), new object[] { MainGameController.ActiveController.荄枨图縭餑敹论喒.冓晔蔩陝溯堸愺鴫() });
-                                    UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, summary, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
+                                    string summary = Util.FormatPlaceholders(UiManager.Instance.TranslateText(桑倨袹魠帏螯瘑濤.嚾安噴訨暉孈踇哥(), false), new object[] { MainGameController.ActiveController.LessonSettings.冓晔蔩陝溯堸愺鴫() });
+                                    UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, summary, left, y, width, textColor, 0ul, 1027u, 0, 0, false, true);
                                     y = secondLastRowY;
-                                    control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.峞棜沀衞殞邭窝蜪, left, y, width, rowHeight, 毪靜鶟冋狖紟贕轈.蹏储禩潳碀黶噶趢(), 0ul, 1027u);
+                                    control = UiManager.Instance.AddButton(GameDefinitions.UiElementId.峞棜沀衞殞邭窝蜪, left, y, width, rowHeight, MoveSmoother.蹏储禩潳碀黶噶趢(), 0ul, 1027u);
                                     control.SetNormalColor(Color.red);
                                     y += rowStep;
                                     UiManager.Instance.AddButton(GameDefinitions.UiElementId.褠稟笽遶隧緻擊醤, left, y, width, rowHeight, ScrollView.聣趌趡籅玢鐵蜹礖(), 0ul, 1027u);
@@ -561,7 +561,7 @@ public partial class TabPanel : MonoBehaviour
             // Runs after every branch, including the early message path.
             if (UiManager.Instance.GetCurrentGroup() == 0u)
             {
-                MainGameController.ActiveController.荄枨图縭餑敹论喒.藽鞢曭川嬅鈜叽鬕();
+                MainGameController.ActiveController.LessonSettings.藽鞢曭川嬅鈜叽鬕();
                 UiManager.Instance.RemoveElement(GameDefinitions.UiElementId.疼遱暲謷啥莉萾燵);
             }
             GameLog.RecordCode(965);
@@ -574,9 +574,9 @@ public partial class TabPanel : MonoBehaviour
         catch (Exception ex)
         {
             // The reporter is null-checked. When it is absent, the exception is dropped silently.
-            if (簖袪偠粿遖壞哥県.AppInstance != null)
+            if (AppController.AppInstance != null)
             {
-                簖袪偠粿遖壞哥県.AppInstance.ReportError(971, ex.ToString());
+                AppController.AppInstance.ReportError(971, ex.ToString());
             }
         }
     }

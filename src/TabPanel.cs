@@ -31,7 +31,7 @@ public partial class TabPanel : MonoBehaviour
             this.panel = panel;
         }
 
-        public override int HandleEvent(播坫匟栚晷雷瘁夵 eventType, GameDefinitions.EventChannel status = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 request = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
+        public override int HandleEvent(GameEvent eventType, GameDefinitions.EventChannel status = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 request = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
         {
             return panel.HandlePanelEvent(eventType, status, request, code, data);
         }
@@ -62,15 +62,15 @@ public partial class TabPanel : MonoBehaviour
 
     public int 逨鶾蘙旲黦鴅训暒 = -1;
 
-    public 逴褗祏兝魋鷄滤捨 嶩賫輫噀砃綣潫鴭 = new 逴褗祏兝魋鷄滤捨();
+    public RowListWindow 嶩賫輫噀砃綣潫鴭 = new RowListWindow();
 
-    public 逴褗祏兝魋鷄滤捨 雷草羇鄼柺鋖牴稻 = new 逴褗祏兝魋鷄滤捨();
+    public RowListWindow 雷草羇鄼柺鋖牴稻 = new RowListWindow();
 
     public int 萺飭镚罎娺瑃泼曄;
 
-    public List<厜柀歛翊圙蠷軟颽> 焆呉殐誀韱郈纨蚕 = new List<厜柀歛翊圙蠷軟颽>();
+    public List<OptionItem> 焆呉殐誀韱郈纨蚕 = new List<OptionItem>();
 
-    public 厜柀歛翊圙蠷軟颽 懋染鐰枪該讍玬膘;
+    public OptionItem 懋染鐰枪該讍玬膘;
 
     public object 自褌袗动邱鷕梤备;
 
@@ -78,7 +78,7 @@ public partial class TabPanel : MonoBehaviour
 
     public ItemActionBase PanelListener;
 
-    public 鋐掴泥桪嶗原珻蒳 襹咓裾饁富阮澳玮;
+    public UIItemsBox 襹咓裾饁富阮澳玮;
 
     /// <summary>
     /// Hands the panel's listener to the UI manager, so the controls the panel creates report to it, and to the
@@ -117,7 +117,7 @@ public partial class TabPanel : MonoBehaviour
     public void ShowErrorMessage(string error)
     {
         MessageText = error;
-        MainGameController.ActiveController.SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.啋賸蘩郎纐駲憪杨, "");
+        MainGameController.ActiveController.SetGameState(GameDefinitions.GameplayState.啋賸蘩郎纐駲憪杨, "");
     }
 
     /// <summary>
@@ -126,7 +126,7 @@ public partial class TabPanel : MonoBehaviour
     public void ShowInfoMessage(string text)
     {
         MessageText = text;
-        MainGameController.ActiveController.SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.鯓秅滧玩兯蔑斞兆, "");
+        MainGameController.ActiveController.SetGameState(GameDefinitions.GameplayState.鯓秅滧玩兯蔑斞兆, "");
     }
 
     /// <summary>
@@ -135,7 +135,7 @@ public partial class TabPanel : MonoBehaviour
     public void ShowStartMessage(bool isNewScene, string message)
     {
         MessageText = message;
-        MainGameController.ActiveController.SetGameState(isNewScene ? GameDefinitions.吾鵘勛璼傱櫒矇聫.岭簍撚鈐稬罹鯫鑛 : GameDefinitions.吾鵘勛璼傱櫒矇聫.啋賸蘩郎纐駲憪杨, "");
+        MainGameController.ActiveController.SetGameState(isNewScene ? GameDefinitions.GameplayState.岭簍撚鈐稬罹鯫鑛 : GameDefinitions.GameplayState.啋賸蘩郎纐駲憪杨, "");
     }
 
     public void SetCurrentTab(GameDefinitions.UiElementId tab)
@@ -184,7 +184,7 @@ public partial class TabPanel : MonoBehaviour
     {
         縘虽苃阿酁禴岩求 = confirm;
         自褌袗动邱鷕梤备 = itemId;
-        MainGameController.ActiveController.SetGameState(GameDefinitions.吾鵘勛璼傱櫒矇聫.馅奎谪熔邡啜詺紦, "");
+        MainGameController.ActiveController.SetGameState(GameDefinitions.GameplayState.馅奎谪熔邡啜詺紦, "");
     }
 
     /// <summary>

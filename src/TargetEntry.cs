@@ -6,7 +6,7 @@ public class TargetEntry : 霸目嚔轤焀騋彜门
 
 	public const float Factor035 = 0.35f;
 
-	public 朒詽妞埊绖阝帽翘 Target;
+	public MeshPart Target;
 
 	public const int Value9058 = 9058;
 
@@ -36,7 +36,7 @@ public class TargetEntry : 霸目嚔轤焀騋彜门
 		return XorDecode("");
 	}
 
-	public TargetEntry(朒詽妞埊绖阝帽翘 target, uint id)
+	public TargetEntry(MeshPart target, uint id)
 	{
 		Target = target;
 		Id = id;

@@ -553,8 +553,8 @@ public partial class Terminal
 	{
 		if (save)
 		{
-			Util.噚科逭墠腟皐睒葻(OverlayKey(), OverlayOption.Get());
-			Util.噚科逭墠腟皐睒葻(HintsKey(), HintsOption.Get());
+			Util.SetPrefInt(OverlayKey(), OverlayOption.Get());
+			Util.SetPrefInt(HintsKey(), HintsOption.Get());
 		}
 	}
 
@@ -843,7 +843,7 @@ public class FiltersExecuter : ItemActionBase
 		}
 	}
 
-	public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 options = null, int index = 0, 霸目嚔轤焀騋彜门 callback = null)
+	public override int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 options = null, int index = 0, 霸目嚔轤焀騋彜门 callback = null)
 	{
 		int result = 0;
 		foreach (ItemActionBase filter in filters)

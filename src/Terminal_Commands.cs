@@ -474,7 +474,7 @@ public partial class Terminal : TerminalBase
                         DeveloperConsole.Print(ConsoleText.InvalidNumber() + args[2], 0ul, 0u);
                         return;
                     }
-                    Util.噚科逭墠腟皐睒葻(args[1], intValue);
+                    Util.SetPrefInt(args[1], intValue);
                 }
                 DeveloperConsole.Print(args[1] + ConsoleText.Equals() + Util.碾綃焐琡翃籍角繠(args[1], 0), 0ul, 0u);
                 return;

@@ -1,4 +1,4 @@
-public class TextureScrollTask : 揆猒蕙趄弶穏峦澭
+public class TextureScrollTask : TimedTask
 {
     public const uint 梋彄斃鼚泼蔕隆簅 = 32768u;
 

@@ -5,7 +5,7 @@ public partial class Theme {
     public uint borderWidth;
     public uint borderColor;
     public uint outlineColor;
-    柴奐腘闊呲鷗息渚 mesh;
+    BatchMesh mesh;
     public Theme() {
         colors = new List<ColorR>();
         InsertColorAt(0f, Color.black);
@@ -99,14 +99,14 @@ public partial class Theme {
         DrawBorder(rect, 1f);
     }
     public void DrawHorizontal(Rect rect, Color color) {
-        Matrix4x4 matrix = Matrix4x4.TRS(UiCamera.嚥襨邮瓇珗骝椒傷(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
+        Matrix4x4 matrix = Matrix4x4.TRS(UiCamera.ScreenPoint(rect.x, rect.y + rect.height), Quaternion.Euler(0f, 0f, 90f), new Vector3(rect.height / 100f, rect.width / 100f, 1f));
         DrawMatrix(matrix, color);
     }
     public void DrawHorizontal(float x, float y, float width, float height, Color color) {
         DrawHorizontal(new Rect(x, y, width, height), color);
     }
     public void DrawVertical(Rect rect, Color color) {
-        Matrix4x4 matrix = Matrix4x4.TRS(UiCamera.嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+        Matrix4x4 matrix = Matrix4x4.TRS(UiCamera.ScreenPoint(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
         DrawMatrix(matrix, color);
     }
     public void DrawVertical(float x, float y, float width, float height, Color color) {
@@ -148,7 +148,7 @@ public partial class Theme {
     }
     List<ColorR> colors;
     void Apply() {
-        UiCamera.缮僨掠鏮蝨橿臌妿(UiCamera.旕隅桋吇奫婼玹鑧, Color.white);
+        UiCamera.缮僨掠鏮蝨橿臌妿(UiCamera.defaultMaterial, Color.white);
         UiCamera.味韚髳兘踆敓鞮匫(UiCamera.穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
 
         for (int i = 0; i < colors.Count; i++) {
@@ -156,10 +156,10 @@ public partial class Theme {
             float f2 = tempColor.intensity / 100f * 100f;
             UiCamera.絘餞彵荨戢癄子媔(tempColor.cRGB);
             UiCamera.误妌容阖躮啂縨镆(0f, f2);
-            UiCamera.偧繷姘备隀滺骢旵(0f, tempColor.intensity / 100f);
+            UiCamera.TexCoord(0f, tempColor.intensity / 100f);
             UiCamera.絘餞彵荨戢癄子媔(tempColor.cMisc);
             UiCamera.误妌容阖躮啂縨镆(100f, f2);
-            UiCamera.偧繷姘备隀滺骢旵(1f, tempColor.intensity / 100f);
+            UiCamera.TexCoord(1f, tempColor.intensity / 100f);
         }
         mesh = UiCamera.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
     }

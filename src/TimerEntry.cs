@@ -22,7 +22,7 @@ public class TimerEntry
 
 	public float Remaining;
 
-	public 播坫匟栚晷雷瘁夵 State;
+	public GameEvent State;
 
 	public 觃柮飴鲦愞濃崎擗 EventTarget;
 
@@ -75,7 +75,7 @@ public class TimerEntry
 		return new string(value);
 	}
 
-	public TimerEntry(ItemActionBase owner, uint id, float value, GameDefinitions.EventChannel category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, 播坫匟栚晷雷瘁夵 state)
+	public TimerEntry(ItemActionBase owner, uint id, float value, GameDefinitions.EventChannel category, int paramA, int paramB, uint flags, 觃柮飴鲦愞濃崎擗 target, int level, GameEvent state)
 	{
 		Owner = owner;
 		TimerId = id;

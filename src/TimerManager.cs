@@ -105,7 +105,7 @@ return 0U;}
 
 	public uint AddTimer(ItemActionBase listener, float delay, GameDefinitions.EventChannel eventType, 
 	int arg1, int arg2, uint group, 觃柮飴鲦愞濃崎擗 target, int repeatCount, float firstDelayOffset, 
-	播坫匟栚晷雷瘁夵 dispatchMode = 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳){
+	GameEvent dispatchMode = GameEvent.粹蚤勵榫食毒槊牳){
 TimerEntry timer = new TimerEntry(listener, nextTimerId++, delay, 
 	eventType, arg1, arg2, group, target, repeatCount, dispatchMode);
 timer.Remaining = delay + firstDelayOffset;
@@ -162,7 +162,7 @@ return DecodeText("");}
 SetTimerFlag(timerId, FlagKilled, true);}
 
 	public void FireTimer(TimerEntry timer){
-timer.Owner.HandleEvent(播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳, timer.EventKind, timer.EventTarget, timer.ParamA, new 霸目嚔轤焀騋彜门(timer.RepeatCount));}
+timer.Owner.HandleEvent(GameEvent.粹蚤勵榫食毒槊牳, timer.EventKind, timer.EventTarget, timer.ParamA, new 霸目嚔轤焀騋彜门(timer.RepeatCount));}
 
 
 	public static string GetText19(){

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class TitleListBox : 鋐掴泥桪嶗原珻蒳
+public class TitleListBox : UIItemsBox
 {
     public static string GetText01()
     {
@@ -63,16 +63,16 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 		rect.y += 1f;
 		rect.width -= (float)(4 + ScrollbarWidth);
 		rect.height -= 2f;
-		if (Util.IsOutOfRange(index, 0, 簖袪偠粿遖壞哥県.AppInstance.GetTitleCount() - 1))
+		if (Util.IsOutOfRange(index, 0, AppController.AppInstance.GetTitleCount() - 1))
 		{
 			Util.AssertTrue(false);
 			return;
 		}
 		DrawItemBackground(index, rect);
-		TitleData titleData = 簖袪偠粿遖壞哥県.AppInstance.GetTitle(index);
+		TitleData titleData = AppController.AppInstance.GetTitle(index);
 		Color color = Color.white;
 		Color descriptionColor = GameDefinitions.Colors.DescriptionText;
-		if (簖袪偠粿遖壞哥県.AppInstance.DisplayMode == GameDefinitions.ListMode.Acquired)
+		if (AppController.AppInstance.DisplayMode == GameDefinitions.ListMode.Acquired)
 		{
 			if (titleData.IsActive)
 			{
@@ -85,7 +85,7 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 			color = GameDefinitions.Colors.Highlight;
 			descriptionColor = GameDefinitions.Colors.HighlightDescription;
 		}
-		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.址鮄寘界浪墸蚷屠(titleData.Label, rect.x, rect.y + 2f, 12f, Color.white, 繛壉賿嗷霓蹈孆厃.利鏋芢蒎彫硸腹顇.MiddleLeft);
+		GameSettings.SettingsInstance.址鮄寘界浪墸蚷屠(titleData.Label, rect.x, rect.y + 2f, 12f, Color.white, GameSettings.利鏋芢蒎彫硸腹顇.MiddleLeft);
 		UiManager.Instance.塏荔鏦茷婫統紛边(ref titleData.NameText, titleData.Name, 528384UL, 0);
 		UiManager.Instance.塏荔鏦茷婫統紛边(ref titleData.ConditionText, titleData.Condition, 528385UL, 0);
 		UiManager.Instance.塏荔鏦茷婫統紛边(ref titleData.DescriptionText, titleData.Description, 524288UL, 0);
@@ -109,18 +109,18 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 		UiManager.Instance.DrawTextLayout((float)((int)(rect.x + 20f + (float)iconColumnWidth)), (float)((int)rect.y), titleData.NameText, nameColor, 528384UL);
 		if (titleData.IconIndex >= 0)
 		{
-			簖袪偠粿遖壞哥県.AppInstance.TitleIcons.練瘥蟳蒏麨憓厬屿(rect.x + 20f, rect.y + 2f, titleData.IconIndex, GameDefinitions.Colors.Icon, 1f, null);
+			AppController.AppInstance.TitleIcons.DrawSprite(rect.x + 20f, rect.y + 2f, titleData.IconIndex, GameDefinitions.Colors.Icon, 1f, null);
 		}
 		UiManager.Instance.DrawTextLayout(rect, titleData.ConditionText, color, 528385UL);
 		int markX = (int)(rect.x + rect.width - 80f);
 		if (showPrimaryMark && titleData.HasPrimaryMark)
 		{
-			簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿((float)markX, (float)((int)rect.y), PrimaryMark.GetSprite(), GameDefinitions.Colors.Mark, 0.75f, null);
+			AppController.AppInstance.GlyphAtlas.DrawSprite((float)markX, (float)((int)rect.y), PrimaryMark.GetSprite(), GameDefinitions.Colors.Mark, 0.75f, null);
 			markX -= 20;
 		}
 		if (showSecondaryMark && titleData.HasSecondaryMark)
 		{
-			簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿((float)markX, (float)((int)rect.y), SecondaryMark.GetSprite(), GameDefinitions.Colors.Mark, 0.75f, null);
+			AppController.AppInstance.GlyphAtlas.DrawSprite((float)markX, (float)((int)rect.y), SecondaryMark.GetSprite(), GameDefinitions.Colors.Mark, 0.75f, null);
 			markX -= 20;
 		}
 		rect.y += (float)LineHeight;
@@ -135,16 +135,16 @@ public class TitleListBox : 鋐掴泥桪嶗原珻蒳
 
     public TitleListBox(bool primaryMark, bool secondaryMark)
 	{
-        ItemCount = 簖袪偠粿遖壞哥県.AppInstance.GetTitleCount();
+        ItemCount = AppController.AppInstance.GetTitleCount();
 		showPrimaryMark = primaryMark;
 		showSecondaryMark = secondaryMark;
 		iconColumnWidth = 0;
 		for (int index = 0; index < ItemCount; index++)
 		{
-			TitleData titleData = 簖袪偠粿遖壞哥県.AppInstance.GetTitle(index);
+			TitleData titleData = AppController.AppInstance.GetTitle(index);
 			if (titleData.IconIndex >= 0)
 			{
-				Util.烈稸傕釫鼐囧屲藚(ref iconColumnWidth, 簖袪偠粿遖壞哥県.AppInstance.TitleIcons.鲉驪術靳倪情癃占(titleData.IconIndex).須养錎扩圿麽噐罁);
+				Util.ClampMin(ref iconColumnWidth, AppController.AppInstance.TitleIcons.LookupSprite(titleData.IconIndex).pixelWidth);
 			}
 		}
 		iconColumnWidth++;

@@ -16,7 +16,7 @@ public partial class TouchCameraController : CameraMotionController  {
     private double touchEndTime = -999f;
     private double lastSwipeTime = -999f;
     private double touchStartTime = -999f;
-    private System.Collections.Generic.List<咇蝛蕛椤欍簀蒂鯕> hitCandidates=new System.Collections.Generic.List<咇蝛蕛椤欍簀蒂鯕>();
+    private System.Collections.Generic.List<PickCandidate> hitCandidates=new System.Collections.Generic.List<PickCandidate>();
     private int touchCount = 0;
     private double moveStartTime = -999f;
     private double lastMoveTime = -999f;
@@ -130,7 +130,7 @@ public partial class TouchCameraController : CameraMotionController  {
                 if (hitObject == null) {
                     continue;
                 }
-                if (朒詽妞埊绖阝帽翘.崪鴡燒彄啱鸱痒煔(hitObject)) {
+                if (MeshPart.崪鴡燒彄啱鸱痒煔(hitObject)) {
                     continue;
                 }
                 if (maxDistance > 0f && hit.distance > maxDistance && ringRadius > 0f) {
@@ -138,7 +138,7 @@ public partial class TouchCameraController : CameraMotionController  {
                     continue;
                 }
                 UnityEngine.GameObject target = filter != null ? filter.勯粳苞捳褦电愘羼(hitObject) : hitObject;
-                if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.萏鳀咇嬛积扁邭撬.GetBool()) {
+                if (GameSettings.SettingsInstance.萏鳀咇嬛积扁邭撬.GetBool()) {
                     if (debugMarkers.Count == markerIndex) {
                         UnityEngine.GameObject marker = UnityEngine.GameObject.CreatePrimitive(UnityEngine.PrimitiveType.Cube);
                         UnityEngine.Object.Destroy(marker.GetComponent<UnityEngine.Collider>());
@@ -159,10 +159,10 @@ public partial class TouchCameraController : CameraMotionController  {
                 }
                 float hitDistance = hit.distance;
                 if (target != null) {
-                    咇蝛蕛椤欍簀蒂鯕 existing = FindCandidate(target);
+                    PickCandidate existing = FindCandidate(target);
                     if (existing == null) {
                         bool valid = filter != null ? filter.斁褐瑺搷潘沧笘愹(target, hitObject, ref hitDistance) : true;
-                        咇蝛蕛椤欍簀蒂鯕 candidate = new 咇蝛蕛椤欍簀蒂鯕(hit, target, hitObject, hitDistance, dx, dy
+                        PickCandidate candidate = new PickCandidate(hit, target, hitObject, hitDistance, dx, dy
                               , dx *dx+dy *dy, valid);
                         hitCandidates.Add(candidate);
                     } else {
@@ -171,7 +171,7 @@ public partial class TouchCameraController : CameraMotionController  {
                 }
             }
         }
-        if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.萏鳀咇嬛积扁邭撬.GetBool()) {
+        if (GameSettings.SettingsInstance.萏鳀咇嬛积扁邭撬.GetBool()) {
             for (int i = markerIndex; i < debugMarkers.Count; i++) {
                 debugMarkers[i].SetActive(false);
             }
@@ -184,7 +184,7 @@ public partial class TouchCameraController : CameraMotionController  {
             }
         }
         if (rejectedCount > 0) {
-            DeveloperConsole.Print(餉瞙蒇缏豳翯哾臶.树逜颙泩爆浺鴋取()+rejectedCount, 0, 0);
+            DeveloperConsole.Print(UiSprite.树逜颙泩爆浺鴋取()+rejectedCount, 0, 0);
         }
         if (hitCandidates.Count == 0) {
             return null;
@@ -192,7 +192,7 @@ public partial class TouchCameraController : CameraMotionController  {
         if (filter != null) {
             hitCandidates.Sort(new 盧蒙椋蕽鸃廦漘贓(filter));
         }
-        咇蝛蕛椤欍簀蒂鯕 best = hitCandidates[0];
+        PickCandidate best = hitCandidates[0];
         distance = best.虮蟝沑葞郘耛懣賹;
         offset = new UnityEngine.Vector2(best.铖猓椣舜顼銲捿氃, best.枃訁升椵曠椮迤耑);
         hitPoint = best.黾澖憒冈饔禽鹺蔣.point;
@@ -212,8 +212,8 @@ public partial class TouchCameraController : CameraMotionController  {
     public static string 撖絳湪襵棽鲊鶮綸() {
         return 盚碉耑渡僁呍艍哪("");
     }
-    public override void 淑歟地憇痃颪瞮昨() {
-        base.淑歟地憇痃颪瞮昨();
+    public override void UpdateCamera() {
+        base.UpdateCamera();
     }
     public static string 鲤妉媒変酤鯊曬钠() {
         return 盚碉耑渡僁呍艍哪("");
@@ -250,7 +250,7 @@ public partial class TouchCameraController : CameraMotionController  {
 
         switch (count) {
         case 1:
-            if ((gestureFlags & 潁觏氵蕜论藭覫屲) != 0 && Util.GetRealTime() - touchEndTime > 0.5f && !(UiManager.Instance.剥籜屵铣延痡藳艓() < 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.痁蕉辚銙讨嚛镭錁.粑訫匯鈕椨挢湌鱿())) {
+            if ((gestureFlags & 潁觏氵蕜论藭覫屲) != 0 && Util.GetRealTime() - touchEndTime > 0.5f && !(UiManager.Instance.剥籜屵铣延痡藳艓() < GameSettings.SettingsInstance.痁蕉辚銙讨嚛镭錁.粑訫匯鈕椨挢湌鱿())) {
                 UnityEngine.Vector2 drag = touches[0].TouchPosition - lastTouches[0].TouchPosition;
                 if ((gestureFlags & 鄯筇勱圀裠羬毚熗) == 0) {
                     drag.x = 0;
@@ -263,7 +263,7 @@ public partial class TouchCameraController : CameraMotionController  {
                     drag *= 0.5f * speedFactor;
                     drag.x *= -dragScale.x;
                     drag.y *= -dragScale.y;
-                    float timeScale = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.窎悙耙萳堗嘸垺蠻(touchStartTime);
+                    float timeScale = GameSettings.SettingsInstance.窎悙耙萳堗嘸垺蠻(touchStartTime);
                     StartAutoMove(drag* timeScale);
                     MainGameController.羖癝蓪擖鋱齞寮岖(false);
                     result = 2;
@@ -287,15 +287,15 @@ public partial class TouchCameraController : CameraMotionController  {
                             fingerDelta  *= 0.1f* frameFactor;
                             fingerDelta.x *= swipeScale.x;
                             fingerDelta.y *= swipeScale.y;
-                            UnityEngine.Vector2 swipeVelocity = fingerDelta * 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.窎悙耙萳堗嘸垺蠻(touchStartTime);
+                            UnityEngine.Vector2 swipeVelocity = fingerDelta * GameSettings.SettingsInstance.窎悙耙萳堗嘸垺蠻(touchStartTime);
                             if(swipeVelocity.magnitude>10) {
                                 DeveloperConsole.PrintNotification(刕紱车欥韎鄷従峭.踎笌顚莣黦巨蘓荈()+swipeVelocity+脍频骧馮飭硅吖浩.纮狸硽鳸聙锏拼蹀()+sinceLastSwipe.ToString(阜當岮黸垌籵共楙.汳瀐圅岺幱胹鴏唂()), true, 0, 0);
-                                DeveloperConsole.Print(朁郿梨霢蹕碣鋒鮇.欎譲枰颽肄罄厃玾(), 0, 0);
-                                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+lastTouches[0].ToDebugText(), 0, 0);
-                                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+lastTouches[1].ToDebugText(), 0, 0);
+                                DeveloperConsole.Print(GUIFont.欎譲枰颽肄罄厃玾(), 0, 0);
+                                DeveloperConsole.Print(PickCandidate.徣豴力螉崫砺彘臽()+lastTouches[0].ToDebugText(), 0, 0);
+                                DeveloperConsole.Print(PickCandidate.徣豴力螉崫砺彘臽()+lastTouches[1].ToDebugText(), 0, 0);
                                 DeveloperConsole.Print(GameLog.GetRecentCodes(), 0, 0);
-                                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+touches[0].ToDebugText(), 0, 0);
-                                DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽()+touches[1].ToDebugText(), 0, 0);
+                                DeveloperConsole.Print(PickCandidate.徣豴力螉崫砺彘臽()+touches[0].ToDebugText(), 0, 0);
+                                DeveloperConsole.Print(PickCandidate.徣豴力螉崫砺彘臽()+touches[1].ToDebugText(), 0, 0);
                             }
                             StartKnockback(swipeVelocity);
                             MainGameController.羖癝蓪擖鋱齞寮岖(true);
@@ -334,8 +334,8 @@ public partial class TouchCameraController : CameraMotionController  {
     public uint GetGestureFlags() {
         return gestureFlags;
     }
-    private 咇蝛蕛椤欍簀蒂鯕 FindCandidate(UnityEngine.GameObject target) {
-        foreach (咇蝛蕛椤欍簀蒂鯕 candidate in hitCandidates) {
+    private PickCandidate FindCandidate(UnityEngine.GameObject target) {
+        foreach (PickCandidate candidate in hitCandidates) {
             if(candidate.錐搴寬棁暧渫夒蝍 == target || candidate.鮝筘縼湿懶淑磒澯 == target) {
                 return candidate;
             }

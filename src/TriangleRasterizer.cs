@@ -11,7 +11,7 @@ public abstract class TriangleRasterizer
     // 已绘制的像素数量
     public uint 避餠抇鍩炥謏埠擏;
 
-    public abstract int 謅瀊鮫偬橞蘕矄矸(int y);
+    public abstract int ClampRow(int y);
 
     public abstract int 鵮篥矉風趓黸钅唳(int x);
 
@@ -63,15 +63,15 @@ public abstract class TriangleRasterizer
 
         if (v0.y > v1.y)
         {
-            Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+            Util.SwapVectors(ref v0, ref v1);
         }
         if (v1.y > v2.y)
         {
-            Util.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
+            Util.SwapVectors(ref v1, ref v2);
         }
         if (v0.y > v1.y)
         {
-            Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+            Util.SwapVectors(ref v0, ref v1);
         }
 
         Vector2 line = v2 - v0;
@@ -81,7 +81,7 @@ public abstract class TriangleRasterizer
 
         if (rightSideLongest)
         {
-            for (int y = 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v0.y)); y <= 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v2.y)); y++)
+            for (int y = ClampRow(Mathf.RoundToInt(v0.y)); y <= ClampRow(Mathf.RoundToInt(v2.y)); y++)
             {
                 if (y < v1.y)
                 {
@@ -101,7 +101,7 @@ public abstract class TriangleRasterizer
         }
         else
         {
-            for (int y = 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v0.y)); y <= 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v2.y)); y++)
+            for (int y = ClampRow(Mathf.RoundToInt(v0.y)); y <= ClampRow(Mathf.RoundToInt(v2.y)); y++)
             {
                 if (y < v1.y)
                 {
@@ -129,17 +129,17 @@ public abstract class TriangleRasterizer
 
             if (v0.y > v1.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.SwapVectors(ref v0, ref v1);
                 Util.復晲產巆友飤又藪(ref c0, ref c1);
             }
             if (v1.y > v2.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
+                Util.SwapVectors(ref v1, ref v2);
                 Util.復晲產巆友飤又藪(ref c1, ref c2);
             }
             if (v0.y > v1.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.SwapVectors(ref v0, ref v1);
                 Util.復晲產巆友飤又藪(ref c0, ref c1);
             }
 
@@ -150,7 +150,7 @@ public abstract class TriangleRasterizer
 
             if (rightSideLongest)
             {
-                for (int y = 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v0.y)); y <= 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v2.y)); y++)
+                for (int y = ClampRow(Mathf.RoundToInt(v0.y)); y <= ClampRow(Mathf.RoundToInt(v2.y)); y++)
                 {
                     if (y < v1.y)
                     {
@@ -174,7 +174,7 @@ public abstract class TriangleRasterizer
             }
             else
             {
-                for (int y = 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v0.y)); y <= 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v2.y)); y++)
+                for (int y = ClampRow(Mathf.RoundToInt(v0.y)); y <= ClampRow(Mathf.RoundToInt(v2.y)); y++)
                 {
                     if (y < v1.y)
                     {
@@ -216,17 +216,17 @@ public abstract class TriangleRasterizer
 
             if (v0.y > v1.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.SwapVectors(ref v0, ref v1);
                 Util.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
             }
             if (v1.y > v2.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
+                Util.SwapVectors(ref v1, ref v2);
                 Util.谲蠐梦掫哣蚅鈶曂(ref z1, ref z2);
             }
             if (v0.y > v1.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.SwapVectors(ref v0, ref v1);
                 Util.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
             }
 
@@ -237,7 +237,7 @@ public abstract class TriangleRasterizer
 
             if (rightSideLongest)
             {
-                for (int y = 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v0.y)); y <= 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v2.y)); y++)
+                for (int y = ClampRow(Mathf.RoundToInt(v0.y)); y <= ClampRow(Mathf.RoundToInt(v2.y)); y++)
                 {
                     if (y < v1.y)
                     {
@@ -261,7 +261,7 @@ public abstract class TriangleRasterizer
             }
             else
             {
-                for (int y = 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v0.y)); y <= 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v2.y)); y++)
+                for (int y = ClampRow(Mathf.RoundToInt(v0.y)); y <= ClampRow(Mathf.RoundToInt(v2.y)); y++)
                 {
                     if (y < v1.y)
                     {
@@ -472,17 +472,17 @@ public abstract class TriangleRasterizer
 
             if (v0.y > v1.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.SwapVectors(ref v0, ref v1);
                 Util.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
             }
             if (v1.y > v2.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v1, ref v2);
+                Util.SwapVectors(ref v1, ref v2);
                 Util.谲蠐梦掫哣蚅鈶曂(ref z1, ref z2);
             }
             if (v0.y > v1.y)
             {
-                Util.紹咰鷼鄙禣汁棵怊(ref v0, ref v1);
+                Util.SwapVectors(ref v0, ref v1);
                 Util.谲蠐梦掫哣蚅鈶曂(ref z0, ref z1);
             }
 
@@ -493,7 +493,7 @@ public abstract class TriangleRasterizer
 
             if (rightSideLongest)
             {
-                for (int y = 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v0.y)); y <= 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v2.y)); y++)
+                for (int y = ClampRow(Mathf.RoundToInt(v0.y)); y <= ClampRow(Mathf.RoundToInt(v2.y)); y++)
                 {
                     if (y < v1.y)
                     {
@@ -523,7 +523,7 @@ public abstract class TriangleRasterizer
             }
             else
             {
-                for (int y = 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v0.y)); y <= 謅瀊鮫偬橞蘕矄矸(Mathf.RoundToInt(v2.y)); y++)
+                for (int y = ClampRow(Mathf.RoundToInt(v0.y)); y <= ClampRow(Mathf.RoundToInt(v2.y)); y++)
                 {
                     if (y < v1.y)
                     {

@@ -68,11 +68,11 @@ public partial class UiCamera : MonoBehaviour
 
 	private static float uiScale = 1f;
 
-	private static System.Collections.Generic.Dictionary<string, 柴奐腘闊呲鷗息渚> namedMeshes = new System.Collections.Generic.Dictionary<string, 柴奐腘闊呲鷗息渚>();
+	private static System.Collections.Generic.Dictionary<string, BatchMesh> namedMeshes = new System.Collections.Generic.Dictionary<string, BatchMesh>();
 
-	private 臈袞刂灸嫲饺砗陹 nextScreen;
+	private ScreenBase nextScreen;
 
-	private 骲膠渪曣韺榹澑增 fadeState;
+	private FadeState fadeState;
 
 	private static bool highDensity = false;
 
@@ -84,7 +84,7 @@ public partial class UiCamera : MonoBehaviour
 
 	private static float nativeDpi = 0f;
 
-	public static Material 旕隅桋吇奫婼玹鑧 = null;
+	public static Material defaultMaterial = null;
 
 	public static Material 軆镔鳹嚷潻毬致拃 = null;
 
@@ -124,7 +124,7 @@ public partial class UiCamera : MonoBehaviour
 
 	private Texture2D meshTexture;
 
-	public static 柴奐腘闊呲鷗息渚 衝聕穀醿猽旀適傠 = null;
+	public static BatchMesh OriginQuad = null;
 
 	private static int screenWidthMm = 0;
 
@@ -134,7 +134,7 @@ public partial class UiCamera : MonoBehaviour
 
 	private 穔爘析羽嘲輛堀鰥 buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
 
-	private 柴奐腘闊呲鷗息渚 scratchMesh;
+	private BatchMesh scratchMesh;
 
 	private static int reservedIntA = 0;
 
@@ -176,13 +176,13 @@ public partial class UiCamera : MonoBehaviour
 
 	public static bool 啯枹憢緝搄嶊見緘 = false;
 
-	public static 柴奐腘闊呲鷗息渚 枑斆茰蔹盯鷾飵埇 = null;
+	public static BatchMesh 枑斆茰蔹盯鷾飵埇 = null;
 
 	public static bool 狳褍名疏塉賉鷫棺 = false;
 
 	private static float customDpi = 0f;
 
-	public static 柴奐腘闊呲鷗息渚 哒故趆捈捣蝖榡飺 = null;
+	public static BatchMesh 哒故趆捈捣蝖榡飺 = null;
 
 	public static UiCamera ActiveCamera = null;
 
@@ -212,7 +212,7 @@ public partial class UiCamera : MonoBehaviour
 	/// calls before it is replaced, so it is not left half switched. Input is disabled until the
 	/// fade finishes.
 	/// </summary>
-	public void FadeToScreen(臈袞刂灸嫲饺砗陹 target, bool fadeInAfter = true, bool notify = true)
+	public void FadeToScreen(ScreenBase target, bool fadeInAfter = true, bool notify = true)
 	{
 		if (nextScreen != null)
 		{
@@ -220,7 +220,7 @@ public partial class UiCamera : MonoBehaviour
 			nextScreen.毨蓲磒醵哤滘嬿瀪();
 		}
 		nextScreen = target;
-		fadeState = 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫;
+		fadeState = FadeState.膶澫顒殪厭傧溑悫;
 		fadeTime = 0f;
 		autoFadeIn = fadeInAfter;
 		UiManager.Instance.inputEnabled = false;
@@ -259,7 +259,7 @@ public partial class UiCamera : MonoBehaviour
 
 	public static void 鐽郍珔双诖澫黙揨()
 	{
-		Util.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 0);
+		Util.SetPrefInt(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 0);
 		if (customWidth > 0 && customHeight > 0)
 		{
 			Util.StoreValue(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋(), customWidth + KeyValueLine.麺蔀瞢槛壚够楷挃() + customHeight);
@@ -271,7 +271,7 @@ public partial class UiCamera : MonoBehaviour
 	/// on the view with y up. With viewWidth 800 and uiScale 1, x = 100 becomes -300. With
 	/// viewHeight 600, y = 100 becomes 200.
 	/// </summary>
-	public static Vector3 嚥襨邮瓇珗骝椒傷(float x, float y)
+	public static Vector3 ScreenPoint(float x, float y)
 	{
 		float posX = x * uiScale - (float)(viewWidth / 2) + 纯鼖沩厇嶁総蔂狏;
 		float posY = (float)(viewHeight / 2) + 纯鼖沩厇嶁総蔂狏 - y * uiScale;
@@ -289,20 +289,20 @@ public partial class UiCamera : MonoBehaviour
 		}
 		if (material == null)
 		{
-			material = 旕隅桋吇奫婼玹鑧;
+			material = defaultMaterial;
 		}
 		material.mainTexture = texture;
-		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+		OriginQuad.renderMaterial = material;
 		float half = size * 0.5f;
 		Vector3 scale = new Vector3(size * 0.01f, size * 0.01f, 1f);
 		foreach (Vector2 point in points)
 		{
-			Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(point.x - half, point.y - half), 襑跱鎁稛骷頮洍饱, scale);
-			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+			Matrix4x4 matrix = Matrix4x4.TRS(ScreenPoint(point.x - half, point.y - half), 襑跱鎁稛骷頮洍饱, scale);
+			OriginQuad.照吜珢涥錉陖砄墄(matrix, color);
 		}
 	}
 
-	public static 柴奐腘闊呲鷗息渚 埄弒醭篮罒錎挰峫(string name)
+	public static BatchMesh 埄弒醭篮罒錎挰峫(string name)
 	{
 		return 舔盎诌讚楖嘄滱颊(name, ActiveCamera.scratchMesh, false, false);
 	}
@@ -330,9 +330,9 @@ public partial class UiCamera : MonoBehaviour
 	public void 緙芾犺譡驛掺缼耝()
 	{
 		autoFadeIn = true;
-		if (fadeState == 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈)
+		if (fadeState == FadeState.妕媬栲忔袂霸癷紈)
 		{
-			fadeState = 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉;
+			fadeState = FadeState.寂葋坌勾扪弌咐狉;
 		}
 	}
 
@@ -347,9 +347,9 @@ public partial class UiCamera : MonoBehaviour
 		case GameDefinitions.CommandId.栟埏碱飵葟徨菴霨:
 			if (args.Length > 1)
 			{
-				showStats = args[1] != 塷鎪訫嗲盪銔绣锘.躏潴眉黔郻圥價榴();
+				showStats = args[1] != PrimaryButtonSkin.躏潴眉黔郻圥價榴();
 			}
-			DeveloperConsole.Print(殷暻邑簢玷嚧遶擶.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
+			DeveloperConsole.Print(DamageGroupSet.絁馝篠倇瞆苾綑叞() + showStats.ToString(), 0u, 0u);
 			break;
 		case GameDefinitions.CommandId.薷縨志賂砡置菀壟:
 			勲缢鰉詭逞鉵臗絅 = 1;
@@ -374,7 +374,7 @@ public partial class UiCamera : MonoBehaviour
 				}
 				else
 				{
-					Util.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+					Util.SetPrefInt(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
 				}
 			}
 			DeveloperConsole.Print(跬轚畮煁滮垻昉厭.饅踃砚嬿鶣楋籹塏() + Util.碾綃焐琡翃籍角繠(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), 煁韞墒酣褱卬涔蜜()), 0u, 0u);
@@ -383,7 +383,7 @@ public partial class UiCamera : MonoBehaviour
 		}
 	}
 
-	public static void 偧繷姘备隀滺骢旵(Vector2 uv)
+	public static void TexCoord(Vector2 uv)
 	{
 		ActiveCamera.uvs.Add(uv);
 	}
@@ -416,9 +416,9 @@ public partial class UiCamera : MonoBehaviour
 		}
 		catch (System.Exception ex)
 		{
-			if (簖袪偠粿遖壞哥県.AppInstance != null)
+			if (AppController.AppInstance != null)
 			{
-				簖袪偠粿遖壞哥県.AppInstance.ReportError(813, ex.ToString());
+				AppController.AppInstance.ReportError(813, ex.ToString());
 			}
 		}
 	}
@@ -457,10 +457,10 @@ public partial class UiCamera : MonoBehaviour
 		}
 	}
 
-	public static 柴奐腘闊呲鷗息渚 瓘旄誵嚛哀徇椋姬(string name)
+	public static BatchMesh 瓘旄誵嚛哀徇椋姬(string name)
 	{
 		string key = Util.Md5Hex(name);
-		柴奐腘闊呲鷗息渚 mesh;
+		BatchMesh mesh;
 		if (namedMeshes.TryGetValue(key, out mesh))
 		{
 			return mesh;
@@ -470,7 +470,7 @@ public partial class UiCamera : MonoBehaviour
 
 	public static void 峺竪鏙鉖翃襩蠽邈(int value)
 	{
-		Util.噚科逭墠腟皐睒葻(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
+		Util.SetPrefInt(劭夙椎贮轆橿禫鮨.鼀鶚嵃唆隚逩熉敂(), value);
 		Util.鋓爴躟珍宝螆黆馟(嚴胓睰屐菠吚崱箙.陨稛憶饘頬芬颞蠋());
 	}
 
@@ -537,7 +537,7 @@ public partial class UiCamera : MonoBehaviour
 		return Mathf.RoundToInt(mm * dpiY / (25.4f * uiScale));
 	}
 
-	public static string 某欳鼚瓳戼倰簒黗(string name, 柴奐腘闊呲鷗息渚 mesh)
+	public static string 某欳鼚瓳戼倰簒黗(string name, BatchMesh mesh)
 	{
 		string key = Util.Md5Hex(name);
 		if (namedMeshes.ContainsKey(key))
@@ -556,8 +556,8 @@ public partial class UiCamera : MonoBehaviour
 	{
 		缮僨掠鏮蝨橿臌妿(null);
 		壱鍟逾炉鮗忟犟鐷(0f, 0f, 100f, 100f, 0f, 0f, 1f, 1f);
-		衝聕穀醿猽旀適傠 = 舔盎诌讚楖嘄滱颊(衸郜菠塭含聾碩扽.黮妏运齦誛酙筋駞());
-		哒故趆捈捣蝖榡飺 = 衝聕穀醿猽旀適傠;
+		OriginQuad = 舔盎诌讚楖嘄滱颊(衸郜菠塭含聾碩扽.黮妏运齦誛酙筋駞());
+		哒故趆捈捣蝖榡飺 = OriginQuad;
 		缮僨掠鏮蝨橿臌妿(null);
 		壱鍟逾炉鮗忟犟鐷(-50f, -50f, 100f, 100f, 0f, 0f, 1f, 1f);
 		枑斆茰蔹盯鷾飵埇 = 舔盎诌讚楖嘄滱颊(蓘蘛鮍蒼遭漗榨椧.葷骞铈吼硫庶嬵蠸());
@@ -584,7 +584,7 @@ public partial class UiCamera : MonoBehaviour
 		// millimetre divisions finite.
 		if (dpiX == 0f)
 		{
-			DeveloperConsole.Print(軸渭诟原塤嚙闈脣.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
+			DeveloperConsole.Print(UiAtlas.嵽叓戨赎鼶蠀櫾觷(), 0u, 0u);
 			dpiX = 111f;
 		}
 		// As written, dpiY always equals dpiX at this point.
@@ -599,7 +599,7 @@ public partial class UiCamera : MonoBehaviour
 		nativeDpi = dpiY;
 		nativeWidth = 饗蒼冉歖滳炣沊憠;
 		nativeHeight = 艑膢搊勴硿諘趇皿;
-		ConsoleVar densitySetting = DeveloperConsole.AddVar(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), GameDefinitions.VariableType.Int, 頊炖銒协掩欇肨晃.咹鷽鳁諜檯澑謮垗());
+		ConsoleVar densitySetting = DeveloperConsole.AddVar(鲟磕垂快蜖壗苿箠.邴祔榠鱠禝棽虣鑶(), GameDefinitions.VariableType.Int, GameActionEntry.咹鷽鳁諜檯澑謮垗());
 		// High density doubles uiScale, which halves the interface size in pixels and doubles the
 		// drawing scale.
 		highDensity = dpiY > densitySetting.GetInt() && 踕綿改埄昽艺埃栱;
@@ -623,15 +623,15 @@ public partial class UiCamera : MonoBehaviour
 		跀颿邬贈借曗坹馑(勮揝稞瘪恲纍哧枬.忈溤诺墴廈錾匟咓(), false, false);
 		Object.Destroy((Object)((Component)this).GetComponent<FlareLayer>());
 		Object.Destroy((Object)((Component)this).GetComponent<AudioListener>());
-		旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(LazyMaterial.鯻阋偋浜妦睁回茈()));
+		defaultMaterial = new Material(Shader.Find(LazyMaterial.鯻阋偋浜妦睁回茈()));
 		// Builds the unit quads after the default material exists, because the builders fall back
 		// to that material.
 		谧羼笯紒羫阇揉槶();
-		scratchMesh = new 柴奐腘闊呲鷗息渚();
-		scratchMesh.瘼徳钌挚櫌栕漆欏 = new Mesh();
-		((Object)scratchMesh.瘼徳钌挚櫌栕漆欏).name = 玉痥瞔鳫氨薠匓寒.呒栺暦苝貣鄒憒轒();
-		讎礃軬惕櫶幦潾碵 = Resources.Load<Texture2D>(蒎暓箕惠逘怿瞻妬.殟鸨迊賄殡偊蹑鷖());
-		葹柢才詮蟕奮旔寿 = Resources.Load<Texture2D>(蒎暓箕惠逘怿瞻妬.覶瞱幏碓鷧暌蠕鸖());
+		scratchMesh = new BatchMesh();
+		scratchMesh.engineMesh = new Mesh();
+		((Object)scratchMesh.engineMesh).name = 玉痥瞔鳫氨薠匓寒.呒栺暦苝貣鄒憒轒();
+		讎礃軬惕櫶幦潾碵 = Resources.Load<Texture2D>(PartSizeComparer.殟鸨迊賄殡偊蹑鷖());
+		葹柢才詮蟕奮旔寿 = Resources.Load<Texture2D>(PartSizeComparer.覶瞱幏碓鷧暌蠕鸖());
 		擣冨鲂鲡糃軘蝤鲚 = Resources.Load<Texture2D>(勮揝稞瘪恲纍哧枬.胿磲壚豬渀蹈氭輕());
 		褫郐羫捽隲耤穒藣 = Resources.Load<Texture2D>(劭夙椎贮轆橿禫鮨.孂撠桊鸨鎷朽桊廭());
 		駴顖猗噲堇镥淍喉 = Resources.Load<Texture2D>(徇顩汝搯地獖垻竡.塨楗硄壭飲篟鹱桿());
@@ -642,16 +642,16 @@ public partial class UiCamera : MonoBehaviour
 		碙蔹浹骀臈邗洰鑳 = new Material(Shader.Find(窖貸樷齾栩翔娏為.瘰靺剄鯬晃痰康鰆()));
 		曀蠵蝽噉喇僫單焦 = Util.畈吚頉噏繢涼椙湫(瓕凑金藠嶗蓚扂彆.肚糣秸爠区鳌枲鯬());
 		迩轇谷璻銫紵妥趙 = Util.畈吚頉噏繢涼椙湫(齜葫挠詗癟筫镨裢.矡殠韫儆瘥癭罍櫿());
-		瞜眰曌瓷黍軥獝祹 = Util.畈吚頉噏繢涼椙湫(淪儳躑尙崹捡班笪.厍孶聒娝鈅娱姕嬝());
+		瞜眰曌瓷黍軥獝祹 = Util.畈吚頉噏繢涼椙湫(OrbitCamera.厍孶聒娝鈅娱姕嬝());
 		DeveloperConsole.AddCommandHandler(柭嵞鹴铱瞅葈敔铃.迱幗嵫鍊纊庙腴喚(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.鲬塳銘紧髑房虺耈);
 		DeveloperConsole.AddCommandHandler(楗覐褌汑叭溫彁襡.魭岡瓡誝唍瀖潭倯(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.壃澆誶鵧餀糿旾罤);
 		DeveloperConsole.AddCommandHandler(淀顷獠恚褟瀉勓护.撤撓鹎旜啚晕崟褿(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.錢徑嗙誷蕫瞙蹃鳀);
 		DeveloperConsole.AddCommandHandler(探愣唄趃皌闩赻歶.莍廃蓟竿槙曱骔燎(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.栟埏碱飵葟徨菴霨);
 		DeveloperConsole.AddCommandHandler(AssetBounds.鐙致孚腞鏵顔瑂鑘(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.薷縨志賂砡置菀壟);
-		DeveloperConsole.AddCommandHandler(塷鎪訫嗲盪銔绣锘.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.詤堉设菻緖磗審骉);
+		DeveloperConsole.AddCommandHandler(PrimaryButtonSkin.鮩梴燥骈蘉椿檶唘(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.詤堉设菻緖磗審骉);
 		DeveloperConsole.AddCommandHandler(魦揢欒嵕虚緤罅疳.縣鰛枌购病鶪涥凃(), 覷豎沖昮绒鉒壗猇, GameDefinitions.CommandId.瀸噪菳嶭嶯鉓穖铈);
 		懊穔抩禍靰睄铝壂 = MmToPixels(0f);
-		繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.藍茞輅鶖剐鈅垴捉();
+		GameSettings.SettingsInstance.藍茞輅鶖剐鈅垴捉();
 	}
 
 	public static void 味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥 mode)
@@ -687,12 +687,12 @@ public partial class UiCamera : MonoBehaviour
 		}
 		if (material == null)
 		{
-			material = 旕隅桋吇奫婼玹鑧;
+			material = defaultMaterial;
 		}
 		material.mainTexture = texture;
-		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
-		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
-		衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+		OriginQuad.renderMaterial = material;
+		Matrix4x4 matrix = Matrix4x4.TRS(ScreenPoint(rect.x, rect.y), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+		OriginQuad.照吜珢涥錉陖砄墄(matrix, color);
 	}
 
 	/// <summary>
@@ -744,7 +744,7 @@ public partial class UiCamera : MonoBehaviour
 		ActiveCamera.meshMaterial = material;
 		if (material == null)
 		{
-			ActiveCamera.meshMaterial = 旕隅桋吇奫婼玹鑧;
+			ActiveCamera.meshMaterial = defaultMaterial;
 		}
 		ActiveCamera.meshColor = color;
 		ActiveCamera.hasMeshColor = true;
@@ -846,7 +846,7 @@ public partial class UiCamera : MonoBehaviour
 	public void 滾忴騁癯淵存家儭()
 	{
 		fadeTime = 0f;
-		fadeState = 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯;
+		fadeState = FadeState.钸挰鱔鋒汾唏肐陯;
 		nextScreen = null;
 		UiManager.Instance.inputEnabled = true;
 	}
@@ -865,7 +865,7 @@ public partial class UiCamera : MonoBehaviour
 		ActiveCamera.meshMaterial = material;
 		if (material == null)
 		{
-			ActiveCamera.meshMaterial = 旕隅桋吇奫婼玹鑧;
+			ActiveCamera.meshMaterial = defaultMaterial;
 		}
 		ActiveCamera.meshColor = color;
 		ActiveCamera.hasMeshColor = true;
@@ -941,7 +941,7 @@ public partial class UiCamera : MonoBehaviour
 		color = 羏衕検洆齱误倬蜠(color);
 		if (material == null)
 		{
-			material = 旕隅桋吇奫婼玹鑧;
+			material = defaultMaterial;
 		}
 		material.mainTexture = texture;
 		if (!狳褍名疏塉賉鷫棺)
@@ -956,19 +956,19 @@ public partial class UiCamera : MonoBehaviour
 			}
 			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
 			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
-			Vector3 translate = 嚥襨邮瓇珗骝椒傷(rect.x, rect.y);
+			Vector3 translate = ScreenPoint(rect.x, rect.y);
 			Vector3 scale = new Vector3(rect.width / 100f, rect.height / 100f, 1f);
 			Matrix4x4 matrix = Matrix4x4.TRS(translate, 襑跱鎁稛骷頮洍饱, scale);
-			衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+			OriginQuad.renderMaterial = material;
 			if (元筱宭尅椢谍嗽羛)
 			{
 				DeveloperConsole.Print(聆淥臻窔榅韼梭虷.恋鹍绞垒琷飛食瑭() + rect.ToString() + 齜葫挠詗癟筫镨裢.筩魮趈悧栥媪綅鲆() + uvRect.ToString() + 牚蟹谦鐠欄彩煖齰.紒饫軖驰冸嬤辴嵃(), 0u, 0u);
 				DeveloperConsole.Print(邭鶴東鋚榫繄弞鏮.墅揪抬筚魋誫聪冹() + translate.ToString(), 0u, 0u);
 				DeveloperConsole.Print(駅傴鹏觸嚤际柼椫.漬姲堟鲥疵壂詌傪() + scale.ToString(), 0u, 0u);
 				DeveloperConsole.Print(糛粸苬攏殶蠘霪猅.郸琶虠碗鳦故劄溓() + Camera.current.orthographicSize + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
-				DeveloperConsole.Print(軸渭诟原塤嚙闈脣.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
+				DeveloperConsole.Print(UiAtlas.宣孞綼缹挥繬歆江() + Camera.current.pixelRect + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + ((Object)Camera.current).name, 0u, 0u);
 			}
-			衝聕穀醿猽旀適傠.照吜珢涥錉陖砄墄(matrix, color);
+			OriginQuad.照吜珢涥錉陖砄墄(matrix, color);
 		}
 		else
 		{
@@ -978,8 +978,8 @@ public partial class UiCamera : MonoBehaviour
 			}
 			material.mainTextureOffset = new Vector2(uvRect.x, uvRect.y);
 			material.mainTextureScale = new Vector2(uvRect.width, uvRect.height);
-			Matrix4x4 centeredMatrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x + rect.width / 2f, rect.y + rect.height / 2f), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
-			枑斆茰蔹盯鷾飵埇.謘嬅鸂萲蜦磦燌竂 = material;
+			Matrix4x4 centeredMatrix = Matrix4x4.TRS(ScreenPoint(rect.x + rect.width / 2f, rect.y + rect.height / 2f), 襑跱鎁稛骷頮洍饱, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+			枑斆茰蔹盯鷾飵埇.renderMaterial = material;
 			枑斆茰蔹盯鷾飵埇.照吜珢涥錉陖砄墄(centeredMatrix, color);
 		}
 		// The shared material's offset and scale are restored on every path that reaches here.
@@ -993,9 +993,9 @@ public partial class UiCamera : MonoBehaviour
 	/// proportion to the distance walked along the line. Each segment is divided by its own length,
 	/// so consecutive points must differ.
 	/// </summary>
-	public static 柴奐腘闊呲鷗息渚 渞嗦蒩羱躶諣鈿癞(Vector2[] points, float halfWidth, bool closed, float uStart = 0f, float uEnd = 1f)
+	public static BatchMesh 渞嗦蒩羱躶諣鈿癞(Vector2[] points, float halfWidth, bool closed, float uStart = 0f, float uEnd = 1f)
 	{
-		缮僨掠鏮蝨橿臌妿(旕隅桋吇奫婼玹鑧);
+		缮僨掠鏮蝨橿臌妿(defaultMaterial);
 		味韚髳兘踆敓鞮匫(穔爘析羽嘲輛堀鰥.廉婿苧胡裂敫怳蜙);
 		Vector3 previousDirection = new Vector3(1f, 0f, 0f);
 		Vector3 axis = new Vector3(0f, 0f, 1f);
@@ -1048,9 +1048,9 @@ public partial class UiCamera : MonoBehaviour
 			Vector2 inner = current - normal;
 			Vector2 outer = current + normal;
 			float u = Util.LerpFloat(uStart, uEnd, progress);
-			偧繷姘备隀滺骢旵(u, 0f);
+			TexCoord(u, 0f);
 			误妌容阖躮啂縨镆(inner.x, inner.y);
-			偧繷姘备隀滺骢旵(u, 1f);
+			TexCoord(u, 1f);
 			误妌容阖躮啂縨镆(outer.x, outer.y);
 			if (j == 0 & closed)
 			{
@@ -1062,9 +1062,9 @@ public partial class UiCamera : MonoBehaviour
 		// up, and the texture runs the full range without wrapping back to uStart mid-triangle.
 		if (closed)
 		{
-			偧繷姘备隀滺骢旵(uEnd, 0f);
+			TexCoord(uEnd, 0f);
 			误妌容阖躮啂縨镆(firstInner.x, firstInner.y);
-			偧繷姘备隀滺骢旵(uEnd, 1f);
+			TexCoord(uEnd, 1f);
 			误妌容阖躮啂縨镆(firstOuter.x, firstOuter.y);
 		}
 		return 舔盎诌讚楖嘄滱颊(鞪倃弙瑏钩謆具瀓.晐攧墨鴎澉屦橽瞐(), null, false);
@@ -1078,10 +1078,10 @@ public partial class UiCamera : MonoBehaviour
 	/// </summary>
 	public void 劉潜捋蘄溛砛嚮栿(Rect rect, Texture2D texture, Color color, float cornerSize, uint parts = 510u)
 	{
-		Material material = 旕隅桋吇奫婼玹鑧;
+		Material material = defaultMaterial;
 		material.color = color;
 		material.mainTexture = texture;
-		衝聕穀醿猽旀適傠.謘嬅鸂萲蜦磦燌竂 = material;
+		OriginQuad.renderMaterial = material;
 		material.mainTextureScale = new Vector2(0.5f, 0.5f);
 		Rect position = new Rect(rect.x, rect.y, cornerSize, cornerSize);
 		Vector2 cornerScale = new Vector3(position.width / 100f, position.height / 100f, 1f);
@@ -1089,32 +1089,32 @@ public partial class UiCamera : MonoBehaviour
 		{
 			material.mainTextureOffset = new Vector2(0f, 0.5f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, cornerScale));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, cornerScale));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		position.x = rect.x + rect.width - cornerSize;
 		if ((parts & 4u) != 0)
 		{
 			material.mainTextureOffset = new Vector2(0.5f, 0.5f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, cornerScale));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, cornerScale));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		position.y = rect.y + rect.height - cornerSize;
 		if ((parts & 8u) != 0)
 		{
 			material.mainTextureOffset = new Vector2(0.5f, 0f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, cornerScale));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, cornerScale));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		position.x = rect.x;
 		if ((parts & 0x10u) != 0)
 		{
 			material.mainTextureOffset = new Vector2(0f, 0f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, cornerScale));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, cornerScale));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		// A texture scale of 0 along one axis samples a single texel line, so edges stretch
 		// without repeating the corner art.
@@ -1135,8 +1135,8 @@ public partial class UiCamera : MonoBehaviour
 			// missing corners from leaving gaps.
 			material.mainTextureOffset = new Vector2(0.5f, 0.5f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		if ((parts & 0x40u) != 0)
 		{
@@ -1152,8 +1152,8 @@ public partial class UiCamera : MonoBehaviour
 			}
 			material.mainTextureOffset = new Vector2(0.5f, 0f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		material.mainTextureScale = new Vector2(0.5f, 0f);
 		if ((parts & 0x80u) != 0)
@@ -1170,8 +1170,8 @@ public partial class UiCamera : MonoBehaviour
 			}
 			material.mainTextureOffset = new Vector2(0f, 0.5f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		if ((parts & 0x100u) != 0)
 		{
@@ -1187,8 +1187,8 @@ public partial class UiCamera : MonoBehaviour
 			}
 			material.mainTextureOffset = new Vector2(0.5f, 0.5f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		if ((parts & 0x200u) != 0)
 		{
@@ -1196,8 +1196,8 @@ public partial class UiCamera : MonoBehaviour
 			material.mainTextureScale = new Vector2(0f, 0f);
 			material.mainTextureOffset = new Vector2(0.5f, 0.5f);
 			material.SetPass(0);
-			Graphics.DrawMeshNow(衝聕穀醿猽旀適傠.瘼徳钌挚櫌栕漆欏, Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
-			駷炪複湀級嫰蝛茤(衝聕穀醿猽旀適傠.餝箏苝慀幮懕獫猲);
+			Graphics.DrawMeshNow(OriginQuad.engineMesh, Matrix4x4.TRS(ScreenPoint(position.x, position.y), Quaternion.identity, new Vector3(position.width / 100f, position.height / 100f, 1f)));
+			駷炪複湀級嫰蝛茤(OriginQuad.meshTriangleCount);
 		}
 		// The shared material is restored, so later users do not inherit a quarter-texture offset.
 		material.mainTextureOffset = Vector2.zero;
@@ -1256,10 +1256,10 @@ public partial class UiCamera : MonoBehaviour
 		// helper. Changing the order would flip the face and could get it culled.
 		厚翱麼恠絝慌癳抐(first, first + 2, first + 1);
 		厚翱麼恠絝慌癳抐(first, first + 3, first + 2);
-		偧繷姘备隀滺骢旵(uMin, vMax);
-		偧繷姘备隀滺骢旵(uMin, vMin);
-		偧繷姘备隀滺骢旵(uMax, vMin);
-		偧繷姘备隀滺骢旵(uMax, vMax);
+		TexCoord(uMin, vMax);
+		TexCoord(uMin, vMin);
+		TexCoord(uMax, vMin);
+		TexCoord(uMax, vMax);
 		return true;
 	}
 
@@ -1273,17 +1273,17 @@ public partial class UiCamera : MonoBehaviour
 	/// Builds a standalone mesh from the given arrays, without touching the shared buffers. The
 	/// upload leaves the mesh unreadable on the CPU.
 	/// </summary>
-	public 柴奐腘闊呲鷗息渚 譨簊饓堁攟麰歿鍺(string name, Vector3[] meshVertices, int[] meshTriangles, Vector2[] meshUvs, Color[] meshColors, Material material)
+	public BatchMesh 譨簊饓堁攟麰歿鍺(string name, Vector3[] meshVertices, int[] meshTriangles, Vector2[] meshUvs, Color[] meshColors, Material material)
 	{
-		柴奐腘闊呲鷗息渚 result = new 柴奐腘闊呲鷗息渚();
-		result.瘼徳钌挚櫌栕漆欏 = new Mesh();
-		((Object)result.瘼徳钌挚櫌栕漆欏).name = name;
-		result.瘼徳钌挚櫌栕漆欏.vertices = meshVertices;
-		result.瘼徳钌挚櫌栕漆欏.uv = meshUvs;
-		result.瘼徳钌挚櫌栕漆欏.colors = meshColors;
-		result.瘼徳钌挚櫌栕漆欏.triangles = meshTriangles;
-		result.謘嬅鸂萲蜦磦燌竂 = material;
-		result.瘼徳钌挚櫌栕漆欏.UploadMeshData(markNoLongerReadable: true);
+		BatchMesh result = new BatchMesh();
+		result.engineMesh = new Mesh();
+		((Object)result.engineMesh).name = name;
+		result.engineMesh.vertices = meshVertices;
+		result.engineMesh.uv = meshUvs;
+		result.engineMesh.colors = meshColors;
+		result.engineMesh.triangles = meshTriangles;
+		result.renderMaterial = material;
+		result.engineMesh.UploadMeshData(markNoLongerReadable: true);
 		return result;
 	}
 
@@ -1294,7 +1294,7 @@ public partial class UiCamera : MonoBehaviour
 	/// colors. The material, color and texture set for this build are then reset, so they must be
 	/// set again before the next build.
 	/// </summary>
-	public static 柴奐腘闊呲鷗息渚 舔盎诌讚楖嘄滱颊(string name, 柴奐腘闊呲鷗息渚 target = null, bool recalculateNormals = false, bool upload = true)
+	public static BatchMesh 舔盎诌讚楖嘄滱颊(string name, BatchMesh target = null, bool recalculateNormals = false, bool upload = true)
 	{
 		if (target != null)
 		{
@@ -1302,29 +1302,29 @@ public partial class UiCamera : MonoBehaviour
 		}
 		else
 		{
-			target = new 柴奐腘闊呲鷗息渚();
+			target = new BatchMesh();
 		}
 		// Counted before the triangle buffer is cleared below; with an empty buffer this is 0.
-		target.餝箏苝慀幮懕獫猲 = ActiveCamera.triangles.Count / 3;
-		if ((Object)target.瘼徳钌挚櫌栕漆欏 == (Object)null)
+		target.meshTriangleCount = ActiveCamera.triangles.Count / 3;
+		if ((Object)target.engineMesh == (Object)null)
 		{
-			target.瘼徳钌挚櫌栕漆欏 = new Mesh();
-			((Object)target.瘼徳钌挚櫌栕漆欏).name = name;
+			target.engineMesh = new Mesh();
+			((Object)target.engineMesh).name = name;
 		}
 		// Each buffer is copied to an array before it is cleared. Clearing first would hand the
 		// mesh an empty array.
-		target.瘼徳钌挚櫌栕漆欏.vertices = ActiveCamera.vertices.ToArray();
+		target.engineMesh.vertices = ActiveCamera.vertices.ToArray();
 		ActiveCamera.vertices.Clear();
-		target.瘼徳钌挚櫌栕漆欏.uv = ActiveCamera.uvs.ToArray();
+		target.engineMesh.uv = ActiveCamera.uvs.ToArray();
 		ActiveCamera.uvs.Clear();
-		target.瘼徳钌挚櫌栕漆欏.triangles = ActiveCamera.triangles.ToArray();
+		target.engineMesh.triangles = ActiveCamera.triangles.ToArray();
 		ActiveCamera.triangles.Clear();
 		if (ActiveCamera.colors.Count > 0)
 		{
-			target.瘼徳钌挚櫌栕漆欏.colors = ActiveCamera.colors.ToArray();
+			target.engineMesh.colors = ActiveCamera.colors.ToArray();
 			ActiveCamera.colors.Clear();
 		}
-		target.謘嬅鸂萲蜦磦燌竂 = ActiveCamera.meshMaterial;
+		target.renderMaterial = ActiveCamera.meshMaterial;
 		if (ActiveCamera.hasMeshColor)
 		{
 			target.涸批謿隱讈愡鎏齾(ActiveCamera.meshColor);
@@ -1339,25 +1339,25 @@ public partial class UiCamera : MonoBehaviour
 		ActiveCamera.hasMeshColor = (ActiveCamera.hasMeshTexture = false);
 		if (recalculateNormals)
 		{
-			target.瘼徳钌挚櫌栕漆欏.RecalculateNormals();
+			target.engineMesh.RecalculateNormals();
 		}
 		// Once uploaded with markNoLongerReadable, the mesh data cannot be read back on the CPU.
 		// That is why the scratch-mesh path passes upload = false.
 		if (upload)
 		{
-			target.瘼徳钌挚櫌栕漆欏.UploadMeshData(markNoLongerReadable: true);
+			target.engineMesh.UploadMeshData(markNoLongerReadable: true);
 		}
 		return target;
 	}
 
-	public static void 偧繷姘备隀滺骢旵(float u, float v)
+	public static void TexCoord(float u, float v)
 	{
 		ActiveCamera.uvs.Add(new Vector2(u, v));
 	}
 
 	private void LogTextureSize(Texture2D texture)
 	{
-		GameLog.ReportCode(625, 殷暻邑簢玷嚧遶擶.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + KeyValueLine.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
+		GameLog.ReportCode(625, DamageGroupSet.貒竆炡帑蔊魲垞廇() + ((Texture)texture).width + KeyValueLine.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height);
 		DeveloperConsole.PrintNotification(穮籪襠頣緧竉麎斖.届橸棳鴅矪隯垩夤() + ((Texture)texture).width + KeyValueLine.麺蔀瞢槛壚够楷挃() + ((Texture)texture).height, true, 0u, 0u);
 	}
 
@@ -1462,7 +1462,7 @@ public partial class UiCamera : MonoBehaviour
 		}
 	}
 
-	public int 鲃抽攏坻镩煦鶲僨(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel kind = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 info = null, int index = 0, 霸目嚔轤焀騋彜门 extra = null)
+	public int 鲃抽攏坻镩煦鶲僨(GameEvent target, GameDefinitions.EventChannel kind = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 info = null, int index = 0, 霸目嚔轤焀騋彜门 extra = null)
 	{
 		return 0;
 	}
@@ -1499,14 +1499,14 @@ public partial class UiCamera : MonoBehaviour
 			// entered. The fade-in follows automatically, or waits for the call that restarts it.
 			switch (fadeState)
 			{
-			case 骲膠渪曣韺榹澑增.膶澫顒殪厭傧溑悫:
+			case FadeState.膶澫顒殪厭傧溑悫:
 				fadeTime += Util.DeltaTime();
 				UiManager.Instance.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
 				if (fadeTime > FadeDuration)
 				{
 					fadeTime = 0f;
 					// fadeTime is reset here, so the fade-in starts at full black.
-					fadeState = (autoFadeIn ? 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉 : 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈);
+					fadeState = (autoFadeIn ? FadeState.寂葋坌勾扪弌咐狉 : FadeState.妕媬栲忔袂霸癷紈);
 					if (nextScreen != null)
 					{
 						// An exception while switching screens is logged here, so the fade state
@@ -1519,15 +1519,15 @@ public partial class UiCamera : MonoBehaviour
 						}
 						catch (System.Exception ex)
 						{
-							if (簖袪偠粿遖壞哥県.AppInstance != null)
+							if (AppController.AppInstance != null)
 							{
-								簖袪偠粿遖壞哥県.AppInstance.ReportError(854, ex.ToString());
+								AppController.AppInstance.ReportError(854, ex.ToString());
 							}
 						}
 					}
 				}
 				break;
-			case 骲膠渪曣韺榹澑增.寂葋坌勾扪弌咐狉:
+			case FadeState.寂葋坌勾扪弌咐狉:
 				fadeTime += Util.DeltaTime();
 				UiManager.Instance.FillRect(new Rect(0f, 0f, GetViewWidth(), GetViewHeight()), new Color(0f, 0f, 0f, 1f - Util.ClampToRange(fadeTime / FadeDuration, 0f, 1f)));
 				if (fadeTime > FadeDuration)
@@ -1540,16 +1540,16 @@ public partial class UiCamera : MonoBehaviour
 					滾忴騁癯淵存家儭();
 				}
 				break;
-			case 骲膠渪曣韺榹澑增.钸挰鱔鋒汾唏肐陯:
-			case 骲膠渪曣韺榹澑增.妕媬栲忔袂霸癷紈:
+			case FadeState.钸挰鱔鋒汾唏肐陯:
+			case FadeState.妕媬栲忔袂霸癷紈:
 				break;
 			}
 		}
 		catch (System.Exception ex)
 		{
-			if (簖袪偠粿遖壞哥県.AppInstance != null)
+			if (AppController.AppInstance != null)
 			{
-				簖袪偠粿遖壞哥県.AppInstance.ReportError(874, ex.ToString());
+				AppController.AppInstance.ReportError(874, ex.ToString());
 			}
 		}
 	}
@@ -1585,7 +1585,7 @@ public partial class UiCamera : MonoBehaviour
 	/// </summary>
 	public static void 缮僨掠鏮蝨橿臌妿(Material material)
 	{
-		ActiveCamera.meshMaterial = ((!((Object)material != (Object)null)) ? 旕隅桋吇奫婼玹鑧 : material);
+		ActiveCamera.meshMaterial = ((!((Object)material != (Object)null)) ? defaultMaterial : material);
 		ActiveCamera.buildMode = 穔爘析羽嘲輛堀鰥.帔銟鏪尮镐糞釻杵;
 	}
 
@@ -1597,11 +1597,11 @@ public partial class UiCamera : MonoBehaviour
 		}
 		if (material == null)
 		{
-			material = 旕隅桋吇奫婼玹鑧;
+			material = defaultMaterial;
 		}
 		material.mainTexture = null;
-		哒故趆捈捣蝖榡飺.謘嬅鸂萲蜦磦燌竂 = material;
-		Matrix4x4 matrix = Matrix4x4.TRS(嚥襨邮瓇珗骝椒傷(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
+		哒故趆捈捣蝖榡飺.renderMaterial = material;
+		Matrix4x4 matrix = Matrix4x4.TRS(ScreenPoint(rect.x, rect.y), Quaternion.identity, new Vector3(rect.width / 100f, rect.height / 100f, 1f));
 		哒故趆捈捣蝖榡飺.照吜珢涥錉陖砄墄(matrix, color);
 	}
 

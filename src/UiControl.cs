@@ -8,7 +8,7 @@ public partial class UiControl
 
 	private Color normalColor;
 
-	public 卦馺鷺遱矸椐獼薐 inputHandler;
+	public GUIWindow inputHandler;
 
 	public Color hoverTint;
 
@@ -26,9 +26,9 @@ public partial class UiControl
 
 	public const int ReservedValueD = 9002;
 
-	public 個鱜沈蠥鐤沊醳蕶 際刌鎓橖攲若訲跠;
+	public ElementStyle controlSkin;
 
-	public 軸渭诟原塤嚙闈脣 岒芅蠰幇釄熙珍晫;
+	public UiAtlas 岒芅蠰幇釄熙珍晫;
 
 	public Rect controlRect;
 
@@ -40,11 +40,11 @@ public partial class UiControl
 
 	public ValueTween primaryAnimation;
 
-	public ValueTween 牶隆吢呡铖鸣鱷甹;
+	public ValueTween colorAnimation;
 
-	public ValueTween 匛颯黂踢僊墵咉蚙;
+	public ValueTween floatAnimation;
 
-	public ulong 沍醰偻忓蟻垳無枋;
+	public ulong controlFlags;
 
 	public const int ReservedValueE = 11488;
 
@@ -52,17 +52,17 @@ public partial class UiControl
 
 	public const int ReservedValueF = 1;
 
-	public uint 鴎嘢衿钟袏輿爔磎;
+	public uint controlGroup;
 
 	public uint customValue1;
 
 	public uint customValue2;
 
-	public ItemActionBase 鬬歆翡鋒蕒崓莮廀;
+	public ItemActionBase eventListener;
 
 	public int lockCount;
 
-	public GameDefinitions.UiElementId 琥沓摶狧粓鍨犘簠;
+	public GameDefinitions.UiElementId uiElementId;
 
 	public const int ReservedValueG = 402;
 
@@ -76,7 +76,7 @@ public partial class UiControl
 
 	public const int ReservedValueH = 16;
 
-	public 逽邖龀剾赘儒劁騂 controlType;
+	public ElementKind controlType;
 
 	public Theme style;
 
@@ -159,7 +159,7 @@ public partial class UiControl
 		{
 			return inputHandler.岺勘密騥坿踞枿窰();
 		}
-		if ((沍醰偻忓蟻垳無枋 & 0x8000000) == 0L)
+		if ((controlFlags & 0x8000000) == 0L)
 		{
 			return false;
 		}
@@ -168,7 +168,7 @@ public partial class UiControl
 
 	public string GetAnimationKey()
 	{
-		return ValueTween.龏挏騜虈顳窓庋鴑() + 琥沓摶狧粓鍨犘簠.ToString();
+		return ValueTween.龏挏騜虈顳窓庋鴑() + uiElementId.ToString();
 	}
 
 	public void CopyState(UiControl other)
@@ -187,12 +187,12 @@ public partial class UiControl
 		if (!(controlText == newText))
 		{
 			controlText = newText;
-			textLayout = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(newText, 沍醰偻忓蟻垳無枋, 0, 0u);
-			if ((沍醰偻忓蟻垳無枋 & 0x8000000000L) != 0L)
+			textLayout = UiManager.Instance.CreateTextLayout(newText, controlFlags, 0, 0u);
+			if ((controlFlags & 0x8000000000L) != 0L)
 			{
 				float width = textLayout.measuredWidth;
 				float x = controlRect.x;
-				switch (沍醰偻忓蟻垳無枋 & 3)
+				switch (controlFlags & 3)
 				{
 				case 1uL:
 					x = controlRect.center.x - width;
@@ -304,7 +304,7 @@ public partial class UiControl
 
 	public bool IsVisible()
 	{
-		return (沍醰偻忓蟻垳無枋 & 0x2000000) == 0;
+		return (controlFlags & 0x2000000) == 0;
 	}
 
 	public Color GetHoverColor()
@@ -333,7 +333,7 @@ public partial class UiControl
 
 	public bool IsAnimating()
 	{
-		if (牶隆吢呡铖鸣鱷甹 != null && !牶隆吢呡铖鸣鱷甹.State.Finished)
+		if (colorAnimation != null && !colorAnimation.State.Finished)
 		{
 			return true;
 		}
@@ -341,14 +341,14 @@ public partial class UiControl
 		{
 			return true;
 		}
-		if (匛颯黂踢僊墵咉蚙 != null && !匛颯黂踢僊墵咉蚙.State.Finished)
+		if (floatAnimation != null && !floatAnimation.State.Finished)
 		{
 			return true;
 		}
 		return false;
 	}
 
-	public UiControl(逽邖龀剾赘儒劁騂 type, GameDefinitions.UiElementId controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
+	public UiControl(ElementKind type, GameDefinitions.UiElementId controlId, int x, int y, int width, int height, string label, ulong options, uint extra)
 	{
 		controlType = type;
 		uint assignedId;
@@ -363,34 +363,34 @@ public partial class UiControl
 		{
 			assignedId = (uint)(int)controlId;
 		}
-		琥沓摶狧粓鍨犘簠 = (GameDefinitions.UiElementId)(int)assignedId;
-		鴎嘢衿钟袏輿爔磎 = extra;
+		uiElementId = (GameDefinitions.UiElementId)(int)assignedId;
+		controlGroup = extra;
 		normalColor = Color.white;
 		hoverTint = Color.white;
 		pressedTint = Color.white;
-		沍醰偻忓蟻垳無枋 = options;
-		if (controlType != 逽邖龀剾赘儒劁騂.縏讏憁芛蘨綣潫憭 && controlType != 逽邖龀剾赘儒劁騂.玘掗岾圿槺鮊鯵遽 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+		controlFlags = options;
+		if (controlType != ElementKind.縏讏憁芛蘨綣潫憭 && controlType != ElementKind.玘掗岾圿槺鮊鯵遽 && controlType != ElementKind.志遂漬巋髿蝫啜李)
 		{
-			controlText = ((沍醰偻忓蟻垳無枋 & 0x80000000L) == 0) ? UiManager.Instance.TranslateText(label, 譃夕賴臙喻沊簓鰒: false) : label;
+			controlText = ((controlFlags & 0x80000000L) == 0) ? UiManager.Instance.TranslateText(label, 譃夕賴臙喻沊簓鰒: false) : label;
 		}
 		else
 		{
 			controlText = label;
 		}
-		if (controlType != 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 && controlType != 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+		if (controlType != ElementKind.鞽豇龁驐做炊煵捞 && controlType != ElementKind.志遂漬巋髿蝫啜李)
 		{
-			if ((沍醰偻忓蟻垳無枋 & 0x200) != 0L && width > 0)
+			if ((controlFlags & 0x200) != 0L && width > 0)
 			{
 				int layoutWidth = width;
-				if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+				if (type == ElementKind.嚒輌捝雫騙窫铣垉)
 				{
 					layoutWidth -= 25;
 				}
-				textLayout = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, layoutWidth, 0u);
+				textLayout = UiManager.Instance.CreateTextLayout(controlText, controlFlags, layoutWidth, 0u);
 			}
 			else
 			{
-				textLayout = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(controlText, 沍醰偻忓蟻垳無枋, 0, 0u);
+				textLayout = UiManager.Instance.CreateTextLayout(controlText, controlFlags, 0, 0u);
 			}
 		}
 		if (width < 0)
@@ -403,7 +403,7 @@ public partial class UiControl
 			{
 				width = 10;
 			}
-			if (type == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+			if (type == ElementKind.嚒輌捝雫騙窫铣垉)
 			{
 				width += 25;
 			}
@@ -420,41 +420,41 @@ public partial class UiControl
 			}
 		}
 		controlRect = new Rect(x, y, width, height);
-		if ((沍醰偻忓蟻垳無枋 & 0x1000000) != 0L)
+		if ((controlFlags & 0x1000000) != 0L)
 		{
 			texture = Resources.Load(RichTextView.菢膕孌艶迤繃軩屼() + controlText, typeof(Texture2D)) as Texture2D;
 		}
-		鬬歆翡鋒蕒崓莮廀 = UiManager.ScreenHandler;
-		際刌鎓橖攲若訲跠 = ((controlId != GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙 && 鬬歆翡鋒蕒崓莮廀 != null) ? 鬬歆翡鋒蕒崓莮廀.GetControlSkin(controlId) : null);
-		if (際刌鎓橖攲若訲跠 == null)
+		eventListener = UiManager.ScreenHandler;
+		controlSkin = ((controlId != GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙 && eventListener != null) ? eventListener.GetControlSkin(controlId) : null);
+		if (controlSkin == null)
 		{
-			際刌鎓橖攲若訲跠 = UiManager.Instance.冲鬱薲緼犔揑批愕;
+			controlSkin = UiManager.Instance.冲鬱薲緼犔揑批愕;
 		}
-		if (鬬歆翡鋒蕒崓莮廀 == null)
+		if (eventListener == null)
 		{
 			GameLog.LogErrorMessage(烗爛貾莲嘁凍肟蠁.埀硗翨貔胵蜉峋凶());
 		}
-		if (controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+		if (controlType == ElementKind.嚒輌捝雫騙窫铣垉)
 		{
-			沍醰偻忓蟻垳無枋 |= 0xC000000;
+			controlFlags |= 0xC000000;
 		}
-		if (controlType == 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯)
+		if (controlType == ElementKind.锨韷撴藁螖瓳寪臯)
 		{
-			沍醰偻忓蟻垳無枋 |= 0x4000000;
+			controlFlags |= 0x4000000;
 			inputHandler = new 旴衴剁砉呉夼箋醵();
-			inputHandler.殟虖进迲螸朥聚棑 = this;
+			inputHandler.ownerElement = this;
 		}
-		if (controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
+		if (controlType == ElementKind.款锺鼣錰刕钆崱毂)
 		{
-			沍醰偻忓蟻垳無枋 |= 0xC000006;
+			controlFlags |= 0xC000006;
 			inputHandler = new 鏖螻啥儙匿徲沶町();
-			inputHandler.殟虖进迲螸朥聚棑 = this;
+			inputHandler.ownerElement = this;
 		}
-		if (controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞)
+		if (controlType == ElementKind.志遂漬巋髿蝫啜李 || controlType == ElementKind.鞽豇龁驐做炊煵捞)
 		{
-			沍醰偻忓蟻垳無枋 |= 0x4000000;
+			controlFlags |= 0x4000000;
 			inputHandler = new 屇干汝騕礨鐒掸禡();
-			inputHandler.殟虖进迲螸朥聚棑 = this;
+			inputHandler.ownerElement = this;
 		}
 	}
 
@@ -469,7 +469,7 @@ public partial class UiControl
 
 	public void SetControlEnabled(bool value)
 	{
-		if (琥沓摶狧粓鍨犘簠 == GameDefinitions.UiElementId.銾迶崱嶘彮妘掺膺)
+		if (uiElementId == GameDefinitions.UiElementId.銾迶崱嶘彮妘掺膺)
 		{
 			Debug.Log(皻娂扌鎝胘誵頞逷.悅蠱垻玃憆蕝玢洴() + value.ToString());
 		}
@@ -498,7 +498,7 @@ public partial class UiControl
 
 	public virtual bool IsInteractiveType()
 	{
-		if (controlType != 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 && controlType != 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉 && controlType != 逽邖龀剾赘儒劁騂.廕爠嶚輾陗爂飭謪 && controlType != 逽邖龀剾赘儒劁騂.蠌哤阇蛷晜妚鲫暻 && controlType != 逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯 && (沍醰偻忓蟻垳無枋 & 0xC000000) == 0)
+		if (controlType != ElementKind.款锺鼣錰刕钆崱毂 && controlType != ElementKind.嚒輌捝雫騙窫铣垉 && controlType != ElementKind.廕爠嶚輾陗爂飭謪 && controlType != ElementKind.蠌哤阇蛷晜妚鲫暻 && controlType != ElementKind.锨韷撴藁螖瓳寪臯 && (controlFlags & 0xC000000) == 0)
 		{
 			return false;
 		}
@@ -512,7 +512,7 @@ public partial class UiControl
 
 	public void SetHidden(bool hidden)
 	{
-		Util.奯挥塦铲儺箐砳捄(ref 沍醰偻忓蟻垳無枋, 33554432uL, hidden);
+		Util.奯挥塦铲儺箐砳捄(ref controlFlags, 33554432uL, hidden);
 	}
 
 	public void SetNormalColor(Color color)
@@ -526,13 +526,13 @@ public partial class UiControl
 		{
 			primaryAnimation = source.primaryAnimation.CloneTween();
 		}
-		if (source.牶隆吢呡铖鸣鱷甹 != null)
+		if (source.colorAnimation != null)
 		{
-			牶隆吢呡铖鸣鱷甹 = source.牶隆吢呡铖鸣鱷甹.CloneTween();
+			colorAnimation = source.colorAnimation.CloneTween();
 		}
-		if (source.匛颯黂踢僊墵咉蚙 != null)
+		if (source.floatAnimation != null)
 		{
-			匛颯黂踢僊墵咉蚙 = source.匛颯黂踢僊墵咉蚙.CloneTween();
+			floatAnimation = source.floatAnimation.CloneTween();
 		}
 	}
 
@@ -547,7 +547,7 @@ public partial class UiControl
 	public int atlasSpriteIndex;
 
 	/// <summary>
-	/// The value the value tween 匛颯黂踢僊墵咉蚙 last gave.
+	/// The value the value tween floatAnimation last gave.
 	/// </summary>
 	public float floatTweenValue;
 
@@ -622,7 +622,7 @@ public partial class UiControl
 
 	public class PopupStyle
 	{
-		public ulong 沍醰偻忓蟻垳無枋;
+		public ulong controlFlags;
 
 		public GameDefinitions.EventChannel Transition;
 	}

@@ -1,4 +1,4 @@
-public enum 骲膠渪曣韺榹澑增
+public enum FadeState
 {
 	钸挰鱔鋒汾唏肐陯,
 	膶澫顒殪厭傧溑悫,
@@ -6,7 +6,7 @@ public enum 骲膠渪曣韺榹澑增
 	寂葋坌勾扪弌咐狉
 }
 
-public enum 戩窔煖坤嘎腢翺耉
+public enum RichTextTokenKind
 {
 	盲哚岾灷瘟孝豛邭,
 	訃啿苊终毛釪頗桾,

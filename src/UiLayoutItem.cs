@@ -62,9 +62,9 @@ public partial class UiLayoutItem
 
     public int measuredHeight;
 
-    public 朁郿梨霢蹕碣鋒鮇 data;
+    public GUIFont data;
 
-    public 柴奐腘闊呲鷗息渚 handler;
+    public BatchMesh handler;
 
     /// <summary>The texture of a layout drawn as a picture rather than text.</summary>
     public Texture Texture;

@@ -8,12 +8,12 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         甉阊嬀蹡摐跈籇勱.SetText(text);
     }
 
-    public void 蓬滦受縿庣惏遹鐛(
+    public void ShowSpriteDialog(
         int posX, 
         int posY, 
         string title, 
         string text, 
-        軸渭诟原塤嚙闈脣 clickedCorner, 
+        UiAtlas clickedCorner, 
         int area,
         float textsize,
         UnityEngine.Color textcolor,
@@ -29,7 +29,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             posY,
             title,
             text,
-            new 礞爉駆辑繷羰鯢癧(clickedCorner, area, textsize, textcolor, material),
+            new DialogSprite(clickedCorner, area, textsize, textcolor, material),
             micCheckPhrase , sayAudioId, soundId, groupId, 0);
     }
 
@@ -42,7 +42,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             return;
         if (element.岒芅蠰幇釄熙珍晫 == null)
             return;
-        element.atlasSpriteIndex = element.岒芅蠰幇釄熙珍晫.楊蓔鐩驼颾簄狽钟(key);
+        element.atlasSpriteIndex = element.岒芅蠰幇釄熙珍晫.FindSprite(key);
     }
 
     public void ShowWaitBox(string leafName,bool closeWorkBenches, 
@@ -53,8 +53,8 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             HideWaitBox();
         }
         string message = Util.FormatPlaceholders(Instance.TranslateText(leafName, false), cantUseAlreadyString);
-        朁郿梨霢蹕碣鋒鮇 font = GetFont(0ul);
-        UnityEngine.Vector2 charSize = font.桟欬鈏善羽燊逶曌(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
+        GUIFont font = GetFont(0ul);
+        UnityEngine.Vector2 charSize = font.MeasureString(竂継粧紌聐牠蟊謼.韖褃计捳渫烢咄雵());
         int maxWidth = 0;
         int lineHeight = (int)charSize.y;
         int lineCount = 0;
@@ -70,14 +70,14 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         // The id is taken from a running counter before registering, so each message gets a fresh
         // id that the close path can match.
         waitBoxGroup = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(waitBoxGroup, leadToTrouble);
-        AddElement(new UiControl(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, currentGroup));
-        if (簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺 != null )
+        OpenGroup(waitBoxGroup, leadToTrouble);
+        AddElement(new UiControl(ElementKind.簫彛釄瞋湛艅墚媚, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - paddingX, top - paddingY, boxWidth + 2 * paddingX, boxHeight + 2 * paddingY, "", 0, currentGroup));
+        if (AppController.AppInstance.GlyphAtlas != null )
         {
             if (陁苾鶟薍岲瀳媅锵 < 0)
             {
                 // deal performance when first use
-                陁苾鶟薍岲瀳媅锵 = 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.楊蓔鐩驼颾簄狽钟(KeyValueLine.雓盾偳餷檮鴩吝袾());
+                陁苾鶟薍岲瀳媅锵 = AppController.AppInstance.GlyphAtlas.FindSprite(KeyValueLine.雓盾偳餷檮鴩吝袾());
                 魾涚嫩馯塻嗽孤蟉 = 0;
             }
             if (closeWorkBenches)
@@ -86,7 +86,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                     left + boxWidth + 6,
                     top + (lineCount - 1) * 8 - 4 - 4,
                     -1, -1,
-                    簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, 
+                    AppController.AppInstance.GlyphAtlas, 
                     篁常尿晫搙捴藘嵏.蕁焱曁瀉猎墄櫌睮() 
                     + ((int)魾涚嫩馯塻嗽孤蟉).ToString(), 0, currentGroup);
             }
@@ -96,7 +96,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                     left + boxWidth + 6 - 10,
                     top + (lineCount - 1) * 8 - 4 - 4 + 4,
                     -1, -1,
-                    簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺,
+                    AppController.AppInstance.GlyphAtlas,
                     AnimationCounter.戫胋逾泳栽郰糣菩(),
                     0, currentGroup);
             }
@@ -110,7 +110,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         foreach (var line in lines) {
             // Each line element gets the full text height, but its top advances by one line height
             // per line, stacking lines from the box top.
-            AddElement(new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
+            AddElement(new UiControl(ElementKind.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, left - 18, top, boxWidth, textHeight,
                 line, 0, currentGroup));
             top += lineHeight;
         }
@@ -137,7 +137,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                 element.savedFadeAlpha = target.a;
             }
             GameLog.RecordCode(2347);
-            element.牶隆吢呡铖鸣鱷甹 = new ValueTween(flags);
+            element.colorAnimation = new ValueTween(flags);
             if ((flags & 64) != 0)
             {
                 flags &= ~64u;
@@ -166,15 +166,15 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                 element.SetNormalColor((flags & 32) != 0 ? newColor : target);
             }
             GameLog.RecordCode(2365);
-            element.牶隆吢呡铖鸣鱷甹.StartVector4(target, newColor, duration, delay, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖);
-            element.牶隆吢呡铖鸣鱷甹.State.Channel = mode;
+            element.colorAnimation.StartVector4(target, newColor, duration, delay, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖);
+            element.colorAnimation.State.Channel = mode;
             GameLog.RecordCode(2368);
             // With no delay the tween's first value is applied at once, so there is no single
             // frame at the old colour.
             if (delay == 0)
             {
                 element.normalColorSource = null; // to prevent the old frame applied for performance
-                element.SetNormalColor(element.牶隆吢呡铖鸣鱷甹.GetCurrentVector4());
+                element.SetNormalColor(element.colorAnimation.GetCurrentVector4());
             }
         }
         GameLog.RecordCode(2374);
@@ -185,12 +185,12 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         ulong id = 0, uint groupId = 0
         ) {
         UiControl image = new UiControl(
-            逽邖龀剾赘儒劁騂.嫁鞛崆匑摽瑛媶衼, layer, x, y,
+            ElementKind.嫁鞛崆匑摽瑛媶衼, layer, x, y,
             width, height, "", id, groupId
         );
         image.texture = texture;
         image.譿競鈂倓瘞滀狣坼 = uvRect;
-        image.沍醰偻忓蟻垳無枋 |= 鳴許烈弸逐駴簭陯;
+        image.controlFlags |= 鳴許烈弸逐駴簭陯;
         AddElement(image);
         return image;
     }
@@ -201,7 +201,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         ulong id = 0, uint groupId = 0
             ) {
         UiControl label = Instance.AddElement(new UiControl(
-            逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉, 
+            ElementKind.嚒輌捝雫騙窫铣垉, 
             layer, x, y, width, height,
             text, id, groupId
         ));
@@ -219,7 +219,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
 
         弞枣瀰澂腭鲙倜啪 = true;
         var request = new UiManager.滕訒阽溅璲踻胘纑(name, path, flag, groupId);
-        簖袪偠粿遖壞哥県.AppInstance.殘沝礨沀镈壏緊嚶(擩劼掤殟洜螔襆蜹, 鎡帛紇悌妫累勻銮.勻幞蘹闳猯憋舍栋(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(甂鐌驈嶦噶赊鬍婺), request, new 妛獾桀裠箽鸓鵡蜡.驖叼呮裍楧注璉嚅(蜩芗矛笧谭歠爔贞), true);
+        AppController.AppInstance.殘沝礨沀镈壏緊嚶(擩劼掤殟洜螔襆蜹, 鎡帛紇悌妫累勻銮.勻幞蘹闳猯憋舍栋(), new AppBase.琖哷朸郴峎郺濦槉(甂鐌驈嶦噶赊鬍婺), request, new AppBase.驖叼呮裍楧注璉嚅(蜩芗矛笧谭歠爔贞), true);
         return true;
     }
 
@@ -307,7 +307,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         int y, int width, int height,
         System.Collections.Generic.List<string> items, int selectedIndex, ulong id, uint groupId
         ) {
-        鋐掴泥桪嶗原珻蒳 options = new 鋐掴泥桪嶗原珻蒳(items, selectedIndex, id);
+        UIItemsBox options = new UIItemsBox(items, selectedIndex, id);
         return CreateWindowControl(layer, x, y, width, height, options, id, groupId);
     }
 
@@ -355,7 +355,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         var elements = 塠毺惀冦玩遒儬楠(groupId, flags);
         if (elements == null) return;
         foreach (var element in elements) {
-            element.匛颯黂踢僊墵咉蚙 = new ValueTween(flags);
+            element.floatAnimation = new ValueTween(flags);
             flags &= ~64u;
             // Bit 4 makes the target relative. Because the target variable is accumulated, each
             // later element's target adds onto the previous one's, not the original value.
@@ -363,13 +363,13 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             {
                 target += element.floatTweenValue;
             }
-            element.匛颯黂踢僊墵咉蚙.StartFloat(element.floatTweenValue,target, duration,delay,
+            element.floatAnimation.StartFloat(element.floatTweenValue,target, duration,delay,
                 GameDefinitions.EventChannel.輢湄砅終島蛑饻詖);
-            element.匛颯黂踢僊墵咉蚙.State.Channel = mode;
+            element.floatAnimation.State.Channel = mode;
             // As with the colour tween, a zero delay applies the starting value immediately.
             if (delay == 0)
             {
-                element.floatTweenValue = element.匛颯黂踢僊墵咉蚙.GetCurrentFloat();
+                element.floatTweenValue = element.floatAnimation.GetCurrentFloat();
             }
         }
     }
@@ -409,7 +409,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             // The saved setting is restored after creating the animation, so creation cannot leave
             // it changed.
             bool previous = Util.Global.SuspendClipping();
-            animation = 篑皽鐡囋瀈粭蛯稘(motionName, ownerId, 0, 0u);
+            animation = CreateTextLayout(motionName, ownerId, 0, 0u);
             Util.Global.SetClipping(previous);
             if (animation != null)
                 animation.袋僱篏摴肒賲鑾抪 = argument;
@@ -422,7 +422,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         // false rather than a stale key state.
         if (DeveloperConsole.IsConsoleVisible() || !Instance.inputEnabled)
             return false;
-        return 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(key);
+        return KeyInput.IsKeyHeld(key);
     }
 
     /// <summary>

@@ -30,12 +30,12 @@ public partial class UiManager : MonoBehaviour
     {
         UiControl element = this.FindElement(elementId);
         // True only when the element exists and bit 艤撝杷蝒糶聺迾锆 is clear in its flags.
-        return !(element == null) && (element.沍醰偻忓蟻垳無枋 & 艤撝杷蝒糶聺迾锆) == 0UL;
+        return !(element == null) && (element.controlFlags & 艤撝杷蝒糶聺迾锆) == 0UL;
     }
 
     public UiControl 詔殨阶駞緕饭榬禕(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags = 0UL, uint style = 0U)
     {
-        圊恴幹脓粿吙啅樃 content = new 圊恴幹脓粿吙啅樃(lines, entries, flags);
+        TextListControl content = new TextListControl(lines, entries, flags);
         return this.CreateWindowControl(elementId, x, y, width, height, content, flags, style);
     }
 
@@ -55,14 +55,14 @@ public partial class UiManager : MonoBehaviour
 
     private void 籎帽摆燃票躹羑椎()
     {
-        this.龆敜窵纨裟嗔倍绦 = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.種襌氹萯肯滟璴髇.GetString();
+        this.龆敜窵纨裟嗔倍绦 = GameSettings.SettingsInstance.種襌氹萯肯滟璴髇.GetString();
         // The value read first is kept in 翹鏳筸紲銆餰濘槳 and replaced by the default from 駜熭殄玊滿鬅玄椳().
         // This must happen before the localized path is built from it below.
         if (this.窿憱艗沘軮霄昷煜(this.龆敜窵纨裟嗔倍绦) && !this.鎳遜檋簭噼用輹砼())
         {
             this.翹鏳筸紲銆餰濘槳 = this.龆敜窵纨裟嗔倍绦;
             this.龆敜窵纨裟嗔倍绦 = 婸鳏軂告耯弦醆唨.駜熭殄玊滿鬅玄椳();
-            繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.種襌氹萯肯滟璴髇.SetValueIfEditable(this.龆敜窵纨裟嗔倍绦, true);
+            GameSettings.SettingsInstance.種襌氹萯肯滟璴髇.SetValueIfEditable(this.龆敜窵纨裟嗔倍绦, true);
         }
         TextAsset textAsset = Resources.Load<TextAsset>(撃吇浴渜孒矮鉧苛.奮憒墢樖鄯韵樫湮());
         // If the asset is missing, 馧嶰晛魠轌筒鎻挰 keeps its previous value.
@@ -70,7 +70,7 @@ public partial class UiManager : MonoBehaviour
         {
             this.馧嶰晛魠轌筒鎻挰 = Util.ParseIntOrZero(textAsset.text);
         }
-        TextAsset localizedAsset = Resources.Load<TextAsset>(HttpUtil.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
+        TextAsset localizedAsset = Resources.Load<TextAsset>(HttpUtil.覮彥储緰喲庞錎嵟() + GameSettings.SettingsInstance.毸荷坦问谅燦敖某(this.龆敜窵纨裟嗔倍绦));
         // With no localized layout text, the fallback call runs and 瀖穐鮹诬摼套豓化 is skipped.
         if (localizedAsset == null)
         {
@@ -100,8 +100,8 @@ public partial class UiManager : MonoBehaviour
         foreach (string line in lines)
         {
             Vector2 size = Instance.MeasureText(0UL, line);
-            Util.烈稸傕釫鼐囧屲藚(ref width, (int)size.x);
-            Util.烈稸傕釫鼐囧屲藚(ref height, (int)size.y);
+            Util.ClampMin(ref width, (int)size.x);
+            Util.ClampMin(ref height, (int)size.y);
         }
         // Width is the measured text width plus padding on both sides, and height is the per-line
         // height times the line count. For example, 10 lines 180 wide and 16 high give 188 by 160,
@@ -118,12 +118,12 @@ public partial class UiManager : MonoBehaviour
             // bound, so it can end up 200 high.
             top += 20;
             height -= 20;
-            Util.烈稸傕釫鼐囧屲藚(ref width, (int)captionElement.controlRect.width);
+            Util.ClampMin(ref width, (int)captionElement.controlRect.width);
         }
         // The list is built 4 px larger than the measured text in each direction.
         UiControl listElement = this.烱鶕麣匔捕醲宀蚛(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, 0, top, width + 4, height + 4, lines, padding, 瀘愙嶵蠾蔛豓蠲辎, this.currentGroup);
-        // The list element's inputHandler must be a 鋐掴泥桪嶗原珻蒳, or the cast throws InvalidCastException.
-        this.镫杦詇腼酅铝哈屋 = (鋐掴泥桪嶗原珻蒳)listElement.inputHandler;
+        // The list element's inputHandler must be a UIItemsBox, or the cast throws InvalidCastException.
+        this.镫杦詇腼酅铝哈屋 = (UIItemsBox)listElement.inputHandler;
         this.dialogLayout.ShowDialog(null, focusX, focusY);
         this.轥箊戈舽靈曼眽珷();
     }
@@ -136,7 +136,7 @@ public partial class UiManager : MonoBehaviour
         }
         // The address is stored even when no download starts, so 潣謅贿联聏計硚烚 can retry with it later.
         this.蠩縌摶髥堎帐圏餸 = url;
-        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
+        if (!GameSettings.SettingsInstance.緪抱颀邿轷挒抣鍩())
         {
             DeveloperConsole.Print(ObscuredInt.簔溳廘苶絽灝倦饟(), 0UL, 0U);
         }
@@ -160,7 +160,7 @@ public partial class UiManager : MonoBehaviour
                 // e.g. "a/X" with marker "/X" and count 3 gives "a3/X".
                 address = address.Insert(address.IndexOf(marker), count.ToString());
             }
-            簖袪偠粿遖壞哥県.AppInstance.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new 妛獾桀裠箽鸓鵡蜡.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
+            AppController.AppInstance.殘沝礨沀镈壏緊嚶(address, 八瀮葧娍骫苦膂剟.鲨志枸絗钡禄昙刟(), new AppBase.琖哷朸郴峎郺濦槉(this.捊鬯諗矎鳅謊嘟眐), null, null, true);
         }
     }
 
@@ -200,7 +200,7 @@ public partial class UiManager : MonoBehaviour
         List<UiControl> matches = new List<UiControl>();
         foreach (UiControl element in this.uiElements)
         {
-            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
+            if (element.controlGroup == groupId)
             {
                 matches.Add(element);
             }
@@ -214,21 +214,21 @@ public partial class UiManager : MonoBehaviour
 
     public static bool 霕抏葪鄇犠竐奚踎(int value)
     {
-        return !DeveloperConsole.IsConsoleVisible() && Instance.inputEnabled && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(value);
+        return !DeveloperConsole.IsConsoleVisible() && Instance.inputEnabled && KeyInput.IsMouseButtonUp(value);
     }
 
-    public void 艸腌繅蓑沌宒灢忹(檗冽鼥獶塢鵷麣忾 target = null, int focusX = -1, int focusY = -1)
+    public void 艸腌繅蓑沌宒灢忹(DialogShownListener target = null, int focusX = -1, int focusY = -1)
     {
         this.dialogLayout.ShowDialog(target, focusX, focusY);
         this.轥箊戈舽靈曼眽珷();
     }
 
-    public uint 曙迮篿晈鋝鹋彏詋(bool enabled)
+    public uint OpenGroup(bool enabled)
     {
         // Post-increment hands out the current counter value and advances it, so each call gets
         // the next id.
         uint id = this.竢戧鶦萗藪浿咟眩++;
-        this.曙迮篿晈鋝鹋彏詋(id, enabled);
+        this.OpenGroup(id, enabled);
         return id;
     }
 
@@ -258,7 +258,7 @@ public partial class UiManager : MonoBehaviour
 
     private int 裊硆蝧囡湶摴桰恣 = 220;
 
-    public UiControl 忁挊獥艵頒窊廭魾;
+    public UiControl hoveredControl;
 
     public UiControl pressedElement;
 
@@ -270,13 +270,13 @@ public partial class UiManager : MonoBehaviour
     /// Color * float scales alpha as well: the grey becomes about 0.48 per channel with alpha about
     /// 0.51. 33554432 equals 艤撝杷蝒糶聺迾锆.
     /// </summary>
-    public 軸渭诟原塤嚙闈脣 瓫棻矗春灋另鉡剌 = new 軸渭诟原塤嚙闈脣(33554432UL, "zh-tw", (new Color(240f / 255f, 240f / 255f, 240f / 255f, 1f)) * (130f / 255f), Color.white, 255);
+    public UiAtlas 瓫棻矗春灋另鉡剌 = new UiAtlas(33554432UL, "zh-tw", (new Color(240f / 255f, 240f / 255f, 240f / 255f, 1f)) * (130f / 255f), Color.white, 255);
 
     /// <summary>
     /// 268435457 is 穘埂蚞敥拔荋諈涱 | 蟎鴌犿劋簈腳搘鱺. Scaling by 240/255 gives about 0.886 per channel and an
     /// alpha of about 0.94.
     /// </summary>
-    public 軸渭诟原塤嚙闈脣 入撫墓灾帆陃垦餻 = new 軸渭诟原塤嚙闈脣(268435457UL, "zh-tw", (new Color(240f / 255f, 240f / 255f, 240f / 255f, 1f)) * (240f / 255f), Color.white, 255);
+    public UiAtlas 入撫墓灾帆陃垦餻 = new UiAtlas(268435457UL, "zh-tw", (new Color(240f / 255f, 240f / 255f, 240f / 255f, 1f)) * (240f / 255f), Color.white, 255);
 
     public 鰳妯巟癚舛嬭岉靿 嫉磙揻煦薃踮趄蹘;
 
@@ -308,7 +308,7 @@ public partial class UiManager : MonoBehaviour
 
     private UiControl 甉阊嬀蹡摐跈籇勱;
 
-    public 檗冽鼥獶塢鵷麣忾 袟頺財狏铋鋩鍡苙;
+    public DialogShownListener 袟頺財狏铋鋩鍡苙;
 
     private float 齰夑窙哳篸经槨辜 = 30f;
 
@@ -332,9 +332,9 @@ public partial class UiManager : MonoBehaviour
 
     public UiLayoutItem 聬棙絣稧河琐帠嬪;
 
-    public 鋐掴泥桪嶗原珻蒳 镫杦詇腼酅铝哈屋;
+    public UIItemsBox 镫杦詇腼酅铝哈屋;
 
-    public 塷鎪訫嗲盪銔绣锘 鴝髗尓蛈齹菇穐掎;
+    public PrimaryButtonSkin 鴝髗尓蛈齹菇穐掎;
 
     public 烗爛貾莲嘁凍肟蠁 戾錳鲍疑稖榕禠臓;
 
@@ -400,7 +400,7 @@ public partial class UiManager : MonoBehaviour
 
     private int 氬簪嗡縑捒泄毥揬;
 
-    private 朁郿梨霢蹕碣鋒鮇 眥赢囈鶗驽泴黽祔;
+    private GUIFont 眥赢囈鶗驽泴黽祔;
 
     public string 诃杓僐吉櫳麍瑉讎 = "";
 
@@ -526,7 +526,7 @@ public partial class UiManager : MonoBehaviour
 
     public const ulong 鹛鹅峷魨颫絘螫賰 = 1073741824UL;
 
-    public const ulong 鏵鉣哢鸮椝虽皷殄 = 2147483648UL;
+    public const ulong RawTextFlag = 2147483648UL;
 
     public const ulong 艙譐襀蝶煷孱耗盽 = 4294967296UL;
 

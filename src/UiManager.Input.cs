@@ -14,8 +14,8 @@ public partial class UiManager : UnityEngine.MonoBehaviour
         {
             this.肿蘅獈祪掴漩楶舺();
             GameLog.RecordCode(4839);
-            this.怂吱嬪篓薓窤墬枴 = 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0);
-            this.憡锆穵聣宅獜卽姢 = 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0);
+            this.怂吱嬪篓薓窤墬枴 = KeyInput.沧藥龊灨湉臎聠黒(0);
+            this.憡锆穵聣宅獜卽姢 = KeyInput.IsMouseButtonUp(0);
             UnityEngine.Vector2 pointerDelta = UnityEngine.Vector2.zero;
             float pointerDistance = 0f;
             UnityEngine.Vector2 pointer = UiCamera.GetMousePosition(true);
@@ -36,7 +36,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
             // While button 0 or 1 is held, 齰夑窙哳篸经槨辜 sums path length and 胙廣忷笩糚皹飣垸 is the straight
             // distance from the press point. Moving from (0,0) to (3,4) and back gives a path of
             // 10 but a distance of 0.
-            if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(0) || 聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(1))
+            if (KeyInput.誳敏儡榎麴阑拊冣(0) || KeyInput.誳敏儡榎麴阑拊冣(1))
             {
                 pointerDelta = pointer - this.瓿淲燉浓暤赨蔩忩;
                 this.瓿淲燉浓暤赨蔩忩 = pointer;
@@ -70,8 +70,8 @@ public partial class UiManager : UnityEngine.MonoBehaviour
             // and zero, and the per-button array keeps its old values.
             if (!DeveloperConsole.IsConsoleVisible() && this.inputEnabled)
             {
-                pressed = (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(0) || 聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(1));
-                released = (聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0) || 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(1));
+                pressed = (KeyInput.沧藥龊灨湉臎聠黒(0) || KeyInput.沧藥龊灨湉臎聠黒(1));
+                released = (KeyInput.IsMouseButtonUp(0) || KeyInput.IsMouseButtonUp(1));
                 // 洴堼雦缃靱幣稸桾 holds the frame number of the last press read, so a second pass within
                 // the same Time.frameCount drops the press and it is handled only once per frame.
                 if (this.洴堼雦缃靱幣稸桾 == UnityEngine.Time.frameCount)
@@ -96,15 +96,15 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 // how many buttons are polled.
                 for (int i = 0; i < this.朿瞥敛許瑾鱽怊麨.Length; i++)
                 {
-                    if (聉鴴澫擓梒招瀵娯.沧藥龊灨湉臎聠黒(i))
+                    if (KeyInput.沧藥龊灨湉臎聠黒(i))
                     {
                         this.朿瞥敛許瑾鱽怊麨[i] = GameDefinitions.哯靳椐她爖曹粂陟.瘳郁潺玨淒圼磵邺;
                     }
-                    else if (聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(i))
+                    else if (KeyInput.IsMouseButtonUp(i))
                     {
                         this.朿瞥敛許瑾鱽怊麨[i] = GameDefinitions.哯靳椐她爖曹粂陟.炓勻塈眂窖妹獔垠;
                     }
-                    else if (聉鴴澫擓梒招瀵娯.誳敏儡榎麴阑拊冣(i))
+                    else if (KeyInput.誳敏儡榎麴阑拊冣(i))
                     {
                         this.朿瞥敛許瑾鱽怊麨[i] = GameDefinitions.哯靳椐她爖曹粂陟.戇痑鱰嗲耲捦兝鬻;
                     }
@@ -117,15 +117,15 @@ public partial class UiManager : UnityEngine.MonoBehaviour
             GameLog.RecordCode(4961);
             if (pressed)
             {
-                if (this.忁挊獥艵頒窊廭魾 != null)
+                if (this.hoveredControl != null)
                 {
                     this.pressedElement = null;
                     // Elements are tried in list order, and the scan stops at the first that is
                     // hit or becomes the drag target. The scan and the reset of pressedElement run only
-                    // when 忁挊獥艵頒窊廭魾 is set.
+                    // when hoveredControl is set.
                     for (int j = 0; j < this.pressCandidates.Count; j++)
                     {
-                        UiControl element = this.pressCandidates[j].剑颦渻皒鯤詇玻妮;
+                        UiControl element = this.pressCandidates[j].HitElement;
                         if (element.IsClickable())
                         {
                             this.pressedElement = element;
@@ -140,19 +140,19 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                                 this.dragElement = element;
                                 try
                                 {
-                                    // When 臾塮惾欯瀚厗嵨潶 returns false, the drag target is kept but
+                                    // When BeginDrag returns false, the drag target is kept but
                                     // 摸蠚麲笋椶殇慣縣 is set, so no drag deltas are forwarded until
                                     // release.
-                                    if (!element.inputHandler.臾塮惾欯瀚厗嵨潶())
+                                    if (!element.inputHandler.BeginDrag())
                                     {
                                         this.摸蠚麲笋椶殇慣縣 = (this.dragElement != null);
                                     }
                                 }
                                 catch (System.Exception e)
                                 {
-                                    if (簖袪偠粿遖壞哥県.AppInstance != null)
+                                    if (AppController.AppInstance != null)
                                     {
-                                        簖袪偠粿遖壞哥県.AppInstance.ReportError(4983, e.ToString());
+                                        AppController.AppInstance.ReportError(4983, e.ToString());
                                     }
                                 }
                             }
@@ -168,7 +168,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 // A press that hit no element and started no drag is forwarded to ScreenHandler.
                 if (this.pressedElement == null && this.dragElement == null && !this.摸蠚麲笋椶殇慣縣 && !DeveloperConsole.IsConsoleVisible() && ScreenHandler != null)
                 {
-                    ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.氰扴淧鷨黛龝矐夽, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
+                    ScreenHandler.HandleEvent(GameEvent.氰扴淧鷨黛龝矐夽, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
                 }
                 GameLog.RecordCode(4999);
             }
@@ -178,7 +178,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 // The event id sent depends on whether currentGroup is zero.
                 if (this.pressedElement == null && this.dragElement == null && !this.摸蠚麲笋椶殇慣縣 && !DeveloperConsole.IsConsoleVisible() && ScreenHandler != null)
                 {
-                    ScreenHandler.HandleEvent((this.currentGroup == 0u) ? ((播坫匟栚晷雷瘁夵)71) : ((播坫匟栚晷雷瘁夵)76), GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
+                    ScreenHandler.HandleEvent((this.currentGroup == 0u) ? ((GameEvent)71) : ((GameEvent)76), GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
                 }
                 try
                 {
@@ -191,7 +191,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                         if (this.dragElement.inputHandler != null)
                         {
                             GameLog.RecordCode(5013);
-                            this.dragElement.inputHandler.挳椒槠莟溷紲嗓蝇();
+                            this.dragElement.inputHandler.EndDrag();
                             GameLog.RecordCode(5015);
                             this.秙现雾蹡鸭廷鬾毡();
                             GameLog.RecordCode(5017);
@@ -202,9 +202,9 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 }
                 catch (System.Exception e)
                 {
-                    if (簖袪偠粿遖壞哥県.AppInstance != null)
+                    if (AppController.AppInstance != null)
                     {
-                        簖袪偠粿遖壞哥県.AppInstance.ReportError(5024, e.ToString());
+                        AppController.AppInstance.ReportError(5024, e.ToString());
                     }
                 }
                 // The click goes to the element recorded at press time, not to the one under the
@@ -215,14 +215,14 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                     {
                         if (this.pressedElement.撒鴝蕶癣軟騍嚫雇 == null)
                         {
-                            if (this.pressedElement.controlType == 逽邖龀剾赘儒劁騂.嚒輌捝雫騙窫铣垉)
+                            if (this.pressedElement.controlType == ElementKind.嚒輌捝雫騙窫铣垉)
                             {
                                 // With the 贫藉瞡颒惄昪靿殯 bit set, this toggle can only be switched on.
                                 // A click while 媯笤镳斻粍豜掬繸 is already true does nothing.
-                                if ((this.pressedElement.沍醰偻忓蟻垳無枋 & 贫藉瞡颒惄昪靿殯) == 0ul || !this.pressedElement.媯笤镳斻粍豜掬繸)
+                                if ((this.pressedElement.controlFlags & 贫藉瞡颒惄昪靿殯) == 0ul || !this.pressedElement.媯笤镳斻粍豜掬繸)
                                 {
                                     this.pressedElement.媯笤镳斻粍豜掬繸 = !this.pressedElement.媯笤镳斻粍豜掬繸;
-                                    this.pressedElement.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.氞讨涌直鉈廄宻娒, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, (int)this.pressedElement.琥沓摶狧粓鍨犘簠, null);
+                                    this.pressedElement.eventListener.HandleEvent(GameEvent.氞讨涌直鉈廄宻娒, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, (int)this.pressedElement.uiElementId, null);
                                     GameLog.RecordCode(5033);
                                 }
                             }
@@ -232,12 +232,12 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                                 bool allowed = true;
                                 if (this.pressedElement.inputHandler != null)
                                 {
-                                    allowed = this.pressedElement.inputHandler.遦筽旃滺梳鰵魂薌();
+                                    allowed = this.pressedElement.inputHandler.HandleClick();
                                 }
                                 GameLog.RecordCode(5040);
-                                if (allowed && this.pressedElement.鬬歆翡鋒蕒崓莮廀 != null)
+                                if (allowed && this.pressedElement.eventListener != null)
                                 {
-                                    this.pressedElement.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(this.pressedElement.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false);
+                                    this.pressedElement.eventListener.塹屑褞軈各臬驹眓(this.pressedElement.uiElementId, ClickSource.鴉墺嬖譭阓哺閷殨, false);
                                 }
                             }
                         }
@@ -245,7 +245,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                         {
                             // This is reached only for a non-empty 撒鴝蕶癣軟騍嚫雇. An empty one gives no
                             // action.
-                            this.奣鋖茴鼶麝輜鱫嶇(this.pressedElement.琥沓摶狧粓鍨犘簠, this.pressedElement.撒鴝蕶癣軟騍嚫雇);
+                            this.奣鋖茴鼶麝輜鱫嶇(this.pressedElement.uiElementId, this.pressedElement.撒鴝蕶癣軟騍嚫雇);
                         }
                     }
                     this.pressedElement = null;
@@ -269,9 +269,9 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                         }
                         catch (System.Exception e)
                         {
-                            if (簖袪偠粿遖壞哥県.AppInstance != null)
+                            if (AppController.AppInstance != null)
                             {
-                                簖袪偠粿遖壞哥県.AppInstance.ReportError(5065, string.Concat(new object[]
+                                AppController.AppInstance.ReportError(5065, string.Concat(new object[]
                                 {
                                     熣圤覌麙昖喟竱翢.豀品忼蔳繰灌聸案(),
                                     this.dragElement,
@@ -286,10 +286,10 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 GameLog.RecordCode(5069);
                 // This runs on every frame the drag target is held, moved or not, so a matching
                 // element repeats 塹屑褞軈各臬驹眓 for as long as the button stays down.
-                if ((this.dragElement.沍醰偻忓蟻垳無枋 & 穘埂蚞敥拔荋諈涱) != 0ul && this.dragElement.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 && this.dragElement.IsInteractive())
+                if ((this.dragElement.controlFlags & 穘埂蚞敥拔荋諈涱) != 0ul && this.dragElement.controlType == ElementKind.款锺鼣錰刕钆崱毂 && this.dragElement.IsInteractive())
                 {
                     GameLog.RecordCode(5072);
-                    this.dragElement.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(this.dragElement.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.请餙妙桼鐮猄鬛覸, false);
+                    this.dragElement.eventListener.塹屑褞軈各臬驹眓(this.dragElement.uiElementId, ClickSource.请餙妙桼鐮猄鬛覸, false);
                 }
                 GameLog.RecordCode(5076);
             }
@@ -302,18 +302,18 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 for (int k = this.uiElements.Count - 1; k >= 0; k--)
                 {
                     UiControl scrollTarget = this.uiElements[k];
-                    if (scrollTarget.IsVisible() && scrollTarget.IsInteractive() && (this.currentGroup == 0u || scrollTarget.鴎嘢衿钟袏輿爔磎 == this.currentGroup) && scrollTarget.inputHandler != null)
+                    if (scrollTarget.IsVisible() && scrollTarget.IsInteractive() && (this.currentGroup == 0u || scrollTarget.controlGroup == this.currentGroup) && scrollTarget.inputHandler != null)
                     {
                         scrollTarget.inputHandler.漖濹驛委杯邿児聬(scroll * 2f);
                     }
                 }
             }
             GameLog.RecordCode(5096);
-            bool pasted = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.V) && (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.LeftControl) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.RightControl));
-            if (pasted && this.focusElement != null && this.focusElement.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+            bool pasted = KeyInput.WasKeyPressed(UnityEngine.KeyCode.V) && (KeyInput.IsKeyHeld(UnityEngine.KeyCode.LeftControl) || KeyInput.IsKeyHeld(UnityEngine.KeyCode.RightControl));
+            if (pasted && this.focusElement != null && this.focusElement.controlType == ElementKind.志遂漬巋髿蝫啜李)
             {
                 string systemCopyBuffer = UnityEngine.GUIUtility.systemCopyBuffer;
-                if ((this.focusElement.沍醰偻忓蟻垳無枋 & FlagMultiline) == 0ul)
+                if ((this.focusElement.controlFlags & FlagMultiline) == 0ul)
                 {
                     // Without the FlagMultiline bit, only the first line is pasted, so "ab\ncd" appends
                     // "ab".
@@ -327,8 +327,8 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 this.focusElement.controlText += systemCopyBuffer;
             }
             GameLog.RecordCode(5110);
-            bool enterPressed = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.Return);
-            bool escapePressed = 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.Escape);
+            bool enterPressed = KeyInput.WasKeyPressed(UnityEngine.KeyCode.Return);
+            bool escapePressed = KeyInput.WasKeyPressed(UnityEngine.KeyCode.Escape);
             if ((enterPressed || escapePressed) && !DeveloperConsole.IsConsoleVisible() && !UiCamera.IsChangingScreen() && FindGroupElement(1050u) == null)
             {
                 List<UiControl> candidates = new System.Collections.Generic.List<UiControl>();
@@ -336,11 +336,11 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 {
                     // Unlike scroll, the group must equal currentGroup exactly, so zero matches only
                     // group zero.
-                    if (candidate.鴎嘢衿钟袏輿爔磎 == this.currentGroup)
+                    if (candidate.controlGroup == this.currentGroup)
                     {
-                        if (candidate.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂 || (candidate.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡 && (candidate.沍醰偻忓蟻垳無枋 & 馍欸咟嬟座嵕稠鮠) != 0ul))
+                        if (candidate.controlType == ElementKind.款锺鼣錰刕钆崱毂 || (candidate.controlType == ElementKind.馘沑粦饱駯茒畡槡 && (candidate.controlFlags & 馍欸咟嬟座嵕稠鮠) != 0ul))
                         {
-                            if ((candidate.沍醰偻忓蟻垳無枋 & 551550976ul) != 0ul)
+                            if ((candidate.controlFlags & 551550976ul) != 0ul)
                             {
                                 candidates.Add(candidate);
                             }
@@ -350,7 +350,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 GameLog.RecordCode(5123);
                 // When the first candidate has the 桸脟實鳮褆莆拁袸 bit, Enter skips the buttons. Clearing
                 // the list hands Enter to the text-field branch below.
-                if ((candidates.Count > 0 && (candidates[0].沍醰偻忓蟻垳無枋 & 桸脟實鳮褆莆拁袸) != 0ul) && enterPressed)
+                if ((candidates.Count > 0 && (candidates[0].controlFlags & 桸脟實鳮褆莆拁袸) != 0ul) && enterPressed)
                 {
                     candidates.Clear();
                 }
@@ -367,7 +367,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                         {
                             for (int l = candidates.Count - 1; l >= 0; l--)
                             {
-                                if ((candidates[l].沍醰偻忓蟻垳無枋 & FlagEscapeButton) != 0ul)
+                                if ((candidates[l].controlFlags & FlagEscapeButton) != 0ul)
                                 {
                                     chosen = candidates[l];
                                     break;
@@ -378,7 +378,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                         {
                             for (int m = candidates.Count - 1; m >= 0; m--)
                             {
-                                if ((candidates[m].沍醰偻忓蟻垳無枋 & FlagEnterButton) != 0ul)
+                                if ((candidates[m].controlFlags & FlagEnterButton) != 0ul)
                                 {
                                     chosen = candidates[m];
                                     break;
@@ -391,21 +391,21 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                     {
                         // The action runs only when the handler returns 0. The bits are tested in
                         // this order and the first match decides.
-                        if (chosen.鬬歆翡鋒蕒崓莮廀.HandleEvent(escapePressed ? ((播坫匟栚晷雷瘁夵)103) : ((播坫匟栚晷雷瘁夵)104), GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, (int)chosen.琥沓摶狧粓鍨犘簠, null) == 0)
+                        if (chosen.eventListener.HandleEvent(escapePressed ? ((GameEvent)103) : ((GameEvent)104), GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, (int)chosen.uiElementId, null) == 0)
                         {
-                            if ((chosen.沍醰偻忓蟻垳無枋 & 瀆綌刵筊孴嵞飦涉) != 0ul)
+                            if ((chosen.controlFlags & 瀆綌刵筊孴嵞飦涉) != 0ul)
                             {
                                 this.熱硙涜莀蟖専郙岽(chosen, true, -1);
                             }
-                            else if ((chosen.沍醰偻忓蟻垳無枋 & 桸脟實鳮褆莆拁袸) != 0ul)
+                            else if ((chosen.controlFlags & 桸脟實鳮褆莆拁袸) != 0ul)
                             {
                                 this.财鄹趇鰦鋴蒣啽苦(chosen, true, -1);
                             }
-                            else if ((chosen.沍醰偻忓蟻垳無枋 & 嬕鬱鹑粇残恈鳗樹) != 0ul)
+                            else if ((chosen.controlFlags & 嬕鬱鹑粇残恈鳗樹) != 0ul)
                             {
                                 this.蛊旹浲貲敥摹蜮帧(chosen, true, -1);
                             }
-                            else if ((chosen.沍醰偻忓蟻垳無枋 & 洏幹墼鐛閍遨晙湇) != 0ul)
+                            else if ((chosen.controlFlags & 洏幹墼鐛閍遨晙湇) != 0ul)
                             {
                                 // For 洏幹墼鐛閍遨晙湇, Escape passes the string from 缝珫拇忐棜踞葢讛 to PrintNotification
                                 // instead of calling 诞汪獍雮浱巽烹浲.
@@ -415,22 +415,22 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                                 }
                                 else
                                 {
-                                    DeveloperConsole.PrintNotification(卦馺鷺遱矸椐獼薐.缝珫拇忐棜踞葢讛(), true, 0u, 0u);
+                                    DeveloperConsole.PrintNotification(GUIWindow.缝珫拇忐棜踞葢讛(), true, 0u, 0u);
                                 }
                             }
                             else
                             {
-                                DeveloperConsole.PrintNotification(愰檫緼泬瘫咒驶鹤.韡埨娔钏磕痟写攤() + chosen.琥沓摶狧粓鍨犘簠.ToString() + 鋀褴氉昫戱養逩岚.蝠銜嵐劝貮轞锪砹(), true, 0u, 0u);
+                                DeveloperConsole.PrintNotification(愰檫緼泬瘫咒驶鹤.韡埨娔钏磕痟写攤() + chosen.uiElementId.ToString() + 鋀褴氉昫戱養逩岚.蝠銜嵐劝貮轞锪砹(), true, 0u, 0u);
                             }
                         }
                     }
                     else if (ScreenHandler != null)
                     {
-                        ScreenHandler.HandleEvent(enterPressed ? ((播坫匟栚晷雷瘁夵)91) : ((播坫匟栚晷雷瘁夵)92), GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
+                        ScreenHandler.HandleEvent(enterPressed ? ((GameEvent)91) : ((GameEvent)92), GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
                     }
                     GameLog.RecordCode(5153);
                 }
-                else if (this.focusElement != null && this.focusElement.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 && (this.focusElement.沍醰偻忓蟻垳無枋 & FlagMultiline) != 0ul)
+                else if (this.focusElement != null && this.focusElement.controlType == ElementKind.志遂漬巋髿蝫啜李 && (this.focusElement.controlFlags & FlagMultiline) != 0ul)
                 {
                     // Escape does nothing here.
                     if (enterPressed)
@@ -440,7 +440,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 }
                 else if (ScreenHandler != null)
                 {
-                    ScreenHandler.HandleEvent(enterPressed ? ((播坫匟栚晷雷瘁夵)91) : ((播坫匟栚晷雷瘁夵)92), GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
+                    ScreenHandler.HandleEvent(enterPressed ? ((GameEvent)91) : ((GameEvent)92), GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 0, null);
                 }
                 GameLog.RecordCode(5161);
             }
@@ -451,9 +451,9 @@ public partial class UiManager : UnityEngine.MonoBehaviour
             GameLog.RecordCode(5165);
             if (!DeveloperConsole.IsConsoleVisible())
             {
-                if (this.focusElement != null && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(UnityEngine.KeyCode.Tab))
+                if (this.focusElement != null && KeyInput.WasKeyPressed(UnityEngine.KeyCode.Tab))
                 {
-                    if (聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.RightShift) || 聉鴴澫擓梒招瀵娯.堍贼囵宐腕苢簝訝(UnityEngine.KeyCode.LeftShift))
+                    if (KeyInput.IsKeyHeld(UnityEngine.KeyCode.RightShift) || KeyInput.IsKeyHeld(UnityEngine.KeyCode.LeftShift))
                     {
                         this.鵝娍騖褣湞枀鶸设();
                     }
@@ -465,7 +465,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                 GameLog.RecordCode(5177);
                 // Typing reaches the focused field only if the field is in group currentGroup and is
                 // of kind 志遂漬巋髿蝫啜李 or 鞽豇龁驐做炊煵捞.
-                if (this.focusElement != null && this.focusElement.鴎嘢衿钟袏輿爔磎 == this.currentGroup && (this.focusElement.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李 || this.focusElement.controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞))
+                if (this.focusElement != null && this.focusElement.controlGroup == this.currentGroup && (this.focusElement.controlType == ElementKind.志遂漬巋髿蝫啜李 || this.focusElement.controlType == ElementKind.鞽豇龁驐做炊煵捞))
                 {
                     string composition;
                     string typed = Util.Global.儾謔繤鲎慻蓴釿馇(out composition);
@@ -494,12 +494,12 @@ public partial class UiManager : UnityEngine.MonoBehaviour
                             // dropped.
                             if (ScreenHandler != null)
                             {
-                                ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.閩媉陊閨龀漸迫摟, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)this.focusElement.琥沓摶狧粓鍨犘簠, null);
+                                ScreenHandler.HandleEvent(GameEvent.閩媉陊閨龀漸迫摟, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)this.focusElement.uiElementId, null);
                             }
                         }
                         if (composition != "" && ScreenHandler != null)
                         {
-                            ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.煂硍鹟陲骵諀薛頁, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)this.focusElement.琥沓摶狧粓鍨犘簠, new 蓘蘛鮍蒼遭漗榨椧(composition));
+                            ScreenHandler.HandleEvent(GameEvent.煂硍鹟陲骵諀薛頁, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, (int)this.focusElement.uiElementId, new 蓘蘛鮍蒼遭漗榨椧(composition));
                         }
                     }
                 }
@@ -514,9 +514,9 @@ public partial class UiManager : UnityEngine.MonoBehaviour
         {
             // Any exception ends this frame's handling where it was thrown and never leaves
             // Update. It is logged only when AppInstance exists.
-            if (簖袪偠粿遖壞哥県.AppInstance != null)
+            if (AppController.AppInstance != null)
             {
-                簖袪偠粿遖壞哥県.AppInstance.ReportError(5243, e.ToString());
+                AppController.AppInstance.ReportError(5243, e.ToString());
             }
         }
     }
@@ -533,7 +533,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour
         System.Collections.Generic.List<UiControl> matches = new System.Collections.Generic.List<UiControl>();
         foreach (UiControl element in this.uiElements)
         {
-            if (element.鴎嘢衿钟袏輿爔磎 == groupId)
+            if (element.controlGroup == groupId)
             {
                 matches.Add(element);
             }

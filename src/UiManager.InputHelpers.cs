@@ -20,6 +20,6 @@ public partial class UiManager : MonoBehaviour
 
 	public static bool 於浭基績稶如邡鉄(KeyCode key)
 	{
-		return !DeveloperConsole.IsConsoleVisible() && UiManager.Instance.inputEnabled && 聉鴴澫擓梒招瀵娯.鶋熔芲笼对时翠壏(key);
+		return !DeveloperConsole.IsConsoleVisible() && UiManager.Instance.inputEnabled && KeyInput.WasKeyPressed(key);
 	}
 }

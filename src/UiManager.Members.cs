@@ -45,7 +45,7 @@ public partial class UiManager : MonoBehaviour
     /// <summary>The element under the pointer that a press would take, or null.</summary>
     public UiControl 遫鬠漉栚砈馈笃哹()
     {
-        return 忁挊獥艵頒窊廭魾;
+        return hoveredControl;
     }
 
     /// <summary>
@@ -57,7 +57,7 @@ public partial class UiManager : MonoBehaviour
         Vector2 point = new Vector2(x, y);
         foreach (UiControl element in uiElements)
         {
-            if (currentGroup != 0U && element.鴎嘢衿钟袏輿爔磎 != currentGroup)
+            if (currentGroup != 0U && element.controlGroup != currentGroup)
             {
                 continue;
             }
@@ -105,14 +105,14 @@ public partial class UiManager : MonoBehaviour
     }
 
     /// <summary>The next button of the column: as wide as its (translated) text, right-aligned at the column's x.</summary>
-    public UiControl 擥魝竞狻玧芟甩霖(GameDefinitions.UiElementId elementId, string text, ulong flags)
+    public UiControl AddColumnButton(GameDefinitions.UiElementId elementId, string text, ulong flags)
     {
-        if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0UL)
+        if ((flags & RawTextFlag) == 0UL)
         {
             text = TranslateText(text, false);
         }
         int width = (int)MeasureText(flags, Theme.泭勆糋橊嘐炵硽揉() + text + Theme.泭勆糋橊嘐炵硽揉()).x;
-        UiControl button = AddButton(elementId, columnX - width, columnY, width, columnHeight, text, flags | 鏵鉣哢鸮椝虽皷殄, columnGroup);
+        UiControl button = AddButton(elementId, columnX - width, columnY, width, columnHeight, text, flags | RawTextFlag, columnGroup);
         columnY += columnStep * columnDirection;
         return button;
     }
@@ -149,9 +149,9 @@ public partial class UiManager : MonoBehaviour
     /// A label of text wrapped to width (translated unless the flags say not); with fitWidth the label is as wide
     /// as its widest line, otherwise width wide; its height is that of the wrapped text.
     /// </summary>
-    public UiControl 焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId elementId, string text, int x, int y, int width, Color color, ulong flags, uint group, int fontSize, int style, bool fitWidth, bool wrap)
+    public UiControl AddWrappedLabel(GameDefinitions.UiElementId elementId, string text, int x, int y, int width, Color color, ulong flags, uint group, int fontSize, int style, bool fitWidth, bool wrap)
     {
-        if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0UL)
+        if ((flags & RawTextFlag) == 0UL)
         {
             text = TranslateText(text, false);
         }
@@ -160,7 +160,7 @@ public partial class UiManager : MonoBehaviour
             text = 瓫劉輩閹椧恨颗鶘(flags, text, width, true);
         }
         Vector2 size = MeasureText(flags, text);
-        UiControl label = new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, elementId, x, y, fitWidth ? (int)size.x : width, (int)size.y, text, flags | 鏵鉣哢鸮椝虽皷殄, group);
+        UiControl label = new UiControl(ElementKind.馘沑粦饱駯茒畡槡, elementId, x, y, fitWidth ? (int)size.x : width, (int)size.y, text, flags | RawTextFlag, group);
         label.SetNormalColor(color);
         AddElement(label);
         return label;
@@ -184,24 +184,24 @@ public partial class UiManager : MonoBehaviour
     }
 
     /// <summary>A button showing a sprite of an atlas by index at its own size.</summary>
-    public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
+    public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, UiAtlas atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
     {
         return AddSprite(controlId, x, y, -1, -1, atlas, spriteIndex, flags, group, alpha);
     }
 
     /// <summary>A button showing a sprite of an atlas by index, sized to the sprite times scale.</summary>
-    public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, float scale, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
+    public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, float scale, UiAtlas atlas, int spriteIndex, ulong flags = 0uL, uint group = 0u, float alpha = 1f)
     {
         if (atlas == null)
         {
             return null;
         }
-        餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
+        UiSprite sprite = atlas.LookupSprite(spriteIndex);
         if (sprite == null)
         {
             return null;
         }
-        return AddSprite(controlId, x, y, (int)(sprite.須养錎扩圿麽噐罁 * scale), (int)(sprite.搏蒳鸮续哃尊觬轄 * scale), atlas, spriteIndex, flags, group, alpha);
+        return AddSprite(controlId, x, y, (int)(sprite.pixelWidth * scale), (int)(sprite.pixelHeight * scale), atlas, spriteIndex, flags, group, alpha);
     }
 
     /// <summary>Whether a finished tween leaves its element's slot: the element is visited again for its next one.</summary>
@@ -306,25 +306,25 @@ public partial class UiManager : MonoBehaviour
     /// Draws laid-out rich-text tokens (from 盈幔舥鑫簢艦昻讧) in a rectangle: each word at its place, in its own
     /// colour when it has one.
     /// </summary>
-    public void 贕霡矹锯雿鼸綕鵱(Rect rect, 茑旻瑭庛眐邌藋探[] tokens, Color color, ulong flags)
+    public void 贕霡矹锯雿鼸綕鵱(Rect rect, RichTextToken[] tokens, Color color, ulong flags)
     {
         if (tokens == null)
         {
             return;
         }
-        foreach (茑旻瑭庛眐邌藋探 token in tokens)
+        foreach (RichTextToken token in tokens)
         {
-            if (token.徱睃嶕史劓穒鍘怞 != 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭 || token.稟擅檰妀椻鍰甌薔 == null)
+            if (token.tokenKind != RichTextTokenKind.盲哚岾灷瘟孝豛邭 || token.tokenText == null)
             {
                 continue;
             }
             Color tokenColor = color;
-            if (token.髾樠瑵痤鄤幆掶碆 != 0u)
+            if (token.TextColor != 0u)
             {
-                tokenColor = Util.UIntToColor(token.髾樠瑵痤鄤幆掶碆);
+                tokenColor = Util.UIntToColor(token.TextColor);
                 tokenColor.a *= color.a;
             }
-            DrawText(rect.x + token.夑蔼蓗嗛揫繆詪斆, rect.y + token.狸祷穓如挴腶岸樜, token.稟擅檰妀椻鍰甌薔, tokenColor, token.匔霪埦彍觙盼麬觚 | flags);
+            DrawText(rect.x + token.tokenX, rect.y + token.LineY, token.tokenText, tokenColor, token.tokenFlags | flags);
         }
     }
 
@@ -357,12 +357,12 @@ public partial class UiManager : MonoBehaviour
     /// <summary>Lays an element's text out again from its text, flags and (for wrapped text) width.</summary>
     public void UpdateElement(UiControl element)
     {
-        if (element.controlType == 逽邖龀剾赘儒劁騂.鞽豇龁驐做炊煵捞 || element.controlType == 逽邖龀剾赘儒劁騂.志遂漬巋髿蝫啜李)
+        if (element.controlType == ElementKind.鞽豇龁驐做炊煵捞 || element.controlType == ElementKind.志遂漬巋髿蝫啜李)
         {
             return;
         }
-        int width = ((element.沍醰偻忓蟻垳無枋 & 0x200) != 0UL) ? (int)element.controlRect.width : 0;
-        element.textLayout = 篑皽鐡囋瀈粭蛯稘(element.controlText, element.沍醰偻忓蟻垳無枋, width, 0u);
+        int width = ((element.controlFlags & 0x200) != 0UL) ? (int)element.controlRect.width : 0;
+        element.textLayout = CreateTextLayout(element.controlText, element.controlFlags, width, 0u);
     }
 
     /// <summary>
@@ -389,11 +389,11 @@ public partial class UiManager : MonoBehaviour
     /// built again); when the group is on top of the modal stack it leaves it, and when it is the current group,
     /// input goes back to the dialog under it (to all elements when there is none).
     /// </summary>
-    public void 其攀壹綕钄痏钢跏(uint groupId)
+    public void CloseGroup(uint groupId)
     {
         for (int i = uiElements.Count - 1; i >= 0; i--)
         {
-            if (uiElements[i].鴎嘢衿钟袏輿爔磎 == groupId)
+            if (uiElements[i].controlGroup == groupId)
             {
                 RemoveElementAt(i, "");
             }
@@ -409,9 +409,9 @@ public partial class UiManager : MonoBehaviour
     }
 
     /// <summary>The group numbered by an element id.</summary>
-    public void 其攀壹綕钄痏钢跏(GameDefinitions.UiElementId groupId)
+    public void CloseGroup(GameDefinitions.UiElementId groupId)
     {
-        其攀壹綕钄痏钢跏((uint)groupId);
+        CloseGroup((uint)groupId);
     }
 
     /// <summary>Removes every element with this id.</summary>
@@ -419,7 +419,7 @@ public partial class UiManager : MonoBehaviour
     {
         for (int i = uiElements.Count - 1; i >= 0; i--)
         {
-            if (uiElements[i].琥沓摶狧粓鍨犘簠 == id)
+            if (uiElements[i].uiElementId == id)
             {
                 RemoveElementAt(i, "");
             }
@@ -445,17 +445,17 @@ public partial class UiManager : MonoBehaviour
         {
             dragElement = null;
         }
-        if ((object)忁挊獥艵頒窊廭魾 == (object)element)
+        if ((object)hoveredControl == (object)element)
         {
             ResetHover();
-            忁挊獥艵頒窊廭魾 = null;
+            hoveredControl = null;
         }
     }
 
     /// <summary>Closes the dialog being shown: its group goes.</summary>
     public void 炤鷦矂諗毦纍賸撜()
     {
-        其攀壹綕钄痏钢跏(currentGroup);
+        CloseGroup(currentGroup);
     }
 
     /// <summary>
@@ -464,13 +464,13 @@ public partial class UiManager : MonoBehaviour
     /// </summary>
     public void 熱硙涜莀蟖専郙岽(UiControl button, bool transferOwn, int index)
     {
-        if (button.鬬歆翡鋒蕒崓莮廀 != null)
+        if (button.eventListener != null)
         {
-            button.鬬歆翡鋒蕒崓莮廀.塹屑褞軈各臬驹眓(button.琥沓摶狧粓鍨犘簠, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨, false);
+            button.eventListener.塹屑褞軈各臬驹眓(button.uiElementId, ClickSource.鴉墺嬖譭阓哺閷殨, false);
         }
         if (transferOwn)
         {
-            其攀壹綕钄痏钢跏(button.鴎嘢衿钟袏輿爔磎);
+            CloseGroup(button.controlGroup);
         }
     }
 
@@ -500,7 +500,7 @@ public partial class UiManager : MonoBehaviour
         string token = (tokenField != null) ? tokenField.controlText : "";
         if (ScreenHandler != null)
         {
-            ScreenHandler.HandleEvent(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new StringPair(name, token));
+            ScreenHandler.HandleEvent(GameEvent.攴憤睞役莐僴匷魗, GameDefinitions.EventChannel.洑貍堚詀笨莞颤癍, null, 0, new StringPair(name, token));
         }
         if (remember != null && remember.媯笤镳斻粍豜掬繸)
         {
@@ -514,21 +514,21 @@ public partial class UiManager : MonoBehaviour
         }
         if (transferOwn)
         {
-            其攀壹綕钄痏钢跏(1013u);
+            CloseGroup(1013u);
         }
     }
 
     /// <summary>Whether the language has no text table built in.</summary>
     public bool 窿憱艗沘軮霄昷煜(string language)
     {
-        return Resources.Load<TextAsset>(HttpUtil.覮彥储緰喲庞錎嵟() + 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.毸荷坦问谅燦敖某(language)) == null;
+        return Resources.Load<TextAsset>(HttpUtil.覮彥储緰喲庞錎嵟() + GameSettings.SettingsInstance.毸荷坦问谅燦敖某(language)) == null;
     }
 
     /// <summary>
     /// The message dialog: title, text and answer buttons; sayAudioId and dialogId pick the buttons that Enter and
     /// Escape choose, groupId is the dialog's group (0: a new one).
     /// </summary>
-    public void 茂兽沏夦溦徟用牏(int posX, int posY, string title, string text, string[] micCheckPhrase, int sayAudioId = -1, int dialogId = -1, uint groupId = 0u)
+    public void ShowMessageDialog(int posX, int posY, string title, string text, string[] micCheckPhrase, int sayAudioId = -1, int dialogId = -1, uint groupId = 0u)
     {
         if (!dialogLayout.CreateDialog(posX, posY, title, micCheckPhrase, 0, 0, 瀆綌刵筊孴嵞飦涉, groupId, DefaultDialogWidth, 0ul, null))
         {
@@ -544,9 +544,9 @@ public partial class UiManager : MonoBehaviour
     /// The picture dialog with a sprite named by area, scale times its size and tinted; the dialog is widened by
     /// paddingX.
     /// </summary>
-    public void 濴琅昡甆圪竛噝飉(int posX, int posY, string title, string text, 軸渭诟原塤嚙闈脣 atlas, string area, int paddingX, int paddingY, int scale, Color tint, string[] answers, int defaultButton, int cancelButton)
+    public void 濴琅昡甆圪竛噝飉(int posX, int posY, string title, string text, UiAtlas atlas, string area, int paddingX, int paddingY, int scale, Color tint, string[] answers, int defaultButton, int cancelButton)
     {
-        嬢葋崿焑鮅徶躵祷(posX, posY, title, text, new 礞爉駆辑繷羰鯢癧(atlas, (atlas != null) ? atlas.楊蓔鐩驼颾簄狽钟(area) : -1, scale, tint, null), answers, defaultButton, cancelButton, 0u, paddingX);
+        嬢葋崿焑鮅徶躵祷(posX, posY, title, text, new DialogSprite(atlas, (atlas != null) ? atlas.FindSprite(area) : -1, scale, tint, null), answers, defaultButton, cancelButton, 0u, paddingX);
     }
 
     /// <summary>
@@ -571,10 +571,10 @@ public partial class UiManager : MonoBehaviour
     /// The picture dialog whose answer buttons carry icons: the icon named for an answer (none when null) is put on
     /// its button, iconX and iconY in from the button's corner, tinted.
     /// </summary>
-    public void 雀鷐鈫纁慬僑麁顟(int posX, int posY, string title, string text, 軸渭诟原塤嚙闈脣 clickedCorner, string area, string[] answers, 軸渭诟原塤嚙闈脣 medalFxType, string[] medalFxBuyType, int congratsScreenMaxTimeInSeconds, int congratsScreenCoinsToShow, Color congratsScreenColor, int congratsScreenType, int clickInteractionType, Material material, int groupId, int soundId)
+    public void 雀鷐鈫纁慬僑麁顟(int posX, int posY, string title, string text, UiAtlas clickedCorner, string area, string[] answers, UiAtlas medalFxType, string[] medalFxBuyType, int congratsScreenMaxTimeInSeconds, int congratsScreenCoinsToShow, Color congratsScreenColor, int congratsScreenType, int clickInteractionType, Material material, int groupId, int soundId)
     {
         uint group = (groupId > 0) ? (uint)groupId : 竢戧鶦萗藪浿咟眩;
-        嬢葋崿焑鮅徶躵祷(posX, posY, title, text, new 礞爉駆辑繷羰鯢癧(clickedCorner, (clickedCorner != null) ? clickedCorner.楊蓔鐩驼颾簄狽钟(area) : -1, 1f, Color.white, material), answers, congratsScreenType, clickInteractionType, (uint)groupId, 0);
+        嬢葋崿焑鮅徶躵祷(posX, posY, title, text, new DialogSprite(clickedCorner, (clickedCorner != null) ? clickedCorner.FindSprite(area) : -1, 1f, Color.white, material), answers, congratsScreenType, clickInteractionType, (uint)groupId, 0);
         if (medalFxType == null || medalFxBuyType == null)
         {
             return;
@@ -582,13 +582,13 @@ public partial class UiManager : MonoBehaviour
         int answer = 0;
         foreach (UiControl element in 涫堖劖貒籱陂員猨(group) ?? new UiControl[0])
         {
-            if (element.controlType != 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂)
+            if (element.controlType != ElementKind.款锺鼣錰刕钆崱毂)
             {
                 continue;
             }
             if (answer < medalFxBuyType.Length && medalFxBuyType[answer] != null)
             {
-                UiControl icon = AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, (int)element.controlRect.x + congratsScreenMaxTimeInSeconds, (int)element.controlRect.y + congratsScreenCoinsToShow, medalFxType, medalFxType.楊蓔鐩驼颾簄狽钟(medalFxBuyType[answer]), 0ul, group, 1f);
+                UiControl icon = AddSprite(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, (int)element.controlRect.x + congratsScreenMaxTimeInSeconds, (int)element.controlRect.y + congratsScreenCoinsToShow, medalFxType, medalFxType.FindSprite(medalFxBuyType[answer]), 0ul, group, 1f);
                 if (icon != null)
                 {
                     icon.SetNormalColor(congratsScreenColor);

@@ -6,10 +6,10 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         // the final call runs in either case.
         musicBundle = bundle;
         if (bundle != null) {
-            musicSource = Bullet2Particle.桡嬥縸饰韫聡薁噩.gameObject.AddComponent<UnityEngine.AudioSource>();
-            musicSource.volume = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.莙疂蠉情艻匨鳱刱();
+            musicSource = Bullet2Particle.ActiveView.gameObject.AddComponent<UnityEngine.AudioSource>();
+            musicSource.volume = GameSettings.SettingsInstance.莙疂蠉情艻匨鳱刱();
             DeveloperConsole.Print(幅靂湡髺虸爣柿煖.祊奈镧獋靆鰦到萲(), 0ul, 0);
-            if (繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩()) {
+            if (GameSettings.SettingsInstance.緪抱颀邿轷挒抣鍩()) {
                 DeveloperConsole.Print(抯笟銄惓昊鞻饨啵.各嬺踹槁寛唯蟞鏙(), 0ul, 0);
                 musicSource.clip = (UnityEngine.AudioClip)musicBundle.LoadAsset(撴傶脇皑庹辖渠紩.饼擭祏鳥独摵蟐驴());
                 musicSource.Play();
@@ -19,19 +19,19 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         Instance.UpdateGroup(1065u);
     }
 
-    public 軸渭诟原塤嚙闈脣 GetSharedList() {
+    public UiAtlas GetSharedList() {
         // Created once on first use, then shared by all callers.
         if (入撫墓灾帆陃垦餻 != null) {
             return 入撫墓灾帆陃垦餻;
         }
-        入撫墓灾帆陃垦餻 = new 軸渭诟原塤嚙闈脣(玉痥瞔鳫氨薠匓寒.鹔趏膊闦潍弄蒯辧(), -1, -1, 337, 320, false);
-        入撫墓灾帆陃垦餻.浍闇蚷鮶巅棿筷鏺(0.0f, 320.0f, 14.0f, 14.0f, MessageBoxLayout.嫙狛鯻瞨哤沯琬快(), 1.0f);
+        入撫墓灾帆陃垦餻 = new UiAtlas(玉痥瞔鳫氨薠匓寒.鹔趏膊闦潍弄蒯辧(), -1, -1, 337, 320, false);
+        入撫墓灾帆陃垦餻.AddSpriteRegion(0.0f, 320.0f, 14.0f, 14.0f, MessageBoxLayout.嫙狛鯻瞨哤沯琬快(), 1.0f);
         return 入撫墓灾帆陃垦餻;
     }
 
     public UiControl AddLabel(GameDefinitions.UiElementId id, int x, int y, int width, int height, string text,
         UnityEngine.Color color, ulong flags = 0, uint layerId = 0) {
-        if ((flags & 鏵鉣哢鸮椝虽皷殄) == 0) {
+        if ((flags & RawTextFlag) == 0) {
             text = Instance.TranslateText(text, false);
         }
 
@@ -60,8 +60,8 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
             }
         }
 
-        UiControl label = new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, id, x,
-            y, width, height, text, flags | 鏵鉣哢鸮椝虽皷殄, layerId);
+        UiControl label = new UiControl(ElementKind.馘沑粦饱駯茒畡槡, id, x,
+            y, width, height, text, flags | RawTextFlag, layerId);
 
         label.SetNormalColor(color);
         AddElement(label);
@@ -84,14 +84,14 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     }
 
     public UiControl AddImage(GameDefinitions.UiElementId id, int x, int y, int width, int height,
-        圊恴幹脓粿吙啅樃 image, ulong flags = 0, uint layerId = 0) {
+        TextListControl image, ulong flags = 0, uint layerId = 0) {
         return CreateWindowControl(id, x, y, width,
             height, image, flags, layerId);
     }
 
     public int GetElementTextWidth(GameDefinitions.UiElementId id) {
         UiControl element = FindElement(id);
-        return element == null ? 0 : (int)MeasureText(element.沍醰偻忓蟻垳無枋, element.controlText).x;
+        return element == null ? 0 : (int)MeasureText(element.controlFlags, element.controlText).x;
     }
     public UiControl[] AddMenuColumn(int x, int y, int width, int height, string[] labels, string[] commands, UnityEngine.Color color, UnityEngine.Color selectedColor, ulong flags, uint layerId) {
         // i is not advanced after a removal, because the next entry has shifted into slot i.
@@ -120,7 +120,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     }
 
     public UiControl 鮫樮搌墂闸拴謉毳(GameDefinitions.UiElementId id, int x, int y,
-        int width, int height, out 逴褗祏兝魋鷄滤捨 rows, 軸渭诟原塤嚙闈脣 source, ulong flags = 0, uint layerId = 0) {
+        int width, int height, out RowListWindow rows, UiAtlas source, ulong flags = 0, uint layerId = 0) {
         UiControl list = 阂採蔕岺僝藌們韦(id, x, y,
             width, height, out rows, flags, layerId);
 
@@ -131,13 +131,13 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         // 40, 40 give rows of (42+42=84) and (42), because 84+42=126 exceeds 100.
         while (index < source.屔鴌菴娢咪珘嘈綰()) {
             rowItems.Add(index);
-            int rowWidth = source.鲉驪術靳倪情癃占(index++).須养錎扩圿麽噐罁 + 2;
+            int rowWidth = source.LookupSprite(index++).pixelWidth + 2;
             while (index < source.屔鴌菴娢咪珘嘈綰()) {
-                餉瞙蒇缏豳翯哾臶 item = source.鲉驪術靳倪情癃占(index);
-                if (rowWidth + item.須养錎扩圿麽噐罁 + 2 > width) {
+                UiSprite item = source.LookupSprite(index);
+                if (rowWidth + item.pixelWidth + 2 > width) {
                     break;
                 }
-                rowWidth += item.須养錎扩圿麽噐罁 + 2;
+                rowWidth += item.pixelWidth + 2;
                 rowItems.Add(index++);
             }
 
@@ -154,11 +154,11 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         UnityEngine.TextAsset asset = null;
         // Every link in the chain must be present; otherwise, or when the lookup fails, Resources
         // is used as the fallback. The result is null if both fail.
-        if (簖袪偠粿遖壞哥県.AppInstance != null && 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue != null && 簖袪偠粿遖壞哥県.AppInstance.摅齧緜頃羽垻秀湭 > Instance.馧嶰晛魠轌筒鎻挰) {
-            string assetPath = 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
-            string text = 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue.FindAssetName(assetPath, AssetBundleIndex.AssetKind.挀洑鶪朢牦詘铯英);
+        if (AppController.AppInstance != null && AppController.AppInstance.BundleCatalogue != null && AppController.AppInstance.摅齧緜頃羽垻秀湭 > Instance.馧嶰晛魠轌筒鎻挰) {
+            string assetPath = AppController.AppInstance.BundleCatalogue.晓眯胚礟媲雬恥渝 + 樧囗艓稘捕癴黳摜.馸魞媮勛駛硄莼巢() + path;
+            string text = AppController.AppInstance.BundleCatalogue.FindAssetName(assetPath, AssetBundleIndex.AssetKind.挀洑鶪朢牦詘铯英);
             if (text != null) {
-                asset = 簖袪偠粿遖壞哥県.AppInstance.BundleCatalogue.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
+                asset = AppController.AppInstance.BundleCatalogue.搜泶劼粿咱铮髫撹.LoadAsset<UnityEngine.TextAsset>(text);
                 if (asset != null) {
                     return asset;
                 }
@@ -179,7 +179,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         prompt = Instance.TranslateText(prompt, false);
 
         messageBoxGroup = 竢戧鶦萗藪浿咟眩++;
-        曙迮篿晈鋝鹋彏詋(messageBoxGroup, throwWorker);
+        OpenGroup(messageBoxGroup, throwWorker);
 
         const int boxWidth = DefaultDialogWidth;
         int boxHeight = 100;
@@ -200,7 +200,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
 
         Instance.霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX, boxY, boxWidth, boxHeight, Instance.僖榊飝慀鶅森挘摺, 0ul, currentGroup);
         prompt = 瓫劉輩閹椧恨颗鶘(0, prompt, boxWidth - 8, true);
-        騡齦烗徎鰍攵鸭骺 = AddElement(new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, currentGroup));
+        騡齦烗徎鰍攵鸭骺 = AddElement(new UiControl(ElementKind.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 15, boxWidth - 8, 20, prompt, 2, currentGroup));
         AddFrame(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, 1, GameDefinitions.Defs.汘悹钎女睮赲夗莌, 0, currentGroup);
         // Shrinks the rectangle by 4 on each side to sit inside the frame drawn above.
         innerX += 4;
@@ -210,7 +210,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, GameDefinitions.Defs.它辧礋骐閇殩諡慧, 0, currentGroup);
         瀡泎餶檦勆惢登犴 = CreateBox(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, 1, innerHeight, GameDefinitions.Defs.汘悹钎女睮赲夗莌, 0, currentGroup);
         劗杍鼇服寈宧瘎鈖 = AddLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, innerX, innerY, innerWidth, innerHeight, "", GameDefinitions.Defs.鯿各瓺宎綞礐躏晱, 524294, currentGroup);
-        甉阊嬀蹡摐跈籇勱 = AddElement(new UiControl(逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, currentGroup));
+        甉阊嬀蹡摐跈籇勱 = AddElement(new UiControl(ElementKind.馘沑粦饱駯茒畡槡, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, boxX + 4, boxY + 75, boxWidth - 8, 20, closeClick, 2, currentGroup));
         甉阊嬀蹡摐跈籇勱.SetNormalColor(GameDefinitions.Defs.喂篏缛名頩暩娗咭);
         if (hasButton) {
             string translatedButtonText = Instance.TranslateText(closeVoice, false);
@@ -221,7 +221,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                 buttonWidth = boxWidth;
             }
             UiControl button = AddButton(closeWorkbench, boxX + (boxWidth - buttonWidth) / 2, boxY + 98, buttonWidth, 25, closeVoice, 0, currentGroup);
-            button.際刌鎓橖攲若訲跠 = Instance.鴝髗尓蛈齹菇穐掎;
+            button.controlSkin = Instance.鴝髗尓蛈齹菇穐掎;
         }
 
         氬簪嗡縑捒泄毥揬 = innerWidth;
@@ -265,14 +265,14 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         }
     }
 
-    public UiLayoutItem 篑皽鐡囋瀈粭蛯稘(string text, ulong flags, int maxWidth = 0, uint tag = 0) {
+    public UiLayoutItem CreateTextLayout(string text, ulong flags, int maxWidth = 0, uint tag = 0) {
         // Null or empty text gives no layout.
         if (text == null || text == "") {
             return null;
         }
 
         UiLayoutItem layout = null;
-        朁郿梨霢蹕碣鋒鮇 font = GetFont(flags);
+        GUIFont font = GetFont(flags);
 
         // The font path is used only when the text lacks the marker string; otherwise the text is
         // measured as a single block and maxWidth is not applied.
@@ -287,7 +287,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                 // With this flag the height comes from a fixed reference string, not from the text
                 // itself.
                 if ((flags & 蔄抈鄅螚榊胣卺袸) != 0) {
-                    UnityEngine.Vector2 size = font.桟欬鈏善羽燊逶曌(衸郜菠塭含聾碩扽.闽蕰篡惜濆塳袃欭());
+                    UnityEngine.Vector2 size = font.MeasureString(衸郜菠塭含聾碩扽.闽蕰篡惜濆塳袃欭());
                     layout.measuredHeight = (int)size.y;
                 }
             }
@@ -344,27 +344,27 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                 }
             }
 
-            if (element.牶隆吢呡铖鸣鱷甹 != null && !element.牶隆吢呡铖鸣鱷甹.State.Finished) {
-                element.牶隆吢呡铖鸣鱷甹.Update(deltaTime, false);
+            if (element.colorAnimation != null && !element.colorAnimation.State.Finished) {
+                element.colorAnimation.Update(deltaTime, false);
                 element.normalColorSource = null;
-                element.SetNormalColor((UnityEngine.Color)element.牶隆吢呡铖鸣鱷甹.GetCurrentVector4());
+                element.SetNormalColor((UnityEngine.Color)element.colorAnimation.GetCurrentVector4());
 
                 activeCount++;
 
-                if (弚醝鲫険眚绲铟旅(i, ref element.牶隆吢呡铖鸣鱷甹)) {
-                    element.牶隆吢呡铖鸣鱷甹 = null;
+                if (弚醝鲫険眚绲铟旅(i, ref element.colorAnimation)) {
+                    element.colorAnimation = null;
                     continue;
                 }
             }
 
-            if (element.匛颯黂踢僊墵咉蚙 != null && !element.匛颯黂踢僊墵咉蚙.State.Finished) {
-                element.匛颯黂踢僊墵咉蚙.Update(deltaTime, false);
-                element.floatTweenValue = element.匛颯黂踢僊墵咉蚙.GetCurrentFloat();
+            if (element.floatAnimation != null && !element.floatAnimation.State.Finished) {
+                element.floatAnimation.Update(deltaTime, false);
+                element.floatTweenValue = element.floatAnimation.GetCurrentFloat();
 
                 activeCount++;
 
-                if (弚醝鲫険眚绲铟旅(i, ref element.匛颯黂踢僊墵咉蚙)) {
-                    element.匛颯黂踢僊墵咉蚙 = null;
+                if (弚醝鲫険眚绲铟旅(i, ref element.floatAnimation)) {
+                    element.floatAnimation = null;
                     continue;
                 }
             }

@@ -66,7 +66,7 @@ public partial class UiManager : MonoBehaviour
     {
         public HitCandidate(UiControl element, float score, int index)
         {
-            this.剑颦渻皒鯤詇玻妮 = element;
+            this.HitElement = element;
             this.脸箪玹賹嵈粩晅驐 = score;
             this.卮櫬欂晌輘檵夵戞 = index;
         }
@@ -75,8 +75,8 @@ public partial class UiManager : MonoBehaviour
         {
             if (this.脸箪玹賹嵈粩晅驐 == 0f && other.脸箪玹賹嵈粩晅驐 == 0f)
             {
-                bool hasPriority = (this.剑颦渻皒鯤詇玻妮.沍醰偻忓蟻垳無枋 & 桀妒醸灰隘鏿鲇藐) != 0UL;
-                bool otherHasPriority = (other.剑颦渻皒鯤詇玻妮.沍醰偻忓蟻垳無枋 & 桀妒醸灰隘鏿鲇藐) != 0UL;
+                bool hasPriority = (this.HitElement.controlFlags & 桀妒醸灰隘鏿鲇藐) != 0UL;
+                bool otherHasPriority = (other.HitElement.controlFlags & 桀妒醸灰隘鏿鲇藐) != 0UL;
                 if (hasPriority && !otherHasPriority)
                 {
                     return -1;
@@ -85,12 +85,12 @@ public partial class UiManager : MonoBehaviour
                 {
                     return 1;
                 }
-                float area = this.剑颦渻皒鯤詇玻妮.controlRect.size.x * this.剑颦渻皒鯤詇玻妮.controlRect.size.y;
-                float otherArea = other.剑颦渻皒鯤詇玻妮.controlRect.size.x * other.剑颦渻皒鯤詇玻妮.controlRect.size.y;
+                float area = this.HitElement.controlRect.size.x * this.HitElement.controlRect.size.y;
+                float otherArea = other.HitElement.controlRect.size.x * other.HitElement.controlRect.size.y;
                 if (area == otherArea)
                 {
-                    float distance = Vector2.Distance(UiManager.HitCandidate.韦溺顾賕鯍灕毅诤, this.剑颦渻皒鯤詇玻妮.controlRect.center);
-                    float otherDistance = Vector2.Distance(UiManager.HitCandidate.韦溺顾賕鯍灕毅诤, other.剑颦渻皒鯤詇玻妮.controlRect.center);
+                    float distance = Vector2.Distance(UiManager.HitCandidate.韦溺顾賕鯍灕毅诤, this.HitElement.controlRect.center);
+                    float otherDistance = Vector2.Distance(UiManager.HitCandidate.韦溺顾賕鯍灕毅诤, other.HitElement.controlRect.center);
                     if (distance < otherDistance)
                     {
                         return -1;
@@ -128,7 +128,7 @@ public partial class UiManager : MonoBehaviour
             return 0;
         }
 
-        public UiControl 剑颦渻皒鯤詇玻妮;
+        public UiControl HitElement;
 
         public float 脸箪玹賹嵈粩晅驐;
 
@@ -242,7 +242,7 @@ public partial class UiManager : MonoBehaviour
             this.width = width;
             this.flags = flags;
             this.timeLeft = duration;
-            this.猸董顶嘹绦徘逥癧 = id;
+            this.ToastId = id;
             this.fontSize = fontSize;
             this.style = style;
             this.fadeIn = fadeIn;
@@ -254,7 +254,7 @@ public partial class UiManager : MonoBehaviour
         {
             if (this.state != UiManager.Toast.State.Pending)
             {
-                UiManager.Instance.RemoveGroupElements(this.猸董顶嘹绦徘逥癧);
+                UiManager.Instance.RemoveGroupElements(this.ToastId);
             }
         }
 
@@ -263,7 +263,7 @@ public partial class UiManager : MonoBehaviour
             this.timeLeft = duration;
             if (this.state == UiManager.Toast.State.Visible)
             {
-                UiManager.Instance.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                UiManager.Instance.CloseGroup(this.ToastId);
                 this.墌攼鐁琒毱櫡鱲櫹(false);
             }
         }
@@ -272,7 +272,7 @@ public partial class UiManager : MonoBehaviour
         {
             if (this.state == UiManager.Toast.State.Pending)
             {
-                if (UiManager.Instance.FindGroupElement(this.猸董顶嘹绦徘逥癧) != null)
+                if (UiManager.Instance.FindGroupElement(this.ToastId) != null)
                 {
                     return true;
                 }
@@ -285,25 +285,25 @@ public partial class UiManager : MonoBehaviour
                 if (this.timeLeft < 0.25f && this.state == UiManager.Toast.State.Visible)
                 {
                     this.state = UiManager.Toast.State.FadingOut;
-                    UiManager.Instance.鵝褅虪而扳胟袯顷(this.猸董顶嘹绦徘逥癧, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 0f);
+                    UiManager.Instance.鵝褅虪而扳胟袯顷(this.ToastId, new Color(1f, 1f, 1f, 0f), 0.25f, 514u, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 0f);
                 }
                 if (this.timeLeft < 0f)
                 {
-                    UiManager.Instance.其攀壹綕钄痏钢跏(this.猸董顶嘹绦徘逥癧);
+                    UiManager.Instance.CloseGroup(this.ToastId);
                     return false;
                 }
                 return true;
             }
         }
 
-        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId kind, 捼绮带彊迻颤峸肐 source, bool flag = false)
+        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId kind, ClickSource source, bool flag = false)
         {
             this.timeLeft = ((this.state == UiManager.Toast.State.FadingOut) ? -1f : 0.25f);
         }
 
         public void 墌攼鐁琒毱櫡鱲櫹(bool fadeIn)
         {
-            UiControl label = UiManager.Instance.焝餘膁榭錿敪葛溶(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.猸董顶嘹绦徘逥癧, this.fontSize, this.style, true, true);
+            UiControl label = UiManager.Instance.AddWrappedLabel(GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, this.text, 0, this.top, this.width, UnityEngine.Color.white, this.flags, this.ToastId, this.fontSize, this.style, true, true);
             switch (this.alignment)
             {
                 case GameDefinitions.遏擻妛诉痯桕缰珙.鬑烩葦餘瘦毄檼蝺:
@@ -324,7 +324,7 @@ public partial class UiManager : MonoBehaviour
                     label.controlRect.x = (float)this.anchorX;
                     break;
             }
-            UiControl closeButton = UiManager.Instance.AddSprite(GameDefinitions.UiElementId.圾馇蠖煘泸呾倸韴, (int)(label.controlRect.x + label.controlRect.width - 14f), (int)(label.controlRect.y + 2f), -1, -1, 簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.猸董顶嘹绦徘逥癧);
+            UiControl closeButton = UiManager.Instance.AddSprite(GameDefinitions.UiElementId.圾馇蠖煘泸呾倸韴, (int)(label.controlRect.x + label.controlRect.width - 14f), (int)(label.controlRect.y + 2f), -1, -1, AppController.AppInstance.GlyphAtlas, 鞪倃弙瑏钩謆具瀓.勠闛豘熦秘阤桍絯(), 18014398643699712UL, this.ToastId);
             // The close icon's name is a hidden string, blank: an atlas with no sprite of that name gives no button,
             // and the toast shows without one.
             if (closeButton != null)
@@ -332,11 +332,11 @@ public partial class UiManager : MonoBehaviour
                 closeButton.SetNormalColor(GameDefinitions.Defs.硵渂箟斁嵌镮璽苶);
                 closeButton.hoverTint = UnityEngine.Color.white;
                 closeButton.pressedTint = UnityEngine.Color.white;
-                closeButton.鬬歆翡鋒蕒崓莮廀 = this;
+                closeButton.eventListener = this;
             }
             if (fadeIn)
             {
-                UiManager.Instance.櫎遖瞃蓬緙褽擴咎(this.猸董顶嘹绦徘逥癧, 0.25f);
+                UiManager.Instance.櫎遖瞃蓬緙褽擴咎(this.ToastId, 0.25f);
             }
             this.state = UiManager.Toast.State.Visible;
         }
@@ -355,7 +355,7 @@ public partial class UiManager : MonoBehaviour
 
         private float timeLeft = 3f;
 
-        public uint 猸董顶嘹绦徘逥癧;
+        public uint ToastId;
 
         private int fontSize;
 

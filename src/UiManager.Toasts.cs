@@ -14,7 +14,7 @@ public partial class UiManager : MonoBehaviour
     private string 翹鏳筸紲銆餰濘槳 = "";
     private int 陁苾鶟薍岲瀳媅锵 = -1;
     private string[] 襯妾喂枑嫀誎躊诌 = {
-        澿菲卻晠噭泮缝炘.拡湅孿饱嫉觠筞覥(),
+        LevelScript.拡湅孿饱嫉觠筞覥(),
         鲂紁枣刊忨岀捁冷.樫瀣虣啻蒍锖费拸(),
         ItemActionBase.墽篐溴蜭鈤僡蕱奬()
     };
@@ -30,7 +30,7 @@ public partial class UiManager : MonoBehaviour
     嚳脳垔撊恛猓瓦瑫.蠟鄰鹡贖厎硳咢靃()
     };
     private string[] 韧鼧鍃鏶烒峜圧弢 = {
-    頋忦狧鵱窆詠娆懋.崔簤吏鯌獠骋片齆(),
+    DamageGroup.崔簤吏鯌獠骋片齆(),
     缫茣蜈噅嬀鰊萡烝.篖婨黳蝐檨絖飗覐(),
     瓕凑金藠嶗蓚扂彆.梑庂媘涳斾楑炳蔶(),
     釟狂族敖纽慚冁滤.窣鯊譊茧磃珤隘凨(),
@@ -60,12 +60,12 @@ public partial class UiManager : MonoBehaviour
     跬轚畮煁滮垻昉厭.骞逎怵纜理貂翬咩(),
     KeyValueLine.肋螢莡鱦杻马槓絷()
     };
-    private Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇> 唙阕珣撨貐澧嫛腛 = new Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇>();
+    private Dictionary<ulong, GUIFont> atlasByFlags = new Dictionary<ulong, GUIFont>();
     public bool 唲衃岵煁猬詤篬滴 = true;
     private Dictionary<Color32, Texture2D> 讘鉔嚡惴鷁誺鱱搊 = new Dictionary<Color32, Texture2D>();
     private Dictionary<string, UiLayoutItem> 垢嶀壚嵾诉嚺茕椆 = new Dictionary<string, UiLayoutItem>();
     private List<HitCandidate> pressCandidates = new List<HitCandidate>();
-    private Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇> 瞹肢哱漥鰯潰輾狑 = new Dictionary<ulong, 朁郿梨霢蹕碣鋒鮇>();
+    private Dictionary<ulong, GUIFont> 瞹肢哱漥鰯潰輾狑 = new Dictionary<ulong, GUIFont>();
     public MessageBoxLayout dialogLayout = new MessageBoxLayout();
     public List<UiControl> uiElements = new List<UiControl>();
     private Dictionary<string, AudioClip> 菊坪秿隐絆窋谞讜 = new Dictionary<string, AudioClip>();
@@ -73,7 +73,7 @@ public partial class UiManager : MonoBehaviour
     public GameDefinitions.哯靳椐她爖曹粂陟[] 朿瞥敛許瑾鱽怊麨 = new GameDefinitions.哯靳椐她爖曹粂陟[3];
     public int 疽骜醫歬鮑锻禒沸 = 1;
     private string 蠩縌摶髥堎帐圏餸 = "";
-    public 個鱜沈蠥鐤沊醳蕶 冲鬱薲緼犔揑批愕 = new 個鱜沈蠥鐤沊醳蕶();
+    public ElementStyle 冲鬱薲緼犔揑批愕 = new ElementStyle();
     /// <summary>
     /// Queues a timed message. Unless the mode is 竭玜剒氆堫颿汈櫉, entries with the same messageId are
     /// looked up first: 羏屵耍撰龇杲蘱衇 extends the first match and adds nothing, while 蔤撰餙蓄餥掊聲馞 and
@@ -94,7 +94,7 @@ public partial class UiManager : MonoBehaviour
             for (var i = 0; i < toastQueue.Count;)
             {
                 var p = toastQueue[i];
-                if (p.猸董顶嘹绦徘逥癧 == messageId)
+                if (p.ToastId == messageId)
                 {
                     if (mode == ToastMode.羏屵耍撰龇杲蘱衇)
                     {
@@ -103,7 +103,7 @@ public partial class UiManager : MonoBehaviour
                     }
                     else if (mode == ToastMode.蔤撰餙蓄餥掊聲馞 || mode == ToastMode.疠桨鰄聳餤墩拊鉞)
                     {
-                        Instance.其攀壹綕钄痏钢跏(p.猸董顶嘹绦徘逥癧);
+                        Instance.CloseGroup(p.ToastId);
                         toastQueue.RemoveAt(i);
                         add = true;
                     }
@@ -128,16 +128,16 @@ public partial class UiManager : MonoBehaviour
         toastQueue.Add(new Toast(text, kind, x, y, fontStyle, flags, duration, messageId, fontSize, spacing, isNew));
     }
     #endregion
-    public UiControl AddSprite(GameDefinitions.UiElementId layer, int x, int y, int width, int height, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0, uint id = 0)
+    public UiControl AddSprite(GameDefinitions.UiElementId layer, int x, int y, int width, int height, UiAtlas atlas, string spriteName, ulong flags = 0, uint id = 0)
     {
         // Returns null for a missing atlas or an unknown sprite name. A width or height of zero or
         // less takes the sprite's own size.
         if (atlas == null) return null;
-        var index = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+        var index = atlas.FindSprite(spriteName);
         if (index < 0) return null;
-        var sprite = atlas.鲉驪術靳倪情癃占(index);
-        if (width <= 0) width = sprite.須养錎扩圿麽噐罁;
-        if (height <= 0) height = sprite.搏蒳鸮续哃尊觬轄;
+        var sprite = atlas.LookupSprite(index);
+        if (width <= 0) width = sprite.pixelWidth;
+        if (height <= 0) height = sprite.pixelHeight;
         return AddSprite(layer, x, y, width, height, atlas, index, flags, id, 1f);
     }
     public void 樻蟀弥橒饲夼越璞(Rect rect, int thickness, Color color)
@@ -147,7 +147,7 @@ public partial class UiManager : MonoBehaviour
     public UiControl 矼阯旪偗罫駘霪鱕(GameDefinitions.UiElementId layer, int x, int y, int width, int height, string text, ulong flags = 0, uint id = 0)
     {
         // Text elements always get 馍欸咟嬟座嵕稠鮠 on top of the caller's flags and start white.
-        var item = new UiControl(逽邖龀剾赘儒劁騂.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
+        var item = new UiControl(ElementKind.莁锆馃酎驇餛獉坕, layer, x, y, width, height, text, flags | 馍欸咟嬟座嵕稠鮠, id);
         item.SetNormalColor(Color.white);
         AddElement(item);
         return item;
@@ -156,7 +156,7 @@ public partial class UiManager : MonoBehaviour
     {
         靰槈剅罴邙舮钫膖 = layer;
     }
-    public string WrapText(朁郿梨霢蹕碣鋒鮇 font, string text, int maxWidth, ref int maxLineWidth, out int lineCount)
+    public string WrapText(GUIFont font, string text, int maxWidth, ref int maxLineWidth, out int lineCount)
     {
         // Inserts a separator after '.' or ',' unless a space, newline or another '.' follows. The
         // bound is re-read each pass because the text grows.
@@ -182,7 +182,7 @@ public partial class UiManager : MonoBehaviour
                 {
                     // Width is measured with the trailing separator, so the total includes one
                     // separator per word.
-                    var wordWidth = (int)font.桟欬鈏善羽燊逶曌(lineWords[i] + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕()).x;
+                    var wordWidth = (int)font.MeasureString(lineWords[i] + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕()).x;
                     // Wrapping needs x > 0, so a word wider than maxWidth stays alone on its own
                     // line instead of looping.
                     if (x > 0 && x + wordWidth > maxWidth)
@@ -191,7 +191,7 @@ public partial class UiManager : MonoBehaviour
                         result.Append(line);
                         // Each finished line's width, trailing separator included, is passed to
                         // maxLineWidth by ref.
-                        Util.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(line.ToString()).x);
+                        Util.ClampMin(ref maxLineWidth, (int)font.MeasureString(line.ToString()).x);
                         lineCount++;
                         ++wrapCount;
                         line.Length = 0;
@@ -205,7 +205,7 @@ public partial class UiManager : MonoBehaviour
                 {
                     if (wrapCount > 0) result.Append(嗫匝韃鶓軒少昮帋.鼬斜湒瀋恋哻洖蟩());
                     result.Append(line);
-                    Util.烈稸傕釫鼐囧屲藚(ref maxLineWidth, (int)font.桟欬鈏善羽燊逶曌(line.ToString()).x);
+                    Util.ClampMin(ref maxLineWidth, (int)font.MeasureString(line.ToString()).x);
                     lineCount++;
                     line.Length = 0;
                     x = 0;
@@ -232,7 +232,7 @@ public partial class UiManager : MonoBehaviour
         var path = TranslateText(name, false);
         if (variant > 0)
             path = 瓫劉輩閹椧恨颗鶘(soundId, path, variant, true);
-        result = 篑皽鐡囋瀈粭蛯稘(path, soundId, 0, tag);
+        result = CreateTextLayout(path, soundId, 0, tag);
         if (result != null)
             result.袋僱篏摴肒賲鑾抪 = variant;
         Util.Global.SetClipping(drm);
@@ -244,7 +244,7 @@ public partial class UiManager : MonoBehaviour
 
     public void 皘皡獝匕毗惸麼槕()
     {
-        if (musicSource != null && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.緪抱颀邿轷挒抣鍩())
+        if (musicSource != null && !GameSettings.SettingsInstance.緪抱颀邿轷挒抣鍩())
             musicSource.Stop();
     }
     public void 竘蛔脌殗啹筚桸笺(uint rangeStart, uint rangeEnd)
@@ -252,18 +252,18 @@ public partial class UiManager : MonoBehaviour
         var elements = 塠毺惀冦玩遒儬楠(rangeStart, rangeEnd);
         if (elements == null) return;
         foreach (var element in elements)
-            element.牶隆吢呡铖鸣鱷甹 = null;
+            element.colorAnimation = null;
     }
     public void PlayUiSound(string name, bool force = false)
     {
         // force bypasses only the setting check. The audio object is still required and is looked
         // up again on each call until found.
-        if (!force && !繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
+        if (!force && !GameSettings.SettingsInstance.昆抝靰脓勽蠠冨絳())
             return;
 
         if(齈紛譭寺寺冐踯椹==null)
         {
-            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
+            齈紛譭寺寺冐踯椹 = GameObject.Find(TimedTask.渶缧鶡皂铧藰办紅());
             if (齈紛譭寺寺冐踯椹 == null)
                 return;
         }
@@ -291,7 +291,7 @@ public partial class UiManager : MonoBehaviour
             // The plain-name miss is logged once. The null is then cached, and later calls for
             // that name return silently.
             if (clip == null)
-                DeveloperConsole.Print(餉瞙蒇缏豳翯哾臶.懾承繫奺痌擦祰癌() + name);
+                DeveloperConsole.Print(UiSprite.懾承繫奺痌擦祰癌() + name);
             菊坪秿隐絆窋谞讜.Add(name, clip);
         }
         if(clip != null)
@@ -300,22 +300,22 @@ public partial class UiManager : MonoBehaviour
     public UiControl FindGroupElement(uint id)
     {
         foreach (var p in uiElements)
-            if (p.鴎嘢衿钟袏輿爔磎 == id)
+            if (p.controlGroup == id)
                 return p;
         return null;
     }
-    private bool 蜩芗矛笧谭歠爔贞(string message, 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖 result, object userData)
+    private bool 蜩芗矛笧谭歠爔贞(string message, AppBase.阖砝徢驢壭憆眓郖 result, object userData)
     {
-        ShowWaitBox(ItemRegistry.続婜貃寿技荲讲浯(), result != 妛獾桀裠箽鸓鵡蜡.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
+        ShowWaitBox(ItemRegistry.続婜貃寿技荲讲浯(), result != AppBase.阖砝徢驢壭憆眓郖.铩搫鋛屖鱷满瑘麃, "", true);
         return true;
     }
     public void PlayUiSound(AudioClip clip)
     {
-        if (!繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.昆抝靰脓勽蠠冨絳())
+        if (!GameSettings.SettingsInstance.昆抝靰脓勽蠠冨絳())
             return;
         if (齈紛譭寺寺冐踯椹 == null)
         {
-            齈紛譭寺寺冐踯椹 = GameObject.Find(揆猒蕙趄弶穏峦澭.渶缧鶡皂铧藰办紅());
+            齈紛譭寺寺冐踯椹 = GameObject.Find(TimedTask.渶缧鶡皂铧藰办紅());
             if (齈紛譭寺寺冐踯椹 == null)
                 return;
         }
@@ -338,7 +338,7 @@ public partial class UiManager : MonoBehaviour
     {
         var count = 0;
         foreach (var p in uiElements)
-            if (p.鴎嘢衿钟袏輿爔磎 == groupId)
+            if (p.controlGroup == groupId)
                 count++;
         return count;
     }
@@ -388,11 +388,11 @@ public partial class UiManager : MonoBehaviour
             }
             else
                 ++i;
-            wordWidth = (int)眥赢囈鶗驽泴黽祔.桟欬鈏善羽燊逶曌(word).x;
+            wordWidth = (int)眥赢囈鶗驽泴黽祔.MeasureString(word).x;
             // Example with width 100 and spacing 4: lineWidth 60 plus a 30-wide word gives 94 and
             // fits. A following 10-wide word gives 108 and wraps, and lineWidth restarts at 10
             // without spacing.
-            var newWidth = lineWidth + wordWidth + 眥赢囈鶗驽泴黽祔.悿尐梇蔺砜憤朄昦;
+            var newWidth = lineWidth + wordWidth + 眥赢囈鶗驽泴黽祔.SpaceWidth;
             if (newWidth > rect.width && result != "")
             {
                 wrappedLines.Add(result);
@@ -421,13 +421,13 @@ public partial class UiManager : MonoBehaviour
         {
             element = Instance.FindElement(靰槈剅罴邙舮钫膖 + firstOffset);
             if (element != null)
-                element.沍醰偻忓蟻垳無枋 |= FlagEnterButton;
+                element.controlFlags |= FlagEnterButton;
         }
         if (secondOffset >= 0)
         {
             element = Instance.FindElement(靰槈剅罴邙舮钫膖 + secondOffset);
             if (element != null)
-                element.沍醰偻忓蟻垳無枋 |= FlagEscapeButton;
+                element.controlFlags |= FlagEscapeButton;
         }
 
 

@@ -17,7 +17,7 @@ public partial class UiManager : MonoBehaviour
 		// The segment count scales with the sweep. Example: 64 segments over 90 degrees gives 16
 		// steps.
 		int steps = Mathf.RoundToInt(circleSegments * (sweep / 360f));
-		Util.烈稸傕釫鼐囧屲藚(ref steps, 2);
+		Util.ClampMin(ref steps, 2);
 		// This scales the texture coordinates so that the inner edge samples a smaller circle of
 		// the same texture. An outerRadius of zero gives a division by zero.
 		float radiusRatio = innerRadius / outerRadius;
@@ -43,9 +43,9 @@ public partial class UiManager : MonoBehaviour
 		Util.EndGL();
 	}
 
-	public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, 軸渭诟原塤嚙闈脣 atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
+	public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, UiAtlas atlas, string spriteName, ulong flags = 0uL, uint color = 0u, float alpha = 1f)
 	{
-		int spriteIndex = atlas.楊蓔鐩驼颾簄狽钟(spriteName);
+		int spriteIndex = atlas.FindSprite(spriteName);
 		if (spriteIndex < 0)
 		{
 			DeveloperConsole.PrintNotification(MissingSpriteText.Get() + spriteName, true, 0u, 0u);
@@ -85,9 +85,9 @@ public partial class UiManager : MonoBehaviour
 		return result;
 	}
 
-	public void 蓬滦受縿庣惏遹鐛(int original_w, int original_h, string acName, string anName, 軸渭诟原塤嚙闈脣 atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
+	public void ShowSpriteDialog(int original_w, int original_h, string acName, string anName, UiAtlas atlas, int slice, string[] tooltip, int labelLeftJustifyOffset = -1, int buttonWidth = -1, Material material = null, uint dwFlags = 0u)
 	{
-		蓬滦受縿庣惏遹鐛(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
+		ShowSpriteDialog(original_w, original_h, acName, anName, atlas, slice, 1f, Color.white, tooltip, labelLeftJustifyOffset, buttonWidth, material, dwFlags);
 	}
 
 	public void DrawTextLayout(Rect rect, UiLayoutItem bg, Color color, ulong dwFlags = 0uL)
@@ -112,7 +112,7 @@ public partial class UiManager : MonoBehaviour
 		{
 			// Every control whose Id is at least minSeq is removed. Ids act as a creation sequence
 			// here.
-			if ((uint)uiElements[index].琥沓摶狧粓鍨犘簠 >= minSeq)
+			if ((uint)uiElements[index].uiElementId >= minSeq)
 			{
 				RemoveElementAt(index, GameDefinitions.DefaultRemoveMode());
 			}
@@ -142,11 +142,11 @@ public partial class UiManager : MonoBehaviour
 		{
 			UiControl control = uiElements[i];
 			control.HoverOrder = -1;
-			if (control.controlType == 逽邖龀剾赘儒劁騂.馘沑粦饱駯茒畡槡)
+			if (control.controlType == ElementKind.馘沑粦饱駯茒畡槡)
 			{
 				control.HoverOrder = -1;
 			}
-			if (currentGroup != 0u && control.鴎嘢衿钟袏輿爔磎 != currentGroup && (control.沍醰偻忓蟻垳無枋 & FlagIgnoreGroup) == 0)
+			if (currentGroup != 0u && control.controlGroup != currentGroup && (control.controlFlags & FlagIgnoreGroup) == 0)
 			{
 				continue;
 			}
@@ -154,7 +154,7 @@ public partial class UiManager : MonoBehaviour
 			{
 				continue;
 			}
-			bool exclusive = (control.沍醰偻忓蟻垳無枋 & FlagExclusiveHover) != 0;
+			bool exclusive = (control.controlFlags & FlagExclusiveHover) != 0;
 			if (!control.IsInteractiveType() && !exclusive)
 			{
 				continue;
@@ -168,7 +168,7 @@ public partial class UiManager : MonoBehaviour
 			{
 				distance = Util.嫴贷翽翏鯂帆痖蛨(control.controlRect, mousePosition);
 			}
-			if ((control.沍醰偻忓蟻垳無枋 & FlagZeroDistance) != 0)
+			if ((control.controlFlags & FlagZeroDistance) != 0)
 			{
 				distance = 0f;
 			}
@@ -192,18 +192,18 @@ public partial class UiManager : MonoBehaviour
 		pressCandidates.Sort();
 		for (int j = 0; j < pressCandidates.Count; j++)
 		{
-			pressCandidates[j].剑颦渻皒鯤詇玻妮.HoverOrder = j;
+			pressCandidates[j].HitElement.HoverOrder = j;
 		}
-		忁挊獥艵頒窊廭魾 = ((pressCandidates.Count > 0) ? pressCandidates[0].剑颦渻皒鯤詇玻妮 : null);
-		if (忁挊獥艵頒窊廭魾 != null && DebugFlags.LogHover())
+		hoveredControl = ((pressCandidates.Count > 0) ? pressCandidates[0].HitElement : null);
+		if (hoveredControl != null && DebugFlags.LogHover())
 		{
-			朁郿梨霢蹕碣鋒鮇 atlasRef = GetFont(忁挊獥艵頒窊廭魾.沍醰偻忓蟻垳無枋);
-			string message = 忁挊獥艵頒窊廭魾.琥沓摶狧粓鍨犘簠.ToString();
+			GUIFont atlasRef = GetFont(hoveredControl.controlFlags);
+			string message = hoveredControl.uiElementId.ToString();
 			if (atlasRef != null)
 			{
 				message = message + LogSeparator.Get() + atlasRef.name;
 			}
-			message = message + LogSeparator.Get() + 忁挊獥艵頒窊廭魾.controlRect.ToString();
+			message = message + LogSeparator.Get() + hoveredControl.controlRect.ToString();
 			DeveloperConsole.Log(HoverLogTag.Get(), message);
 		}
 	}
@@ -319,7 +319,7 @@ public partial class UiManager : MonoBehaviour
 			{
 				UiControl separator = AddLabel(GameDefinitions.UiElementId.Separator, x - 2, y, 1, buttonHeight, SeparatorAtlas.Get(), Color.white, dwFlags & 0xFFFFFFFFBFFFFFFFuL, textcolor);
 				separator.SetNormalColor(GameDefinitions.Colors.Separator);
-				separator.linkedControlId = button.琥沓摶狧粓鍨犘簠;
+				separator.linkedControlId = button.uiElementId;
 			}
 			x += dist_between_b;
 		}
@@ -337,7 +337,7 @@ public partial class UiManager : MonoBehaviour
 		pressCandidates.Clear();
 	}
 
-	public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, int w, int h, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
+	public UiControl AddSprite(GameDefinitions.UiElementId controlId, int x, int y, int w, int h, UiAtlas atlas, int spriteIndex, ulong dwFlags = 0uL, uint textColorOffset = 0u, float alpha = 1f)
 	{
 		if (atlas == null)
 		{
@@ -348,15 +348,15 @@ public partial class UiManager : MonoBehaviour
 		// invalid, the method returns null and adds nothing.
 		if (w <= 0 || h <= 0)
 		{
-			餉瞙蒇缏豳翯哾臶 sprite = atlas.鲉驪術靳倪情癃占(spriteIndex);
+			UiSprite sprite = atlas.LookupSprite(spriteIndex);
 			if (sprite == null)
 			{
 				return null;
 			}
-			w = sprite.須养錎扩圿麽噐罁;
-			h = sprite.搏蒳鸮续哃尊觬轄;
+			w = sprite.pixelWidth;
+			h = sprite.pixelHeight;
 		}
-		control = new UiControl(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
+		control = new UiControl(ElementKind.款锺鼣錰刕钆崱毂, controlId, x, y, w, h, "", dwFlags, textColorOffset);
 		control.岒芅蠰幇釄熙珍晫 = atlas;
 		control.atlasSpriteIndex = spriteIndex;
 		if (alpha < 1f)
@@ -375,7 +375,7 @@ public partial class UiManager : MonoBehaviour
 			// of 50.
 			progressBar.controlRect.width = progressBarWidth * progress / 100f;
 			progressLabel.controlText = Mathf.RoundToInt(progress).ToString() + PercentSuffix.Get();
-			progressLabel.textLayout = 篑皽鐡囋瀈粭蛯稘(progressLabel.controlText, progressLabel.沍醰偻忓蟻垳無枋, 0, 0u);
+			progressLabel.textLayout = CreateTextLayout(progressLabel.controlText, progressLabel.controlFlags, 0, 0u);
 		}
 	}
 
@@ -384,20 +384,20 @@ public partial class UiManager : MonoBehaviour
 		緅齎懚粤鍑藷趆藼 = GameDefinitions.滷偊祒许燮鰯臽胬.Default;
 		// Dictionary.Add throws on a duplicate key, so every flag combination must be unique and
 		// this may run only once.
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey1, new 朁郿梨霢蹕碣鋒鮇(AtlasName01.Get()));
-		唙阕珣撨貐澧嫛腛.Add(36992uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName02.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey2, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.Get()));
-		唙阕珣撨貐澧嫛腛.Add(0uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName04.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey3, new 朁郿梨霢蹕碣鋒鮇(AtlasName05.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey4, new 朁郿梨霢蹕碣鋒鮇(AtlasName06.Get()));
-		唙阕珣撨貐澧嫛腛.Add(69760uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName07.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey5, new 朁郿梨霢蹕碣鋒鮇(AtlasName08.Get()));
-		唙阕珣撨貐澧嫛腛.Add(69632uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName09.Get()));
-		唙阕珣撨貐澧嫛腛.Add(4224uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName03.GetAlt()));
-		唙阕珣撨貐澧嫛腛.Add(135168uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName10.Get()));
-		唙阕珣撨貐澧嫛腛.Add(266240uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName11.Get()));
-		唙阕珣撨貐澧嫛腛.Add(AtlasKey6, new 朁郿梨霢蹕碣鋒鮇(AtlasName12.Get()));
-		唙阕珣撨貐澧嫛腛.Add(4128uL, new 朁郿梨霢蹕碣鋒鮇(AtlasName13.Get()));
+		atlasByFlags.Add(AtlasKey1, new GUIFont(AtlasName01.Get()));
+		atlasByFlags.Add(36992uL, new GUIFont(AtlasName02.Get()));
+		atlasByFlags.Add(AtlasKey2, new GUIFont(AtlasName03.Get()));
+		atlasByFlags.Add(0uL, new GUIFont(AtlasName04.Get()));
+		atlasByFlags.Add(AtlasKey3, new GUIFont(AtlasName05.Get()));
+		atlasByFlags.Add(AtlasKey4, new GUIFont(AtlasName06.Get()));
+		atlasByFlags.Add(69760uL, new GUIFont(AtlasName07.Get()));
+		atlasByFlags.Add(AtlasKey5, new GUIFont(AtlasName08.Get()));
+		atlasByFlags.Add(69632uL, new GUIFont(AtlasName09.Get()));
+		atlasByFlags.Add(4224uL, new GUIFont(AtlasName03.GetAlt()));
+		atlasByFlags.Add(135168uL, new GUIFont(AtlasName10.Get()));
+		atlasByFlags.Add(266240uL, new GUIFont(AtlasName11.Get()));
+		atlasByFlags.Add(AtlasKey6, new GUIFont(AtlasName12.Get()));
+		atlasByFlags.Add(4128uL, new GUIFont(AtlasName13.Get()));
 	}
 
 	public bool HasKnownPrefix(string text)

@@ -45,17 +45,17 @@ public partial class UiManager : MonoBehaviour
             {
                 state = ControlVisualState.麺懮厓很珄姁妨哛;
             }
-            else if ((object)element == (object)忁挊獥艵頒窊廭魾)
+            else if ((object)element == (object)hoveredControl)
             {
                 state = ControlVisualState.郆洞缺把徏鲑啙筋;
             }
-            if (element.際刌鎓橖攲若訲跠 != null)
+            if (element.controlSkin != null)
             {
-                element.際刌鎓橖攲若訲跠.硯屜暱阏掕婝疎寯(state, element);
+                element.controlSkin.DrawControl(state, element);
             }
             if (element.inputHandler != null)
             {
-                element.inputHandler.嫬慝薯墇瑜瘥呹半();
+                element.inputHandler.Paint();
             }
         }
         ModalDim.輘撳鱠煩芧崚怖鼺();
@@ -67,7 +67,7 @@ public partial class UiManager : MonoBehaviour
     {
         foreach (UiControl element in uiElements)
         {
-            if (element.琥沓摶狧粓鍨犘簠 == id)
+            if (element.uiElementId == id)
             {
                 return element;
             }
@@ -79,15 +79,15 @@ public partial class UiManager : MonoBehaviour
     /// The font for these text flags: the table entry whose flags are all set in them, the one with most flags
     /// winning (the entry of no flags matches any text); remembered per flags.
     /// </summary>
-    public 朁郿梨霢蹕碣鋒鮇 GetFont(ulong flags)
+    public GUIFont GetFont(ulong flags)
     {
-        朁郿梨霢蹕碣鋒鮇 font;
+        GUIFont font;
         if (瞹肢哱漥鰯潰輾狑.TryGetValue(flags, out font))
         {
             return font;
         }
         int best = -1;
-        foreach (KeyValuePair<ulong, 朁郿梨霢蹕碣鋒鮇> entry in 唙阕珣撨貐澧嫛腛)
+        foreach (KeyValuePair<ulong, GUIFont> entry in atlasByFlags)
         {
             if ((flags & entry.Key) != entry.Key)
             {
@@ -111,12 +111,12 @@ public partial class UiManager : MonoBehaviour
     /// <summary>The size of text in the font of these flags.</summary>
     public Vector2 MeasureText(ulong flags, string text)
     {
-        朁郿梨霢蹕碣鋒鮇 font = GetFont(flags);
+        GUIFont font = GetFont(flags);
         if (font == null)
         {
             return Vector2.zero;
         }
-        return font.桟欬鈏善羽燊逶曌(text);
+        return font.MeasureString(text);
     }
 
     /// <summary>
@@ -129,7 +129,7 @@ public partial class UiManager : MonoBehaviour
         index = -1;
         foreach (UiControl element in uiElements)
         {
-            if (currentGroup != 0U && element.鴎嘢衿钟袏輿爔磎 != currentGroup)
+            if (currentGroup != 0U && element.controlGroup != currentGroup)
             {
                 continue;
             }
@@ -148,7 +148,7 @@ public partial class UiManager : MonoBehaviour
 
     public UiControl AddButton(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, string text, ulong flags = 0UL, uint group = 0u)
     {
-        UiControl button = new UiControl(逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
+        UiControl button = new UiControl(ElementKind.款锺鼣錰刕钆崱毂, elementId, x, y, width, height, text, flags, group);
         AddElement(button);
         return button;
     }
@@ -161,7 +161,7 @@ public partial class UiManager : MonoBehaviour
     /// <summary>A plain box of one colour.</summary>
     public UiControl CreateBox(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Color color, ulong flags = 0UL, uint group = 0u)
     {
-        UiControl box = new UiControl(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        UiControl box = new UiControl(ElementKind.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
         box.SetNormalColor(color);
         AddElement(box);
         return box;
@@ -184,7 +184,7 @@ public partial class UiManager : MonoBehaviour
     }
 
     /// <summary>Starts the dialog group id: it becomes the current group and goes on the modal stack.</summary>
-    public void 曙迮篿晈鋝鹋彏詋(uint id, bool modal)
+    public void OpenGroup(uint id, bool modal)
     {
         currentGroup = id;
         modalStack.Push(new ModalEntry(id, GameDefinitions.UiElementId.卸倛姓峬坭膟婚娙, modal));
@@ -227,7 +227,7 @@ public partial class UiManager : MonoBehaviour
     /// <summary>A panel drawn in a gradient style.</summary>
     public UiControl 霋瀲笐鯋趣灒輪荂(GameDefinitions.UiElementId elementId, int x, int y, int width, int height, Theme style, ulong flags = 0UL, uint group = 0u)
     {
-        UiControl panel = new UiControl(逽邖龀剾赘儒劁騂.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
+        UiControl panel = new UiControl(ElementKind.簫彛釄瞋湛艅墚媚, elementId, x, y, width, height, "", flags, group);
         panel.style = style;
         AddElement(panel);
         return panel;
@@ -290,13 +290,13 @@ public partial class UiManager : MonoBehaviour
     private const ulong FlagZeroDistance = 2048uL;
 
     /// <summary>The timed tasks the manager advances each frame until one reports it is done.</summary>
-    private List<揆猒蕙趄弶穏峦澭> runningTasks = new List<揆猒蕙趄弶穏峦澭>();
+    private List<TimedTask> runningTasks = new List<TimedTask>();
 
     /// <summary>Sets the texture the GL calls that follow draw with, on the UI camera's default material.</summary>
     private void SetGLTexture(Texture texture)
     {
-        UiCamera.旕隅桋吇奫婼玹鑧.mainTexture = texture;
-        UiCamera.旕隅桋吇奫婼玹鑧.SetPass(0);
+        UiCamera.defaultMaterial.mainTexture = texture;
+        UiCamera.defaultMaterial.SetPass(0);
     }
 
     /// <summary>Draws the texture over the rectangle, tinted; the flags are the caller's text flags.</summary>
@@ -327,7 +327,7 @@ public partial class UiManager : MonoBehaviour
     public void HideWaitBox()
     {
         uint id = waitBoxGroup;
-        uiElements.RemoveAll(element => element.鴎嘢衿钟袏輿爔磎 == id);
+        uiElements.RemoveAll(element => element.controlGroup == id);
         if (modalStack.Count > 0 && ((ModalEntry)modalStack.Peek()).孄終匽蔹爇齹蜍滥 == id)
         {
             modalStack.Pop();
@@ -342,7 +342,7 @@ public partial class UiManager : MonoBehaviour
     /// <summary>The elements of the group, in list order, or null when it has none.</summary>
     public List<UiControl> 塠毺惀冦玩遒儬楠(uint groupId, uint flags)
     {
-        List<UiControl> elements = uiElements.FindAll(element => element.鴎嘢衿钟袏輿爔磎 == groupId);
+        List<UiControl> elements = uiElements.FindAll(element => element.controlGroup == groupId);
         return elements.Count > 0 ? elements : null;
     }
 }

@@ -1,12 +1,12 @@
 using UnityEngine;
 
-public class 柴奐腘闊呲鷗息渚
+public class BatchMesh
 {
-	public Mesh 瘼徳钌挚櫌栕漆欏;
+	public Mesh engineMesh;
 
-	public Material 謘嬅鸂萲蜦磦燌竂;
+	public Material renderMaterial;
 
-	public int 餝箏苝慀幮懕獫猲;
+	public int meshTriangleCount;
 
 	private Color meshColor = Color.white;
 
@@ -14,22 +14,22 @@ public class 柴奐腘闊呲鷗息渚
 
 	public void 隉籒講猐惹榠躽膆()
 	{
-		if (瘼徳钌挚櫌栕漆欏 != null)
+		if (engineMesh != null)
 		{
-			瘼徳钌挚櫌栕漆欏.Clear();
+			engineMesh.Clear();
 		}
-		餝箏苝慀幮懕獫猲 = 0;
+		meshTriangleCount = 0;
 	}
 
 	/// <summary>Releases the engine mesh; the next build makes a new one.</summary>
 	public void 媛甖觊环圡従嚰蚞()
 	{
-		if (瘼徳钌挚櫌栕漆欏 != null)
+		if (engineMesh != null)
 		{
-			Object.Destroy(瘼徳钌挚櫌栕漆欏);
-			瘼徳钌挚櫌栕漆欏 = null;
+			Object.Destroy(engineMesh);
+			engineMesh = null;
 		}
-		餝箏苝慀幮懕獫猲 = 0;
+		meshTriangleCount = 0;
 	}
 
 	public void 涸批謿隱讈愡鎏齾(Color color)
@@ -44,17 +44,17 @@ public class 柴奐腘闊呲鷗息渚
 
 	public void 照吜珢涥錉陖砄墄(Matrix4x4 matrix, Color color)
 	{
-		if (謘嬅鸂萲蜦磦燌竂 == null || 瘼徳钌挚櫌栕漆欏 == null)
+		if (renderMaterial == null || engineMesh == null)
 		{
 			return;
 		}
 		if (meshTexture != null)
 		{
-			謘嬅鸂萲蜦磦燌竂.mainTexture = meshTexture;
+			renderMaterial.mainTexture = meshTexture;
 		}
-		謘嬅鸂萲蜦磦燌竂.color = color * meshColor;
-		謘嬅鸂萲蜦磦燌竂.SetPass(0);
-		Graphics.DrawMeshNow(瘼徳钌挚櫌栕漆欏, matrix);
+		renderMaterial.color = color * meshColor;
+		renderMaterial.SetPass(0);
+		Graphics.DrawMeshNow(engineMesh, matrix);
 	}
 
 	public static string 湩禭謖妳薆飐韈滨()

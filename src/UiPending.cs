@@ -29,7 +29,7 @@ public partial class UiManager
 		string text = FindElement(GameDefinitions.UiElementId.PopupText).controlText;
 		if (chrSlotIdx < 0)
 		{
-			chrSlotIdx = (int)control.琥沓摶狧粓鍨犘簠 - (int)firstSlotId;
+			chrSlotIdx = (int)control.uiElementId - (int)firstSlotId;
 		}
 		// With no popup text and slot 0, nothing is shown.
 		if (text == "" && chrSlotIdx == 0)
@@ -43,7 +43,7 @@ public partial class UiManager
 			鵝褅虪而扳胟袯顷(currentGroup, new Color(1f, 1f, 1f, 0f), 0.2f, 514u, GameDefinitions.EventChannel.FadeOut, 0f);
 			// If the control belongs to the active group, its existing popup is reused and only
 			// retargeted to the new slot, so no new popup is opened.
-			openControl = ((currentGroup == control.鴎嘢衿钟袏輿爔磎) ? control : null);
+			openControl = ((currentGroup == control.controlGroup) ? control : null);
 			if (openControl == null)
 			{
 				// The sound plays only when no existing popup is being reused.
@@ -52,13 +52,13 @@ public partial class UiManager
 		}
 		if (openControl != null)
 		{
-			openControl.Popup.Style.沍醰偻忓蟻垳無枋 |= 64u;
+			openControl.Popup.Style.controlFlags |= 64u;
 			openControl.Popup.Style.Transition = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖;
 			openControl.Popup.Slot = chrSlotIdx;
 			return;
 		}
 		HidePopups();
-		control.鬬歆翡鋒蕒崓莮廀.HandleEvent(播坫匟栚晷雷瘁夵.Text, GameDefinitions.EventChannel.Pop, null, chrSlotIdx, new PopupContent(text));
+		control.eventListener.HandleEvent(GameEvent.Text, GameDefinitions.EventChannel.Pop, null, chrSlotIdx, new PopupContent(text));
 	}
 
 	public void CycleVariant(bool throttle)

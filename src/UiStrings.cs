@@ -537,7 +537,7 @@ public partial class 阭歿譡漋刿檅咼楈
 	}
 }
 
-public partial class 頋忦狧鵱窆詠娆懋
+public partial class DamageGroup
 {
 	public static string 崔簤吏鯌獠骋片齆()
 	{
@@ -785,7 +785,7 @@ public static class SeparatorAtlas
 }
 
 
-public partial class 蒎暓箕惠逘怿瞻妬
+public partial class PartSizeComparer
 {
 	public static string 熐鋳氧戏嵒矗妢訒()
 	{
@@ -803,7 +803,7 @@ public partial class 蒎暓箕惠逘怿瞻妬
 	}
 }
 
-public partial class 厜柀歛翊圙蠷軟颽
+public partial class OptionItem
 {
 	public static string 熽鄛挭凴綵鰑恦宎()
 	{
@@ -845,7 +845,7 @@ public partial class 鞪倃弙瑏钩謆具瀓
 	}
 }
 
-public partial class 澿菲卻晠噭泮缝炘
+public partial class LevelScript
 {
 	public static string 拡湅孿饱嫉觠筞覥()
 	{
@@ -861,7 +861,7 @@ public partial class 蓘蘛鮍蒼遭漗榨椧
 	}
 }
 
-public partial class 頊炖銒协掩欇肨晃
+public partial class GameActionEntry
 {
 	public static string 咹鷽鳁諜檯澑謮垗()
 	{
@@ -877,7 +877,7 @@ public partial class 柭嵞鹴铱瞅葈敔铃
 	}
 }
 
-public partial class 塷鎪訫嗲盪銔绣锘
+public partial class PrimaryButtonSkin
 {
 	public static string 鮩梴燥骈蘉椿檶唘()
 	{
@@ -922,7 +922,7 @@ public partial class GameDefinitions
 	}
 }
 
-public partial class 礞爉駆辑繷羰鯢癧
+public partial class DialogSprite
 {
 	public static string 蚸缰醁茧躁纩馸欤()
 	{

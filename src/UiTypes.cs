@@ -5,14 +5,14 @@ using UnityEngine;
 // the element control base, the font and the rich-text token. They come into the build with the UI manager
 // UiManager, which they call.
 
-public partial class 個鱜沈蠥鐤沊醳蕶
+public partial class ElementStyle
 {
 	/// <summary>
 	/// Paints one element in the given state. The plain skin draws the element's gradient style, if it has one, and
 	/// its text layout, in the colour of that state; the skins of src/LabelItemRenderer.cs, src/ShadowButtonSkin.cs, src/ClothRowDrawer.cs and
 	/// src/ButtonRenderer.cs replace it.
 	/// </summary>
-	public virtual void 硯屜暱阏掕婝疎寯(UiManager.ControlVisualState state, UiControl element)
+	public virtual void DrawControl(UiManager.ControlVisualState state, UiControl element)
 	{
 		if (element.style != null)
 		{
@@ -20,7 +20,7 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 		}
 		if (element.textLayout != null)
 		{
-			UiManager.Instance.DrawTextLayout(element.controlRect.x, element.controlRect.y, element.textLayout, element.GetColorForState(state), element.沍醰偻忓蟻垳無枋);
+			UiManager.Instance.DrawTextLayout(element.controlRect.x, element.controlRect.y, element.textLayout, element.GetColorForState(state), element.controlFlags);
 		}
 	}
 
@@ -35,10 +35,10 @@ public partial class 個鱜沈蠥鐤沊醳蕶
 	}
 }
 
-public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
+public class GUIWindow : 霸目嚔轤焀騋彜门
 {
 	/// <summary>The element this control belongs to; the element sets it when it creates the control.</summary>
-	public UiControl 殟虖进迲螸朥聚棑;
+	public UiControl ownerElement;
 
 	/// <summary>Called when the element is added to the manager.</summary>
 	public virtual void 哬贺颊駰肰濖猷蕤()
@@ -46,7 +46,7 @@ public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
 	}
 
 	/// <summary>Paints the control over its element.</summary>
-	public virtual void 嫬慝薯墇瑜瘥呹半()
+	public virtual void Paint()
 	{
 	}
 
@@ -56,7 +56,7 @@ public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
 	}
 
 	/// <summary>Whether a click on the element may run its action.</summary>
-	public virtual bool 遦筽旃滺梳鰵魂薌()
+	public virtual bool HandleClick()
 	{
 		return true;
 	}
@@ -68,7 +68,7 @@ public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
 	}
 
 	/// <summary>A drag starts; true when the control takes it.</summary>
-	public virtual bool 臾塮惾欯瀚厗嵨潶()
+	public virtual bool BeginDrag()
 	{
 		return false;
 	}
@@ -79,7 +79,7 @@ public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
 	}
 
 	/// <summary>The drag ended.</summary>
-	public virtual void 挳椒槠莟溷紲嗓蝇()
+	public virtual void EndDrag()
 	{
 	}
 
@@ -104,7 +104,7 @@ public class 卦馺鷺遱矸椐獼薐 : 霸目嚔轤焀騋彜门
 	}
 }
 
-public partial class 檗冽鼥獶塢鵷麣忾
+public partial class DialogShownListener
 {
 	/// <summary>Called when the dialog it listens to has been shown.</summary>
 	public virtual void 戼環芪搫寣槀胛鯒()
@@ -123,23 +123,23 @@ public partial class 檗冽鼥獶塢鵷麣忾
 }
 
 /// <summary>One piece of laid-out rich text: a word, a tag or a break, with its place and look.</summary>
-public partial class 茑旻瑭庛眐邌藋探
+public partial class RichTextToken
 {
-	public 戩窔煖坤嘎腢翺耉 徱睃嶕史劓穒鍘怞;
+	public RichTextTokenKind tokenKind;
 
-	public string 稟擅檰妀椻鍰甌薔;
+	public string tokenText;
 
-	public float 喿偑藣摆婕褳礣嘂;
+	public float tokenWidth;
 
 	public int 荏梩嫐脟显黆鑵帻;
 
-	public float 夑蔼蓗嗛揫繆詪斆;
+	public float tokenX;
 
-	public int 狸祷穓如挴腶岸樜;
+	public int LineY;
 
-	public ulong 匔霪埦彍觙盼麬觚;
+	public ulong tokenFlags;
 
-	public uint 髾樠瑵痤鄤幆掶碆;
+	public uint TextColor;
 
 	public ConsoleVar 繭榖鉋鴑蹎蚬藆擁;
 
@@ -155,15 +155,15 @@ public partial class 茑旻瑭庛眐邌藋探
 	/// <summary>The manager's press count when the pointer went down over the word.</summary>
 	public int 袗骆褳詷盝琧耺娋;
 
-	public 茑旻瑭庛眐邌藋探(戩窔煖坤嘎腢翺耉 kind)
+	public RichTextToken(RichTextTokenKind kind)
 	{
-		徱睃嶕史劓穒鍘怞 = kind;
+		tokenKind = kind;
 	}
 
-	public 茑旻瑭庛眐邌藋探(string word)
+	public RichTextToken(string word)
 	{
-		徱睃嶕史劓穒鍘怞 = 戩窔煖坤嘎腢翺耉.盲哚岾灷瘟孝豛邭;
-		稟擅檰妀椻鍰甌薔 = word;
+		tokenKind = RichTextTokenKind.盲哚岾灷瘟孝豛邭;
+		tokenText = word;
 	}
 }
 
@@ -171,10 +171,10 @@ public partial class 茑旻瑭庛眐邌藋探
 /// A fixed-pitch font: every character advances the same width and every line has the same height (the host has
 /// no font assets). It measures text, lays it out and draws it as one quad a character.
 /// </summary>
-public partial class 朁郿梨霢蹕碣鋒鮇
+public partial class GUIFont
 {
 	/// <summary>Space between words.</summary>
-	public int 悿尐梇蔺砜憤朄昦;
+	public int SpaceWidth;
 
 	/// <summary>Width of a tab stop.</summary>
 	public int 硇抶鼱郲槮沕吕磨;
@@ -186,10 +186,10 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 
 	private int lineHeight = 16;
 
-	public 朁郿梨霢蹕碣鋒鮇(string name)
+	public GUIFont(string name)
 	{
 		this.name = name;
-		悿尐梇蔺砜憤朄昦 = advance;
+		SpaceWidth = advance;
 		硇抶鼱郲槮沕吕磨 = advance * 4;
 	}
 
@@ -199,7 +199,7 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	}
 
 	/// <summary>The size of the text: the widest line by the number of lines.</summary>
-	public Vector2 桟欬鈏善羽燊逶曌(string text)
+	public Vector2 MeasureString(string text)
 	{
 		if (string.IsNullOrEmpty(text))
 		{
@@ -222,7 +222,7 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 
 	public UiLayoutItem 鼋竝龁诈腷償黰帆(string text, ulong flags)
 	{
-		Vector2 size = 桟欬鈏善羽燊逶曌(text);
+		Vector2 size = MeasureString(text);
 		UiLayoutItem layout = new UiLayoutItem();
 		layout.layoutText = text;
 		layout.戅庲辻峓禤墧鞂葺 = flags;
@@ -241,7 +241,7 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	/// <summary>Draws text centred in area; returns its width.</summary>
 	public int PrintCentered(Rect area, string text, Color color, ulong flags)
 	{
-		Vector2 size = 桟欬鈏善羽燊逶曌(text);
+		Vector2 size = MeasureString(text);
 		DrawLine(area.x + (area.width - size.x) / 2f, area.y + (area.height - size.y) / 2f, text, color);
 		return (int)size.x;
 	}
@@ -249,11 +249,11 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 	/// <summary>Draws a link: in the hover colour while the pointer is over it; true when it is clicked.</summary>
 	public bool 绵硿礋鹧逖杖谞再(Rect area, string text, Color color, Color hoverColor, ulong flags)
 	{
-		Vector2 size = 桟欬鈏善羽燊逶曌(text);
+		Vector2 size = MeasureString(text);
 		Rect textRect = new Rect(area.x, area.y, size.x, size.y);
 		bool over = textRect.Contains(UiCamera.GetMousePosition(false));
 		DrawLine(area.x, area.y, text, over ? hoverColor : color);
-		return over && 聉鴴澫擓梒招瀵娯.赪涫囑冥愋敷豗詵(0);
+		return over && KeyInput.IsMouseButtonUp(0);
 	}
 
 	private void DrawLine(float x, float y, string text, Color color)
@@ -312,7 +312,7 @@ public partial class 朁郿梨霢蹕碣鋒鮇
 }
 
 /// <summary>The control of a button element.</summary>
-public class 鏖螻啥儙匿徲沶町 : 卦馺鷺遱矸椐獼薐
+public class 鏖螻啥儙匿徲沶町 : GUIWindow
 {
 	public static string 怲藆鰬犦躋掛讅曐()
 	{
@@ -336,7 +336,7 @@ public class 鏖螻啥儙匿徲沶町 : 卦馺鷺遱矸椐獼薐
 }
 
 /// <summary>The control of a text field element.</summary>
-public class 屇干汝騕礨鐒掸禡 : 卦馺鷺遱矸椐獼薐
+public class 屇干汝騕礨鐒掸禡 : GUIWindow
 {
 	public static string 栬蕌眛繄呲帨滧雘()
 	{
@@ -345,7 +345,7 @@ public class 屇干汝騕礨鐒掸禡 : 卦馺鷺遱矸椐獼薐
 }
 
 /// <summary>The control of a window element.</summary>
-public class 旴衴剁砉呉夼箋醵 : 卦馺鷺遱矸椐獼薐
+public class 旴衴剁砉呉夼箋醵 : GUIWindow
 {
 	public static string 狚檅轘嗙疤玊漽妒()
 	{
@@ -378,7 +378,7 @@ public class QueuedItem
 }
 
 /// <summary>A control that lists text lines and entries inside its element.</summary>
-public partial class 圊恴幹脓粿吙啅樃 : 卦馺鷺遱矸椐獼薐
+public partial class TextListControl : GUIWindow
 {
 	public List<string> 鸄凙蔍賨駆鯪鍏嶤;
 
@@ -386,7 +386,7 @@ public partial class 圊恴幹脓粿吙啅樃 : 卦馺鷺遱矸椐獼薐
 
 	public ulong 糂毮譭銕覿戊鴆劣;
 
-	public 圊恴幹脓粿吙啅樃(List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags)
+	public TextListControl(List<string> lines, List<諃扵瓻塽捩炠珜聱> entries, ulong flags)
 	{
 		鸄凙蔍賨駆鯪鍏嶤 = lines;
 		嚮蒮繾鐍儏畢鴩輭 = entries;
@@ -408,7 +408,7 @@ public partial class 荈緉酺火螟櫠蔶棠
 }
 
 /// <summary>A control that holds the word elements of a long dialog text, drawn as one batch.</summary>
-public partial class 柭嵞鹴铱瞅葈敔铃 : 卦馺鷺遱矸椐獼薐
+public partial class 柭嵞鹴铱瞅葈敔铃 : GUIWindow
 {
 	public List<UiControl> 菐鳳鱃瑥煚驀鼌紘 = new List<UiControl>();
 }

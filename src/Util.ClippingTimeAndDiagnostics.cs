@@ -19,7 +19,7 @@ public partial class Util
     /// </summary>
     public static void 笆迃鉸嘘窤馭嚙懑(GameDefinitions.谓瞭墝鵁妬歺缿閫 reason) {
         // While the guard below reports true, the reason is dropped rather than queued.
-        if (簖袪偠粿遖壞哥県.AppInstance != null && 簖袪偠粿遖壞哥県.AppInstance.练貛楦羡嚠帥湥糩()) {
+        if (AppController.AppInstance != null && AppController.AppInstance.练貛楦羡嚠帥湥糩()) {
             return;
         }
         嬒蝵醼骫錓壶瀯熘.Add((int)reason);
@@ -75,7 +75,7 @@ public partial class Util
     public bool SetClipping(Rect clipRect)
     {
         bool result = 悄還妾絁煯閁魥蘢;
-        尵州朂奻圿鮍諣靠 = clipRect;
+        clippingRect = clipRect;
         悄還妾絁煯閁魥蘢 = true;
 
         return result;
@@ -211,7 +211,7 @@ public partial class Util
         }
 
         // 计算重叠区域
-        if (bottom < 尵州朂奻圿鮍諣靠.y || right < 尵州朂奻圿鮍諣靠.x || top > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height || left > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width)
+        if (bottom < clippingRect.y || right < clippingRect.x || top > clippingRect.y + clippingRect.height || left > clippingRect.x + clippingRect.width)
         {
             return -1;
         }
@@ -220,31 +220,31 @@ public partial class Util
         var movedEdges = 0;
 
         // 左
-        if (left < 尵州朂奻圿鮍諣靠.x)
+        if (left < clippingRect.x)
         {
-            left = 尵州朂奻圿鮍諣靠.x;
+            left = clippingRect.x;
 
             movedEdges += 1;
         }
         // 右
-        if (right > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width)
+        if (right > clippingRect.x + clippingRect.width)
         {
-            right = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
+            right = clippingRect.x + clippingRect.width;
 
             movedEdges += 1;
         }
 
         // 上
-        if (top < 尵州朂奻圿鮍諣靠.y)
+        if (top < clippingRect.y)
         {
-            top = 尵州朂奻圿鮍諣靠.y;
+            top = clippingRect.y;
 
             movedEdges += 1;
         }
         // 下
-        if (bottom > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height)
+        if (bottom > clippingRect.y + clippingRect.height)
         {
-            bottom = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
+            bottom = clippingRect.y + clippingRect.height;
 
             movedEdges += 1;
         }
@@ -284,9 +284,9 @@ public partial class Util
         }
         catch (Exception ex)
         {
-            if (簖袪偠粿遖壞哥県.AppInstance != null)
+            if (AppController.AppInstance != null)
             {
-                簖袪偠粿遖壞哥県.AppInstance.ReportError(1110, ex.ToString());
+                AppController.AppInstance.ReportError(1110, ex.ToString());
             }
         }
         return format;
@@ -312,7 +312,7 @@ public partial class Util
             {
                 艬翔銈錥懕饾啒蠦 = new ObscuredDouble(1.0);
             }
-            艬翔銈錥懕饾啒蠦.螹耵鏚靘矵抂粂菒(speed);
+            艬翔銈錥懕饾啒蠦.SetDoubleValue(speed);
         }
     }
 
@@ -362,10 +362,10 @@ public partial class Util
 
     public static void 萄瓭悢怠虋饼譙驌(AssetBundle bundle)
     {
-        DeveloperConsole.Print(鎡帛紇悌妫累勻銮.拧豣歊潁鵛棈烩備() + (bundle != null ? bundle.name : null) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳(), 0u, 0u);
+        DeveloperConsole.Print(鎡帛紇悌妫累勻銮.拧豣歊潁鵛棈烩備() + (bundle != null ? bundle.name : null) + ColorPalette.舨喚谌甼聐遡鬦婳(), 0u, 0u);
         if (bundle == null)
         {
-            DeveloperConsole.Print(揆猒蕙趄弶穏峦澭.笂倗呡掗烥馾癮埴(), 0u, 0u);
+            DeveloperConsole.Print(TimedTask.笂倗呡掗烥馾癮埴(), 0u, 0u);
             return;
         }
         DeveloperConsole.Print(倏躲兜覺砙蜑硽崿.蒁燝垊枠刨脝諼藚(), 0u, 0u);
@@ -373,7 +373,7 @@ public partial class Util
         int index = 0;
         foreach (string assetName in allAssetNames)
         {
-            DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + assetName, 0u, 0u);
+            DeveloperConsole.Print(PickCandidate.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + assetName, 0u, 0u);
             index++;
         }
         DeveloperConsole.Print(昢囪菬婭迸霝穞嵒.櫻欆鱋霚弭窡瑦条(), 0u, 0u);
@@ -381,7 +381,7 @@ public partial class Util
         index = 0;
         foreach (string scenePath in allScenePaths)
         {
-            DeveloperConsole.Print(咇蝛蕛椤欍簀蒂鯕.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + scenePath, 0u, 0u);
+            DeveloperConsole.Print(PickCandidate.徣豴力螉崫砺彘臽() + index + 鲟磕垂快蜖壗苿箠.歈妉剏旓鰰苰奘鋩() + scenePath, 0u, 0u);
             index++;
         }
     }
@@ -429,25 +429,25 @@ public partial class Util
         {
             if (days > 0)
             {
-                return days + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+                return days + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
             }
             if (hours > 0)
             {
-                return hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+                return hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
             }
-            return minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+            return minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + hundredths.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
         }
         else
         {
             if (days > 0)
             {
-                return days + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+                return days + 嚒芗帎尀跰偭后髢.翎鋘狾考鉄迡敢棕() + hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
             }
             if (hours > 0)
             {
-                return hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+                return hours.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + Theme.泭勆糋橊嘐炵硽揉() + minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
             }
-            return minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + 前瑵枚芅舠蘋摼鳇.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
+            return minutes.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄()) + ColorPalette.舨喚谌甼聐遡鬦婳() + seconds.ToString(捵嵳罾糨芮鎞飴驐.罉萅询趣賬缲甘醄());
         }
     }
 
@@ -534,7 +534,7 @@ public partial class Util
         GC.Collect();
         long afterCollect = GC.GetTotalMemory(false) / 1048576L;
         long systemMemorySize = (long)SystemInfo.systemMemorySize;
-        DeveloperConsole.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + 暓浖冄魫譑悻涗獛(beforeCollect) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + 暓浖冄魫譑悻涗獛(afterCollect) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + 暓浖冄魫譑悻涗獛(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
+        DeveloperConsole.Print(楗覐褌汑叭溫彁襡.櫨帄請餏愥蟂扐楘() + FormatMegabytes(beforeCollect) + 淀顷獠恚褟瀉勓护.瘟瘞淓栿崧扟惛卲() + FormatMegabytes(afterCollect) + 踺鐂怹卽幖鋨麱唟.柘鷉鯠其鸧藮鑾齣() + FormatMegabytes(systemMemorySize) + 整襤芆罖嗛颔棎姒.籭捬蒛騛玾滒喹墔(), 0u, 0u);
     }
 
     public static string 啨勌新鈄牦憶萋斿()

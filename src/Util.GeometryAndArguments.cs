@@ -56,10 +56,10 @@ public partial class Util {
         if (!IsClipping()) return false;
 
         // 检查是否完全在区域内
-        if (absX >= 尵州朂奻圿鮍諣靠.x
-            && absX + screenWidth <= 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width
-            && absY >= 尵州朂奻圿鮍諣靠.y
-            && absY + screenHeight <= 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) return false;
+        if (absX >= clippingRect.x
+            && absX + screenWidth <= clippingRect.x + clippingRect.width
+            && absY >= clippingRect.y
+            && absY + screenHeight <= clippingRect.y + clippingRect.height) return false;
 
         // 进行碰撞检测
         return true;
@@ -182,7 +182,7 @@ public partial class Util {
     }
 
     public static string GetDeviceVariantText() { 
-        string[] all = new string[] {脍频骧馮飭硅吖浩.葝敥曻糅闟提旟刈(), 咇蝛蕛椤欍簀蒂鯕.廇湉谪蘹莎蘱茌纁(), 唐潤愬釾骶岉巨箱.稢戝怞笝婍某晵陱(), UiLayoutItem.禷無秠坥奤穏种鳗(), 穮籪襠頣緧竉麎斖.霻钪蠤湖迿毰湻办() , 褦洭蓋砪噢厇褊項.諛鴪鉏醬劯掵鼽貜()};
+        string[] all = new string[] {脍频骧馮飭硅吖浩.葝敥曻糅闟提旟刈(), PickCandidate.廇湉谪蘹莎蘱茌纁(), 唐潤愬釾骶岉巨箱.稢戝怞笝婍某晵陱(), UiLayoutItem.禷無秠坥奤穏种鳗(), 穮籪襠頣緧竉麎斖.霻钪蠤湖迿毰湻办() , 褦洭蓋砪噢厇褊項.諛鴪鉏醬劯掵鼽貜()};
         // 获取设备信息
         string deviceModel = UnityEngine.SystemInfo.deviceModel.ToLower();
         int index = -1;
@@ -265,11 +265,11 @@ public partial class Util {
         y = (int)(hash & 0xFFFFFFFF);
     }
 
-    public static void 烈稸傕釫鼐囧屲藚(ref int target, int min) {
+    public static void ClampMin(ref int target, int min) {
         if (target<min) target = min;
     }
     
-    public static void 紹咰鷼鄙禣汁棵怊(ref Vector2 a, ref Vector2 b) {
+    public static void SwapVectors(ref Vector2 a, ref Vector2 b) {
         Vector2 temp = a;
         a = b;
         b = temp;
@@ -294,7 +294,7 @@ public partial class Util {
                 else {
                     // 如果引号不在最前面，认为格式错误
                     if (firstQuotePos != 0) {
-                        GameLog.LogWarningMessage(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + 頋忦狧鵱窆詠娆懋.僌課鹋捙炖镃荁僵());
+                        GameLog.LogWarningMessage(憤贙篊嬝槁弰蛉脤.茈勤硝虡爍秄趁镺() + input + DamageGroup.僌課鹋捙炖镃荁僵());
                     }
                     // 去掉引号后，启动拼接过程
                     temp = seg.Substring(1);
@@ -344,35 +344,35 @@ public partial class Util {
         if (!IsClipping()) return 0;
 
         // 完全在区域外部
-        if (refRectMaxY0 < 尵州朂奻圿鮍諣靠.y ||
-            refRectMaxX0 < 尵州朂奻圿鮍諣靠.x ||
-            refRectMinY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height ||
-            refRectMinX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) return -1;
+        if (refRectMaxY0 < clippingRect.y ||
+            refRectMaxX0 < clippingRect.x ||
+            refRectMinY0 > clippingRect.y + clippingRect.height ||
+            refRectMinX0 > clippingRect.x + clippingRect.width) return -1;
 
         int clipCount = 0;
 
         // 从左侧碰撞
-        if (refRectMinX0 < 尵州朂奻圿鮍諣靠.x) {
-            refRectMinX1 = LerpFloat(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
-            refRectMinX0 = 尵州朂奻圿鮍諣靠.x;
+        if (refRectMinX0 < clippingRect.x) {
+            refRectMinX1 = LerpFloat(refRectMinX1, refRectMaxX1, ((clippingRect.x - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
+            refRectMinX0 = clippingRect.x;
             ++clipCount;
         }
         // 从右侧碰撞
-        if (refRectMaxX0 > 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width) {
-            refRectMaxX1 = LerpFloat(refRectMinX1, refRectMaxX1, ((尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
-            refRectMaxX0 = 尵州朂奻圿鮍諣靠.x + 尵州朂奻圿鮍諣靠.width;
+        if (refRectMaxX0 > clippingRect.x + clippingRect.width) {
+            refRectMaxX1 = LerpFloat(refRectMinX1, refRectMaxX1, ((clippingRect.x + clippingRect.width - refRectMinX0) / (refRectMaxX0 - refRectMinX0)));
+            refRectMaxX0 = clippingRect.x + clippingRect.width;
             ++clipCount;
         }
         // 从顶部碰撞
-        if (refRectMinY0 < 尵州朂奻圿鮍諣靠.y) {
-            refRectMaxY1 = LerpFloat(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
-            refRectMinY0 = 尵州朂奻圿鮍諣靠.y;
+        if (refRectMinY0 < clippingRect.y) {
+            refRectMaxY1 = LerpFloat(refRectMinY1, refRectMaxY1, 1 - ((clippingRect.y - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
+            refRectMinY0 = clippingRect.y;
             ++clipCount;
         }
         // 从底部碰撞
-        if (refRectMaxY0 > 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height) {
-            refRectMinY1 = LerpFloat(refRectMinY1, refRectMaxY1, 1 - ((尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
-            refRectMaxY0 = 尵州朂奻圿鮍諣靠.y + 尵州朂奻圿鮍諣靠.height;
+        if (refRectMaxY0 > clippingRect.y + clippingRect.height) {
+            refRectMinY1 = LerpFloat(refRectMinY1, refRectMaxY1, 1 - ((clippingRect.y + clippingRect.height - refRectMinY0) / (refRectMaxY0 - refRectMinY0)));
+            refRectMaxY0 = clippingRect.y + clippingRect.height;
             ++clipCount;
         }
 

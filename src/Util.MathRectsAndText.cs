@@ -58,12 +58,12 @@ public partial class Util
 		// The score starts at 100. Each comparison below adds its own amount, so several matches
 		// add up.
 		int score = 100;
-		string current = 鏵郞閔筚峱岍泬褱.懝搛勒剡賳藮甀怀();
+		string current = UserSession.懝搛勒剡賳藮甀怀();
 		if (current == 脍频骧馮飭硅吖浩.椊瑏爾膫猭塿傜甀())
 		{
 			score += 10;
 		}
-		if (current == 痗贌限當鱗巐蔧飈.磤虖桷埽绷簤嗩朶())
+		if (current == ListRow.磤虖桷埽绷簤嗩朶())
 		{
 			score += 20;
 		}
@@ -83,7 +83,7 @@ public partial class Util
 		{
 			score += 60;
 		}
-		if (current == 痗贌限當鱗巐蔧飈.蹙蹱迳鏧蜉爠蓹兀())
+		if (current == ListRow.蹙蹱迳鏧蜉爠蓹兀())
 		{
 			score += 70;
 		}
@@ -112,7 +112,7 @@ public partial class Util
 		return result;
 	}
 
-	public static void 烈稸傕釫鼐囧屲藚(ref float value, float min)
+	public static void ClampMin(ref float value, float min)
 	{
 		if (value < min)
 		{
@@ -306,7 +306,7 @@ public partial class Util
 		return 煅閭龊鐱薆嶆欙覺(key, defaultValue);
 	}
 
-	public static void 噚科逭墠腟皐睒葻(string key, int value)
+	public static void SetPrefInt(string key, int value)
 	{
 		StoreValue(key, value.ToString());
 	}
@@ -464,7 +464,7 @@ public partial class Util
 			// When a key repeats, the first value wins and the repeat is only reported.
 			if (dictionary.TryGetValue(key, out existing))
 			{
-				DeveloperConsole.Print(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + 前瑵枚芅舠蘋摼鳇.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
+				DeveloperConsole.Print(卂鏱症嗞嵳蓽澍軫.韘艝圗鹼齆儌谕陋() + key + ColorPalette.臿欌紋况棕藭嗮鍊() + query, 0UL, 0U);
 			}
 			else
 			{

@@ -27,7 +27,7 @@ public partial class Util
 		return result;
 	}
 
-	public static void 烈稸傕釫鼐囧屲藚(ref double value, double minimum)
+	public static void ClampMin(ref double value, double minimum)
 	{
 		if (value < minimum)
 		{
@@ -73,7 +73,7 @@ public partial class Util
 
 	public static bool 騄讂成鵳雔嬹洙嘓(Exception exception)
 	{
-		if (exception.ToString().Contains(蒎暓箕惠逘怿瞻妬.潈鐲熱輄鈒筷劻芉()))
+		if (exception.ToString().Contains(PartSizeComparer.潈鐲熱輄鈒筷劻芉()))
 		{
 			DeveloperConsole.PrintNotification(TimerEntry.擇勳籫菔惉錘燍昙(), true, 0u, 0u);
 		}

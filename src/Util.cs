@@ -12,7 +12,7 @@ public partial class Util
 
 	private static ObscuredDouble 洷姫秀躪軄咔霉纂;
 
-	public Rect 尵州朂奻圿鮍諣靠;
+	public Rect clippingRect;
 
 	public bool 悄還妾絁煯閁魥蘢;
 
@@ -220,7 +220,7 @@ public partial class Util
 	}
 
 	/// <summary>A size its callers give in megabytes (the console's system memory, the heap in MiB) or a plain amount, with one decimal.</summary>
-	public static string 暓浖冄魫譑悻涗獛(long megabytes)
+	public static string FormatMegabytes(long megabytes)
 	{
 		return megabytes.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
 	}
@@ -416,9 +416,9 @@ public partial class Util
         float delta;
         if (deltaSeconds < 0) {
             // 时间倒退时上报
-            if (簖袪偠粿遖壞哥県.AppInstance != null) {
+            if (AppController.AppInstance != null) {
                 string extra = MainGameController.ActiveController != null ? GameDefinitions.Defs.曠鈱妌晎袺鍥爓颮(MainGameController.ActiveController.曠榐畚趌卼铐勨地) : "";
-                簖袪偠粿遖壞哥県.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), GameDefinitions.Defs.头魽灕堗蓓榕嵱暊(簖袪偠粿遖壞哥県.AppInstance.嗍焠闶粂暥蚒炟毆()), extra});
+                AppController.AppInstance.熋鈃聵燳帬静蕀粚(GameDefinitions.匒醿踎拨抉圗荀瞿.庎錳襶遁渹汝桉呸, new string[]{ 虭簤锕槄沼譯箑薕.郱珃錒塚膫焸禿璈(), 褅醚镕赇窾胂骱棠.疯鷫袁樟瘄鳭嵞谧(), 瑣惦澏鸒笑茴譍牒.秏凹翾僳昝扼塲酖()}, new string[]{ deltaSeconds.ToString(), GameDefinitions.Defs.头魽灕堗蓓榕嵱暊(AppController.AppInstance.GetCurrentState()), extra});
             }
 
             deltaSeconds = 0.25;
@@ -426,7 +426,7 @@ public partial class Util
         deltaSeconds *= GetTimeScale();
 
         delta = (float)deltaSeconds;
-        洷姫秀躪軄咔霉纂.螹耵鏚靘矵抂粂菒(delta);
+        洷姫秀躪軄咔霉纂.SetDoubleValue(delta);
         帿薊滀謓爣霷榯惫.SetValue(current.ToBinary());
     }
 }

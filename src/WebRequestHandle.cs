@@ -11,7 +11,7 @@ public class WebRequestHandle
 
 	public int Id;
 
-	public 終悝赼駾収誉獇金 Listener;
+	public RequestContext Listener;
 
 	public const int ValueB = 1063;
 
@@ -78,7 +78,7 @@ public class WebRequestHandle
 
 	public static bool UseUnityWebRequest()
 	{
-		return 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.醆镪単溘辋梿屃昧.GetBool();
+		return GameSettings.SettingsInstance.醆镪単溘辋梿屃昧.GetBool();
 	}
 
 	public static string Decode(string input)
@@ -113,7 +113,7 @@ public class WebRequestHandle
 		Init(owner, kind, null, -1f);
 	}
 
-	public WebRequestHandle(ItemActionBase owner, string url, GameDefinitions.EventChannel kind, byte[] data, 終悝赼駾収誉獇金 listener, float timeout)
+	public WebRequestHandle(ItemActionBase owner, string url, GameDefinitions.EventChannel kind, byte[] data, RequestContext listener, float timeout)
 	{
 		if (UseUnityWebRequest())
 		{
@@ -144,7 +144,7 @@ public class WebRequestHandle
 		Init(owner, kind, null, -1f);
 	}
 
-	private void Init(ItemActionBase owner, GameDefinitions.EventChannel kind, 終悝赼駾収誉獇金 listener, float timeout = -1f)
+	private void Init(ItemActionBase owner, GameDefinitions.EventChannel kind, RequestContext listener, float timeout = -1f)
 	{
 		Id = nextId++;
 		RequestOwner = owner;
@@ -196,7 +196,7 @@ public class WebRequestHandle
 	{
 		if (Request != null)
 		{
-			妛獾桀裠箽鸓鵡蜡.窩痖犙祡蓼勃拙幡(Request, 欅蒟橢姤杦漏寺羼.鲃弚蔸櫋髍黎嗍匮() + value);
+			AppBase.窩痖犙祡蓼勃拙幡(Request, 欅蒟橢姤杦漏寺羼.鲃弚蔸櫋髍黎嗍匮() + value);
 		}
 	}
 
@@ -240,7 +240,7 @@ public class WebRequestHandle
 		return Decode("");
 	}
 
-	public WebRequestHandle(ItemActionBase owner, string url, GameDefinitions.EventChannel kind, WWWForm form, 終悝赼駾収誉獇金 listener, float timeout)
+	public WebRequestHandle(ItemActionBase owner, string url, GameDefinitions.EventChannel kind, WWWForm form, RequestContext listener, float timeout)
 	{
 		if (UseUnityWebRequest())
 		{

@@ -26,14 +26,14 @@ public class 蠅镃廧奾鴇豇徶畽
 	}
 }
 
-public partial class 前瑵枚芅舠蘋摼鳇
+public partial class ColorPalette
 {
 	/// <summary>The four gradient pairs a palette fills.</summary>
 	public Theme[] colorPairs;
 }
 
 /// <summary>Smooths a stream of moves: each new move gives back the mean of the last few.</summary>
-public partial class 毪靜鶟冋狖紟贕轈
+public partial class MoveSmoother
 {
 	private UnityEngine.Vector2[] samples;
 
@@ -41,7 +41,7 @@ public partial class 毪靜鶟冋狖紟贕轈
 
 	private int next;
 
-	public 毪靜鶟冋狖紟贕轈(int size)
+	public MoveSmoother(int size)
 	{
 		samples = new UnityEngine.Vector2[size];
 	}
@@ -107,11 +107,11 @@ public partial class 毪靜鶟冋狖紟贕轈
 }
 
 /// <summary>What a slider sends with its events: the new value, 0 to 100.</summary>
-public class 憎夲葪畮吓镠场跉 : 霸目嚔轤焀騋彜门
+public class SliderEventData : 霸目嚔轤焀騋彜门
 {
 	public float 櫳報臉茺躢咨襶駠;
 
-	public 憎夲葪畮吓镠场跉(float value)
+	public SliderEventData(float value)
 	{
 		櫳報臉茺躢咨襶駠 = value;
 	}
@@ -122,7 +122,7 @@ public class 憎夲葪畮吓镠场跉 : 霸目嚔轤焀騋彜门
 	}
 }
 
-public partial class 痗贌限當鱗巐蔧飈
+public partial class ListRow
 {
 	public static string 詢惮楉詣苩潌扼頧()
 	{
@@ -178,7 +178,7 @@ public partial class 熣圤覌麙昖喟竱翢
 	}
 }
 
-public partial class 蒎暓箕惠逘怿瞻妬
+public partial class PartSizeComparer
 {
 	public static string 糇瞨飙膿岄騣喀懏()
 	{
@@ -186,7 +186,7 @@ public partial class 蒎暓箕惠逘怿瞻妬
 	}
 }
 
-public partial class 頊炖銒协掩欇肨晃
+public partial class GameActionEntry
 {
 	public static string 蛽爕訕閝擅狴璐暐()
 	{
@@ -241,11 +241,11 @@ public partial class 呥櫟豝蠶煻詄篬涶
 }
 
 /// <summary>The skin of a dialog's primary button; it draws as the plain skin does.</summary>
-public partial class 塷鎪訫嗲盪銔绣锘 : 個鱜沈蠥鐤沊醳蕶
+public partial class PrimaryButtonSkin : ElementStyle
 {
 }
 
 /// <summary>The skin of a dialog's secondary button; it draws as the plain skin does.</summary>
-public partial class 萰嗘癱瀣覦嶋飰轐 : 個鱜沈蠥鐤沊醳蕶
+public partial class 萰嗘癱瀣覦嶋飰轐 : ElementStyle
 {
 }

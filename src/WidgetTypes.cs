@@ -10,7 +10,7 @@ public class 褦洭蓋砪噢厇褊項
 {
 	public UiLayoutItem 漘瓳楣蹧瞒蠚蜩謍;
 
-	public int 镧揀黠腹媙惮辘柅;
+	public int UserValue;
 
 	public static string 稘蜂食贳餯钗骆歨()
 	{
@@ -29,9 +29,9 @@ public class 褦洭蓋砪噢厇褊項
 }
 
 /// <summary>A scrolling list of text rows, one line high each, with the selected row highlighted.</summary>
-public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
+public partial class UIItemsBox : ScrollListWindow
 {
-	public 褦洭蓋砪噢厇褊項[] 歧刓裋柖猧炅慞啱;
+	public 褦洭蓋砪噢厇褊項[] ListItems;
 
 	/// <summary>Height of one row.</summary>
 	public int LineHeight;
@@ -39,11 +39,11 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	/// <summary>What a row under the pointer asks to show as a tooltip.</summary>
 	public string TooltipText;
 
-	public 鋐掴泥桪嶗原珻蒳()
+	public UIItemsBox()
 	{
 	}
 
-	public 鋐掴泥桪嶗原珻蒳(List<string> items, int selected, ulong flags)
+	public UIItemsBox(List<string> items, int selected, ulong flags)
 	{
 		鬳薉澛膜喟韨頩崻(items, selected, flags);
 	}
@@ -52,11 +52,11 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	public void 鬳薉澛膜喟韨頩崻(List<string> items, int selected, ulong flags)
 	{
 		LineHeight = UiManager.Instance.GetFont(flags).緟醬鵗暶鼙紩罀虛() + 2;
-		歧刓裋柖猧炅慞啱 = new 褦洭蓋砪噢厇褊項[items.Count];
+		ListItems = new 褦洭蓋砪噢厇褊項[items.Count];
 		for (int i = 0; i < items.Count; i++)
 		{
-			歧刓裋柖猧炅慞啱[i] = new 褦洭蓋砪噢厇褊項();
-			歧刓裋柖猧炅慞啱[i].漘瓳楣蹧瞒蠚蜩謍 = UiManager.Instance.篑皽鐡囋瀈粭蛯稘(items[i], flags, 0, 0u);
+			ListItems[i] = new 褦洭蓋砪噢厇褊項();
+			ListItems[i].漘瓳楣蹧瞒蠚蜩謍 = UiManager.Instance.CreateTextLayout(items[i], flags, 0, 0u);
 		}
 		ItemCount = items.Count;
 		SelectedItem = selected;
@@ -72,14 +72,14 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 	{
 		if (index == SelectedItem)
 		{
-			UiManager.Instance.FillRect(rect, 殟虖进迲螸朥聚棑.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
+			UiManager.Instance.FillRect(rect, ownerElement.ApplyAlpha(GameDefinitions.Defs.軰泝璷军頺凭粺咥));
 		}
 	}
 
 	public override void DrawItem(int index, Rect rect)
 	{
 		DrawItemBackground(index, rect);
-		UiManager.Instance.DrawTextLayout(rect, 歧刓裋柖猧炅慞啱[index].漘瓳楣蹧瞒蠚蜩謍, 殟虖进迲螸朥聚棑.GetNormalColor(), 殟虖进迲螸朥聚棑.沍醰偻忓蟻垳無枋);
+		UiManager.Instance.DrawTextLayout(rect, ListItems[index].漘瓳楣蹧瞒蠚蜩謍, ownerElement.GetNormalColor(), ownerElement.controlFlags);
 	}
 
 	public static string 靡谺忛傡愘排閗瓛()
@@ -89,15 +89,15 @@ public partial class 鋐掴泥桪嶗原珻蒳 : ScrollListWindow
 }
 
 /// <summary>A scrolling list of rows that draw and click themselves; it keeps the id the rows share as selected.</summary>
-public partial class 逴褗祏兝魋鷄滤捨 : ScrollListWindow
+public partial class RowListWindow : ScrollListWindow
 {
 	/// <summary>The id the rows mark as selected.</summary>
-	public int 妫楑针裃芶轛慚它 = -1;
+	public int SelectedId = -1;
 
-	private List<痗贌限當鱗巐蔧飈> rows = new List<痗贌限當鱗巐蔧飈>();
+	private List<ListRow> rows = new List<ListRow>();
 
 	/// <summary>Adds a row at the end.</summary>
-	public void 瘝璆肸笚慦瞞懊媎(痗贌限當鱗巐蔧飈 row)
+	public void 瘝璆肸笚慦瞞懊媎(ListRow row)
 	{
 		row.戧嬴鐾崹心馯謮獉 = this;
 		rows.Add(row);
@@ -122,10 +122,10 @@ public partial class 逴褗祏兝魋鷄滤捨 : ScrollListWindow
 	}
 }
 
-public partial class 痗贌限當鱗巐蔧飈
+public partial class ListRow
 {
 	/// <summary>The list the row is in.</summary>
-	public 逴褗祏兝魋鷄滤捨 戧嬴鐾崹心馯謮獉;
+	public RowListWindow 戧嬴鐾崹心馯謮獉;
 
 	/// <summary>Height of the row.</summary>
 	public virtual int 筁盋樞霪淯攑旉媴()
@@ -147,7 +147,7 @@ public partial class 痗贌限當鱗巐蔧飈
 /// <summary>One tab of a tab strip: a picture of an atlas drawn at a scale and colour.</summary>
 public class 兎衽噾麸爝璔厶狾
 {
-	public 軸渭诟原塤嚙闈脣 頕腽鈰鰙宂傛騔蟚;
+	public UiAtlas 頕腽鈰鰙宂傛騔蟚;
 
 	public float 滞籲銃碖钜諝諏釣 = 1f;
 
@@ -156,7 +156,7 @@ public class 兎衽噾麸爝璔厶狾
 	/// <summary>Width of the tab on the strip.</summary>
 	public int 憧硒収螥汕勡腘棙()
 	{
-		return (int)(頕腽鈰鰙宂傛騔蟚.鲉驪術靳倪情癃占(0).須养錎扩圿麽噐罁 * 滞籲銃碖钜諝諏釣);
+		return (int)(頕腽鈰鰙宂傛騔蟚.LookupSprite(0).pixelWidth * 滞籲銃碖钜諝諏釣);
 	}
 }
 
@@ -175,9 +175,9 @@ public partial class 機傩羼糳觢踉掌蘮 : 霸目嚔轤焀騋彜门
 }
 
 /// <summary>A dialog's picture: one sprite of an atlas at a scale, tint and material.</summary>
-public partial class 礞爉駆辑繷羰鯢癧 : ItemHandlerBase
+public partial class DialogSprite : ItemHandlerBase
 {
-	protected 軸渭诟原塤嚙闈脣 atlas;
+	protected UiAtlas atlas;
 
 	protected int sprite;
 
@@ -187,16 +187,16 @@ public partial class 礞爉駆辑繷羰鯢癧 : ItemHandlerBase
 
 	protected Material material;
 
-	public 礞爉駆辑繷羰鯢癧()
+	public DialogSprite()
 	{
 	}
 
-	public 礞爉駆辑繷羰鯢癧(軸渭诟原塤嚙闈脣 atlas, int sprite, float scale, Color tint, Material material)
+	public DialogSprite(UiAtlas atlas, int sprite, float scale, Color tint, Material material)
 	{
 		橱蕋粊癈兗齼姨柲(atlas, sprite, scale, tint, material);
 	}
 
-	public void 橱蕋粊癈兗齼姨柲(軸渭诟原塤嚙闈脣 atlas, int sprite, float scale, Color tint, Material material)
+	public void 橱蕋粊癈兗齼姨柲(UiAtlas atlas, int sprite, float scale, Color tint, Material material)
 	{
 		this.atlas = atlas;
 		this.sprite = sprite;
@@ -212,12 +212,12 @@ public partial class 礞爉駆辑繷羰鯢癧 : ItemHandlerBase
 
 	public override int GetContentWidth()
 	{
-		return (int)(atlas.鲉驪術靳倪情癃占(sprite).須养錎扩圿麽噐罁 * scale);
+		return (int)(atlas.LookupSprite(sprite).pixelWidth * scale);
 	}
 
 	public override int GetContentHeight()
 	{
-		return (int)(atlas.鲉驪術靳倪情癃占(sprite).搏蒳鸮续哃尊觬轄 * scale);
+		return (int)(atlas.LookupSprite(sprite).pixelHeight * scale);
 	}
 
 	public static string 溭劥枎箃証讚厹县()

@@ -5,7 +5,7 @@ using Object = UnityEngine.Object;
 
 public struct CanvasBar
 {
-	public void Set(軸渭诟原塤嚙闈脣 canvas, int index, Color tint, float scale)
+	public void Set(UiAtlas canvas, int index, Color tint, float scale)
 	{
 		this.Canvas = canvas;
 		this.Index = index;
@@ -16,10 +16,10 @@ public struct CanvasBar
 	public int GetScaledSize()
 	{
 		// The cast truncates toward zero: size 10 at scale 0.55 gives 5.
-		return (int)(this.Canvas.鲉驪術靳倪情癃占(this.Index).須养錎扩圿麽噐罁 * this.Scale);
+		return (int)(this.Canvas.LookupSprite(this.Index).pixelWidth * this.Scale);
 	}
 
-	public 軸渭诟原塤嚙闈脣 Canvas;
+	public UiAtlas Canvas;
 
 	public int Index;
 
@@ -45,13 +45,13 @@ public class WOG : MonoBehaviour
 		StartupTrace.Step(53, "");
 		cameraObject.AddComponent<CameraRig>();
 		StartupTrace.Step(54, "");
-		WOG.canvas = new 軸渭诟原塤嚙闈脣( CanvasArgSource.Value(), WOG.CanvasSize, WOG.CanvasSize, false );
+		WOG.canvas = new UiAtlas( CanvasArgSource.Value(), WOG.CanvasSize, WOG.CanvasSize, false );
 		StartupTrace.Step(55, "");
 		// Adds the background region (rows 0 to 179) and the bar region (rows 182 to 191); rows 180,
 		// 181 and 192 to 255 belong to neither.
-		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 0f, WOG.CanvasSize, WOG.ViewHeight, BackgroundColorSource.Value(), 1f);
+		WOG.canvas.AddSpriteRegion(0f, 0f, WOG.CanvasSize, WOG.ViewHeight, BackgroundColorSource.Value(), 1f);
 		StartupTrace.Step(56, "");
-		WOG.canvas.浍闇蚷鮶巅棿筷鏺(0f, 182f, WOG.CanvasSize, 10f, BarColorSource.Value(), 1f);
+		WOG.canvas.AddSpriteRegion(0f, 182f, WOG.CanvasSize, 10f, BarColorSource.Value(), 1f);
 		StartupTrace.Step(57, "");
 		GameObject lightRoot = GameObject.Find(LightRootNameSource.Value());
 		StartupTrace.Step(59, "");
@@ -84,7 +84,7 @@ public class WOG : MonoBehaviour
 
 	public static WOG instance;
 
-	public static 軸渭诟原塤嚙闈脣 canvas;
+	public static UiAtlas canvas;
 
 	private enum GameState
 	{

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 
-public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
+public partial class AppController : AppBase
 {
 	/// <summary>
 	/// Builds a text summary from the request, stores weight, gene-table, value and genome
@@ -54,17 +54,17 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 			return;
 		}
 
-		貲趑氉悷匟噙翌昽.weightFrom = rIndices.GetIntValueOrDefault(Constants.kWeightFromKey, 0);
-		貲趑氉悷匟噙翌昽.weightTo = rIndices.GetIntValueOrDefault(Constants.kWeightToKey, 0);
-		貲趑氉悷匟噙翌昽.geneTable.Parse(rIndices.GetValueOrDefault(Constants.kGeneTableKey, ""));
-		貲趑氉悷匟噙翌昽.latentConstructionVariable = rIndices.GetFloatValueOrDefault(Constants.kLatentConstructionVariableKey, 0f);
-		貲趑氉悷匟噙翌昽.stamp = Util.UnixSeconds();
-		貲趑氉悷匟噙翌昽.SetValue(rIndices.GetValueOrDefault(Constants.kWriteGenome2, ""));
+		PlayerState.weightFrom = rIndices.GetIntValueOrDefault(Constants.kWeightFromKey, 0);
+		PlayerState.weightTo = rIndices.GetIntValueOrDefault(Constants.kWeightToKey, 0);
+		PlayerState.geneTable.Parse(rIndices.GetValueOrDefault(Constants.kGeneTableKey, ""));
+		PlayerState.latentConstructionVariable = rIndices.GetFloatValueOrDefault(Constants.kLatentConstructionVariableKey, 0f);
+		PlayerState.stamp = Util.UnixSeconds();
+		PlayerState.SetValue(rIndices.GetValueOrDefault(Constants.kWriteGenome2, ""));
 		byte[] genomeData = rIndices.GetBytes(Constants.kGenomeDataKey);
 		// Genome bytes are replaced only when the request carries them; otherwise the stored bytes
 		// stay as they were.
 		if (genomeData != null) {
-			貲趑氉悷匟噙翌昽.genomeData = genomeData;
+			PlayerState.genomeData = genomeData;
 		}
 		梃赍翼碃暒瞟嫎辂 = GenomeState.Written;
 		ApplyGenome();

@@ -1,11 +1,11 @@
 using UnityEngine;
 
-public class GlyphPaletteRow : 痗贌限當鱗巐蔧飈
+public class GlyphPaletteRow : ListRow
 {
     private int height;
     private int offsetX;
 
-    private 軸渭诟原塤嚙闈脣 glyphSet;
+    private UiAtlas glyphSet;
 
     public const int 兛螴遘妈兾閄褀聪 = 5110;
     private Rect[] itemRects;
@@ -50,21 +50,21 @@ public class GlyphPaletteRow : 痗贌限當鱗巐蔧飈
     {
         int x = (int)area.x + 3 + offsetX;
         int y = (int)area.y + 3;
-        float alpha = 戧嬴鐾崹心馯謮獉.殟虖进迲螸朥聚棑.GetNormalColor().a;
+        float alpha = 戧嬴鐾崹心馯謮獉.ownerElement.GetNormalColor().a;
         Color frameColor = new Color(1f, 1f, 1f, Util.MinOf(1.5f * alpha));
         Color normalColor = new Color(1f, 1f, 1f, Util.MinOf(1.75f * alpha));
         Color selectedColor = new Color(1f, 1f, 1f, Util.MinOf(2f * alpha));
         for (int i = 0; i < itemIds.Length; i++)
         {
-            bool isSelected = itemIds[i] == 戧嬴鐾崹心馯謮獉.妫楑针裃芶轛慚它;
-            餉瞙蒇缏豳翯哾臶 size = glyphSet.鲉驪術靳倪情癃占(itemIds[i]);
-            glyphSet.練瘥蟳蒏麨憓厬屿(x, y, itemIds[i], isSelected ? selectedColor : normalColor, 1f);
-            itemRects[i].Set(x, y, size.須养錎扩圿麽噐罁, size.搏蒳鸮续哃尊觬轄);
+            bool isSelected = itemIds[i] == 戧嬴鐾崹心馯謮獉.SelectedId;
+            UiSprite size = glyphSet.LookupSprite(itemIds[i]);
+            glyphSet.DrawSprite(x, y, itemIds[i], isSelected ? selectedColor : normalColor, 1f);
+            itemRects[i].Set(x, y, size.pixelWidth, size.pixelHeight);
             if (isSelected)
             {
-                UiManager.Instance.樻蟀弥橒饲夼越璞(x - 2, y - 2, size.須养錎扩圿麽噐罁 + 4, size.搏蒳鸮续哃尊觬轄 + 4, 1f, frameColor);
+                UiManager.Instance.樻蟀弥橒饲夼越璞(x - 2, y - 2, size.pixelWidth + 4, size.pixelHeight + 4, 1f, frameColor);
             }
-            x += size.須养錎扩圿麽噐罁 + 4;
+            x += size.pixelWidth + 4;
         }
     }
 
@@ -83,15 +83,15 @@ public class GlyphPaletteRow : 痗贌限當鱗巐蔧飈
         return 秋觧审陻啨啫鴖抖("");
     }
 
-    public GlyphPaletteRow(軸渭诟原塤嚙闈脣 glyphs, int[] ids, int xOffset)
+    public GlyphPaletteRow(UiAtlas glyphs, int[] ids, int xOffset)
     {
         glyphSet = glyphs;
         itemIds = ids;
         height = 0;
         foreach (int id in itemIds)
         {
-            餉瞙蒇缏豳翯哾臶 size = glyphSet.鲉驪術靳倪情癃占(id);
-            Util.烈稸傕釫鼐囧屲藚(ref height, size.搏蒳鸮续哃尊觬轄);
+            UiSprite size = glyphSet.LookupSprite(id);
+            Util.ClampMin(ref height, size.pixelHeight);
         }
         itemRects = new Rect[itemIds.Length];
         height += 6;
@@ -126,7 +126,7 @@ public class GlyphPaletteRow : 痗贌限當鱗巐蔧飈
         {
             if (itemRects[i].Contains(position))
             {
-                戧嬴鐾崹心馯謮獉.妫楑针裃芶轛慚它 = itemIds[i];
+                戧嬴鐾崹心馯謮獉.SelectedId = itemIds[i];
                 break;
             }
         }

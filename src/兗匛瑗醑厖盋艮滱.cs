@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public partial class 兗匛瑗醑厖盋艮滱
+public partial class PartCandidate
 {
     public int 燥轛蛬桀栋杴锜飑;
 
@@ -12,14 +12,14 @@ public partial class 兗匛瑗醑厖盋艮滱
 
     public List<int> children = new List<int>();
 
-    public 兗匛瑗醑厖盋艮滱(int side, int index, float size)
+    public PartCandidate(int side, int index, float size)
     {
         燥轛蛬桀栋杴锜飑 = side;
         this.index = index;
         this.size = size;
     }
 
-    public 簍缁杵徱諷皓矁餠 汙噁樦処诣銁緥祐()
+    public PartInfo 汙噁樦処诣銁緥祐()
     {
         MainGameController owner = 燥轛蛬桀栋杴锜飑 == 0 ? MainGameController.ActiveController : MainGameController.ActiveController.捪饆聋祢舉鑐繮哨;
         return owner.partInfos[index];

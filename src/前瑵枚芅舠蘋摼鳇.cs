@@ -1,4 +1,4 @@
-public partial class 前瑵枚芅舠蘋摼鳇
+public partial class ColorPalette
 {
 	public static string 舨喚谌甼聐遡鬦婳()
 	{

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 咇蝛蕛椤欍簀蒂鯕
+public partial class PickCandidate
 {
     public RaycastHit 黾澖憒冈饔禽鹺蔣;
 
@@ -28,7 +28,7 @@ public partial class 咇蝛蕛椤欍簀蒂鯕
         return "";
     }
 
-    public 咇蝛蕛椤欍簀蒂鯕(RaycastHit hit, GameObject target, GameObject hitObject, float distance, float offsetX, float offsetY, float offsetSquared, bool valid)
+    public PickCandidate(RaycastHit hit, GameObject target, GameObject hitObject, float distance, float offsetX, float offsetY, float offsetSquared, bool valid)
     {
         黾澖憒冈饔禽鹺蔣 = hit;
         錐搴寬棁暧渫夒蝍 = target;

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Base of the app 簖袪偠粿遖壞哥県: holds the current state and the one before it. Both state setters store the
+/// Base of the app AppController: holds the current state and the one before it. Both state setters store the
 /// new state and hand it to the dispatcher DispatchState that the app overrides.
 /// </summary>
-public class 妛獾桀裠箽鸓鵡蜡 : MonoBehaviour
+public class AppBase : MonoBehaviour
 {
     public delegate void 琖哷朸郴峎郺濦槉(string bundleName, AssetBundle bundle, object userData, string error);
 
@@ -17,12 +17,12 @@ public class 妛獾桀裠箽鸓鵡蜡 : MonoBehaviour
         铩搫鋛屖鱷满瑘麃
     }
 
-    public GameDefinitions.皰雃帿蹱嵊婿奭曨 沠麢匉忽驠幬缏绦;
+    public GameDefinitions.AppState 沠麢匉忽驠幬缏绦;
 
-    public GameDefinitions.皰雃帿蹱嵊婿奭曨 婒潪鷓稏緝槼葻靐;
+    public GameDefinitions.AppState 婒潪鷓稏緝槼葻靐;
 
     /// <summary>Every state the app has been in.</summary>
-    public HashSet<GameDefinitions.皰雃帿蹱嵊婿奭曨> 嵑靰矯炟蝻鎢擭暛 = new HashSet<GameDefinitions.皰雃帿蹱嵊婿奭曨>();
+    public HashSet<GameDefinitions.AppState> 嵑靰矯炟蝻鎢擭暛 = new HashSet<GameDefinitions.AppState>();
 
     /// <summary>Share of the current download that has arrived, 0 to 1.</summary>
     public static float 奣蔑笣頌蒇缶銠嚼;
@@ -37,17 +37,17 @@ public class 妛獾桀裠箽鸓鵡蜡 : MonoBehaviour
         return 奣蔑笣頌蒇缶銠嚼;
     }
 
-    public virtual void DispatchState(GameDefinitions.皰雃帿蹱嵊婿奭曨 e, string s1 = "", string s2 = "")
+    public virtual void DispatchState(GameDefinitions.AppState e, string s1 = "", string s2 = "")
     {
     }
 
-    public void 穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨 state, string text)
+    public void SwitchState(GameDefinitions.AppState state, string text)
     {
         叵譈嬂躬殣磘虬忇(state, text, "", false);
     }
 
     /// <summary>Stores the state, keeps the one before it, and runs the dispatcher for it.</summary>
-    public void 叵譈嬂躬殣磘虬忇(GameDefinitions.皰雃帿蹱嵊婿奭曨 state, string text, string extra, bool flag)
+    public void 叵譈嬂躬殣磘虬忇(GameDefinitions.AppState state, string text, string extra, bool flag)
     {
         婒潪鷓稏緝槼葻靐 = 沠麢匉忽驠幬缏绦;
         沠麢匉忽驠幬缏绦 = state;
@@ -55,26 +55,26 @@ public class 妛獾桀裠箽鸓鵡蜡 : MonoBehaviour
         DispatchState(state, text, extra);
     }
 
-    public GameDefinitions.皰雃帿蹱嵊婿奭曨 嗍焠闶粂暥蚒炟毆()
+    public GameDefinitions.AppState GetCurrentState()
     {
         return 沠麢匉忽驠幬缏绦;
     }
 
-    public GameDefinitions.皰雃帿蹱嵊婿奭曨 燴矔窭怞涪墄譼郜()
+    public GameDefinitions.AppState 燴矔窭怞涪墄譼郜()
     {
         return 婒潪鷓稏緝槼葻靐;
     }
 
     /// <summary>Switches to the state after the given number of milliseconds.</summary>
-    public void 卶涏峝萬欯鴠霭濄(GameDefinitions.皰雃帿蹱嵊婿奭曨 state, int milliseconds)
+    public void 卶涏峝萬欯鴠霭濄(GameDefinitions.AppState state, int milliseconds)
     {
         StartCoroutine(鑠鸪汋瀺鑜鍊嫥浖(state, milliseconds / 1000f));
     }
 
-    IEnumerator 鑠鸪汋瀺鑜鍊嫥浖(GameDefinitions.皰雃帿蹱嵊婿奭曨 state, float seconds)
+    IEnumerator 鑠鸪汋瀺鑜鍊嫥浖(GameDefinitions.AppState state, float seconds)
     {
         yield return new WaitForSeconds(seconds);
-        穗妀僒鱶墣揑烇瑀(state, "");
+        SwitchState(state, "");
     }
 
     /// <summary>

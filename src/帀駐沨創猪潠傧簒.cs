@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 帀駐沨創猪潠傧簒
+public class CameraView
 {
     public float 荝蛔卙驝隒籖癧柯 = 10f;
 
@@ -10,9 +10,9 @@ public class 帀駐沨創猪潠傧簒
 
     public float pitch;
 
-    public void 暨狆殥毦曞藼姸崯(淪儳躑尙崹捡班笪 camera)
+    public void 暨狆殥毦曞藼姸崯(OrbitCamera camera)
     {
-        荝蛔卙驝隒籖癧柯 = camera.抋葿倐藍債寓購藹();
+        荝蛔卙驝隒籖癧柯 = camera.GetDistance();
         pivot = camera.pivot;
         yaw = camera.yaw;
         pitch = camera.pitch;

@@ -1,4 +1,4 @@
-public abstract class 揆猒蕙趄弶穏峦澭
+public abstract class TimedTask
 {
     public string 膏恳審寺釥爖麓町 = "";
 

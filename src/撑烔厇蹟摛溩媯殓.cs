@@ -1,12 +1,12 @@
-public class 撑烔厇蹟摛溩媯殓 : 霸目嚔轤焀騋彜门
+public class WebRequestEventData : 霸目嚔轤焀騋彜门
 {
-	public WebRequestHandle 秷蟖绣諂閺魓軲獹;
+	public WebRequestHandle RequestHandle;
 
-	public 終悝赼駾収誉獇金 Listener;
+	public RequestContext Listener;
 
-	public 撑烔厇蹟摛溩媯殓(WebRequestHandle request, 終悝赼駾収誉獇金 listener)
+	public WebRequestEventData(WebRequestHandle request, RequestContext listener)
 	{
-		秷蟖绣諂閺魓軲獹 = request;
+		RequestHandle = request;
 		Listener = listener;
 	}
 

@@ -1,4 +1,4 @@
-public enum 播坫匟栚晷雷瘁夵
+public enum GameEvent
 {
 	粹蚤勵榫食毒槊牳,
 	阳唡貽綍栭槦涷鲖,

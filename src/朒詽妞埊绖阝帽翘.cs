@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class 朒詽妞埊绖阝帽翘 : MonoBehaviour
+public class MeshPart : MonoBehaviour
 {
     public static int 鉭进萹谻搅渁褎韦;
 
@@ -24,7 +24,7 @@ public class 朒詽妞埊绖阝帽翘 : MonoBehaviour
         {
             foreach (Transform child in base.transform)
             {
-                朒詽妞埊绖阝帽翘 part = child.GetComponent<朒詽妞埊绖阝帽翘>();
+                MeshPart part = child.GetComponent<MeshPart>();
                 if (part != null)
                 {
                     count += part.偂猱叁殟祘姌异擽(mask, value, true, depth + 1);
@@ -50,7 +50,7 @@ public class 朒詽妞埊绖阝帽翘 : MonoBehaviour
         return hiddenFlags != 0U;
     }
 
-    public bool 憳慤荍羏麩秣綰谺(uint mask)
+    public bool HasAnyFlag(uint mask)
     {
         return (flags & mask) != 0U;
     }
@@ -67,21 +67,21 @@ public class 朒詽妞埊绖阝帽翘 : MonoBehaviour
 
     public static uint 炁芚蹯蒅遊猘厳禦(GameObject target)
     {
-        朒詽妞埊绖阝帽翘 part = target.GetComponent<朒詽妞埊绖阝帽翘>();
+        MeshPart part = target.GetComponent<MeshPart>();
         return part != null ? part.flags : 0U;
     }
 
     /// <summary>True for a hidden part: the ray picker passes over it.</summary>
     public static bool 崪鴡燒彄啱鸱痒煔(GameObject target)
     {
-        朒詽妞埊绖阝帽翘 part = target.GetComponent<朒詽妞埊绖阝帽翘>();
+        MeshPart part = target.GetComponent<MeshPart>();
         return part != null && part.hiddenFlags != 0U;
     }
 
-    public 朒詽妞埊绖阝帽翘 耨规斘备訮迌捇歐()
+    public MeshPart 耨规斘备訮迌捇歐()
     {
         Transform parent = base.transform.parent;
-        return parent != null ? parent.GetComponent<朒詽妞埊绖阝帽翘>() : null;
+        return parent != null ? parent.GetComponent<MeshPart>() : null;
     }
 
     public object 鉱渠鷮塅礴媁欼勈()

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public class 殷暻邑簢玷嚧遶擶
+public class DamageGroupSet
 {
 	public static string 砌哗紥危菃艄唪蚁()
 	{
@@ -41,7 +41,7 @@ public class 殷暻邑簢玷嚧遶擶
 
 	private Accessory owner;
 
-	private readonly Dictionary<string, 頋忦狧鵱窆詠娆懋> groups = new Dictionary<string, 頋忦狧鵱窆詠娆懋>();
+	private readonly Dictionary<string, DamageGroup> groups = new Dictionary<string, DamageGroup>();
 
 	public void 穢舧嵍垔錽碆庣火(Accessory accessory)
 	{
@@ -50,7 +50,7 @@ public class 殷暻邑簢玷嚧遶擶
 
 	public void 摶諦鷪泍鹣厞嶃蓉()
 	{
-		foreach (頋忦狧鵱窆詠娆懋 group in groups.Values)
+		foreach (DamageGroup group in groups.Values)
 		{
 			group.菟獊狎覦旞痿蜤袚(null, true, true);
 		}
@@ -58,12 +58,12 @@ public class 殷暻邑簢玷嚧遶擶
 		owner = null;
 	}
 
-	public 頋忦狧鵱窆詠娆懋 鴯欿湦唎韅洸趶誅(string name)
+	public DamageGroup 鴯欿湦唎韅洸趶誅(string name)
 	{
-		頋忦狧鵱窆詠娆懋 group;
+		DamageGroup group;
 		if (!groups.TryGetValue(name ?? "", out group))
 		{
-			group = new 頋忦狧鵱窆詠娆懋();
+			group = new DamageGroup();
 			groups[name ?? ""] = group;
 		}
 		return group;
@@ -71,7 +71,7 @@ public class 殷暻邑簢玷嚧遶擶
 
 	public int 碬嫰婇幇滰昢僮君(string name)
 	{
-		頋忦狧鵱窆詠娆懋 group;
+		DamageGroup group;
 		return groups.TryGetValue(name ?? "", out group) ? group.nodes.Count : 0;
 	}
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 淪儳躑尙崹捡班笪
+public partial class OrbitCamera
 {
     public Vector3 pivot = Vector3.zero;
 
@@ -31,7 +31,7 @@ public partial class 淪儳躑尙崹捡班笪
         return "";
     }
 
-    public virtual void 淑歟地憇痃颪瞮昨()
+    public virtual void UpdateCamera()
     {
         shake *= 0.5f;
     }
@@ -41,7 +41,7 @@ public partial class 淪儳躑尙崹捡班笪
         return Quaternion.Euler(pitch, yaw, 0f);
     }
 
-    public float 抋葿倐藍債寓購藹()
+    public float GetDistance()
     {
         return distance;
     }
@@ -115,7 +115,7 @@ public partial class 淪儳躑尙崹捡班笪
         这縳维硉弅嬑梪恣(radius * 2f);
     }
 
-    public void 廽驎棪缨猔羞筁竽(帀駐沨創猪潠傧簒 snapshot)
+    public void 廽驎棪缨猔羞筁竽(CameraView snapshot)
     {
         pivot = snapshot.pivot;
         yaw = snapshot.yaw;

@@ -1,4 +1,4 @@
-public partial class 澿菲卻晠噭泮缝炘
+public partial class LevelScript
 {
 	public 瓽嬖脏鈤鞑淜樝詟 嵁遑磽蘦遅冎跛藞;
 
@@ -6,7 +6,7 @@ public partial class 澿菲卻晠噭泮缝炘
 
 	public bool started;
 
-	public 澿菲卻晠噭泮缝炘(瓽嬖脏鈤鞑淜樝詟 type, int levelId)
+	public LevelScript(瓽嬖脏鈤鞑淜樝詟 type, int levelId)
 	{
 		嵁遑磽蘦遅冎跛藞 = type;
 		獏嘙陚懛球鐭靷珜 = levelId;

@@ -1,4 +1,4 @@
-public partial class 痗贌限當鱗巐蔧飈
+public partial class ListRow
 {
 	public static string 磤虖桷埽绷簤嗩朶()
 	{

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public partial class 盧蒙椋蕽鸃廦漘贓 : IComparer<咇蝛蕛椤欍簀蒂鯕>
+public partial class 盧蒙椋蕽鸃廦漘贓 : IComparer<PickCandidate>
 {
     private readonly 糛粸苬攏殶蠘霪猅 filter;
 
@@ -9,7 +9,7 @@ public partial class 盧蒙椋蕽鸃廦漘贓 : IComparer<咇蝛蕛椤欍簀蒂�
         this.filter = filter;
     }
 
-    public int Compare(咇蝛蕛椤欍簀蒂鯕 left, 咇蝛蕛椤欍簀蒂鯕 right)
+    public int Compare(PickCandidate left, PickCandidate right)
     {
         return filter.蓳滱踔姻贀勳潎缬(left, right);
     }

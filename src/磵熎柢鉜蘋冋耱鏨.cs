@@ -4,7 +4,7 @@ using UnityEngine;
 /// One entry of the app's board: its name, key and id, its place, its control, its texts and the reward value
 /// it carries.
 /// </summary>
-public partial class 磵熎柢鉜蘋冋耱鏨
+public partial class BoardEntry
 {
     public enum 蒼坄熋幝礷蔧讲拓
     {
@@ -17,7 +17,7 @@ public partial class 磵熎柢鉜蘋冋耱鏨
         public float 拼袳劶錁郤倻匉弸;
     }
 
-    public string 哩懩峁檿羣拕襴鸐 = "";
+    public string EntryName = "";
 
     public string 闇咝蔘鸴鄄齠霬醪 = "";
 
@@ -124,8 +124,8 @@ public partial class 磵熎柢鉜蘋冋耱鏨
 public partial class 嚒芗帎尀跰偭后髢
 {
     /// <summary>The entry the app's player works on, or null without an app.</summary>
-    public static 磵熎柢鉜蘋冋耱鏨 征唿愴蓣撰澞牻銭()
+    public static BoardEntry 征唿愴蓣撰澞牻銭()
     {
-        return 簖袪偠粿遖壞哥県.AppInstance == null ? null : 簖袪偠粿遖壞哥県.AppInstance.GetCurrentEntry();
+        return AppController.AppInstance == null ? null : AppController.AppInstance.GetCurrentEntry();
     }
 }

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
+public class PartInfo : MonoBehaviour
 {
-    public float 篼嘤庥惫搪襵払敗;
+    public float currentValue;
 
-    public float 餾抙搧鲌魝勒孓剓;
+    public float minValue;
 
-    public float 鹗染敭咥釉扔鵛湨 = 100f;
+    public float maxValue = 100f;
 
     public float 揎咁蟘窒到肙糷怓 = 1f;
 
@@ -31,7 +31,7 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
 
     public int 搡览雌霩衕抾櫶阓;
 
-    public uint 榔貃碱嵝羏匪褞泙;
+    public uint behaviourFlags;
 
     public uint 鹥礥耳轫飙哮髖譾;
 
@@ -45,9 +45,9 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
 
     public string[] 问姭諑飦埕毠歑喕;
 
-    public List<簍缁杵徱諷皓矁餠> 皴嫹閃劓鎝窻饴酢 = new List<簍缁杵徱諷皓矁餠>();
+    public List<PartInfo> 皴嫹閃劓鎝窻饴酢 = new List<PartInfo>();
 
-    public 朒詽妞埊绖阝帽翘 榖捊菫雳摁罉费嗽;
+    public MeshPart 榖捊菫雳摁罉费嗽;
 
     public static string 衩搨覯斸蟘蛲臕罚()
     {
@@ -56,7 +56,7 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
 
     public float 斃翬鯂唷夃鈜踷阺()
     {
-        return (鹗染敭咥釉扔鵛湨 - 餾抙搧鲌魝勒孓剓) * hitWidth;
+        return (maxValue - minValue) * hitWidth;
     }
 
     public float 牫蚉躢袦蘑謹糬逫()
@@ -76,20 +76,20 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
 
     public bool 豥淮荠续恒锈柟嘈()
     {
-        return 篼嘤庥惫搪襵払敗 >= 鹗染敭咥釉扔鵛湨;
+        return currentValue >= maxValue;
     }
 
     public bool 申珋鮇只秎憕抈頁(GameObject target)
     {
-        簍缁杵徱諷皓矁餠 other = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        PartInfo other = target.GetComponent<PartInfo>();
         return other != null && (other == this || 皴嫹閃劓鎝窻饴酢.Contains(other) || other.皴嫹閃劓鎝窻饴酢.Contains(this));
     }
 
-    public 簍缁杵徱諷皓矁餠 蠹墹矣詪臱騖鼟焷()
+    public PartInfo 蠹墹矣詪臱騖鼟焷()
     {
         for (Transform parent = base.transform.parent; parent != null; parent = parent.parent)
         {
-            簍缁杵徱諷皓矁餠 part = parent.GetComponent<簍缁杵徱諷皓矁餠>();
+            PartInfo part = parent.GetComponent<PartInfo>();
             if (part != null)
             {
                 return part;
@@ -100,17 +100,17 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
 
     public uint 炁芚蹯蒅遊猘厳禦()
     {
-        return 榔貃碱嵝羏匪褞泙;
+        return behaviourFlags;
     }
 
-    public bool 憳慤荍羏麩秣綰谺(uint mask)
+    public bool HasAnyFlag(uint mask)
     {
-        return (榔貃碱嵝羏匪褞泙 & mask) != 0U;
+        return (behaviourFlags & mask) != 0U;
     }
 
     public int 偂猱叁殟祘姌异擽(uint mask, bool value, bool recursive, int depth)
     {
-        榔貃碱嵝羏匪褞泙 = value ? (榔貃碱嵝羏匪褞泙 | mask) : (榔貃碱嵝羏匪褞泙 & ~mask);
+        behaviourFlags = value ? (behaviourFlags | mask) : (behaviourFlags & ~mask);
         return 1;
     }
 
@@ -131,7 +131,7 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
     /// <summary>Before a bar starts: the shown value is the current one and the ring's fade starts over.</summary>
     public void 羼嗃斮買瘑毨硎屘()
     {
-        塋寭筚赛鄟裘嚻旹 = (int)篼嘤庥惫搪襵払敗;
+        塋寭筚赛鄟裘嚻旹 = (int)currentValue;
         灲絴濁蕔妀当鵸齠 = -1f;
     }
 
@@ -147,18 +147,18 @@ public class 簍缁杵徱諷皓矁餠 : MonoBehaviour
 
     public static bool 砣摬刕聻捚慠憑裦(GameObject target, int depth)
     {
-        簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        PartInfo part = target.GetComponent<PartInfo>();
         return part != null && part.豥淮荠续恒锈柟嘈();
     }
 
     public static GameObject 諩虱玒諱椰源誱駀(GameObject target)
     {
-        簍缁杵徱諷皓矁餠 part = target.GetComponent<簍缁杵徱諷皓矁餠>();
+        PartInfo part = target.GetComponent<PartInfo>();
         if (part == null)
         {
             return target;
         }
-        for (簍缁杵徱諷皓矁餠 ancestor = part.蠹墹矣詪臱騖鼟焷(); ancestor != null; ancestor = ancestor.蠹墹矣詪臱騖鼟焷())
+        for (PartInfo ancestor = part.蠹墹矣詪臱騖鼟焷(); ancestor != null; ancestor = ancestor.蠹墹矣詪臱騖鼟焷())
         {
             part = ancestor;
         }

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
+public partial class AppController : AppBase
 {
-    public Dictionary<string, 磵熎柢鉜蘋冋耱鏨> EntriesByName;
+    public Dictionary<string, BoardEntry> EntriesByName;
 
-    public 磵熎柢鉜蘋冋耱鏨 FindEntryAt(float x, float y, 磵熎柢鉜蘋冋耱鏨 excluded, bool state)
+    public BoardEntry FindEntryAt(float x, float y, BoardEntry excluded, bool state)
     {
-        foreach (KeyValuePair<string, 磵熎柢鉜蘋冋耱鏨> dictionary in EntriesByName)
+        foreach (KeyValuePair<string, BoardEntry> dictionary in EntriesByName)
         {
             // Both offsets must be strictly under 0.5, so a piece exactly half a unit away is
             // skipped; excluded is compared by reference, not equality.

@@ -5,7 +5,7 @@ using UnityEngine;
 /// The app's bag of tabs, as the tab buttons (src/TabButton.cs) read it: the tab selected, the container open, the
 /// main tab and the registered ones, the tooltip font; the action check, the container opening and the messages.
 /// </summary>
-public partial class 簖袪偠粿遖壞哥県
+public partial class AppController
 {
     public int SelectedTab;
 
@@ -14,7 +14,7 @@ public partial class 簖袪偠粿遖壞哥県
 
     public TabBag Bag = new TabBag();
 
-    public 朁郿梨霢蹕碣鋒鮇 TooltipFont;
+    public GUIFont TooltipFont;
 
     /// <summary>Actions the player may not take now, by name.</summary>
     public HashSet<string> BlockedActions = new HashSet<string>();
@@ -122,7 +122,7 @@ public class Store
 public static class Texts
 {
     /// <summary>Draws a label over a rectangle in the font given; no label or no font draws nothing.</summary>
-    public static void DrawTooltip(string text, Rect rect, 朁郿梨霢蹕碣鋒鮇 font, Color color)
+    public static void DrawTooltip(string text, Rect rect, GUIFont font, Color color)
     {
         if (string.IsNullOrEmpty(text) || font == null)
         {

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 
-// The title store TitleListBox reads, written from its calls: the app 簖袪偠粿遖壞哥県 (TitleListBox's
-// TitleManager.Instance; its MarkIcons is the app's glyph atlas 矈朸铠褡队帜圕娺, drawn as OptionListMenu draws its check
+// The title store TitleListBox reads, written from its calls: the app AppController (TitleListBox's
+// TitleManager.Instance; its MarkIcons is the app's glyph atlas GlyphAtlas, drawn as OptionListMenu draws its check
 // mark) keeps the titles, the list mode and the titles' icon atlas; a title's fields; the two mark glyph names (hidden
 // strings, blank).
 
-public partial class 簖袪偠粿遖壞哥県
+public partial class AppController
 {
 	/// <summary>The titles, in list order.</summary>
 	public List<TitleData> titles = new List<TitleData>();
@@ -14,7 +14,7 @@ public partial class 簖袪偠粿遖壞哥県
 	public GameDefinitions.ListMode DisplayMode;
 
 	/// <summary>The titles' icons.</summary>
-	public 軸渭诟原塤嚙闈脣 TitleIcons;
+	public UiAtlas TitleIcons;
 
 	public int GetTitleCount()
 	{

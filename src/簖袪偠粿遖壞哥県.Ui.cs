@@ -1,5 +1,5 @@
 /// <summary>The app's texts looked up through the UI manager's translation: they come in with it.</summary>
-public partial class 簖袪偠粿遖壞哥県
+public partial class AppController
 {
     public string TranslateKey(string key)
     {

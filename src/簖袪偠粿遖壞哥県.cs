@@ -5,7 +5,7 @@ using UnityEngine;
 /// The app's members that its pieces and the other files use and no piece declares: the instance, the scene's
 /// atlases and panel, the values the dispatcher shows, the entries, and the small services it calls.
 /// </summary>
-public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
+public partial class AppController : AppBase
 {
     public enum ResultKind
     {
@@ -23,14 +23,14 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// <summary>Picture content of a dialog: a sprite of an atlas at an index, its size, colour and material.</summary>
     public class DialogPicture : 翄绯凬幦爬鏡妦橣
     {
-        public DialogPicture(軸渭诟原塤嚙闈脣 expectedPosition, int showPositionInt, int referenceSize, Color color, Material material)
+        public DialogPicture(UiAtlas expectedPosition, int showPositionInt, int referenceSize, Color color, Material material)
             : base(expectedPosition, showPositionInt, referenceSize, color, material)
         {
         }
     }
 
     /// <summary>Answer handler the reward screen installs on the UI manager's dialog.</summary>
-    public class RewardAnswerHandler : 檗冽鼥獶塢鵷麣忾
+    public class RewardAnswerHandler : DialogShownListener
     {
     }
 
@@ -44,60 +44,60 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     {
         /// <summary>Of the events a dialog reports, the sign-in's credentials answer it and move the app on; Enter or
         /// Escape on an answer is left to the UI manager, which then takes the answer as a click.</summary>
-        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
-            if (target != 播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗)
+            if (target != GameEvent.攴憤睞役莐僴匷魗)
             {
                 return 0;
             }
-            簖袪偠粿遖壞哥県 app = AppInstance;
-            app.穗妀僒鱶墣揑烇瑀((GameDefinitions.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
+            AppController app = AppInstance;
+            app.SwitchState((GameDefinitions.AppState)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
             return 1;
         }
 
         /// <summary>An answer clicked (or chosen by key): its dialog closes and the app moves on.</summary>
-        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, ClickSource item, bool value = false)
         {
             UiControl answer = UiManager.Instance.FindElement(slot);
             if (answer != null)
             {
-                UiManager.Instance.其攀壹綕钄痏钢跏(answer.鴎嘢衿钟袏輿爔磎);
+                UiManager.Instance.CloseGroup(answer.controlGroup);
             }
-            簖袪偠粿遖壞哥県 app = AppInstance;
-            app.穗妀僒鱶墣揑烇瑀((GameDefinitions.皰雃帿蹱嵊婿奭曨)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
+            AppController app = AppInstance;
+            app.SwitchState((GameDefinitions.AppState)((int)app.沠麢匉忽驠幬缏绦 + 1), "");
         }
     }
 
-    public static 簖袪偠粿遖壞哥県 AppInstance;
+    public static AppController AppInstance;
 
     public static ObscuredInt 嫈熥炖殹鏹逨剠煨 = new ObscuredInt(8);
 
     public static GameDefinitions.茏歉狔夷嚩偰浌秝 抩銣鄓飑鋧騟搳篝;
 
     // Inspector fields: the scene gives the app its atlases and its detail panel.
-    public 軸渭诟原塤嚙闈脣 酋厂韕縜褰懻勛飨;
+    public UiAtlas DialogAtlas;
 
-    public 軸渭诟原塤嚙闈脣 矈朸铠褡队帜圕娺;
+    public UiAtlas GlyphAtlas;
 
-    public 軸渭诟原塤嚙闈脣 穇睞藮兡犦晲耧瘿;
+    public UiAtlas 穇睞藮兡犦晲耧瘿;
 
-    public 軸渭诟原塤嚙闈脣 簸圃樊枝肇鎯谔鮿;
+    public UiAtlas 簸圃樊枝肇鎯谔鮿;
 
-    public 軸渭诟原塤嚙闈脣 慄腓憾琗嗌敼嗻匯;
+    public UiAtlas 慄腓憾琗嗌敼嗻匯;
 
-    public 軸渭诟原塤嚙闈脣 蛲芧纏珎牜悴車縍;
+    public UiAtlas 蛲芧纏珎牜悴車縍;
 
-    public 軸渭诟原塤嚙闈脣 嘔阢倐翓皶贎眃谗;
+    public UiAtlas 嘔阢倐翓皶贎眃谗;
 
-    public 軸渭诟原塤嚙闈脣 汋鉆犮姍茨刄鷘徯;
+    public UiAtlas 汋鉆犮姍茨刄鷘徯;
 
-    public 軸渭诟原塤嚙闈脣 夃楓鐙灭項鉟禬趔;
+    public UiAtlas 夃楓鐙灭項鉟禬趔;
 
-    public 軸渭诟原塤嚙闈脣 鲣矠芢鍁勄綋荪矚;
+    public UiAtlas 鲣矠芢鍁勄綋荪矚;
 
-    public 軸渭诟原塤嚙闈脣[] 呥饤靍撑絚宐邴洡;
+    public UiAtlas[] 呥饤靍撑絚宐邴洡;
 
-    public 跰夡瘡飶衹霆奠胋 跰夡瘡飶衹霆奠胋;
+    public DetailPanel DetailPanel;
 
     public Texture2D 圈業啿峼绕飿逅龂;
 
@@ -216,11 +216,11 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
 
     public ItemActionBase DialogListener;
 
-    public 磵熎柢鉜蘋冋耱鏨 CurrentEntry;
+    public BoardEntry CurrentEntry;
 
-    public 磵熎柢鉜蘋冋耱鏨 泰簻烱朧禙莳凔馩;
+    public BoardEntry 泰簻烱朧禙莳凔馩;
 
-    public 貲趑氉悷匟噙翌昽 貲趑氉悷匟噙翌昽 = new 貲趑氉悷匟噙翌昽();
+    public PlayerState PlayerState = new PlayerState();
 
     public NervousSystem.NeuronGroup 煻嫨鬪鶁渘栩鉰铮;
 
@@ -248,7 +248,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// <summary>The app starts in the state it holds: the first one unless the scene set another.</summary>
     void Start()
     {
-        穗妀僒鱶墣揑烇瑀(沠麢匉忽驠幬缏绦, "");
+        SwitchState(沠麢匉忽驠幬缏绦, "");
     }
 
     /// <summary>Reports an error: its code goes to the trace log, its text to the error log.</summary>
@@ -264,13 +264,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         return (double)(Time.time - 鉽炵啉鶆鈰顲貦逖);
     }
 
-    public 磵熎柢鉜蘋冋耱鏨 GetEntryById(int id)
+    public BoardEntry GetEntryById(int id)
     {
         if (EntriesByName == null)
         {
             return null;
         }
-        foreach (磵熎柢鉜蘋冋耱鏨 entry in EntriesByName.Values)
+        foreach (BoardEntry entry in EntriesByName.Values)
         {
             if (entry.稛忲蚐唒蒓蝮瀌絽 == id)
             {
@@ -280,9 +280,9 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         return null;
     }
 
-    public 磵熎柢鉜蘋冋耱鏨 GetEntryByName(string name)
+    public BoardEntry GetEntryByName(string name)
     {
-        磵熎柢鉜蘋冋耱鏨 entry = null;
+        BoardEntry entry = null;
         if (EntriesByName != null)
         {
             EntriesByName.TryGetValue(name, out entry);
@@ -291,7 +291,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     }
 
     /// <summary>The entry the player works on.</summary>
-    public 磵熎柢鉜蘋冋耱鏨 GetCurrentEntry()
+    public BoardEntry GetCurrentEntry()
     {
         return CurrentEntry;
     }
@@ -348,7 +348,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     }
 
     /// <summary>Whether the app has been in the state before.</summary>
-    public bool HasBeenInState(GameDefinitions.皰雃帿蹱嵊婿奭曨 state)
+    public bool HasBeenInState(GameDefinitions.AppState state)
     {
         return 嵑靰矯炟蝻鎢擭暛.Contains(state);
     }
@@ -362,7 +362,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// <summary>The answers of a dialog the player says out loud: the usual OK.</summary>
     public string[] 樠徺纼肇覈睽眄嵻(ref string prompt, bool custom)
     {
-        return new string[] { 圊恴幹脓粿吙啅樃.瘆礄盩隲暪峗嗙酋() };
+        return new string[] { TextListControl.瘆礄盩隲暪峗嗙酋() };
     }
 
     public string 贮偑鲂脫蠇掎籭捂()
@@ -407,7 +407,7 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
         CurrentEntry = GetEntryByName(key);
     }
 
-    public void 颓鄆汱飕杰畐勋尞(磵熎柢鉜蘋冋耱鏨 entry, bool seen)
+    public void 颓鄆汱飕杰畐勋尞(BoardEntry entry, bool seen)
     {
         if (entry != null)
         {
@@ -462,13 +462,13 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     /// <summary>Points at a place on the screen with the marker sprite.</summary>
     public void DrawMarker(float x, float y)
     {
-        矈朸铠褡队帜圕娺.練瘥蟳蒏麨憓厬屿(x, y, 摅齧緜頃羽垻秀湭, Color.white, 1f, null);
+        GlyphAtlas.DrawSprite(x, y, 摅齧緜頃羽垻秀湭, Color.white, 1f, null);
     }
 
     /// <summary>The laid-out text of a key in the player's language.</summary>
     public UiLayoutItem LayoutText(string key, int flags, int maxWidth)
     {
-        return UiManager.Instance.篑皽鐡囋瀈粭蛯稘(TranslateKey(key), (ulong)flags, maxWidth);
+        return UiManager.Instance.CreateTextLayout(TranslateKey(key), (ulong)flags, maxWidth);
     }
 
     public void 搷哞鯱釽茕蓭噺獬()
@@ -565,6 +565,6 @@ public partial class 簖袪偠粿遖壞哥県 : 妛獾桀裠箽鸓鵡蜡
     {
         讠歰蜹蜿郸籞揓跊 = result;
         韝麭鈳扥懕礢擛貪 = message;
-        穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, message);
+        SwitchState(GameDefinitions.AppState.気淶遦罀貴菷锈蜈, message);
     }
 }

@@ -23,7 +23,7 @@ public abstract partial class 糛粸苬攏殶蠘霪猅
         return true;
     }
 
-    public virtual int 蓳滱踔姻贀勳潎缬(咇蝛蕛椤欍簀蒂鯕 left, 咇蝛蕛椤欍簀蒂鯕 right)
+    public virtual int 蓳滱踔姻贀勳潎缬(PickCandidate left, PickCandidate right)
     {
         return left.虮蟝沑葞郘耛懣賹.CompareTo(right.虮蟝沑葞郘耛懣賹);
     }

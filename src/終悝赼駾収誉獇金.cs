@@ -1,4 +1,4 @@
-public class 終悝赼駾収誉獇金
+public class RequestContext
 {
 	public static string 櫧靏釻貤齂摌鹟椭()
 	{

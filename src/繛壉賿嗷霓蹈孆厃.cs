@@ -3,9 +3,9 @@ using UnityEngine;
 /// <summary>
 /// The settings object: the console variables the game reads.
 /// </summary>
-public partial class 繛壉賿嗷霓蹈孆厃
+public partial class GameSettings
 {
-	public static 繛壉賿嗷霓蹈孆厃 趰閼赁擜挅榿歿鎫 = new 繛壉賿嗷霓蹈孆厃();
+	public static GameSettings SettingsInstance = new GameSettings();
 
 	/// <summary>Where a label's position sits on the label.</summary>
 	public enum 利鏋芢蒎彫硸腹顇

@@ -8,7 +8,7 @@ public partial class 翄绯凬幦爬鏡妦橣 : ItemHandlerBase
 {
     static int 橣嗕嘴皒夋湢鄰鈐 = -1;
 
-    public 軸渭诟原塤嚙闈脣 atlas;
+    public UiAtlas atlas;
 
     public int spriteIndex;
 
@@ -18,7 +18,7 @@ public partial class 翄绯凬幦爬鏡妦橣 : ItemHandlerBase
 
     public Material material;
 
-    public 翄绯凬幦爬鏡妦橣(軸渭诟原塤嚙闈脣 expectedPosition, int showPositionInt, float duration, Color color, Material material)
+    public 翄绯凬幦爬鏡妦橣(UiAtlas expectedPosition, int showPositionInt, float duration, Color color, Material material)
     {
         this.atlas = expectedPosition;
         this.spriteIndex = showPositionInt;

@@ -1,13 +1,13 @@
 using UnityEngine;
 
-public static class 聉鴴澫擓梒招瀵娯
+public static class KeyInput
 {
-	public static bool 堍贼囵宐腕苢簝訝(KeyCode key)
+	public static bool IsKeyHeld(KeyCode key)
 	{
 		return Input.GetKey(key);
 	}
 
-	public static bool 鶋熔芲笼对时翠壏(KeyCode key)
+	public static bool WasKeyPressed(KeyCode key)
 	{
 		return Input.GetKeyDown(key);
 	}
@@ -17,7 +17,7 @@ public static class 聉鴴澫擓梒招瀵娯
 		return Input.GetMouseButtonDown(button);
 	}
 
-	public static bool 赪涫囑冥愋敷豗詵(int button)
+	public static bool IsMouseButtonUp(int button)
 	{
 		return Input.GetMouseButtonUp(button);
 	}

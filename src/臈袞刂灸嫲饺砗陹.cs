@@ -2,7 +2,7 @@
 /// Base of a screen the UI camera switches to: the camera calls the switch hook on the screen it leaves for
 /// the next one, then the hook that hands over.
 /// </summary>
-public partial class 臈袞刂灸嫲饺砗陹
+public partial class ScreenBase
 {
     public virtual void 凾糂顋駶递盌倦捨()
     {

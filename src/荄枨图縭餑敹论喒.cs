@@ -7,7 +7,7 @@ using UnityEngine;
 /// level detail reply, the three colour slots, speed and angle, the option picker's state, the level scripts and
 /// game actions by their keys, and the lesson actions started from the panel.
 /// </summary>
-public class 荄枨图縭餑敹论喒
+public class LessonSettings
 {
     public ulong sceneId;
 
@@ -48,15 +48,15 @@ public class 荄枨图縭餑敹论喒
     public bool sceneShown;
 
     /// <summary>The current level script, whose value the warning page shows.</summary>
-    public 澿菲卻晠噭泮缝炘 珪姰爹朗蠷訢策虹;
+    public LevelScript 珪姰爹朗蠷訢策虹;
 
-    public Dictionary<int, 澿菲卻晠噭泮缝炘> scripts = new Dictionary<int, 澿菲卻晠噭泮缝炘>();
+    public Dictionary<int, LevelScript> scripts = new Dictionary<int, LevelScript>();
 
     /// <summary>Game actions by order, mode and scene game type, joined as "order/mode/type".</summary>
-    public Dictionary<string, 頊炖銒协掩欇肨晃> actions = new Dictionary<string, 頊炖銒协掩欇肨晃>();
+    public Dictionary<string, GameActionEntry> actions = new Dictionary<string, GameActionEntry>();
 
     /// <summary>Icon atlases by order and lesson type, joined as "order/type", with their colour or size.</summary>
-    public Dictionary<string, KeyValuePair<軸渭诟原塤嚙闈脣, int>> atlases = new Dictionary<string, KeyValuePair<軸渭诟原塤嚙闈脣, int>>();
+    public Dictionary<string, KeyValuePair<UiAtlas, int>> atlases = new Dictionary<string, KeyValuePair<UiAtlas, int>>();
 
     public void 殭觛鼻玞猾惕韮帒(ulong id)
     {
@@ -193,9 +193,9 @@ public class 荄枨图縭餑敹论喒
         return iconName2;
     }
 
-    public 軸渭诟原塤嚙闈脣 獡礙洭螥鐒秵琰锇(string order, string lessonType, out int value)
+    public UiAtlas 獡礙洭螥鐒秵琰锇(string order, string lessonType, out int value)
     {
-        KeyValuePair<軸渭诟原塤嚙闈脣, int> entry;
+        KeyValuePair<UiAtlas, int> entry;
         if (atlases.TryGetValue(order + "/" + lessonType, out entry))
         {
             value = entry.Value;
@@ -205,21 +205,21 @@ public class 荄枨图縭餑敹论喒
         return null;
     }
 
-    public 澿菲卻晠噭泮缝炘 场畳轔弑瓓鎈茧缹(int levelId)
+    public LevelScript 场畳轔弑瓓鎈茧缹(int levelId)
     {
-        澿菲卻晠噭泮缝炘 script;
+        LevelScript script;
         scripts.TryGetValue(levelId, out script);
         return script;
     }
 
-    public void 橩死浗訣鯁託藮箖(澿菲卻晠噭泮缝炘 script)
+    public void 橩死浗訣鯁託藮箖(LevelScript script)
     {
         珪姰爹朗蠷訢策虹 = script;
     }
 
-    public 頊炖銒协掩欇肨晃 簚踐怇柴絕冱蘦袍(string order, string mode, int sceneGameType)
+    public GameActionEntry 簚踐怇柴絕冱蘦袍(string order, string mode, int sceneGameType)
     {
-        頊炖銒协掩欇肨晃 action;
+        GameActionEntry action;
         actions.TryGetValue(order + "/" + mode + "/" + sceneGameType, out action);
         return action;
     }

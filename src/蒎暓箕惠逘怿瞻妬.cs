@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
-public partial class 蒎暓箕惠逘怿瞻妬 : IComparer<兗匛瑗醑厖盋艮滱>
+public partial class PartSizeComparer : IComparer<PartCandidate>
 {
-    public int Compare(兗匛瑗醑厖盋艮滱 left, 兗匛瑗醑厖盋艮滱 right)
+    public int Compare(PartCandidate left, PartCandidate right)
     {
         return left.size.CompareTo(right.size);
     }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// at, whether the worker text applies, and the genome the writer stores (weights, gene table, latent value,
 /// stamp, value text and bytes).
 /// </summary>
-public class 貲趑氉悷匟噙翌昽
+public class PlayerState
 {
     /// <summary>The genes of a table, parsed from their comma-separated list.</summary>
     public class GeneTable

@@ -4,7 +4,7 @@ using UnityEngine;
 /// The app's detail panel: shows one entry's caption and text with the data it was opened with, until it is
 /// closed.
 /// </summary>
-public class 跰夡瘡飶衹霆奠胋 : MonoBehaviour
+public class DetailPanel : MonoBehaviour
 {
     public string caption = "";
 

@@ -4,19 +4,19 @@ using UnityEngine;
 /// <summary>
 /// The sprite atlas: named sprites cut from one texture, each with its size, drawn at a point with a colour and a scale.
 /// </summary>
-public class 軸渭诟原塤嚙闈脣
+public class UiAtlas
 {
 	/// <summary>
 	/// An empty atlas with no texture, as the scene hands one to a component whose asset is not there.
 	/// </summary>
-	public 軸渭诟原塤嚙闈脣() : this("", -1, -1, 0, 0, false)
+	public UiAtlas() : this("", -1, -1, 0, 0, false)
 	{
 	}
 
 	/// <summary>
 	/// An atlas of the texture the name gives; a column or row count below 1 means the texture is not cut into a grid.
 	/// </summary>
-	public 軸渭诟原塤嚙闈脣(string name, int columns, int rows, int width, int height, bool filter)
+	public UiAtlas(string name, int columns, int rows, int width, int height, bool filter)
 	{
 		this.name = name;
 		this.width = width;
@@ -27,14 +27,14 @@ public class 軸渭诟原塤嚙闈脣
 	/// <summary>
 	/// An atlas of the texture the name gives, of that size, not cut into a grid.
 	/// </summary>
-	public 軸渭诟原塤嚙闈脣(string name, int width, int height, bool filter) : this(name, -1, -1, width, height, filter)
+	public UiAtlas(string name, int width, int height, bool filter) : this(name, -1, -1, width, height, filter)
 	{
 	}
 
 	/// <summary>
 	/// An atlas drawn with the text flags given, its colour and highlight colour and an alpha of 0-255.
 	/// </summary>
-	public 軸渭诟原塤嚙闈脣(ulong flags, string name, Color color, Color highlight, int alpha)
+	public UiAtlas(ulong flags, string name, Color color, Color highlight, int alpha)
 	{
 		this.name = name;
 		this.flags = flags;
@@ -45,11 +45,11 @@ public class 軸渭诟原塤嚙闈脣
 	/// <summary>
 	/// Adds a sprite cut from the texture at x, y with size w, h under the name given.
 	/// </summary>
-	public void 浍闇蚷鮶巅棿筷鏺(float x, float y, float w, float h, string spriteName, float scale)
+	public void AddSpriteRegion(float x, float y, float w, float h, string spriteName, float scale)
 	{
-		餉瞙蒇缏豳翯哾臶 sprite = new 餉瞙蒇缏豳翯哾臶();
-		sprite.須养錎扩圿麽噐罁 = (int)(w * scale);
-		sprite.搏蒳鸮续哃尊觬轄 = (int)(h * scale);
+		UiSprite sprite = new UiSprite();
+		sprite.pixelWidth = (int)(w * scale);
+		sprite.pixelHeight = (int)(h * scale);
 		sprites.Add(sprite);
 		names.Add(spriteName);
 		rects.Add(new Rect(x, y, w, h));
@@ -58,7 +58,7 @@ public class 軸渭诟原塤嚙闈脣
 	/// <summary>
 	/// The index of the sprite of that name, -1 when there is none.
 	/// </summary>
-	public int 楊蓔鐩驼颾簄狽钟(string spriteName)
+	public int FindSprite(string spriteName)
 	{
 		return names.IndexOf(spriteName);
 	}
@@ -66,7 +66,7 @@ public class 軸渭诟原塤嚙闈脣
 	/// <summary>
 	/// The sprite at the index, null when the index is outside the atlas.
 	/// </summary>
-	public 餉瞙蒇缏豳翯哾臶 鲉驪術靳倪情癃占(int index)
+	public UiSprite LookupSprite(int index)
 	{
 		if (index < 0 || index >= sprites.Count)
 		{
@@ -78,9 +78,9 @@ public class 軸渭诟原塤嚙闈脣
 	/// <summary>
 	/// The sprite of that name, null when there is none.
 	/// </summary>
-	public 餉瞙蒇缏豳翯哾臶 鲉驪術靳倪情癃占(string spriteName)
+	public UiSprite LookupSprite(string spriteName)
 	{
-		return 鲉驪術靳倪情癃占(楊蓔鐩驼颾簄狽钟(spriteName));
+		return LookupSprite(FindSprite(spriteName));
 	}
 
 	public int 屔鴌菴娢咪珘嘈綰()
@@ -91,22 +91,22 @@ public class 軸渭诟原塤嚙闈脣
 	/// <summary>
 	/// Draws the sprite at the index with its top left corner at x, y, tinted and scaled.
 	/// </summary>
-	public void 練瘥蟳蒏麨憓厬屿(float x, float y, int index, Color tint, float scale = 1f, Material material = null)
+	public void DrawSprite(float x, float y, int index, Color tint, float scale = 1f, Material material = null)
 	{
-		餉瞙蒇缏豳翯哾臶 sprite = 鲉驪術靳倪情癃占(index);
+		UiSprite sprite = LookupSprite(index);
 		if (sprite == null)
 		{
 			return;
 		}
-		凟棼眙镭噚宸垬昑(x, y, sprite.須养錎扩圿麽噐罁 * scale, sprite.搏蒳鸮续哃尊觬轄 * scale, index, tint, material);
+		凟棼眙镭噚宸垬昑(x, y, sprite.pixelWidth * scale, sprite.pixelHeight * scale, index, tint, material);
 	}
 
 	/// <summary>
 	/// Draws the sprite of that name with its top left corner at x, y, tinted and scaled.
 	/// </summary>
-	public void 練瘥蟳蒏麨憓厬屿(float x, float y, string spriteName, Color tint, float scale = 1f, Material material = null)
+	public void DrawSprite(float x, float y, string spriteName, Color tint, float scale = 1f, Material material = null)
 	{
-		練瘥蟳蒏麨憓厬屿(x, y, 楊蓔鐩驼颾簄狽钟(spriteName), tint, scale, material);
+		DrawSprite(x, y, FindSprite(spriteName), tint, scale, material);
 	}
 
 	/// <summary>
@@ -122,7 +122,7 @@ public class 軸渭诟原塤嚙闈脣
 	/// </summary>
 	public void 凟棼眙镭噚宸垬昑(float x, float y, float w, float h, int index, Color tint, Material material)
 	{
-		if (鲉驪術靳倪情癃占(index) == null)
+		if (LookupSprite(index) == null)
 		{
 			return;
 		}
@@ -140,9 +140,9 @@ public class 軸渭诟原塤嚙闈脣
 	/// </summary>
 	public void 鮉潴豓偹迀际毥龔(int index, out int w, out int h)
 	{
-		餉瞙蒇缏豳翯哾臶 sprite = 鲉驪術靳倪情癃占(index);
-		w = sprite != null ? sprite.須养錎扩圿麽噐罁 : 0;
-		h = sprite != null ? sprite.搏蒳鸮续哃尊觬轄 : 0;
+		UiSprite sprite = LookupSprite(index);
+		w = sprite != null ? sprite.pixelWidth : 0;
+		h = sprite != null ? sprite.pixelHeight : 0;
 	}
 
 	/// <summary>
@@ -150,7 +150,7 @@ public class 軸渭诟原塤嚙闈脣
 	/// </summary>
 	public void 鮉潴豓偹迀际毥龔(string spriteName, out int w, out int h)
 	{
-		鮉潴豓偹迀际毥龔(楊蓔鐩驼颾簄狽钟(spriteName), out w, out h);
+		鮉潴豓偹迀际毥龔(FindSprite(spriteName), out w, out h);
 	}
 
 	public string name;
@@ -168,7 +168,7 @@ public class 軸渭诟原塤嚙闈脣
 
 	private int height;
 
-	private List<餉瞙蒇缏豳翯哾臶> sprites = new List<餉瞙蒇缏豳翯哾臶>();
+	private List<UiSprite> sprites = new List<UiSprite>();
 
 	private List<string> names = new List<string>();
 

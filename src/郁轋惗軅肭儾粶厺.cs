@@ -30,14 +30,14 @@ public class 郁轋惗軅肭儾粶厺 : ItemActionBase
 	/// <summary>
 	/// Stores the downloaded texture under its URL; a failed download stores null, so it is not asked again.
 	/// </summary>
-	public override int HandleEvent(播坫匟栚晷雷瘁夵 eventType, GameDefinitions.EventChannel kind = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
+	public override int HandleEvent(GameEvent eventType, GameDefinitions.EventChannel kind = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
 	{
-		WebRequestHandle request = ((撑烔厇蹟摛溩媯殓)data).秷蟖绣諂閺魓軲獹;
+		WebRequestHandle request = ((WebRequestEventData)data).RequestHandle;
 		string url;
 		if (pending.TryGetValue(request.Id, out url))
 		{
 			pending.Remove(request.Id);
-			textures[url] = eventType == 播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱 && request.GetError() == null ? request.GetTexture() : null;
+			textures[url] = eventType == GameEvent.鶵審憨钑鉸谟阊獱 && request.GetError() == null ? request.GetTexture() : null;
 		}
 		return 0;
 	}

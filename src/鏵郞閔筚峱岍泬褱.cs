@@ -4,9 +4,9 @@ using System.Collections.Generic;
 /// The session: the signed-in user (null when nobody is signed in), what the user holds, and the user's current
 /// episode and item.
 /// </summary>
-public partial class 鏵郞閔筚峱岍泬褱
+public partial class UserSession
 {
-	public static 鏵郞閔筚峱岍泬褱 髃嘃綒浨駊轰喖抎;
+	public static UserSession ActiveSession;
 
 	public string 鏒叜铹热鮘贱牜嶅 = "";
 
@@ -27,27 +27,27 @@ public partial class 鏵郞閔筚峱岍泬褱
 
 	public static bool 稵聰蚋宮閾犘號泭()
 	{
-		return 髃嘃綒浨駊轰喖抎 != null;
+		return ActiveSession != null;
 	}
 
 	public static bool 鐁傖数膐澪轜鏚犰(string key)
 	{
-		return 髃嘃綒浨駊轰喖抎 != null && 髃嘃綒浨駊轰喖抎.granted.Contains(key);
+		return ActiveSession != null && ActiveSession.granted.Contains(key);
 	}
 
 	public static bool 雹岄禝埝譏鬣蚽靱(uint flag)
 	{
-		return 髃嘃綒浨駊轰喖抎 != null && (髃嘃綒浨駊轰喖抎.flags & flag) != 0;
+		return ActiveSession != null && (ActiveSession.flags & flag) != 0;
 	}
 
 	public static string 葁惰熓榭燎斎謡險()
 	{
-		return 髃嘃綒浨駊轰喖抎 == null ? "" : 髃嘃綒浨駊轰喖抎.episode;
+		return ActiveSession == null ? "" : ActiveSession.episode;
 	}
 
 	public static void 僱鼀芚罋豏藍谶罝(int itemId)
 	{
-		髃嘃綒浨駊轰喖抎.item = itemId;
+		ActiveSession.item = itemId;
 	}
 
 	/// <summary>

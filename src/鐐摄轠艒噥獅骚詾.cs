@@ -5,9 +5,9 @@ using UnityEngine;
 /// The game's services the app's dispatcher hands work to: the queued actions, the popup it shows last, the
 /// tooltip, the selected control and the skin drawn over buttons.
 /// </summary>
-public static partial class 鐐摄轠艒噥獅骚詾
+public static partial class GameServices
 {
-    public static List<魤箓魩躪吓僈淧繊> 紿嵭檪鯜蝞钚縉媢 = new List<魤箓魩躪吓僈淧繊>();
+    public static List<QueuedAction> 紿嵭檪鯜蝞钚縉媢 = new List<QueuedAction>();
 
     public static object 贑去榉團謐蜙櫆錨;
 
@@ -24,7 +24,7 @@ public static partial class 鐐摄轠艒噥獅骚詾
 
     public static string 鷸溏蒢蔾佫泂旸萍 = "";
 
-    public static 軸渭诟原塤嚙闈脣 溶篳瘈鱓鑦縯鲺遪;
+    public static UiAtlas 溶篳瘈鱓鑦縯鲺遪;
 
     public static int 惣竲渕矮唫嬈獾矔;
 
@@ -39,7 +39,7 @@ public static partial class 鐐摄轠艒噥獅骚詾
     public static bool 碜斸獕肬銒絳瑅驔;
 
     /// <summary>Shows a popup with a title, a text, a line under it and a picture of an atlas.</summary>
-    public static void 椺霻幰銧鄃匓雮蕩(string title, string text, string line, 軸渭诟原塤嚙闈脣 atlas, int spriteIndex, Color color, Material material)
+    public static void 椺霻幰銧鄃匓雮蕩(string title, string text, string line, UiAtlas atlas, int spriteIndex, Color color, Material material)
     {
         鴏舺暯蕓氏戭隝棿 = title;
         嘨拚岂撢蒽蚼鋈嘐 = text;
@@ -59,13 +59,13 @@ public static partial class 鐐摄轠艒噥獅骚詾
     }
 
     /// <summary>The first queued action, or null when none waits.</summary>
-    public static 魤箓魩躪吓僈淧繊 醭寜橱旺歝毻塣聦()
+    public static QueuedAction 醭寜橱旺歝毻塣聦()
     {
         return 紿嵭檪鯜蝞钚縉媢.Count > 0 ? 紿嵭檪鯜蝞钚縉媢[0] : null;
     }
 
     /// <summary>Takes an action off the queue.</summary>
-    public static void 嘼幏鷾踝曀粧芼蓵(魤箓魩躪吓僈淧繊 action, bool keep)
+    public static void 嘼幏鷾踝曀粧芼蓵(QueuedAction action, bool keep)
     {
         if (!keep)
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class 铩炆叾郇鞊藠唚栔
+public partial class MarkerEntry
 {
     public string 嚕滜眱阺庛踼鞍浆 = "";
 

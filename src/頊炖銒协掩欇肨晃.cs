@@ -1,8 +1,8 @@
-public partial class 頊炖銒协掩欇肨晃
+public partial class GameActionEntry
 {
 	private string name;
 
-	public 頊炖銒协掩欇肨晃(string name)
+	public GameActionEntry(string name)
 	{
 		this.name = name;
 	}

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class 頋忦狧鵱窆詠娆懋
+public partial class DamageGroup
 {
 	public static string 僌課鹋捙炖镃荁僵()
 	{
@@ -59,7 +59,7 @@ public partial class 頋忦狧鵱窆詠娆懋
 
 	public void 畳閩驽冷抌词廅厲(float amount)
 	{
-		float factor = 1f - Mathf.Clamp01(amount / 殷暻邑簢玷嚧遶擶.绻粑樈堨聘趫錕檉);
+		float factor = 1f - Mathf.Clamp01(amount / DamageGroupSet.绻粑樈堨聘趫錕檉);
 		for (int i = 0; i < nodes.Count; i++)
 		{
 			if (scaled[i])

@@ -1,5 +1,5 @@
 /// <summary>An action queued for the app: its kind and the id of what it acts on.</summary>
-public class 魤箓魩躪吓僈淧繊
+public class QueuedAction
 {
     public enum 鰻绩敭锾攮鑆駿易
     {
@@ -12,7 +12,7 @@ public class 魤箓魩躪吓僈淧繊
 
     public string 羦潀燹剁誎甼鞨蝎 = "";
 
-    public 魤箓魩躪吓僈淧繊(鰻绩敭锾攮鑆駿易 kind, string id)
+    public QueuedAction(鰻绩敭锾攮鑆駿易 kind, string id)
     {
         苸帹跕椝蓫怜廤尭 = kind;
         羦潀燹剁誎甼鞨蝎 = id;

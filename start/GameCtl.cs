@@ -56,9 +56,9 @@ namespace Start
             g.transform.localScale = size;
             g.AddComponent<MeshRenderer>();
             g.AddComponent<BoxCollider>();
-            朒詽妞埊绖阝帽翘 meshPart = g.AddComponent<朒詽妞埊绖阝帽翘>();
+            MeshPart meshPart = g.AddComponent<MeshPart>();
             meshPart.驚陔操笮襓蒢邚腧 = name;
-            簍缁杵徱諷皓矁餠 part = g.AddComponent<簍缁杵徱諷皓矁餠>();
+            PartInfo part = g.AddComponent<PartInfo>();
             part.烺怃赞翡砗韵茉郧 = id;
             part.驚陔操笮襓蒢邚腧 = name;
             return g;

@@ -42,7 +42,7 @@ namespace Start
         void LateUpdate()
         {
             UiControl field = GameUi.Manager.focusElement;
-            string now = field == null ? "" : (int)field.琥沓摶狧粓鍨犘簠 + " '" + field.controlText + "'";
+            string now = field == null ? "" : (int)field.uiElementId + " '" + field.controlText + "'";
             if (now != shown) EngineHost.Print("focus", now == "" ? "none" : now);
             shown = now;
         }

@@ -47,30 +47,30 @@ public class RecordTests
 [Collection("engine")]
 public class AppSceneTests
 {
-    internal static 簖袪偠粿遖壞哥県 StartGame(int frames)
+    internal static AppController StartGame(int frames)
     {
         EngineHost.Reset(0, Path.Combine(Path.GetTempPath(), "app-tests"));
         Program.Scenes["game"](new string[0]);
         EngineHost.Frames(frames);
-        return 簖袪偠粿遖壞哥県.AppInstance;
+        return AppController.AppInstance;
     }
 
     [Fact]
     public void AppStartsInItsFirstStateAndSwitchesLater()
     {
-        簖袪偠粿遖壞哥県 app = StartGame(1);
-        Assert.NotNull(app.跰夡瘡飶衹霆奠胋);
-        Assert.Equal(default(GameDefinitions.皰雃帿蹱嵊婿奭曨), app.嗍焠闶粂暥蚒炟毆());
-        Assert.True(app.HasBeenInState(default(GameDefinitions.皰雃帿蹱嵊婿奭曨)));
+        AppController app = StartGame(1);
+        Assert.NotNull(app.DetailPanel);
+        Assert.Equal(default(GameDefinitions.AppState), app.GetCurrentState());
+        Assert.True(app.HasBeenInState(default(GameDefinitions.AppState)));
 
         // The delayed switch the reset sequence uses: 1002 ms, then the previous state is the one it left.
-        app.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, "");
-        app.卶涏峝萬欯鴠霭濄(GameDefinitions.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, 1002);
+        app.SwitchState(GameDefinitions.AppState.罗嗊邌峑衰媍刁訄, "");
+        app.卶涏峝萬欯鴠霭濄(GameDefinitions.AppState.唄孰娿刡艓悈皀脘, 1002);
         EngineHost.Frames(49);
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.AppState.罗嗊邌峑衰媍刁訄, app.GetCurrentState());
         EngineHost.Frames(3);
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.唄孰娿刡艓悈皀脘, app.嗍焠闶粂暥蚒炟毆());
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.燴矔窭怞涪墄譼郜());
+        Assert.Equal(GameDefinitions.AppState.唄孰娿刡艓悈皀脘, app.GetCurrentState());
+        Assert.Equal(GameDefinitions.AppState.罗嗊邌峑衰媍刁訄, app.燴矔窭怞涪墄譼郜());
     }
 
     static void Press(params string[] keys)
@@ -89,42 +89,42 @@ public class AppSceneTests
         // Dialogs show at their place at once (no slide-in, which runs on the wall clock).
         ui.唲衃岵煁猬詤篬滴 = false;
         EngineHost.Frames(2);
-        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.AppInstance;
+        AppController app = AppController.AppInstance;
         uint first = ui.GetCurrentGroup();
         Assert.NotEqual(0, ui.CountGroupElements(first));
         // Its one answer is at the middle of the screen, the UI point (320, 224): the pixel (640, 272) at scale 2.
         Input.mousePosition = new Vector3(640f, 272f, 0f);
         EngineHost.Frame();
         Press("mouse0");
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.鼠岬竔鏜魏鯼砡恾, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.AppState.鼠岬竔鏜魏鯼砡恾, app.GetCurrentState());
         Assert.Equal(0, ui.CountGroupElements(first));
         // The frame after a dialog opens takes no input.
         EngineHost.Frame();
         // The next dialog's answer is its default and its cancel answer: Enter takes it, and Escape the one after.
         Press("Return");
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.盛薣靫跳鷨儕緮稅, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.AppState.盛薣靫跳鷨儕緮稅, app.GetCurrentState());
         EngineHost.Frame();
         Press("Escape");
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.瘣鐜恔撱碹紇媐煛, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.AppState.瘣鐜恔撱碹紇媐煛, app.GetCurrentState());
         // A press elsewhere and typing are no answers.
         Input.mousePosition = new Vector3(10f, 10f, 0f);
         Press("mouse0");
         Input.inputString = "x";
         EngineHost.Frame();
         Input.inputString = "";
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.瘣鐜恔撱碹紇媐煛, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.AppState.瘣鐜恔撱碹紇媐煛, app.GetCurrentState());
     }
 
     [Fact]
     public void TimePlayedSummaryPrintsItsRollAndAsksItsQuestion()
     {
-        簖袪偠粿遖壞哥県 app = StartGame(1);
+        AppController app = StartGame(1);
         UiManager ui = UiManager.Instance;
         StringWriter log = new StringWriter();
         EngineHost.Out = log;
         try
         {
-            app.穗妀僒鱶墣揑烇瑀(GameDefinitions.皰雃帿蹱嵊婿奭曨.瘘铌愂檡磮帤榌朋, "");
+            app.SwitchState(GameDefinitions.AppState.瘘铌愂檡磮帤榌朋, "");
         }
         finally
         {
@@ -133,56 +133,56 @@ public class AppSceneTests
         // The roll is printed after its (blank) label; the time played goes into a blank template, so the text is
         // empty; the answers are the ones the app builds for it.
         Assert.Matches(@"log    \d+", log.ToString());
-        UiControl[] answers = System.Array.FindAll(ui.涫堖劖貒籱陂員猨(ui.GetCurrentGroup()), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        UiControl[] answers = System.Array.FindAll(ui.涫堖劖貒籱陂員猨(ui.GetCurrentGroup()), e => e.controlType == ElementKind.款锺鼣錰刕钆崱毂);
         Assert.Single(answers);
     }
 
     [Fact]
     public void OpeningAnEntryShowsItInThePanelOrSwitchesByTheFlags()
     {
-        簖袪偠粿遖壞哥県 app = StartGame(1);
-        磵熎柢鉜蘋冋耱鏨 entry = new 磵熎柢鉜蘋冋耱鏨();
-        entry.哩懩峁檿羣拕襴鸐 = "w";
+        AppController app = StartGame(1);
+        BoardEntry entry = new BoardEntry();
+        entry.EntryName = "w";
         entry.稛忲蚐唒蒓蝮瀌絽 = 7;
-        app.EntriesByName = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨> { { "w", entry } };
-        鏵郞閔筚峱岍泬褱 session = new 鏵郞閔筚峱岍泬褱();
-        鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = session;
+        app.EntriesByName = new Dictionary<string, BoardEntry> { { "w", entry } };
+        UserSession session = new UserSession();
+        UserSession.ActiveSession = session;
         try
         {
             // Without flag 32 nothing follows; an unknown entry does nothing.
             app.OpenEntry(7, "");
             app.OpenEntry(8, "");
-            Assert.False(app.跰夡瘡飶衹霆奠胋.shown);
+            Assert.False(app.DetailPanel.shown);
             session.flags = 32u;
             app.OpenEntry(7, "");
-            Assert.True(app.跰夡瘡飶衹霆奠胋.shown);
-            Assert.Equal("w", app.跰夡瘡飶衹霆奠胋.caption);
-            Assert.Equal("7", app.跰夡瘡飶衹霆奠胋.text);
+            Assert.True(app.DetailPanel.shown);
+            Assert.Equal("w", app.DetailPanel.caption);
+            Assert.Equal("7", app.DetailPanel.text);
             // With 64 as well, the app switches to the reward of the entry the player is on.
             app.遮羜鸯櫮斛鴊嘲徯 = 7;
             GameDefinitions.Defs.浘鼴粞軧廀監憾矀 = 5;
             session.flags = 96u;
             app.OpenEntry(7, "");
-            Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.躤搻峁齋榶铅讻銳, app.嗍焠闶粂暥蚒炟毆());
+            Assert.Equal(GameDefinitions.AppState.躤搻峁齋榶铅讻銳, app.GetCurrentState());
         }
         finally
         {
-            鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = null;
+            UserSession.ActiveSession = null;
         }
     }
 
     [Fact]
     public void WriteGenomeTakesItsRequestAndShowsItsResult()
     {
-        簖袪偠粿遖壞哥県 app = StartGame(1);
-        GameDefinitions.皰雃帿蹱嵊婿奭曨 before = app.嗍焠闶粂暥蚒炟毆();
+        AppController app = StartGame(1);
+        GameDefinitions.AppState before = app.GetCurrentState();
         // A request of no genes and no groups stops with its error.
         app.HandleWriteGenome(new ConfigTable());
-        Assert.Equal(before, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(before, app.GetCurrentState());
         // Every request key is blank, so one value answers them all: group list, gene count and gene type "X".
         app.HandleWriteGenome(new ConfigTable(new[] { "" }, new[] { "X" }));
         Assert.Equal(NervousSystem.WriteGenomeResult.Rejected, app.讠歰蜹蜿郸籞揓跊);
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.気淶遦罀貴菷锈蜈, app.嗍焠闶粂暥蚒炟毆());
+        Assert.Equal(GameDefinitions.AppState.気淶遦罀貴菷锈蜈, app.GetCurrentState());
         NervousSystem.NeuronGroup group = new NervousSystem.NeuronGroup(1u, "X", "x");
         NervousSystem.groups.Add(group);
         try
@@ -197,9 +197,9 @@ public class AppSceneTests
         Assert.Same(group, app.煻嫨鬪鶁渘栩鉰铮);
     }
 
-    static 磵熎柢鉜蘋冋耱鏨 Entry(float x, float y, bool state)
+    static BoardEntry Entry(float x, float y, bool state)
     {
-        磵熎柢鉜蘋冋耱鏨 e = new 磵熎柢鉜蘋冋耱鏨();
+        BoardEntry e = new BoardEntry();
         e.鬉鰝父嬣隊趠巫讂 = x;
         e.靛彩诓速汢秚徬马 = y;
         e.漚詞貗屡塓襡鷻焴 = state;
@@ -209,11 +209,11 @@ public class AppSceneTests
     [Fact]
     public void FindsTheEntryAtABoardCell()
     {
-        簖袪偠粿遖壞哥県 app = StartGame(1);
-        磵熎柢鉜蘋冋耱鏨 near = Entry(2.25f, 3.5f, true);
-        磵熎柢鉜蘋冋耱鏨 other = Entry(2.125f, 3.125f, true);
-        磵熎柢鉜蘋冋耱鏨 off = Entry(2f, 3f, false);
-        app.EntriesByName = new Dictionary<string, 磵熎柢鉜蘋冋耱鏨> { { "a", near }, { "b", other }, { "c", off } };
+        AppController app = StartGame(1);
+        BoardEntry near = Entry(2.25f, 3.5f, true);
+        BoardEntry other = Entry(2.125f, 3.125f, true);
+        BoardEntry off = Entry(2f, 3f, false);
+        app.EntriesByName = new Dictionary<string, BoardEntry> { { "a", near }, { "b", other }, { "c", off } };
         Assert.Same(near, app.FindEntryAt(2.2f, 3.2f, null, true));
         // The excluded entry is skipped by reference; the next one in range is found.
         Assert.Same(other, app.FindEntryAt(2.2f, 3.2f, near, true));
@@ -238,9 +238,9 @@ public class StateHandlerTests
         new StateHandler().凾糂顋駶递盌倦捨();
         Assert.Empty(ui.uiElements);
         Assert.False(StateHandler.IsPending);
-        簖袪偠粿遖壞哥県 app = 簖袪偠粿遖壞哥県.AppInstance;
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.罗嗊邌峑衰媍刁訄, app.嗍焠闶粂暥蚒炟毆());
-        Assert.Equal(GameDefinitions.皰雃帿蹱嵊婿奭曨.诫缙關甎啩鵧謲幵, app.燴矔窭怞涪墄譼郜());
+        AppController app = AppController.AppInstance;
+        Assert.Equal(GameDefinitions.AppState.罗嗊邌峑衰媍刁訄, app.GetCurrentState());
+        Assert.Equal(GameDefinitions.AppState.诫缙關甎啩鵧謲幵, app.燴矔窭怞涪墄譼郜());
     }
 
     [Fact]
@@ -279,7 +279,7 @@ public class ButtonRendererTests
     /// <summary>The quads the renderer adds to a frame's draws (the console's notices left by other tests draw too).</summary>
     internal static int Draws(UiControl button, UiManager.ControlVisualState state)
     {
-        return FrameQuads(() => ButtonRenderer.GetInstance().硯屜暱阏掕婝疎寯(state, button)) - FrameQuads(() => { });
+        return FrameQuads(() => ButtonRenderer.GetInstance().DrawControl(state, button)) - FrameQuads(() => { });
     }
 
     static int FrameQuads(System.Action draw)
@@ -296,22 +296,22 @@ public class ButtonRendererTests
     [Fact]
     public void ItemSlotsAndSwappedTabsShowTheirPictures()
     {
-        簖袪偠粿遖壞哥県 app = AppSceneTests.StartGame(1);
+        AppController app = AppSceneTests.StartGame(1);
         // The manager's fills wait for the UI camera's material; the atlas draws are what is counted here.
         UiManager.Instance.嶒挀腱寬銠左聼吏 = false;
-        app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "r", 1f);
+        app.GlyphAtlas.AddSpriteRegion(0f, 0f, 16f, 16f, "r", 1f);
         GameDefinitions.Defs.瞱瞪繠墯沲让捖鶡 = new List<GameDefinitions.茏歉狔夷嚩偰浌秝> { new GameDefinitions.茏歉狔夷嚩偰浌秝 { key = "r" } };
-        UiControl slot = new UiControl(default(逽邖龀剾赘儒劁騂), (GameDefinitions.UiElementId)162, 10, 10, 40, 40, "", 0, 0u);
+        UiControl slot = new UiControl(default(ElementKind), (GameDefinitions.UiElementId)162, 10, 10, 40, 40, "", 0, 0u);
         // An item slot shows its item's picture besides its separator.
         Assert.Equal(1, Draws(slot, default(UiManager.ControlVisualState)));
-        app.ItemSlots[0] = new 簖袪偠粿遖壞哥県.ItemSlot { ResourceKey = "r" };
+        app.ItemSlots[0] = new AppController.ItemSlot { ResourceKey = "r" };
         Assert.Equal(2, Draws(slot, default(UiManager.ControlVisualState)));
         // A swapped tab shows the icon once the counter passes 200.
-        UiControl tab = new UiControl(default(逽邖龀剾赘儒劁騂), GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
+        UiControl tab = new UiControl(default(ElementKind), GameDefinitions.UiElementId.砶雱烷袮穗髍騴寳, 10, 10, 80, 20, "", 0, 1015u);
         tab.skinFlags = 4u;
-        鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 200;
+        GameServices.襌葕呔寳剥鏣黊玏 = 200;
         Assert.Equal(1, Draws(tab, default(UiManager.ControlVisualState)));
-        鐐摄轠艒噥獅骚詾.襌葕呔寳剥鏣黊玏 = 201;
+        GameServices.襌葕呔寳剥鏣黊玏 = 201;
         Assert.Equal(2, Draws(tab, default(UiManager.ControlVisualState)));
     }
 }

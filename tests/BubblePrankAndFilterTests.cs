@@ -58,7 +58,7 @@ public class BubblePrankAndFilterTests
             Calls.Add(command.Id + " " + arguments.Length);
         }
 
-        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Calls.Add(target + " " + amount);
             return amount + 1;
@@ -72,9 +72,9 @@ public class BubblePrankAndFilterTests
         FiltersExecuter.Instance.filters.Add(filter);
         ExecuterFilterPlugin plugin = new ExecuterFilterPlugin();
         plugin.ExecuteCommand(new DeveloperConsole.CommandEntry("", plugin, GameDefinitions.CommandId.Help), new string[2]);
-        Assert.Equal(4, plugin.HandleEvent(播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 3));
+        Assert.Equal(4, plugin.HandleEvent(GameEvent.阳唡貽綍栭槦涷鲖, GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, null, 3));
         FiltersExecuter.Instance.filters.Remove(filter);
-        Assert.Equal(0, plugin.HandleEvent(播坫匟栚晷雷瘁夵.阳唡貽綍栭槦涷鲖));
+        Assert.Equal(0, plugin.HandleEvent(GameEvent.阳唡貽綍栭槦涷鲖));
         Assert.Equal(new[] { "Help 2", "阳唡貽綍栭槦涷鲖 3" }, filter.Calls);
     }
 }

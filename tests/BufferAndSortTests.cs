@@ -53,11 +53,11 @@ public class BufferAndSortTests
     [Fact]
     public void BoardEntriesSortByIdKeyOrSortKey()
     {
-        磵熎柢鉜蘋冋耱鏨 Entry(string id, string key, int sortKey)
+        BoardEntry Entry(string id, string key, int sortKey)
         {
-            return new 磵熎柢鉜蘋冋耱鏨 { 闇咝蔘鸴鄄齠霬醪 = id, 哩懩峁檿羣拕襴鸐 = key, 稩鬑瘣糽槬銢豨獏 = sortKey };
+            return new BoardEntry { 闇咝蔘鸴鄄齠霬醪 = id, EntryName = key, 稩鬑瘣糽槬銢豨獏 = sortKey };
         }
-        List<磵熎柢鉜蘋冋耱鏨> list = new List<磵熎柢鉜蘋冋耱鏨> { Entry("y", "k2", 5), Entry("x", "k3", 9), Entry("z", "k1", 1) };
+        List<BoardEntry> list = new List<BoardEntry> { Entry("y", "k2", 5), Entry("x", "k3", 9), Entry("z", "k1", 1) };
         list.Sort(new EntryComparer());
         Assert.Equal("xyz", string.Concat(list.ConvertAll(e => e.闇咝蔘鸴鄄齠霬醪)));
         list.Sort(new KeyComparer());

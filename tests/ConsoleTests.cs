@@ -23,7 +23,7 @@ public class ConsoleTests
             Calls.Add(string.Join(" ", args));
         }
 
-        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Calls.Add(target.ToString());
             return 0;
@@ -404,7 +404,7 @@ public class ConsoleTests
         UiManager.ScreenHandler = Named;
         Run(Id.Open, "page");
         UiManager.ScreenHandler = null;
-        Assert.Equal(new[] { 播坫匟栚晷雷瘁夵.粹蚤勵榫食毒槊牳.ToString() }, Named.Calls);
+        Assert.Equal(new[] { GameEvent.粹蚤勵榫食毒槊牳.ToString() }, Named.Calls);
     }
 
     [Fact]

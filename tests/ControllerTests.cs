@@ -26,12 +26,12 @@ public class ControllerTests
         return new GameObject("controller").AddComponent<MainGameController>();
     }
 
-    static GameObject Part(string name, Transform parent, out 朒詽妞埊绖阝帽翘 part)
+    static GameObject Part(string name, Transform parent, out MeshPart part)
     {
         GameObject g = new GameObject(name);
         g.transform.SetParent(parent);
         g.AddComponent<MeshRenderer>();
-        part = g.AddComponent<朒詽妞埊绖阝帽翘>();
+        part = g.AddComponent<MeshPart>();
         part.驚陔操笮襓蒢邚腧 = name;
         return g;
     }
@@ -83,22 +83,22 @@ public class ControllerTests
         float[] sizes = { 4f, 2f, 1f, 3f }; // body, door, hinge, wheel
         for (int i = 0; i < sizes.Length; i++)
         {
-            簍缁杵徱諷皓矁餠 part = controller.partInfos[i];
-            part.篼嘤庥惫搪襵払敗 = part.鹗染敭咥釉扔鵛湨;
+            PartInfo part = controller.partInfos[i];
+            part.currentValue = part.maxValue;
             Vector3[] box = new Vector3[8];
             for (int v = 0; v < 8; v++) box[v] = new Vector3(v & 1, (v >> 1) & 1, (v >> 2) & 1) * sizes[i];
             part.gameObject.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = box };
         }
-        var kept = new List<兗匛瑗醑厖盋艮滱>();
-        var dropped = new List<兗匛瑗醑厖盋艮滱>();
-        簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(2);
+        var kept = new List<PartCandidate>();
+        var dropped = new List<PartCandidate>();
+        AppController.嫈熥炖殹鏹逨剠煨.SetValue(2);
         try
         {
             controller.SelectPartsToKeep(0, kept, dropped);
         }
         finally
         {
-            簖袪偠粿遖壞哥県.嫈熥炖殹鏹逨剠煨.SetValue(8);
+            AppController.嫈熥炖殹鏹逨剠煨.SetValue(8);
         }
         Assert.Equal(new[] { 3, 0 }, kept.ConvertAll(c => c.index));
         Assert.Equal(new[] { 2, 1 }, dropped.ConvertAll(c => c.index));
@@ -111,11 +111,11 @@ public class ControllerTests
         TouchCameraController view = new TouchCameraController(); // as the viewer camera's Start makes it
         view.BeginTouches(2, Touches(100, 130, 200, 130));
         Assert.Equal(8u, view.MoveTouches(2, Touches(50, 130, 250, 130)));
-        view.淑歟地憇痃颪瞮昨();
-        float first = view.抋葿倐藍債寓購藹();
-        view.淑歟地憇痃颪瞮昨();
-        Assert.True(first < 10f && view.抋葿倐藍債寓購藹() < first);
-        for (int i = 0; i < 200; i++) view.淑歟地憇痃颪瞮昨();
+        view.UpdateCamera();
+        float first = view.GetDistance();
+        view.UpdateCamera();
+        Assert.True(first < 10f && view.GetDistance() < first);
+        for (int i = 0; i < 200; i++) view.UpdateCamera();
         Assert.False(view.襈粻缌飇隒斍崮煕(2)); // the pulse has settled
 
         // The ground grid: a line pair per cell edge each way and a shaded quad; clearing drops them.
@@ -131,9 +131,9 @@ public class ControllerTests
     {
         MainGameController controller = Controller();
         Assert.Same(controller, MainGameController.ActiveController);
-        GameObject door = Part("Door", controller.transform, out 朒詽妞埊绖阝帽翘 doorPart);
-        Part("door", controller.transform, out 朒詽妞埊绖阝帽翘 secondDoor);
-        GameObject hinge = Part("Hinge", door.transform, out 朒詽妞埊绖阝帽翘 hingePart);
+        GameObject door = Part("Door", controller.transform, out MeshPart doorPart);
+        Part("door", controller.transform, out MeshPart secondDoor);
+        GameObject hinge = Part("Hinge", door.transform, out MeshPart hingePart);
         controller.meshParts = new[] { doorPart, secondDoor, hingePart };
         controller.meshRenderers = controller.GetComponentsInChildren<MeshRenderer>();
 
@@ -149,25 +149,25 @@ public class ControllerTests
         Assert.Equal(1, controller.墰憁屿屮竁垨曫框("Do", 4U, true));
         Assert.Equal(0, controller.墰憁屿屮竁垨曫框("inge", 4U, true));
         Assert.Equal(1, controller.墰憁屿屮竁垨曫框("inge", 4U, true, true));
-        Assert.True(doorPart.憳慤荍羏麩秣綰谺(4U) && hingePart.憳慤荍羏麩秣綰谺(4U) && !secondDoor.憳慤荍羏麩秣綰谺(4U));
+        Assert.True(doorPart.HasAnyFlag(4U) && hingePart.HasAnyFlag(4U) && !secondDoor.HasAnyFlag(4U));
         controller.SetFlagsOnAllParts(8U, true, 4U);
-        Assert.False(secondDoor.憳慤荍羏麩秣綰谺(8U));
+        Assert.False(secondDoor.HasAnyFlag(8U));
         Assert.Same(hinge.GetComponent<MeshRenderer>(), controller.GetSubMeshInfo("Door|Hinge"));
         Assert.Null(controller.GetSubMeshInfo("Door|Wheel"));
 
         // Damage runs down the hierarchy once per group; bit 2048 stops it below the root.
         hingePart.偂猱叁殟祘姌异擽(2048U, true, false, 0);
-        controller.裒着藮餴撁旚發僁(5f, new[] { door }, null, "dents");
+        controller.ApplyDamage(5f, new[] { door }, null, "dents");
         Assert.Equal(0.5f, door.transform.localScale.x, 3);
         Assert.Equal(1f, hinge.transform.localScale.x, 3);
         Assert.Equal(999, controller.damageGroups.鴯欿湦唎韅洸趶誅("dents").锯秚齝梈瞔淙剙暵);
-        controller.裒着藮餴撁旚發僁(10f, null, "dents");
+        controller.ApplyDamage(10f, null, "dents");
         Assert.Equal(0f, door.transform.localScale.x, 3);
-        controller.裒着藮餴撁旚發僁(2f, new[] { hinge }, null, "dents");
+        controller.ApplyDamage(2f, new[] { hinge }, null, "dents");
         Assert.Equal(1f, hinge.transform.localScale.x, 3); // the pass already ran: only the amount is pushed
         Assert.Equal(0.8f, door.transform.localScale.x, 3);
         controller.ResetDamageGroup("dents");
-        controller.裒着藮餴撁旚發僁(0f, new[] { door }, null, "dents");
+        controller.ApplyDamage(0f, new[] { door }, null, "dents");
         Assert.Equal(1f, door.transform.localScale.x, 3);
         Assert.Equal(0, controller.damageGroups.碬嫰婇幇滰昢僮君("dents"));
     }
@@ -187,10 +187,10 @@ public class ControllerTests
     {
         MainGameController controller = Controller();
         MarkerList list = new MarkerList();
-        list.AddMarker(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "hint.a", endTime = 1f });
-        list.AddMarker(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "hint.b", endTime = 3f });
+        list.AddMarker(new MarkerEntry { 嚕滜眱阺庛踼鞍浆 = "hint.a", endTime = 1f });
+        list.AddMarker(new MarkerEntry { 嚕滜眱阺庛踼鞍浆 = "hint.b", endTime = 3f });
         controller.transform.eulerAngles = new Vector3(90f, 0f, 0f);
-        list.AddMarker(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = 3f, 厭溆膭窒蒨窷贑蜓 = Vector3.forward });
+        list.AddMarker(new MarkerEntry { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = 3f, 厭溆膭窒蒨窷贑蜓 = Vector3.forward });
         Assert.Equal(-1f, list.FindMarker("tip").厭溆膭窒蒨窷贑蜓.y, 3);
 
         list.EnableMarkersByPrefix("hint", false);
@@ -211,11 +211,11 @@ public class ControllerTests
     {
         MainGameController controller = Controller();
         GameObject root = new GameObject("wall");
-        簍缁杵徱諷皓矁餠 wall = root.AddComponent<簍缁杵徱諷皓矁餠>();
-        wall.篼嘤庥惫搪襵払敗 = wall.鹗染敭咥釉扔鵛湨;
+        PartInfo wall = root.AddComponent<PartInfo>();
+        wall.currentValue = wall.maxValue;
         GameObject brick = new GameObject("brick");
         brick.transform.SetParent(root.transform);
-        brick.AddComponent<簍缁杵徱諷皓矁餠>();
+        brick.AddComponent<PartInfo>();
         TargetRule rule = TargetRule.Instance;
 
         Assert.Same(root, rule.勯粳苞捳褦电愘羼(brick));
@@ -227,10 +227,10 @@ public class ControllerTests
         Assert.True(rule.斁褐瑺搷潘沧笘愹(root, brick, ref score));
         Assert.Equal(0f, score); // the selected object scores nothing
 
-        var near = new 咇蝛蕛椤欍簀蒂鯕(new RaycastHit(), root, brick, 1f, 0f, 0f, 0f, false);
-        var far = new 咇蝛蕛椤欍簀蒂鯕(new RaycastHit(), root, brick, 5f, 0f, 0f, 0f, true);
-        var close = new 咇蝛蕛椤欍簀蒂鯕(new RaycastHit(), root, brick, 2f, 0f, 0f, 0f, true);
-        var list = new List<咇蝛蕛椤欍簀蒂鯕> { near, far, close };
+        var near = new PickCandidate(new RaycastHit(), root, brick, 1f, 0f, 0f, 0f, false);
+        var far = new PickCandidate(new RaycastHit(), root, brick, 5f, 0f, 0f, 0f, true);
+        var close = new PickCandidate(new RaycastHit(), root, brick, 2f, 0f, 0f, 0f, true);
+        var list = new List<PickCandidate> { near, far, close };
         list.Sort(new 盧蒙椋蕽鸃廦漘贓(rule));
         Assert.Equal(new[] { close, far, near }, list);
     }
@@ -274,14 +274,14 @@ public class ControllerTests
     public void CameraOrbitsPansZoomsAndRestoresASnapshot()
     {
         EngineHost.Reset(1, Path.GetTempPath());
-        淪儳躑尙崹捡班笪 camera = new 淪儳躑尙崹捡班笪();
-        帀駐沨創猪潠傧簒 saved = new 帀駐沨創猪潠傧簒();
+        OrbitCamera camera = new OrbitCamera();
+        CameraView saved = new CameraView();
         saved.暨狆殥毦曞藼姸崯(camera);
 
         camera.騙阡雸熇鳵朾泽璿(90f, 100f);
         Assert.Equal(89f, camera.pitch); // the pitch stops short of the pole
         camera.镺饩功孶蛡眢袋鵤(1000f);
-        Assert.Equal(camera.maxDistance, camera.抋葿倐藍債寓購藹());
+        Assert.Equal(camera.maxDistance, camera.GetDistance());
         camera.这縳维硉弅嬑梪恣(4f);
         camera.獅缮毜遲赥镺擂獚(0f, 0f, 2f); // forward along the yaw only
         Assert.Equal(2f, camera.pivot.x, 3);
@@ -294,7 +294,7 @@ public class ControllerTests
         Assert.Equal(6f, camera.憊龓升扖韯茨欚沍(8f).x, 3);
 
         camera.廽驎棪缨猔羞筁竽(saved);
-        Assert.Equal(10f, camera.抋葿倐藍債寓購藹());
+        Assert.Equal(10f, camera.GetDistance());
         Assert.Equal(Vector3.zero, camera.pivot);
     }
 
@@ -333,25 +333,25 @@ public class ControllerTests
             EngineHost.Frame();
         }
         // Every setting shares the blank name, so each may hold what another stored: the drag speed is set here.
-        繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.DragSpeed.SetValue("1", false);
+        GameSettings.SettingsInstance.DragSpeed.SetValue("1", false);
         TouchCameraController view = new TouchCameraController();
 
         // One finger drags: the view turns, and keeps turning more slowly after the drag, until it stops.
         view.BeginTouches(1, Touches(100, 100));
         Assert.Equal(2u, view.MoveTouches(1, Touches(130, 100)));
-        view.淑歟地憇痃颪瞮昨();
+        view.UpdateCamera();
         float first = view.yaw;
-        view.淑歟地憇痃颪瞮昨();
+        view.UpdateCamera();
         Assert.True(first > 0f && view.yaw - first < first);
-        for (int i = 0; i < 200; i++) view.淑歟地憇痃颪瞮昨();
+        for (int i = 0; i < 200; i++) view.UpdateCamera();
         float settled = view.yaw;
-        view.淑歟地憇痃颪瞮昨();
+        view.UpdateCamera();
         Assert.Equal(settled, view.yaw);
 
         // Two fingers moving together pan the view; a pinch right after that swipe waits half a second.
         view.BeginTouches(2, Touches(100, 100, 200, 100));
         Assert.Equal(4u, view.MoveTouches(2, Touches(100, 130, 200, 130)));
-        view.淑歟地憇痃颪瞮昨();
+        view.UpdateCamera();
         Assert.NotEqual(0f, view.pivot.y);
         Assert.Equal(0u, view.MoveTouches(2, Touches(50, 130, 250, 130))); // too soon after the swipe
         EngineHost.Frames(30);
@@ -375,28 +375,28 @@ public class ControllerTests
     public void TheViewerCameraTurnsPansAndZoomsFromMouseDragsAndTheWheel()
     {
         Scene();
-        繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.DragSpeed.SetValue("1", false); // shares the blank name: set here
-        TouchCameraController view = Bullet2Particle.桡嬥縸饰韫聡薁噩.cameraControl;
+        GameSettings.SettingsInstance.DragSpeed.SetValue("1", false); // shares the blank name: set here
+        TouchCameraController view = Bullet2Particle.ActiveView.cameraControl;
         Drag("mouse0", 30f, 0f); // left: one finger, the view turns
         Assert.NotEqual(0f, view.yaw);
         Assert.Equal(Vector3.zero, view.pivot);
         Drag("mouse1", 30f, 0f); // right: two fingers together, the view pans
         Assert.NotEqual(Vector3.zero, view.pivot);
-        Assert.Equal(10f, view.抋葿倐藍債寓購藹());
+        Assert.Equal(10f, view.GetDistance());
         Drag("mouse2", 0f, 30f); // middle: two fingers apart, the view zooms
         EngineHost.Frames(30);
-        float far = view.抋葿倐藍債寓購藹();
+        float far = view.GetDistance();
         Assert.True(far > 10f);
         Input.mouseScrollDelta = new Vector2(0f, 1f); // the wheel forward zooms in
         EngineHost.Frame();
         Input.mouseScrollDelta = Vector2.zero;
         EngineHost.Frames(30);
-        Assert.True(view.抋葿倐藍債寓購藹() < far);
+        Assert.True(view.GetDistance() < far);
     }
 
-    static 簍缁杵徱諷皓矁餠 Part(MainGameController controller, string name)
+    static PartInfo Part(MainGameController controller, string name)
     {
-        return controller.GetObjectWithName(name).GetComponent<簍缁杵徱諷皓矁餠>();
+        return controller.GetObjectWithName(name).GetComponent<PartInfo>();
     }
 
     [Fact]
@@ -406,12 +406,12 @@ public class ControllerTests
         Assert.Same(controller, MainGameController.ActiveController);
         Assert.Equal(4, controller.partInfos.Length);
         float before = controller.playTime;
-        MarkerList.鞷潼龛幆砒蓙遛蒪.AddMarker(new 铩炆叾郇鞊藠唚栔 { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = before + 0.01f });
+        MarkerList.鞷潼龛幆砒蓙遛蒪.AddMarker(new MarkerEntry { 嚕滜眱阺庛踼鞍浆 = "tip", endTime = before + 0.01f });
         EngineHost.Frames(3);
         Assert.True(controller.playTime > before);
         Assert.Null(MarkerList.鞷潼龛幆砒蓙遛蒪.FindMarker("tip")); // the tick expires the marker list
         // The viewer camera places itself and its main light on the orbit around the pivot.
-        Bullet2Particle view = Bullet2Particle.桡嬥縸饰韫聡薁噩;
+        Bullet2Particle view = Bullet2Particle.ActiveView;
         Assert.Equal(10f, view.transform.position.magnitude, 3);
         Assert.Equal(10f, view.mainLight.transform.position.magnitude, 3);
     }
@@ -419,11 +419,11 @@ public class ControllerTests
     [Fact]
     public void TheFirstTickColoursTheLightsByTheSettingsTemperatureAndBrightness()
     {
-        繛壉賿嗷霓蹈孆厃 settings = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫; // its variables share the blank name: set here
+        GameSettings settings = GameSettings.SettingsInstance; // its variables share the blank name: set here
         settings.棤帟疃蹿鳜盗禿汩.SetValue("0", false);
         settings.襃羫藙袸巰蹀覇轂.SetValue("2", false);
         Scene();
-        Bullet2Particle view = Bullet2Particle.桡嬥縸饰韫聡薁噩;
+        Bullet2Particle view = Bullet2Particle.ActiveView;
         Assert.Equal(Util.UIntToColor(4285587455U), view.mainLight.color); // no temperature: the fixed colours
         Assert.Equal(Util.UIntToColor(4290310143U), view.摵衤邈鎰莮怑絈灃.color);
         Assert.Equal(0.68f, view.mainLight.intensity, 3);
@@ -441,19 +441,19 @@ public class ControllerTests
     public void RemovingTheSelectedPartRunsItsBarDownThenQueuesTheAllRemovedEvent()
     {
         MainGameController controller = Scene();
-        簍缁杵徱諷皓矁餠 door = Part(controller, "Door");
-        door.鹗染敭咥釉扔鵛湨 = 5f;
-        door.篼嘤庥惫搪襵払敗 = 5f;
-        door.榔貃碱嵝羏匪褞泙 = 3u;
+        PartInfo door = Part(controller, "Door");
+        door.maxValue = 5f;
+        door.currentValue = 5f;
+        door.behaviourFlags = 3u;
         controller.搎夊挹必能輘汶璇.SetValue(1); // the model counts one unit to remove
         controller.selectedObject = door.gameObject;
         controller.RemoveSelectedPart();
-        Assert.Equal(2u, door.榔貃碱嵝羏匪褞泙); // bit 0 cleared
+        Assert.Equal(2u, door.behaviourFlags); // bit 0 cleared
         Assert.Contains(door, controller.runningBars);
         EngineHost.Frame();
-        Assert.InRange(door.篼嘤庥惫搪襵払敗, 4f, 4.9f);
+        Assert.InRange(door.currentValue, 4f, 4.9f);
         EngineHost.Frames(30);
-        Assert.Equal(0f, door.篼嘤庥惫搪襵払敗);
+        Assert.Equal(0f, door.currentValue);
         Assert.Empty(controller.runningBars);
         // Every part is down: the "all removed" event is queued.
         Assert.NotNull(controller.FindBreakObjectByType(GameDefinitions.EventChannel.嵇愠髶汅鯏櫽腁兝));
@@ -472,22 +472,22 @@ public class ControllerTests
     public void AStrikeOutsideTheRingsZoneMissesAndInsideItHits()
     {
         MainGameController controller = Scene();
-        controller.gameMode = GameDefinitions.婸莌瞥鉝莊抑扜沋.儗鑥淅麾崫霭箺碽;
+        controller.gameMode = GameDefinitions.GameMode.儗鑥淅麾崫霭箺碽;
         controller.姦埌摺閹増绵賱氖 = new 希睕洮摶畈蜮躲睎();
-        簍缁杵徱諷皓矁餠 door = Part(controller, "Door");
-        door.鹗染敭咥釉扔鵛湨 = 10f;
-        door.篼嘤庥惫搪襵払敗 = 10f; // the zone is 5 +- 1
+        PartInfo door = Part(controller, "Door");
+        door.maxValue = 10f;
+        door.currentValue = 10f; // the zone is 5 +- 1
         controller.selectedObject = door.gameObject;
         controller.RemoveSelectedPart();
 
         Click();
         Assert.Equal(1, controller.裭隮傟壧巓鮎埉袥.GetIntValue());
         Assert.Equal(0.9f, controller.gameTimeScale.GetValueAsFloat(), 3);
-        float frozen = door.篼嘤庥惫搪襵払敗;
+        float frozen = door.currentValue;
         EngineHost.Frame();
-        Assert.Equal(frozen, door.篼嘤庥惫搪襵払敗); // the miss penalty holds the bar
+        Assert.Equal(frozen, door.currentValue); // the miss penalty holds the bar
 
-        for (int i = 0; i < 300 && door.篼嘤庥惫搪襵払敗 > 5.5f; i++) EngineHost.Frame();
+        for (int i = 0; i < 300 && door.currentValue > 5.5f; i++) EngineHost.Frame();
         Click();
         Assert.Equal(1, controller.湿磗謿懻眛鎍鶪刧.GetIntValue());
         Assert.Equal(3f, controller.gameTimeScale.GetValueAsFloat(), 3);
@@ -498,7 +498,7 @@ public class ControllerTests
     {
         MainGameController controller = Scene();
         System.Random shared = Util.Global.朶哚囹港褤黉憋華;
-        朒詽妞埊绖阝帽翘 hinge = controller.GetObjectWithName("Hinge").GetComponent<朒詽妞埊绖阝帽翘>();
+        MeshPart hinge = controller.GetObjectWithName("Hinge").GetComponent<MeshPart>();
         hinge.偂猱叁殟祘姌异擽(1u << 26, true, false, 0);
         controller.InitShinyRainbowWorld();
         Color[] first = System.Array.ConvertAll(controller.meshParts, p => p.娽勩漠葍塃罯籦驿);
@@ -507,7 +507,7 @@ public class ControllerTests
         Assert.Same(shared, Util.Global.朶哚囹港褤黉憋華);
 
         controller.InitShinyRainbowWorld(); // once only
-        foreach (朒詽妞埊绖阝帽翘 part in controller.meshParts) part.娽勩漠葍塃罯籦驿 = Color.clear;
+        foreach (MeshPart part in controller.meshParts) part.娽勩漠葍塃罯籦驿 = Color.clear;
         controller.shinyColorsApplied = false;
         controller.InitShinyRainbowWorld();
         Assert.Equal(first, System.Array.ConvertAll(controller.meshParts, p => p.娽勩漠葍塃罯籦驿));
@@ -517,8 +517,8 @@ public class ControllerTests
     public void FinishingTheSelectedObjectScoresThirtyUnlessABarRuns()
     {
         MainGameController controller = Scene();
-        controller.gameMode = GameDefinitions.婸莌瞥鉝莊抑扜沋.獞偢纚馓耡誙样灅;
-        簍缁杵徱諷皓矁餠 wheel = Part(controller, "Wheel");
+        controller.gameMode = GameDefinitions.GameMode.獞偢纚馓耡誙样灅;
+        PartInfo wheel = Part(controller, "Wheel");
         controller.runningBars.Add(wheel);
         controller.selectedObject = wheel.gameObject;
         Assert.False(controller.E_SuccessFishRegister(false));
@@ -555,7 +555,7 @@ public class ControllerTests
         // The folder, separator and extension are hidden strings, so blank: the file is the data path and the name.
         string path = Application.persistentDataPath + "Boat";
         File.Delete(path);
-        controller.桦秵謧浢碳绦惙媽 = "Boat";
+        controller.baseName = "Boat";
         controller.screenshotRequested = true;
         EngineHost.Frames(2);
         Assert.True(File.Exists(path));

@@ -13,7 +13,7 @@ public class CoreServiceTests
     {
         public readonly List<string> Calls = new List<string>();
 
-        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, Channel mode = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(GameEvent target, Channel mode = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Calls.Add(target + " " + mode + " " + amount + " " + (context == null ? "-" : context.GetType().Name));
             return 0;
@@ -169,7 +169,7 @@ public class CoreServiceTests
                     Depth[x, y] = float.MaxValue;
         }
 
-        public override int 謅瀊鮫偬橞蘕矄矸(int y) { return Math.Clamp(y, 0, 7); }
+        public override int ClampRow(int y) { return Math.Clamp(y, 0, 7); }
         public override int 鵮篥矉風趓黸钅唳(int x) { return Math.Clamp(x, 0, 7); }
         public override bool 刈榇颒艀铲緗睄餆(Vector2 v0, Vector2 v1, Vector2 v2) { return true; }
         public override void 鳒窭圛腏蹁窔轨葱(int x, int y, float z) { Depth[x, y] = z; Written.Add(z); }

@@ -18,7 +18,7 @@ public class CoreTests
     {
         string dir = Reset();
         Util.StoreValue("player", "Ann");
-        Util.噚科逭墠腟皐睒葻("level", 7);
+        Util.SetPrefInt("level", 7);
         Util.SavePrefs();
         EngineHost.Reset(0, dir);
         Assert.True(Util.HasStoredValue("player"));
@@ -88,7 +88,7 @@ public class CoreTests
         float f = -3f;
         Util.ClampToRange(ref f, 0f, 1f);
         int low = 2;
-        Util.烈稸傕釫鼐囧屲藚(ref low, 5);
+        Util.ClampMin(ref low, 5);
         int high = 9;
         Util.鳣項葩箶廍狶欳匚(ref high, 4);
         Assert.Equal((10, 0f, 5, 4), (i, f, low, high));

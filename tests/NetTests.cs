@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 using Id = GameDefinitions.UiElementId;
 using Channel = GameDefinitions.EventChannel;
-using Action_ = GameDefinitions.吾鵘勛璼傱櫒矇聫;
+using Action_ = GameDefinitions.GameplayState;
 using Mode = TabPanel.PageMode;
 
 // The tab panel, the HTTP queue and its replies, and the remote plot config.
@@ -123,11 +123,11 @@ public class NetTests
     {
         class Owner : ItemActionBase
         {
-            public readonly List<(播坫匟栚晷雷瘁夵 kind, 撑烔厇蹟摛溩媯殓 reply)> Events = new List<(播坫匟栚晷雷瘁夵, 撑烔厇蹟摛溩媯殓)>();
+            public readonly List<(GameEvent kind, WebRequestEventData reply)> Events = new List<(GameEvent, WebRequestEventData)>();
 
-            public override int HandleEvent(播坫匟栚晷雷瘁夵 eventType, Channel kind = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
+            public override int HandleEvent(GameEvent eventType, Channel kind = Channel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int code = 0, 霸目嚔轤焀騋彜门 data = null)
             {
-                Events.Add((eventType, (撑烔厇蹟摛溩媯殓)data));
+                Events.Add((eventType, (WebRequestEventData)data));
                 return 0;
             }
         }
@@ -143,7 +143,7 @@ public class NetTests
             {
                 Scene("server", server.Url);
                 var queue = HttpUtil.SharedQueue;
-                var requestSwitch = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫.醆镪単溘辋梿屃昧;
+                var requestSwitch = GameSettings.SettingsInstance.醆镪単溘辋梿屃昧;
                 string stored = requestSwitch.GetValueText();
                 try
                 {
@@ -161,9 +161,9 @@ public class NetTests
                         var replies = new Dictionary<int, string>();
                         foreach (var (kind, bean) in owner.Events)
                         {
-                            Assert.Equal(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, kind);
-                            Assert.Null(bean.秷蟖绣諂閺魓軲獹.GetError());
-                            replies[bean.秷蟖绣諂閺魓軲獹.Id] = bean.秷蟖绣諂閺魓軲獹.GetResponseText();
+                            Assert.Equal(GameEvent.鶵審憨钑鉸谟阊獱, kind);
+                            Assert.Null(bean.RequestHandle.GetError());
+                            replies[bean.RequestHandle.Id] = bean.RequestHandle.GetResponseText();
                         }
                         Assert.Equal("GET  ", replies[get]);
                         Assert.Equal("POST application/x-www-form-urlencoded id=7&token=a%20b", replies[post]);
@@ -187,12 +187,12 @@ public class NetTests
                 var owner = new Owner();
                 HttpUtil.SharedQueue.Send(owner, Address + "slow", Channel.努箛渄驅我蟬偗覽, new WWWForm(), null, 0.1f);
                 RunUntil(() => owner.Events.Count == 1);
-                Assert.Equal(播坫匟栚晷雷瘁夵.潥廵鍩橮馲諈悷磈, owner.Events[0].kind);
+                Assert.Equal(GameEvent.潥廵鍩橮馲諈悷磈, owner.Events[0].kind);
 
                 HttpUtil.SharedQueue.Send(owner, "", Channel.努箛渄驅我蟬偗覽);
                 RunUntil(() => owner.Events.Count == 2);
-                Assert.Equal(播坫匟栚晷雷瘁夵.鶵審憨钑鉸谟阊獱, owner.Events[1].kind);
-                Assert.Equal("Malformed URL", owner.Events[1].reply.秷蟖绣諂閺魓軲獹.GetError());
+                Assert.Equal(GameEvent.鶵審憨钑鉸谟阊獱, owner.Events[1].kind);
+                Assert.Equal("Malformed URL", owner.Events[1].reply.RequestHandle.GetError());
             }
         }
 
@@ -214,7 +214,7 @@ public class NetTests
     [Collection("engine")]
     public class Panel
     {
-        static 荄枨图縭餑敹论喒 Lesson { get { return MainGameController.ActiveController.荄枨图縭餑敹论喒; } }
+        static LessonSettings Lesson { get { return MainGameController.ActiveController.LessonSettings; } }
         static Action_ LessonAction { get { return MainGameController.ActiveController.gameState; } }
         static UiControl Find(Id id) { return UiManager.Instance.FindElement(id); }
 
@@ -234,16 +234,16 @@ public class NetTests
         public void LevelActivationSwitchesTabAndAppliesTheScript()
         {
             var panel = Scene();
-            var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "first", "second" }, 1, 0ul);
-            levels.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 5;
-            var script = new 澿菲卻晠噭泮缝炘(瓽嬖脏鈤鞑淜樝詟.蘼鏱蠃鶑薼婗熾蒫, 5);
+            var levels = new UIItemsBox(new List<string> { "first", "second" }, 1, 0ul);
+            levels.ListItems[1].UserValue = 5;
+            var script = new LevelScript(瓽嬖脏鈤鞑淜樝詟.蘼鏱蠃鶑薼婗熾蒫, 5);
             Lesson.scripts[5] = script;
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
+            panel.HandlePanelEvent(GameEvent.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
             Assert.Null(Lesson.珪姰爹朗蠷訢策虹); // no level detail loaded yet
             Lesson.detail = JSON.Parse("[\"a\"]");
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 371, levels);
+            panel.HandlePanelEvent(GameEvent.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 371, levels);
             Assert.Null(Lesson.珪姰爹朗蠷訢策虹); // another control
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
+            panel.HandlePanelEvent(GameEvent.烯諢玿楕恟噬皕裹, Channel.輢湄砅終島蛑饻詖, null, 370, levels);
             Assert.Equal(Id.鬵鏛撹萃翬鄦頝鵽, panel.CurrentTab);
             Assert.Equal(Mode.蒪膏思辥馍呮蠤鬖, panel.CurrentPageMode);
             Assert.True(script.started);
@@ -255,14 +255,14 @@ public class NetTests
         {
             var panel = Scene();
             panel.CurrentTab = Id.鬵鏛撹萃翬鄦頝鵽;
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.鱫牱題獸哵厱槢魆, new 憎夲葪畮吓镠场跉(50f));
+            panel.HandlePanelEvent(GameEvent.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.鱫牱題獸哵厱槢魆, new SliderEventData(50f));
             Assert.Equal(0.5f, Lesson.colors[1].a);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.煜验橉痕杙咽黪罱, new 憎夲葪畮吓镠场跉(50f));
+            panel.HandlePanelEvent(GameEvent.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.煜验橉痕杙咽黪罱, new SliderEventData(50f));
             Assert.Equal(5.1f, Lesson.speed, 3);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new 憎夲葪畮吓镠场跉(75f));
+            panel.HandlePanelEvent(GameEvent.汳魊屆莃跔潪橀垆, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new SliderEventData(75f));
             Assert.Equal(90f, Lesson.angle, 3);
             Assert.True(Lesson.angleFinal);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new 憎夲葪畮吓镠场跉(25f));
+            panel.HandlePanelEvent(GameEvent.庚浺螲醤覨碀讍蒁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.钆餶全駘燓娛脴寨, new SliderEventData(25f));
             Assert.Equal(-90f, Lesson.angle, 3);
             Assert.False(Lesson.angleFinal);
         }
@@ -272,53 +272,53 @@ public class NetTests
         {
             var panel = Scene();
             var controller = MainGameController.ActiveController;
-            var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "Mode" }, 0, 0ul);
+            var levels = new UIItemsBox(new List<string> { "Mode" }, 0, 0ul);
             panel.襹咓裾饁富阮澳玮 = levels;
-            panel.嶩賫輫噀砃綣潫鴭.妫楑针裃芶轛慚它 = 2;
+            panel.嶩賫輫噀砃綣潫鴭.SelectedId = 2;
             panel.CurrentTab = Id.葿粒暮讽絚蠳鱱鎙;
             // start a level: the local game action found by order, mode and the scene game type the page stored
-            Lesson.actions["/mode/2"] = new 頊炖銒协掩欇肨晃("act");
+            Lesson.actions["/mode/2"] = new GameActionEntry("act");
             controller.SetGameState(Action_.妮釋咷鍑禝揉因嵹);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+            panel.HandlePanelEvent(GameEvent.珸冔啅踜澽傿轉璸);
             Assert.Equal("act", Lesson.startedAction);
 
             controller.SetGameState(Action_.挭訩嫣迿啯滂晉咧); // the yes/no query: 1 only for yes with a user signed in
-            Assert.Equal(0, panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
-            鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = new 鏵郞閔筚峱岍泬褱();
-            Assert.Equal(1, panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
+            Assert.Equal(0, panel.HandlePanelEvent(GameEvent.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
+            UserSession.ActiveSession = new UserSession();
+            Assert.Equal(1, panel.HandlePanelEvent(GameEvent.願霌朗娓畯馰薡胰, Channel.輢湄砅終島蛑饻詖, null, 1));
 
             // start a level from a remote resource: its key by the level id; the user holds the (blank) right, so the
             // resource goes to the app
             var remote = new GameDefinitions.茏歉狔夷嚩偰浌秝 { key = "k" };
             GameDefinitions.Defs.鱦鑢閯蔰裈觜凟軨 = new Dictionary<int, string> { { 5, "k" } };
             GameDefinitions.Defs.瞱瞪繠墯沲让捖鶡 = new List<GameDefinitions.茏歉狔夷嚩偰浌秝> { remote };
-            levels.歧刓裋柖猧炅慞啱[0].镧揀黠腹媙惮辘柅 = 5;
-            鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.緁鬰珖陖彙顫轶鯞("");
+            levels.ListItems[0].UserValue = 5;
+            UserSession.ActiveSession.緁鬰珖陖彙顫轶鯞("");
             controller.SetGameState(Action_.妮釋咷鍑禝揉因嵹);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
-            Assert.Same(remote, 簖袪偠粿遖壞哥県.AppInstance.馝嵖闕懺瑹匞犧蓱);
+            panel.HandlePanelEvent(GameEvent.珸冔啅踜澽傿轉璸);
+            Assert.Same(remote, AppController.AppInstance.馝嵖闕懺瑹匞犧蓱);
             GameDefinitions.Defs.鱦鑢閯蔰裈觜凟軨 = null;
             GameDefinitions.Defs.瞱瞪繠墯沲让捖鶡 = null;
 
             // confirm asked again (code 1) with a user signed in: the chosen item becomes the user's, its index kept
-            panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(6, Mode.嘓皽據拝嚼兌枎瓾));
-            panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(7, Mode.嘓皽據拝嚼兌枎瓾));
-            panel.雷草羇鄼柺鋖牴稻.妫楑针裃芶轛慚它 = 1;
+            panel.焆呉殐誀韱郈纨蚕.Add(new OptionItem(6, Mode.嘓皽據拝嚼兌枎瓾));
+            panel.焆呉殐誀韱郈纨蚕.Add(new OptionItem(7, Mode.嘓皽據拝嚼兌枎瓾));
+            panel.雷草羇鄼柺鋖牴稻.SelectedId = 1;
             controller.SetGameState(Action_.挭訩嫣迿啯滂晉咧);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸, Channel.輢湄砅終島蛑饻詖, null, 1);
-            Assert.Equal(7, 鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎.item);
+            panel.HandlePanelEvent(GameEvent.珸冔啅踜澽傿轉璸, Channel.輢湄砅終島蛑饻詖, null, 1);
+            Assert.Equal(7, UserSession.ActiveSession.item);
             Assert.Equal(1, panel.萺飭镚罎娺瑃泼曄);
-            鏵郞閔筚峱岍泬褱.髃嘃綒浨駊轰喖抎 = null;
+            UserSession.ActiveSession = null;
 
             panel.CurrentTab = Id.鬵鏛撹萃翬鄦頝鵽; // reset colour: the UI manager's default goes to slot 1
             Lesson.colors[1] = Color.red;
             controller.SetGameState(Action_.筗纃覜催嬾梡鏉怿);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+            panel.HandlePanelEvent(GameEvent.珸冔啅踜澽傿轉璸);
             Assert.Equal(UiManager.Instance.匓觲繓寙繊根薣逞, Lesson.colors[1]);
 
             panel.焆呉殐誀韱郈纨蚕.Clear(); // confirm with nothing to confirm: the answer only ends the action
             controller.SetGameState(Action_.挭訩嫣迿啯滂晉咧);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+            panel.HandlePanelEvent(GameEvent.珸冔啅踜澽傿轉璸);
             Assert.NotEqual(Action_.萟沗猕漒靈楏蛣睶, LessonAction);
         }
 
@@ -368,19 +368,19 @@ public class NetTests
             Lesson.lessonNames.AddRange(new[] { "one", "two", "three" });
             Lesson.selectedLesson = 2;
             Build(panel, Id.鏜煠清麹挢糔剌袚, Mode.嘓皽據拝嚼兌枎瓾);
-            var list = (鋐掴泥桪嶗原珻蒳)Find(Id.咵沍嗤鋋囔墎疍刼).inputHandler;
-            Assert.Equal(3, list.歧刓裋柖猧炅慞啱.Length);
+            var list = (UIItemsBox)Find(Id.咵沍嗤鋋囔墎疍刼).inputHandler;
+            Assert.Equal(3, list.ListItems.Length);
             Assert.Equal(2, list.SelectedItem);
 
             Lesson.currentOption = 2;
-            簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0, 0, 18, 18, "", 1f); // the icons' sprite (its name is blank)
+            AppController.AppInstance.GlyphAtlas.AddSpriteRegion(0, 0, 18, 18, "", 1f); // the icons' sprite (its name is blank)
             Build(panel, Id.娬可磓冿暋榽茾陳, Mode.裉賆禪搫岪驇嚠戃);
             Assert.NotNull(Find((Id)374)); // four options, 371-374
             Assert.Null(Find((Id)375));
             Assert.Equal(Color.green, Find((Id)373).GetNormalColor()); // the current option
             Assert.Equal(Color.yellow, Find(Id.蛄纭舫泔鰱劎鉒姂).GetNormalColor());
 
-            for (int i = 0; i < 5; i++) panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(i, Mode.嘓皽據拝嚼兌枎瓾));
+            for (int i = 0; i < 5; i++) panel.焆呉殐誀韱郈纨蚕.Add(new OptionItem(i, Mode.嘓皽據拝嚼兌枎瓾));
             Build(panel, Id.娬可磓冿暋榽茾陳, Mode.裉賆禪搫岪驇嚠戃);
             Assert.NotNull(Find((Id)377)); // seven options
             Assert.Null(Find(Id.蛄纭舫泔鰱劎鉒姂));
@@ -411,15 +411,15 @@ public class NetTests
         public void ShowsLevelDetail()
         {
             var panel = LessonScene();
-            var levels = new 鋐掴泥桪嶗原珻蒳(new List<string> { "first", "second" }, 1, 0ul);
-            levels.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 5;
+            var levels = new UIItemsBox(new List<string> { "first", "second" }, 1, 0ul);
+            levels.ListItems[1].UserValue = 5;
             panel.襹咓裾饁富阮澳玮 = levels;
             UiManager.Instance.CreateWindowControl(Id.穆縺鰢頯篨謤痥孧, 10, 60, 200, 300, levels, 0ul, 1027u);
-            Lesson.atlases["/second"] = new KeyValuePair<軸渭诟原塤嚙闈脣, int>(new 軸渭诟原塤嚙闈脣(), 3);
-            panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.瞳鐩笪襖蘱齶鈮鼦, null);
+            Lesson.atlases["/second"] = new KeyValuePair<UiAtlas, int>(new UiAtlas(), 3);
+            panel.HandlePanelEvent(GameEvent.迋硓鳎茊鷵靆窎暁, Channel.輢湄砅終島蛑饻詖, null, (int)Id.瞳鐩笪襖蘱齶鈮鼦, null);
             Assert.Equal(60, panel.逨鶾蘙旲黦鴅训暒);
             Assert.NotNull(Find(Id.脑旆瘼簍鯥繦淺薫)); // the image header strip
-            Assert.Equal(3, panel.嶩賫輫噀砃綣潫鴭.妫楑针裃芶轛慚它);
+            Assert.Equal(3, panel.嶩賫輫噀砃綣潫鴭.SelectedId);
         }
 
         // The confirm answer sends the chosen item and the token as a form to the settings' address: without the
@@ -429,10 +429,10 @@ public class NetTests
         {
             void Confirm(TabPanel panel)
             {
-                panel.焆呉殐誀韱郈纨蚕.Add(new 厜柀歛翊圙蠷軟颽(7, Mode.嘓皽據拝嚼兌枎瓾));
-                panel.雷草羇鄼柺鋖牴稻.妫楑针裃芶轛慚它 = 0;
+                panel.焆呉殐誀韱郈纨蚕.Add(new OptionItem(7, Mode.嘓皽據拝嚼兌枎瓾));
+                panel.雷草羇鄼柺鋖牴稻.SelectedId = 0;
                 MainGameController.ActiveController.SetGameState(Action_.挭訩嫣迿啯滂晉咧);
-                panel.HandlePanelEvent(播坫匟栚晷雷瘁夵.珸冔啅踜澽傿轉璸);
+                panel.HandlePanelEvent(GameEvent.珸冔啅踜澽傿轉璸);
                 Assert.Equal(7, panel.懋染鐰枪該讍玬膘.扫廚脜晘釚優忺玻);
                 RunUntil(() => LessonAction == Action_.啋賸蘩郎纐駲憪杨);
             }

@@ -40,11 +40,11 @@ public class UiManagerTests
     {
         UiManager manager = Scene();
         manager.雱惗摢柊鉄騏環割(300, 10, 18, 20, 1, 1021u);
-        UiControl first = manager.擥魝竞狻玧芟甩霖(Id(4101), "abcd", 0uL);
-        UiControl second = manager.擥魝竞狻玧芟甩霖(Id(4102), "ab", 0uL);
+        UiControl first = manager.AddColumnButton(Id(4101), "abcd", 0uL);
+        UiControl second = manager.AddColumnButton(Id(4102), "ab", 0uL);
         Assert.Equal(new Rect(268, 10, 32, 18), first.controlRect);
         Assert.Equal(new Rect(284, 30, 16, 18), second.controlRect);
-        Assert.Equal(1021u, second.鴎嘢衿钟袏輿爔磎);
+        Assert.Equal(1021u, second.controlGroup);
     }
 
     [Fact]
@@ -55,7 +55,7 @@ public class UiManagerTests
         Assert.True(manager.縴栳郕旮鼯泝梠鬏(20f, 20f, false));
         Assert.False(manager.縴栳郕旮鼯泝梠鬏(80f, 20f, false));
         // While a dialog group is open, elements of other groups do not count.
-        manager.曙迮篿晈鋝鹋彏詋(77u, true);
+        manager.OpenGroup(77u, true);
         Assert.False(manager.縴栳郕旮鼯泝梠鬏(20f, 20f, false));
     }
 
@@ -63,9 +63,9 @@ public class UiManagerTests
     public void WrappedLabelTakesTheHeightOfItsLinesAndFitsItsWidthWhenAsked()
     {
         UiManager manager = Scene();
-        ulong raw = UiManager.鏵鉣哢鸮椝虽皷殄;
-        UiControl fitted = manager.焝餘膁榭錿敪葛溶(Id(4301), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, true, false);
-        UiControl boxed = manager.焝餘膁榭錿敪葛溶(Id(4302), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, false, false);
+        ulong raw = UiManager.RawTextFlag;
+        UiControl fitted = manager.AddWrappedLabel(Id(4301), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, true, false);
+        UiControl boxed = manager.AddWrappedLabel(Id(4302), "aaa\nbb", 5, 6, 100, Color.white, raw, 3u, 0, 0, false, false);
         Assert.Equal(new Rect(5, 6, 24, 32), fitted.controlRect);
         Assert.Equal(new Rect(5, 6, 100, 32), boxed.controlRect);
     }
@@ -74,8 +74,8 @@ public class UiManagerTests
     public void SpriteButtonsTakeTheSpriteSizeOrItsScaledSize()
     {
         UiManager manager = Scene();
-        軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 64, 64, false);
-        atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 14f, 14f, "a", 1f);
+        UiAtlas atlas = new UiAtlas("", -1, -1, 64, 64, false);
+        atlas.AddSpriteRegion(0f, 0f, 14f, 14f, "a", 1f);
         UiControl plain = manager.AddSprite(Id(4401), 3, 4, atlas, 0, 0uL, 0u, 1f);
         UiControl scaled = manager.AddSprite(Id(4402), 3, 4, 2f, atlas, 0, 0uL, 0u, 1f);
         Assert.Equal(new Rect(3, 4, 14, 14), plain.controlRect);
@@ -97,18 +97,18 @@ public class UiManagerTests
 
     class Handler : ItemActionBase
     {
-        public 播坫匟栚晷雷瘁夵 Event;
+        public GameEvent Event;
         public 霸目嚔轤焀騋彜门 Payload;
         public GameDefinitions.UiElementId Clicked = (GameDefinitions.UiElementId)(-1);
 
-        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Event = target;
             Payload = context;
             return 0;
         }
 
-        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, ClickSource item, bool value = false)
         {
             Clicked = slot;
         }
@@ -118,7 +118,7 @@ public class UiManagerTests
     public void GroupRemovalEndsItsDialogAndElementsGoByIdOrByRelease()
     {
         UiManager manager = Scene();
-        manager.曙迮篿晈鋝鹋彏詋(1043u, true);
+        manager.OpenGroup(1043u, true);
         manager.CreateBox(Id(4601), 0, 0, 5, 5, Color.red, 0uL, 1043u);
         manager.CreateBox(Id(4602), 0, 0, 5, 5, Color.red, 0uL, 1043u);
         manager.炤鷦矂諗毦纍賸撜();
@@ -140,13 +140,13 @@ public class UiManagerTests
         UiManager manager = Scene();
         Handler handler = new Handler();
         UiManager.ScreenHandler = handler;
-        manager.曙迮篿晈鋝鹋彏詋(1013u, true);
+        manager.OpenGroup(1013u, true);
         manager.AddTextField(GameDefinitions.UiElementId.謜恅梬咳蕳餴璄氟, 0, 0, 100, 18, "ann", Color.white, 0uL, 1013u);
         manager.AddTextField(GameDefinitions.UiElementId.嫜跋猽螮罥澜瘽饥, 0, 20, 100, 18, "t0k", Color.white, 0uL, 1013u);
         manager.CreateBox(GameDefinitions.UiElementId.珩瓖靺鷣蠣鑅竖殞, 0, 60, 10, 10, Color.white, 0uL, 1013u).媯笤镳斻粍豜掬繸 = true;
         UiControl ok = manager.AddButton(Id(4701), 0, 40, 50, 20, "ok", UiManager.洏幹墼鐛閍遨晙湇, 1013u);
         manager.诞汪獍雮浱巽烹浲(ok, true, -1);
-        Assert.Equal(播坫匟栚晷雷瘁夵.攴憤睞役莐僴匷魗, handler.Event);
+        Assert.Equal(GameEvent.攴憤睞役莐僴匷魗, handler.Event);
         StringPair sent = Assert.IsType<StringPair>(handler.Payload);
         Assert.Equal(("ann", "t0k"), (sent.First, sent.Second));
         Assert.Equal(0, manager.CountGroupElements(1013u));
@@ -170,7 +170,7 @@ public class UiManagerTests
         UiManager manager = Scene();
         Handler handler = new Handler();
         UiManager.ScreenHandler = handler;
-        manager.曙迮篿晈鋝鹋彏詋(88u, true);
+        manager.OpenGroup(88u, true);
         UiControl yes = manager.AddButton(Id(4801), 0, 0, 50, 20, "yes", UiManager.瀆綌刵筊孴嵞飦涉, 88u);
         manager.熱硙涜莀蟖専郙岽(yes, true, -1);
         Assert.Equal(Id(4801), handler.Clicked);
@@ -200,12 +200,12 @@ public class UiManagerTests
         UiManager manager = Scene();
         Handler handler = new Handler();
         UiManager.ScreenHandler = handler;
-        manager.茂兽沏夦溦徟用牏(0, 0, "title", "text", new string[] { "ok" }, 0, -1, 0u);
+        manager.ShowMessageDialog(0, 0, "title", "text", new string[] { "ok" }, 0, -1, 0u);
         // Input (Enter, typing, hover) goes to the dialog's group while it is shown.
         uint group = manager.GetCurrentGroup();
         Assert.NotEqual(0u, group);
-        UiControl ok = System.Array.Find(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
-        Assert.NotEqual(0uL, ok.沍醰偻忓蟻垳無枋 & UiManager.瀆綌刵筊孴嵞飦涉);
+        UiControl ok = System.Array.Find(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == ElementKind.款锺鼣錰刕钆崱毂);
+        Assert.NotEqual(0uL, ok.controlFlags & UiManager.瀆綌刵筊孴嵞飦涉);
         manager.熱硙涜莀蟖専郙岽(ok, true, -1);
         Assert.Equal(0, manager.CountGroupElements(group));
         Assert.Equal(0u, manager.GetCurrentGroup());
@@ -216,16 +216,16 @@ public class UiManagerTests
     public void PictureDialogOpensWithItsAnswersInOneModalGroup()
     {
         UiManager manager = Scene();
-        軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 64, 64, false);
-        atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 20f, 20f, "pic", 1f);
-        manager.蓬滦受縿庣惏遹鐛(0, 1, "title", "text", atlas, 0, new string[] { "a", "b" }, -1, -1, null, 0u);
+        UiAtlas atlas = new UiAtlas("", -1, -1, 64, 64, false);
+        atlas.AddSpriteRegion(0f, 0f, 20f, 20f, "pic", 1f);
+        manager.ShowSpriteDialog(0, 1, "title", "text", atlas, 0, new string[] { "a", "b" }, -1, -1, null, 0u);
         uint group = manager.GetCurrentGroup();
         Assert.NotEqual(0u, group);
         // The answers get element ids in a row, so the Enter and Escape marks land on the first and second.
-        UiControl[] answers = System.Array.FindAll(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == 逽邖龀剾赘儒劁騂.款锺鼣錰刕钆崱毂);
+        UiControl[] answers = System.Array.FindAll(manager.涫堖劖貒籱陂員猨(group), e => e.controlType == ElementKind.款锺鼣錰刕钆崱毂);
         Assert.Equal(2, answers.Length);
-        Assert.NotEqual(0uL, answers[0].沍醰偻忓蟻垳無枋 & UiManager.FlagEnterButton);
-        Assert.NotEqual(0uL, answers[1].沍醰偻忓蟻垳無枋 & UiManager.FlagEscapeButton);
+        Assert.NotEqual(0uL, answers[0].controlFlags & UiManager.FlagEnterButton);
+        Assert.NotEqual(0uL, answers[1].controlFlags & UiManager.FlagEscapeButton);
         Assert.NotEmpty(manager.modalStack);
     }
 
@@ -235,20 +235,20 @@ public class UiManagerTests
         UiManager manager = Scene();
         // The app's part of the scene gives the close icon's atlas; its sprite's name is a hidden string (blank).
         Start.GameApp.Build(new string[0]);
-        簖袪偠粿遖壞哥県.AppInstance.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 14f, 14f, "", 1f);
+        AppController.AppInstance.GlyphAtlas.AddSpriteRegion(0f, 0f, 14f, 14f, "", 1f);
         var left = GameDefinitions.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊;
-        manager.ShowToast("one", left, 10, 20, 200, UiManager.鏵鉣哢鸮椝虽皷殄, 1f, 1053u);
+        manager.ShowToast("one", left, 10, 20, 200, UiManager.RawTextFlag, 1f, 1053u);
         Assert.Null(manager.FindGroupElement(1053u));
         EngineHost.Frame();
         // A label and its close button, in the toast's group.
         Assert.Equal(2, manager.CountGroupElements(1053u));
         Assert.Equal(10f, manager.FindGroupElement(1053u).controlRect.x);
         // Extend: the same toast gets a new time and stays past its first one (1 s, 0.02 s a frame).
-        manager.ShowToast("two", left, 10, 20, 200, UiManager.鏵鉣哢鸮椝虽皷殄, 2f, 1053u, 16, 8, UiManager.ToastMode.羏屵耍撰龇杲蘱衇);
+        manager.ShowToast("two", left, 10, 20, 200, UiManager.RawTextFlag, 2f, 1053u, 16, 8, UiManager.ToastMode.羏屵耍撰龇杲蘱衇);
         EngineHost.Frames(60);
         Assert.Equal("one", manager.FindGroupElement(1053u).controlText);
         // Replace: the old one goes at once, the new one shows at the next draw.
-        manager.ShowToast("three", left, 10, 20, 200, UiManager.鏵鉣哢鸮椝虽皷殄, 0.5f, 1053u, 16, 8, UiManager.ToastMode.蔤撰餙蓄餥掊聲馞);
+        manager.ShowToast("three", left, 10, 20, 200, UiManager.RawTextFlag, 0.5f, 1053u, 16, 8, UiManager.ToastMode.蔤撰餙蓄餥掊聲馞);
         Assert.Equal(0, manager.CountGroupElements(1053u));
         EngineHost.Frame();
         Assert.Equal("three", manager.FindGroupElement(1053u).controlText);
@@ -260,7 +260,7 @@ public class UiManagerTests
     public void FactoryElementsTakeTheRectsTheirArgumentsImply()
     {
         UiManager manager = Scene();
-        ulong raw = UiManager.鏵鉣哢鸮椝虽皷殄;
+        ulong raw = UiManager.RawTextFlag;
         // A label of no size takes its text's size; flags 2 and 8 put x at its centre and y at its bottom.
         UiControl label = manager.AddLabel(Id(5001), 100, 50, 0, 0, "abcd", Color.white, raw | 2uL | 8uL, 0u);
         Assert.Equal(new Rect(84, 34, 32, 16), label.controlRect);
@@ -272,8 +272,8 @@ public class UiManagerTests
         UiControl[] menu = manager.AddMenuColumn(0, 0, 300, 20, new[] { "a", "b", "c" }, new[] { "x", "", "z" }, Color.white, Color.red, raw, 0u);
         Assert.Equal(new[] { "x", "z" }, System.Array.ConvertAll(menu, e => e.撒鴝蕶癣軟騍嚫雇));
         // A sprite button of negative size takes its sprite's, with its hover and pressed colours.
-        軸渭诟原塤嚙闈脣 atlas = new 軸渭诟原塤嚙闈脣("", -1, -1, 128, 64, false);
-        atlas.浍闇蚷鮶巅棿筷鏺(0f, 0f, 40f, 20f, "s", 1f);
+        UiAtlas atlas = new UiAtlas("", -1, -1, 128, 64, false);
+        atlas.AddSpriteRegion(0f, 0f, 40f, 20f, "s", 1f);
         UiControl sprite = manager.AddSpriteButton(Id(5021), 5, 6, -1, -1, atlas, "s", Color.white, Color.yellow, Color.red, 0uL, 0u);
         Assert.Equal((new Rect(5, 6, 40, 20), Color.yellow, Color.red), (sprite.controlRect, sprite.hoverTint, sprite.pressedTint));
     }
@@ -402,7 +402,7 @@ public class UiManagerTests
         UiControl window = manager.烱鶕麣匔捕醲宀蚛(Id(4951), 0, 0, 100, 40, rows, 0, 0uL, 0u);
         UiManager.ScreenHandler = null;
         ScrollView list = Assert.IsAssignableFrom<ScrollView>(window.inputHandler);
-        Assert.Same(window, list.殟虖进迲螸朥聚棑);
+        Assert.Same(window, list.ownerElement);
         // At scale 2 the UI point (50, 20) is the pixel (100, 680).
         Input.mousePosition = new Vector3(100f, 680f, 0f);
         EngineHost.Frame();
@@ -429,7 +429,7 @@ public class UiManagerTests
         UiManager manager = Scene();
         // The app's atlas holds no sprite of the close icon's (blank) name.
         Start.GameApp.Build(new string[0]);
-        manager.ShowToast("one", GameDefinitions.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊, 10, 20, 200, UiManager.鏵鉣哢鸮椝虽皷殄, 0.5f, 1054u);
+        manager.ShowToast("one", GameDefinitions.遏擻妛诉痯桕缰珙.闘粭崹缓嬰嚈藎僊, 10, 20, 200, UiManager.RawTextFlag, 0.5f, 1054u);
         EngineHost.Frame();
         Assert.Equal(1, manager.CountGroupElements(1054u));
         EngineHost.Frames(30);
@@ -439,7 +439,7 @@ public class UiManagerTests
     [Fact]
     public void UnforcedSoundMusicAndTheLanguageAtStartFollowTheSettings()
     {
-        繛壉賿嗷霓蹈孆厃 settings = 繛壉賿嗷霓蹈孆厃.趰閼赁擜挅榿歿鎫;
+        GameSettings settings = GameSettings.SettingsInstance;
         // At start the manager takes the settings' language; one the game has no text for, with no remote source,
         // gives way to the default (blank).
         EngineHost.Reset(1, Path.Combine(Path.GetTempPath(), "uim-tests"));

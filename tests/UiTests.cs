@@ -29,7 +29,7 @@ public class UiTests
     public void FontByFlagsTakesTheEntrySharingMostBitsAndMeasures()
     {
         UiManager manager = Scene();
-        朁郿梨霢蹕碣鋒鮇 exact = manager.GetFont(36992uL);
+        GUIFont exact = manager.GetFont(36992uL);
         Assert.NotNull(exact);
         // 36992 | 1: no entry has bit 1, so the 36992 entry (four bits) wins over 128 (one bit).
         Assert.Same(exact, manager.GetFont(36993uL));
@@ -41,7 +41,7 @@ public class UiTests
     public void WordWrapBreaksAtTheWidthAndCountsLines()
     {
         UiManager manager = Scene();
-        朁郿梨霢蹕碣鋒鮇 font = manager.GetFont(0uL);
+        GUIFont font = manager.GetFont(0uL);
         int widest = 0;
         int lines;
         // 8 px a letter: "aaa" and "bbb" fit in 50 px (48), "ccc" goes to a second line. The word and line separators
@@ -75,7 +75,7 @@ public class UiTests
         Assert.False(manager.IsElementEnabled(id));
     }
 
-    class TestScreen : 臈袞刂灸嫲饺砗陹
+    class TestScreen : ScreenBase
     {
         public int entered;
         public int handedOver;
@@ -152,7 +152,7 @@ public class UiTests
     {
         UiManager manager = Scene();
         ClearDim();
-        manager.曙迮篿晈鋝鹋彏詋(77u, true);
+        manager.OpenGroup(77u, true);
         manager.CreateBox((GameDefinitions.UiElementId)4003, 0, 0, 40, 40, Color.white, 0uL, 77u);
         StringWriter output = new StringWriter();
         EngineHost.Out = output;
@@ -160,7 +160,7 @@ public class UiTests
         {
             // Up to 70% in a quarter of a second (0.02 s a frame), then down again once the dialog has closed.
             EngineHost.Frames(14);
-            manager.其攀壹綕钄痏钢跏(77u);
+            manager.CloseGroup(77u);
             EngineHost.Frames(14);
         }
         finally
@@ -199,7 +199,7 @@ public class UiTests
         Assert.Equal(100, UiCamera.熉訫戏镦騫吲訪桱(500, 1f, 20f));
         Assert.Equal(5, UiCamera.熉訫戏镦騫吲訪桱(1, 1f, 20f));
         // The UI's top-left origin is the 1280x720 camera view's corner, y up, and a UI point 2 of its pixels.
-        Assert.Equal(new Vector3(-440f, 160f, 0f), UiCamera.嚥襨邮瓇珗骝椒傷(100f, 100f));
+        Assert.Equal(new Vector3(-440f, 160f, 0f), UiCamera.ScreenPoint(100f, 100f));
     }
 
     [Fact]
@@ -209,18 +209,18 @@ public class UiTests
         int width = 0;
         int height;
         // 8 px a letter, 16 px a line, 40 px wide: "aaa bbb" does not fit, so each word takes a line.
-        茑旻瑭庛眐邌藋探[] words = manager.盈幔舥鑫簢艦昻讧(0uL, "aaa bbb ccc", 40, ref width, out height);
-        Assert.Equal(new[] { "aaa", "bbb", "ccc" }, System.Array.ConvertAll(words, w => w.稟擅檰妀椻鍰甌薔));
-        Assert.Equal(new[] { 0, 16, 32 }, System.Array.ConvertAll(words, w => w.狸祷穓如挴腶岸樜));
+        RichTextToken[] words = manager.盈幔舥鑫簢艦昻讧(0uL, "aaa bbb ccc", 40, ref width, out height);
+        Assert.Equal(new[] { "aaa", "bbb", "ccc" }, System.Array.ConvertAll(words, w => w.tokenText));
+        Assert.Equal(new[] { 0, 16, 32 }, System.Array.ConvertAll(words, w => w.LineY));
         Assert.Equal(48, height);
         // A word with no separator is cut where the line is full.
         width = 0;
         words = manager.盈幔舥鑫簢艦昻讧(0uL, "abcdefghijkl", 40, ref width, out height);
-        Assert.Equal(new[] { "abcde", "fghij", "kl" }, System.Array.ConvertAll(words, w => w.稟擅檰妀椻鍰甌薔));
+        Assert.Equal(new[] { "abcde", "fghij", "kl" }, System.Array.ConvertAll(words, w => w.tokenText));
         Assert.Equal(40, width);
         // A '<' that ends the text opens a tag that ends with it.
         words = manager.盈幔舥鑫簢艦昻讧(0uL, "ab<", 40, ref width, out height);
-        Assert.Equal("ab", words[0].稟擅檰妀椻鍰甌薔);
+        Assert.Equal("ab", words[0].tokenText);
     }
 
     [Fact]
@@ -232,16 +232,16 @@ public class UiTests
         // The pointer is given in pixels from the bottom of the 720-pixel screen, the UI counts from its top at scale 2.
         Input.mousePosition = new Vector3(240f, 500f, 0f);
         EngineHost.Frame();
-        Assert.Same(button, manager.忁挊獥艵頒窊廭魾);
+        Assert.Same(button, manager.hoveredControl);
         // A dialog opened over it takes the hover for its own answer; the button under it is not hovered.
-        manager.曙迮篿晈鋝鹋彏詋(88u, true);
+        manager.OpenGroup(88u, true);
         UiControl answer = manager.AddButton((GameDefinitions.UiElementId)4002, 90, 90, 40, 40, "yes", UiManager.崘饃炭絜眞鍍薙鄀, 88u);
         Input.mousePosition = new Vector3(242f, 500f, 0f);
         EngineHost.Frame();
-        Assert.Same(answer, manager.忁挊獥艵頒窊廭魾);
+        Assert.Same(answer, manager.hoveredControl);
         Input.mousePosition = new Vector3(320f, 500f, 0f);
         EngineHost.Frame();
-        Assert.Null(manager.忁挊獥艵頒窊廭魾);
+        Assert.Null(manager.hoveredControl);
     }
 
     [Fact]

@@ -11,13 +11,13 @@ public class WidgetJobTests
     /// <summary>Records what an element tells its listener.</summary>
     class Listener : ItemActionBase
     {
-        public List<播坫匟栚晷雷瘁夵> Events = new List<播坫匟栚晷雷瘁夵>();
+        public List<GameEvent> Events = new List<GameEvent>();
         public List<float> Values = new List<float>();
 
-        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Events.Add(target);
-            if (context is 憎夲葪畮吓镠场跉 value)
+            if (context is SliderEventData value)
             {
                 Values.Add(value.櫳報臉茺躢咨襶駠);
             }
@@ -39,11 +39,11 @@ public class WidgetJobTests
 
     /// <summary>An element carrying the control, added as the manager's CreateWindowControl adds it, less that method's trace
     /// report: the report asks the console, whose type initialiser throws while its command names are blank.</summary>
-    static UiControl Add(UiManager manager, int id, int x, int y, int width, int height, 卦馺鷺遱矸椐獼薐 control, ulong flags = 0uL)
+    static UiControl Add(UiManager manager, int id, int x, int y, int width, int height, GUIWindow control, ulong flags = 0uL)
     {
-        UiControl element = new UiControl(逽邖龀剾赘儒劁騂.锨韷撴藁螖瓳寪臯, Id(id), x, y, width, height, "", flags, 0u);
+        UiControl element = new UiControl(ElementKind.锨韷撴藁螖瓳寪臯, Id(id), x, y, width, height, "", flags, 0u);
         element.inputHandler = control;
-        control.殟虖进迲螸朥聚棑 = element;
+        control.ownerElement = element;
         return manager.AddElement(element);
     }
 
@@ -64,10 +64,10 @@ public class WidgetJobTests
         UiControl element = Add(manager, 4501, 100, 50, 220, 20, slider, 34359738368uL);
         element.knobWidth = 20;
         Listener listener = new Listener();
-        element.鬬歆翡鋒蕒崓莮廀 = listener;
+        element.eventListener = listener;
         // The knob's centre runs from x 110 to 310: 160 is a quarter of the way.
         Point(160f, 60f);
-        Assert.True(slider.臾塮惾欯瀚厗嵨潶());
+        Assert.True(slider.BeginDrag());
         Assert.Equal(25f, element.sliderPercent);
         Point(212f, 60f);
         slider.懑癓糅煺膥检喙溊(Vector2.zero);
@@ -76,8 +76,8 @@ public class WidgetJobTests
         slider.懑癓糅煺膥检喙溊(Vector2.zero);
         Assert.Equal(100f, element.sliderPercent);
         Assert.Equal(50f, PercentSlider.LastChange);
-        slider.挳椒槠莟溷紲嗓蝇();
-        Assert.Equal(new[] { 播坫匟栚晷雷瘁夵.鏔嬘抮義扡鉷踑忾, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.汳魊屆莃跔潪橀垆, 播坫匟栚晷雷瘁夵.庚浺螲醤覨碀讍蒁 }, listener.Events);
+        slider.EndDrag();
+        Assert.Equal(new[] { GameEvent.鏔嬘抮義扡鉷踑忾, GameEvent.汳魊屆莃跔潪橀垆, GameEvent.汳魊屆莃跔潪橀垆, GameEvent.汳魊屆莃跔潪橀垆, GameEvent.庚浺螲醤覨碀讍蒁 }, listener.Events);
         Assert.Equal(new[] { 0f, 25f, 50f, 100f, 100f }, listener.Values);
     }
 
@@ -85,7 +85,7 @@ public class WidgetJobTests
     public void ColourPickerTakesThePalettePixelUnderThePointerAndSkipsTransparentOnes()
     {
         UiManager manager = Scene();
-        軸渭诟原塤嚙闈脣 palette = new 軸渭诟原塤嚙闈脣();
+        UiAtlas palette = new UiAtlas();
         Texture2D texture = new Texture2D(512, 512);
         // The picker reads row 511 - y: pointer (30, 40) in a 320 px high picker is pixel (30, 471).
         texture.SetPixel(30, 471, new Color(1f, 0.5f, 0.25f, 0.5f));
@@ -95,7 +95,7 @@ public class WidgetJobTests
         NameColorPicker picker = new NameColorPicker { target = target };
         Add(manager, 4601, 0, 0, 337, 320, picker);
         Point(30f, 40f);
-        Assert.True(picker.遦筽旃滺梳鰵魂薌());
+        Assert.True(picker.HandleClick());
         Assert.Equal(new Color(1f, 0.5f, 0.25f, 1f), target.GetNormalColor());
         Assert.Equal(1f, manager.匓觲繓寙繊根薣逞.r);
         Assert.Contains(new Vector2(30f, 40f), manager.腢魾虾錸攗醋浱譆.Values);
@@ -132,18 +132,18 @@ public class WidgetJobTests
         Rows list = new Rows { ItemCount = 30 };
         UiControl element = Add(manager, 4701, 0, 0, 100, 106, list);
         Listener listener = new Listener();
-        element.鬬歆翡鋒蕒崓莮廀 = listener;
+        element.eventListener = listener;
         // The view starts 3 px in: y 50 is in row 2 (43 to 63). Half a second on, a release is not a second click.
         EngineHost.Frames(30);
         Point(50f, 50f);
-        list.臾塮惾欯瀚厗嵨潶();
-        list.挳椒槠莟溷紲嗓蝇();
+        list.BeginDrag();
+        list.EndDrag();
         Assert.Equal(2, list.SelectedItem);
-        Assert.Equal(new[] { 播坫匟栚晷雷瘁夵.迋硓鳎茊鷵靆窎暁 }, listener.Events);
+        Assert.Equal(new[] { GameEvent.迋硓鳎茊鷵靆窎暁 }, listener.Events);
         Assert.Equal(0, list.Holds);
         // A second release at once is a double click.
-        list.臾塮惾欯瀚厗嵨潶();
-        list.挳椒槠莟溷紲嗓蝇();
+        list.BeginDrag();
+        list.EndDrag();
         Assert.Equal(1, list.Holds);
         // Selecting row 10 centres it: its top (200) less half the view without the row ((100 - 20) / 2).
         list.Select(10);
@@ -157,7 +157,7 @@ public class WidgetJobTests
     /// (its Awake also registers console commands, which throw while their names are blank).</summary>
     static void CameraQuads()
     {
-        UiCamera.旕隅桋吇奫婼玹鑧 = new Material(Shader.Find(""));
+        UiCamera.defaultMaterial = new Material(Shader.Find(""));
         Object.FindObjectOfType<UiCamera>().谧羼笯紒羫阇揉槶();
     }
 
@@ -179,7 +179,7 @@ public class WidgetJobTests
             backgrounds[2].InsertColorAt(60f);
         }
         Color[] outlines = { Color.red, Color.green, Color.blue };
-        個鱜沈蠥鐤沊醳蕶[] skins = { new ClothRowDrawer(), highlight, shadow, new StateColorStyle(outlines, outlines, outlines) };
+        ElementStyle[] skins = { new ClothRowDrawer(), highlight, shadow, new StateColorStyle(outlines, outlines, outlines) };
         // What each skin adds to a frame: gl quads (its plain texts), meshes and their triangles (fills, lines, text
         // layouts), normal, hovered and pressed.
         int[][][] drawn =
@@ -208,8 +208,8 @@ public class WidgetJobTests
             {
                 StringWriter log = new StringWriter();
                 EngineHost.Out = log;
-                skins[i].硯屜暱阏掕婝疎寯((UiManager.ControlVisualState)state, element);
-                Color last = UiCamera.旕隅桋吇奫婼玹鑧.color;
+                skins[i].DrawControl((UiManager.ControlVisualState)state, element);
+                Color last = UiCamera.defaultMaterial.color;
                 EngineHost.Frame();
                 EngineHost.Out = System.Console.Out;
                 System.Text.RegularExpressions.Match meshes = System.Text.RegularExpressions.Regex.Match(log.ToString(), @"meshes (\d+) \((\d+)\)");
@@ -228,9 +228,9 @@ public class WidgetJobTests
         UiManager manager = Scene();
         PlayerAction action = new PlayerAction();
         UiControl element = Add(manager, 4901, 0, 0, 50, 20, action);
-        Assert.False(action.臾塮惾欯瀚厗嵨潶());
-        Assert.True(action.遦筽旃滺梳鰵魂薌());
-        action.挳椒槠莟溷紲嗓蝇();
+        Assert.False(action.BeginDrag());
+        Assert.True(action.HandleClick());
+        action.EndDrag();
         List<UiControl> focusable = manager.娣岸卉堷鵾瓎迟澹(out int focused);
         Assert.Same(element, focusable[focused]);
     }
@@ -238,9 +238,9 @@ public class WidgetJobTests
     /// <summary>Records what the owner of a dragged item is told.</summary>
     class Owner : ItemActionBase
     {
-        public List<捼绮带彊迻颤峸肐> Told = new List<捼绮带彊迻颤峸肐>();
+        public List<ClickSource> Told = new List<ClickSource>();
 
-        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, 捼绮带彊迻颤峸肐 item, bool value = false)
+        public override void 塹屑褞軈各臬驹眓(GameDefinitions.UiElementId slot, ClickSource item, bool value = false)
         {
             Told.Add(item);
         }
@@ -253,10 +253,10 @@ public class WidgetJobTests
         FlaggedOwnershipItem item = new FlaggedOwnershipItem();
         UiControl element = Add(manager, 5001, 0, 0, 40, 40, item, 0x10000000uL | 0x200000uL);
         Owner owner = new Owner();
-        element.鬬歆翡鋒蕒崓莮廀 = owner;
-        Assert.False(item.臾塮惾欯瀚厗嵨潶());
-        item.挳椒槠莟溷紲嗓蝇();
-        Assert.Equal(new[] { 捼绮带彊迻颤峸肐.凕笾瑉鸼醱澗倁產, 捼绮带彊迻颤峸肐.鴉墺嬖譭阓哺閷殨 }, owner.Told);
+        element.eventListener = owner;
+        Assert.False(item.BeginDrag());
+        item.EndDrag();
+        Assert.Equal(new[] { ClickSource.凕笾瑉鸼醱澗倁產, ClickSource.鴉墺嬖譭阓哺閷殨 }, owner.Told);
     }
 
     [Fact]
@@ -290,18 +290,18 @@ public class WidgetJobTests
     {
         UiManager manager = Scene();
         GameDefinitions.鎦籠鰌砆釐栒崂豃 = 10f;
-        軸渭诟原塤嚙闈脣 picture = new 軸渭诟原塤嚙闈脣();
-        picture.浍闇蚷鮶巅棿筷鏺(0f, 0f, 40f, 20f, "tab", 1f);
+        UiAtlas picture = new UiAtlas();
+        picture.AddSpriteRegion(0f, 0f, 40f, 20f, "tab", 1f);
         ScrollingTabBar bar = new ScrollingTabBar();
         UiControl element = Add(manager, 5201, 0, 0, 100, 30, bar);
         List<int> picked = new List<int>();
-        element.鬬歆翡鋒蕒崓莮廀 = new TabListener { Picked = picked };
+        element.eventListener = new TabListener { Picked = picked };
         bar.SetTabs(new[] { new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture }, new 兎衽噾麸爝璔厶狾 { 頕腽鈰鰙宂傛騔蟚 = picture } });
         // Two 40 px tabs in a 100 px strip: the strip narrows to 80 and is centred.
         Assert.Equal(new Rect(10f, 0f, 80f, 30f), element.controlRect);
         Point(60f, 10f);
-        bar.臾塮惾欯瀚厗嵨潶();
-        bar.挳椒槠莟溷紲嗓蝇();
+        bar.BeginDrag();
+        bar.EndDrag();
         Assert.Equal(new[] { 1 }, picked);
     }
 
@@ -309,7 +309,7 @@ public class WidgetJobTests
     {
         public List<int> Picked;
 
-        public override int HandleEvent(播坫匟栚晷雷瘁夵 target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
+        public override int HandleEvent(GameEvent target, GameDefinitions.EventChannel mode = GameDefinitions.EventChannel.輢湄砅終島蛑饻詖, 觃柮飴鲦愞濃崎擗 source = null, int amount = 0, 霸目嚔轤焀騋彜门 context = null)
         {
             Picked.Add(((機傩羼糳觢踉掌蘮)context).index);
             return 0;
@@ -322,20 +322,20 @@ public class WidgetJobTests
         UiManager manager = Scene();
         CameraQuads();
         GameDefinitions.鎦籠鰌砆釐栒崂豃 = 10f;
-        軸渭诟原塤嚙闈脣 glyphs = new 軸渭诟原塤嚙闈脣();
-        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 10f, 10f, "a", 1f);
-        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 10f, 10f, "b", 1f);
-        glyphs.浍闇蚷鮶巅棿筷鏺(0f, 0f, 30f, 10f, "c", 1f);
-        逴褗祏兝魋鷄滤捨 list = new 逴褗祏兝魋鷄滤捨();
-        Add(manager, 5301, 0, 0, 200, 106, list).鬬歆翡鋒蕒崓莮廀 = new Listener();
+        UiAtlas glyphs = new UiAtlas();
+        glyphs.AddSpriteRegion(0f, 0f, 10f, 10f, "a", 1f);
+        glyphs.AddSpriteRegion(0f, 0f, 10f, 10f, "b", 1f);
+        glyphs.AddSpriteRegion(0f, 0f, 30f, 10f, "c", 1f);
+        RowListWindow list = new RowListWindow();
+        Add(manager, 5301, 0, 0, 200, 106, list).eventListener = new Listener();
         list.瘝璆肸笚慦瞞懊媎(new GlyphPaletteRow(glyphs, new[] { 0, 2 }, 0));
-        list.嫬慝薯墇瑜瘥呹半();
+        list.Paint();
         // Glyph 0 is drawn at x 6 (3 px list frame, 3 px row margin), glyph 2 at 20 and 30 px wide: x 45 is on it.
         EngineHost.Frames(30);
         Point(45f, 10f);
-        list.臾塮惾欯瀚厗嵨潶();
-        list.挳椒槠莟溷紲嗓蝇();
-        Assert.Equal(2, list.妫楑针裃芶轛慚它);
+        list.BeginDrag();
+        list.EndDrag();
+        Assert.Equal(2, list.SelectedId);
     }
 
     [Fact]
@@ -343,11 +343,11 @@ public class WidgetJobTests
     {
         UiManager manager = Scene();
         CameraQuads();
-        簖袪偠粿遖壞哥県 app = new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
-        app.TitleIcons = new 軸渭诟原塤嚙闈脣();
-        app.TitleIcons.浍闇蚷鮶巅棿筷鏺(0f, 0f, 16f, 16f, "a", 1f);
-        app.TitleIcons.浍闇蚷鮶巅棿筷鏺(0f, 0f, 24f, 16f, "b", 1f);
-        app.矈朸铠褡队帜圕娺 = new 軸渭诟原塤嚙闈脣();
+        AppController app = new GameObject("App").AddComponent<AppController>();
+        app.TitleIcons = new UiAtlas();
+        app.TitleIcons.AddSpriteRegion(0f, 0f, 16f, 16f, "a", 1f);
+        app.TitleIcons.AddSpriteRegion(0f, 0f, 24f, 16f, "b", 1f);
+        app.GlyphAtlas = new UiAtlas();
         app.titles.Add(new TitleData { Name = "first", Condition = "", Description = "", Effect = "", Label = "", IconIndex = 1, Tooltip = "tip", HasPrimaryMark = true });
         app.titles.Add(new TitleData { Name = "second", Condition = "", Description = "", Effect = "", Label = "", IsActive = true });
         TitleListBox list = new TitleListBox(true, false);
@@ -357,7 +357,7 @@ public class WidgetJobTests
         // The name starts 20 px and the icon column (widest icon + 1 = 25 px) into the row: row 0 at x 5 (3 px frame,
         // 2 px inset), so x 60 is on "first" (40 px at 8 px a letter).
         Point(60f, 10f);
-        list.嫬慝薯墇瑜瘥呹半();
+        list.Paint();
         Assert.Equal("tip", list.TooltipText);
         Assert.Equal(40f, app.titles[0].NameText.measuredWidth);
     }
@@ -374,17 +374,17 @@ public class WidgetJobTests
         view.SetMarkup("aaa\nbbb", null);
         Assert.Equal(32, view.ContentHeight);
         Assert.Equal(32f, element.controlRect.height);
-        Assert.Contains(view.TextRuns, token => token.稟擅檰妀椻鍰甌薔 == "bbb" && token.狸祷穓如挴腶岸樜 == 16);
+        Assert.Contains(view.TextRuns, token => token.tokenText == "bbb" && token.LineY == 16);
         // A click asks the next paint to open the link under the pointer and keeps the listener out of it.
-        Assert.False(view.遦筽旃滺梳鰵魂薌());
-        view.嫬慝薯墇瑜瘥呹半();
+        Assert.False(view.HandleClick());
+        view.Paint();
     }
 
     [Fact]
     public void StoreEntryParsesItsRecordIntoAPriceOrAReleaseDate()
     {
         Scene();
-        new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
+        new GameObject("App").AddComponent<AppController>();
         // id | key | dated | price | title | description | link | date | screenshots
         StoreEntry priced = new StoreEntry(new[] { "7", "key", "0", "250", "Title", "text", "link", "", "0" });
         Assert.Equal(7, priced.癡燏蹃瑪縀曌鐪糓);
@@ -408,17 +408,17 @@ public class WidgetJobTests
         try
         {
             CameraQuads();
-            簖袪偠粿遖壞哥県 app = new GameObject("App").AddComponent<簖袪偠粿遖壞哥県>();
+            AppController app = new GameObject("App").AddComponent<AppController>();
             // The check mark's glyph name is a hidden string, blank: the atlas holds a glyph of that name.
-            app.矈朸铠褡队帜圕娺 = new 軸渭诟原塤嚙闈脣();
-            app.矈朸铠褡队帜圕娺.浍闇蚷鮶巅棿筷鏺(0f, 0f, 12f, 12f, "", 1f);
+            app.GlyphAtlas = new UiAtlas();
+            app.GlyphAtlas.AddSpriteRegion(0f, 0f, 12f, 12f, "", 1f);
             // OptionListMenu is internal to the game assembly.
-            鋐掴泥桪嶗原珻蒳 list = (鋐掴泥桪嶗原珻蒳)System.Activator.CreateInstance(typeof(鋐掴泥桪嶗原珻蒳).Assembly.GetType("OptionListMenu"), new List<string> { "a", "b", "c" }, 0uL);
+            UIItemsBox list = (UIItemsBox)System.Activator.CreateInstance(typeof(UIItemsBox).Assembly.GetType("OptionListMenu"), new List<string> { "a", "b", "c" }, 0uL);
             Add(manager, 5601, 0, 0, 100, 80, list);
             Assert.Equal(2, list.SelectedItem);
             EngineHost.Frame();
-            list.歧刓裋柖猧炅慞啱[0].镧揀黠腹媙惮辘柅 = 1;
-            list.歧刓裋柖猧炅慞啱[1].镧揀黠腹媙惮辘柅 = 1;
+            list.ListItems[0].UserValue = 1;
+            list.ListItems[1].UserValue = 1;
             EngineHost.Frame();
         }
         finally { EngineHost.Out = System.Console.Out; }
@@ -437,7 +437,7 @@ public class WidgetJobTests
     [Fact]
     public void TabButtonOpensItsContainerShowsItsStoreItemOrSaysItIsUnavailableAndDrawsItsIcon()
     {
-        簖袪偠粿遖壞哥県 app = AppTests.AppSceneTests.StartGame(1);
+        AppController app = AppTests.AppSceneTests.StartGame(1);
         UiManager manager = UiManager.Instance;
         // The bag: the main tab, a container the player owns and an item of the store.
         app.Bag.Tabs.Add(new RegisteredTab { IconName = "box", ContainerId = 5, OwnedIndex = 0, Kind = 2 });
@@ -450,25 +450,25 @@ public class WidgetJobTests
         {
             app.SelectedTab = 1;
             EngineHost.Frame();
-            Assert.True(tab.遦筽旃滺梳鰵魂薌());
+            Assert.True(tab.HandleClick());
             // The request's keys are blank.
             Assert.Contains("OpenContainer =5 =2", log.ToString());
             Assert.Equal(GameDefinitions.Messages.OpeningContainer, app.ShownMessage);
             Assert.Equal("box", app.Bag.Tabs[0].Icon.layoutText);
             app.SelectedTab = 2;
-            tab.遦筽旃滺梳鰵魂薌();
+            tab.HandleClick();
             Assert.Equal(9, Features.Store.ShownItem);
             app.SelectedTab = 3;
-            tab.遦筽旃滺梳鰵魂薌();
+            tab.HandleClick();
             Assert.Equal(GameDefinitions.Messages.TabUnavailable, app.ShownMessage);
             // The main tab closes the container open; with the action blocked a click does nothing.
             app.OpenContainerId = 5;
             app.SelectedTab = 0;
             app.BlockedActions.Add(ActionNames.BagTab());
-            tab.遦筽旃滺梳鰵魂薌();
+            tab.HandleClick();
             Assert.Equal(5, app.OpenContainerId);
             app.BlockedActions.Clear();
-            tab.遦筽旃滺梳鰵魂薌();
+            tab.HandleClick();
             Assert.Equal(-1, app.OpenContainerId);
         }
         finally

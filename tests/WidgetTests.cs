@@ -35,7 +35,7 @@ public class WidgetTests
     [Fact]
     public void PalettesFillFourGradientPairsEndingInTheSharedGrey()
     {
-        foreach (前瑵枚芅舠蘋摼鳇 palette in new 前瑵枚芅舠蘋摼鳇[] { new PaletteTheme(), new DarkColorTheme(), new CyanColorPalette(), new Favor() })
+        foreach (ColorPalette palette in new ColorPalette[] { new PaletteTheme(), new DarkColorTheme(), new CyanColorPalette(), new Favor() })
         {
             Assert.Equal(4, palette.colorPairs.Length);
             Assert.True(palette.colorPairs[3].TryMatchColor(0f, out Color top, out _));

@@ -7,7 +7,7 @@ namespace UnityEngine.Networking
     }
 }
 
-// UnityEngine.UI: src/簖袪偠粿遖壞哥県.OpenEntry.cs names it in a using directive and uses none of its types.
+// UnityEngine.UI: src/AppController.OpenEntry.cs names it in a using directive and uses none of its types.
 namespace UnityEngine.UI
 {
     internal static class Namespace
