@@ -989,7 +989,7 @@ public class StageConfig
 				int braceIndex = blockHeader.IndexOf('{');
 				if (braceIndex >= 0)
 				{
-					blockHeader = blockHeader.Substring(braceIndex);
+					blockHeader = blockHeader.Substring(0, braceIndex);
 				}
 				blockHeader = blockHeader.Trim();
 			}

@@ -46,7 +46,7 @@ public class StageConfigTests
         Assert.Equal(6, end.Position); // at least 1 after the begin
         Assert.Equal("Hello world", end.Text);
         Assert.Equal(GameData.EventFlagAuto | GameData.EventFlagHidden, end.Flags);
-        Assert.Equal("{", stage.events[2].TargetName); // the block it stands in
+        Assert.Equal("gate", stage.events[2].TargetName); // the block it stands in
         Assert.Equal("7", stage.events[2].Parameter);
         Assert.True(stage.HasEvent(GameData.EventType.Numbered));
         Assert.False(stage.HasEvent(GameData.EventType.SplitStart));
