@@ -806,8 +806,6 @@ public class StageConfig
 		this.groupD.Third = this.LoadSegment(config, Strings48.GroupDThirdName(), false, null);
 		this.groupD.Fourth = this.LoadSegment(config, Strings49.GroupDFourthName(), true, this.groupA.First);
 		this.specialSegmentA = this.LoadSegment(config, Strings50.SpecialSegmentAName(), true, null);
-		this.specialSegmentB = this.LoadSegment(config, Strings51.SpecialSegmentBName(), false, this.baseSegment);
-		this.specialSegmentC = this.LoadSegment(config, Strings52.SpecialSegmentCName(), true, this.baseSegment);
 		if ((this.flags & 1048576U) == 0U)
 		{
 			this.baseSegment = this.LoadSegment(config, Strings56.BaseSegmentName(), true, null);
@@ -837,6 +835,8 @@ public class StageConfig
 			this.altSegmentD = this.LoadSegment(config, Strings70.AltSegmentDName(), false, null);
 			this.altSegmentE = this.LoadSegment(config, Strings12.AltSegmentEName(), false, null);
 		}
+		this.specialSegmentB = this.LoadSegment(config, Strings51.SpecialSegmentBName(), false, this.baseSegment);
+		this.specialSegmentC = this.LoadSegment(config, Strings52.SpecialSegmentCName(), true, this.baseSegment);
 		this.MergeMissing(ref this.multiSegment, ref this.pairedSegment);
 		int slotIndex = 0;
 		while (slotIndex < this.slots.Length)
