@@ -138,7 +138,7 @@ public class ValueTween
 				this.State.Elapsed += deltaTime;
 				this.State.Finished = (this.State.Elapsed > this.State.Duration);
 				Util.鳣項葩箶廍狶欳匚(ref this.State.Elapsed, this.State.Duration);
-				progress = this.State.Elapsed / this.State.Duration;
+				progress = this.State.Duration > 0f ? this.State.Elapsed / this.State.Duration : 1f;
 			}
 			if ((this.State.Flags & FlagCurveA) > 0u)
 			{

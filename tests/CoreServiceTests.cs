@@ -98,6 +98,10 @@ public class CoreServiceTests
         back.StartFloat(0f, 10f, 1f, 0f);
         back.Update(0.25f);
         Assert.Equal(7.5f, back.GetCurrentFloat(), 3);
+
+        var instant = new ValueTween(0u); // no duration: the end value at once
+        instant.StartFloat(0f, 10f, 0f, 0f);
+        Assert.Equal(10f, instant.GetCurrentFloat());
     }
 
     [Fact]
