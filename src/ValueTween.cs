@@ -282,6 +282,8 @@ public class ValueTween
 		if (!this.State.Finished)
 		{
 			this.State.Elapsed = this.State.Duration;
+			this.Delay = 0f;
+			this.Update(0f, false);
 			this.State.Finished = true;
 		}
 	}

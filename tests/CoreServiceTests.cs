@@ -102,6 +102,13 @@ public class CoreServiceTests
         var instant = new ValueTween(0u); // no duration: the end value at once
         instant.StartFloat(0f, 10f, 0f, 0f);
         Assert.Equal(10f, instant.GetCurrentFloat());
+
+        var done = new ValueTween(0u); // completed halfway through its delay: the end value
+        done.StartFloat(0f, 10f, 1f, 0.5f);
+        done.Update(0.25f);
+        done.Complete();
+        Assert.Equal(10f, done.GetCurrentFloat());
+        Assert.True(done.Update(0.1f));
     }
 
     [Fact]
