@@ -357,13 +357,13 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         foreach (var element in elements) {
             element.floatAnimation = new ValueTween(flags);
             flags &= ~64u;
-            // Bit 4 makes the target relative. Because the target variable is accumulated, each
-            // later element's target adds onto the previous one's, not the original value.
+            // Bit 4 makes the target relative to each element's own value.
+            var newTarget = target;
             if ((flags & 4) != 0)
             {
-                target += element.floatTweenValue;
+                newTarget += element.floatTweenValue;
             }
-            element.floatAnimation.StartFloat(element.floatTweenValue,target, duration,delay,
+            element.floatAnimation.StartFloat(element.floatTweenValue,newTarget, duration,delay,
                 GameDefinitions.EventChannel.輢湄砅終島蛑饻詖);
             element.floatAnimation.State.Channel = mode;
             // As with the colour tween, a zero delay applies the starting value immediately.

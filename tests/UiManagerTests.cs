@@ -195,6 +195,19 @@ public class UiManagerTests
     }
 
     [Fact]
+    public void RelativeValueTweenAddsTheOffsetToEachElementsOwnValue()
+    {
+        UiManager manager = Scene();
+        UiControl first = manager.CreateBox(Id(4903), 0, 0, 10, 10, Color.red, 0uL, 7u);
+        UiControl second = manager.CreateBox(Id(4904), 0, 20, 10, 10, Color.red, 0uL, 7u);
+        first.floatTweenValue = 1f;
+        second.floatTweenValue = 2f;
+        manager.鳂隦搆滬和磞摞醠(7u, 10f, 0.1f, 4u);
+        Assert.Equal(11f, first.floatAnimation.State.To.FloatValue);
+        Assert.Equal(12f, second.floatAnimation.State.To.FloatValue);
+    }
+
+    [Fact]
     public void MessageDialogStaysTheCurrentGroupUntilItsChosenButtonClosesIt()
     {
         UiManager manager = Scene();
