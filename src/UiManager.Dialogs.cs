@@ -238,12 +238,12 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     /// </summary>
     private string 獷餧趲醲敪矪鋈忕(string find, string replacement, string text)
     {
-        // The loop rescans from the start after every substitution, so a replacement that itself
-        // contains the search string never terminates. An empty search string matches at index 0
-        // on every pass and loops forever.
-        while (true)
+        // The scan goes on after each substitution, so a replacement that itself contains the
+        // search string is not matched again. An empty search string replaces nothing.
+        int start = 0;
+        while (find != "")
         {
-            int index = text.ToLower().IndexOf(find);
+            int index = text.ToLower().IndexOf(find, start);
             if (index < 0)
                 break;
             string match = text.Substring(index, find.Length);
@@ -260,6 +260,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                 }
             }
             text = text.Substring(0, index) + result + text.Substring(index + find.Length);
+            start = index + result.Length;
         }
         return text;
     }

@@ -316,6 +316,13 @@ public class UiManagerTests
         Assert.Equal("Hello", manager.LookupText("TITLE", false, out found));
         Assert.True(found);
         Assert.Equal("ab", manager.LookupText("more", false, out found));
+        // With the substitution on, its blank search string replaces nothing; a replacement that holds the search
+        // string is not matched again.
+        AppController.AppInstance.兵巳情窜檗苕歌灊 = true;
+        Assert.Equal("Hello", manager.LookupText("TITLE", false, out found));
+        Assert.Equal("Hellow", typeof(UiManager).GetMethod("獷餧趲醲敪矪鋈忕", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(manager, new object[] { "lo", "low", "Hello" }));
+        AppController.AppInstance.兵巳情窜檗苕歌灊 = false;
     }
 
     [Fact]
