@@ -44,7 +44,11 @@ public partial class UiManager : MonoBehaviour
         int i;
         List<UiControl> focusable = this.娣岸卉堷鵾瓎迟澹(out i);
         // Steps back one element, wrapping from the first to the last, e.g. index 0 in 5 elements
-        // gives 4. An empty focusable throws at focusable[-1].
+        // gives 4. With nothing to focus the focus stays where it is.
+        if (focusable.Count == 0)
+        {
+            return;
+        }
         i--;
         if (i < 0)
         {

@@ -316,7 +316,10 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         int focusIndex = 0;
         List<UiControl> focusable = 娣岸卉堷鵾瓎迟澹(out focusIndex);
         // Wraps from the last focusable element back to the first; for example, index 2 of 3
-        // becomes 0. The list must not be empty, or the modulo divides by zero.
+        // becomes 0. With nothing to focus the focus stays where it is.
+        if (focusable.Count == 0) {
+            return;
+        }
         focusIndex = (focusIndex + 1) % focusable.Count;
         SetFocus(focusable[focusIndex], false);
     }

@@ -407,6 +407,12 @@ public class UiManagerTests
         StringPair sent = Assert.IsType<StringPair>(handler.Payload);
         Assert.Equal(("ann", "bo"), (sent.First, sent.Second));
         Assert.Equal(0, manager.CountGroupElements(1013u));
+        // On a dialog with nothing to focus, moving the focus leaves it as it is.
+        manager.OpenGroup(1043u, true);
+        manager.CreateBox(Id(4601), 0, 0, 5, 5, Color.red, 0uL, 1043u);
+        manager.蜏订僴槓偖驘縎捰();
+        manager.鵝娍騖褣湞枀鶸设();
+        Assert.Null(manager.focusElement);
         UiManager.ScreenHandler = null;
     }
 
