@@ -238,12 +238,12 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
     /// </summary>
     private string 獷餧趲醲敪矪鋈忕(string find, string replacement, string text)
     {
-        // The loop rescans from the start after every substitution, so a replacement that itself
-        // contains the search string never terminates. An empty search string matches at index 0
-        // on every pass and loops forever.
-        while (true)
+        // The scan goes on after each substitution, so a replacement that itself contains the
+        // search string is not matched again. An empty search string replaces nothing.
+        int start = 0;
+        while (find != "")
         {
-            int index = text.ToLower().IndexOf(find);
+            int index = text.ToLower().IndexOf(find, start);
             if (index < 0)
                 break;
             string match = text.Substring(index, find.Length);
@@ -260,6 +260,7 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
                 }
             }
             text = text.Substring(0, index) + result + text.Substring(index + find.Length);
+            start = index + result.Length;
         }
         return text;
     }
@@ -357,13 +358,13 @@ public partial class UiManager : UnityEngine.MonoBehaviour {
         foreach (var element in elements) {
             element.floatAnimation = new ValueTween(flags);
             flags &= ~64u;
-            // Bit 4 makes the target relative. Because the target variable is accumulated, each
-            // later element's target adds onto the previous one's, not the original value.
+            // Bit 4 makes the target relative to each element's own value.
+            var newTarget = target;
             if ((flags & 4) != 0)
             {
-                target += element.floatTweenValue;
+                newTarget += element.floatTweenValue;
             }
-            element.floatAnimation.StartFloat(element.floatTweenValue,target, duration,delay,
+            element.floatAnimation.StartFloat(element.floatTweenValue,newTarget, duration,delay,
                 GameDefinitions.EventChannel.輢湄砅終島蛑饻詖);
             element.floatAnimation.State.Channel = mode;
             // As with the colour tween, a zero delay applies the starting value immediately.

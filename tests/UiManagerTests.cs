@@ -195,6 +195,19 @@ public class UiManagerTests
     }
 
     [Fact]
+    public void RelativeValueTweenAddsTheOffsetToEachElementsOwnValue()
+    {
+        UiManager manager = Scene();
+        UiControl first = manager.CreateBox(Id(4903), 0, 0, 10, 10, Color.red, 0uL, 7u);
+        UiControl second = manager.CreateBox(Id(4904), 0, 20, 10, 10, Color.red, 0uL, 7u);
+        first.floatTweenValue = 1f;
+        second.floatTweenValue = 2f;
+        manager.鳂隦搆滬和磞摞醠(7u, 10f, 0.1f, 4u);
+        Assert.Equal(11f, first.floatAnimation.State.To.FloatValue);
+        Assert.Equal(12f, second.floatAnimation.State.To.FloatValue);
+    }
+
+    [Fact]
     public void MessageDialogStaysTheCurrentGroupUntilItsChosenButtonClosesIt()
     {
         UiManager manager = Scene();
@@ -303,6 +316,13 @@ public class UiManagerTests
         Assert.Equal("Hello", manager.LookupText("TITLE", false, out found));
         Assert.True(found);
         Assert.Equal("ab", manager.LookupText("more", false, out found));
+        // With the substitution on, its blank search string replaces nothing; a replacement that holds the search
+        // string is not matched again.
+        AppController.AppInstance.兵巳情窜檗苕歌灊 = true;
+        Assert.Equal("Hello", manager.LookupText("TITLE", false, out found));
+        Assert.Equal("Hellow", typeof(UiManager).GetMethod("獷餧趲醲敪矪鋈忕", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(manager, new object[] { "lo", "low", "Hello" }));
+        AppController.AppInstance.兵巳情窜檗苕歌灊 = false;
     }
 
     [Fact]
@@ -387,6 +407,12 @@ public class UiManagerTests
         StringPair sent = Assert.IsType<StringPair>(handler.Payload);
         Assert.Equal(("ann", "bo"), (sent.First, sent.Second));
         Assert.Equal(0, manager.CountGroupElements(1013u));
+        // On a dialog with nothing to focus, moving the focus leaves it as it is.
+        manager.OpenGroup(1043u, true);
+        manager.CreateBox(Id(4601), 0, 0, 5, 5, Color.red, 0uL, 1043u);
+        manager.蜏订僴槓偖驘縎捰();
+        manager.鵝娍騖褣湞枀鶸设();
+        Assert.Null(manager.focusElement);
         UiManager.ScreenHandler = null;
     }
 
