@@ -32,12 +32,12 @@ public partial class UiManager : MonoBehaviour
 			// screen.
 			float x = posX + sin * innerRadius;
 			float y = posY - cos * innerRadius;
-			GL.Vertex3(x, y, 0f);
 			GL.TexCoord2((sin * radiusRatio + 1f) / 2f, (cos * radiusRatio + 1f) / 2f);
+			GL.Vertex3(x, y, 0f);
 			float x2 = posX + sin * outerRadius;
 			float y2 = posY - cos * outerRadius;
-			GL.Vertex3(x2, y2, 0f);
 			GL.TexCoord2((sin + 1f) / 2f, (cos + 1f) / 2f);
+			GL.Vertex3(x2, y2, 0f);
 		}
 		GL.End();
 		Util.EndGL();
