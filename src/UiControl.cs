@@ -195,7 +195,7 @@ public partial class UiControl
 				switch (controlFlags & 3)
 				{
 				case 1uL:
-					x = controlRect.center.x - width;
+					x = controlRect.xMax - width;
 					break;
 				case 2uL:
 					x = controlRect.center.x - width / 2f;

@@ -69,6 +69,10 @@ public class UiTests
         manager.幓箥囸碾砹啁棓鈼(id, "hello");
         Assert.Equal("hello", manager.GetControlText(id));
         Assert.Equal(40f, box.textLayout.measuredWidth);
+        // A label sized to its text with its x at its right edge keeps that edge as its text changes.
+        UiControl label = manager.AddLabel((GameDefinitions.UiElementId)4004, 100, 0, 0, 0, "ab", Color.white, UiManager.RawTextFlag | 1uL, 0u);
+        manager.幓箥囸碾砹啁棓鈼((GameDefinitions.UiElementId)4004, "abcd");
+        Assert.Equal(new Rect(68, 0, 32, 16), label.controlRect);
         manager.瓇嶸邼渚紇唸渶牭(id, true);
         Assert.True(manager.IsElementEnabled(id));
         manager.瓇嶸邼渚紇唸渶牭(id, false);
