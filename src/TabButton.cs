@@ -119,7 +119,7 @@ public class TabButton : GUIWindow {
         int index = this.tabOffset + AppController.AppInstance.SelectedTab;
 
         if (index == 0) {
-            if (AppController.AppInstance.OpenContainerId > 0) {
+            if (AppController.AppInstance.OpenContainerId >= 0) {
                 AppController.AppInstance.OpenContainer(null);
             }
         }

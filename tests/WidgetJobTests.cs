@@ -470,6 +470,10 @@ public class WidgetJobTests
             app.BlockedActions.Clear();
             tab.HandleClick();
             Assert.Equal(-1, app.OpenContainerId);
+            // The container of id 0 too.
+            app.OpenContainerId = 0;
+            tab.HandleClick();
+            Assert.Equal(-1, app.OpenContainerId);
         }
         finally
         {
