@@ -108,6 +108,7 @@ public class AnimationCounter : 霸目嚔轤焀騋彜门
 				finishEventData = finishEventData,
 				minFrame = minFrame,
 				maxFrame = maxFrame,
+				triggerFrame = triggerFrame,
 				loopCount = loopCount,
 				speed = speed,
 				stopped = stopped,

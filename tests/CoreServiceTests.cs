@@ -131,6 +131,14 @@ public class CoreServiceTests
         trigger.AdvanceFrames(0.2f, true);
         trigger.AdvanceFrames(0.2f, true);
         Assert.Equal(new[] { "钌垳岳雜尳浃懧禒 輢湄砅終島蛑饻詖 0 唐潤愬釾骶岉巨箱" }, listener.Calls);
+        listener.Calls.Clear();
+
+        var source = new AnimationCounter(listener);
+        source.Setup(0, 10, 3, -1, 10f);
+        var copy = source.CopyCounter(); // the copy keeps the trigger frame
+        copy.AdvanceFrames(0.2f, true);
+        copy.AdvanceFrames(0.2f, true);
+        Assert.Equal(new[] { "钌垳岳雜尳浃懧禒 輢湄砅終島蛑饻詖 0 唐潤愬釾骶岉巨箱" }, listener.Calls);
     }
 
     static object Field(object o, string name)
