@@ -90,9 +90,9 @@ public partial class Bullet2Particle : RenderHookBehaviour
         GL.TexCoord2(0f, 0f);
         GL.Vertex3(point1XPos, point2YPos, cameraZPos);
         GL.TexCoord2(1f, 0f);
-        GL.Vertex3(point2XPos, point1YPos, cameraZPos);
-        GL.TexCoord2(1f, 1f);
         GL.Vertex3(point2XPos, point2YPos, cameraZPos);
+        GL.TexCoord2(1f, 1f);
+        GL.Vertex3(point2XPos, point1YPos, cameraZPos);
         if (drawBeginEnd)
         {
             GL.End();
