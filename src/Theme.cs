@@ -41,8 +41,8 @@ public partial class Theme {
         return intensity;
     }
     public void ChangeThemes(Color cRGBa, Color cRGBb, Color cMiscA, Color cMiscB) {
-        InsertColorAt(100, cRGBb, cRGBa);
-        InsertColorAt(0, cMiscB, cMiscA);
+        InsertColorAt(100, cRGBb, cMiscB);
+        InsertColorAt(0, cRGBa, cMiscA);
     }
     public bool TryMatchColor(float intensity, out Color RGB, out Color Misc)
     {

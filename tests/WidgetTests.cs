@@ -44,4 +44,14 @@ public class WidgetTests
             Assert.Equal(Util.UIntToColor(0xEE202020u), bottom);
         }
     }
+
+    [Fact]
+    public void ThemeGradientEndsReadBackTheColoursSet()
+    {
+        Theme theme = new Theme();
+        theme.ChangeThemes(Color.red, Color.green, Color.blue, Color.yellow);
+        Assert.True(theme.TryMatchColor(0f, out Color topRgb, out Color topMisc));
+        Assert.True(theme.TryMatchColor(100f, out Color bottomRgb, out Color bottomMisc));
+        Assert.Equal(new[] { Color.red, Color.blue, Color.green, Color.yellow }, new[] { topRgb, topMisc, bottomRgb, bottomMisc });
+    }
 }
