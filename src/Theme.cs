@@ -22,6 +22,7 @@ public partial class Theme {
         InsertColorAt(100, Util.UIntToColor(colore));
     }
     public void Reverse() {
+        mesh?.媛甖觊环圡従嚰蚞();
         foreach (var col in colors) {
             col.intensity = 100 - col.intensity;
         }
@@ -61,6 +62,7 @@ public partial class Theme {
     }
     public float InsertColorAt(float intensity, Color cRGB, Color cMisc)
     {
+        mesh?.媛甖觊环圡従嚰蚞();
         foreach(var col in colors) {
             if (col.intensity == intensity) {
                 col.ChangeColors(cRGB, cMisc);
@@ -72,6 +74,7 @@ public partial class Theme {
         return intensity;
     }
     public float ChangeColors(float oldIntensity, float newIntensity) {
+        mesh?.媛甖觊环圡従嚰蚞();
         foreach(var col in colors) {
             if (col.intensity == oldIntensity) {
                 col.intensity = newIntensity;
@@ -122,7 +125,7 @@ public partial class Theme {
         }
     }
     void DrawMatrix(Matrix4x4 matrix, Color color) {
-        if (mesh == null) {
+        if (mesh == null || mesh.engineMesh == null) {
             Apply();
         }
         mesh.照吜珢涥錉陖砄墄(matrix, color);
@@ -161,9 +164,10 @@ public partial class Theme {
             UiCamera.误妌容阖躮啂縨镆(100f, f2);
             UiCamera.TexCoord(1f, tempColor.intensity / 100f);
         }
-        mesh = UiCamera.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), null, false, true);
+        mesh = UiCamera.舔盎诌讚楖嘄滱颊(ShaderLibrary.GetDefault(), mesh, false, true);
     }
     public float InsertColorAt(float intensity, Color color) {
+        mesh?.媛甖觊环圡従嚰蚞();
         foreach(var col in colors) {
             if (col.intensity == intensity) {
                 col.ChangeColors(color, color);

@@ -220,6 +220,17 @@ public class WidgetJobTests
                 }
             }
         }
+        // A stop added after a background's first draw shows in its next draw: two more triangles.
+        shadowBackgrounds[0].InsertColorAt(50f);
+        UiControl redrawn = manager.CreateBox(Id(4805), 10, 130, 80, 20, Color.red, 0uL, 0u);
+        redrawn.SetText("label");
+        StringWriter again = new StringWriter();
+        EngineHost.Out = again;
+        skins[2].DrawControl((UiManager.ControlVisualState)0, redrawn);
+        EngineHost.Frame();
+        EngineHost.Out = System.Console.Out;
+        System.Text.RegularExpressions.Match rebuilt = System.Text.RegularExpressions.Regex.Match(again.ToString(), @"meshes (\d+) \((\d+)\)");
+        Assert.Equal(new[] { 0, 7, 16 }, new[] { Quads(again.ToString()), int.Parse(rebuilt.Groups[1].Value), int.Parse(rebuilt.Groups[2].Value) });
     }
 
     [Fact]
