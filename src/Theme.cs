@@ -26,6 +26,7 @@ public partial class Theme {
         foreach (var col in colors) {
             col.intensity = 100 - col.intensity;
         }
+        colors.Sort();
     }
     public float InsertColorAt(float intensity) {
         for (int i=0; i<colors.Count - 1; i++) {

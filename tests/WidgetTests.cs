@@ -53,5 +53,10 @@ public class WidgetTests
         Assert.True(theme.TryMatchColor(0f, out Color topRgb, out Color topMisc));
         Assert.True(theme.TryMatchColor(100f, out Color bottomRgb, out Color bottomMisc));
         Assert.Equal(new[] { Color.red, Color.blue, Color.green, Color.yellow }, new[] { topRgb, topMisc, bottomRgb, bottomMisc });
+
+        Theme reversed = new Theme(Color.red, Color.green);
+        reversed.Reverse();
+        Assert.True(reversed.TryMatchColor(0f, out Color top, out _));
+        Assert.Equal(Color.green, top);
     }
 }
