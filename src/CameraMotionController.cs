@@ -201,7 +201,7 @@ public partial class CameraMotionController : OrbitCamera {
 			GameLog.RecordCode(427);
 			GL.Begin(GL.LINES);
 
-			float dimFactor = MainGameController.ActiveController.冭漤尕聃铗櫪迱秩(2u) ? 0.5f : 1;
+			float dimFactor = MainGameController.ActiveController != null && MainGameController.ActiveController.冭漤尕聃铗櫪迱秩(2u) ? 0.5f : 1;
 
 			GL.Color( dimFactor * 封怄姞衉卉朁葓蘭);
 			GameLog.RecordCode(431);

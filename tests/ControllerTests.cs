@@ -122,6 +122,29 @@ public class ControllerTests
         view.BuildGroundGrid(1f, 4f, 2f, Color.white);
         Assert.Equal(16, view.憆旾煿媟鏚耾痭紗);
         Assert.Equal(new Vector3(2f, -0.01f, 1f), view.gridQuadVertices[2]);
+        // With no active controller and the grid settings showing it, it draws its lines and its quad, undimmed.
+        MainGameController active = MainGameController.ActiveController;
+        GameSettings settings = GameSettings.SettingsInstance;
+        string hidden = settings.粨裍氓鉌茈士谕煗.GetValueText(), shown = settings.缪戜嗲癑靎遫弘騅.GetValueText();
+        StringWriter log = new StringWriter();
+        try
+        {
+            MainGameController.ActiveController = null;
+            settings.粨裍氓鉌茈士谕煗.SetValue("0", false);
+            settings.缪戜嗲癑靎遫弘騅.SetValue("1", false);
+            EngineHost.Frame();
+            EngineHost.Out = log;
+            view.DrawGroundGrid();
+            EngineHost.Frame();
+        }
+        finally
+        {
+            EngineHost.Out = System.Console.Out;
+            MainGameController.ActiveController = active;
+            settings.粨裍氓鉌茈士谕煗.SetValue(hidden, false);
+            settings.缪戜嗲癑靎遫弘騅.SetValue(shown, false);
+        }
+        Assert.Contains("gl lines 1 (16)", log.ToString());
         view.ClearGroundGrid();
         Assert.Null(view.gridLineVertices);
     }
