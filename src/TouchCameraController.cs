@@ -47,7 +47,9 @@ public partial class TouchCameraController : CameraMotionController  {
     public const uint 潁觏氵蕜论藭覫屲=3;
     public void 硟籔犒视旼擃詰咚(int count, UnityEngine.Vector2[] positions, uint flags) {
         touchCount = 0;
-        System.Array.Copy(positions, lastTouches, count);
+        for (int i = 0; i < count; i++) {
+            lastTouches[i] = new TouchSnapshot(positions[i]);
+        }
         touchEndTime= Util.GetRealTime();
     }
     public static string 筘趌嶃庰圭楷軱瑀() {

@@ -379,6 +379,11 @@ public class ControllerTests
         Assert.Equal(0u, view.MoveTouches(2, Touches(50, 130, 250, 130))); // too soon after the swipe
         EngineHost.Frames(30);
         Assert.Equal(8u, view.MoveTouches(2, Touches(25, 130, 275, 130)));
+
+        // Fingers lifted at given positions: the next touch moves on from there.
+        view.硟籔犒视旼擃詰咚(2, new[] { new Vector2(100, 130), new Vector2(200, 130) }, 0u);
+        Assert.Equal(0, view.鬫圱狾髍澱蒧磞杰());
+        Assert.Equal(8u, view.MoveTouches(2, Touches(50, 130, 250, 130)));
     }
 
     static void Drag(string button, float dx, float dy)
