@@ -462,6 +462,11 @@ public partial class Terminal : TerminalBase
                     DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
+                if (args.Length < 2)
+                {
+                    DeveloperConsole.Print(ConsoleText.SetUsage(), 0ul, 0u);
+                    return;
+                }
                 // With a value the preference is set first. Either way, the stored value is read
                 // back and printed, so "SetInt key" on its own just shows the current value, with
                 // 0 when the key is absent.
@@ -485,6 +490,11 @@ public partial class Terminal : TerminalBase
                     DeveloperConsole.Print(noPermission, 0ul, 0u);
                     return;
                 }
+                if (args.Length < 2)
+                {
+                    DeveloperConsole.Print(ConsoleText.SetUsage(), 0ul, 0u);
+                    return;
+                }
                 if (args.Length >= 3)
                 {
                     float floatValue;
@@ -502,6 +512,11 @@ public partial class Terminal : TerminalBase
                 if (!AdminAccess.IsGranted())
                 {
                     DeveloperConsole.Print(noPermission, 0ul, 0u);
+                    return;
+                }
+                if (args.Length < 2)
+                {
+                    DeveloperConsole.Print(ConsoleText.SetUsage(), 0ul, 0u);
                     return;
                 }
                 if (args.Length >= 3)

@@ -93,6 +93,11 @@ public class TerminalTests
         Run(Id.AddPlayer, "1");
         Assert.Equal(printed + 12, Printed());
         Assert.Empty(Sent);
+        foreach (Id id in new[] { Id.SetInt, Id.SetFloat, Id.SetString })
+        {
+            Run(id); // no key: the usage
+        }
+        Assert.Equal(printed + 15, Printed());
     }
 
     [Fact]
