@@ -212,8 +212,7 @@ public class WidgetJobTests
                 Color last = UiCamera.defaultMaterial.color;
                 EngineHost.Frame();
                 EngineHost.Out = System.Console.Out;
-                System.Text.RegularExpressions.Match meshes = System.Text.RegularExpressions.Regex.Match(log.ToString(), @"meshes (\d+) \((\d+)\)");
-                Assert.Equal(drawn[i][state], new[] { Quads(log.ToString()), int.Parse(meshes.Groups[1].Value), int.Parse(meshes.Groups[2].Value) });
+                Assert.Equal(drawn[i][state], Drawn(log.ToString()));
                 if (lastFill[i] != null)
                 {
                     Assert.Equal(lastFill[i][state], last);
@@ -229,8 +228,7 @@ public class WidgetJobTests
         skins[2].DrawControl((UiManager.ControlVisualState)0, redrawn);
         EngineHost.Frame();
         EngineHost.Out = System.Console.Out;
-        System.Text.RegularExpressions.Match rebuilt = System.Text.RegularExpressions.Regex.Match(again.ToString(), @"meshes (\d+) \((\d+)\)");
-        Assert.Equal(new[] { 0, 7, 16 }, new[] { Quads(again.ToString()), int.Parse(rebuilt.Groups[1].Value), int.Parse(rebuilt.Groups[2].Value) });
+        Assert.Equal(new[] { 0, 7, 16 }, Drawn(again.ToString()));
     }
 
     [Fact]
@@ -443,6 +441,13 @@ public class WidgetJobTests
     {
         System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(drawLine, @"gl quads (\d+)");
         return match.Success ? int.Parse(match.Groups[1].Value) : 0;
+    }
+
+    // A frame's gl quads, meshes and mesh triangles.
+    static int[] Drawn(string frame)
+    {
+        System.Text.RegularExpressions.Match meshes = System.Text.RegularExpressions.Regex.Match(frame, @"meshes (\d+) \((\d+)\)");
+        return new[] { Quads(frame), int.Parse(meshes.Groups[1].Value), int.Parse(meshes.Groups[2].Value) };
     }
 
     [Fact]
