@@ -48,7 +48,7 @@ public partial class DeveloperConsole : ItemActionBase {
     private double lastBackspace;
     private double lastBlink;
     private uint nextCommandId = 65535u;
-    private Dictionary<string, string> aliases = new Dictionary<string, string>();
+    private Dictionary<string, string> aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
     private List<Notification> notifications = new List<Notification>();
     private Dictionary<string, WatchEntry> watches = new Dictionary<string, WatchEntry>();
     private string searchText = "";
@@ -1382,7 +1382,7 @@ public partial class DeveloperConsole : ItemActionBase {
                 string script;
                 // Aliases are consulted only when no command matched, so a command always wins
                 // over an alias of the same name.
-                if (index < 0 && aliases.TryGetValue(name, out script)) {
+                if (index < 0 && aliases.TryGetValue(namespaceAdded ? name.Substring(name.IndexOf(':') + 1) : name, out script)) {
                     // Returning here ends the whole line. Later commands in it are not run, and
                     // nothing is added to history for it.
                     ExecuteLine(script, false);

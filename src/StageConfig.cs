@@ -390,7 +390,7 @@ public class StageConfig
 		{
 			for (int j = 0; j < extras.Length; j++)
 			{
-				extras[j].Reset();
+				extras[j]?.Reset();
 			}
 		}
 	}
@@ -569,7 +569,7 @@ public class StageConfig
 			index = 0;
 			while (index < this.extraSegments.Length)
 			{
-				if (this.extraSegments[index].Name == name)
+				if (this.extraSegments[index]?.Name == name)
 				{
 					return this.extraSegments[index];
 				}

@@ -217,6 +217,11 @@ public partial class Terminal : TerminalBase
             }
 
             case GameDefinitions.CommandId.ResetRound:
+                if (game == null)
+                {
+                    DeveloperConsole.Print(ConsoleText.NoGame(), 0ul, 0u);
+                    return;
+                }
                 DeveloperConsole.Print(ConsoleText.ResettingRound(), 0ul, 0u);
                 game.SetRound(0);
                 DeveloperConsole.Print(ConsoleText.RoundReset(), 0ul, 0u);
@@ -863,14 +868,29 @@ public partial class Terminal : TerminalBase
                 return;
 
             case GameDefinitions.CommandId.NextTurn:
+                if (game == null)
+                {
+                    DeveloperConsole.Print(ConsoleText.NoGame(), 0ul, 0u);
+                    return;
+                }
                 game.NextTurn();
                 return;
 
             case GameDefinitions.CommandId.PrevTurn:
+                if (game == null)
+                {
+                    DeveloperConsole.Print(ConsoleText.NoGame(), 0ul, 0u);
+                    return;
+                }
                 game.PreviousTurn();
                 return;
 
             case GameDefinitions.CommandId.EndTurn:
+                if (game == null)
+                {
+                    DeveloperConsole.Print(ConsoleText.NoGame(), 0ul, 0u);
+                    return;
+                }
                 game.EndTurn();
                 return;
 

@@ -85,10 +85,10 @@ public partial class Util
 	{
 		int startIndex = Application.absoluteURL.IndexOf(衸郜菠塭含聾碩扽.棖谒呋巇厹墥騚恶());
 		int urlIndex = url.IndexOf(衸郜菠塭含聾碩扽.棖谒呋巇厹墥騚恶());
-		// The URL is left unchanged when the marker is not in the application URL or sits at the
-		// same index in both. This throws if the marker is missing from url.
+		// The URL is left unchanged when the marker is not in either URL or sits at the same index
+		// in both.
 		string result;
-		if (startIndex < 0 || startIndex == urlIndex)
+		if (startIndex < 0 || urlIndex < 0 || startIndex == urlIndex)
 		{
 			result = url;
 		}

@@ -118,6 +118,7 @@ public class WebRequestHandle
 		if (UseUnityWebRequest())
 		{
 			Request = UnityEngine.Networking.UnityWebRequest.Put(url, data);
+			Request.method = "POST";
 		}
 		else
 		{

@@ -169,8 +169,8 @@ public class ConsoleTests
         Frames("type tst:ns 3\nReturn\n");
         Console.SetNamespaceEnabled("tst", true);
         Assert.Equal(4, Named.Calls.Count);
-        // An alias runs its script where no command has its name; one argument removes it.
-        Run(Id.Alias, "go", "tstrun 4");
+        // An alias runs its script where no command has its name, in any case; one argument removes it.
+        Run(Id.Alias, "Go", "tstrun 4");
         Frames("type go\nReturn\n");
         Run(Id.Alias, "go");
         Frames("type go\nReturn\n");

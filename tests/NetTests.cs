@@ -132,8 +132,8 @@ public class NetTests
             }
         }
 
-        // The settings' request switch picks the request kind: the web request sends a byte body as a PUT, the older
-        // WWW as a POST. The switch is a console variable, and every console variable has the blank name, so it reads
+        // The settings' request switch picks the request kind: the web request and the older WWW both send a byte body
+        // as a POST. The switch is a console variable, and every console variable has the blank name, so it reads
         // the one value stored under that name (the console's start stores its log-file switch there, 0): a run takes
         // the WWW.
         [Fact]
@@ -147,7 +147,7 @@ public class NetTests
                 string stored = requestSwitch.GetValueText();
                 try
                 {
-                    foreach (var (on, bodyMethod) in new[] { ("1", "PUT"), ("0", "POST") })
+                    foreach (string on in new[] { "1", "0" })
                     {
                         requestSwitch.SetValue(on, false);
                         var owner = new Owner();
@@ -167,7 +167,7 @@ public class NetTests
                         }
                         Assert.Equal("GET  ", replies[get]);
                         Assert.Equal("POST application/x-www-form-urlencoded id=7&token=a%20b", replies[post]);
-                        Assert.Equal(bodyMethod + " application/octet-stream AB", replies[put]);
+                        Assert.Equal("POST application/octet-stream AB", replies[put]);
                         Assert.Empty(queue.requests);
                     }
                 }

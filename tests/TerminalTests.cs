@@ -192,6 +192,10 @@ public class TerminalTests
         Assert.Equal(loaded, SceneManager.LoadedScenes.Count);
 
         Run(Id.Map, "m1"); // no game yet
+        Run(Id.NextTurn); // no game yet: each says so
+        Run(Id.PrevTurn);
+        Run(Id.EndTurn);
+        Run(Id.ResetRound);
         Run(Id.Play, "slot"); // nobody selected
         Assert.Null(Session.Current);
         Run(Id.AddPlayer, "1", "Ann");
